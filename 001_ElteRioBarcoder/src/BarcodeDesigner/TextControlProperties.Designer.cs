@@ -1,0 +1,662 @@
+namespace ElteRio.Barcoder.BarcodeDesigner
+{
+    partial class TextControlProperties
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.tblMain = new System.Windows.Forms.TableLayoutPanel();
+            this.tbProperties = new System.Windows.Forms.ToolStrip();
+            this.lblHeadingProperties = new System.Windows.Forms.ToolStripLabel();
+            this.tblTextPosition = new System.Windows.Forms.TableLayoutPanel();
+            this.lblTextPosition = new System.Windows.Forms.Label();
+            this.cboTextPosition = new System.Windows.Forms.ComboBox();
+            this.tblText = new System.Windows.Forms.TableLayoutPanel();
+            this.lblText = new System.Windows.Forms.Label();
+            this.txtText = new System.Windows.Forms.TextBox();
+            this.tblBorderStyle = new System.Windows.Forms.TableLayoutPanel();
+            this.lblBorderStyle = new System.Windows.Forms.Label();
+            this.cboBorderStyle = new System.Windows.Forms.ComboBox();
+            this.tblBorderColor = new System.Windows.Forms.TableLayoutPanel();
+            this.lblBorderColor = new System.Windows.Forms.Label();
+            this.lblBorderColorValue = new System.Windows.Forms.Label();
+            this.tblBorderSize = new System.Windows.Forms.TableLayoutPanel();
+            this.lblBorderSize = new System.Windows.Forms.Label();
+            this.nudBorderSizeValue = new System.Windows.Forms.NumericUpDown();
+            this.tblFont = new System.Windows.Forms.TableLayoutPanel();
+            this.lblFont = new System.Windows.Forms.Label();
+            this.btnBrowseFont = new System.Windows.Forms.Button();
+            this.lblFontValue = new System.Windows.Forms.Label();
+            this.tblTextColor = new System.Windows.Forms.TableLayoutPanel();
+            this.lblTextColor = new System.Windows.Forms.Label();
+            this.lblTextColorValue = new System.Windows.Forms.Label();
+            this.tblHeight = new System.Windows.Forms.TableLayoutPanel();
+            this.lblHeight = new System.Windows.Forms.Label();
+            this.nudHeight = new System.Windows.Forms.NumericUpDown();
+            this.lblHeightUnit = new System.Windows.Forms.Label();
+            this.tblWidth = new System.Windows.Forms.TableLayoutPanel();
+            this.lblWidth = new System.Windows.Forms.Label();
+            this.nudWidth = new System.Windows.Forms.NumericUpDown();
+            this.lblWidthUnit = new System.Windows.Forms.Label();
+            this.tblBackColor = new System.Windows.Forms.TableLayoutPanel();
+            this.lblBackColor = new System.Windows.Forms.Label();
+            this.lblBackColorValue = new System.Windows.Forms.Label();
+            this.tblMain.SuspendLayout();
+            this.tbProperties.SuspendLayout();
+            this.tblTextPosition.SuspendLayout();
+            this.tblText.SuspendLayout();
+            this.tblBorderStyle.SuspendLayout();
+            this.tblBorderColor.SuspendLayout();
+            this.tblBorderSize.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudBorderSizeValue)).BeginInit();
+            this.tblFont.SuspendLayout();
+            this.tblTextColor.SuspendLayout();
+            this.tblHeight.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudHeight)).BeginInit();
+            this.tblWidth.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudWidth)).BeginInit();
+            this.tblBackColor.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tblMain
+            // 
+            this.tblMain.ColumnCount = 1;
+            this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblMain.Controls.Add(this.tbProperties, 0, 0);
+            this.tblMain.Controls.Add(this.tblTextPosition, 0, 10);
+            this.tblMain.Controls.Add(this.tblText, 0, 7);
+            this.tblMain.Controls.Add(this.tblBorderStyle, 0, 6);
+            this.tblMain.Controls.Add(this.tblBorderColor, 0, 5);
+            this.tblMain.Controls.Add(this.tblBorderSize, 0, 4);
+            this.tblMain.Controls.Add(this.tblFont, 0, 9);
+            this.tblMain.Controls.Add(this.tblTextColor, 0, 8);
+            this.tblMain.Controls.Add(this.tblHeight, 0, 2);
+            this.tblMain.Controls.Add(this.tblWidth, 0, 1);
+            this.tblMain.Controls.Add(this.tblBackColor, 0, 3);
+            this.tblMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblMain.Location = new System.Drawing.Point(0, 0);
+            this.tblMain.Name = "tblMain";
+            this.tblMain.RowCount = 13;
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblMain.Size = new System.Drawing.Size(243, 327);
+            this.tblMain.TabIndex = 0;
+            // 
+            // tbProperties
+            // 
+            this.tbProperties.AutoSize = false;
+            this.tbProperties.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tbProperties.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.tbProperties.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.lblHeadingProperties});
+            this.tbProperties.Location = new System.Drawing.Point(0, 0);
+            this.tbProperties.Name = "tbProperties";
+            this.tbProperties.Size = new System.Drawing.Size(243, 26);
+            this.tbProperties.TabIndex = 10;
+            this.tbProperties.Text = "toolStrip1";
+            // 
+            // lblHeadingProperties
+            // 
+            this.lblHeadingProperties.Name = "lblHeadingProperties";
+            this.lblHeadingProperties.Size = new System.Drawing.Size(84, 23);
+            this.lblHeadingProperties.Text = "Text Properties";
+            // 
+            // tblTextPosition
+            // 
+            this.tblTextPosition.ColumnCount = 3;
+            this.tblTextPosition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblTextPosition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblTextPosition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 5F));
+            this.tblTextPosition.Controls.Add(this.lblTextPosition, 0, 0);
+            this.tblTextPosition.Controls.Add(this.cboTextPosition, 1, 0);
+            this.tblTextPosition.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblTextPosition.Location = new System.Drawing.Point(0, 260);
+            this.tblTextPosition.Margin = new System.Windows.Forms.Padding(0);
+            this.tblTextPosition.Name = "tblTextPosition";
+            this.tblTextPosition.RowCount = 1;
+            this.tblTextPosition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblTextPosition.Size = new System.Drawing.Size(243, 26);
+            this.tblTextPosition.TabIndex = 9;
+            // 
+            // lblTextPosition
+            // 
+            this.lblTextPosition.AutoSize = true;
+            this.lblTextPosition.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblTextPosition.Location = new System.Drawing.Point(3, 3);
+            this.lblTextPosition.Margin = new System.Windows.Forms.Padding(3);
+            this.lblTextPosition.Name = "lblTextPosition";
+            this.lblTextPosition.Size = new System.Drawing.Size(79, 20);
+            this.lblTextPosition.TabIndex = 2;
+            this.lblTextPosition.Text = "Text Position : ";
+            this.lblTextPosition.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cboTextPosition
+            // 
+            this.cboTextPosition.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cboTextPosition.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTextPosition.FormattingEnabled = true;
+            this.cboTextPosition.Location = new System.Drawing.Point(88, 3);
+            this.cboTextPosition.Name = "cboTextPosition";
+            this.cboTextPosition.Size = new System.Drawing.Size(147, 21);
+            this.cboTextPosition.TabIndex = 3;
+            this.cboTextPosition.SelectedIndexChanged += new System.EventHandler(this.cboTextPosition_SelectedIndexChanged);
+            // 
+            // tblText
+            // 
+            this.tblText.ColumnCount = 3;
+            this.tblText.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblText.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblText.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 5F));
+            this.tblText.Controls.Add(this.lblText, 0, 0);
+            this.tblText.Controls.Add(this.txtText, 1, 0);
+            this.tblText.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblText.Location = new System.Drawing.Point(0, 182);
+            this.tblText.Margin = new System.Windows.Forms.Padding(0);
+            this.tblText.Name = "tblText";
+            this.tblText.RowCount = 1;
+            this.tblText.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblText.Size = new System.Drawing.Size(243, 26);
+            this.tblText.TabIndex = 8;
+            // 
+            // lblText
+            // 
+            this.lblText.AutoSize = true;
+            this.lblText.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblText.Location = new System.Drawing.Point(3, 3);
+            this.lblText.Margin = new System.Windows.Forms.Padding(3);
+            this.lblText.Name = "lblText";
+            this.lblText.Size = new System.Drawing.Size(79, 20);
+            this.lblText.TabIndex = 2;
+            this.lblText.Text = "Text : ";
+            this.lblText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtText
+            // 
+            this.txtText.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtText.Location = new System.Drawing.Point(88, 3);
+            this.txtText.Name = "txtText";
+            this.txtText.Size = new System.Drawing.Size(147, 20);
+            this.txtText.TabIndex = 3;
+            this.txtText.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtText_KeyUp);
+            this.txtText.Leave += new System.EventHandler(this.txtText_Leave);
+            // 
+            // tblBorderStyle
+            // 
+            this.tblBorderStyle.ColumnCount = 3;
+            this.tblBorderStyle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblBorderStyle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBorderStyle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 5F));
+            this.tblBorderStyle.Controls.Add(this.lblBorderStyle, 0, 0);
+            this.tblBorderStyle.Controls.Add(this.cboBorderStyle, 1, 0);
+            this.tblBorderStyle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblBorderStyle.Location = new System.Drawing.Point(0, 156);
+            this.tblBorderStyle.Margin = new System.Windows.Forms.Padding(0);
+            this.tblBorderStyle.Name = "tblBorderStyle";
+            this.tblBorderStyle.RowCount = 1;
+            this.tblBorderStyle.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBorderStyle.Size = new System.Drawing.Size(243, 26);
+            this.tblBorderStyle.TabIndex = 7;
+            // 
+            // lblBorderStyle
+            // 
+            this.lblBorderStyle.AutoSize = true;
+            this.lblBorderStyle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBorderStyle.Location = new System.Drawing.Point(3, 3);
+            this.lblBorderStyle.Margin = new System.Windows.Forms.Padding(3);
+            this.lblBorderStyle.Name = "lblBorderStyle";
+            this.lblBorderStyle.Size = new System.Drawing.Size(79, 20);
+            this.lblBorderStyle.TabIndex = 2;
+            this.lblBorderStyle.Text = "Border Style : ";
+            this.lblBorderStyle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cboBorderStyle
+            // 
+            this.cboBorderStyle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cboBorderStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboBorderStyle.FormattingEnabled = true;
+            this.cboBorderStyle.Location = new System.Drawing.Point(88, 3);
+            this.cboBorderStyle.Name = "cboBorderStyle";
+            this.cboBorderStyle.Size = new System.Drawing.Size(147, 21);
+            this.cboBorderStyle.TabIndex = 3;
+            this.cboBorderStyle.SelectedIndexChanged += new System.EventHandler(this.cboBorderStyle_SelectedIndexChanged);
+            // 
+            // tblBorderColor
+            // 
+            this.tblBorderColor.ColumnCount = 3;
+            this.tblBorderColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblBorderColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
+            this.tblBorderColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBorderColor.Controls.Add(this.lblBorderColor, 0, 0);
+            this.tblBorderColor.Controls.Add(this.lblBorderColorValue, 1, 0);
+            this.tblBorderColor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblBorderColor.Location = new System.Drawing.Point(0, 130);
+            this.tblBorderColor.Margin = new System.Windows.Forms.Padding(0);
+            this.tblBorderColor.Name = "tblBorderColor";
+            this.tblBorderColor.RowCount = 1;
+            this.tblBorderColor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBorderColor.Size = new System.Drawing.Size(243, 26);
+            this.tblBorderColor.TabIndex = 6;
+            // 
+            // lblBorderColor
+            // 
+            this.lblBorderColor.AutoSize = true;
+            this.lblBorderColor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBorderColor.Location = new System.Drawing.Point(3, 3);
+            this.lblBorderColor.Margin = new System.Windows.Forms.Padding(3);
+            this.lblBorderColor.Name = "lblBorderColor";
+            this.lblBorderColor.Size = new System.Drawing.Size(79, 20);
+            this.lblBorderColor.TabIndex = 2;
+            this.lblBorderColor.Text = "Border Color : ";
+            this.lblBorderColor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // lblBorderColorValue
+            // 
+            this.lblBorderColorValue.BackColor = System.Drawing.Color.White;
+            this.lblBorderColorValue.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBorderColorValue.Location = new System.Drawing.Point(88, 3);
+            this.lblBorderColorValue.Margin = new System.Windows.Forms.Padding(3);
+            this.lblBorderColorValue.Name = "lblBorderColorValue";
+            this.lblBorderColorValue.Size = new System.Drawing.Size(59, 20);
+            this.lblBorderColorValue.TabIndex = 3;
+            this.lblBorderColorValue.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblBorderColorValue_MouseDown);
+            this.lblBorderColorValue.MouseHover += new System.EventHandler(this.lblBorderColorValue_MouseHover);
+            // 
+            // tblBorderSize
+            // 
+            this.tblBorderSize.ColumnCount = 3;
+            this.tblBorderSize.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblBorderSize.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
+            this.tblBorderSize.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBorderSize.Controls.Add(this.lblBorderSize, 0, 0);
+            this.tblBorderSize.Controls.Add(this.nudBorderSizeValue, 1, 0);
+            this.tblBorderSize.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblBorderSize.Location = new System.Drawing.Point(0, 104);
+            this.tblBorderSize.Margin = new System.Windows.Forms.Padding(0);
+            this.tblBorderSize.Name = "tblBorderSize";
+            this.tblBorderSize.RowCount = 1;
+            this.tblBorderSize.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBorderSize.Size = new System.Drawing.Size(243, 26);
+            this.tblBorderSize.TabIndex = 5;
+            // 
+            // lblBorderSize
+            // 
+            this.lblBorderSize.AutoSize = true;
+            this.lblBorderSize.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBorderSize.Location = new System.Drawing.Point(3, 3);
+            this.lblBorderSize.Margin = new System.Windows.Forms.Padding(3);
+            this.lblBorderSize.Name = "lblBorderSize";
+            this.lblBorderSize.Size = new System.Drawing.Size(79, 20);
+            this.lblBorderSize.TabIndex = 1;
+            this.lblBorderSize.Text = "Border Size : ";
+            this.lblBorderSize.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // nudBorderSizeValue
+            // 
+            this.nudBorderSizeValue.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.nudBorderSizeValue.Location = new System.Drawing.Point(88, 3);
+            this.nudBorderSizeValue.Name = "nudBorderSizeValue";
+            this.nudBorderSizeValue.Size = new System.Drawing.Size(59, 20);
+            this.nudBorderSizeValue.TabIndex = 2;
+            this.nudBorderSizeValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.nudBorderSizeValue.ValueChanged += new System.EventHandler(this.nudBorderSizeValue_ValueChanged);
+            // 
+            // tblFont
+            // 
+            this.tblFont.ColumnCount = 4;
+            this.tblFont.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblFont.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblFont.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tblFont.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 5F));
+            this.tblFont.Controls.Add(this.lblFont, 0, 0);
+            this.tblFont.Controls.Add(this.btnBrowseFont, 2, 0);
+            this.tblFont.Controls.Add(this.lblFontValue, 1, 0);
+            this.tblFont.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblFont.Location = new System.Drawing.Point(0, 234);
+            this.tblFont.Margin = new System.Windows.Forms.Padding(0);
+            this.tblFont.Name = "tblFont";
+            this.tblFont.RowCount = 1;
+            this.tblFont.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblFont.Size = new System.Drawing.Size(243, 26);
+            this.tblFont.TabIndex = 4;
+            // 
+            // lblFont
+            // 
+            this.lblFont.AutoSize = true;
+            this.lblFont.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblFont.Location = new System.Drawing.Point(3, 3);
+            this.lblFont.Margin = new System.Windows.Forms.Padding(3);
+            this.lblFont.Name = "lblFont";
+            this.lblFont.Size = new System.Drawing.Size(79, 20);
+            this.lblFont.TabIndex = 2;
+            this.lblFont.Text = "Font : ";
+            this.lblFont.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnBrowseFont
+            // 
+            this.btnBrowseFont.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnBrowseFont.Location = new System.Drawing.Point(208, 0);
+            this.btnBrowseFont.Margin = new System.Windows.Forms.Padding(0);
+            this.btnBrowseFont.Name = "btnBrowseFont";
+            this.btnBrowseFont.Size = new System.Drawing.Size(30, 26);
+            this.btnBrowseFont.TabIndex = 3;
+            this.btnBrowseFont.Text = "...";
+            this.btnBrowseFont.UseVisualStyleBackColor = true;
+            this.btnBrowseFont.Click += new System.EventHandler(this.btnBrowseFont_Click);
+            // 
+            // lblFontValue
+            // 
+            this.lblFontValue.BackColor = System.Drawing.Color.White;
+            this.lblFontValue.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblFontValue.Location = new System.Drawing.Point(88, 3);
+            this.lblFontValue.Margin = new System.Windows.Forms.Padding(3);
+            this.lblFontValue.Name = "lblFontValue";
+            this.lblFontValue.Size = new System.Drawing.Size(117, 20);
+            this.lblFontValue.TabIndex = 4;
+            this.lblFontValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // tblTextColor
+            // 
+            this.tblTextColor.ColumnCount = 3;
+            this.tblTextColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblTextColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
+            this.tblTextColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblTextColor.Controls.Add(this.lblTextColor, 0, 0);
+            this.tblTextColor.Controls.Add(this.lblTextColorValue, 1, 0);
+            this.tblTextColor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblTextColor.Location = new System.Drawing.Point(0, 208);
+            this.tblTextColor.Margin = new System.Windows.Forms.Padding(0);
+            this.tblTextColor.Name = "tblTextColor";
+            this.tblTextColor.RowCount = 1;
+            this.tblTextColor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblTextColor.Size = new System.Drawing.Size(243, 26);
+            this.tblTextColor.TabIndex = 3;
+            // 
+            // lblTextColor
+            // 
+            this.lblTextColor.AutoSize = true;
+            this.lblTextColor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblTextColor.Location = new System.Drawing.Point(3, 3);
+            this.lblTextColor.Margin = new System.Windows.Forms.Padding(3);
+            this.lblTextColor.Name = "lblTextColor";
+            this.lblTextColor.Size = new System.Drawing.Size(79, 20);
+            this.lblTextColor.TabIndex = 2;
+            this.lblTextColor.Text = "Text Color : ";
+            this.lblTextColor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // lblTextColorValue
+            // 
+            this.lblTextColorValue.BackColor = System.Drawing.Color.White;
+            this.lblTextColorValue.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblTextColorValue.Location = new System.Drawing.Point(88, 3);
+            this.lblTextColorValue.Margin = new System.Windows.Forms.Padding(3);
+            this.lblTextColorValue.Name = "lblTextColorValue";
+            this.lblTextColorValue.Size = new System.Drawing.Size(59, 20);
+            this.lblTextColorValue.TabIndex = 3;
+            this.lblTextColorValue.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblTextColorValue_MouseDown);
+            this.lblTextColorValue.MouseHover += new System.EventHandler(this.lblTextColorValue_MouseHover);
+            // 
+            // tblHeight
+            // 
+            this.tblHeight.ColumnCount = 3;
+            this.tblHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
+            this.tblHeight.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblHeight.Controls.Add(this.lblHeight, 0, 0);
+            this.tblHeight.Controls.Add(this.nudHeight, 1, 0);
+            this.tblHeight.Controls.Add(this.lblHeightUnit, 2, 0);
+            this.tblHeight.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblHeight.Location = new System.Drawing.Point(0, 52);
+            this.tblHeight.Margin = new System.Windows.Forms.Padding(0);
+            this.tblHeight.Name = "tblHeight";
+            this.tblHeight.RowCount = 1;
+            this.tblHeight.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblHeight.Size = new System.Drawing.Size(243, 26);
+            this.tblHeight.TabIndex = 1;
+            // 
+            // lblHeight
+            // 
+            this.lblHeight.AutoSize = true;
+            this.lblHeight.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblHeight.Location = new System.Drawing.Point(3, 3);
+            this.lblHeight.Margin = new System.Windows.Forms.Padding(3);
+            this.lblHeight.Name = "lblHeight";
+            this.lblHeight.Size = new System.Drawing.Size(79, 20);
+            this.lblHeight.TabIndex = 1;
+            this.lblHeight.Text = "Height : ";
+            this.lblHeight.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // nudHeight
+            // 
+            this.nudHeight.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.nudHeight.Location = new System.Drawing.Point(88, 3);
+            this.nudHeight.Maximum = new decimal(new int[] {
+            1200,
+            0,
+            0,
+            0});
+            this.nudHeight.Name = "nudHeight";
+            this.nudHeight.Size = new System.Drawing.Size(59, 20);
+            this.nudHeight.TabIndex = 2;
+            this.nudHeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.nudHeight.Value = new decimal(new int[] {
+            20,
+            0,
+            0,
+            0});
+            this.nudHeight.ValueChanged += new System.EventHandler(this.nudHeight_ValueChanged);
+            // 
+            // lblHeightUnit
+            // 
+            this.lblHeightUnit.AutoSize = true;
+            this.lblHeightUnit.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblHeightUnit.Location = new System.Drawing.Point(153, 3);
+            this.lblHeightUnit.Margin = new System.Windows.Forms.Padding(3);
+            this.lblHeightUnit.Name = "lblHeightUnit";
+            this.lblHeightUnit.Size = new System.Drawing.Size(87, 20);
+            this.lblHeightUnit.TabIndex = 3;
+            this.lblHeightUnit.Text = "Pixels";
+            this.lblHeightUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // tblWidth
+            // 
+            this.tblWidth.ColumnCount = 3;
+            this.tblWidth.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblWidth.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
+            this.tblWidth.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblWidth.Controls.Add(this.lblWidth, 0, 0);
+            this.tblWidth.Controls.Add(this.nudWidth, 1, 0);
+            this.tblWidth.Controls.Add(this.lblWidthUnit, 2, 0);
+            this.tblWidth.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblWidth.Location = new System.Drawing.Point(0, 26);
+            this.tblWidth.Margin = new System.Windows.Forms.Padding(0);
+            this.tblWidth.Name = "tblWidth";
+            this.tblWidth.RowCount = 1;
+            this.tblWidth.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblWidth.Size = new System.Drawing.Size(243, 26);
+            this.tblWidth.TabIndex = 0;
+            // 
+            // lblWidth
+            // 
+            this.lblWidth.AutoSize = true;
+            this.lblWidth.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblWidth.Location = new System.Drawing.Point(3, 3);
+            this.lblWidth.Margin = new System.Windows.Forms.Padding(3);
+            this.lblWidth.Name = "lblWidth";
+            this.lblWidth.Size = new System.Drawing.Size(79, 20);
+            this.lblWidth.TabIndex = 1;
+            this.lblWidth.Text = "Width : ";
+            this.lblWidth.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // nudWidth
+            // 
+            this.nudWidth.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.nudWidth.Location = new System.Drawing.Point(88, 3);
+            this.nudWidth.Maximum = new decimal(new int[] {
+            1200,
+            0,
+            0,
+            0});
+            this.nudWidth.Name = "nudWidth";
+            this.nudWidth.Size = new System.Drawing.Size(59, 20);
+            this.nudWidth.TabIndex = 2;
+            this.nudWidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.nudWidth.Value = new decimal(new int[] {
+            150,
+            0,
+            0,
+            0});
+            this.nudWidth.ValueChanged += new System.EventHandler(this.nudWidth_ValueChanged);
+            // 
+            // lblWidthUnit
+            // 
+            this.lblWidthUnit.AutoSize = true;
+            this.lblWidthUnit.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblWidthUnit.Location = new System.Drawing.Point(153, 3);
+            this.lblWidthUnit.Margin = new System.Windows.Forms.Padding(3);
+            this.lblWidthUnit.Name = "lblWidthUnit";
+            this.lblWidthUnit.Size = new System.Drawing.Size(87, 20);
+            this.lblWidthUnit.TabIndex = 3;
+            this.lblWidthUnit.Text = "Pixels";
+            this.lblWidthUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // tblBackColor
+            // 
+            this.tblBackColor.ColumnCount = 3;
+            this.tblBackColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 85F));
+            this.tblBackColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
+            this.tblBackColor.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBackColor.Controls.Add(this.lblBackColor, 0, 0);
+            this.tblBackColor.Controls.Add(this.lblBackColorValue, 1, 0);
+            this.tblBackColor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblBackColor.Location = new System.Drawing.Point(0, 78);
+            this.tblBackColor.Margin = new System.Windows.Forms.Padding(0);
+            this.tblBackColor.Name = "tblBackColor";
+            this.tblBackColor.RowCount = 1;
+            this.tblBackColor.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblBackColor.Size = new System.Drawing.Size(243, 26);
+            this.tblBackColor.TabIndex = 2;
+            // 
+            // lblBackColor
+            // 
+            this.lblBackColor.AutoSize = true;
+            this.lblBackColor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBackColor.Location = new System.Drawing.Point(3, 3);
+            this.lblBackColor.Margin = new System.Windows.Forms.Padding(3);
+            this.lblBackColor.Name = "lblBackColor";
+            this.lblBackColor.Size = new System.Drawing.Size(79, 20);
+            this.lblBackColor.TabIndex = 2;
+            this.lblBackColor.Text = "Back Color : ";
+            this.lblBackColor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // lblBackColorValue
+            // 
+            this.lblBackColorValue.BackColor = System.Drawing.Color.White;
+            this.lblBackColorValue.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBackColorValue.Location = new System.Drawing.Point(88, 3);
+            this.lblBackColorValue.Margin = new System.Windows.Forms.Padding(3);
+            this.lblBackColorValue.Name = "lblBackColorValue";
+            this.lblBackColorValue.Size = new System.Drawing.Size(59, 20);
+            this.lblBackColorValue.TabIndex = 3;
+            this.lblBackColorValue.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblBackColorValue_MouseDown);
+            this.lblBackColorValue.MouseHover += new System.EventHandler(this.lblBackColorValue_MouseHover);
+            // 
+            // TextControlProperties
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.tblMain);
+            this.Name = "TextControlProperties";
+            this.Size = new System.Drawing.Size(243, 327);
+            this.Load += new System.EventHandler(this.TextControlProperties_Load);
+            this.tblMain.ResumeLayout(false);
+            this.tbProperties.ResumeLayout(false);
+            this.tbProperties.PerformLayout();
+            this.tblTextPosition.ResumeLayout(false);
+            this.tblTextPosition.PerformLayout();
+            this.tblText.ResumeLayout(false);
+            this.tblText.PerformLayout();
+            this.tblBorderStyle.ResumeLayout(false);
+            this.tblBorderStyle.PerformLayout();
+            this.tblBorderColor.ResumeLayout(false);
+            this.tblBorderColor.PerformLayout();
+            this.tblBorderSize.ResumeLayout(false);
+            this.tblBorderSize.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudBorderSizeValue)).EndInit();
+            this.tblFont.ResumeLayout(false);
+            this.tblFont.PerformLayout();
+            this.tblTextColor.ResumeLayout(false);
+            this.tblTextColor.PerformLayout();
+            this.tblHeight.ResumeLayout(false);
+            this.tblHeight.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudHeight)).EndInit();
+            this.tblWidth.ResumeLayout(false);
+            this.tblWidth.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudWidth)).EndInit();
+            this.tblBackColor.ResumeLayout(false);
+            this.tblBackColor.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tblMain;
+        private System.Windows.Forms.TableLayoutPanel tblWidth;
+        private System.Windows.Forms.Label lblWidth;
+        private System.Windows.Forms.NumericUpDown nudWidth;
+        private System.Windows.Forms.Label lblWidthUnit;
+        private System.Windows.Forms.TableLayoutPanel tblHeight;
+        private System.Windows.Forms.Label lblHeight;
+        private System.Windows.Forms.NumericUpDown nudHeight;
+        private System.Windows.Forms.Label lblHeightUnit;
+        private System.Windows.Forms.TableLayoutPanel tblBackColor;
+        private System.Windows.Forms.Label lblBackColor;
+        private System.Windows.Forms.Label lblBackColorValue;
+        private System.Windows.Forms.TableLayoutPanel tblTextColor;
+        private System.Windows.Forms.Label lblTextColor;
+        private System.Windows.Forms.Label lblTextColorValue;
+        private System.Windows.Forms.TableLayoutPanel tblFont;
+        private System.Windows.Forms.Label lblFont;
+        private System.Windows.Forms.Button btnBrowseFont;
+        private System.Windows.Forms.Label lblFontValue;
+        private System.Windows.Forms.TableLayoutPanel tblBorderSize;
+        private System.Windows.Forms.Label lblBorderSize;
+        private System.Windows.Forms.NumericUpDown nudBorderSizeValue;
+        private System.Windows.Forms.TableLayoutPanel tblBorderColor;
+        private System.Windows.Forms.Label lblBorderColor;
+        private System.Windows.Forms.Label lblBorderColorValue;
+        private System.Windows.Forms.TableLayoutPanel tblBorderStyle;
+        private System.Windows.Forms.Label lblBorderStyle;
+        private System.Windows.Forms.ComboBox cboBorderStyle;
+        private System.Windows.Forms.TableLayoutPanel tblText;
+        private System.Windows.Forms.Label lblText;
+        private System.Windows.Forms.TextBox txtText;
+        private System.Windows.Forms.TableLayoutPanel tblTextPosition;
+        private System.Windows.Forms.Label lblTextPosition;
+        private System.Windows.Forms.ComboBox cboTextPosition;
+        private System.Windows.Forms.ToolStrip tbProperties;
+        private System.Windows.Forms.ToolStripLabel lblHeadingProperties;
+    }
+}

@@ -1,0 +1,212 @@
+using System;
+using System.Data.Common;
+using System.Data.SqlClient;
+
+namespace ElteRio.DbClient
+{
+	public enum enAuthenticationType:int
+	{
+		Windows = 0,
+		Database = 1,
+	}
+
+	public enum enCLRDataType:int
+	{
+		BOOL,
+		BYTE,
+		SBYTE,
+		BYTEARRAY,
+		CHAR,
+		CHARARRAY,
+		INT16,
+		UINT16,
+		INT32,
+		UINT32,
+		INT64,
+		UINT64,
+		FLOAT,
+		DOUBLE,
+		DECIMAL,
+		DATETIME,
+		STRING,
+		STRUCT,
+		CLASS,
+		UNKNOWN,
+	}
+
+	public enum enDBMSType:int
+	{
+		/// <summary>
+		/// Values are numbered by position; append new engines at the end to keep existing numeric
+		/// values.
+		/// </summary>
+		SQLite,
+		SQLServer,
+		Oracle,
+		MySQL,
+		MSAccess,
+		DB2,
+		Sybase,
+		Memory,
+		VistaDB,
+	}
+
+	public enum enDbBitwiseOperator:int
+	{
+		OR,
+		AND,
+		XOR,
+	}
+
+	public enum enDbCommandType:int
+	{
+		Insert,
+		Select,
+		Update,
+		Delete,
+		InsertInto,
+		StoredProcedure,
+	}
+
+	public enum enDbDataType:int
+	{
+		NotSet,
+		Bit,
+		TinyInt,
+		SmallInt,
+		Int,
+		BigInt,
+		Float,
+		Double,
+		Decimal,
+		Money,
+		Date,
+		DateTime,
+		DateTime2,
+		Time,
+		Timestamp,
+		Char,
+		NChar,
+		VarChar,
+		NVarChar,
+		Text,
+		NText,
+		Binary,
+		VarBinary,
+		Image,
+		Xml,
+		Expression,
+	}
+
+	public enum enDbFilterOperator:int
+	{
+		IsNull,
+		IsNotNull,
+		IsEmpty,
+		IsNullOrEmpty,
+		EqualTo,
+		NotEqualTo,
+		LessThan,
+		LessThanEqualTo,
+		GreaterThan,
+		GreaterThanEqualTo,
+		Between,
+		NotBetween,
+		Like,
+		StartsLike,
+		EndsLike,
+		NotLike,
+		StartsNotLike,
+		EndsNotLike,
+		In,
+		NotIn,
+		Exists,
+		NotExists,
+		All,
+		Any,
+	}
+
+	public enum enDbLogicalOperator:int
+	{
+		OR,
+		AND,
+	}
+
+	/// <summary>
+	/// Unknown is the default state of a newly built EntityWrapper.
+	/// </summary>
+	public enum enDbObjectState:int
+	{
+		/// <summary>
+		/// These values are implicit, so inserting or reordering members changes the stored numbers
+		/// of all that follow.
+		/// </summary>
+		Insert,
+		Update,
+		Delete,
+		Unknown,
+		InsertOrUpdate,
+		InsertIfNotExists,
+		Skip,
+	}
+
+	public enum enDbSortOrder:int
+	{
+		Asc,
+		Desc,
+	}
+
+	public enum enFunctions:int
+	{
+		Avg,
+		Count,
+		Min,
+		Max,
+		Sum,
+		AddDate,
+		Day,
+		Month,
+		Year,
+		SysDateTime,
+		CurrentTimeStamp,
+		GetDateTime,
+		GetUTCDateTime,
+		Convert,
+		Absolute,
+		Divide,
+		Modulus,
+		SquareRoot,
+		Ceiling,
+		Floor,
+		Square,
+		Round,
+		Exponential,
+		UpperCase,
+		LowerCase,
+		SubString,
+		/// <summary>
+		/// The member name is spelled as it stands; renaming it breaks code and stored text that
+		/// refers to it by name.
+		/// </summary>
+		CharLenght,
+		Length,
+		LeadTrim,
+		Trim,
+		TrailingTrim,
+		Replace,
+		Reverse,
+		Repeat,
+		CompareString,
+		Concate,
+		Insert,
+		Locate,
+	}
+
+	public enum enJoinType:int
+	{
+		Inner,
+		LeftOuter,
+		RightOuter,
+		FullOuter,
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using ElteRio.DbClient;
+
+namespace ElteRio.LinkedPOS.DbContext
+{
+    [DataContract]
+    [Table("ZSyncUserDesignations")]
+    public class ZSyncUserDesignations : ILinkedPOSDbEntity
+    {
+        [IgnoreCRUD]
+        [DataMember(IsColumn = false)]
+        public int EntityState { get; set; }
+
+        [Key]
+        [MaxLength(36)]
+        [DataMemberGuid(IsPrimaryKey = true)]
+        public string SyncRecordIdPK { get; set; }
+
+        [Key]
+        [DataMember(IsPrimaryKey = true)]
+        public DateTime FetchedOn { get; set; }
+
+        [DataMember(IsNullable = false)]
+        public int SyncFlag { get; set; }
+
+        [DataMember(IsNullable = true)]
+        public DateTime CREATEDON { get; set; }
+
+        [MaxLength(2)]
+        [DataMember(DbType = enDbDataType.Char, IsNullable = true, DbSize = 2)]
+        public string LangISO { get; set; }
+
+        [IgnoreCRUD]
+        [DataMember(IsColumn = false)]
+        public int ExistingRow { get; set; }
+
+        public ZSyncUserDesignations() : base()
+        {
+            FetchedOn = DateTime.Now;
+        }
+
+        [DataMember(IsNullable = false)]
+        public int DesignationIdPK { get; set; }
+
+        [MaxLength(50)]
+        [DataMember(DbType = enDbDataType.String, IsNullable = true, DbSize = 50)]
+        public string DesignationTextId { get; set; }
+
+        [MaxLength(100)]
+        [DataMember(DbType = enDbDataType.String, IsNullable = true, DbSize = 100)]
+        public string DesignationName { get; set; }
+
+        [MaxLength(100)]
+        [DataMember(DbType = enDbDataType.String, IsNullable = true, DbSize = 100)]
+        public string DesignationName2 { get; set; }
+
+        [DataMember(IsNullable = true)]
+        public int? StatusIdFK { get; set; }
+
+        [IgnoreCRUD]
+        [DataMember(IsColumn = false)]
+        public string StatusName { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public partial class POSConstants
+    {
+        /// <summary>
+        /// Empty public constructor; it sets no state, so instances are interchangeable.
+        /// </summary>
+        public POSConstants()
+        {
+
+        }
+    }
+}

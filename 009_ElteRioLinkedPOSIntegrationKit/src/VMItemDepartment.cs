@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+using System.Data.Common;
+using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
+using ElteRio.LinkedPOS.IntegrationKit.Repository.PartnerAPI2;
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// Same link as VMItemDepartmentItem, with the item key named as a foreign key.
+    /// </summary>
+    public class VMItemDepartment : ViewModelBase
+    {
+
+        public int DepartmentIdFK { get; set; }
+        public string ItemIdFK { get; set; }
+
+        public VMItemDepartment()
+        {
+        }
+    }
+}

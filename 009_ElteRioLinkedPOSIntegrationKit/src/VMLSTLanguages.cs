@@ -1,0 +1,42 @@
+using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
+using System;
+using System.ComponentModel.DataAnnotations;
+
+#pragma warning disable 1591
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// Language lookup holding its two-, three- and eight-character codes.
+    /// </summary>
+    public class VMLSTLanguages : ViewModelBase
+    {
+        public VMLSTLanguages() : base()
+        {
+        }
+
+        [MaxLength(2)]
+        public System.String LanguageISO2 { get; set; }
+
+        [MaxLength(3)]
+        public System.String LanguageISO3 { get; set; }
+
+        [MaxLength(8)]
+        public System.String LanguageISO8 { get; set; }
+
+        public System.Int32 LangCultureNumericCode { get; set; }
+
+        [MaxLength(50)]
+        public System.String LangTextId { get; set; }
+
+        public System.String LangName { get; set; }
+        /// <summary>
+        /// Stored as a Byte flag rather than a Boolean, so callers compare it against numbers.
+        /// </summary>
+        public System.Byte RTL { get; set; }
+        public System.Byte IsDefault { get; set; }
+
+
+    }
+
+}

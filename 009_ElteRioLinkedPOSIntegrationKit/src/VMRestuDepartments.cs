@@ -1,0 +1,33 @@
+using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
+using System.ComponentModel.DataAnnotations;
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// A kitchen department. RestuDepartmentSettings is a settings text printed as is by ToString.
+    /// </summary>
+    public class VMRestuDepartments : ViewModelBase
+    {
+        public int RestuDepartmentIdPK { get; set; }
+
+        public string RestuDepartmentTextId { get; set; }
+
+        public string RestuDepartmentName { get; set; }
+
+        public string RestuDepartmentSettings { get; set; }
+
+        public int OrderId { get; set; }
+
+        public int IsActive { get; set; }
+
+        public VMRestuDepartments()
+        {
+        }
+
+        public override string ToString()
+        {
+            return string.Format("PK={0}, Name={1}, Settings={2}", RestuDepartmentIdPK, RestuDepartmentName,
+                RestuDepartmentSettings);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+using System.Data.Common;
+using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
+using ElteRio.LinkedPOS.IntegrationKit.Repository.PartnerAPI4;
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// Grants one menu, named by MenuName, to one user profile.
+    /// </summary>
+    public class VMRestuMenuSecurity : ViewModelBase
+    {
+        [MaxLength(100)]
+        public string MenuName { get; set; }
+		public int ProfileIdFK { get; set; }
+
+        public VMRestuMenuSecurity()
+        {
+        }
+    }
+}

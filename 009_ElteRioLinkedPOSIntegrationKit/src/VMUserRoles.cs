@@ -1,0 +1,38 @@
+using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// View model for one role and the permission codes it grants.
+    /// </summary>
+    public class VMUserRoles : ViewModelBase
+    {
+        public VMUserRoles()
+        {
+            // Starts empty, but the public setter allows it to be replaced with null later.
+            RolePermissions = new List<int>();
+        }
+
+        /// <summary>
+        /// List of numeric permission ids
+        /// </summary>
+        public List<int> RolePermissions { get; set; }
+
+        /// <summary>
+        /// System generated numeric key
+        /// </summary>
+        public int RoleIdPK { get; set; }
+        
+        /// <summary>
+        /// The text id is limited to 50 characters; the display name has no limit.
+        /// </summary>
+        [MaxLength(50)]
+        public string RoleTextId { get; set; }
+        
+        public string RoleName { get; set; }
+        public int StatusIdFK { get; set; }
+        public string StatusName { get; set; }
+    }
+}

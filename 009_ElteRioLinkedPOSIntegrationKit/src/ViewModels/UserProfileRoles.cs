@@ -1,0 +1,23 @@
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+
+using System.ComponentModel.DataAnnotations;
+
+
+namespace ElteRio.LinkedPOS.IntegrationKit.ViewModels
+{
+    /// <summary>
+    /// Join row between a role and a profile.
+    /// </summary>
+    public class UserProfileRoles : ViewModelBase
+    {
+        public int RoleIdFK { set; get; }
+        public int ProfileIdFK { set; get; }
+
+        public byte? RowVersion { set; get; }
+        [Timestamp]
+        [ConcurrencyCheck]
+        public byte[] Ora_Rowscn { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using TenTec.Windows.iGridLib;
+
+namespace ElteRio.Windows
+{
+}

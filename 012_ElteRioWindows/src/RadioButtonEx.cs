@@ -1,0 +1,48 @@
+using ElteRio.Common;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace ElteRio.Windows {
+    public class RadioButtonEx : RadioButton {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string m_Text = "";
+
+        /// <summary>
+        /// The getter returns the untranslated name and also overwrites the displayed text with it.
+        /// </summary>
+        public override string Text {
+            get {
+                return base.Text = m_Text;
+            }
+            set {
+                m_Text = value;
+                if (_TranslationEnabled) {
+                    base.Text = CLocale.GetTextByName(value);
+                }
+                else {
+                    base.Text = value;
+                }
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool m_TranslationEnabled = true;
+        [DefaultValue(true)]
+        public bool _TranslationEnabled {
+            get {
+                return m_TranslationEnabled;
+            }
+            set {
+                m_TranslationEnabled = value;
+            }
+        }
+
+        public RadioButtonEx() {
+            // This runs before any designer setting, so the translation flag is always true here.
+            if (_TranslationEnabled) {
+                base.Text = CLocale.GetTextByName(base.Text);
+            }
+        }
+    }
+}

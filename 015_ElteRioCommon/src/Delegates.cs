@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+namespace ElteRio.Common
+{
+    public static class _Delegates
+    {
+        public delegate void AppKeyDown(System.Windows.Forms.Keys _KeyCode);
+    }
+
+    /// <summary>
+    /// Signatures used by the compiled property accessors in CValueIjector.
+    /// </summary>
+    public delegate object PropertyGetDelegate(object oSource);
+
+    public delegate void PropertySetDelegate(object oSource, object oValue);
+
+}

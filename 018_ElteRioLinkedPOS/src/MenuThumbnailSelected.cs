@@ -1,0 +1,7 @@
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// Passes the selected menu thumbnail.
+    /// </summary>
+    public delegate void MenuThumbnailSelected(MenuThumbnail _MenuThumbnail);
+}

@@ -1,0 +1,26 @@
+using ElteRio.Windows;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Common;
+namespace ElteRio.LinkedPOS
+{
+    partial class PaymentMode : ComboBoxInt32ValueField
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+    }
+}

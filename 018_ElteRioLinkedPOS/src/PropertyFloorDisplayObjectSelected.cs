@@ -1,0 +1,6 @@
+using ElteRio.LinkedPOS;
+
+/// <summary>
+/// Passes the selected display object.
+/// </summary>
+public delegate void PropertyFloorDisplayObjectSelected(IPropertyFloorDisplayObject _FloorObject);

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.Windows;
+
+
+namespace ElteRio.LinkedPOS
+{
+    public partial class RestaurantDineInOrdersListControl : UserControl
+    {
+        private string m_Heading = "ORDERS_LIST";
+        public string Heading
+        {
+            get { return m_Heading; }
+            set
+            {
+                m_Heading = value;
+                // dgvOrdersList is null until InitializeComponent runs. The value is shown as
+                // given; only Load translates it.
+                if (dgvOrdersList != null) dgvOrdersList._HeadingText = value;
+            }
+        }
+
+        public event GridViewFilter OnGridViewFilter;
+        public event EditButtonClicked OnEditButtonClicked;
+
+        public RestaurantDineInOrdersListControl()
+        {
+            InitializeComponent();
+        }
+
+        private void RestaurantDineInOrdersListControl_Load(object sender, EventArgs e)
+        {
+            // A blank or whitespace Heading keeps the designer text.
+            if (!string.IsNullOrWhiteSpace(Heading))
+            {
+                dgvOrdersList._HeadingText = CLocale.GetTextByName(Heading);
+            }
+        }
+
+        #region Static_Filters
+
+        /// <summary>
+        /// Initial load is sent as an unfiltered request, with a null list.
+        /// </summary>
+        private void dgvOrdersList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            dgvOrdersList__OnGridViewFilter(null, false, ref dataSource);
+        }
+
+        private void dgvOrdersList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            // With no subscriber, dataSource stays as the grid passed it.
+            if (OnGridViewFilter != null) OnGridViewFilter(filtersList, includeImages, ref dataSource);
+        }
+
+        private void dgvOrdersList__OnEditButtonClicked(int _RowIndex, DataRow _RowData, ref bool _ShouldRefreshGrid)
+        {
+            if (_RowData == null) return;
+            if (OnEditButtonClicked != null) OnEditButtonClicked(_RowIndex, _RowData, ref _ShouldRefreshGrid);
+        }
+
+        /// <summary>
+        /// The host's refresh flag is discarded on double-click.
+        /// </summary>
+        private void dgvOrdersList__OnRowDoubleClicked(int _RowIndex, DataRow _RowData)
+        {
+            bool shouldRefreshGrid = false;
+            dgvOrdersList__OnEditButtonClicked(_RowIndex, _RowData, ref shouldRefreshGrid);
+        }
+        #endregion Static_Filters
+
+        public void RefreshCurrentPage()
+        {
+            dgvOrdersList.RefreshCurrentPage(false);
+        }
+    }
+}

@@ -1,0 +1,429 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class UserPaymentDetailsViewerDialog
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.tblMain = new ElteRio.Windows.TableLayoutPanelEx(this.components);
+            this.pnlControls = new ElteRio.Windows.PanelEx();
+            this.fldComments = new ElteRio.Windows.MultilineField();
+            this.spacer1 = new ElteRio.Windows.Spacer();
+            this.pnlPaymentDetailsWrapper = new ElteRio.Windows.PanelEx();
+            this.dgvPaymentDetails = new System.Windows.Forms.DataGridView();
+            this.PaymentType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DuePayment = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Paid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tblRefNoPaymentPeriod = new System.Windows.Forms.TableLayoutPanel();
+            this.fldReferenceNumber = new ElteRio.Windows.TextBoxField();
+            this.fldPaymentPeriod = new ElteRio.Windows.TextBoxField();
+            this.separator3 = new ElteRio.Windows.Separator();
+            this.fldDisbursementTitle = new ElteRio.Windows.TextBoxField();
+            this.tblButtons = new ElteRio.Windows.TableLayoutPanelEx(this.components);
+            this.btnPrint = new ElteRio.Windows.ButtonEx();
+            this.btnCancel = new ElteRio.Windows.ButtonEx();
+            this.lblHeading = new ElteRio.Windows.Heading1();
+            this.separator1 = new ElteRio.Windows.Spacer();
+            this.tblMain.SuspendLayout();
+            this.pnlControls.SuspendLayout();
+            this.pnlPaymentDetailsWrapper.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPaymentDetails)).BeginInit();
+            this.tblRefNoPaymentPeriod.SuspendLayout();
+            this.tblButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tblMain
+            // 
+            this.tblMain.BackColor = System.Drawing.Color.White;
+            this.tblMain.ColumnCount = 1;
+            this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblMain.Controls.Add(this.pnlControls, 0, 1);
+            this.tblMain.Controls.Add(this.tblButtons, 0, 2);
+            this.tblMain.Controls.Add(this.lblHeading, 0, 0);
+            this.tblMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblMain.Location = new System.Drawing.Point(1, 24);
+            this.tblMain.Margin = new System.Windows.Forms.Padding(2);
+            this.tblMain.Name = "tblMain";
+            this.tblMain.RowCount = 3;
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tblMain.Size = new System.Drawing.Size(564, 594);
+            this.tblMain.TabIndex = 0;
+            // 
+            // pnlControls
+            // 
+            this.pnlControls.Controls.Add(this.fldComments);
+            this.pnlControls.Controls.Add(this.spacer1);
+            this.pnlControls.Controls.Add(this.pnlPaymentDetailsWrapper);
+            this.pnlControls.Controls.Add(this.tblRefNoPaymentPeriod);
+            this.pnlControls.Controls.Add(this.separator3);
+            this.pnlControls.Controls.Add(this.fldDisbursementTitle);
+            this.pnlControls.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlControls.Location = new System.Drawing.Point(2, 32);
+            this.pnlControls.Margin = new System.Windows.Forms.Padding(2);
+            this.pnlControls.Name = "pnlControls";
+            this.pnlControls.Size = new System.Drawing.Size(560, 520);
+            this.pnlControls.TabIndex = 0;
+            // 
+            // fldComments
+            // 
+            this.fldComments._AllowedCahracters = "";
+            this.fldComments._LabelText = "COMMENTS";
+            this.fldComments._LineCount = 4;
+            this.fldComments._Mandatory = false;
+            this.fldComments._NotAllowedCahracters = "";
+            this.fldComments._ReadOnly = true;
+            this.fldComments._Value = "";
+            this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
+            this.fldComments._ValueMaxLength = 100;
+            this.fldComments._ValueMinLength = 0;
+            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.fldComments.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fldComments.Location = new System.Drawing.Point(6, 403);
+            this.fldComments.Margin = new System.Windows.Forms.Padding(0);
+            this.fldComments.Name = "fldComments";
+            this.fldComments.Size = new System.Drawing.Size(548, 104);
+            this.fldComments.TabIndex = 8;
+            this.fldComments.TabStop = false;
+            this.fldComments.TextAfterChange = "";
+            // 
+            // spacer1
+            // 
+            this.spacer1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.spacer1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.spacer1.Location = new System.Drawing.Point(6, 395);
+            this.spacer1.Margin = new System.Windows.Forms.Padding(0);
+            this.spacer1.Name = "spacer1";
+            this.spacer1.Size = new System.Drawing.Size(548, 8);
+            this.spacer1.TabIndex = 7;
+            this.spacer1.TabStop = false;
+            // 
+            // pnlPaymentDetailsWrapper
+            // 
+            this.pnlPaymentDetailsWrapper.Controls.Add(this.dgvPaymentDetails);
+            this.pnlPaymentDetailsWrapper.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlPaymentDetailsWrapper.Location = new System.Drawing.Point(6, 91);
+            this.pnlPaymentDetailsWrapper.Name = "pnlPaymentDetailsWrapper";
+            this.pnlPaymentDetailsWrapper.Size = new System.Drawing.Size(548, 304);
+            this.pnlPaymentDetailsWrapper.TabIndex = 2;
+            this.pnlPaymentDetailsWrapper.SizeChanged += new System.EventHandler(this.pnlPaymentDetailsWrapper_SizeChanged);
+            // 
+            // dgvPaymentDetails
+            // 
+            this.dgvPaymentDetails.AllowUserToAddRows = false;
+            this.dgvPaymentDetails.AllowUserToDeleteRows = false;
+            this.dgvPaymentDetails.AllowUserToResizeRows = false;
+            this.dgvPaymentDetails.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dgvPaymentDetails.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgvPaymentDetails.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            this.dgvPaymentDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PaymentType,
+            this.DuePayment,
+            this.Paid});
+            this.dgvPaymentDetails.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvPaymentDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dgvPaymentDetails.Location = new System.Drawing.Point(6, 6);
+            this.dgvPaymentDetails.Margin = new System.Windows.Forms.Padding(0);
+            this.dgvPaymentDetails.MultiSelect = false;
+            this.dgvPaymentDetails.Name = "dgvPaymentDetails";
+            this.dgvPaymentDetails.RowHeadersVisible = false;
+            this.dgvPaymentDetails.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.dgvPaymentDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvPaymentDetails.Size = new System.Drawing.Size(536, 292);
+            this.dgvPaymentDetails.TabIndex = 6;
+            this.dgvPaymentDetails.SizeChanged += new System.EventHandler(this.dgvPaymentDetails_SizeChanged);
+            // 
+            // PaymentType
+            // 
+            this.PaymentType.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.PaymentType.DefaultCellStyle = dataGridViewCellStyle1;
+            this.PaymentType.Frozen = true;
+            this.PaymentType.HeaderText = "TYPE";
+            this.PaymentType.Name = "PaymentType";
+            this.PaymentType.ReadOnly = true;
+            this.PaymentType.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.PaymentType.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.PaymentType.ToolTipText = "TYPE";
+            this.PaymentType.Width = 210;
+            // 
+            // DuePayment
+            // 
+            this.DuePayment.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.DuePayment.DefaultCellStyle = dataGridViewCellStyle2;
+            this.DuePayment.Frozen = true;
+            this.DuePayment.HeaderText = "DUE";
+            this.DuePayment.Name = "DuePayment";
+            this.DuePayment.ReadOnly = true;
+            this.DuePayment.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.DuePayment.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.DuePayment.ToolTipText = "DUE";
+            this.DuePayment.Width = 130;
+            // 
+            // Paid
+            // 
+            this.Paid.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.Paid.DefaultCellStyle = dataGridViewCellStyle3;
+            this.Paid.Frozen = true;
+            this.Paid.HeaderText = "PAID";
+            this.Paid.Name = "Paid";
+            this.Paid.ReadOnly = true;
+            this.Paid.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Paid.ToolTipText = "PAID";
+            this.Paid.Width = 130;
+            // 
+            // tblRefNoPaymentPeriod
+            // 
+            this.tblRefNoPaymentPeriod.ColumnCount = 2;
+            this.tblRefNoPaymentPeriod.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblRefNoPaymentPeriod.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblRefNoPaymentPeriod.Controls.Add(this.fldReferenceNumber, 0, 0);
+            this.tblRefNoPaymentPeriod.Controls.Add(this.fldPaymentPeriod, 1, 0);
+            this.tblRefNoPaymentPeriod.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tblRefNoPaymentPeriod.Location = new System.Drawing.Point(6, 49);
+            this.tblRefNoPaymentPeriod.Name = "tblRefNoPaymentPeriod";
+            this.tblRefNoPaymentPeriod.RowCount = 1;
+            this.tblRefNoPaymentPeriod.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblRefNoPaymentPeriod.Size = new System.Drawing.Size(548, 42);
+            this.tblRefNoPaymentPeriod.TabIndex = 11;
+            // 
+            // fldReferenceNumber
+            // 
+            this.fldReferenceNumber._AllowedCahracters = "";
+            this.fldReferenceNumber._BorderBottom = false;
+            this.fldReferenceNumber._LabelText = "REFERENCE_NUMBER";
+            this.fldReferenceNumber._Mandatory = true;
+            this.fldReferenceNumber._NotAllowedCahracters = "";
+            this.fldReferenceNumber._ReadOnly = true;
+            this.fldReferenceNumber._Value = "";
+            this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
+            this.fldReferenceNumber._ValueMaxLength = 100;
+            this.fldReferenceNumber._ValueMinLength = 1;
+            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fldReferenceNumber.IsInputTranslateable = true;
+            this.fldReferenceNumber.Location = new System.Drawing.Point(0, 0);
+            this.fldReferenceNumber.Margin = new System.Windows.Forms.Padding(0);
+            this.fldReferenceNumber.Name = "fldReferenceNumber";
+            this.fldReferenceNumber.Size = new System.Drawing.Size(274, 40);
+            this.fldReferenceNumber.TabIndex = 10;
+            this.fldReferenceNumber.TabStop = false;
+            // 
+            // fldPaymentPeriod
+            // 
+            this.fldPaymentPeriod._AllowedCahracters = "";
+            this.fldPaymentPeriod._BorderBottom = false;
+            this.fldPaymentPeriod._LabelText = "PAYMENT_PERIOD";
+            this.fldPaymentPeriod._Mandatory = true;
+            this.fldPaymentPeriod._NotAllowedCahracters = "";
+            this.fldPaymentPeriod._ReadOnly = true;
+            this.fldPaymentPeriod._Value = "";
+            this.fldPaymentPeriod._ValueForeColor = System.Drawing.SystemColors.ControlText;
+            this.fldPaymentPeriod._ValueMaxLength = 100;
+            this.fldPaymentPeriod._ValueMinLength = 1;
+            this.fldPaymentPeriod._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPaymentPeriod.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.fldPaymentPeriod.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fldPaymentPeriod.IsInputTranslateable = true;
+            this.fldPaymentPeriod.Location = new System.Drawing.Point(274, 0);
+            this.fldPaymentPeriod.Margin = new System.Windows.Forms.Padding(0);
+            this.fldPaymentPeriod.Name = "fldPaymentPeriod";
+            this.fldPaymentPeriod.Size = new System.Drawing.Size(274, 40);
+            this.fldPaymentPeriod.TabIndex = 6;
+            this.fldPaymentPeriod.TabStop = false;
+            // 
+            // separator3
+            // 
+            this.separator3._BorderStyle3D = true;
+            this.separator3._LineColor = System.Drawing.SystemColors.ControlDark;
+            this.separator3._SeparatorHeight = 3;
+            this.separator3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.separator3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.separator3.Enabled = false;
+            this.separator3.Location = new System.Drawing.Point(6, 46);
+            this.separator3.Margin = new System.Windows.Forms.Padding(0);
+            this.separator3.Name = "separator3";
+            this.separator3.Padding = new System.Windows.Forms.Padding(1, 0, 1, 0);
+            this.separator3.Size = new System.Drawing.Size(548, 3);
+            this.separator3.TabIndex = 5;
+            this.separator3.TabStop = false;
+            // 
+            // fldDisbursementTitle
+            // 
+            this.fldDisbursementTitle._AllowedCahracters = "";
+            this.fldDisbursementTitle._BorderBottom = false;
+            this.fldDisbursementTitle._LabelText = "PAYMENT_TITLE";
+            this.fldDisbursementTitle._Mandatory = true;
+            this.fldDisbursementTitle._NotAllowedCahracters = "";
+            this.fldDisbursementTitle._ReadOnly = true;
+            this.fldDisbursementTitle._Value = "";
+            this.fldDisbursementTitle._ValueForeColor = System.Drawing.SystemColors.ControlText;
+            this.fldDisbursementTitle._ValueMaxLength = 100;
+            this.fldDisbursementTitle._ValueMinLength = 1;
+            this.fldDisbursementTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldDisbursementTitle.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.fldDisbursementTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fldDisbursementTitle.IsInputTranslateable = true;
+            this.fldDisbursementTitle.Location = new System.Drawing.Point(6, 6);
+            this.fldDisbursementTitle.Margin = new System.Windows.Forms.Padding(0);
+            this.fldDisbursementTitle.Name = "fldDisbursementTitle";
+            this.fldDisbursementTitle.Size = new System.Drawing.Size(548, 40);
+            this.fldDisbursementTitle.TabIndex = 4;
+            this.fldDisbursementTitle.TabStop = false;
+            // 
+            // tblButtons
+            // 
+            this.tblButtons.ColumnCount = 4;
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 125F));
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 125F));
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblButtons.Controls.Add(this.btnPrint, 1, 0);
+            this.tblButtons.Controls.Add(this.btnCancel, 2, 0);
+            this.tblButtons.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblButtons.Location = new System.Drawing.Point(0, 554);
+            this.tblButtons.Margin = new System.Windows.Forms.Padding(0);
+            this.tblButtons.Name = "tblButtons";
+            this.tblButtons.RowCount = 1;
+            this.tblButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblButtons.Size = new System.Drawing.Size(564, 40);
+            this.tblButtons.TabIndex = 1;
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.BackColor = System.Drawing.Color.Transparent;
+            this.btnPrint.DisplayText = "";
+            this.btnPrint.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnPrint.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnPrint.Location = new System.Drawing.Point(160, 3);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(119, 34);
+            this.btnPrint.TabIndex = 0;
+            this.btnPrint.Text = "PRINT";
+            this.btnPrint.UseVisualStyleBackColor = false;
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.BackColor = System.Drawing.Color.Transparent;
+            this.btnCancel.DisplayText = "";
+            this.btnCancel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnCancel.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnCancel.Location = new System.Drawing.Point(285, 3);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(119, 34);
+            this.btnCancel.TabIndex = 1;
+            this.btnCancel.Text = "CANCEL";
+            this.btnCancel.UseVisualStyleBackColor = false;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // lblHeading
+            // 
+            this.lblHeading._ThemeEnabled = true;
+            this.lblHeading.AutoSize = true;
+            this.lblHeading.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(113)))), ((int)(((byte)(186)))), ((int)(((byte)(240)))));
+            this.lblHeading.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblHeading.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.6F);
+            this.lblHeading.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.lblHeading.Location = new System.Drawing.Point(0, 0);
+            this.lblHeading.Margin = new System.Windows.Forms.Padding(0);
+            this.lblHeading.Name = "lblHeading";
+            this.lblHeading.Size = new System.Drawing.Size(564, 30);
+            this.lblHeading.TabIndex = 4;
+            this.lblHeading.Text = "PAYMENT_DETAILS";
+            this.lblHeading.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // separator1
+            // 
+            this.separator1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.separator1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.separator1.Enabled = false;
+            this.separator1.Location = new System.Drawing.Point(6, 49);
+            this.separator1.Margin = new System.Windows.Forms.Padding(0);
+            this.separator1.Name = "separator1";
+            this.separator1.Padding = new System.Windows.Forms.Padding(1, 0, 1, 0);
+            this.separator1.Size = new System.Drawing.Size(548, 3);
+            this.separator1.TabIndex = 1;
+            this.separator1.TabStop = false;
+            // 
+            // UserPaymentDetailsViewerDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.BackColor = System.Drawing.SystemColors.Highlight;
+            this.ClientSize = new System.Drawing.Size(566, 619);
+            this.Controls.Add(this.tblMain);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Icon = ElteRio.LinkedPOS.Properties.Resources.system_icon_16x16;
+            this.Margin = new System.Windows.Forms.Padding(2);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "UserPaymentDetailsViewerDialog";
+            this.Sizable = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "PAYMENT_DETAILS";
+            this.Load += new System.EventHandler(this.UserPaymentDetailsViewerDialog_Load);
+            this.tblMain.ResumeLayout(false);
+            this.tblMain.PerformLayout();
+            this.pnlControls.ResumeLayout(false);
+            this.pnlPaymentDetailsWrapper.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPaymentDetails)).EndInit();
+            this.tblRefNoPaymentPeriod.ResumeLayout(false);
+            this.tblButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private ElteRio.Windows.PanelEx pnlControls;
+        private ElteRio.Windows.ButtonEx btnPrint;
+        private ElteRio.Windows.ButtonEx btnCancel;
+        private ElteRio.Windows.Heading1 lblHeading;
+        private ElteRio.Windows.TableLayoutPanelEx tblMain;
+        private ElteRio.Windows.TableLayoutPanelEx tblButtons;
+        private ElteRio.Windows.Spacer separator1;
+        private ElteRio.Windows.PanelEx pnlPaymentDetailsWrapper;
+        private System.Windows.Forms.DataGridView dgvPaymentDetails;
+        private ElteRio.Windows.TextBoxField fldDisbursementTitle;
+        private ElteRio.Windows.Separator separator3;
+        private ElteRio.Windows.TextBoxField fldPaymentPeriod;
+        private ElteRio.Windows.MultilineField fldComments;
+        private ElteRio.Windows.Spacer spacer1;
+        private ElteRio.Windows.TextBoxField fldReferenceNumber;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PaymentType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn DuePayment;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Paid;
+        private System.Windows.Forms.TableLayoutPanel tblRefNoPaymentPeriod;
+    }
+}
