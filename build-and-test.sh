@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds every part (LinkedPOS.sln) and runs the xunit tests under Mono.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build LinkedPOS.sln -nologo -v q -clp:ErrorsOnly
+dotnet build tests/tests.csproj -nologo -v q -clp:ErrorsOnly
+nuget=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+set +e
+mono "$nuget/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/tests.dll -noshadow | tee /tmp/xunit-out.txt
+rc=${PIPESTATUS[0]}
+set -e
+# the plain closing line: "N passed, N failed"
+awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
+     END { if (t != "") print (t - f - e) " passed, " (f + e) " failed" }' /tmp/xunit-out.txt
+exit $rc
