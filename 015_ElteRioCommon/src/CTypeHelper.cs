@@ -1280,6 +1280,14 @@ namespace ElteRio.Common
             return _RetValue;
         }
 
+        /// <summary>
+        /// The enum member _Value names or holds, or null when it names none.
+        /// </summary>
+        public static object ToEnum(this object _Value, Type _EnumType)
+        {
+            return ToEnum(_Value, _EnumType, null);
+        }
+
         public static object ToEnum(
               DataRow dataRow
             , string ColumnName

@@ -13,4 +13,9 @@ namespace ElteRio.Common
 
     public delegate void PropertySetDelegate(object oSource, object oValue);
 
+    /// <summary>
+    /// Signature of the parameterless constructors emitted by CTypeHelper.
+    /// </summary>
+    public delegate object ConstructorDelegate();
+
 }
