@@ -14,14 +14,14 @@ namespace ElteRio.LinkedPOS.Common
         /// </summary>
         public static enReturnCode ValidateInt(int _Value, int _MinValue = 0, int _MaxValue = int.MaxValue)
         {
-            enReturnCode _ReturnCode = enReturnCode.Success;
+            enReturnCode _ReturnCode = enReturnCode.OK;
             if (_Value < _MinValue)
             {
-                _ReturnCode = enReturnCode.LowerBounds;
+                _ReturnCode = enReturnCode.MINIMUM_VALUE_REQUIRED;
             }
             else if (_Value > _MaxValue)
             {
-                _ReturnCode = enReturnCode.HigherBounds;
+                _ReturnCode = enReturnCode.EXCEED_FROM_MAX_VALUE;
             }
             return _ReturnCode;
         }
@@ -31,14 +31,14 @@ namespace ElteRio.LinkedPOS.Common
         /// </summary>
         public static enReturnCode ValidateDecimal(decimal _Value, decimal _MinValue = 0, decimal _MaxValue = 2147483647.999999m)
         {
-            enReturnCode _ReturnCode = enReturnCode.Success;
+            enReturnCode _ReturnCode = enReturnCode.OK;
             if (_Value < _MinValue)
             {
-                _ReturnCode = enReturnCode.LowerBounds;
+                _ReturnCode = enReturnCode.MINIMUM_VALUE_REQUIRED;
             }
             else if (_Value > _MaxValue)
             {
-                _ReturnCode = enReturnCode.HigherBounds;
+                _ReturnCode = enReturnCode.EXCEED_FROM_MAX_VALUE;
             }
             return _ReturnCode;
         }
@@ -48,14 +48,14 @@ namespace ElteRio.LinkedPOS.Common
         /// </summary>
         public static enReturnCode ValidateCalculated(decimal _Value, decimal _MinValue = 0, decimal _MaxValue = decimal.MaxValue)
         {
-            enReturnCode _ReturnCode = enReturnCode.Success;
+            enReturnCode _ReturnCode = enReturnCode.OK;
             if (_Value < _MinValue)
             {
-                _ReturnCode = enReturnCode.LowerBounds;
+                _ReturnCode = enReturnCode.MINIMUM_VALUE_REQUIRED;
             }
             else if (_Value > _MaxValue)
             {
-                _ReturnCode = enReturnCode.HigherBounds;
+                _ReturnCode = enReturnCode.EXCEED_FROM_MAX_VALUE;
             }
             return _ReturnCode;
         }
@@ -65,14 +65,14 @@ namespace ElteRio.LinkedPOS.Common
         /// </summary>
         public static enReturnCode ValidateString(string _Value, int _MinLength = 0, int _MaxLength = 255)
         {
-            enReturnCode _ReturnCode = enReturnCode.Success;
+            enReturnCode _ReturnCode = enReturnCode.OK;
             if (_Value.Length < _MinLength)
             {
-                _ReturnCode = enReturnCode.LowerBounds;
+                _ReturnCode = enReturnCode.MINIMUM_VALUE_REQUIRED;
             }
             else if (_Value.Length > _MaxLength)
             {
-                _ReturnCode = enReturnCode.HigherBounds;
+                _ReturnCode = enReturnCode.EXCEED_FROM_MAX_VALUE;
             }
             return _ReturnCode;
         }
@@ -139,7 +139,7 @@ namespace ElteRio.LinkedPOS.Common
         /// </summary>
         public static enReturnCode IsValidEmail(string _Email)
         {
-            enReturnCode _ReturnCode = enReturnCode.InvalidEmailAddress;
+            enReturnCode _ReturnCode = enReturnCode.EMAIL_INVALID;
             try
             {
                 if (!string.IsNullOrWhiteSpace(_Email))
@@ -147,12 +147,12 @@ namespace ElteRio.LinkedPOS.Common
                     // The MailAddress constructor throws FormatException on bad syntax, so
                     // constructing it is the check and the instance is discarded.
                     _ = new MailAddress(_Email);
-                    _ReturnCode = enReturnCode.Success;
+                    _ReturnCode = enReturnCode.OK;
                 }
             }
             catch
             {
-                _ReturnCode = enReturnCode.InvalidEmailAddress;
+                _ReturnCode = enReturnCode.EMAIL_INVALID;
             }
             return _ReturnCode;
         }
