@@ -154,7 +154,7 @@ namespace ElteRio.Barcoder
         /// <summary>
         /// To get the Sub Element Value from the Parent Element
         /// </summary>
-        public static string GetElementStringValue(XElement _Element, string _ElementName, string _DefaultValue = "")
+        public static string GetElementStringValue(this XElement _Element, string _ElementName, string _DefaultValue = "")
         {
             string _GetElementValue = _DefaultValue;
 
@@ -171,7 +171,7 @@ namespace ElteRio.Barcoder
             return _GetElementValue;
         }
 
-        public static bool GetElementBoolValue(XElement _Element, string _ElementName, bool _DefaultValue = false)
+        public static bool GetElementBoolValue(this XElement _Element, string _ElementName, bool _DefaultValue = false)
         {
             bool _GetElementValue = _DefaultValue;
             // The default is passed as text so that a missing or unparsable value falls back to
@@ -184,7 +184,7 @@ namespace ElteRio.Barcoder
             return _GetElementValue;
         }
 
-        public static Int32 GetElementInt32Value(XElement _Element, string _ElementName, Int32 _DefaultValue = 0)
+        public static Int32 GetElementInt32Value(this XElement _Element, string _ElementName, Int32 _DefaultValue = 0)
         {
             Int32 _GetElementValue = _DefaultValue;
             string _GetElementStringValue = CUtilMethods.GetElementStringValue(_Element, _ElementName, _DefaultValue.ToString());
@@ -195,7 +195,7 @@ namespace ElteRio.Barcoder
             return _GetElementValue;
         }
 
-        public static float GetElementFloatValue(XElement _Element, string _ElementName, float _DefaultValue = 0)
+        public static float GetElementFloatValue(this XElement _Element, string _ElementName, float _DefaultValue = 0)
         {
             float _GetElementValue = _DefaultValue;
             // float.TryParse here uses the current culture. A value such as "1.5" written under a
@@ -210,7 +210,7 @@ namespace ElteRio.Barcoder
         }
 
 
-        public static Guid GetElementGuidValue(XElement _Element, string _ElementName, Guid _DefaultValue)
+        public static Guid GetElementGuidValue(this XElement _Element, string _ElementName, Guid _DefaultValue)
         {
             Guid _GetElementValue = _DefaultValue;
 

@@ -5,7 +5,6 @@ namespace ElteRio.Barcoder.BarcodeViewer
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Printing;
-    using ElteRio.Charting;
 
     /// <summary>
     /// Print document that lays out one label design in a grid of Rows by Columns cells. In copy

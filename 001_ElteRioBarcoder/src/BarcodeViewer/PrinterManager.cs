@@ -7,7 +7,6 @@ namespace ElteRio.Barcoder.BarcodeViewer
     using System.Linq;
     using System.Diagnostics;
 
-    using ElteRio.Charting;
 
     /// <summary>
     /// Holds the printer that label printing is set up for and answers paper lookups for it. The
