@@ -605,28 +605,28 @@ namespace ElteRio.DbClient
 
                             if (String.Compare(_Filter.Operator, "EqualTo", true) == 0)
                             {
-                                if (this.DbSettings.DBMSType != DBMSType.SQLite)
+                                if (!(this is CSQLite || this is CMemSQLite))
                                     cmd.AppendFormat(" {0} = N'{1}' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                                 else
                                     cmd.AppendFormat(" {0} = '{1}' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                             }
                             else if (String.Compare(_Filter.Operator, "StartsWith", true) == 0)
                             {
-                                if (this.DbSettings.DBMSType != DBMSType.SQLite)
+                                if (!(this is CSQLite || this is CMemSQLite))
                                     cmd.AppendFormat(" {0} LIKE N'{1}%' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                                 else
                                     cmd.AppendFormat(" {0} LIKE '{1}%' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                             }
                             else if (String.Compare(_Filter.Operator, "EndsWith", true) == 0)
                             {
-                                if (this.DbSettings.DBMSType != DBMSType.SQLite)
+                                if (!(this is CSQLite || this is CMemSQLite))
                                     cmd.AppendFormat(" {0} LIKE N'%{1}' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                                 else
                                     cmd.AppendFormat(" {0} LIKE '%{1}' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                             }
                             else
                             {
-                                if (this.DbSettings.DBMSType != DBMSType.SQLite)
+                                if (!(this is CSQLite || this is CMemSQLite))
                                     cmd.AppendFormat(" {0} LIKE N'%{1}%' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                                 else
                                     cmd.AppendFormat(" {0} LIKE '%{1}%' ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));

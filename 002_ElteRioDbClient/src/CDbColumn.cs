@@ -97,7 +97,7 @@ namespace ElteRio.DbClient
                 {
                     // CDisposable.SyncLocker is shared by every disposable in this layer, so
                     // disposals across all instances are serialized.
-                    lock (CDisposable.SyncLocker) // Only one thread can finalize this object.
+                    lock (SyncLocker) // Only one thread can finalize this object.
                     {
                         if (!m_Disposed) // Tests for a second (or later) Dispose call.
                         {

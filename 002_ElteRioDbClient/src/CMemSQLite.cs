@@ -539,20 +539,20 @@ namespace ElteRio.DbClient
                 // type string picks the SQL type name.
                 switch (DataTypeMap[DataType])
                 {
-                    case (int)enCLRDataType.SHORT:
+                    case (int)enDrvDataTypeSummary.Boolean:
                         _CmdBldr.Append("[tinyint] ");
                         break;
-                    case (int)enCLRDataType.STRING:
+                    case (int)enDrvDataTypeSummary.Char:
                         _CmdBldr.AppendFormat("[char]({0}) ", Size);
                         break;
-                    case (int)enCLRDataType.DATETIME:
+                    case (int)enDrvDataTypeSummary.DateTime:
                         _CmdBldr.Append("[datetime] ");
                         break;
-                    case (int)enCLRDataType.BOOLEAN:
+                    case (int)enDrvDataTypeSummary.Currency:
                         // A BOOLEAN column is declared as decimal(38,6), not as a bit type.
                         _CmdBldr.Append("[decimal](38,6) ");
                         break;
-                    case (int)enCLRDataType.INTEGER:
+                    case (int)enDrvDataTypeSummary.Numeric:
                         // "Numeric" maps to bigint. Byte and Int16 names map to their narrower
                         // types, and any other name in this family falls back to int.
                         if (string.Compare(DataType, "Numeric", true) == 0)
@@ -594,7 +594,7 @@ namespace ElteRio.DbClient
                             _CmdBldr.Append("[int] ");
                         }
                         break;
-                    case (int)enCLRDataType.DOUBLE:
+                    case (int)enDrvDataTypeSummary.FloatingPoint:
                         if (string.Compare(DataType, "NumericWithDecimal", true) == 0)
                         {
                             _CmdBldr.Append("[decimal](38,6) ");
@@ -870,7 +870,7 @@ namespace ElteRio.DbClient
                 {
                     // Date filters become a BETWEEN on text formatted with DATE_TIME_FORMAT. This
                     // order works only if the column stores dates in that same text form.
-                    if (DataTypeMap[_Filter.CLRDataType] == (int)enCLRDataType.DATETIME)
+                    if (DataTypeMap[_Filter.CLRDataType] == (int)enDrvDataTypeSummary.DateTime)
                     {
                         // A Values entry that cannot be turned into a date falls back to today:
                         // the start of the day for the lower bound and the end of the day for the

@@ -324,19 +324,19 @@ namespace ElteRio.DbClient
                 // category, the exact name then picks the SQL type.
                 switch (DataTypeMap[DataType])
                 {
-                    case ((int)enCLRDataType.BOOL):
+                    case ((int)enDrvDataTypeSummary.Boolean):
                         ccBldr.Append("[tinyint] ");
                         break;
-                    case ((int)enCLRDataType.CHAR):
+                    case ((int)enDrvDataTypeSummary.Char):
                         ccBldr.AppendFormat("[char]({0}) ", Size);
                         break;
-                    case ((int)enCLRDataType.DATETIME):
+                    case ((int)enDrvDataTypeSummary.DateTime):
                         ccBldr.Append("[datetime] ");
                         break;
-                    case ((int)enCLRDataType.DECIMAL):
+                    case ((int)enDrvDataTypeSummary.Currency):
                         ccBldr.Append("[decimal](38,6) ");
                         break;
-                    case ((int)enCLRDataType.INTEGER):
+                    case ((int)enDrvDataTypeSummary.Numeric):
                             // "Numeric" in the integer category maps to bigint. Names that match
                             // none of the checks below fall back to int.
                             if (string.Compare(DataType, "Numeric", true) == 0)
@@ -379,7 +379,7 @@ namespace ElteRio.DbClient
                                 ccBldr.Append("[int] ");
                             }
                         break;
-                    case ((int)enCLRDataType.NUMERIC):
+                    case ((int)enDrvDataTypeSummary.FloatingPoint):
                             // "NumericWithDecimal" always gets decimal(38,6), whatever Size and
                             // Precision are.
                             if (string.Compare(DataType, "NumericWithDecimal", true) == 0)
@@ -415,7 +415,7 @@ namespace ElteRio.DbClient
                                 }
                             }
                         break;
-                    case ((int)enCLRDataType.STRING):
+                    case ((int)enDrvDataTypeSummary.String):
                     // Strings and any unmatched category become nvarchar. A Size of 0 or less
                     // gives nvarchar(50).
                     default:
@@ -664,7 +664,7 @@ namespace ElteRio.DbClient
             {
                 using (CCmdBldr cmdBldr = new CCmdBldr(255))
                 {
-                    if (DataTypeMap[_Filter.CLRDataType] == ((int)enCLRDataType.DATETIME))
+                    if (DataTypeMap[_Filter.CLRDataType] == ((int)enDrvDataTypeSummary.DateTime))
                     {
                         // Date filters become an inclusive BETWEEN on two literal timestamps. If
                         // Values[0] cannot be converted, the start of today is used; if Values[1]

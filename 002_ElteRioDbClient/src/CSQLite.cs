@@ -301,7 +301,7 @@ namespace ElteRio.DbClient
                     cmdBldr.AppendFormat("ADD [{0}] ", ColumnName);
                     // The CLR type name is first reduced to a summary category. Within the
                     // category, the exact name then picks the SQLite declared type.
-                    enDrvDataTypeSummary _DataTypeSummary = DataTypeMap[DataType];
+                    enDrvDataTypeSummary _DataTypeSummary = (enDrvDataTypeSummary)DataTypeMap[DataType];
                     switch (_DataTypeSummary)
                     {
                         case enDrvDataTypeSummary.Boolean:
@@ -950,7 +950,7 @@ namespace ElteRio.DbClient
             {
                 using (var cmdBldr = new CCmdBldr())
                 {
-                    enDrvDataTypeSummary _DataTypeSummary = this.DataTypeMap[_Filter.CLRDataType];
+                    enDrvDataTypeSummary _DataTypeSummary = (enDrvDataTypeSummary)DataTypeMap[_Filter.CLRDataType];
                     if (_DataTypeSummary == enDrvDataTypeSummary.DateTime)
                     {
                         // Dates are embedded as literals in the stored text format. A missing

@@ -66,7 +66,7 @@ namespace ElteRio.DbClient
             {
                 if (disposing)
                 {
-                    lock (CDisposable.SyncLocker) // Only one thread can finalize this object.
+                    lock (SyncLocker) // Only one thread can finalize this object.
                     {
                         if (!m_Disposed) // Tests for a second (or later) Dispose call.
                         {

@@ -130,6 +130,7 @@ namespace ElteRio.DbClient
 	{
 		OR,
 		AND,
+		NONE,
 	}
 
 	/// <summary>
@@ -148,6 +149,20 @@ namespace ElteRio.DbClient
 		InsertOrUpdate,
 		InsertIfNotExists,
 		Skip,
+	}
+
+	/// <summary>
+	/// Column type families, in the order of the DATA_TYPE_GROUP numbers that CDBMSBase.DataTypeMap gives.
+	/// </summary>
+	public enum enDrvDataTypeSummary:int
+	{
+		Boolean,
+		Char,
+		DateTime,
+		Currency,
+		Numeric,
+		FloatingPoint,
+		String,
 	}
 
 	public enum enDbSortOrder:int

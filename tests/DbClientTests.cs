@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Data.SQLite;
+using System.IO;
+using ElteRio.DbClient;
+using Xunit;
+
+namespace Tests
+{
+    [DataContract]
+    public class DbTestItem
+    {
+        [Key]
+        [DataMember(DbType = enDbDataType.Int, IsPrimaryKey = true)]
+        public int ItemId { get; set; }
+
+        [DataMember(DbType = enDbDataType.NVarChar, DbSize = 50)]
+        public string Name { get; set; }
+
+        [DataMember(DecimalPrecision = 18, DecimalScale = 2)]
+        public decimal Price { get; set; }
+    }
+
+    public class DbClientTests
+    {
+        static CDbSettings SQLiteFile(string _Path)
+        {
+            return new CDbSettings { DBMSType = enDBMSType.SQLite, DbName = _Path };
+        }
+
+        [Fact]
+        public void SQLiteClientCreatesInsertsFiltersUpdatesDeletes()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dbclient-" + Guid.NewGuid().ToString("N") + ".db");
+            try
+            {
+                using (CDbClient db = new CDbClient(SQLiteFile(path)))
+                {
+                    CDbSchemaManager schema = new CDbSchemaManager((DbConnection)db.Connection, CDbSchemaManager.DBMSTYPE_SQLITE);
+                    Assert.True(schema.CreateOrUpdateDbSchema(new[] { typeof(DbTestItem) }), CDbSchemaManager.LastError);
+                    Assert.True(db.IsTableExist("DbTestItem"));
+
+                    db.SaveUpdate(new DbTestItem { ItemId = 1, Name = "Tea", Price = 2.5m }, enDbObjectState.Insert);
+                    db.SaveUpdate(new DbTestItem { ItemId = 2, Name = "Coffee", Price = 3.75m }, enDbObjectState.Insert);
+                    db.SaveUpdate(new DbTestItem { ItemId = 3, Name = "Cocoa", Price = 4m }, enDbObjectState.Insert);
+
+                    CDbFilter startsCo = new CDbFilter { ColumnName = "Name", Operator = CDbFilter.OPERATOR_STARTS_WITH };
+                    startsCo.Values.Add("Co");
+                    string where = db.BuildWhereClause(new List<CDbFilter> { startsCo });
+                    List<DbTestItem> found = db.QueryList<DbTestItem>("SELECT * FROM DbTestItem WHERE " + where + " ORDER BY ItemId");
+                    Assert.Equal(new[] { 2, 3 }, found.ConvertAll(i => i.ItemId));
+                    Assert.Equal(3.75m, found[0].Price);
+
+                    // An unknown state becomes an update because the key already exists.
+                    db.SaveUpdate(new DbTestItem { ItemId = 2, Name = "Espresso", Price = 5m });
+                    db.SaveUpdate(new DbTestItem { ItemId = 3 }, enDbObjectState.Delete);
+
+                    List<DbTestItem> all = db.QueryListEx<DbTestItem>();
+                    Assert.Equal(new[] { "Tea", "Espresso" }, all.ConvertAll(i => i.Name));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void UnreachableDbFileFailsTheConnection()
+        {
+            using (CDbClient db = new CDbClient(SQLiteFile("/no-such-dir/none.db")))
+            {
+                Assert.False(db.TestConnection());
+                SQLiteException ex = Assert.Throws<SQLiteException>(() => db.QueryList<DbTestItem>("SELECT * FROM DbTestItem"));
+                Assert.Equal(SQLiteErrorCode.CantOpen, ex.ResultCode);
+            }
+        }
+    }
+}
