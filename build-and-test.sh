@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds every part (LinkedPOS.sln) and runs the xunit tests under Mono.
+# Builds every part (LinkedPOS.sln) and runs the xunit tests under Mono (under Xvfb: some tests open forms).
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -7,7 +7,7 @@ dotnet build LinkedPOS.sln -nologo -v q -clp:ErrorsOnly
 dotnet build tests/tests.csproj -nologo -v q -clp:ErrorsOnly
 nuget=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 set +e
-mono "$nuget/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/tests.dll -noshadow | tee /tmp/xunit-out.txt
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$nuget/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/tests.dll -noshadow | tee /tmp/xunit-out.txt
 rc=${PIPESTATUS[0]}
 set -e
 # the plain closing line: "N passed, N failed"

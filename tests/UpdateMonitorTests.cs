@@ -1,0 +1,63 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using UpdateMonitor;
+using Xunit;
+
+namespace Tests
+{
+    public class UpdateMonitorTests
+    {
+        // Serves _Answer as the latest version to a main window of version 2.1 and runs its check;
+        // tells whether it offered the update (the question dialog is answered No).
+        static bool OffersUpdate(string _Answer)
+        {
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:18019/");
+            server.Start();
+            server.BeginGetContext(r =>
+            {
+                HttpListenerContext c = server.EndGetContext(r);
+                byte[] b = Encoding.ASCII.GetBytes(_Answer);
+                c.Response.OutputStream.Write(b, 0, b.Length);
+                c.Response.Close();
+            }, null);
+            CAppConfig.PARAM_GET_LATEST_VERSION_FROM_URL = "http://127.0.0.1:18019/version";
+
+            bool asked = false;
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (MainWindow window = new MainWindow())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is MessageDialog) { asked = true; f.Close(); return; }
+                };
+                timer.Start();
+                typeof(MainWindow).GetField("m_AppVersionCurrent", flags).SetValue(window, new Version(2, 1, 0, 0));
+                typeof(MainWindow).GetMethod("UpdateMonitorThreadProc", flags).Invoke(window, null);
+            }
+            server.Close();
+            return asked;
+        }
+
+        [Theory]
+        [InlineData("2.2.0.0", true)]
+        [InlineData("2.1.0.0", false)]
+        [InlineData("2.0.9.0", false)]
+        [InlineData("<html>not found</html>", false)]
+        public void OffersOnlyANewerVersion(string _Answer, bool _Expected)
+        {
+            bool asked = false;
+            Thread ui = new Thread(() => asked = OffersUpdate(_Answer)); // own thread: the check ends in Application.Exit
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            Assert.Equal(_Expected, asked);
+        }
+    }
+}
