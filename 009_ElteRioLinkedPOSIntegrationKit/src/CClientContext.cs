@@ -1,4 +1,3 @@
-using ElteRio.LinkedPOS.AppContext;
 using System;
 using System.Threading.Tasks;
 

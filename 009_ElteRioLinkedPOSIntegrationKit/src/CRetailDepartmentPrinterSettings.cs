@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

@@ -1,4 +1,3 @@
-using ElteRio.LinkedPOS.IntegrationKit.VM;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

@@ -1,5 +1,4 @@
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.Library;
 using System;
 
 namespace ElteRio.LinkedPOS.IntegrationKit

@@ -43,7 +43,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
             this.Quantity = 0.0M;
             // Starts as success, so a failed lookup must set Code itself or callers will treat it
             // as found.
-            this.Code = enReturnCode.Success;
+            this.Code = enReturnCode.OK;
         }
     }
 

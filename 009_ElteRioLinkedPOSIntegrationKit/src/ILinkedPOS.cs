@@ -1164,10 +1164,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetItemStockPark(string ItemStockId, ref VMItemStockTemp _ItemStockTemp);
 
         /// <summary>
-        /// _Action defaults to enEntityState.Updated. Callers that want any other entity state must
+        /// _Action defaults to enEntityState.Modified. Callers that want any other entity state must
         /// pass it explicitly.
         /// </summary>
-        enReturnCode SaveUpdateItemStockPark(VMItemStockTemp _ItemStockTemp, enEntityState _Action = enEntityState.Updated);
+        enReturnCode SaveUpdateItemStockPark(VMItemStockTemp _ItemStockTemp, enEntityState _Action = enEntityState.Modified);
 
         enReturnCode SaveUpdateInvoiceDiscountDefinition(VMDiscountDefinitions _VMDiscDefns, List<int> _Offices);
 
@@ -1223,7 +1223,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 
         enReturnCode GetPropertyServicesSaleTaxDefinitionList(List<int> _OfficesList, ref List<VMTaxDefinitions> _VMTaxDefns, List<CDFilter> _FilterList, ref DataTable _DataTable, bool _FillDataTable);
 
-        enReturnCode GetTaxEntities(int nTaxDefId, ref List<VMTaxEntity> _TaxEntitiesList);
+        enReturnCode GetTaxEntities(int nTaxDefId, ref List<ViewModels.VMTaxEntity> _TaxEntitiesList);
 
         enReturnCode GetItemPurchaseTaxDefinitionList(List<int> _OfficesList, ref List<VMTaxDefinitions> _VMTaxDefns, List<CDFilter> _FilterList, ref DataTable _DataTable, bool _FillDataTable);
 

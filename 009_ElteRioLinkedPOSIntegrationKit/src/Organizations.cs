@@ -52,5 +52,13 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         [ConcurrencyCheck()]
         public byte[] Ora_Rowscn { get; set; }
         public Organizations() { }
+
+        public Organizations(int _OrgIdPK, string _OrgLongNameTextId, string _OrgShortNameTextId, string _OrgRegnNum)
+        {
+            OrgIdPK = _OrgIdPK;
+            OrgLongNameTextId = _OrgLongNameTextId;
+            OrgShortNameTextId = _OrgShortNameTextId;
+            OrgRegnNum = _OrgRegnNum;
+        }
     }
 }

@@ -11,6 +11,20 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public string MainHeadCode { get; set; }
         public string MainHeadTextId { get; set; }
         public string MainHeadName { get; set; }
+
+        public VMAccountingMainHead() { }
+
+        /// <summary>
+        /// The code of a main head is the first letter of its text (A, L, O, R, E, C), the letter
+        /// its sub heads name it by.
+        /// </summary>
+        public VMAccountingMainHead(int _MainHeadIdPK, string _MainHeadName, bool _Translated, bool _Editable, bool _Deletable, bool _Visible, bool _EffectsBalanceSheet)
+        {
+            MainHeadIdPK = _MainHeadIdPK;
+            MainHeadCode = _MainHeadName.Substring(0, 1);
+            MainHeadTextId = _MainHeadName;
+            MainHeadName = _MainHeadName;
+        }
     }
 
     public class VMAccountingSubHead : ViewModels.ViewModelBase
@@ -23,5 +37,14 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         /// Points to the parent VMAccountingMainHead by its MainHeadIdPK.
         /// </summary>
         public int MainHeadIdFK { get; set; }
+
+        public VMAccountingSubHead() { }
+
+        public VMAccountingSubHead(int _SubHeadIdPK, string _SubHeadName, bool _Translated, string _MainHeadCode)
+        {
+            SubHeadIdPK = _SubHeadIdPK;
+            SubHeadTextId = _SubHeadName;
+            SubHeadName = _SubHeadName;
+        }
     }
 }

@@ -193,6 +193,15 @@ namespace ElteRio.LinkedPOS.IntegrationKit
             CValueIjector.InjectFrom<VMAccounts>(this, _Account);
         }
 
+        public VMAccounts(int _AccountIdPK, string _AccountName, bool _Editable)
+            : this()
+        {
+            AccountIdPK = _AccountIdPK.ToString();
+            AccountTextId = _AccountName;
+            AccountName = _AccountName;
+            Editable = (byte)(_Editable ? 1 : 0);
+        }
+
         public override string ToString()
         {
             // A null part is shown as empty text, because string concatenation treats null as an

@@ -1,5 +1,4 @@
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

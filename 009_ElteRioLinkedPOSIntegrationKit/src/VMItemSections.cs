@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

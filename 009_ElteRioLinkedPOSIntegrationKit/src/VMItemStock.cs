@@ -76,7 +76,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         /// </summary>
         public override string ToString()
         {
-            return $"Item Code : {ItemCode ?? ""}, Item Name : {ItemName ?? ""}, Stock Available : {StockAvailable.FormatNumber(CLocale.DigitsAfterDecimalInQuantity)}";
+            return $"Item Code : {ItemCode ?? ""}, Item Name : {ItemName ?? ""}, Stock Available : {CFormatHelper.FormatNumber(StockAvailable, CLocale.DigitsAfterDecimalInQuantity)}";
         }
 
 

@@ -15,6 +15,14 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         {
         }
 
+        public VMLSTLanguages(string _LanguageISO2, string _LangName, string _LangTextId, bool _RTL) : base()
+        {
+            LanguageISO2 = _LanguageISO2;
+            LangName = _LangName;
+            LangTextId = _LangTextId;
+            RTL = (byte)(_RTL ? 1 : 0);
+        }
+
         [MaxLength(2)]
         public System.String LanguageISO2 { get; set; }
 

@@ -21,5 +21,14 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		public string OrderDecisionName { get; set; } //[OrderDecisionName] VARCHAR(50),  --Name of the order decision.
 
 		public string OrderDecisionName2 { get; set; } //[OrderDecisionName2] VARCHAR(50),  --Name of the order decision.
+
+		public VMOrderDecisions() { }
+
+		public VMOrderDecisions(int _OrderDecisionIdPK, string _OrderDecisionTextId, bool _Translated)
+		{
+			OrderDecisionIdPK = _OrderDecisionIdPK;
+			OrderDecisionTextId = _OrderDecisionTextId;
+			OrderDecisionName = _OrderDecisionTextId;
+		}
 	}
 }

@@ -17,6 +17,14 @@ namespace ElteRio.LinkedPOS.IntegrationKit
             : base()
         {
         }
+
+        public VMOrderStatus(int _OrderStatusIdPK, string _OrderStatusTextId, bool _Translated)
+            : base()
+        {
+            OrderStatusIdPK = _OrderStatusIdPK;
+            OrderStatusTextId = _OrderStatusTextId;
+            OrderStatusName = _OrderStatusTextId;
+        }
         #endregion
     }
 }

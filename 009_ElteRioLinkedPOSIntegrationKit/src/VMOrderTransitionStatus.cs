@@ -21,5 +21,14 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		public string OrderTransitionStatusName { get; set; } //[OrderTransitionStatusName] VARCHAR(50),  --Name of the order transition status.
 
 		public string OrderTransitionStatusName2 { get; set; } //[OrderTransitionStatusName2] VARCHAR(50),  --Name of the order transition status.
+
+		public VMOrderTransitionStatus() { }
+
+		public VMOrderTransitionStatus(int _OrderTransitionStatusIdPK, string _OrderTransitionStatusTextId, bool _Translated, int _IsFinal)
+		{
+			OrderTransitionStatusIdPK = _OrderTransitionStatusIdPK;
+			OrderTransitionStatusTextId = _OrderTransitionStatusTextId;
+			OrderTransitionStatusName = _OrderTransitionStatusTextId;
+		}
 	}
 }

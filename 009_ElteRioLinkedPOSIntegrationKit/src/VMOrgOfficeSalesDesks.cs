@@ -48,5 +48,19 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         [Timestamp()]
         [ConcurrencyCheck()]
         public byte[] Ora_Rowscn { get; set; }
+
+        public VMOrgOfficeSalesDesks() { }
+
+        /// <summary>
+        /// The texts given are in _Language.
+        /// </summary>
+        public VMOrgOfficeSalesDesks(int _SalesDeskIdPK, string _SystemName, string _SalesDeskTextId, string _SalesDeskName, VMLSTLanguages _Language)
+        {
+            SalesDeskIdPK = _SalesDeskIdPK;
+            SystemName = _SystemName;
+            SalesDeskTextId = _SalesDeskTextId;
+            SalesDeskName = _SalesDeskName;
+            LangTextList = new System.Collections.Generic.List<VMLSTLanguageText> { new VMLSTLanguageText(_Language.LanguageISO2) { TextId = _SalesDeskTextId, LangText = _SalesDeskName } };
+        }
     }
 }

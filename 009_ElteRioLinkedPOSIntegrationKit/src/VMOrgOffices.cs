@@ -71,5 +71,19 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         /// A selection flag used by the view; it has no length rule and no concurrency role.
         /// </summary>
         public bool IsSelected { get; set; }
+
+        public VMOrgOffices() { }
+
+        /// <summary>
+        /// The texts given are in _Language.
+        /// </summary>
+        public VMOrgOffices(int _OfficeIdPK, string _OfficeCode, string _OfficeTextId, string _OfficeName, VMLSTLanguages _Language)
+        {
+            OfficeIdPK = _OfficeIdPK;
+            OfficeCode = _OfficeCode;
+            OfficeTextId = _OfficeTextId;
+            OfficeName = _OfficeName;
+            LangTextList = new System.Collections.Generic.List<VMLSTLanguageText> { new VMLSTLanguageText(_Language.LanguageISO2) { TextId = _OfficeTextId, LangText = _OfficeName } };
+        }
     }
 }

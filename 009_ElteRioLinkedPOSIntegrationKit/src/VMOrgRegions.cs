@@ -38,5 +38,19 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         [Timestamp()]
         [ConcurrencyCheck()]
         public byte[] Ora_Rowscn { get; set; }
+
+        public VMOrgRegions() { }
+
+        /// <summary>
+        /// The texts given are in _Language.
+        /// </summary>
+        public VMOrgRegions(int _RegionIdPK, string _RegionCode, string _RegionTextId, string _RegionName, VMLSTLanguages _Language)
+        {
+            RegionIdPK = _RegionIdPK;
+            RegionCode = _RegionCode;
+            RegionTextId = _RegionTextId;
+            RegionName = _RegionName;
+            LangTextList = new System.Collections.Generic.List<VMLSTLanguageText> { new VMLSTLanguageText(_Language.LanguageISO2) { TextId = _RegionTextId, LangText = _RegionName } };
+        }
     }
 }

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 using System.Diagnostics;
-using ElteRio.LinkedPOS.Enums;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

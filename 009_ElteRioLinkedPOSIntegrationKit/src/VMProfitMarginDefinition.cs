@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.Common;
-using ElteRio.LinkedPOS.Enums;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

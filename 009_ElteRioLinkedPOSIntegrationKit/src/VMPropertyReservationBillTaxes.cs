@@ -2,8 +2,6 @@ using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using System.ComponentModel.DataAnnotations;
 
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Enums;
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

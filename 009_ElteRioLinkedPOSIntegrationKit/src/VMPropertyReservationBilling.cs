@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
    
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Enums;
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

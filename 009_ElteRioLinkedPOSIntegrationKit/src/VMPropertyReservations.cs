@@ -4,8 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Enums;
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

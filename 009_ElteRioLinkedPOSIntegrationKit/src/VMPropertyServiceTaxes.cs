@@ -1,8 +1,6 @@
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Enums;
-using ElteRio.LinkedPOS.IntegrationKit.Common;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

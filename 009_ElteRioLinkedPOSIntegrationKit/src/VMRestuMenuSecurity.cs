@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Data.Common;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.Repository.PartnerAPI4;
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.Repository.PartnerAPI2;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.Repository.PartnerAPI2;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {

@@ -41,5 +41,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         {
             return;
         }
+
+        public VMUserDesignations(int _DesignationIdPK, int? _StatusIdFK, string _DesignationName, string _DesignationTextId, string _DesignationName2, string _StatusName, System.Collections.Generic.List<VMLSTLanguageText> _LangTextList)
+        {
+            DesignationIdPK = _DesignationIdPK;
+            StatusIdFK = _StatusIdFK;
+            DesignationName = _DesignationName;
+            DesignationTextId = _DesignationTextId;
+            DesignationName2 = _DesignationName2;
+            StatusName = _StatusName;
+            LangTextList = _LangTextList;
+        }
     }
 }

@@ -55,5 +55,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         {
             return string.Format("Id = {0}, Permission = {1}, Group = {2}", PermissionIdPK, PermissionName, PermissionGroupName);
         }
+
+        public VMUserPermissions() { }
+
+        public VMUserPermissions(string _PermissionTextId, string _PermissionName, int _PermissionIdPK, string _PermissionGroupName)
+        {
+            PermissionIdPK = _PermissionIdPK;
+            PermissionTextId = _PermissionTextId;
+            PermissionName = _PermissionName;
+            PermissionGroupTextId = _PermissionTextId.Split('.')[0];
+            PermissionGroupName = _PermissionGroupName;
+        }
     }
 }

@@ -176,5 +176,20 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         [Timestamp]
         [ConcurrencyCheck]
         public byte[] Ora_Rowscn { get; set; }
+
+        /// <summary>
+        /// A profile holding one role, one designation and one office.
+        /// </summary>
+        public VMUserProfile(int _ProfileIdPK, int _CreatedBy, int _ModifiedBy, int _UserStatusIdFK, VMUserRoles _Role, VMUserDesignations _Designation, VMOrgRegions _Region, VMOrgOffices _Office, VMOrgOfficeSalesDesks _SalesDesk, VMRestuDepartments _RestuDepartment)
+            : this()
+        {
+            ProfileIdPK = _ProfileIdPK;
+            CreatedBy = _CreatedBy;
+            ModifiedBy = _ModifiedBy;
+            UserStatusIdFK = _UserStatusIdFK;
+            Roles.Add(_Role.RoleIdPK);
+            DesignationIdFK = _Designation.DesignationIdPK;
+            Offices.Add(_Office.OfficeIdPK);
+        }
     }
 }

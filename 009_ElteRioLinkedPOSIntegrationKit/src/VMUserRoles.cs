@@ -15,6 +15,25 @@ namespace ElteRio.LinkedPOS.IntegrationKit
             RolePermissions = new List<int>();
         }
 
+        public VMUserRoles(int _RoleIdPK, string _RoleTextId, string _RoleName, int _StatusIdFK)
+            : this()
+        {
+            RoleIdPK = _RoleIdPK;
+            RoleTextId = _RoleTextId;
+            RoleName = _RoleName;
+            StatusIdFK = _StatusIdFK;
+        }
+
+        /// <summary>
+        /// The role's texts are in _Language; RolePermissions gets the ids of _Permissions.
+        /// </summary>
+        public VMUserRoles(int _RoleIdPK, string _RoleTextId, string _RoleName, int _StatusIdFK, VMLSTLanguages _Language, bool _Editable, List<VMUserPermissions> _Permissions, bool _Deletable, bool _Visible)
+            : this(_RoleIdPK, _RoleTextId, _RoleName, _StatusIdFK)
+        {
+            LangTextList = new List<VMLSTLanguageText> { new VMLSTLanguageText(_Language.LanguageISO2) { TextId = _RoleTextId, LangText = _RoleName } };
+            _Permissions.ForEach(p => RolePermissions.Add(p.PermissionIdPK));
+        }
+
         /// <summary>
         /// List of numeric permission ids
         /// </summary>

@@ -13,8 +13,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit.ViewModels
     {
         public ViewModelBase() : base()
         {
-            // New instances default to the Select action until a caller changes it.
-            this.Action = ElteRio.Common.enAction.Select;
+            // New instances default to the Unknown action (nothing to save) until a caller changes it.
+            this.Action = ElteRio.Common.enAction.Unknown;
         }
 
         #region ElteRio.Common.enAction Action

@@ -200,12 +200,12 @@ namespace ElteRio.LinkedPOS.OrderRouting
                 {
                     // A null deserialized list keeps the empty list, so callers always get a
                     // non-null list.
-                    List<byte[]> data = lObjAction.CommandData.Deserialize<List<byte[]>>();
+                    List<byte[]> data = CUtility.Deserialize<List<byte[]>>(lObjAction.CommandData);
                     if (data != null)
                         lresult = data;
                     if(lObjAction.HeaderType == 1)
                     {
-                        lTotalRecords = lObjAction.HeaderData.Deserialize<int>();
+                        lTotalRecords = CUtility.Deserialize<int>(lObjAction.HeaderData);
                         if (lTotalRecords < 1)
                             lTotalRecords = 1;
                     }
@@ -232,13 +232,13 @@ namespace ElteRio.LinkedPOS.OrderRouting
             {
                 if (lObjAction != null)
                 {
-                    List<byte[]> data = lObjAction.CommandData.Deserialize<List<byte[]>>();
+                    List<byte[]> data = CUtility.Deserialize<List<byte[]>>(lObjAction.CommandData);
                     if (data != null)
                         lresult = data;
 
                     if (lObjAction.HeaderType == 1)
                     {
-                        lTotalRecords = lObjAction.HeaderData.Deserialize<int>();
+                        lTotalRecords = CUtility.Deserialize<int>(lObjAction.HeaderData);
                         if (lTotalRecords < 1)
                             lTotalRecords = 1;
                     }
@@ -259,7 +259,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
             
             // Command 30 sends a new order; only reply code 0 counts as success, and a null reply
             // gives false.
-            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 30, _Order.Serialize()))
+            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 30, CUtility.Serialize(_Order)))
             {
                 if (lObjRetAction != null && lObjRetAction.Code == 0)
                 {
@@ -283,11 +283,11 @@ namespace ElteRio.LinkedPOS.OrderRouting
             // call looks the same as a new order.
             enOrderTransitionStatus lenOrderTransitionStatus = enOrderTransitionStatus.NEW;
             // Command 31 asks for the status of one order by its global unique identifier.
-            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 31, _OrderGlobalUniqueId.Serialize()))
+            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 31, CUtility.Serialize(_OrderGlobalUniqueId)))
             {
                 if (lObjRetAction != null && lObjRetAction.Code == 0 && lObjRetAction.CommandData != null && lObjRetAction.CommandData.Length > 0)
                 {
-                    lenOrderTransitionStatus = lObjRetAction.CommandData.Deserialize<enOrderTransitionStatus>();
+                    lenOrderTransitionStatus = CUtility.Deserialize<enOrderTransitionStatus>(lObjRetAction.CommandData);
                 }
             }
             return lenOrderTransitionStatus;
@@ -305,11 +305,11 @@ namespace ElteRio.LinkedPOS.OrderRouting
             List<String> lStringListRetVal = new List<string>();
             // Command 32 lists the orders waiting for this licence; on failure or empty data the
             // result is an empty list.
-            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 32, _LicenseId.Serialize()))
+            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 32, CUtility.Serialize(_LicenseId)))
             {
                 if (lObjRetAction != null && lObjRetAction.Code == 0 && lObjRetAction.CommandData != null && lObjRetAction.CommandData.Length > 0)
                 {
-                    lStringListRetVal = lObjRetAction.CommandData.Deserialize<List<String>>();
+                    lStringListRetVal = CUtility.Deserialize<List<String>>(lObjRetAction.CommandData);
                 }
             }
             return lStringListRetVal;
@@ -326,11 +326,11 @@ namespace ElteRio.LinkedPOS.OrderRouting
             COrders lOrder = new COrders();
             // Command 33 fetches one order; on failure an empty COrders is returned instead of
             // null.
-            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 33, _OrderGlobalUniqueId.Serialize()))
+            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 33, CUtility.Serialize(_OrderGlobalUniqueId)))
             {
                 if (lObjRetAction != null && lObjRetAction.Code == 0 && lObjRetAction.CommandData != null && lObjRetAction.CommandData.Length > 0)
                 {
-                    lOrder = lObjRetAction.CommandData.Deserialize<COrders>();
+                    lOrder = CUtility.Deserialize<COrders>(lObjRetAction.CommandData);
                 }
             }
             return lOrder;
@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
             bool result = false;
 
             // Command 34 updates an existing order; success requires reply code 0.
-            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 34, _Order.Serialize()))
+            using (IObjAction lObjRetAction = COnlineOrderClient.GetResponse(_LanguageISO, 34, CUtility.Serialize(_Order)))
             {
                 if (lObjRetAction != null && lObjRetAction.Code == 0)
                 {

@@ -250,8 +250,8 @@ namespace ElteRio.LinkedPOS.OrderRouting
                                     {
                                         using (CDbClient db = new CDbClient(COrderRoutingGlobal.DbSettings))
                                         {
-                                            ordr.OrderStatusId = (int)enOrderTransitionStatus.Sent;
-                                            ordr.OrderStatus = enOrderTransitionStatus.Sent.ToString();
+                                            ordr.OrderStatusId = (int)enOrderTransitionStatus.SENT;
+                                            ordr.OrderStatus = enOrderTransitionStatus.SENT.ToString();
                                             // The order row is marked Sent only after the service
                                             // has accepted it. If this update fails, the order
                                             // stays at status 2 and will be sent again.
@@ -260,11 +260,11 @@ namespace ElteRio.LinkedPOS.OrderRouting
                                             // Only the first route still at Initialized is moved
                                             // to Sent. Other routes keep their status, and if no
                                             // route matches, only the order row changes.
-                                            OrderRoutes ordrRt = ordr.OrderRoutes.FirstOrDefault(ordrRt1 => ordrRt1.OrderStatusId == (int)enOrderTransitionStatus.Initialized);
+                                            OrderRoutes ordrRt = ordr.OrderRoutes.FirstOrDefault(ordrRt1 => ordrRt1.OrderStatusId == (int)enOrderTransitionStatus.NEW);
                                             if (ordrRt != null)
                                             {
-                                                ordrRt.OrderStatusId = (int)enOrderTransitionStatus.Sent;
-                                                ordrRt.OrderStatus = enOrderTransitionStatus.Sent.ToString();
+                                                ordrRt.OrderStatusId = (int)enOrderTransitionStatus.SENT;
+                                                ordrRt.OrderStatus = enOrderTransitionStatus.SENT.ToString();
                                                 db.Query<int>(String.Format("UPDATE {0} SET {1}=@{1}, {2}=@{2} WHERE {3}=@{3}", "OrderRoutes", "OrderStatusId", "OrderStatus", "OrderRouteGlobalUniqueId"), new { OrderStatusId = ordrRt.OrderStatusId, OrderStatus = ordrRt.OrderStatus, OrderRouteGlobalUniqueId = ordrRt.OrderRouteGlobalUniqueId });
                                             }
 
@@ -292,7 +292,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
                     qOrderGlobalUniqueIds = null;
                     using (CDbClient db = new CDbClient(COrderRoutingGlobal.DbSettings))
                     {
-                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2}", "Orders", "OrderGlobalUniqueId", "OrderStatusId"), new { OrderStatusId = (int)enOrderTransitionStatus.Sent });
+                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2}", "Orders", "OrderGlobalUniqueId", "OrderStatusId"), new { OrderStatusId = (int)enOrderTransitionStatus.SENT });
                     }
 
                     if (qOrderGlobalUniqueIds != null)
@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
                             // status returned by the service overwrites both the order and its
                             // route.
                             enOrderTransitionStatus ordrTrnStatus = COnlineOrderClient.GetOrderStatus(COrderRoutingGlobal.LanguageISO, qOrderGlobalUniqueId);
-                            if (ordrTrnStatus != enOrderTransitionStatus.Nothing)
+                            if (ordrTrnStatus != enOrderTransitionStatus.UNKNOWN)
                             {
                                 using (CDbClient db = new CDbClient(COrderRoutingGlobal.DbSettings))
                                 {
@@ -401,8 +401,8 @@ namespace ElteRio.LinkedPOS.OrderRouting
                                 // there continues past this block.
                                 if (onlOrder != null)
                                 {
-                                    onlOrder.OrderStatusId = (int)enOrderTransitionStatus.Received;
-                                    onlOrder.OrderStatus = enOrderTransitionStatus.Received.ToString();
+                                    onlOrder.OrderStatusId = (int)enOrderTransitionStatus.RECEIVED;
+                                    onlOrder.OrderStatus = enOrderTransitionStatus.RECEIVED.ToString();
                                     onlOrder.MarkAsRead = 1;
                                     onlOrder.OrderModifiedOnDateTime = CDT.GetCurrentDateTime();
                                     // Ticks are cast to decimal so the value fits a decimal
@@ -423,8 +423,8 @@ namespace ElteRio.LinkedPOS.OrderRouting
                                         rcvdOrdRte1 = ordr.OrderRoutes.FirstOrDefault((rt) => String.Compare(rt.OrderRouteGlobalUniqueId, ordr.OrderRouteGlobalUniqueId, true) == 0);
                                         if (rcvdOrdRte1 != null)
                                         {
-                                            rcvdOrdRte1.OrderStatusId = (int)enOrderTransitionStatus.Received;
-                                            rcvdOrdRte1.OrderStatus = enOrderTransitionStatus.Received.ToString();
+                                            rcvdOrdRte1.OrderStatusId = (int)enOrderTransitionStatus.RECEIVED;
+                                            rcvdOrdRte1.OrderStatus = enOrderTransitionStatus.RECEIVED.ToString();
                                             rcvdOrder1.OrderRoutes = ordr.OrderRoutes;
                                         }
                                     }
@@ -472,7 +472,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
                     qOrderGlobalUniqueIds = null;
                     using (CDbClient db = new CDbClient(COrderRoutingGlobal.DbSettings))
                     {
-                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2}", "Orders", "OrderGlobalUniqueId", "OrderStatusId"), new { OrderStatusId = (int)enOrderTransitionStatus.Delivered });
+                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2}", "Orders", "OrderGlobalUniqueId", "OrderStatusId"), new { OrderStatusId = (int)enOrderTransitionStatus.WAITING });
                     }
 
                     if (qOrderGlobalUniqueIds != null)
@@ -482,7 +482,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
                             // Same status polling as for sent orders, applied here to orders at
                             // Delivered.
                             enOrderTransitionStatus ordrTrnStatus = COnlineOrderClient.GetOrderStatus(COrderRoutingGlobal.LanguageISO, qOrderGlobalUniqueId);
-                            if (ordrTrnStatus != enOrderTransitionStatus.Nothing)
+                            if (ordrTrnStatus != enOrderTransitionStatus.UNKNOWN)
                             {
                                 using (CDbClient db = new CDbClient(COrderRoutingGlobal.DbSettings))
                                 {
@@ -518,7 +518,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
                         // Received orders whose local decision is Approved move to InProcess. The
                         // modified time changes only on the in-memory object, because the UPDATE
                         // writes only the status id and status name.
-                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2} AND {3}=@{3}", "Orders", "OrderGlobalUniqueId", "OrderDecisionId", "OrderStatusId"), new { OrderDecisionId = (int)enOrderTransitionDecision.Approved, OrderStatusId = (int)enOrderTransitionStatus.Received });
+                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2} AND {3}=@{3}", "Orders", "OrderGlobalUniqueId", "OrderDecisionId", "OrderStatusId"), new { OrderDecisionId = (int)enOrderDecision.APPROVED, OrderStatusId = (int)enOrderTransitionStatus.RECEIVED });
                     }
 
                     if (qOrderGlobalUniqueIds != null)
@@ -536,8 +536,8 @@ namespace ElteRio.LinkedPOS.OrderRouting
                             {
                                 using (CDbClient db = new CDbClient(COrderRoutingGlobal.DbSettings))
                                 {
-                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.InProcess;
-                                    ordr.OrderStatus = enOrderTransitionStatus.InProcess.ToString();
+                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.PROCESSING;
+                                    ordr.OrderStatus = enOrderTransitionStatus.PROCESSING.ToString();
                                     ordr.OrderModifiedOnDateTime = CDT.GetCurrentDateTime();
                                     ordr.OrderModifiedOnCTime = ordr.OrderModifiedOnDateTime.Value.Ticks * (decimal)1.0;
 
@@ -555,7 +555,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
                     {
                         // Received orders whose local decision is Rejected move to Rejected
                         // status.
-                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2} AND {3}=@{3}", "Orders", "OrderGlobalUniqueId", "OrderDecisionId", "OrderStatusId"), new { OrderDecisionId = (int)enOrderTransitionDecision.Rejected, OrderStatusId = (int)enOrderTransitionStatus.Received });
+                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2} AND {3}=@{3}", "Orders", "OrderGlobalUniqueId", "OrderDecisionId", "OrderStatusId"), new { OrderDecisionId = (int)enOrderDecision.REJECTED, OrderStatusId = (int)enOrderTransitionStatus.RECEIVED });
                     }
 
                     if (qOrderGlobalUniqueIds != null)
@@ -571,8 +571,8 @@ namespace ElteRio.LinkedPOS.OrderRouting
                             {
                                 using (CDbClient db = new CDbClient(COrderRoutingGlobal.DbSettings))
                                 {
-                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.Rejected;
-                                    ordr.OrderStatus = enOrderTransitionStatus.Rejected.ToString();
+                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.CANCELLED;
+                                    ordr.OrderStatus = enOrderTransitionStatus.CANCELLED.ToString();
                                     ordr.OrderModifiedOnDateTime = CDT.GetCurrentDateTime();
                                     ordr.OrderModifiedOnCTime = ordr.OrderModifiedOnDateTime.Value.Ticks * (decimal)1.0;
 
@@ -591,7 +591,7 @@ namespace ElteRio.LinkedPOS.OrderRouting
                         // Received orders whose decision is Completed are given the status set
                         // below. MarkAsRead and the modified time change only in memory, because
                         // the UPDATE writes only the status columns.
-                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2} AND {3}=@{3}", "Orders", "OrderGlobalUniqueId", "OrderDecisionId", "OrderStatusId"), new { OrderDecisionId = (int)enOrderTransitionDecision.Completed, OrderStatusId = (int)enOrderTransitionStatus.Received });
+                        qOrderGlobalUniqueIds = db.QueryList<String>(String.Format("SELECT {1} FROM {0} WHERE {2}=@{2} AND {3}=@{3}", "Orders", "OrderGlobalUniqueId", "OrderDecisionId", "OrderStatusId"), new { OrderDecisionId = (int)enOrderDecision.COMPLETED, OrderStatusId = (int)enOrderTransitionStatus.RECEIVED });
                     }
 
                     if (qOrderGlobalUniqueIds != null)
@@ -609,8 +609,8 @@ namespace ElteRio.LinkedPOS.OrderRouting
                                 {
                                     ordr.MarkAsRead = 1;
 
-                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.Rejected;
-                                    ordr.OrderStatus = enOrderTransitionStatus.Rejected.ToString();
+                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.CANCELLED;
+                                    ordr.OrderStatus = enOrderTransitionStatus.CANCELLED.ToString();
                                     ordr.OrderModifiedOnDateTime = CDT.GetCurrentDateTime();
                                     ordr.OrderModifiedOnCTime = ordr.OrderModifiedOnDateTime.Value.Ticks * (decimal)1.0;
 
