@@ -35,6 +35,13 @@ namespace Tests
         }
 
         [Fact]
+        public void ReturnCodeMessages_AnyNameOfACode_FindsItsText()
+        {
+            Assert.Equal(MsgMap.INST[MsgMap.EN, enReturnCode.ERR_ACCESS_DENIED], MsgMap.INST[MsgMap.EN, "PermissionDenied"]);
+            Assert.Equal("Bank Name cannot be empty.", MsgMap.INST[MsgMap.EN, "RetErrInvalidBankName"]);
+        }
+
+        [Fact]
         public void Validator_BoundsAndEmail()
         {
             Assert.Equal(enReturnCode.OK, CValidator.ValidateInt(10, 0, 10));

@@ -580,6 +580,10 @@ namespace ElteRio.LinkedPOS.Exceptions
                 // ArgumentNullException from ContainsKey.
                 if (MAP.ContainsKey(_LangISO) && MAP[_LangISO].ContainsKey(_TextId))
                     return MAP[_LangISO][_TextId];
+                // Several names share one value (e.g. Success and OK); texts are stored under the
+                // name ToString gives for the value, so any of its names finds the same text.
+                else if (Enum.TryParse(_TextId, true, out enReturnCode _ReturnCode))
+                    return this[_LangISO, _ReturnCode];
                 else
                     return "Unknown error occurred.";
             }

@@ -49,6 +49,9 @@ namespace ElteRio.LinkedPOS.Exceptions
         LicenseUpgradeNotAuthorized = 48,
         LicenseUpgradeKeyIsInvalid = 49,
         LicenseUpgradeNotValidForThisLicense = 50,
+        // names the callers use
+        Success = OK,
+        AccountAlreadyExists = EmailAlreadyRegisterd,
         ErrorOccurredWhileUpgradingLicense = 51
         
     }

@@ -18,7 +18,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		ALL = 0,
 		SELECTED,
 		CONDITIONAL,
-		ADVANCED
+		ADVANCED,
+		// names the callers use
+		All = ALL,
+		SelectedItem = SELECTED,
+		OrderConditions = CONDITIONAL,
 	}
 
 	/// <summary>
@@ -35,6 +39,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		Friday,
 		Saturday,
 		EveryDay,
+		// names the callers use
+		AnyDay = EveryDay,
+		EVERY_DAY = EveryDay,
 		None = 8
 	}
 
@@ -42,7 +49,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     {
         None,
         OnExit,
-        OnStartup
+        OnStartup,
+        // names the callers use
+        OnLinkedPOSExit = OnExit,
+        Daily = 3,
+        END_OF_DAY = 4,
+        START_OF_DAY = 5,
     }
 
 	public enum enBackupTime
@@ -50,11 +62,21 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		EveryTime = 0,
 		BeforeSelectedTime,
 		AfterSelectedTime,
+		// names the callers use
+		ANYTIME = EveryTime,
+		BEFORE = BeforeSelectedTime,
+		BeforeSlectedTime = BeforeSelectedTime,
+		AFTER = AfterSelectedTime,
+		AfterSlectedTime = AfterSelectedTime,
+		Morning = 3,
 	}
 
 	public enum enCardType
 	{
 		CreditCard = 0,
+		// names the callers use
+		CREDIT = CreditCard,
+		DEBIT = DebitCard,
 		DebitCard = 1
 	}
 
@@ -67,6 +89,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         ONLINE_ORDER=1,
         QUOTATION=2,
         EXPENSE=3,
+        // names the callers use
+        Quotation = QUOTATION,
+        ManualDesktop = 5,
+        PurchaseOrder = 6,
+        System = 7,
         RESTAURANT_SALES_TERMINAL=4
     }
 
@@ -82,6 +109,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	{
 		FIXED = 0,
 		PERCENT = 1,
+		// names the callers use
+		ClosedLoop = 2,
+		OpenLoop = 3,
 	}
 
 	public enum enItemSalesReportType
@@ -89,6 +119,20 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		ALL = 0,
 		TAXABLE,
 		TAX_EXEMPT,
+		// names the callers use
+		All = ALL,
+		ALL_ITEMS = ALL,
+		Taxable = TAXABLE,
+		TaxSales = TAXABLE,
+		WithTax = TAXABLE,
+		NonTaxable = TAX_EXEMPT,
+		TaxFreeSales = TAX_EXEMPT,
+		WithoutTax = TAX_EXEMPT,
+		BILLELEMENTALSSALESITEMS = 3,
+		COMPACT = 4,
+		ITEM_SALES_BY_BARCODE = 5,
+		ITEM_WISE = 6,
+		ItemLevel = 7,
 	}
 
     public enum enItemSpecialSaleType
@@ -99,6 +143,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         Promotion = 3,
         Percent = 4,
         Fixed = 5,
+        // names the callers use
+        Normal = None,
+        Regular = None,
+        ItemSpecialGift = Gift,
+        ItemSpecialSample = Sample,
+        ItemSpecialPromotion = Promotion,
+        ItemSpecialPercentDiscount = Percent,
+        PercentDiscount = Percent,
+        FixedDiscount = Fixed,
+        ItemSpecialFixedDiscount = Fixed,
     }
 
     public enum enItemStockAuditStatus
@@ -108,7 +162,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         VERIFIED,
         APPROVED,
         CANCELLED,
-        RECEIVED
+        RECEIVED,
+        // names the callers use
+        Completed = COMPLETED,
+        Approved = APPROVED,
+        Cancelled = CANCELLED,
+        Pending = 6,
     }
 
     public enum enItemStockTransferStatus
@@ -133,6 +192,51 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		ITEM_NON_STOCK = 2,
 		DEPOSIT_ITEM = 3,
 		ALL = 99,
+		// names the callers use
+		Item = ITEM,
+		Product = PRODUCT,
+		ItemNonStock = ITEM_NON_STOCK,
+		DepositItem = DEPOSIT_ITEM,
+		_All = ALL,
+		All = ALL,
+		Any = 100,
+		BaseItem = 101,
+		Both = 102,
+		Combo = 103,
+		ComboItem = 104,
+		Deposit = 105,
+		GoodItem = 106,
+		GoodsWithStock = 107,
+		InventoryItem = 108,
+		ItemInventory = 109,
+		ItemProduction = 110,
+		ItemSales = 111,
+		ItemService = 112,
+		JovenNoInventory = 113,
+		NON_STOCK = 114,
+		NONE = 115,
+		None = 116,
+		NonSerial = 117,
+		NonStockItem = 118,
+		NORMAL = 119,
+		NormalItem = 120,
+		NotSet = 121,
+		PackageServices = 122,
+		PARENT_ITEM = 123,
+		ProductForSale = 124,
+		SELLABLE_ITEM = 125,
+		SellableItem = 126,
+		SERVICE = 127,
+		Service = 128,
+		Services = 129,
+		Shippable = 130,
+		Simple = 131,
+		Standard = 132,
+		Stockable = 133,
+		TaxationOnly = 134,
+		TranasctionOnly = 135,
+		weighingscaleitems = 136,
+		x_RESTURANT_MENU_ITEM_TYPES = 137,
 	}
 	
 	public enum enLaybyStatus
@@ -148,6 +252,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public enum enLedgerAccountType
     {
+        // names the callers use
+        Expense = 1,
         GENERAL_ADMINISTRATIVE_EXPENSES = 0
     }
 
@@ -183,7 +289,20 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         PROPERTY_BILL,
         FX_WITHDRAWN,
 		LAYBY,
-		SALE_EXCHANGE
+		SALE_EXCHANGE,
+		// names the callers use
+		SaleOrder = SALE_ORDER,
+		PurchaseOrder = PURCHASE_ORDER,
+		SaleOrderRet = SALE_RETURN,
+		PropertyEquipmentPurchase = PROPERTY_EQUIPMENT_PURCHASE,
+		PropertyEquipmentSale = PROPERTY_EQUIPMENT_SALE,
+		SaleTaxPayablePayment = SALE_TAX_PAYABLE_PAID_TO_GOVT,
+		StartOfDay = START_END_OF_DAY,
+		RestuOrder = RESTAURANT_SALE_ORDER,
+		ResturantOrder = RESTAURANT_SALE_ORDER,
+		AdjustingEntry = 31,
+		Food = 32,
+		StockItem = 33,
     }
 
     public enum enLedgerStockSourceType
@@ -203,7 +322,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         OVER_SOLD,
         START_END_OF_DAY,
         DEPOSIT_ITEM,
-		SALE_EXCHANGE
+		SALE_EXCHANGE,
+		// names the callers use
+		inventory_transfer = 13,
     }
 
 	public enum enListType
@@ -224,7 +345,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		UNDELIVERED,
 		RETURNED,
 		REJECTED,
-		OUTFORDELIVERY
+		OUTFORDELIVERY,
+		// names the callers use
+		New = 8,
 	}
 
 	/// <summary>
@@ -235,7 +358,20 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		OFFLINE=0,
 		ONLINE,
 		GRN,
-		PO4GRN
+		PO4GRN,
+		// names the callers use
+		ALL = 4,
+		Delivery = 5,
+		DineIn = 6,
+		NEW_GOODS = 7,
+		OfflinePurchaseOrder = 8,
+		OnStreetSales = 9,
+		PO = 10,
+		Purchase = 11,
+		PurchaseOrder = 12,
+		Retail = 13,
+		SALE_ORDER = 14,
+		SalesOrder = 15,
 	}
 
     public enum enOrgOfficeSaleDeskStatus
@@ -249,7 +385,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	{
 		NEW,
 		COMPLETED,
-		CANCELLED
+		CANCELLED,
+		// names the callers use
+		PENDING_START = 3,
 	}
 
 	public enum enPurchaseOrderSourceType
@@ -271,7 +409,17 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		ACCEPTED,
 		COMPLETED,
 		CANCELLED,
-		GRNCOMPLETED
+		GRNCOMPLETED,
+		// names the callers use
+		New = NEW,
+		Completed = COMPLETED,
+		State_Completed = COMPLETED,
+		Closed = 11,
+		CtoR = 12,
+		DRAFT = 13,
+		Finalized = 14,
+		Open = 15,
+		_Open = Open,
 	}
 	
 	public enum enQutationStatus
@@ -291,13 +439,37 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         EXTRA,
         LIGHT,
         NO,
-        FREE
+        FREE,
+        // names the callers use
+        None = NONE,
+        Free = FREE,
+        FreeItem = FREE,
+        FREEOPT = FREE,
+        Base = 6,
+        Clear = 7,
+        Comments = 8,
+        DESC = 9,
+        INGREDIENT = 10,
+        ITEM = 11,
+        ItemEmbeddedModifier = 12,
+        MAIN = 13,
+        MOD = 14,
+        OPT = 15,
+        OPTION = 16,
+        PIZZAINGREDIENTS = 17,
+        Serve = 18,
+        SpecialDiscount = 19,
+        Variants = 20,
     }
 
     public enum enRestuOrderFor
     {
         CUSTOMER = 0,
-        PROPERTY
+        PROPERTY,
+        // names the callers use
+        Property = PROPERTY,
+        RestuServiceRequest = 2,
+        Room = 3,
     }
 
     public enum enRestuOrderSourceType
@@ -305,7 +477,41 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         TakeAway=0,
         Delivery,
         TableService,
-        RoomService
+        RoomService,
+        // names the callers use
+        TAKE_AWAY = TakeAway,
+        Takeaway = TakeAway,
+        DELIVERY = Delivery,
+        DeliveryApp = Delivery,
+        DeliveryService = Delivery,
+        HomeDelivery = Delivery,
+        DINE_IN = TableService,
+        DineIn = TableService,
+        Dinein = TableService,
+        DiningIn = TableService,
+        Dinning = TableService,
+        DINNING_TABLE = TableService,
+        RestaurantTable = TableService,
+        TableDineIn = TableService,
+        POS_ROOM = RoomService,
+        Room = RoomService,
+        ROOM = RoomService,
+        ROOM_SERVICE = RoomService,
+        BarOrder = 4,
+        CallServer = 5,
+        CounterDineIn = 6,
+        DelayedOrder = 7,
+        DriveThru = 8,
+        E_Commerce = 9,
+        FoodCart = 10,
+        POS = 11,
+        POS_CUST_SCREEN = 12,
+        POS_TABLE_SIDING = 13,
+        POS_TAKEOUT_DELIVERY = 14,
+        Property = 15,
+        QRCodeOrder = 16,
+        Restaurant = 17,
+        WALK_IN = 18,
     }
 
     public enum enRestuOrderStage
@@ -319,7 +525,26 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         PREPARED,
 		CANCELLED,
 		REJECTED,
-		OUT_OF_STOCK
+		OUT_OF_STOCK,
+		// names the callers use
+		CreateOrder = ORDER,
+		_SentToKitchen = PREPARING,
+		Kitchen = PREPARING,
+		KITCHEN = PREPARING,
+		KitchenStage = PREPARING,
+		OnKitchen = PREPARING,
+		Prepare = PREPARING,
+		_Served = SERVED,
+		Serve = SERVED,
+		Served = SERVED,
+		Completed = COMPLETED,
+		_Ready = PREPARED,
+		_Preview = 10,
+		ConfirmAndWaitForPayment = 11,
+		Dispatched = 12,
+		None = 13,
+		Open = 14,
+		Select = 15,
     }
 
     /// <summary>
@@ -330,6 +555,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         OPEN = 0,
         COMPLETED,
         CANCELLED,
+        // names the callers use
+        Active = OPEN,
+        InProcess = OPEN,
+        NEW = OPEN,
+        Open = OPEN,
+        Pending = OPEN,
+        Completed = COMPLETED,
+        SALE_COMPLETE = COMPLETED,
+        VoidSale = CANCELLED,
+        None = 11,
         ALL = 10
     }
 
@@ -355,7 +590,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		OPEN = 0,
         COMPLETED,
 		CANCELLED,
-		LAYBYCOMPLETED
+		LAYBYCOMPLETED,
+		// names the callers use
+		HoldInvoice = OPEN,
+		ClosedInvoice = COMPLETED,
+		Completed = COMPLETED,
+		LaybyCompleted = LAYBYCOMPLETED,
 	}
 
 	
@@ -367,13 +607,38 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		PINCODE,
 		FINGERPRINT,
 		FACE,
-		MSC
+		MSC,
+		// names the callers use
+		Normal = SIGNINID,
+		SignIn = SIGNINID,
+		PinCode = PINCODE,
+		FingerPrint = FINGERPRINT,
+		Face = FACE,
+		MagneticStripeCard = MSC,
+		Exit = 6,
 	}
 
 	public enum enView
 	{
 		SIMPLE = 0,
 		IMAGES,
-		IMAGEGROUPS
+		IMAGEGROUPS,
+		// names the callers use
+		_Buttons = 3,
+		_Buttons_With_Groups = 4,
+		_POS = 5,
+		Charge = 6,
+		Classic = 7,
+		ClientOrderTaking = 8,
+		Default = 9,
+		Fancy = 10,
+		grid = 11,
+		IconView = 12,
+		ItemsGridOnly = 13,
+		ItemsGroupsPanelAndItemsGrid = 14,
+		ListView = 15,
+		NEW = 16,
+		NONE = 17,
+		View1 = 18,
 	}
 }

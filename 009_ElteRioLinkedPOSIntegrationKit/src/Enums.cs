@@ -262,6 +262,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	public enum enAccountStatus
 	{
 		DISABLED=0,
+		// names the callers use
+		Activated = ACTIVE,
+		Active = ACTIVE,
+		AccountStatusIdPK = 2,
+		AccountStatusName = 3,
 		ACTIVE=1
 	}
 
@@ -270,6 +275,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		SYSTEMACCOUNT=0,
 		CUSTOMER=1,
 		OFFLINESUPPLIER=2,
+		// names the callers use
+		SYSTEM = SYSTEMACCOUNT,
+		Customer = CUSTOMER,
+		SUPPLIER = OFFLINESUPPLIER,
+		Supplier = OFFLINESUPPLIER,
+		SUPPLIER_OFFLINE = OFFLINESUPPLIER_AND_ONLINESUPPLIER,
+		AccountReceivable = 4,
+		Clearance = 5,
+		SalesBank = 6,
+		Vendor = 7,
 		OFFLINESUPPLIER_AND_ONLINESUPPLIER=3
 	}
 
@@ -300,6 +315,32 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		/// </summary>
 		DefultEx = 479,
 		All = 511,
+		// names the callers use
+		cash = Cash,
+		CASH = Cash,
+		CASH_ONLY = Cash,
+		CashAllowed = Cash,
+		CashOnly = Cash,
+		DebitCardAllowed = DebitCard,
+		CreditCardAllowed = CreditCard,
+		BankCheque = Cheque,
+		CouponAllowed = Coupon,
+		VoucherAllowed = Voucher,
+		WalletAllowed = MobileMoney,
+		OnlinePayment = Online,
+		EFT_POS_Allowed = EFT,
+		BankAllowed = 512,
+		BankDraft = 1024,
+		BankTransfer = 2048,
+		BankWire = 4096,
+		BillToAccount = 8192,
+		Card = 16384,
+		ChangeReservationAmount = 32768,
+		CustomerAccount = 65536,
+		Nil = 131072,
+		OnAccount = 262144,
+		OtherFee = 524288,
+		Zero = Nil,
 	}
 
 	public enum enApplyFrequency
@@ -312,14 +353,28 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     {
         ApplyAllRules = 0,
         ApplyThisRuleOnly,
-        SkipThisApplyAllOtherRules
+        SkipThisApplyAllOtherRules,
+        // names the callers use
+        Exclusive = 3,
+        FIRST = 4,
+        FIRST_PRIORITY_RULES = 5,
+        FirstApplyPriority = 6,
+        Ineligible = 7,
+        LAST = 8,
+        SECOND_PRIORITY_RULES = 9,
+        SecondApplyPriority = 10,
     }
 
     public enum enBadge
 	{
 		SILVER = 0,
 		GOLD,
-		PLATINUM
+		PLATINUM,
+		// names the callers use
+		EndCustomer = 3,
+		Reseller = 4,
+		SuperReseller = 5,
+		WholeSaler = 6,
 	}
 	
 	public enum enCreationMode
@@ -345,6 +400,13 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         Payment = 2,
         SplitPayment = 3,
 		FxPayment = 4,
+		// names the callers use
+		PAYMENT = Payment,
+		Split = SplitPayment,
+		Foreign = FxPayment,
+		FX = FxPayment,
+		PAYMENT_SPLIT_FX = 6,
+		SaleOrder = 7,
 		Layby = 5
 	}
 
@@ -362,6 +424,35 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN,
 		IF_ITEM_QUANTITY_IS_GREATER_THAN,
 
+		// names the callers use
+		InvoiceAmountExceeds = IF_INVOICE_AMOUNT_IS_GREATER_THAN,
+		OrderAmount = IF_INVOICE_AMOUNT_IS_GREATER_THAN,
+		OrderQuantity = IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN,
+		MinimumItemAmount = IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN,
+		MinimumItemQuantity = IF_ITEM_QUANTITY_IS_GREATER_THAN,
+		EMERALD_MEMBER = IF_CUSTOMER_BADGE_IS_EMERALD,
+		AdvancedConditions = 8,
+		ALL_CUSTOMERS = 9,
+		AmountEqualOrMore = 10,
+		Distributor = 11,
+		ForAllBadgesBasedOnPurchaseValueAfterDiscount = 12,
+		ForBadgeEndCustomer = 13,
+		ForBadgeReseller = 14,
+		ForBadgeWholeSaler = 15,
+		ForeignItem = 16,
+		GreaterOrEquel = 17,
+		ItemRetailGroup = 18,
+		LIMITED_CUSTOMERS = 19,
+		NotCustomerBased = 20,
+		Over = 21,
+		ProductQuantityExceeds = 22,
+		QuantityEqualsOrMore = 23,
+		QuantityOnly = 24,
+		Retailer = 25,
+		TotalOnly = 26,
+		Wholesaler = 27,
+		WithoutStampCard = 28,
+		WithStampCard = 29,
 		IF_CUSTOMER_BADGE_IS_EMERALD = 7
 	}
 
@@ -370,7 +461,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		ISSUED=0,
 		APPLIED,
 		EXPIRED,
-		CANCELLED
+		CANCELLED,
+		// names the callers use
+		Applied = APPLIED,
+		Used = 4,
 	}
 
 	public enum enDiscountCouponType
@@ -383,6 +477,19 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	{
 		PERCENT = 0,
 		FIXED = 1,
+		// names the callers use
+		Percent = PERCENT,
+		Percentage = PERCENT,
+		PERCENTAGE = PERCENT,
+		PercentageOff = PERCENT,
+		Absolute = FIXED,
+		Amount = FIXED,
+		AmountOff = FIXED,
+		Fixed = FIXED,
+		LUMPSUM = FIXED,
+		DEVICE = 3,
+		Minus = 4,
+		Plus = 5,
 		FIXED_PRICE=2
 	}
 
@@ -403,6 +510,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	public enum enJobExecType
 	{
 		AUTO = 0,
+		// names the callers use
+		Scheduled = 2,
 		MANUAL = 1
 	}
 
@@ -410,7 +519,41 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	{
 		NONE = 0,
 		PAYMENT,
-		RECEIPT
+		RECEIPT,
+		// names the callers use
+		Paid = PAYMENT,
+		PAID_TO_CUSTOMER = PAYMENT,
+		PAID_TO_SUPPLIER = PAYMENT,
+		PaidToCustomer = PAYMENT,
+		Payment = PAYMENT,
+		payment = PAYMENT,
+		PaymentPaid = PAYMENT,
+		PaymentToCustomer = PAYMENT,
+		PaymentToSupplier = PAYMENT,
+		PaymentVoucher = PAYMENT,
+		JustReceipt = RECEIPT,
+		Receipt = RECEIPT,
+		ReceiptFromCustomer = RECEIPT,
+		ReceiptReceived = RECEIPT,
+		ReceiptVoucher = RECEIPT,
+		RECEIVE = RECEIPT,
+		Received = RECEIPT,
+		RECEIVED = RECEIPT,
+		RECEIVED_FROM_CUSTOMER = RECEIPT,
+		RECEIVED_FROM_SUPPLIER = RECEIPT,
+		ReceivedAmount = RECEIPT,
+		ReceivedFrom = RECEIPT,
+		ReceivedFromCustomer = RECEIPT,
+		ReceiveFromSupplier = RECEIPT,
+		AdvanceReceiptAndPropertyBilling = 3,
+		COMPLETE = 4,
+		Customer = 5,
+		Money = 6,
+		PaymentReceipt = 7,
+		PaymentReceiptVoucher = 8,
+		PaymentToOrReceiptFromDialog = 9,
+		ReceiveFromMe = 10,
+		SaleAdvancePayment = 11,
 	}
 
 	public enum enPaymentReceiptParty
@@ -422,7 +565,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	public enum enPaymentReceivingMethod
 	{
 		CHEQUE=0,
-		ONLINE_TRANSFER
+		ONLINE_TRANSFER,
+		// names the callers use
+		Cheque = CHEQUE,
+		OnlineTransfer = ONLINE_TRANSFER,
+		EmployeeAccount = 2,
 	}
 
 	/// <summary>
@@ -435,6 +582,24 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         None = 0,
         SaleTax = 1,
 		PurchaseTax = 2,
+		// names the callers use
+		NoTax = None,
+		InclusiveTaxSales = SaleTax,
+		Sale = SaleTax,
+		Sales = SaleTax,
+		InclusiveTaxPurchases = PurchaseTax,
+		Purchase = PurchaseTax,
+		PurchasedPriceInclusiveTaxes = PurchaseTax,
+		PurchaseAndSales = SalePurchaseTax,
+		AdjustPrice = 4,
+		BothInclusiveExclusive = 8,
+		DoNotAdjustPrice = 16,
+		EnablePriceIncludesTaxes = 32,
+		InclusiveGroup = 64,
+		InclusiveIndividual = 128,
+		NoTaxesAdjustment = 256,
+		PriceInclusiveTaxes = 512,
+		Yes = 1024,
 		SalePurchaseTax = 3
 	}
 
@@ -442,6 +607,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     {
         PERCENT = 0,
         FIXED = 1,
+        // names the callers use
+        ProfitMarginPercentage = PERCENT,
+        ProfitMarginAmount = FIXED,
     }
 
 	public enum enPropertyReservationStatus
@@ -450,7 +618,18 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		RESERVED,
 		OCCUPIED,
 		COMPLETED,
-		CANCELLED
+		CANCELLED,
+		// names the callers use
+		BookingConfirmed = RESERVED,
+		Reserved = RESERVED,
+		CheckedIn = OCCUPIED,
+		CheckIn = OCCUPIED,
+		STATUS_CHECKED_IN = OCCUPIED,
+		CHECKED_OUT = COMPLETED,
+		CheckedOut = COMPLETED,
+		NotArrived = 5,
+		Open = 6,
+		Seated = 7,
 	}
 
 	public enum enPropertyServiceFrequency
@@ -483,13 +662,99 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		SMALL,
 		MEDIUM,
 		LARGE,
-		LARGEST
+		LARGEST,
+		// names the callers use
+		_8 = SMALLEST,
+		Eight = SMALLEST,
+		enSize8 = SMALLEST,
+		Size08 = SMALLEST,
+		Size8 = SMALLEST,
+		Smallest = SMALLEST,
+		_9 = SMALL,
+		enSize9 = SMALL,
+		Nine = SMALL,
+		Size09 = SMALL,
+		Size9 = SMALL,
+		Small = SMALL,
+		_10 = MEDIUM,
+		enSize10 = MEDIUM,
+		Medium = MEDIUM,
+		Size10 = MEDIUM,
+		size10 = MEDIUM,
+		Ten = MEDIUM,
+		_11 = LARGE,
+		Eleven = LARGE,
+		enSize11 = LARGE,
+		Large = LARGE,
+		Size11 = LARGE,
+		_12 = LARGEST,
+		enSize12 = LARGEST,
+		Largest = LARGEST,
+		Size12 = LARGEST,
+		Twelve = LARGEST,
+		_100p = 13,
+		_1024x768Pro = 14,
+		_1024x768ProV6 = 15,
+		_120p = 16,
+		_1300x780Pro = 17,
+		_1366x768Win8 = 18,
+		_70p = 19,
+		_800x600 = 20,
+		_80p = 21,
+		_90p = 22,
+		_L = 23,
+		Base = 24,
+		eMediumLarge = 25,
+		ExtraLarge = 26,
+		extraLarge10x7 = 27,
+		ExtraSmall = 28,
+		Huge = 29,
+		larger9x7 = 30,
+		Middle = 31,
+		MidLarge = 32,
+		MidSmall = 33,
+		Normal = 34,
+		S110 = 35,
+		S120 = 36,
+		S130 = 37,
+		S140 = 38,
+		S150 = 39,
+		SIZE100 = 40,
+		Size105x80 = 41,
+		Size105x80_Medium = 42,
+		Size120x91 = 43,
+		Size120x91_Large = 44,
+		Size135x103 = 45,
+		Size135x103_ExtraLarge = 46,
+		Size150x114 = 47,
+		Size150x114_Jumbo = 48,
+		Size7 = 49,
+		Size90x68 = 50,
+		Size90x68_Small = 51,
+		size_112x84 = 52,
+		size_128x96 = 53,
+		size_61x43 = 54,
+		size_76x53 = 55,
+		small8x6 = 56,
+		smaller7x5 = 57,
+		standard = 58,
+		VSizeLarge = 59,
+		VSizeLargest = 60,
+		VSizeMedium = 61,
+		VSizeSmall = 62,
+		VSizeSmallest = 63,
+		WindowsMedium = 64,
+		NORMAL = Normal,
+		normal = Normal,
 	}
 
     public enum enSplitPaymentType
     {
         EqualSplit,
-        ItemSplit
+        ItemSplit,
+        // names the callers use
+        EQUAL_SPLIT = EqualSplit,
+        ITEM_SPLIT = ItemSplit,
     }
 
     public enum enTaxDefinationType
@@ -502,11 +767,26 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	{
 		ITEM = 0,
         PRODUCT = 1,
+		// names the callers use
+		InvoiceTax = 2,
+		ItemTax = 3,
+		Order = 4,
+		OrderItem = 5,
+		Property = 6,
 	}
 
 	public enum enTaxType
 	{
 		PERCENT = 0,
+		// names the callers use
+		Percent = PERCENT,
+		Percentage = PERCENT,
+		Rate = PERCENT,
+		Amount = FIXED,
+		Fixed = FIXED,
+		FixedAmount = FIXED,
+		IncludeAmount = 2,
+		IncludePercent = 3,
 		FIXED = 1
 	}
 
@@ -532,12 +812,21 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		ACTIVE,
 		LOCKED,
 		BLOCKED,
-		DELETED
+		DELETED,
+		// names the callers use
+		Active = ACTIVE,
+		Locked = LOCKED,
 	}
 	
 	public enum enWeighingScaleBarcodeContains
 	{
 		Price,
-		Quantity
+		Quantity,
+		// names the callers use
+		ItemCodeAndPrice = Price,
+		ItemPrice = Price,
+		ItemCodeAndQuantity = Quantity,
+		PriceOrTotal = 2,
+		TotalPrice = 3,
 	}
 }
