@@ -1,4 +1,5 @@
 using OpenCvSharp;
+using OpenCvSharp.Internal;
 using System;
 using System.IO;
 using System.Reflection;

@@ -26,7 +26,8 @@ namespace ElteRio.Windows
             try
             {
                 DC       = CWin32NativeMethods.GetWindowDC(_Handle);
-                Graphics = Graphics.FromHdc(DC);
+                // Without a window DC (Mono on X11 has none) the client area is drawn on instead.
+                Graphics = DC != IntPtr.Zero ? Graphics.FromHdc(DC) : Graphics.FromHwnd(_Handle);
             }
             catch { }
         }

@@ -615,7 +615,7 @@ namespace ElteRio.Windows
 
         private void SetValidatorProperties()
         {
-            Validator v = m_Validator as Validator;
+            CValidator v = m_Validator as CValidator;
 
             if (v != null)
             {

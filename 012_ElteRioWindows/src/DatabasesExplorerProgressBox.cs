@@ -257,7 +257,7 @@ namespace ElteRio.Windows
                     using (var dbClient = new CDbClient(new CDbSettings
                     {
                         DBMSType = enDBMSType.SQLServer,
-                        AuthenticationType = enAuthenticationType.SQLServer,
+                        AuthenticationType = enAuthenticationType.Database,
                         DBMSHost = DbHost,
                         DbName = "master",
                         DbUser = DbUser,

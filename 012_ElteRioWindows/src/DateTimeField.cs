@@ -292,7 +292,7 @@ namespace ElteRio.Windows
         {
             if (dtpValue != null)
             {
-                if (m_DisplayFormat == enDateTimeDisplayFormat.Predefined)
+                if (m_DisplayFormat == enDateTimeDisplayFormat.System)
                 {
                     // Predefined formats clear CustomFormat. Time mode switches to up-down
                     // spinning instead of a calendar.

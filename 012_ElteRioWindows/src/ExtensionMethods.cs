@@ -42,7 +42,7 @@ namespace ElteRio.Windows
         /// Returns true only for the ASCII punctuation listed. Letters, digits, whitespace and all
         /// other characters return false.
         /// </summary>
-        public static bool IsSpecial(Char _ch)
+        public static bool IsSpecial(this Char _ch)
         {
             bool retVal = false;
 
@@ -109,6 +109,22 @@ namespace ElteRio.Windows
                 return true;
 
             return false;
+        }
+
+        /// <summary>
+        /// Extension form of CDisposable.DisposeSafely: disposes the object if it is disposable.
+        /// </summary>
+        public static void DisposeSafely(this object _Disposable)
+        {
+            CDisposable.DisposeSafely(_Disposable);
+        }
+
+        /// <summary>
+        /// Extension form of CUtility.InvokeUIMethod: runs the method on the form's UI thread.
+        /// </summary>
+        public static void InvokeUIMethod(this Form _Form, UIMethodDelegate _UIMethodDelegate)
+        {
+            CUtility.InvokeUIMethod(_Form, _UIMethodDelegate);
         }
 
         public static void SetDoubleBuffered(this DataGridView _DataGridView, bool _DoubleBuffered)

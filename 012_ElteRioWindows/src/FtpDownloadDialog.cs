@@ -161,7 +161,7 @@ namespace ElteRio.Windows
                         m_ProgressReport = new CProgress<double>();
                         m_ProgressReport.SetProgressDialog(this);
 
-                        lFtpClient.DownloadFile(lOutputFilePath, m_VersionDownloadUrl, FtpLocalExists.Overwrite, FtpVerify.Throw, m_ProgressReport);
+                        lFtpClient.DownloadFile(lOutputFilePath, m_VersionDownloadUrl, FtpLocalExists.Overwrite, FtpVerify.Throw, p => m_ProgressReport.Report(p.Progress));
                         lFtpClient.Disconnect();
 
                         UpdateStatusMessage(CLocale.GetTextByName("COMPLETED_DOWNLOAD", "Completed downloading project file from server."));

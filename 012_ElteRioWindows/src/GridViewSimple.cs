@@ -1893,7 +1893,7 @@ namespace ElteRio.Windows
 
                             switch (colDef.ContentType)
                             {
-                                case enGridColumnContentType.String:
+                                case enGridColumnContentType.Text:
                                     break;
 
                                 // Date and DateTime cells keep the raw DateTime and format it only

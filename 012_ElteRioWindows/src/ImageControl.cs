@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 using ElteRio.IntegrationKit;
 using ElteRio.Devices;
 using ImagEditor = ElteRio.ImagEditor;
-using ElteRio.Barcode;
 using CLocale = ElteRio.Common.CLocale;
 
 namespace ElteRio.Windows

@@ -30,7 +30,7 @@ namespace ElteRio.Windows
         /// <summary>
         /// Returns the yes/no result from MsgBoxYesNo. The image is passed through unchanged.
         /// </summary>
-        public static System.Windows.Forms.DialogResult Question(string _Message, System.Drawing.Image _customImage, System.Windows.Forms.IWin32Window _Owner = null)
+        public static System.Windows.Forms.DialogResult Question(string _Message, System.Drawing.Image _customImage = null, System.Windows.Forms.IWin32Window _Owner = null)
         {
             return MsgBoxYesNo.ShowMessageBox(_Message, _customImage,
                 Common.CLocale.GetTextByName("QUESTION", "Question"), null, _Owner);
@@ -43,7 +43,8 @@ namespace ElteRio.Windows
             bool _IsMandatory = false, string _MessageText = "Please enter value...",
             string _Title = "Input Box", System.Windows.Forms.IWin32Window _Owner = null)
         {
-            return InputBox.ShowInputBox(out _Value, _PlaceHolderValue, _IsMandatory, _MessageText, _Title,
+            _Value = "";
+            return InputBox.ShowInputBox(ref _Value, _PlaceHolderValue, _IsMandatory, _MessageText, _Title,
                 "", null, _Owner);
         }
 

@@ -14,7 +14,7 @@ namespace ElteRio.Windows
             if (this._TranslationEnabled)
             {
                 this.CboValue.Items.Add(
-                    new CListBoxInt32Item() { Text = CLocale.GetTextByName(enStatus.InActive.ToString()), Value = (Int32)enStatus.InActive }
+                    new CListBoxInt32Item() { Text = CLocale.GetTextByName(enStatus.Disabled.ToString()), Value = (Int32)enStatus.Disabled }
                     );
                 this.CboValue.Items.Add(
                     new CListBoxInt32Item() { Text = CLocale.GetTextByName(enStatus.Active.ToString()), Value = (Int32)enStatus.Active }
@@ -23,7 +23,7 @@ namespace ElteRio.Windows
             else
             {
                 this.CboValue.Items.Add(
-                    new CListBoxInt32Item() { Text = enStatus.InActive.ToString(), Value = (Int32)enStatus.InActive }
+                    new CListBoxInt32Item() { Text = enStatus.Disabled.ToString(), Value = (Int32)enStatus.Disabled }
                     );
                 this.CboValue.Items.Add(
                     new CListBoxInt32Item() { Text = enStatus.Active.ToString(), Value = (Int32)enStatus.Active }

@@ -1,8 +1,6 @@
 using ElteRio.Common;
 using ElteRio.IntegrationKit;
 using ElteRio.Windows.Theme;
-using ElteRio.Windows.Theme.IntegrationKIT;
-using ElteRio.Windows.Theme.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,5 +1,4 @@
 using ElteRio.Common;
-using ElteRio.Common.Attributes;
 using ElteRio.DbClient;
 using ElteRio.Windows.Theme;
 using OfficeOpenXml;

@@ -45,6 +45,11 @@ namespace ElteRio.Windows.Theme
             HTTOP  = 12;
             HTTOPLEFT  = 13;
             HTTOPRIGHT  = 14;
+            // Caption hit-test code and the messages ThemedForm sends to start the system move and
+            // size loops; these are Win32 values as well.
+            HTCAPTION = 2;
+            WM_NCLBUTTONDOWN = 0x00A1;
+            WM_SYSCOMMAND = 0x0112;
 
             // Frame sizes are in pixels.
             BORDER_WIDTH = 7;
@@ -498,6 +503,9 @@ namespace ElteRio.Windows.Theme
         public virtual int HTTOP { get; set; }
         public virtual int HTTOPLEFT { get; set; }
         public virtual int HTTOPRIGHT { get; set; }
+        public virtual int HTCAPTION { get; set; }
+        public virtual int WM_NCLBUTTONDOWN { get; set; }
+        public virtual int WM_SYSCOMMAND { get; set; }
         public virtual int BORDER_WIDTH { get; set; }
         public virtual int FORM_PADDING { get; set; }
         public virtual int TITLE_BAR_HEIGHT { get; set; }

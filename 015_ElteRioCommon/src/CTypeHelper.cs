@@ -86,7 +86,7 @@ namespace ElteRio.Common
         /// and byte[] values give the default. So does any value whose text does not parse.
         /// </summary>
         public static bool? ToBoolean(
-              object _Value
+              this object _Value
             , bool? _DefaultValue = null )
         {
             bool? _RetValue = _DefaultValue;
@@ -306,7 +306,7 @@ namespace ElteRio.Common
         }
 
         public static Int32? ToInt32(
-              object _Value
+              this object _Value
             , Int32? _DefaultValue)
         {
             Int32? _RetValue = _DefaultValue;
@@ -413,7 +413,7 @@ namespace ElteRio.Common
         }
 
         public static Int64? ToInt64(
-              object _Value
+              this object _Value
             , Int64? _DefaultValue)
         {
             Int64? _RetValue = _DefaultValue;
@@ -611,8 +611,8 @@ namespace ElteRio.Common
         }
 
         public static decimal? ToDecimal(
-              object _Value
-            , decimal? _DefaultValue)
+              this object _Value
+            , decimal? _DefaultValue = null)
         {
             decimal? _RetValue = _DefaultValue;
             try
@@ -1850,7 +1850,7 @@ namespace ElteRio.Common
         /// "a:1:2", is dropped.
         /// </summary>
         public static Dictionary<string, string> ToKeyVaueDictionary(
-              string _Value
+              this string _Value
             , char _KeyValueSeparator = ':'
             , char _RecordSeparator = ';')
         {

@@ -63,6 +63,9 @@ namespace ElteRio.IntegrationKit
         int HTTOP { get; set; }
         int HTTOPLEFT { get; set; }
         int HTTOPRIGHT { get; set; }
+        int HTCAPTION { get; set; }
+        int WM_NCLBUTTONDOWN { get; set; }
+        int WM_SYSCOMMAND { get; set; }
 
         /// <summary>
         /// Width in pixels of the band along each edge that counts as a resize border in hit

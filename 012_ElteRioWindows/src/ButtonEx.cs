@@ -7,13 +7,13 @@ using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.Windows.Theme;
 
-namespace ElteRio.MachineLearning {
+namespace ElteRio.Windows {
     /// <summary>
     /// Button that paints itself as a stadium shape: straight top and bottom edges with half-circle
     /// ends. It fills the shape with theme gradients, draws a shadowed caption and clips its window
     /// region to the same outline.
     /// </summary>
-    internal class ButtonEx : Button {
+    public class ButtonEx : Button {
         // Properties
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string m_DisplayText = "";

@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.Data;
+using ElteRio.Windows;
+using Xunit;
+
+namespace Tests
+{
+    public class WindowsTests
+    {
+        [Fact]
+        public void BooleanValidatorTakesOnlyTrueOrFalse()
+        {
+            string converted, message;
+            Assert.True(new BooleanValidator().Validate("false", out converted));
+            Assert.Equal("false", converted);
+            Assert.False(new BooleanValidator().Validate("yes!", out converted));
+            Assert.False(new BooleanValidator().Validate("", out converted));
+            Assert.False(new BooleanValidator().Validate("maybe", out converted, "Paid", out message));
+            Assert.StartsWith("\"Paid\" has invalid value.", message);
+        }
+
+        [Fact]
+        public void CreateValidatorChecksRangeAndLength()
+        {
+            string converted, message;
+            IValidator int32 = CValidator.CreateValidator(enTextBoxContentType.Int32);
+            Assert.True(int32.Validate("-2147483648", out converted));
+            Assert.False(int32.Validate("2147483648", out converted));
+            IValidator text = new CValidator(true, 2, 4);
+            Assert.False(text.Validate("", out converted, "Code", out message));
+            Assert.False(text.Validate("ABCDE", out converted));
+            Assert.True(text.Validate("ABC", out converted));
+        }
+
+        [Fact]
+        public void FilterBuildsWhereClauseByContentType()
+        {
+            CFilter number = new CFilter { ColumnName = "Qty", ContentType = enGridColumnContentType.Number };
+            number.Values.AddRange(new object[] { "2", "x" });
+            Assert.Equal(" WHERE Qty between 2 and " + long.MinValue, number.GetWhereClause());
+
+            CFilter text = new CFilter { ColumnName = "Name", ContentType = enGridColumnContentType.Text };
+            text.Values.Add("O'Neil");
+            Assert.Equal(" WHERE Name like '%O''Neil%'", text.GetWhereClause());
+        }
+
+        [Fact]
+        public void FilterDataTableKeepsMatchingRowsOnly()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Qty", typeof(int));
+            table.Rows.Add("Tea", 3);
+            table.Rows.Add("Green Tea", 9);
+            table.Rows.Add("Coffee", 4);
+
+            CFilter name = new CFilter { ColumnName = "Name" };
+            name.Values.Add("Tea");
+            CFilter qty = new CFilter { ColumnName = "Qty" };
+            qty.Values.AddRange(new object[] { 1, 5 });
+            CFilter missing = new CFilter { ColumnName = "Price" };
+
+            DataTable result = table.FilterDataTable(new List<CFilter> { name, qty, missing });
+            Assert.Single(result.Rows);
+            Assert.Equal("Tea", result.Rows[0]["Name"]);
+            Assert.Same(table, table.FilterDataTable(new List<CFilter>()));
+        }
+
+        [Fact]
+        public void IsSpecialMarksPunctuationOnly()
+        {
+            Assert.True('#'.IsSpecial());
+            Assert.False('a'.IsSpecial());
+            Assert.False('7'.IsSpecial());
+        }
+    }
+}
