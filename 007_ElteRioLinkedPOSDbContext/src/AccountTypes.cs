@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// display names.
     /// </summary>
     [DataContract, Table("AccountTypes")]
-    public class AccountTypes : DAOBase
+    public partial class AccountTypes : DAOBase
     {
         [Key, DataMember(IsPrimaryKey = true)]
         public int AccountTypeIdPK { get; set; }

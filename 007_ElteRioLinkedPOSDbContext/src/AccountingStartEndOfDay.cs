@@ -1,6 +1,5 @@
 using System;
 using ElteRio.DbClient;
-using ElteRio.DbClient.Utility;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

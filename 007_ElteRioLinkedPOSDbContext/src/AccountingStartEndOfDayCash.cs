@@ -1,5 +1,4 @@
 using ElteRio.DbClient;
-using ElteRio.DbClient.Utility;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -1,6 +1,5 @@
 using System;
 using ElteRio.DbClient;
-using ElteRio.DbClient.Utility;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
@@ -9,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("Accounts")]
-    public class Accounts:DAOBase
+    public partial class Accounts:DAOBase
     {
         /// <summary>
         /// Composite key with the account type, so the same id may appear under different types and

@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
 {
     [ElteRio.DbClient.DataContract]
     [ElteRio.DbClient.Table("AlertsAndNotifications")]  // NOTE: 2. This is the framework codegen.
-    public class AlertsAndNotifications : DAOBase
+    public partial class AlertsAndNotifications : DAOBase
     {
         [ElteRio.DbClient.Key]
         [ElteRio.DbClient.DataMember(IsPrimaryKey = true)]

@@ -233,7 +233,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table( "ItemCodes" )]
-    public class ItemCodes : DAOBase
+    public partial class ItemCodes : DAOBase
     {
         /// <summary>
         /// Identifiers are stored as 36-character text, the length of a GUID in hyphenated form (32
@@ -256,7 +256,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table( "ItemSuppliers" )]
-    public class ItemSuppliers : DAOBase
+    public partial class ItemSuppliers : DAOBase
     {
         /// <summary>
         /// One row per item and supplier account pair; saving the same pair twice collides on the
@@ -408,7 +408,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table( "PurchaseAutoOrders" )]
-    public class PurchaseAutoOrders : DAOBase
+    public partial class PurchaseAutoOrders : DAOBase
     {
         [Key]
         [MaxLength( 36 )]
@@ -524,7 +524,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table( "PurchaseAutoOrderItems" )]
-    public class PurchaseAutoOrderItems : DAOBase
+    public partial class PurchaseAutoOrderItems : DAOBase
     {
         [Key]
         [MaxLength( 36 )]
@@ -626,7 +626,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table( "LSTCreationModeMode" )]
-    public class LSTCreationModeMode : DAOBase
+    public partial class LSTCreationModeMode : DAOBase
     {
         /// <summary>
         /// Keys are set explicitly as Int32 values, the same numbers that

@@ -10,7 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("BranchPurchaseOrderItems")]
-    public class BranchPurchaseOrderItems : DAOBase
+    public partial class BranchPurchaseOrderItems : DAOBase
     {
 
         #region Properties

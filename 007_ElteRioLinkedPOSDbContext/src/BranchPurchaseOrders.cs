@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("BranchPurchaseOrders")]
-    public class BranchPurchaseOrders : DAOBase
+    public partial class BranchPurchaseOrders : DAOBase
     {
         /// <summary>
         /// Stored as a 36-character hyphenated GUID string. The tax lines point back to this value

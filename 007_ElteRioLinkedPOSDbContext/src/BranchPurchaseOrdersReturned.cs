@@ -10,7 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("BranchPurchaseOrdersReturned")]
-    public class BranchPurchaseOrdersReturned : DAOBase
+    public partial class BranchPurchaseOrdersReturned : DAOBase
     {
         /// <summary>
         /// Stored as a 36-character GUID string, the hyphenated 8-4-4-4-12 form, for example

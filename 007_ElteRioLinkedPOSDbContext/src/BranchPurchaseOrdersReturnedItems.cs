@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("BranchPurchaseOrdersReturnedItems")]
-    public class BranchPurchaseOrdersReturnedItems : DAOBase
+    public partial class BranchPurchaseOrdersReturnedItems : DAOBase
     {
 
         /// <summary>

@@ -1,16 +1,16 @@
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.DataContracts.Responses;
 using ElteRio.LinkedPOS.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Returns restaurant quantities sold per item category and order date, limited to the
@@ -57,8 +57,8 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         // The office ids are joined straight into the SQL text. Each entry in
                         // Offices must therefore format as a plain number.
-                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", RestuOrders.__TableName, RestuOrders.OfficeIdFK.__ColumnName, string.Join(",", _RequestContext.Offices));
-                        CmdBldr.AppendFormat(" AND {0}.{1} IN ({2})", Items.__TableName, Items.CategoryIdFK.__ColumnName, string.Join(",", _Categories));
+                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", RestuOrders.__TableName, nameof(RestuOrders.OfficeIdFK), string.Join(",", _RequestContext.Offices));
+                        CmdBldr.AppendFormat(" AND {0}.{1} IN ({2})", Items.__TableName, nameof(Items.CategoryIdFK), string.Join(",", _Categories));
                         // The filters are ANDed inside the inner query, so they act on single
                         // order rows before grouping. Any column they name must exist in
                         // RestuOrders, RestuOrderItems or Items.
@@ -98,55 +98,55 @@ namespace ElteRio.LinkedPOS.DbContext
                         CmdBldr.AppendFormat("SELECT * FROM ");
                         CmdBldr.AppendFormat("(");
 
-                        CmdBldr.AppendFormat("SELECT {0}.{1}", SaleOrders.__TableName, SaleOrders.SaleOrderIdPK._ColumnName);
+                        CmdBldr.AppendFormat("SELECT {0}.{1}", SaleOrders.__TableName, nameof(SaleOrders.SaleOrderIdPK));
                         // OrderType 1 marks a sale row and -1 marks a return row, so callers can
                         // tell them apart after the union.
                         CmdBldr.AppendFormat(",{0} AS OrderType", 1);////Sale
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, SaleOrders.CreatedDate._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrderItems.__TableName, SaleOrderItems.QuantitySold._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrderItems.__TableName, SaleOrderItems.ItemTotal._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrderItems.__TableName, SaleOrderItems.ItemTotalDiscount._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, SaleOrders.GrandSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, SaleOrders.GrandDiscountAmount._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, SaleOrders.GrandTaxableSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, SaleOrders.GrandTaxAmount._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, SaleOrders.GrandTotal._ColumnName);
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, nameof(SaleOrders.CreatedDate));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrderItems.__TableName, nameof(SaleOrderItems.QuantitySold));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrderItems.__TableName, nameof(SaleOrderItems.ItemTotal));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrderItems.__TableName, nameof(SaleOrderItems.ItemTotalDiscount));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, nameof(SaleOrders.GrandSubTotal));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, nameof(SaleOrders.GrandDiscountAmount));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, nameof(SaleOrders.GrandTaxableSubTotal));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, nameof(SaleOrders.GrandTaxAmount));
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrders.__TableName, nameof(SaleOrders.GrandTotal));
                         CmdBldr.AppendFormat(" FROM {0}", SaleOrders.__TableName);
                         CmdBldr.AppendFormat(" INNER JOIN (");
                         // Items are summed per order before the join. This gives one row per
                         // order, so the order-level grand totals are not repeated once for each
                         // item line.
-                        CmdBldr.AppendFormat("SELECT SaleOrderIdFK,SUM(QuantitySold) AS QuantitySold,SUM(ItemSubTotal) AS ItemTotal,SUM(ItemTotalDiscount) AS ItemTotalDiscount FROM {0} GROUP BY {1}", SaleOrderItems.__TableName, SaleOrderItems.SaleOrderIdFK._ColumnName);
-                        CmdBldr.AppendFormat(" ) {0} ON {1}.{3}={0}.{2}", SaleOrderItems.__TableName, SaleOrders.__TableName, SaleOrderItems.SaleOrderIdFK._ColumnName, SaleOrders.SaleOrderIdPK._ColumnName);
-                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", SaleOrders.__TableName, SaleOrders.OfficeIdFK.__ColumnName, string.Join(",", _RequestContext.Offices));
+                        CmdBldr.AppendFormat("SELECT SaleOrderIdFK,SUM(QuantitySold) AS QuantitySold,SUM(ItemSubTotal) AS ItemTotal,SUM(ItemTotalDiscount) AS ItemTotalDiscount FROM {0} GROUP BY {1}", SaleOrderItems.__TableName, nameof(SaleOrderItems.SaleOrderIdFK));
+                        CmdBldr.AppendFormat(" ) {0} ON {1}.{3}={0}.{2}", SaleOrderItems.__TableName, SaleOrders.__TableName, nameof(SaleOrderItems.SaleOrderIdFK), nameof(SaleOrders.SaleOrderIdPK));
+                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", SaleOrders.__TableName, nameof(SaleOrders.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         CmdBldr.AppendLine("");
                         // UNION ALL keeps duplicate rows. A sale and a return with identical
                         // values must both count toward the net.
                         CmdBldr.AppendFormat("UNION ALL");
                         CmdBldr.AppendLine("");
                         //SaleReturnedOrders SECTION
-                        CmdBldr.AppendFormat("SELECT {0}.{1}", SaleOrdersReturned.__TableName, SaleOrdersReturned.SaleOrderIdPK._ColumnName);
+                        CmdBldr.AppendFormat("SELECT {0}.{1}", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.SaleOrderIdPK));
                         CmdBldr.AppendFormat(",{0} AS OrderType", -1);//Return
-                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrdersReturned.__TableName, SaleOrdersReturned.CreatedDate._ColumnName);
+                        CmdBldr.AppendFormat(",{0}.{1}", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.CreatedDate));
                         // Multiplying by -1.000000 turns returns into negatives, and the decimal
                         // literal keeps the result numeric. For example, a sale with GrandTotal
                         // 100 and a return of 30 give rows of 100 and -30, which net to 70.
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturnedItems.__TableName, SaleOrdersReturnedItems.QuantityReturned._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturnedItems.__TableName, SaleOrdersReturnedItems.ItemSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturnedItems.__TableName, SaleOrdersReturnedItems.ItemTotalDiscount._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, SaleOrdersReturned.GrandSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, SaleOrdersReturned.GrandDiscountAmount._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, SaleOrdersReturned.GrandTaxableSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, SaleOrdersReturned.GrandTaxAmount._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, SaleOrdersReturned.GrandTotal._ColumnName);
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturnedItems.__TableName, nameof(SaleOrdersReturnedItems.QuantityReturned));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturnedItems.__TableName, nameof(SaleOrdersReturnedItems.ItemSubTotal));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturnedItems.__TableName, nameof(SaleOrdersReturnedItems.ItemTotalDiscount));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.GrandSubTotal));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.GrandDiscountAmount));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.GrandTaxableSubTotal));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.GrandTaxAmount));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.GrandTotal));
 
                         CmdBldr.AppendFormat(" FROM {0}", SaleOrdersReturned.__TableName);
                         CmdBldr.AppendFormat(" INNER JOIN(");
                         // As with sales, returned items are summed per returned order, giving one
                         // row per order.
                         CmdBldr.AppendFormat("SELECT SaleOrderIdFK,SUM(QuantityReturned) AS QuantityReturned,SUM(ItemSubTotal) AS ItemSubTotal,SUM(ItemTotalDiscount) AS ItemTotalDiscount FROM {0} GROUP BY SaleOrderIdFK", SaleOrdersReturnedItems.__TableName);
-                        CmdBldr.AppendFormat(") {0} ON {1}.{3}={0}.{2}", SaleOrdersReturnedItems.__TableName, SaleOrdersReturned.__TableName, SaleOrdersReturnedItems.SaleOrderIdFK._ColumnName, SaleOrdersReturned.SaleOrderIdPK._ColumnName);
-                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", SaleOrdersReturned.__TableName, SaleOrdersReturned.OfficeIdFK.__ColumnName, string.Join(",", _RequestContext.Offices));
+                        CmdBldr.AppendFormat(") {0} ON {1}.{3}={0}.{2}", SaleOrdersReturnedItems.__TableName, SaleOrdersReturned.__TableName, nameof(SaleOrdersReturnedItems.SaleOrderIdFK), nameof(SaleOrdersReturned.SaleOrderIdPK));
+                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         // The derived table is aliased SaleOrders. Filters written against
                         // SaleOrders columns then resolve on the combined rows, returns included.
                         CmdBldr.AppendFormat(") SaleOrders ");
@@ -183,47 +183,47 @@ namespace ElteRio.LinkedPOS.DbContext
                         CmdBldr.AppendFormat("SELECT * FROM ");
                         CmdBldr.AppendFormat("(");
 
-                        CmdBldr.AppendFormat("SELECT {0}.{1}", RestuOrders.__TableName, RestuOrders.RestuOrderIdPK._ColumnName);
+                        CmdBldr.AppendFormat("SELECT {0}.{1}", RestuOrders.__TableName, nameof(RestuOrders.RestuOrderIdPK));
                         CmdBldr.AppendFormat(",{0} AS OrderType", 1);////Sale
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, RestuOrders.CreatedDate._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrderItems.__TableName, RestuOrderItems.QuantitySold._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrderItems.__TableName, RestuOrderItems.ItemTotal._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrderItems.__TableName, RestuOrderItems.ItemTotalDiscount._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, RestuOrders.GrandSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, RestuOrders.GrandDiscountAmount._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, RestuOrders.GrandTaxableSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, RestuOrders.GrandTaxAmount._ColumnName);
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, RestuOrders.GrandTotal._ColumnName);
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, nameof(RestuOrders.CreatedDate));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrderItems.__TableName, nameof(RestuOrderItems.QuantitySold));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrderItems.__TableName, nameof(RestuOrderItems.ItemTotal));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrderItems.__TableName, nameof(RestuOrderItems.ItemTotalDiscount));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, nameof(RestuOrders.GrandSubTotal));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, nameof(RestuOrders.GrandDiscountAmount));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, nameof(RestuOrders.GrandTaxableSubTotal));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, nameof(RestuOrders.GrandTaxAmount));
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrders.__TableName, nameof(RestuOrders.GrandTotal));
                         CmdBldr.AppendFormat(" FROM {0}", RestuOrders.__TableName);
                         CmdBldr.AppendFormat(" INNER JOIN (");
                         // Items are summed per restaurant order first, so each order joins to a
                         // single row.
-                        CmdBldr.AppendFormat("SELECT {1},SUM(QuantitySold) AS QuantitySold,SUM(ItemSubTotal) AS ItemTotal,SUM(ItemTotalDiscount) AS ItemTotalDiscount FROM {0} GROUP BY {1}", RestuOrderItems.__TableName, RestuOrderItems.RestuOrderIdFK._ColumnName);
-                        CmdBldr.AppendFormat(" ) {0} ON {1}.{3}={0}.{2}", RestuOrderItems.__TableName, RestuOrders.__TableName, RestuOrderItems.RestuOrderIdFK._ColumnName, RestuOrders.RestuOrderIdPK._ColumnName);
-                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", RestuOrders.__TableName, RestuOrders.OfficeIdFK.__ColumnName, string.Join(",", _RequestContext.Offices));
+                        CmdBldr.AppendFormat("SELECT {1},SUM(QuantitySold) AS QuantitySold,SUM(ItemSubTotal) AS ItemTotal,SUM(ItemTotalDiscount) AS ItemTotalDiscount FROM {0} GROUP BY {1}", RestuOrderItems.__TableName, nameof(RestuOrderItems.RestuOrderIdFK));
+                        CmdBldr.AppendFormat(" ) {0} ON {1}.{3}={0}.{2}", RestuOrderItems.__TableName, RestuOrders.__TableName, nameof(RestuOrderItems.RestuOrderIdFK), nameof(RestuOrders.RestuOrderIdPK));
+                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", RestuOrders.__TableName, nameof(RestuOrders.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         CmdBldr.AppendLine("");
                         CmdBldr.AppendFormat("UNION ALL");
                         CmdBldr.AppendLine("");
                         //RestuOrdersReturned SECTION
-                        CmdBldr.AppendFormat("SELECT {0}.{1}", RestuOrdersReturned.__TableName, RestuOrdersReturned.RestuOrderIdPK._ColumnName);
+                        CmdBldr.AppendFormat("SELECT {0}.{1}", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.RestuOrderIdPK));
                         CmdBldr.AppendFormat(",{0} AS OrderType", -1);//Return
-                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrdersReturned.__TableName, RestuOrdersReturned.CreatedDate._ColumnName);
+                        CmdBldr.AppendFormat(",{0}.{1}", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.CreatedDate));
                         // Negating with a decimal literal lets a daily sum net returns against
                         // sales. For example, sales of 50 and a return of 20 give 30.
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrderReturnedItems.__TableName, RestuOrderReturnedItems.QuantityReturned._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrderReturnedItems.__TableName, RestuOrderReturnedItems.ItemSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrderReturnedItems.__TableName, RestuOrderReturnedItems.ItemTotalDiscount._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, RestuOrdersReturned.GrandSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, RestuOrdersReturned.GrandDiscountAmount._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, RestuOrdersReturned.GrandTaxableSubTotal._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, RestuOrdersReturned.GrandTaxAmount._ColumnName);
-                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, RestuOrdersReturned.GrandTotal._ColumnName);
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrderReturnedItems.__TableName, nameof(RestuOrderReturnedItems.QuantityReturned));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrderReturnedItems.__TableName, nameof(RestuOrderReturnedItems.ItemSubTotal));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrderReturnedItems.__TableName, nameof(RestuOrderReturnedItems.ItemTotalDiscount));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.GrandSubTotal));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.GrandDiscountAmount));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.GrandTaxableSubTotal));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.GrandTaxAmount));
+                        CmdBldr.AppendFormat(",({0}.{1} * -1.000000) AS {1}", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.GrandTotal));
 
                         CmdBldr.AppendFormat(" FROM {0}", RestuOrdersReturned.__TableName);
                         CmdBldr.AppendFormat(" INNER JOIN(");
-                        CmdBldr.AppendFormat("SELECT {1},SUM(QuantityReturned) AS QuantityReturned,SUM(ItemSubTotal) AS ItemSubTotal,SUM(ItemTotalDiscount) AS ItemTotalDiscount FROM {0} GROUP BY {1}", RestuOrderReturnedItems.__TableName, RestuOrderReturnedItems.RestuOrderIdFK._ColumnName);
-                        CmdBldr.AppendFormat(") {0} ON {1}.{3}={0}.{2}", RestuOrderReturnedItems.__TableName, RestuOrdersReturned.__TableName, RestuOrderReturnedItems.RestuOrderIdFK._ColumnName, RestuOrdersReturned.RestuOrderIdPK._ColumnName);
-                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", RestuOrdersReturned.__TableName, RestuOrdersReturned.OfficeIdFK.__ColumnName, string.Join(",", _RequestContext.Offices));
+                        CmdBldr.AppendFormat("SELECT {1},SUM(QuantityReturned) AS QuantityReturned,SUM(ItemSubTotal) AS ItemSubTotal,SUM(ItemTotalDiscount) AS ItemTotalDiscount FROM {0} GROUP BY {1}", RestuOrderReturnedItems.__TableName, nameof(RestuOrderReturnedItems.RestuOrderIdFK));
+                        CmdBldr.AppendFormat(") {0} ON {1}.{3}={0}.{2}", RestuOrderReturnedItems.__TableName, RestuOrdersReturned.__TableName, nameof(RestuOrderReturnedItems.RestuOrderIdFK), nameof(RestuOrdersReturned.RestuOrderIdPK));
+                        CmdBldr.AppendFormat(" WHERE {0}.{1} IN ({2})", RestuOrdersReturned.__TableName, nameof(RestuOrdersReturned.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         // The derived table is aliased RestuOrders so filters on RestuOrders
                         // columns also reach the returned rows.
                         CmdBldr.AppendFormat(") RestuOrders ");
@@ -260,14 +260,14 @@ namespace ElteRio.LinkedPOS.DbContext
                         CmdBldr.Append("SELECT 1 AS SummaryType, 'SALES' AS SummaryName");
                         // Every office id must appear in the inner query because the outer join
                         // matches on tmpTbl.OfficeIdFK.
-                        CmdBldr.AppendFormat(",{0}",SaleOrders.OfficeIdFK.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",SaleOrders.GrandSubTotal.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",SaleOrders.GrandDiscountAmount.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",SaleOrders.GrandTaxableSubTotal.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",SaleOrders.GrandTaxAmount.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",SaleOrders.GrandTotal.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",SaleOrders.PaidSettled.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0} ",SaleOrders.UnpaidUnsettled.__ColumnName);
+                        CmdBldr.AppendFormat(",{0}",nameof(SaleOrders.OfficeIdFK));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",nameof(SaleOrders.GrandSubTotal));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",nameof(SaleOrders.GrandDiscountAmount));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",nameof(SaleOrders.GrandTaxableSubTotal));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",nameof(SaleOrders.GrandTaxAmount));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",nameof(SaleOrders.GrandTotal));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}",nameof(SaleOrders.PaidSettled));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0} ",nameof(SaleOrders.UnpaidUnsettled));
                         CmdBldr.AppendFormat("FROM {0} ",SaleOrders.__TableName);
 
                         // WHERE is added only when there are filters. The filter text has to come
@@ -281,11 +281,11 @@ namespace ElteRio.LinkedPOS.DbContext
                                 tmpMaster.Append("(");
                                 // The filters act on single order rows before they are summed. Any
                                 // column they name must belong to the order table.
-                                tmpMaster.AppendFormat("{0} WHERE {1} GROUP BY {2}", CmdBldr.Text, dbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), SaleOrders.OfficeIdFK.__ColumnName);
+                                tmpMaster.AppendFormat("{0} WHERE {1} GROUP BY {2}", CmdBldr.Text, dbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), nameof(SaleOrders.OfficeIdFK));
                                 tmpMaster.Append(") tmpTbl ");
                                 // Joining to OrgOffices adds the office details to each summed
                                 // row. An office id with no OrgOffices row is dropped.
-                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, OrgOffices.OfficeIdPK.__ColumnName);
+                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, nameof(OrgOffices.OfficeIdPK));
 
                                 dataTable = dbClient.Query(tmpMaster.Text, null, true);
                             }
@@ -297,9 +297,9 @@ namespace ElteRio.LinkedPOS.DbContext
                                 tmpMaster.AppendFormat("SELECT * from {0} INNER JOIN", OrgOffices.__TableName);
                                 tmpMaster.Append("(");
                                 // With no filters, every order in the table is summed per office.
-                                tmpMaster.AppendFormat("{0} GROUP BY {1}", CmdBldr.Text, SaleOrders.OfficeIdFK.__ColumnName);
+                                tmpMaster.AppendFormat("{0} GROUP BY {1}", CmdBldr.Text, nameof(SaleOrders.OfficeIdFK));
                                 tmpMaster.Append(") tmpTbl ");
-                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, OrgOffices.OfficeIdPK.__ColumnName);
+                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, nameof(OrgOffices.OfficeIdPK));
 
                                 dataTable = dbClient.Query(tmpMaster.Text, null, true);
                             }
@@ -333,14 +333,14 @@ namespace ElteRio.LinkedPOS.DbContext
                         // SummaryType 1 and 'SALES' are the same constant tags used by the retail
                         // summary.
                         CmdBldr.Append("SELECT 1 AS SummaryType, 'SALES' AS SummaryName");
-                        CmdBldr.AppendFormat(",{0}", RestuOrders.OfficeIdFK.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", RestuOrders.GrandSubTotal.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", RestuOrders.GrandDiscountAmount.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", RestuOrders.GrandTaxableSubTotal.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", RestuOrders.GrandTaxAmount.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", RestuOrders.GrandTotal.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", RestuOrders.PaidSettled.__ColumnName);
-                        CmdBldr.AppendFormat(",SUM({0}) AS {0} ", RestuOrders.UnpaidUnsettled.__ColumnName);
+                        CmdBldr.AppendFormat(",{0}", nameof(RestuOrders.OfficeIdFK));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", nameof(RestuOrders.GrandSubTotal));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", nameof(RestuOrders.GrandDiscountAmount));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", nameof(RestuOrders.GrandTaxableSubTotal));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", nameof(RestuOrders.GrandTaxAmount));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", nameof(RestuOrders.GrandTotal));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0}", nameof(RestuOrders.PaidSettled));
+                        CmdBldr.AppendFormat(",SUM({0}) AS {0} ", nameof(RestuOrders.UnpaidUnsettled));
                         CmdBldr.AppendFormat("FROM {0} ", RestuOrders.__TableName);
 
                         // WHERE is inserted only for a non-empty filter list. It must come before
@@ -353,11 +353,11 @@ namespace ElteRio.LinkedPOS.DbContext
                                 tmpMaster.Append("(");
                                 // The filters are applied to single restaurant orders before they
                                 // are summed per office.
-                                tmpMaster.AppendFormat("{0} WHERE {1} GROUP BY {2}", CmdBldr.Text, dbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), RestuOrders.OfficeIdFK.__ColumnName);
+                                tmpMaster.AppendFormat("{0} WHERE {1} GROUP BY {2}", CmdBldr.Text, dbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), nameof(RestuOrders.OfficeIdFK));
                                 tmpMaster.Append(") tmpTbl ");
                                 // The inner join to OrgOffices keeps only office ids that exist
                                 // there and adds the office details to each row.
-                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, OrgOffices.OfficeIdPK.__ColumnName);
+                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, nameof(OrgOffices.OfficeIdPK));
 
                                 dataTable = dbClient.Query(tmpMaster.Text, null, true);
                             }
@@ -368,9 +368,9 @@ namespace ElteRio.LinkedPOS.DbContext
                             {
                                 tmpMaster.AppendFormat("SELECT * from {0} INNER JOIN", OrgOffices.__TableName);
                                 tmpMaster.Append("(");
-                                tmpMaster.AppendFormat("{0} GROUP BY {1}", CmdBldr.Text, RestuOrders.OfficeIdFK.__ColumnName);
+                                tmpMaster.AppendFormat("{0} GROUP BY {1}", CmdBldr.Text, nameof(RestuOrders.OfficeIdFK));
                                 tmpMaster.Append(") tmpTbl ");
-                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, OrgOffices.OfficeIdPK.__ColumnName);
+                                tmpMaster.AppendFormat("ON tmpTbl.OfficeIdFK={0}.{1}", OrgOffices.__TableName, nameof(OrgOffices.OfficeIdPK));
 
                                 dataTable = dbClient.Query(tmpMaster.Text, null, true);
                             }

@@ -11,7 +11,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region Item Stock Transfer
         public enReturnCode GetItemsStockTransfersList(CRequestContext _RequestContext, ref List<ItemStockTransfers> ItemStockTransferLists, List<CDFilter> _FilterList, int _PageNumber, int _RecordsPerPage, ref int totalPages)

@@ -65,7 +65,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         }
 
                         // 再以《SQL Server身份验证》检查是否存在目标数据库
-                        vDbSettings = CheckSqlServerDb(_AppVersion, _DbVersion, _DbNameExact, _DbNameLike, enAuthenticationType.Sql, vInstance, vDbName, _DbUser, _DbPwd);
+                        vDbSettings = CheckSqlServerDb(_AppVersion, _DbVersion, _DbNameExact, _DbNameLike, enAuthenticationType.Database, vInstance, vDbName, _DbUser, _DbPwd);
                         if (vDbSettings != null)
                         {
                             return new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase)
@@ -106,7 +106,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         }
 
                         // 再以《SQL Server身份验证》检查是否存在目标数据库
-                        vDbSettings = CheckSqlServerDb(_AppVersion, _DbVersion, _DbNameExact, _DbNameLike, enAuthenticationType.Sql, vInstance, vDbName, _DbUser, _DbPwd);
+                        vDbSettings = CheckSqlServerDb(_AppVersion, _DbVersion, _DbNameExact, _DbNameLike, enAuthenticationType.Database, vInstance, vDbName, _DbUser, _DbPwd);
                         if (vDbSettings != null)
                         {
                             return new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase)
@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS.DbContext
         {
             // The user and password are stored even for Windows authentication. It is left to
             // CDbClient to decide whether to use them.
-            CDbSettings vDbSettings = CreateDbSettings(enDBMSType.MsSqlServer, _AuthenticationType, _SqlServerInstance, _DbName, _DbUser, _DbPwd);
+            CDbSettings vDbSettings = CreateDbSettings(enDBMSType.SQLServer, _AuthenticationType, _SqlServerInstance, _DbName, _DbUser, _DbPwd);
 
             // The client is disposed before returning, so the caller receives only the settings,
             // never an open connection.

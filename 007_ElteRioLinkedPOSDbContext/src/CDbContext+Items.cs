@@ -7,10 +7,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region GetItemsStockList
         public enReturnCode GetItemsStockList(CRequestContext _RequestContext, int _EntrySourceId, ref List<Items> _Items, List<CDFilter> _FilterList)
@@ -78,7 +79,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     // Errors are not thrown. They come back as a return code, and _Items keeps its
                     // value from before the failing query.
-                    rc = this.HandleException(ex, enReturnCode.Exception_ClientDb);
+                    rc = HandleException(ex, enReturnCode.Exception_ClientDb);
                 }
             }
             return rc;
@@ -144,7 +145,7 @@ namespace ElteRio.LinkedPOS.DbContext
 				}
 				catch (Exception ex)
 				{
-					rc = this.HandleException(ex, enReturnCode.Exception_ClientDb);
+					rc = HandleException(ex, enReturnCode.Exception_ClientDb);
 				}
 			}
 			return rc;
@@ -205,7 +206,7 @@ namespace ElteRio.LinkedPOS.DbContext
 				}
 				catch (Exception ex)
 				{
-					rc = this.HandleException(ex, enReturnCode.Exception_ClientDb);
+					rc = HandleException(ex, enReturnCode.Exception_ClientDb);
 				}
 			}
 			return rc;
@@ -424,7 +425,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
                 catch (Exception ex)
                 {
-                    rc = this.HandleException(ex, enReturnCode.Exception_ClientDb);
+                    rc = HandleException(ex, enReturnCode.Exception_ClientDb);
                 }
             }
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using ElteRio.DbClient;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.DataModels;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Common;
 
@@ -26,7 +25,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     using (var sqlCmd = new CCmdBldr())
                     {
-                        sqlCmd.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(BranchPurchaseOrders), "PurchaseOrderStatusName"));
+                        sqlCmd.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(BranchPurchaseOrders), new string[] { "PurchaseOrderStatusName" }));
                         sqlCmd.AppendFormat(",{0}.{1} AS {2}", LSTOrderTypes.TableName, LSTOrderTypes.FLDOrderTypeName, LSTOrderTypes.FLDOrderTypeName);
                         sqlCmd.AppendFormat(",{0}.{1} AS {2}", PurchaseOrderStatus.TableName, PurchaseOrderStatus.FLDPurchaseOrderStatusName, PurchaseOrderStatus.FLDPurchaseOrderStatusName);
                         sqlCmd.AppendFormat(",tmpTbl.TotalQuantity");

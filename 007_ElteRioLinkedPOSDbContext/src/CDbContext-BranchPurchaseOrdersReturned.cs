@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ElteRio.DbClient;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.DataModels;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.OrderRouting;
@@ -124,7 +123,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // The columns named here are left out of the generated column list because
                         // the joins below supply them under the same alias. Listing them twice
                         // would give duplicate column names.
-                        sqlCmd.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(BranchPurchaseOrdersReturned), "OrderByOfficeName", BranchPurchaseOrdersReturned.FLDOrderTypeName));
+                        sqlCmd.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(BranchPurchaseOrdersReturned), new string[] { "OrderByOfficeName", BranchPurchaseOrdersReturned.FLDOrderTypeName }));
                         sqlCmd.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TableName, OrgOffices.FLDOfficeCode, "OrderByOfficeCode");
                         sqlCmd.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TableName, OrgOffices.FLDOfficeName, "OrderByOfficeName");
                         sqlCmd.AppendFormat(",{0}.{1} AS {2}", LSTOrderTypes.TableName, LSTOrderTypes.FLDOrderTypeName, LSTOrderTypes.FLDOrderTypeName);

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using ElteRio.DbClient;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.DataModels;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Common;
 

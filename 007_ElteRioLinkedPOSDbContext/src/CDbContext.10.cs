@@ -5,10 +5,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region Reports 
         /// <summary>
@@ -300,7 +301,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // The joined names are excluded from the SaleOrders column list,
                             // because those properties are not columns of SaleOrders; they are
                             // supplied below with aliases from the joined tables.
-                            commandBuilder.AppendFormat($"SELECT {CDbCmdBldr.GetColumnsList(typeof(SaleOrders), "AccountNumber", "AccountName", "Mobile", "City", "PostalAddress", "StateOrProvince", "ZipCode", "CountryISOFK", "PaymentModeName", "SalesDeskName", "CreatedByName", "OrderTypeName", "SaleOrderSourceTypeName", "SaleOrderStatusName")}");
+                            commandBuilder.AppendFormat($"SELECT {CDbCmdBldr.GetColumnsList(typeof(SaleOrders), new string[] { "AccountNumber", "AccountName", "Mobile", "City", "PostalAddress", "StateOrProvince", "ZipCode", "CountryISOFK", "PaymentModeName", "SalesDeskName", "CreatedByName", "OrderTypeName", "SaleOrderSourceTypeName", "SaleOrderStatusName" })}");
                             commandBuilder.AppendFormat($",{nameof(Accounts)}.{nameof(Accounts.AccountNumber)} AS {nameof(Accounts.AccountNumber)}");
                             commandBuilder.AppendFormat($",{nameof(Accounts)}.{nameof(Accounts.AccountName)} AS {nameof(Accounts.AccountName)}");
                             commandBuilder.AppendFormat($",{nameof(Accounts)}.{nameof(Accounts.Mobile)} AS {nameof(Accounts.Mobile)}");
@@ -378,14 +379,14 @@ namespace ElteRio.LinkedPOS.DbContext
 
                 if (!string.IsNullOrWhiteSpace(_SaleOrderId))
                 {
-                    filterList.Add(new CDFilter { FieldName = nameof(SaleOrders.SaleOrderIdPK), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(enGenericVarFieldOperators.EqualTo) });
+                    filterList.Add(new CDFilter { FieldName = nameof(SaleOrders.SaleOrderIdPK), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(CDbFilter.OPERATOR_EQUALTO) });
                     // Values is written to right after the filter is created, which relies on
                     // CDFilter creating its Values list itself.
                     filterList[0].Values.Add(_SaleOrderId);
                 }
                 else if (!string.IsNullOrWhiteSpace(_InvoiceNumber))
                 {
-                    filterList.Add(new CDFilter { FieldName = nameof(SaleOrders.InvoiceNumber), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(enGenericVarFieldOperators.EqualTo) });
+                    filterList.Add(new CDFilter { FieldName = nameof(SaleOrders.InvoiceNumber), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(CDbFilter.OPERATOR_EQUALTO) });
                     filterList[0].Values.Add(_InvoiceNumber);
                 }
 
@@ -440,7 +441,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             {
                                 // The image column is aliased to the DefaultImage name so it maps
                                 // onto the property of that name.
-                                commandBuilder.AppendFormat($" ,{nameof(ItemImages)}.{nameof(ItemImages.ItemImage)} AS '{CInventoryImage.CImageType.DefaultImage.ToString()}'");
+                                commandBuilder.AppendFormat($" ,{nameof(ItemImages)}.{nameof(ItemImages.ItemImage)} AS '{nameof(Items.DefaultImage)}'");
                             }
 
                             commandBuilder.AppendFormat($" FROM {nameof(SaleOrderItems)}");

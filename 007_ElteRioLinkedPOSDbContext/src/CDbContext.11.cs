@@ -6,6 +6,7 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.DbClient;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -5,13 +5,14 @@ using System.Collections.Generic;
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
     /// <summary>
     /// The Main Database context
     /// </summary>
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region [ Item Sub Categories ]
         /// <summary>
@@ -110,7 +111,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         FieldName = nameof(ItemSubCategories.SubCategoryIdPK),
                         ContentType = enContentType.Number,
                         CLRDataType = typeof(int).ToString(),
-                        Operator = enDFilterOperator.EqualTo.ToString()
+                        Operator = CDbFilter.OPERATOR_EQUALTO
                     });
                     LSTfilters[0].Values.Add(_CategoryId.ToString());
                     LSTfilters[0].Values.Add(_CategoryId.ToString());
@@ -155,7 +156,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     FieldName = nameof(LSTCreditCards.CreditCardIdPK),
                     ContentType = enContentType.Number,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = enDFilterOperator.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 });
                 LSTfilters[0].Values.Add(_CreditCardId.ToString());
                 LSTfilters[0].Values.Add(_CreditCardId.ToString());
@@ -241,7 +242,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     FieldName = nameof(LSTDebitCards.DebitCardIdPK),
                     ContentType = enContentType.Number,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = enDFilterOperator.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 });
                 LSTfilters[0].Values.Add(_DebitCardId.ToString());
                 LSTfilters[0].Values.Add(_DebitCardId.ToString());
@@ -322,7 +323,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     FieldName = nameof(LSTMobileMoneyProviders.MobileMoneyProviderIdPK),
                     ContentType = enContentType.Number,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = enDFilterOperator.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 });
                 LSTfilters[0].Values.Add(_MobileMoneyProviderId.ToString());
                 LSTfilters[0].Values.Add(_MobileMoneyProviderId.ToString());
@@ -402,7 +403,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     FieldName = nameof(LSTEFTSources.EFTSourceIdPK),
                     ContentType = enContentType.Number,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = enDFilterOperator.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 });
                 LSTfilters[0].Values.Add(_EFTSourceId.ToString());
                 LSTfilters[0].Values.Add(_EFTSourceId.ToString());
@@ -487,7 +488,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         FieldName = nameof(ItemManufacturers.ManufacturerIdPK),
                         ContentType = enContentType.Number,
                         CLRDataType = typeof(int).ToString(),
-                        Operator = enDFilterOperator.EqualTo.ToString()
+                        Operator = CDbFilter.OPERATOR_EQUALTO
                     });
                     LSTfilters[0].Values.Add(_ManufacturerId.ToString());
                     LSTfilters[0].Values.Add(_ManufacturerId.ToString());
@@ -564,7 +565,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     FieldName = nameof(LSTPropertyUnitTypes.PropertyUnitTypeIdPK),
                     ContentType = enContentType.Number,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = enDFilterOperator.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 });
                 LSTfilters[0].Values.Add(_RoomTypeId.ToString());
                 LSTfilters[0].Values.Add(_RoomTypeId.ToString());

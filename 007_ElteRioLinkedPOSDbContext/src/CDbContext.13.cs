@@ -5,12 +5,12 @@ using ElteRio.LinkedPOS.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
-        private CTransactionalDbClient m_ScopedDbClient;
 
         /**
         * Get product items with pagination (Items with type = Product)
@@ -40,7 +40,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         sqlBldr.AppendFormat($"{CDbCmdBldr.GetColumnsList(typeof(Items), new string[] { nameof(Items.DefaultImage) })}");
                         if (includeImages)
                         {
-                            sqlBldr.AppendFormat($",{nameof(LSTImages)}.{nameof(Items.ItemImage)} AS '{nameof(Items.DefaultImage)}'");
+                            sqlBldr.AppendFormat($",{nameof(ItemImages)}.{nameof(ItemImages.ItemImage)} AS '{nameof(Items.DefaultImage)}'");
                         }
 
                         // LSTStatus
@@ -90,11 +90,11 @@ namespace ElteRio.LinkedPOS.DbContext
                         if (includeImages)
                         {
                             // Join LSTImages
-                            sqlBldr.AppendFormat($" LEFT JOIN {nameof(LSTImages)} ON {nameof(LSTImages)}.{nameof(LSTImages.ItemIdFK)} = {nameof(Items)}.{nameof(Items.ItemIdPK)}");
+                            sqlBldr.AppendFormat($" LEFT JOIN {nameof(ItemImages)} ON {nameof(ItemImages)}.{nameof(ItemImages.ItemIdFK)} = {nameof(Items)}.{nameof(Items.ItemIdPK)}");
                         }
 
                         // Where ItemType=1 (Product Type)
-                        sqlBldr.AppendFormat($" WHERE {nameof(Items)}.{nameof(Items.ItemType)}={(int)enItemsType.Product}");
+                        sqlBldr.AppendFormat($" WHERE {nameof(Items)}.{nameof(Items.ItemType)}={(int)enItemType.PRODUCT}");
 
                         //Filter by list of offices
                         sqlBldr.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : $" AND {nameof(Items)}.{nameof(Items.OfficeIdFK)} IN ({string.Join(",", _RequestContext.Offices)})");
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 filterList[filterList.Count - 1].FieldName = nameof(Items.CommonSKU);
                 filterList[filterList.Count - 1].ContentType = enContentType.String;
                 filterList[filterList.Count - 1].CLRDataType = typeof(string).ToString();
-                filterList[filterList.Count - 1].Operator = nameof(ElteRio.DbClient.enFilterOperator.EqualTo);
+                filterList[filterList.Count - 1].Operator = CDbFilter.OPERATOR_EQUALTO;
                 filterList[filterList.Count - 1].Values.Add(_CommonSKU);
                 filterList[filterList.Count - 1].Values.Add(_CommonSKU);
 
@@ -418,7 +418,7 @@ namespace ElteRio.LinkedPOS.DbContext
         {
             // SQLite takes no row locks here, and no database settings also means no lock. Every
             // other DBMS needs AcquireLock.
-            if (PrimaryDbSettings == null || PrimaryDbSettings.DBMSType == enDBMSType.SQLite)
+            if (PrimaryDbSettings == null || PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLite)
                 return (false);
             return (true);
         }

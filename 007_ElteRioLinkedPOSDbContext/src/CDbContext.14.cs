@@ -6,6 +6,7 @@ using ElteRio.DbClient;
 using System;
 using System.Linq;
 using System.Linq.Expressions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
@@ -504,7 +505,7 @@ namespace ElteRio.LinkedPOS.DbContext
             // query is attempted.
             if (PrimaryDbSettings == null)
             {
-                return enReturnCode.DB_OFFLINE_PLEASE_CONNECT_TO_BRANCH;
+                return ElteRio.LinkedPOS.Exceptions.enReturnCode.DB_OFFLINE_PLEASE_CONNECT_TO_BRANCH;
             }
 
             List<CDFilter> _FilterList = new List<CDFilter>();

@@ -8,10 +8,11 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 
 using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
 
 
@@ -30,7 +31,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     ref List<TaxDefinitions> _TaxDefinitions,
                     List<CDFilter> _FilterList,
                     ref DataTable _DataTable,
-                    bool _FillDataTable
+                    bool _FillDataTable = false
             )
         {
 
@@ -43,7 +44,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 try
                 {
 
-                    using (CCmdBldr sb = new CCmdBldr(CDbClient.MaxParameterCountSupported))
+                    using (CCmdBldr sb = new CCmdBldr())
                     {
                         sb.Append("SELECT");
                         // The aliased lookup names follow the POCO's own columns. The POCO exposes
@@ -51,16 +52,16 @@ namespace ElteRio.LinkedPOS.DbContext
                         sb.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(TaxDefinitions)));                    
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTStatus, LSTStatusPOCO.DataMember.StatusName, LSTStatusPOCO.DataMember.StatusName);
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTTaxTypes, LSTTaxTypesPOCO.DataMember.TaxTypeName, LSTTaxTypesPOCO.DataMember.TaxTypeName);
-                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTAppliesTo, LSTAppliesToPOCO.DataMember.AppliesToName, TaxDefinitions.DataMember.AppliesToText);
-                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTConditions, LSTConditionsPOCO.DataMember.ConditionName, TaxDefinitions.DataMember.ConditionText);
+                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTAppliesTo, LSTAppliesToPOCO.DataMember.AppliesToName, nameof(TaxDefinitions.AppliesToText));
+                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTConditions, LSTConditionsPOCO.DataMember.ConditionName, nameof(TaxDefinitions.ConditionText));
 
                         sb.AppendFormat(" FROM {0}", Tables.TaxDefinitions);
                         // LEFT JOINs keep definitions whose lookup keys are missing. The related
                         // name columns are then NULL.
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTTaxTypes, LSTTaxTypesPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, TaxDefinitions.DataMember.TaxTypeIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTStatus, LSTStatusPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, TaxDefinitions.DataMember.StatusIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTAppliesTo, LSTAppliesToPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, TaxDefinitions.DataMember.AppliesToIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTConditions, LSTConditionsPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, TaxDefinitions.DataMember.ConditionIdFK);
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTTaxTypes, LSTTaxTypesPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, nameof(TaxDefinitions.TaxTypeIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTStatus, LSTStatusPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, nameof(TaxDefinitions.StatusIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTAppliesTo, LSTAppliesToPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, nameof(TaxDefinitions.AppliesToIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTConditions, LSTConditionsPOCO.PrimaryKeyColumn, Tables.TaxDefinitions, nameof(TaxDefinitions.ConditionIdFK));
 
                         bool where = false;
                         // Passing -1 or lower for the entity type skips this condition and returns
@@ -71,7 +72,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             where = true;
                             // The entity type is an int, so it is formatted straight into the SQL
                             // text.
-                            sb.AppendFormat(" WHERE {0}.{1}={2}", Tables.TaxDefinitions, TaxDefinitions.DataMember.TaxEntityType, _TaxEntityType);
+                            sb.AppendFormat(" WHERE {0}.{1}={2}", Tables.TaxDefinitions, nameof(TaxDefinitions.TaxEntityType), _TaxEntityType);
                         }
 
                         // A WHERE may already be open from the entity type test, so the office
@@ -79,9 +80,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         // empty office list adds no condition, so every office's rows are
                         // returned.
                         if (where)
-                            sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", Tables.TaxDefinitions, TaxDefinitions.DataMember.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                            sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", Tables.TaxDefinitions, nameof(TaxDefinitions.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         else
-                            sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.TaxDefinitions, TaxDefinitions.DataMember.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                            sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.TaxDefinitions, nameof(TaxDefinitions.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         
                         if(_FilterList!=null && _FilterList.Count>0)
                         {
@@ -90,9 +91,9 @@ namespace ElteRio.LinkedPOS.DbContext
                             // then uses the bare column name, because the table prefix is not
                             // visible outside tempTable.
                             if (_FillDataTable)
-                                _DataTable = dbClient.Query(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2} DESC", sb.Text, dbClient.BuildWhereClause((_FilterList != null ? _FilterList.ToDbFilter() : null)), TaxDefinitions.DataMember.CreatedDate));
+                                _DataTable = dbClient.Query(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2} DESC", sb.Text, dbClient.BuildWhereClause((_FilterList != null ? _FilterList.ToDbFilter() : null)), nameof(TaxDefinitions.CreatedDate)));
                             else
-                                _TaxDefinitions = dbClient.QueryList<TaxDefinitions>(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2} DESC", sb.Text, dbClient.BuildWhereClause((_FilterList != null ? _FilterList.ToDbFilter() : null)), TaxDefinitions.DataMember.CreatedDate));
+                                _TaxDefinitions = dbClient.QueryList<TaxDefinitions>(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2} DESC", sb.Text, dbClient.BuildWhereClause((_FilterList != null ? _FilterList.ToDbFilter() : null)), nameof(TaxDefinitions.CreatedDate)));
 
                         }
                         else
@@ -100,9 +101,9 @@ namespace ElteRio.LinkedPOS.DbContext
                             // Without filters, ORDER BY stays on the base query and keeps the
                             // table prefix. In both branches, the newest definitions come first.
                             if (_FillDataTable)
-                                _DataTable = dbClient.Query(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.TaxDefinitions, TaxDefinitions.DataMember.CreatedDate));
+                                _DataTable = dbClient.Query(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.TaxDefinitions, nameof(TaxDefinitions.CreatedDate)));
                             else
-                                _TaxDefinitions = dbClient.QueryList<TaxDefinitions>(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.TaxDefinitions, TaxDefinitions.DataMember.CreatedDate));
+                                _TaxDefinitions = dbClient.QueryList<TaxDefinitions>(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.TaxDefinitions, nameof(TaxDefinitions.CreatedDate)));
 
                         }
 
@@ -227,13 +228,13 @@ namespace ElteRio.LinkedPOS.DbContext
                 try
                 {
 
-                    using (CCmdBldr sb = new CCmdBldr(CDbClient.MaxParameterCountSupported))
+                    using (CCmdBldr sb = new CCmdBldr())
                     {
                         sb.AppendFormat("SELECT * FROM {0} ", Tables.TaxEntities);
                         sb.AppendFormat(" WHERE ");
                         // nTaxDefId is an int, so formatting it into the text keeps the SQL
                         // numeric. No office restriction applies to tax entities.
-                        sb.AppendFormat(" {0}.{1}={2}", Tables.TaxEntities, TaxEntities.DataMember.TaxDefinitionIdFK, nTaxDefId);
+                        sb.AppendFormat(" {0}.{1}={2}", Tables.TaxEntities, nameof(TaxEntities.TaxDefinitionIdFK), nTaxDefId);
                         // This replaces the caller's list with the query result.
                         _TaxEntitiesList = dbClient.QueryList<TaxEntities>(sb.Text);
                     }
@@ -276,10 +277,10 @@ namespace ElteRio.LinkedPOS.DbContext
             // form.
             lstFilter.Add(new CDFilter()
             {
-                FieldName = DiscountCouponDefinitions.DataMember.DiscountCouponDefinitionIdPK,
+                FieldName = nameof(DiscountCouponDefinitions.DiscountCouponDefinitionIdPK),
                 ContentType = enContentType.Number,
                 CLRDataType = typeof(string).ToString(),
-                Operator = CDFilter.enumOperator.EqualTo
+                Operator = CDbFilter.OPERATOR_EQUALTO
             }
                 );
             lstFilter[0].Values.Add(_DiscountCouponId.ToString());
@@ -331,29 +332,29 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     // MaxParameterCountSupported sizes the builder. The values in this query are
                     // formatted inline rather than bound as parameters.
-                    using (CCmdBldr sb = new CCmdBldr(CDbClient.MaxParameterCountSupported))
+                    using (CCmdBldr sb = new CCmdBldr())
                     {
                         sb.Append("SELECT");
                         sb.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(DiscountCouponDefinitions)));
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTStatus, LSTStatusPOCO.DataMember.StatusName, LSTStatusPOCO.DataMember.StatusName);
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.OrgOffices, OrgOfficesPOCO.DataMember.OfficeName, OrgOfficesPOCO.DataMember.OfficeName);
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTDiscountCouponTypes, LSTDiscountCouponTypesPOCO.DataMember.DiscountCouponTypeName, LSTDiscountCouponTypesPOCO.DataMember.DiscountCouponTypeName);
-                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTAppliesTo, LSTAppliesToPOCO.DataMember.AppliesToName, DiscountCouponDefinitions.DataMember.AppliesToText);
-                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTConditions, LSTConditionsPOCO.DataMember.ConditionName, DiscountCouponDefinitions.DataMember.ConditionText);
+                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTAppliesTo, LSTAppliesToPOCO.DataMember.AppliesToName, nameof(DiscountCouponDefinitions.AppliesToText));
+                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTConditions, LSTConditionsPOCO.DataMember.ConditionName, nameof(DiscountCouponDefinitions.ConditionText));
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.DiscountCouponApplyFrequency, DiscountCouponApplyFrequencyPOCO.DataMember.ApplyFrequencyName, DiscountCouponApplyFrequencyPOCO.DataMember.ApplyFrequencyText);
 
                         sb.AppendFormat(" FROM {0}", Tables.DiscountCouponDefinitions);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTDiscountCouponTypes, LSTDiscountCouponTypesPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.DiscountCouponTypeIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTStatus, LSTStatusPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.StatusIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOffices, OrgOfficesPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.OfficeIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTAppliesTo, LSTAppliesToPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.AppliesToIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTConditions, LSTConditionsPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.ConditionIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponApplyFrequency, DiscountCouponApplyFrequencyPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.ApplyFrequencyIdFK);
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTDiscountCouponTypes, LSTDiscountCouponTypesPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.DiscountCouponTypeIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTStatus, LSTStatusPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.StatusIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOffices, OrgOfficesPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.OfficeIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTAppliesTo, LSTAppliesToPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.AppliesToIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTConditions, LSTConditionsPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.ConditionIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponApplyFrequency, DiscountCouponApplyFrequencyPOCO.PrimaryKeyColumn, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.ApplyFrequencyIdFK));
 
 
                         // An empty office list adds nothing here. In that case, every office's
                         // coupon definitions are visible.
-                        sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                        sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
                             // Filtered results here have no ORDER BY, so row order is whatever the
@@ -366,9 +367,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         else
                         {
                             if (_FillDataTable)
-                                _DataTable = dbClient.Query(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.CreatedDate));
+                                _DataTable = dbClient.Query(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.CreatedDate)));
                             else
-                                _DiscountCouponDefinitionsList = dbClient.QueryList<DiscountCouponDefinitions>(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.CreatedDate));
+                                _DiscountCouponDefinitionsList = dbClient.QueryList<DiscountCouponDefinitions>(string.Format("{0} ORDER BY {1}.{2} DESC", sb.Text, Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.CreatedDate)));
 
                         }
 
@@ -416,14 +417,14 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     using (CDbClient dbClient = new CDbClient(PrimaryDbSettings))
                     {
-                        using (CCmdBldr sb = new CCmdBldr(CDbClient.MaxParameterCountSupported))
+                        using (CCmdBldr sb = new CCmdBldr())
                         {
                             // The coupon code is passed as a named parameter, not formatted into
                             // the SQL. Only the first matching row is returned, and the result is
                             // null when none match. The office list in _RequestContext is not
                             // applied to this lookup.
                             _DiscountCouponsIssued = dbClient.QueryFirstOrDefault<DiscountCouponsIssued>(
-                                CDbCmdBldr.CreateSelectCommand(typeof(DiscountCouponsIssued), enDbLogicalOperator.AND, new string[] { DiscountCouponsIssued.DataMember.DiscountCouponCode }),
+                                CDbCmdBldr.CreateSelectCommand(typeof(DiscountCouponsIssued), enDbLogicalOperator.AND, new string[] { nameof(DiscountCouponsIssued.DiscountCouponCode) }),
                                 new { DiscountCouponCode = _DiscountCouponCode }
                             );
                         }
@@ -462,7 +463,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 try
                 {
 
-                    using (CCmdBldr sb = new CCmdBldr(CDbClient.MaxParameterCountSupported))
+                    using (CCmdBldr sb = new CCmdBldr())
                     {
                         sb.Append("SELECT");
                         sb.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(DiscountCouponsIssued)));
@@ -470,16 +471,16 @@ namespace ElteRio.LinkedPOS.DbContext
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.OrgOfficeSalesDesks, OrgOfficeSalesDesksPOCO.DataMember.SalesDeskName, OrgOfficeSalesDesksPOCO.DataMember.SalesDeskName);
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.DiscountCouponIssuedStatus, DiscountCouponIssuedStatusPOCO.DataMember.DiscountCouponStatusName, DiscountCouponIssuedStatusPOCO.DataMember.DiscountCouponStatusName);
                         sb.AppendFormat(" FROM {0}", Tables.DiscountCouponsIssued);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponDefinitions, DiscountCouponDefinitionsPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, DiscountCouponsIssued.DataMember.DiscountCouponDefinitionIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOffices, OrgOfficesPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, DiscountCouponsIssued.DataMember.OfficeIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOfficeSalesDesks, OrgOfficeSalesDesksPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, DiscountCouponsIssued.DataMember.SalesDeskIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponIssuedStatus, DiscountCouponIssuedStatusPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, DiscountCouponsIssued.DataMember.DiscountCouponStatusIdFK);
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponDefinitions, DiscountCouponDefinitionsPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, nameof(DiscountCouponsIssued.DiscountCouponDefinitionIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOffices, OrgOfficesPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, nameof(DiscountCouponsIssued.OfficeIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOfficeSalesDesks, OrgOfficeSalesDesksPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, nameof(DiscountCouponsIssued.SalesDeskIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponIssuedStatus, DiscountCouponIssuedStatusPOCO.PrimaryKeyColumn, Tables.DiscountCouponsIssued, nameof(DiscountCouponsIssued.DiscountCouponStatusIdFK));
 
                         // The office restriction is tested against the joined coupon definition's
                         // office column, not the issued coupon's own office column. Issued coupons
                         // whose definition row is missing have a NULL there, so a non-empty office
                         // list drops them.
-                        sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.DiscountCouponDefinitions, DiscountCouponDefinitions.DataMember.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                        sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.DiscountCouponDefinitions, nameof(DiscountCouponDefinitions.OfficeIdFK), string.Join(",", _RequestContext.Offices));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
@@ -545,10 +546,10 @@ namespace ElteRio.LinkedPOS.DbContext
             // The primary key filter is built the same way as in the coupon definition lookup.
             lstFilter.Add(new CDFilter()
             {
-                FieldName = GiftVoucherDefinitions.DataMember.GiftVoucherDefinitionIdPK,
+                FieldName = nameof(GiftVoucherDefinitions.GiftVoucherDefinitionIdPK),
                 ContentType = enContentType.Number,
                 CLRDataType = typeof(string).ToString(),
-                Operator = CDFilter.enumOperator.EqualTo
+                Operator = CDbFilter.OPERATOR_EQUALTO
             }
                 );
             lstFilter[0].Values.Add(_GiftVoucherId.ToString());
@@ -604,30 +605,30 @@ namespace ElteRio.LinkedPOS.DbContext
                 try
                 {
 
-                    using (CCmdBldr sb = new CCmdBldr(CDbClient.MaxParameterCountSupported))
+                    using (CCmdBldr sb = new CCmdBldr())
                     {
                         sb.Append("SELECT");
                         sb.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(GiftVoucherDefinitions)));
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTStatus, LSTStatusPOCO.DataMember.StatusName, LSTStatusPOCO.DataMember.StatusName);
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.OrgOffices, OrgOfficesPOCO.DataMember.OfficeName, OrgOfficesPOCO.DataMember.OfficeName);
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTGiftVoucherTypes, LSTGiftVoucherTypesPOCO.DataMember.GiftVoucherTypeName, LSTGiftVoucherTypesPOCO.DataMember.GiftVoucherTypeName);
-                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTAppliesTo, LSTAppliesToPOCO.DataMember.AppliesToName, DiscountCouponDefinitions.DataMember.AppliesToText);
-                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTConditions, LSTConditionsPOCO.DataMember.ConditionName, DiscountCouponDefinitions.DataMember.ConditionText);
+                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTAppliesTo, LSTAppliesToPOCO.DataMember.AppliesToName, nameof(DiscountCouponDefinitions.AppliesToText));
+                        sb.AppendFormat(",{0}.{1} AS {2}", Tables.LSTConditions, LSTConditionsPOCO.DataMember.ConditionName, nameof(DiscountCouponDefinitions.ConditionText));
                         sb.AppendFormat(",{0}.{1} AS {2}", Tables.DiscountCouponApplyFrequency, DiscountCouponApplyFrequencyPOCO.DataMember.ApplyFrequencyName, DiscountCouponApplyFrequencyPOCO.DataMember.ApplyFrequencyText);
 
                         sb.AppendFormat(" FROM {0}", Tables.GiftVoucherDefinitions);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTGiftVoucherTypes, LSTGiftVoucherTypesPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.GiftVoucherTypeIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTStatus, LSTStatusPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.StatusIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOffices, OrgOfficesPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.OfficeIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTAppliesTo, LSTAppliesToPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.AppliesToIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTConditions, LSTConditionsPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.ConditionIdFK);
-                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponApplyFrequency, DiscountCouponApplyFrequencyPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.ApplyFrequencyIdFK);
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTGiftVoucherTypes, LSTGiftVoucherTypesPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.GiftVoucherTypeIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTStatus, LSTStatusPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.StatusIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.OrgOffices, OrgOfficesPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.OfficeIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTAppliesTo, LSTAppliesToPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.AppliesToIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.LSTConditions, LSTConditionsPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.ConditionIdFK));
+                        sb.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Tables.DiscountCouponApplyFrequency, DiscountCouponApplyFrequencyPOCO.PrimaryKeyColumn, Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.ApplyFrequencyIdFK));
 
 
 
                         // This may open the WHERE clause. The active status condition further down
                         // depends on whether it did.
-                        sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                        sb.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
                             // The count is computed from the same filtered text that QueryPage
@@ -644,7 +645,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // definitions come back too. It picks WHERE or AND by checking the
                             // office list, because the office condition above may or may not have
                             // opened the WHERE clause.
-                            sb.AppendFormat(_RequestContext.Offices.Count == 0 ? " WHERE {0}.{1}={2}" : " AND {0}.{1}={2}", Tables.GiftVoucherDefinitions, GiftVoucherDefinitions.DataMember.StatusIdFK,(int)ElteRio.LinkedPOS.Common. enStatus.Active);
+                            sb.AppendFormat(_RequestContext.Offices.Count == 0 ? " WHERE {0}.{1}={2}" : " AND {0}.{1}={2}", Tables.GiftVoucherDefinitions, nameof(GiftVoucherDefinitions.StatusIdFK),enEntityRecordStatus.Active);
                             totalPages = dbClient.GetPageCount(_RecordsPerPage, sb.Text);
                             // The count and page queries include the active status condition
                             // appended just above. That condition must be appended before both

@@ -5,11 +5,12 @@ using System.Linq;
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
 
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Lists purchase orders and sales orders, newest first, one page at a time. It is limited
@@ -30,7 +31,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // The two joined names are left out of the generated column list because
                         // the joins below supply them under those same aliases. Listing them here
                         // as well would give the result duplicate columns.
-                        queryBuilder.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrders), "PurchasedFromAccountName", "PurchaseOrderStatusName"));
+                        queryBuilder.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrders), new string[] { "PurchasedFromAccountName", "PurchaseOrderStatusName" }));
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.Accounts.Name, CTablesInfo.Accounts.Fields.AccountName, CTablesInfo.PurchaseOrders.Fields.PurchasedFromAccountName);
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.LSTOrderTypes.Name, CTablesInfo.LSTOrderTypes.Fields.OrderTypeName, CTablesInfo.LSTOrderTypes.Fields.OrderTypeName);
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.PurchaseOrderStatus.Name, CTablesInfo.PurchaseOrderStatus.Fields.PurchaseOrderStatusName, CTablesInfo.PurchaseOrderStatus.Fields.PurchaseOrderStatusName);
@@ -124,7 +125,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         // The joined name columns are excluded from the generated list because the
                         // aliases below supply them.
-                        queryBuilder.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrders), "PurchasedFromAccountName", "PurchaseOrderStatusName"));
+                        queryBuilder.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrders), new string[] { "PurchasedFromAccountName", "PurchaseOrderStatusName" }));
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.Accounts.Name, CTablesInfo.Accounts.Fields.AccountName, CTablesInfo.PurchaseOrders.Fields.PurchasedFromAccountName);
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.LSTOrderTypes.Name, CTablesInfo.LSTOrderTypes.Fields.OrderTypeName, CTablesInfo.LSTOrderTypes.Fields.OrderTypeName);
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.PurchaseOrderStatus.Name, CTablesInfo.PurchaseOrderStatus.Fields.PurchaseOrderStatusName, CTablesInfo.PurchaseOrderStatus.Fields.PurchaseOrderStatusName);
@@ -203,7 +204,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     using (CCmdBldr queryBuilder = new CCmdBldr())
                     {
-                        queryBuilder.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrders), "PurchasedFromAccountName", "PurchaseOrderStatusName"));
+                        queryBuilder.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrders), new string[] { "PurchasedFromAccountName", "PurchaseOrderStatusName" }));
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.Accounts.Name, CTablesInfo.Accounts.Fields.AccountName, CTablesInfo.PurchaseOrders.Fields.PurchasedFromAccountName);
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.LSTOrderTypes.Name, CTablesInfo.LSTOrderTypes.Fields.OrderTypeName, CTablesInfo.LSTOrderTypes.Fields.OrderTypeName);
                         queryBuilder.AppendFormat(",{0}.{1} AS {2}", CTablesInfo.PurchaseOrderStatus.Name, CTablesInfo.PurchaseOrderStatus.Fields.PurchaseOrderStatusName, CTablesInfo.PurchaseOrderStatus.Fields.PurchaseOrderStatusName);
@@ -429,7 +430,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     // An equality filter on the primary key. It goes through the list method, so
                     // the office limit and the PO/SalesOrder type limit apply here as well.
-                    filterList.Add(new CDFilter { FieldName = CTablesInfo.PurchaseOrders.Fields.PurchaseOrderIdPK, ContentType = enContentType.Search, CLRDataType = typeof(string).ToString(), Operator = CDbFilter.enOperators.EqualTo.ToString() });
+                    filterList.Add(new CDFilter { FieldName = CTablesInfo.PurchaseOrders.Fields.PurchaseOrderIdPK, ContentType = enContentType.Search, CLRDataType = typeof(string).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO });
                     filterList[0].Values.Add(_OrderId);
 
                     // Page 1 with one row per page, so only the newest match is fetched.
@@ -439,7 +440,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 else if (!string.IsNullOrWhiteSpace(_OrderNumber) || _OrderNumber != null)
                 {
                     // Reached only when _OrderId is null.
-                    filterList.Add(new CDFilter { FieldName = CTablesInfo.PurchaseOrders.Fields.PurchaseOrderNumber, ContentType = enContentType.Search, CLRDataType = typeof(string).ToString(), Operator = CDbFilter.enOperators.EqualTo.ToString() });
+                    filterList.Add(new CDFilter { FieldName = CTablesInfo.PurchaseOrders.Fields.PurchaseOrderNumber, ContentType = enContentType.Search, CLRDataType = typeof(string).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO });
                     filterList[0].Values.Add(_OrderNumber);
 
                     functionReturn = this.GetPurchaseOrdersList(_RequestContext, ref PurchaseOrdersList, filterList, 1, 1, false, ref count);
@@ -447,7 +448,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 else if (!string.IsNullOrWhiteSpace(_DeliveryNumber) || _DeliveryNumber != null)
                 {
                     // Reached only when both _OrderId and _OrderNumber are null.
-                    filterList.Add(new CDFilter { FieldName = CTablesInfo.PurchaseOrders.Fields.DeliveryOrderNumber, ContentType = enContentType.Search, CLRDataType = typeof(string).ToString(), Operator = CDbFilter.enOperators.EqualTo.ToString() });
+                    filterList.Add(new CDFilter { FieldName = CTablesInfo.PurchaseOrders.Fields.DeliveryOrderNumber, ContentType = enContentType.Search, CLRDataType = typeof(string).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO });
                     filterList[0].Values.Add(_DeliveryNumber);
 
                     functionReturn = this.GetPurchaseOrdersList(_RequestContext, ref PurchaseOrdersList, filterList, 1, 1, false, ref count);

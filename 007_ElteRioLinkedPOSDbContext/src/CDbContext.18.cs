@@ -13,7 +13,7 @@ using Newtonsoft.Json;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
 
         #region Update
@@ -40,28 +40,28 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         // Each lookup name is aliased to its own column name, so the result maps
                         // onto the property of the same name in PurchaseOrderItems.
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemCategories.TBNM, ItemCategories.CategoryName, ItemCategories.CategoryName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemSubCategories.TBNM, ItemSubCategories.SubCategoryName, ItemSubCategories.SubCategoryName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemBrands.TBNM, ItemBrands.BrandName, ItemBrands.BrandName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemManufacturers.TBNM, ItemManufacturers.ManufacturerName, ItemManufacturers.ManufacturerName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", LSTUnitOfMeasure.TBNM, LSTUnitOfMeasure.UnitOfMeasureName, LSTUnitOfMeasure.UnitOfMeasureName);
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemCategories.TBNM, nameof(ItemCategories.CategoryName), nameof(ItemCategories.CategoryName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemSubCategories.TBNM, nameof(ItemSubCategories.SubCategoryName), nameof(ItemSubCategories.SubCategoryName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemBrands.TBNM, nameof(ItemBrands.BrandName), nameof(ItemBrands.BrandName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemManufacturers.TBNM, nameof(ItemManufacturers.ManufacturerName), nameof(ItemManufacturers.ManufacturerName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", LSTUnitOfMeasure.TBNM, nameof(LSTUnitOfMeasure.UnitOfMeasureName), nameof(LSTUnitOfMeasure.UnitOfMeasureName));
 
                         loCmdBldr.AppendFormat(" FROM {0} ", PurchaseOrderItems.TBNM);
 
                         // LEFT JOINs keep an order line even when its item or any lookup row is
                         // missing; the joined columns then come back null.
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1} = {2}.{3}", Items.TBNM, Items.ItemIdPK, PurchaseOrderItems.TBNM, PurchaseOrderItems.ItemIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemCategories.TBNM, ItemCategories.CategoryIdPK, Items.TBNM, Items.CategoryIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemSubCategories.TBNM, ItemSubCategories.SubCategoryIdPK, Items.TBNM, Items.SubCategoryIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemBrands.TBNM, ItemBrands.BrandIdPK, Items.TBNM, Items.BrandIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemManufacturers.TBNM, ItemManufacturers.ManufacturerIdPK, Items.TBNM, Items.ManufacturerIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTUnitOfMeasure.TBNM, LSTUnitOfMeasure.UnitOfMeasureIdPK, Items.TBNM, Items.UnitOfMeasureIdFK);
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1} = {2}.{3}", Items.TBNM, nameof(Items.ItemIdPK), PurchaseOrderItems.TBNM, nameof(PurchaseOrderItems.ItemIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemCategories.TBNM, nameof(ItemCategories.CategoryIdPK), Items.TBNM, nameof(Items.CategoryIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemSubCategories.TBNM, nameof(ItemSubCategories.SubCategoryIdPK), Items.TBNM, nameof(Items.SubCategoryIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemBrands.TBNM, nameof(ItemBrands.BrandIdPK), Items.TBNM, nameof(Items.BrandIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemManufacturers.TBNM, nameof(ItemManufacturers.ManufacturerIdPK), Items.TBNM, nameof(Items.ManufacturerIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTUnitOfMeasure.TBNM, nameof(LSTUnitOfMeasure.UnitOfMeasureIdPK), Items.TBNM, nameof(Items.UnitOfMeasureIdFK));
                         // The parameter is named after the column, so the anonymous object passed
                         // below must use the property name PurchaseOrderIdFK.
-                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", PurchaseOrderItems.TBNM, PurchaseOrderItems.PurchaseOrderIdFK);
+                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", PurchaseOrderItems.TBNM, nameof(PurchaseOrderItems.PurchaseOrderIdFK));
                         // Lines come back in SerialNumber order, which keeps them in the sequence
                         // they were entered on the order.
-                        loCmdBldr.AppendFormat(" ORDER BY {0}.{1} ASC", PurchaseOrderItems.TBNM, PurchaseOrderItems.SerialNumber);
+                        loCmdBldr.AppendFormat(" ORDER BY {0}.{1} ASC", PurchaseOrderItems.TBNM, nameof(PurchaseOrderItems.SerialNumber));
 
                         _OrderItems = cDbClient.QueryList<PurchaseOrderItems>(loCmdBldr.Text, new { PurchaseOrderIdFK = _OrdrGUID });
                     }
@@ -97,10 +97,10 @@ namespace ElteRio.LinkedPOS.DbContext
                     using (CCmdBldr loCmdBldr = new CCmdBldr())
                     {
                         loCmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ItemStock)), ItemStock.TBNM);
-                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", ItemStock.TBNM, ItemStock.ItemIdFK);
+                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", ItemStock.TBNM, nameof(ItemStock.ItemIdFK));
                         // Newest first by CreatedDate, so the first row taken below is the latest
                         // stock record.
-                        loCmdBldr.AppendFormat(" ORDER BY {0}.{1} DESC", ItemStock.TBNM, ItemStock.CreatedDate);
+                        loCmdBldr.AppendFormat(" ORDER BY {0}.{1} DESC", ItemStock.TBNM, nameof(ItemStock.CreatedDate));
                         _ItemStock = cDbClient.QueryFirstOrDefault<ItemStock>(loCmdBldr.Text, new { ItemIdFK = _ItemId });
                     }
                 }
@@ -133,7 +133,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // The parameter names come from the same column constants as the SET list,
                         // so the anonymous properties must keep the names StockInShop,
                         // StockInStoreroom and ItemStockIdPK.
-                        cDbClient.Query($"UPDATE {ItemStock.TBNM} SET {ItemStock.StockInShop}=@{ItemStock.StockInShop}, {ItemStock.StockInStoreroom}=@{ItemStock.StockInStoreroom} WHERE {ItemStock.ItemStockIdPK}=@{ItemStock.ItemStockIdPK}", new { _ItemStock.StockInShop, _ItemStock.StockInStoreroom, _ItemStock.ItemStockIdPK });
+                        cDbClient.Query($"UPDATE {ItemStock.TBNM} SET {nameof(ItemStock.StockInShop)}=@{nameof(ItemStock.StockInShop)}, {nameof(ItemStock.StockInStoreroom)}=@{nameof(ItemStock.StockInStoreroom)} WHERE {nameof(ItemStock.ItemStockIdPK)}=@{nameof(ItemStock.ItemStockIdPK)}", new { _ItemStock.StockInShop, _ItemStock.StockInStoreroom, _ItemStock.ItemStockIdPK });
                     }
                 }
             }
@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS.DbContext
             List<CDFilter> lvFilters = new List<CDFilter>();
             CDFilter filter = new CDFilter()
             {
-                FieldName = $"{PurchaseAutoOrders.PurchaseAutoOrderIdPK}",
+                FieldName = $"{nameof(PurchaseAutoOrders.PurchaseAutoOrderIdPK)}",
                 ContentType = enContentType.SQString,
                 CLRDataType = typeof(string).ToString(),
                 Operator = "EqualTo"
@@ -205,18 +205,18 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         // Supplier account fields are aliased to PurchaseAutoOrders property names
                         // so they can be mapped and filtered by those names.
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", Accounts.TBNM, Accounts.AccountNumber, PurchaseAutoOrders.SupplierAccountNumber);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", Accounts.TBNM, Accounts.AccountName, PurchaseAutoOrders.SupplierAccountName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", Accounts.TBNM, Accounts.Email2, PurchaseAutoOrders.OrderingEmail);
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", Accounts.TBNM, nameof(Accounts.AccountNumber), nameof(PurchaseAutoOrders.SupplierAccountNumber));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", Accounts.TBNM, nameof(Accounts.AccountName), nameof(PurchaseAutoOrders.SupplierAccountName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", Accounts.TBNM, nameof(Accounts.Email2), nameof(PurchaseAutoOrders.OrderingEmail));
 
-                        loCmdBldr.AppendFormat(",{0}.{1}", PurchaseAutoOrderStatus.TBNM, PurchaseAutoOrderStatus.PurchaseAutoOrderStatusName);
-                        loCmdBldr.AppendFormat(",{0}.{1}", LSTCreationModeMode.TBNM, LSTCreationModeMode.CreationModeName);
+                        loCmdBldr.AppendFormat(",{0}.{1}", PurchaseAutoOrderStatus.TBNM, nameof(PurchaseAutoOrderStatus.PurchaseAutoOrderStatusName));
+                        loCmdBldr.AppendFormat(",{0}.{1}", LSTCreationModeMode.TBNM, nameof(LSTCreationModeMode.CreationModeName));
 
                         loCmdBldr.AppendFormat(" FROM {0}", PurchaseAutoOrders.TBNM);
 
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Accounts.TBNM, Accounts.AccountIdPK, PurchaseAutoOrders.TBNM, PurchaseAutoOrders.SupplierAccountIdPK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTCreationModeMode.TBNM, LSTCreationModeMode.CreationModeIdPK, PurchaseAutoOrders.TBNM, PurchaseAutoOrders.CreationModeIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", PurchaseAutoOrderStatus.TBNM, PurchaseAutoOrderStatus.PurchaseAutoOrderStatusIdPK, PurchaseAutoOrders.TBNM, PurchaseAutoOrders.PurchaseAutoOrderStatusIdFK);
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", Accounts.TBNM, nameof(Accounts.AccountIdPK), PurchaseAutoOrders.TBNM, nameof(PurchaseAutoOrders.SupplierAccountIdPK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTCreationModeMode.TBNM, nameof(LSTCreationModeMode.CreationModeIdPK), PurchaseAutoOrders.TBNM, nameof(PurchaseAutoOrders.CreationModeIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", PurchaseAutoOrderStatus.TBNM, nameof(PurchaseAutoOrderStatus.PurchaseAutoOrderStatusIdPK), PurchaseAutoOrders.TBNM, nameof(PurchaseAutoOrders.PurchaseAutoOrderStatusIdFK));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
@@ -232,7 +232,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             {
                                 // The column is not qualified by table because outside the
                                 // subquery only tempTable columns can be named.
-                                loCmdBldr2.AppendFormat(" ORDER BY {0} DESC ", PurchaseAutoOrders.CreatedOnDateTime);
+                                loCmdBldr2.AppendFormat(" ORDER BY {0} DESC ", nameof(PurchaseAutoOrders.CreatedOnDateTime));
                                 _Orders = cDbClient.QueryPage(_PageNumber, _RecordsPerPage, ref totalPages, $"SELECT * FROM ({loCmdBldr.Text}) tempTable WHERE {cDbClient.BuildWhereClause(_FilterList.ToDbFilter())} {loCmdBldr2}");
                             }
                         }
@@ -243,7 +243,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             totalPages = cDbClient.GetPageCount(_RecordsPerPage, loCmdBldr.Text);
                             // Here the query is not wrapped, so the column is qualified with the
                             // table name.
-                            loCmdBldr.AppendFormat(" ORDER BY {0}.{1} DESC ", PurchaseAutoOrders.TBNM, PurchaseAutoOrders.CreatedOnDateTime);
+                            loCmdBldr.AppendFormat(" ORDER BY {0}.{1} DESC ", PurchaseAutoOrders.TBNM, nameof(PurchaseAutoOrders.CreatedOnDateTime));
                             _Orders = cDbClient.QueryPage(_PageNumber, _RecordsPerPage, ref totalPages, loCmdBldr.Text);
                         }
                     }
@@ -273,18 +273,18 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         loCmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseAutoOrderItems)));
 
-                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, Items.ItemCode);
-                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, Items.ItemName);
-                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, Items.InternalItemCode);
-                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, Items.InternationalItemCode);
-                        loCmdBldr.AppendFormat(",{0}.{1}", ItemDepartments.TBNM, ItemDepartments.DepartmentCode);
-                        loCmdBldr.AppendFormat(",{0}.{1}", ItemSections.TBNM, ItemSections.SectionCode);
+                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, nameof(Items.ItemCode));
+                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, nameof(Items.ItemName));
+                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, nameof(Items.InternalItemCode));
+                        loCmdBldr.AppendFormat(",{0}.{1}", Items.TBNM, nameof(Items.InternationalItemCode));
+                        loCmdBldr.AppendFormat(",{0}.{1}", ItemDepartments.TBNM, nameof(ItemDepartments.DepartmentCode));
+                        loCmdBldr.AppendFormat(",{0}.{1}", ItemSections.TBNM, nameof(ItemSections.SectionCode));
 
                         loCmdBldr.AppendFormat(" FROM {0}", PurchaseAutoOrderItems.TBNM);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", Items.TBNM, Items.ItemIdPK, PurchaseAutoOrderItems.TBNM, PurchaseAutoOrderItems.ItemIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemDepartments.TBNM, ItemDepartments.DepartmentIdPK, Items.TBNM, Items.DepartmentIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemSections.TBNM, ItemSections.SectionIdPK, Items.TBNM, Items.SectionIdFK);
-                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", PurchaseAutoOrderItems.TBNM, PurchaseAutoOrderItems.PurchaseAutoOrderIdFK);
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", Items.TBNM, nameof(Items.ItemIdPK), PurchaseAutoOrderItems.TBNM, nameof(PurchaseAutoOrderItems.ItemIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemDepartments.TBNM, nameof(ItemDepartments.DepartmentIdPK), Items.TBNM, nameof(Items.DepartmentIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemSections.TBNM, nameof(ItemSections.SectionIdPK), Items.TBNM, nameof(Items.SectionIdFK));
+                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", PurchaseAutoOrderItems.TBNM, nameof(PurchaseAutoOrderItems.PurchaseAutoOrderIdFK));
 
                         _PurchaseAutoOrderList = cDbClient.QueryList<PurchaseAutoOrderItems>(loCmdBldr.Text, new { PurchaseAutoOrderIdFK = PurchaseAutoOrderId });
 
@@ -321,12 +321,12 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         loCmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(BranchPurchaseOrders)));
 
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, OrgOffices.OfficeCode, BranchPurchaseOrders.OrderByOfficeCode);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, OrgOffices.OfficeName, BranchPurchaseOrders.OrderByOfficeName);
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, nameof(OrgOffices.OfficeCode), nameof(BranchPurchaseOrders.OrderByOfficeCode));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, nameof(OrgOffices.OfficeName), nameof(BranchPurchaseOrders.OrderByOfficeName));
 
                         loCmdBldr.AppendFormat(" FROM {0}", BranchPurchaseOrders.TBNM);
 
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", OrgOffices.TBNM, OrgOffices.OfficeIdPK, BranchPurchaseOrders.TBNM, BranchPurchaseOrders.OfficeIdFK);
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", OrgOffices.TBNM, nameof(OrgOffices.OfficeIdPK), BranchPurchaseOrders.TBNM, nameof(BranchPurchaseOrders.OfficeIdFK));
 
                         // When all three keys are blank, no query runs and branchPurchaseOrder
                         // keeps its earlier value while Normal is returned.
@@ -388,22 +388,22 @@ namespace ElteRio.LinkedPOS.DbContext
                         loCmdBldr.AppendFormat(" {0} ", CDbCmdBldr.GetColumnsList(typeof(BranchPurchaseOrderItems)));
                         loCmdBldr.AppendFormat(",{0} ", CDbCmdBldr.GetColumnsList(typeof(Items)));
 
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemCategories.TBNM, ItemCategories.CategoryName, ItemCategories.CategoryName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemSubCategories.TBNM, ItemSubCategories.SubCategoryName, ItemSubCategories.SubCategoryName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemBrands.TBNM, ItemBrands.BrandName, ItemBrands.BrandName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemManufacturers.TBNM, ItemManufacturers.ManufacturerName, ItemManufacturers.ManufacturerName);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", LSTUnitOfMeasure.TBNM, LSTUnitOfMeasure.UnitOfMeasureName, LSTUnitOfMeasure.UnitOfMeasureName);
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemCategories.TBNM, nameof(ItemCategories.CategoryName), nameof(ItemCategories.CategoryName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemSubCategories.TBNM, nameof(ItemSubCategories.SubCategoryName), nameof(ItemSubCategories.SubCategoryName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemBrands.TBNM, nameof(ItemBrands.BrandName), nameof(ItemBrands.BrandName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", ItemManufacturers.TBNM, nameof(ItemManufacturers.ManufacturerName), nameof(ItemManufacturers.ManufacturerName));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", LSTUnitOfMeasure.TBNM, nameof(LSTUnitOfMeasure.UnitOfMeasureName), nameof(LSTUnitOfMeasure.UnitOfMeasureName));
 
                         loCmdBldr.AppendFormat(" FROM {0} ", BranchPurchaseOrderItems.TBNM);
 
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1} = {2}.{3}", Items.TBNM, Items.ItemIdPK, BranchPurchaseOrderItems.TBNM, BranchPurchaseOrderItems.ItemIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemCategories.TBNM, ItemCategories.CategoryIdPK, Items.TBNM, Items.CategoryIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemSubCategories.TBNM, ItemSubCategories.SubCategoryIdPK, Items.TBNM, Items.SubCategoryIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemBrands.TBNM, ItemBrands.BrandIdPK, Items.TBNM, Items.BrandIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemManufacturers.TBNM, ItemManufacturers.ManufacturerIdPK, Items.TBNM, Items.ManufacturerIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTUnitOfMeasure.TBNM, LSTUnitOfMeasure.UnitOfMeasureIdPK, Items.TBNM, Items.UnitOfMeasureIdFK);
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1} = {2}.{3}", Items.TBNM, nameof(Items.ItemIdPK), BranchPurchaseOrderItems.TBNM, nameof(BranchPurchaseOrderItems.ItemIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemCategories.TBNM, nameof(ItemCategories.CategoryIdPK), Items.TBNM, nameof(Items.CategoryIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemSubCategories.TBNM, nameof(ItemSubCategories.SubCategoryIdPK), Items.TBNM, nameof(Items.SubCategoryIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemBrands.TBNM, nameof(ItemBrands.BrandIdPK), Items.TBNM, nameof(Items.BrandIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", ItemManufacturers.TBNM, nameof(ItemManufacturers.ManufacturerIdPK), Items.TBNM, nameof(Items.ManufacturerIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTUnitOfMeasure.TBNM, nameof(LSTUnitOfMeasure.UnitOfMeasureIdPK), Items.TBNM, nameof(Items.UnitOfMeasureIdFK));
                         // This query has no ORDER BY, so the line order is left to the database.
-                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", BranchPurchaseOrderItems.TBNM, BranchPurchaseOrderItems.PurchaseOrderIdFK);
+                        loCmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", BranchPurchaseOrderItems.TBNM, nameof(BranchPurchaseOrderItems.PurchaseOrderIdFK));
 
                         _OrderItems = cDbClient.QueryList<BranchPurchaseOrderItems>(loCmdBldr.Text, new { PurchaseOrderIdFK = _OrdrGUID });
                     }
@@ -432,22 +432,22 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         loCmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(BranchPurchaseOrders)));
 
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, OrgOffices.OfficeCode, BranchPurchaseOrders.OrderByOfficeCode);
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, OrgOffices.OfficeName, BranchPurchaseOrders.OrderByOfficeName);
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, nameof(OrgOffices.OfficeCode), nameof(BranchPurchaseOrders.OrderByOfficeCode));
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.TBNM, nameof(OrgOffices.OfficeName), nameof(BranchPurchaseOrders.OrderByOfficeName));
 
-                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", LSTOrderTypes.TBNM, LSTOrderTypes.OrderTypeName, BranchPurchaseOrders.OrderTypeName);
+                        loCmdBldr.AppendFormat(",{0}.{1} AS {2}", LSTOrderTypes.TBNM, nameof(LSTOrderTypes.OrderTypeName), nameof(BranchPurchaseOrders.OrderTypeName));
                         loCmdBldr.AppendFormat(",tmpTbl.TotalQuantity");
                         loCmdBldr.AppendFormat(" FROM {0}", BranchPurchaseOrders.TBNM);
 
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", OrgOffices.TBNM, OrgOffices.OfficeIdPK, BranchPurchaseOrders.TBNM, BranchPurchaseOrders.OfficeIdFK);
-                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTOrderTypes.TBNM, LSTOrderTypes.OrderTypeIdPK, BranchPurchaseOrders.TBNM, BranchPurchaseOrders.OrderTypeIdFK);
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", OrgOffices.TBNM, nameof(OrgOffices.OfficeIdPK), BranchPurchaseOrders.TBNM, nameof(BranchPurchaseOrders.OfficeIdFK));
+                        loCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", LSTOrderTypes.TBNM, nameof(LSTOrderTypes.OrderTypeIdPK), BranchPurchaseOrders.TBNM, nameof(BranchPurchaseOrders.OrderTypeIdFK));
                         // The quantities are summed per order in a derived table, so each order
                         // stays on one row. The LEFT JOIN keeps orders that have no lines; their
                         // TotalQuantity is null.
                         loCmdBldr.AppendFormat(" LEFT JOIN (SELECT PurchaseOrderIdFK, SUM(PurchasedQuantity) AS TotalQuantity FROM BranchPurchaseOrderItems GROUP BY PurchaseOrderIdFK) tmpTbl  ON tmpTbl.PurchaseOrderIdFK=BranchPurchaseOrders.PurchaseOrderIdPK ");
                         // Only non-sales and sales order types are listed. The enum values are
                         // written into the SQL as integers.
-                        loCmdBldr.AppendFormat($" WHERE {BranchPurchaseOrders.TBNM}.{BranchPurchaseOrders.OrderTypeIdFK} IN({(int)enPOType.NonSales},{(int)enPOType.SalesOrder})");
+                        loCmdBldr.AppendFormat($" WHERE {BranchPurchaseOrders.TBNM}.{nameof(BranchPurchaseOrders.OrderTypeIdFK)} IN({(int)enOrderType.OFFLINE},{(int)enOrderType.ONLINE})");
 
                         // With no offices in the request context, no office limit is added and
                         // orders of all offices are listed.
@@ -466,7 +466,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             if (lvOfficeList.Count > 0)
                             {
                                 loCmdBldr.AppendFormat(
-                                    (_RequestContext.Offices.Count == 0 ? "" : $" AND {BranchPurchaseOrders.TBNM}.{BranchPurchaseOrders.OfficeIdFK} IN ({string.Join(",", lvOfficeList)})")
+                                    (_RequestContext.Offices.Count == 0 ? "" : $" AND {BranchPurchaseOrders.TBNM}.{nameof(BranchPurchaseOrders.OfficeIdFK)} IN ({string.Join(",", lvOfficeList)})")
                                     );
                             }
 
@@ -486,7 +486,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             {
                                 // Unqualified because only tempTable columns are visible outside
                                 // the subquery.
-                                loCmdBldr2.AppendFormat(" ORDER BY {0} DESC ", BranchPurchaseOrders.CreatedOnDateTime);
+                                loCmdBldr2.AppendFormat(" ORDER BY {0} DESC ", nameof(BranchPurchaseOrders.CreatedOnDateTime));
                                 _Orders = cDbClient.QueryPage<BranchPurchaseOrders>(_PageNumber, _RecordsPerPage, ref totalPages, $"SELECT * FROM ({loCmdBldr.Text}) tempTable WHERE {cDbClient.BuildWhereClause(_FilterList.ToDbFilter())} {loCmdBldr2}").ToList();
                             }
                         }
@@ -495,7 +495,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // Counted before ORDER BY is appended, so the counted text holds no
                             // ordering clause.
                             totalPages = cDbClient.GetPageCount(_RecordsPerPage, loCmdBldr.Text);
-                            loCmdBldr.AppendFormat(" ORDER BY {0}.{1} DESC ", BranchPurchaseOrders.TBNM, BranchPurchaseOrders.CreatedOnDateTime);
+                            loCmdBldr.AppendFormat(" ORDER BY {0}.{1} DESC ", BranchPurchaseOrders.TBNM, nameof(BranchPurchaseOrders.CreatedOnDateTime));
 
                             _Orders = cDbClient.QueryPage<BranchPurchaseOrders>(_PageNumber, _RecordsPerPage, ref totalPages, loCmdBldr.Text).ToList();
                         }

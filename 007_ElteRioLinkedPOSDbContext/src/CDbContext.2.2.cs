@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.DbClient;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -42,7 +42,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // part of that join's ON clause rather than a WHERE. Batches with zero
                         // stock are still listed; for those, the item columns come back null.
                         oSQLQueryStmt.AppendFormat("AND {0}.{1}>0", csItemStock.tnItemStock, csItemStock.StockAvailable);
-                        _ItemsStockBatchesList = oDbClient.QueryList<ItemStock>(string.Format("{0} ORDER BY {1}.{2} ASC", oSQLQueryStmt.Text, csItemStock.tnItemStock, csItemStock.ItemIdFK), pbStoredProcedure: true);
+                        _ItemsStockBatchesList = oDbClient.QueryList<ItemStock>(string.Format("{0} ORDER BY {1}.{2} ASC", oSQLQueryStmt.Text, csItemStock.tnItemStock, csItemStock.ItemIdFK), buffered: true);
                     }
                 }
             }
@@ -80,7 +80,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         _DataTable = oDbClient.Query(oStrBldr.Text, new
                         {
                             ExpiryDate = _Date
-                        }, pbStoredProcedure: true);
+                        }, buffered: true);
                     }
                 }
             }
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // even if its stock has an expiry date.
                         oStrBldr.AppendFormat("AND {0}.{1} > 0 ", csItems.tnItems, csItems.ExpiryCheckDays);
                         oStrBldr.AppendFormat("AND {0}.{1} > 0 ", csItemStock.tnItemStock, csItemStock.StockAvailable);
-                        _DataTable = oDbClient.Query(oStrBldr.Text, pbStoredProcedure: true);
+                        _DataTable = oDbClient.Query(oStrBldr.Text, buffered: true);
                     }
                 }
             }

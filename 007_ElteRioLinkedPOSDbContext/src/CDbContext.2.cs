@@ -14,11 +14,9 @@ namespace ElteRio.LinkedPOS.DbContext
     using System.IO;
     using System.Text;
 
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
-        private DbEntityList m_DbEntityCollection;
         private Dictionary<string, Queue<ItemStock>> m_ItemStockCollection = new Dictionary<string, Queue<ItemStock>>();
-        private bool m_Disposed;
 
         public CDbContext()
         {
@@ -366,7 +364,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 // SQLite connections may have an empty DbName. Any other DBMS with a blank
                 // database name fails here without a connection attempt.
-                if (CDbContext.PrimaryDbSettings.DBMSType != enDBMSType.DBMS_SQLiteConnection && string.IsNullOrWhiteSpace(CDbContext.PrimaryDbSettings.DbName))
+                if (CDbContext.PrimaryDbSettings.DBMSType != ElteRio.DbClient.enDBMSType.SQLite && string.IsNullOrWhiteSpace(CDbContext.PrimaryDbSettings.DbName))
                 {
                     rc = enReturnCode.DBConnError;
                 }
@@ -380,7 +378,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         }
                         else if (!dbc.IsTableExist("Settings", null, true, null, null, null))
                         {
-                            rc = enReturnCode.DBNotInitialized;
+                            rc = enReturnCode.E_DB_VALIDTAION;
                         }
                     }
                 }
@@ -423,7 +421,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     // The settings file is the application config file path with ".json" appended,
                     // for example "App.exe.config" becomes "App.exe.config.json". ProgMode and
                     // OfficeId read the same file.
-                    var cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
+                    dynamic cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
                     if (cfg != null)
                     {
                         m_ProgID = cfg.ProgID;
@@ -441,7 +439,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 // file on each access.
                 if (string.IsNullOrWhiteSpace(m_ProgMode))
                 {
-                    var cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
+                    dynamic cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
                     if (cfg != null)
                     {
                         m_ProgMode = cfg.ProgMode;

@@ -7,10 +7,11 @@ using ElteRio.Common;
 
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-	public partial class CDbContext : CDisposable
+	public partial class CDbContext : ElteRio.Common.CDisposable
 	{
 		#region Pull Functions
 
@@ -278,7 +279,7 @@ namespace ElteRio.LinkedPOS.DbContext
 			_Filter.Values.Add(((Int32)enPurchaseOrderStatus.Completed).ToString());
 			_FiltersList.Add(_Filter);
 			// Any other _OrderTypes value adds no type condition, and all order types are listed.
-			if (_OrderTypes == (Int32)enPurchaseOrderTypes.Purchase || _OrderTypes == (Int32)enPurchaseOrderTypes.Receive)
+			if (_OrderTypes == (Int32)enOrderType.OFFLINE || _OrderTypes == (Int32)enOrderType.GRN)
 			{
 				_Filter = new CDFilter()
 				{

@@ -2,29 +2,18 @@ using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit.AccountsModule;
-using ElteRio.LinkedPOS.IntegrationKit.AccountsModule.Ledger;
 using ElteRio.LinkedPOS.OrderRouting;
-using ElteRio.LinkedPOS.IntegrationKit.ConfigurationModule;
-using ElteRio.LinkedPOS.IntegrationKit.InventoryModule;
-using ElteRio.LinkedPOS.IntegrationKit.OrdersModule.PurchaseOrderModule;
-using ElteRio.LinkedPOS.IntegrationKit.OrdersModule.SaleOrderModule;
-using ElteRio.LinkedPOS.IntegrationKit.OrganizationModule;
-using ElteRio.LinkedPOS.IntegrationKit.PrintingModule;
-using ElteRio.LinkedPOS.IntegrationKit.RestaurantModule;
-using ElteRio.LinkedPOS.IntegrationKit.SecurityModule.Features;
-using ElteRio.LinkedPOS.IntegrationKit.SecurityModule.Users;
-using ElteRio.LinkedPOS.IntegrationKit.TransactionsModule;
 using Newtonsoft.Json;
 using System;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 using _DbContext = ElteRio.LinkedPOS.DbContext;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Builds a customer statement for one account over a date range. _MasterDataTable receives
@@ -64,7 +53,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         lsAccountPK,
                         loDbClient.BuildWhereClause(loCDFilter.ToDbFilter())));
 
-                    using (CCmdBldr loCmdBldr = new CCmdBldr(CCmdBldr.enCmdType.Select))
+                    using (CCmdBldr loCmdBldr = new CCmdBldr())
                     {
                         // The union is wrapped in a derived table so the final ORDER BY sorts the
                         // combined result of both branches.
@@ -188,7 +177,7 @@ LEFT JOIN Items ON Items.ItemIdPK=RestuOrderItems.ItemIdFK");
 
                     // Opening balance: totals of all entries from STARTING_DATE up to one second
                     // before the period.
-                    using (CCmdBldr loCmdBldr = new CCmdBldr(CCmdBldr.enCmdType.Select))
+                    using (CCmdBldr loCmdBldr = new CCmdBldr())
                     {
                         CDFilter loCDFilter2 = new CDFilter()
                         {
@@ -291,7 +280,7 @@ LEFT JOIN Items ON Items.ItemIdPK=RestuOrderItems.ItemIdFK");
                 {
                     using (CDbClient loDbClient2 = new CDbClient(PrimaryDbSettings))
                     {
-                        using (CCmdBldr loCmdBldr = new CCmdBldr(CCmdBldr.enCmdType.Select))
+                        using (CCmdBldr loCmdBldr = new CCmdBldr())
                         {
                             // Outer layer replaces NULLs with zero. Accounts with no ledger
                             // entries survive the LEFT JOIN but have NULL sums.
@@ -363,7 +352,7 @@ LEFT JOIN LedgerGeneral ON LedgerGeneral.AccountIdFK=Accounts.AccountIdPK");
                 {
                     using (CDbClient loDbClient2 = new CDbClient(PrimaryDbSettings))
                     {
-                        using (CCmdBldr loCmdBldr = new CCmdBldr(CCmdBldr.enCmdType.Select))
+                        using (CCmdBldr loCmdBldr = new CCmdBldr())
                         {
                             // With no matching entries this still returns one row of NULLs, which
                             // is turned into zeros below.
@@ -405,7 +394,7 @@ FROM LedgerGeneral ");
                 {
                     using (CDbClient loDbClient2 = new CDbClient(PrimaryDbSettings))
                     {
-                        using (CCmdBldr loCmdBldr = new CCmdBldr(CCmdBldr.enCmdType.Select))
+                        using (CCmdBldr loCmdBldr = new CCmdBldr())
                         {
                             // Only ledger, account, payment mode and office columns are selected.
                             // There are no order lines, LedgerIdPK or TransactionNumber, so the
@@ -514,7 +503,7 @@ LEFT JOIN LSTPaymentModes ON LSTPaymentModes.PaymentModeIdPK=LedgerGeneral.Payme
                             CLedgerGeneral.FLD_NAME_CreatedDate,
                             CLedgerGeneral.FLD_NAME_LedgerIdPK));
 
-                        using (CCmdBldr loCmdBldr = new CCmdBldr(CCmdBldr.enCmdType.Select))
+                        using (CCmdBldr loCmdBldr = new CCmdBldr())
                         {
                             // The purchase order and item joins are INNER, so payments and other
                             // entries without a purchase order, or orders with no items, appear in
@@ -581,7 +570,7 @@ INNER JOIN PurchaseOrderItems ON PurchaseOrderItems.PurchaseOrderIdFK=PurchaseOr
                             _DetailsDataTable = loDbClient.Query(loCmdBldr.Text);
                         }
 
-                        using (CCmdBldr loCmdBldr = new CCmdBldr(CCmdBldr.enCmdType.Select))
+                        using (CCmdBldr loCmdBldr = new CCmdBldr())
                         {
                             // Opening totals from STARTING_DATE to one second before _FromDate,
                             // the same split as the statement methods above.

@@ -9,7 +9,7 @@ using System.Data;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Lists debit, credit and balance totals for accounts of type 2 or 3, excluding the single
@@ -404,7 +404,7 @@ LEFT JOIN UserProfile ON SaleOrders.CreatedBy=UserProfile.ProfileIdPK");
         /// is always applied. Here the user filter matches ModifiedBy rather than CreatedBy, so it
         /// selects orders by the user who last changed them, reported as CompletedByUser.
         /// </summary>
-        public enReturnCode RestuSalesOrdersListReport(CRequestContext _RequestContext, int _OrderTypes, int _SaleDeskId, int _UserId, DateTime _FromDate, DateTime _ToDate, ref DataTable _DataTable, enRestuOrderStatus _RestuOrderStatus = enRestuOrderStatus.Paid)
+        public enReturnCode RestuSalesOrdersListReport(CRequestContext _RequestContext, int _OrderTypes, int _SaleDeskId, int _UserId, DateTime _FromDate, DateTime _ToDate, ref DataTable _DataTable, enRestuOrderStatus _RestuOrderStatus = enRestuOrderStatus.COMPLETED)
         {
             enReturnCode aReturnCode = enReturnCode.Undefined;
             CDFilter aFilter = null;

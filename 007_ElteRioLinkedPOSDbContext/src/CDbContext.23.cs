@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using ElteRio.DbClient;
-using ElteRio.LinkedPOS.Elements;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Interfaces;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.Shared;
-using ElteRio.LinkedPOS.Utilities;
 using Newtonsoft.Json;
 
 namespace ElteRio.LinkedPOS.DbContext
@@ -416,7 +412,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             _CmdBldr.AppendFormat(" INNER JOIN {0} ", CDbStructure.DiscountDefinitions.TableName);
                             _CmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CDbStructure.QuotationItemDiscounts.TableName, CDbStructure.QuotationItemDiscounts.DiscountDefinitionIdFK, CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountDefinitionIdPK);
                             _CmdBldr.AppendFormat(" WHERE {0}={1}.{2}", CDbStructure.QuotationItemDiscounts.QuotationItemIdFK, CDbStructure.QuotationItems.TableName, CDbStructure.QuotationItems.QuotationItemIdPK);
-                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'Discount',", CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountEntityType, (Byte)CDbStructure.enDiscountEntityType.ItemDiscount);
+                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'Discount',", CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountEntityType, (Byte)DiscountEntityType.ItemEntity);
                             // InvoiceDiscount is a quotation-level figure: the customer-type sum
                             // plus the invoice-type sum. For example, 5 plus 10 gives 15. It
                             // repeats on every line, so a caller that totals the rows should take
@@ -426,13 +422,13 @@ namespace ElteRio.LinkedPOS.DbContext
                             _CmdBldr.AppendFormat(" INNER JOIN {0} ", CDbStructure.DiscountDefinitions.TableName);
                             _CmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CDbStructure.QuotationDiscounts.TableName, CDbStructure.QuotationDiscounts.DiscountDefinitionIdFK, CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountDefinitionIdPK);
                             _CmdBldr.AppendFormat(" WHERE {0}={1}.{2}", CDbStructure.QuotationDiscounts.QuotationIdFK, CDbStructure.Quotations.TableName, CDbStructure.Quotations.QuotationIdPK);
-                            _CmdBldr.AppendFormat(" AND {0}.{1}={2})+", CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountEntityType, (Byte)CDbStructure.enDiscountEntityType.CustomerDiscount);
+                            _CmdBldr.AppendFormat(" AND {0}.{1}={2})+", CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountEntityType, (Byte)DiscountEntityType.CustomerEntity);
                             _CmdBldr.AppendFormat("(SELECT #$@ISNULL@$#(SUM({0}.{1} * 1.000000),0)", CDbStructure.QuotationDiscounts.TableName, CDbStructure.QuotationDiscounts.DiscountAmount);
                             _CmdBldr.AppendFormat(" FROM {0},{1}", CDbStructure.QuotationItemDiscounts.TableName, CDbStructure.QuotationDiscounts.TableName);
                             _CmdBldr.AppendFormat(" INNER JOIN {0} ", CDbStructure.DiscountDefinitions.TableName);
                             _CmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CDbStructure.QuotationDiscounts.TableName, CDbStructure.QuotationDiscounts.DiscountDefinitionIdFK, CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountDefinitionIdPK);
                             _CmdBldr.AppendFormat(" WHERE {0}.{1}={2}.{3}", CDbStructure.QuotationItemDiscounts.TableName, CDbStructure.QuotationItemDiscounts.QuotationIdFK, CDbStructure.Quotations.TableName, CDbStructure.Quotations.QuotationIdPK);
-                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'InvoiceDiscount'", CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountEntityType, (Byte)CDbStructure.enDiscountEntityType.InvoiceDiscount);
+                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'InvoiceDiscount'", CDbStructure.DiscountDefinitions.TableName, CDbStructure.DiscountDefinitions.DiscountEntityType, (Byte)DiscountEntityType.InvoiceEntity);
                             // Item tax for this line only, limited to definitions of the item tax
                             // type.
                             _CmdBldr.AppendFormat(",(SELECT #$@ISNULL@$#(SUM({0}.{1} * 1.000000),0)", CDbStructure.QuotationItemTaxes.TableName, CDbStructure.QuotationItemTaxes.TaxAmount);
@@ -440,7 +436,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             _CmdBldr.AppendFormat(" INNER JOIN {0} ", CDbStructure.TaxDefinitions.TableName);
                             _CmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CDbStructure.QuotationItemTaxes.TableName, CDbStructure.QuotationItemTaxes.TaxDefinitionIdFK, CDbStructure.TaxDefinitions.TableName, CDbStructure.TaxDefinitions.TaxDefinitionIdPK);
                             _CmdBldr.AppendFormat(" WHERE {0}.{1}={2}.{3}", CDbStructure.QuotationItemTaxes.TableName, CDbStructure.QuotationItemTaxes.QuotationItemIdFK, CDbStructure.QuotationItems.TableName, CDbStructure.QuotationItems.QuotationItemIdPK);
-                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'Tax',", CDbStructure.TaxDefinitions.TableName, CDbStructure.TaxDefinitions.TaxEntityType, (Byte)CDbStructure.enTaxEntityType.ItemTax);
+                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'Tax',", CDbStructure.TaxDefinitions.TableName, CDbStructure.TaxDefinitions.TaxEntityType, (Byte)enTaxEntityTypes.ItemSale);
                             // InvoiceTax sums the quotation's invoice-type taxes. Like
                             // InvoiceDiscount, it repeats on every line of the quotation.
                             _CmdBldr.AppendFormat("(SELECT #$@ISNULL@$#(SUM({0}.{1} * 1.000000),0)", CDbStructure.QuotationTaxes.TableName, CDbStructure.QuotationTaxes.TaxAmount);
@@ -448,7 +444,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             _CmdBldr.AppendFormat(" INNER JOIN {0} ", CDbStructure.TaxDefinitions.TableName);
                             _CmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CDbStructure.QuotationTaxes.TableName, CDbStructure.QuotationTaxes.TaxDefinitionIdFK, CDbStructure.TaxDefinitions.TableName, CDbStructure.TaxDefinitions.TaxDefinitionIdPK);
                             _CmdBldr.AppendFormat(" WHERE {0}.{1}={2}.{3}", CDbStructure.QuotationTaxes.TableName, CDbStructure.QuotationTaxes.QuotationIdFK, CDbStructure.Quotations.TableName, CDbStructure.Quotations.QuotationIdPK);
-                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'InvoiceTax'", CDbStructure.TaxDefinitions.TableName, CDbStructure.TaxDefinitions.TaxEntityType, (Byte)CDbStructure.enTaxEntityType.InvoiceTax);
+                            _CmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'InvoiceTax'", CDbStructure.TaxDefinitions.TableName, CDbStructure.TaxDefinitions.TaxEntityType, (Byte)enTaxEntityTypes.Invoice);
                             _CmdBldr.AppendFormat(" FROM {0}", CDbStructure.Quotations.TableName);
                             // These are inner joins, so lines whose item or account is not found
                             // are left out. A quotation with no lines returns no rows.

@@ -6,7 +6,6 @@ using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.OrderRouting;
-using ElteRio.LinkedPOS.Lib;
 using System.Linq;
 
 namespace ElteRio.LinkedPOS.DbContext
@@ -51,7 +50,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 using (CTransactionalDbClient tdbClient = new CTransactionalDbClient(PrimaryDbSettings))
                 {
                     foreach (KeyValuePair<ILinkedPOSDbEntity, enAction> creatUpdateList in _DbEntityCollection)
-                        tdbClient.Entry((object)creatUpdateList.Key, creatUpdateList.Value);
+                        tdbClient.Entry((object)creatUpdateList.Key, (enDbObjectState)creatUpdateList.Value);
                     // The commit must follow the loop, so that all entries are sent together
                     // instead of one at a time.
                     tdbClient.SaveChanges();
@@ -77,7 +76,7 @@ namespace ElteRio.LinkedPOS.DbContext
             if ((object)DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
                 return isTableExists;
             using (CDbClient cdbClient = new CDbClient(CDbContext.PrimaryDbSettings))
-                isTableExists = cdbClient.Exists(DbObject, LogicalOperator, WhereClauseColumns);
+                isTableExists = cdbClient.Exists(DbObject, (enDbLogicalOperator)LogicalOperator, WhereClauseColumns);
             return isTableExists;
         }
 
@@ -91,7 +90,7 @@ namespace ElteRio.LinkedPOS.DbContext
             if ((object)DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
                 return isTableExists;
             using (CDbClient cdbClient = new CDbClient(CDbContext.PrimaryDbSettings))
-                isTableExists = cdbClient.Exists(DbObject, LogicalOperator, _WhereEqualToColumns, _WhereNotEqualToColumns);
+                isTableExists = cdbClient.Exists(DbObject, (enDbLogicalOperator)LogicalOperator, _WhereEqualToColumns, _WhereNotEqualToColumns);
             return isTableExists;
         }
 
@@ -104,7 +103,7 @@ namespace ElteRio.LinkedPOS.DbContext
             if ((object)DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
                 return objectList;
             using (CDbClient cdbClient = new CDbClient(PrimaryDbSettings))
-                objectList = cdbClient.Find<TDbObject>(DbObject, LogicalOperator, WhereClauseColumns);
+                objectList = cdbClient.Find<TDbObject>(DbObject, (enDbLogicalOperator)LogicalOperator, WhereClauseColumns);
             return objectList;
         }
 

@@ -6,6 +6,7 @@ using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
@@ -95,7 +96,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // The text is plain SQL, yet it is sent with pbStoredProcedure set to
                         // true. The other methods here that return lists or tables pass the same
                         // flag.
-                        _ItemStockAuditList = oDbClient.QueryList<ItemsStockAuditDetails>(oStrBldr.Text, new { ItemStockAuditPK = _ItemStockAuditPK }, pbStoredProcedure: true);
+                        _ItemStockAuditList = oDbClient.QueryList<ItemsStockAuditDetails>(oStrBldr.Text, new { ItemStockAuditPK = _ItemStockAuditPK }, buffered: true);
                     }
                 }
                 catch (Exception ex)
@@ -138,11 +139,11 @@ namespace ElteRio.LinkedPOS.DbContext
                         // outside the derived table.
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
-                            _ItemStockAuditList = oDbClient.QueryList<ItemsStockAuditDetails>(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2} ASC", oStrBldr.Text, oDbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), csItemsStockAuditDetails.ItemStockAuditSerialNumber), new { ItemStockAuditPK = _ItemStockAuditPK }, pbStoredProcedure: true);
+                            _ItemStockAuditList = oDbClient.QueryList<ItemsStockAuditDetails>(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2} ASC", oStrBldr.Text, oDbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), csItemsStockAuditDetails.ItemStockAuditSerialNumber), new { ItemStockAuditPK = _ItemStockAuditPK }, buffered: true);
                         }
                         else
                         {
-                            _ItemStockAuditList = oDbClient.QueryList<ItemsStockAuditDetails>(string.Format("{0} ORDER BY {1}.{2} ASC", oStrBldr.Text, csItemsStockAuditDetails.tnItemsStockAuditDetails, csItemsStockAuditDetails.ItemStockAuditSerialNumber), new { ItemStockAuditPK = _ItemStockAuditPK }, pbStoredProcedure: true);
+                            _ItemStockAuditList = oDbClient.QueryList<ItemsStockAuditDetails>(string.Format("{0} ORDER BY {1}.{2} ASC", oStrBldr.Text, csItemsStockAuditDetails.tnItemsStockAuditDetails, csItemsStockAuditDetails.ItemStockAuditSerialNumber), new { ItemStockAuditPK = _ItemStockAuditPK }, buffered: true);
                         }
                     }
                 }
@@ -189,20 +190,20 @@ namespace ElteRio.LinkedPOS.DbContext
                             // The page count is taken on the filtered query without ORDER BY. The
                             // sort is added only to the page query, since ORDER BY is not allowed
                             // inside a derived table unless TOP or similar is also used.
-                            totalPages = oDbClient.GetPageCount(_RecordsPerPage, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", oStrBldr.Text, oDbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList))), new { ItemStockAuditPK = _ItemStockAuditPK }, pbStoredProcedure: true);
+                            totalPages = oDbClient.GetPageCount(_RecordsPerPage, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", oStrBldr.Text, oDbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList))), new { ItemStockAuditPK = _ItemStockAuditPK }, buffered: true);
                             using (CCmdBldr oOrderByStmt = new CCmdBldr(255))
                             {
                                 oOrderByStmt.AppendFormat(" ORDER BY {0} ASC ", csItemsStockAuditDetails.ItemStockAuditSerialNumber);
-                                _ItemStockAuditList = oDbClient.QueryPage<ItemsStockAuditDetails>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} {2}", oStrBldr.Text, oDbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), oOrderByStmt), new { ItemStockAuditPK = _ItemStockAuditPK }, pbStoredProcedure: true).ToList();
+                                _ItemStockAuditList = oDbClient.QueryPage<ItemsStockAuditDetails>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} {2}", oStrBldr.Text, oDbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), oOrderByStmt), new { ItemStockAuditPK = _ItemStockAuditPK }, buffered: true).ToList();
                             }
                         }
                         else
                         {
                             // The count must run before ORDER BY is appended, because the same
                             // builder is reused for the page query.
-                            totalPages = oDbClient.GetPageCount(_RecordsPerPage, oStrBldr.Text, new { ItemStockAuditPK = _ItemStockAuditPK }, pbStoredProcedure: true);
+                            totalPages = oDbClient.GetPageCount(_RecordsPerPage, oStrBldr.Text, new { ItemStockAuditPK = _ItemStockAuditPK }, buffered: true);
                             oStrBldr.AppendFormat(" ORDER BY {0}.{1} ASC ", csItemsStockAuditDetails.tnItemsStockAuditDetails, csItemsStockAuditDetails.ItemStockAuditSerialNumber);
-                            _ItemStockAuditList = oDbClient.QueryPage<ItemsStockAuditDetails>(_PageNumber, _RecordsPerPage, ref totalPages, oStrBldr.Text, new { ItemStockAuditPK = _ItemStockAuditPK }, pbStoredProcedure: true).ToList();
+                            _ItemStockAuditList = oDbClient.QueryPage<ItemsStockAuditDetails>(_PageNumber, _RecordsPerPage, ref totalPages, oStrBldr.Text, new { ItemStockAuditPK = _ItemStockAuditPK }, buffered: true).ToList();
                         }
                     }
                 }

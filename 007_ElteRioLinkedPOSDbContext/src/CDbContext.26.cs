@@ -4,10 +4,11 @@ using ElteRio.LinkedPOS.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Returns the summed debits and credits of the ledger for one or more accounts. The
@@ -115,9 +116,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         _StartOfDayCashEntries = dbClient.QueryListEx<AccountingStartEndOfDayCash>(new
                         {
                             StartEndOfDayId = _StartEndOfDayId,
-                            Type = (int)enStartEndOfDayCashType.Starting
+                            Type = (int)enAccountingStartEndOfDayEntryType.START
 
-                        }, whereQry: true);
+                        }, buffered: true);
                     }
                 }
             }
@@ -155,9 +156,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         _StartOfDayFxCashEntries = dbClient.QueryListEx<AccountingFXStartEndOfDayCash>(new
                         {
                             StartEndOfDayId = _StartEndOfDayId,
-                            Type = (int)enStartEndOfDayCashType.Starting
+                            Type = (int)enAccountingStartEndOfDayEntryType.START
 
-                        }, whereQry: true);
+                        }, buffered: true);
                     }
                 }
             }
@@ -204,9 +205,9 @@ namespace ElteRio.LinkedPOS.DbContext
                                 Length = 20,
                                 Value = _StartEndOfDayId
                             },
-                            Type = (int)enStartEndOfDayCashType.Ending
+                            Type = (int)enAccountingStartEndOfDayEntryType.END
 
-                        }, whereQry: true);
+                        }, buffered: true);
                     }
                 }
             }
@@ -254,7 +255,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                 Value = _StartEndOfDayId
                             },
 
-                        }, whereQry: true);
+                        }, buffered: true);
                     }
                 }
             }
@@ -322,7 +323,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     _PendingEndOfDayEntry = dbClient.QueryList<AccountingStartEndOfDay>(string.Format("SELECT * FROM {0} WHERE {1}<>@StartEndOfDayId AND {2}={3} AND {4} IS NULL", TableName.AccountingStartEndOfDay, CommonCols.StartEndOfDayId, AccountingStartEndOfDayCols.SalesDeskIdFK, _SalesDeskIdFK, AccountingStartEndOfDayCols.EndingCash), new
                     {
                         StartEndOfDayId = _SkipStartEndOfDayId,
-                    }, whereQry: true);
+                    }, buffered: true);
                 }
             }
             catch (Exception ex)
@@ -352,7 +353,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     _PendingEndOfDayEntry = dbClient.QueryList<AccountingStartEndOfDay>(string.Format("SELECT * FROM {0} WHERE {1}=@StartEndOfDayId AND {2}={3} AND {4} IS NULL", TableName.AccountingStartEndOfDay, CommonCols.StartEndOfDayId, AccountingStartEndOfDayCols.SalesDeskIdFK, _SalesDeskIdFK, AccountingStartEndOfDayCols.EndingCash), new
                     {
                         StartEndOfDayId = _StartEndOfDayId,
-                    }, whereQry: true);
+                    }, buffered: true);
                 }
             }
             catch (Exception ex)
@@ -409,7 +410,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         StartEndOfDayId = _StartEndOfDayId,
                         @StartedByUserId = _UserId
-                    }, whereQry: true);
+                    }, buffered: true);
                 }
             }
             catch (Exception ex)
@@ -543,7 +544,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     _AccountingStartEndOfDayCashList = dbClient.QueryList<AccountingStartEndOfDayCash>(string.Format("SELECT * FROM {0} WHERE {1}=@{1}", TableName.AccountingStartEndOfDayCash, CommonCols.StartEndOfDayId), new
                     {
                         StartEndOfDayId = _StartEndOfDayId,
-                    }, whereQry: true);
+                    }, buffered: true);
                 }
             }
             catch (Exception ex)

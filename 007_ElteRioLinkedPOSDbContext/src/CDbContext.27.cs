@@ -6,14 +6,13 @@ using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.Server.Common;
 
 
 
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         public enReturnCode GetAccountingTransactionsList(CRequestContext _RequestContext, ref DataTable _LedgerEntries, DateTime _StartDate, DateTime _EndDate, int _CreatedByUserId = -1, int _SaleDeskId = -1)
         {
@@ -190,7 +189,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         SqlCmdBldrTr.Append("SELECT * FROM ");
                         SqlCmdBldrTr.Append("(");
                         SqlCmdBldrTr.Append("SELECT ");
-                        SqlCmdBldrTr.AppendFormat("{0}", CDbCmdBldr.GetColumnsList(typeof(RestuMenuCategory), "MenuName"));
+                        SqlCmdBldrTr.AppendFormat("{0}", CDbCmdBldr.GetColumnsList(typeof(RestuMenuCategory), new string[] { "MenuName" }));
                         SqlCmdBldrTr.AppendFormat(",CASE ");
                         SqlCmdBldrTr.AppendFormat("WHEN {0} IS NULL THEN 'Default' ", "MenuName");
                         SqlCmdBldrTr.AppendFormat("WHEN {0}='' THEN 'Default' ", "MenuName");
@@ -352,7 +351,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         // DefaultImage is left out of the generic column list and is supplied only
                         // by the image join. Without images the column is not selected at all.
-                        SqlCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Items),"DefaultImage"));
+                        SqlCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Items), new string[] {"DefaultImage" }));
                         if (includeImages)
                         {
                             SqlCmdBldr.AppendFormat(" ,{0}.{1} AS '{2}'", "ItemImages", "ItemImage", "DefaultImage");

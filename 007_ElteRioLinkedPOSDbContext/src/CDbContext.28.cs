@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Reads the menu items of one category, with the system item name attached, in display
@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 FieldName = CDbTableNames.TableName_RestuOrders + "." + CDbColNames.RestuOrders_BusinessDay,
                 ContentType = enContentType.DateTime,
                 CLRDataType = typeof(DateTime).ToString(),
-                Operator = enOperators.Between.ToString(),
+                Operator = CDbFilter.OPERATOR_BETWEEN,
             };
             // Widening to whole days means that passing the same instant for both ends covers that
             // full business day.
@@ -337,7 +337,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                 FieldName = CDbColNames.RestuOrders_RestuOrderStatusIdPK,
                                 ContentType = enContentType.Numeric,
                                 CLRDataType = typeof(int).ToString(),
-                                Operator = enOperators.EqualTo.ToString(),
+                                Operator = CDbFilter.OPERATOR_EQUALTO,
                             };
                             statusFilter.Values.Add(0);
                             statusFilter.Values.Add(0);

@@ -4,10 +4,11 @@ using System.Linq;
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Returns all discount rows for one order item. When nothing matches, the list comes from
@@ -367,9 +368,9 @@ namespace ElteRio.LinkedPOS.DbContext
             // On MSSQL and Npgsql a fixed placeholder array is returned instead of a stored value;
             // ValidateRestuOrderTimestamp skips the comparison for those two engines, so the
             // placeholder is never checked against anything.
-            if (PrimaryDbSettings.DBMSType == enDBMSType.MSSQL || PrimaryDbSettings.DBMSType == enDBMSType.Npgsql)
+            if (PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLServer || PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLite)
                 _Timestamp = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 0, };
-            else if (PrimaryDbSettings.DBMSType == enDBMSType.Oracle)
+            else if (PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.Oracle)
             {
                 // On Oracle the order row is loaded and its Ora_Rowscn value serves as the
                 // timestamp that callers hold on to and later compare.
@@ -397,7 +398,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
             // MSSQL and Npgsql are always treated as valid, so concurrent edits are only detected
             // on Oracle.
-            if (PrimaryDbSettings.DBMSType == enDBMSType.MSSQL || PrimaryDbSettings.DBMSType == enDBMSType.Npgsql)
+            if (PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLServer || PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLite)
                 return returnCode  = enReturnCode.Success;
             byte[] _DBTimestamp = null;
             // Fetch the Timestamp from the DB...
@@ -465,7 +466,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         // The five names listed are left out of the generated column list because
                         // the joined lookup columns below supply them under the same aliases.
-                        cmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(RestuOrdersReturned),"AccountName","PaymentModeName","OfficeName","SalesDeskName", "CreatedByName"));
+                        cmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(RestuOrdersReturned), new string[] {"AccountName","PaymentModeName","OfficeName","SalesDeskName", "CreatedByName" }));
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", "Accounts", "AccountName", "AccountName");
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", "LSTPaymentModes", "PaymentModeName", "PaymentModeName");
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", "OrgOffices", "OfficeName", "OfficeName");

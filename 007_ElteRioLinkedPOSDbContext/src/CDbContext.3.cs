@@ -1,7 +1,5 @@
 using ElteRio.Common;
 using ElteRio.DbClient;
-using ElteRio.LinkedPOS.DbContext.Integration;
-using ElteRio.LinkedPOS.DbContext.OrderRouting;
 using ElteRio.LinkedPOS.Exceptions;
 using Newtonsoft.Json;
 using System;
@@ -9,7 +7,7 @@ using System.Collections.Generic;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region Org Office Types
         /// <summary>
@@ -52,7 +50,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 // Whatever HandleException returns is the method's result. Here Failed is passed
                 // as the default, while the other lookups pass GetDataFailedUnknown.
-                enRetCode = base.HandleException(Ex, enReturnCode.Failed);
+                enRetCode = HandleException(Ex, enReturnCode.Failed);
             }
             return enRetCode;
         }
@@ -87,7 +85,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 // Any exception is turned into a return code. The caller must check it, because
                 // the list may not have been set.
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -119,7 +117,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -149,7 +147,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -179,7 +177,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -214,7 +212,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -246,7 +244,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -282,7 +280,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -316,7 +314,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -347,7 +345,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // Restricts the shared LSTConditions table to rows whose AppliesToEntity
                         // equals the Order value of enLSTAppliesTo. The value is cast to byte, so
                         // the SQL compares against its numeric value.
-                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)enLSTAppliesTo.Order);
+                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)IntegrationKit.POSConstants.APPLIES_TO_INVOICE_CONDITION);
 
                         _LSTConditionsList = dbClient.QueryList<LSTConditions>(cmdBldr.Text, null, true);
                     }
@@ -355,7 +353,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -391,7 +389,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -425,7 +423,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -454,7 +452,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         cmdBldr.AppendFormat(" FROM {0}", "LSTConditions");
                         // Same table as the order conditions, but filtered on the Item value of
                         // enLSTAppliesTo.
-                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)enLSTAppliesTo.Item);
+                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)IntegrationKit.POSConstants.APPLIES_TO_ITEM_CONDITION);
 
                         _LSTConditions = dbClient.QueryList<LSTConditions>(cmdBldr.Text, null, true);
                     }
@@ -462,7 +460,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -489,7 +487,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         cmdBldr.AppendFormat(" FROM {0}", "LSTConditions");
                         // Filtered on the Customer value of enLSTAppliesTo.
-                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)enLSTAppliesTo.Customer);
+                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)IntegrationKit.POSConstants.APPLIES_TO_CUSTOMER_CONDITION);
 
                         _LSTConditions = dbClient.QueryList<LSTConditions>(cmdBldr.Text, null, true);
                     }
@@ -497,7 +495,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -525,7 +523,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         cmdBldr.AppendFormat(" FROM {0}", "LSTConditions");
                         // The filter value is taken from enLSTAppliesTo, cast to byte and written
                         // into the SQL as a number.
-                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)enLSTAppliesTo.Customer);
+                        cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", "LSTConditions", "AppliesToEntity", (byte)IntegrationKit.POSConstants.APPLIES_TO_CUSTOMER_CONDITION);
 
                         _LSTConditions = dbClient.QueryList<LSTConditions>(cmdBldr.Text, null, true);
                     }
@@ -533,7 +531,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -565,7 +563,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -596,7 +594,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -631,7 +629,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -672,7 +670,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }
@@ -706,7 +704,7 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             catch (Exception Ex)
             {
-                enRetCode = base.HandleException(Ex, enReturnCode.GetDataFailedUnknown);
+                enRetCode = HandleException(Ex, enReturnCode.GetDataFailedUnknown);
             }
             return enRetCode;
         }

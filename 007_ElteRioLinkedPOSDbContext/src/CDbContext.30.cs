@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Reads the settings row for one SMS operator by name. When no row matches, _SMSSettings

@@ -12,7 +12,7 @@ using ElteRio.LinkedPOS.OrderRouting;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext:CDisposable
+    public partial class CDbContext:ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Reads one page of store locations, leaving out the JSONDocument column. totalPages is
@@ -32,7 +32,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     using (CCmdBldr cmdBldr = new CCmdBldr())
                     {
-                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyLocations), nameof(ShopifyLocations.JSONDocument)), nameof(ShopifyLocations));
+                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyLocations), new string[] { nameof(ShopifyLocations.JSONDocument) }), nameof(ShopifyLocations));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
@@ -46,7 +46,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // by the database.
                             totalPages = client.GetPageCount(_RecordsPerPage, sqlstrTotalCount);
 
-                            _ShopifyLocationsList = client.QueryPage<CDbContext.ShopifyLocations>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyLocations.Name))).ToList<CDbContext.ShopifyLocations>();
+                            _ShopifyLocationsList = client.QueryPage<ShopifyLocations>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyLocations.Name))).ToList<ShopifyLocations>();
                         }
                         else
                         {
@@ -58,7 +58,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // Ordering by Name gives a stable sequence, so page N returns the same
                             // rows across calls.
                             cmdBldr.AppendFormat(" ORDER BY {0}", nameof(ShopifyLocations.Name));
-                            _ShopifyLocationsList = client.QueryPage<CDbContext.ShopifyLocations>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<CDbContext.ShopifyLocations>();
+                            _ShopifyLocationsList = client.QueryPage<ShopifyLocations>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<ShopifyLocations>();
                         }
                     }
 
@@ -113,21 +113,21 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     using (CCmdBldr cmdBldr = new CCmdBldr())
                     {
-                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyProducts), nameof(ShopifyProducts.JSONDocument)), nameof(ShopifyProducts));
+                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyProducts), new string[] { nameof(ShopifyProducts.JSONDocument) }), nameof(ShopifyProducts));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
                             string sqlstrTotalCount = string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter() : null));
                             totalPages = client.GetPageCount(_RecordsPerPage, sqlstrTotalCount);
 
-                            _ShopifyProductsList = client.QueryPage<CDbContext.ShopifyProducts>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyProducts.Title))).ToList<CDbContext.ShopifyProducts>();
+                            _ShopifyProductsList = client.QueryPage<ShopifyProducts>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyProducts.Title))).ToList<ShopifyProducts>();
                         }
                         else
                         {
                             totalPages = client.GetPageCount(_RecordsPerPage, cmdBldr.Text);
 
                             cmdBldr.AppendFormat(" ORDER BY {0}", nameof(ShopifyProducts.Title));
-                            _ShopifyProductsList = client.QueryPage<CDbContext.ShopifyProducts>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<CDbContext.ShopifyProducts>();
+                            _ShopifyProductsList = client.QueryPage<ShopifyProducts>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<ShopifyProducts>();
                         }
                     }
 
@@ -158,21 +158,21 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     using (CCmdBldr cmdBldr = new CCmdBldr())
                     {
-                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyProductVariants), nameof(ShopifyProductVariants.JSONDocument)), nameof(ShopifyProductVariants));
+                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyProductVariants), new string[] { nameof(ShopifyProductVariants.JSONDocument) }), nameof(ShopifyProductVariants));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
                             string sqlstrTotalCount = string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter() : null));
                             totalPages = client.GetPageCount(_RecordsPerPage, sqlstrTotalCount);
 
-                            _ShopifyProductVariantsList = client.QueryPage<CDbContext.ShopifyProductVariants>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyProductVariants.Title))).ToList<CDbContext.ShopifyProductVariants>();
+                            _ShopifyProductVariantsList = client.QueryPage<ShopifyProductVariants>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyProductVariants.Title))).ToList<ShopifyProductVariants>();
                         }
                         else
                         {
                             totalPages = client.GetPageCount(_RecordsPerPage, cmdBldr.Text);
 
                             cmdBldr.AppendFormat(" ORDER BY {0}", nameof(ShopifyProductVariants.Title));
-                            _ShopifyProductVariantsList = client.QueryPage<CDbContext.ShopifyProductVariants>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<CDbContext.ShopifyProductVariants>();
+                            _ShopifyProductVariantsList = client.QueryPage<ShopifyProductVariants>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<ShopifyProductVariants>();
                         }
                     }
 
@@ -281,21 +281,21 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     using (CCmdBldr cmdBldr = new CCmdBldr())
                     {
-                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyCustomers), nameof(ShopifyCustomers.JSONDocument)), nameof(ShopifyCustomers));
+                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyCustomers), new string[] { nameof(ShopifyCustomers.JSONDocument) }), nameof(ShopifyCustomers));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
                             string sqlstrTotalCount = string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter() : null));
                             totalPages = client.GetPageCount(_RecordsPerPage, sqlstrTotalCount);
 
-                            _ShopifyCustomersList = client.QueryPage<CDbContext.ShopifyCustomers>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyCustomers.FirstName))).ToList<CDbContext.ShopifyCustomers>();
+                            _ShopifyCustomersList = client.QueryPage<ShopifyCustomers>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyCustomers.FirstName))).ToList<ShopifyCustomers>();
                         }
                         else
                         {
                             totalPages = client.GetPageCount(_RecordsPerPage, cmdBldr.Text);
 
                             cmdBldr.AppendFormat(" ORDER BY {0}", nameof(ShopifyCustomers.FirstName));
-                            _ShopifyCustomersList = client.QueryPage<CDbContext.ShopifyCustomers>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<CDbContext.ShopifyCustomers>();
+                            _ShopifyCustomersList = client.QueryPage<ShopifyCustomers>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<ShopifyCustomers>();
                         }
                     }
 
@@ -326,21 +326,21 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     using (CCmdBldr cmdBldr = new CCmdBldr())
                     {
-                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyOrders), nameof(ShopifyOrders.JSONDocument)), nameof(ShopifyOrders));
+                        cmdBldr.AppendFormat("SELECT {0} FROM {1}", CDbCmdBldr.GetColumnsList(typeof(ShopifyOrders), new string[] { nameof(ShopifyOrders.JSONDocument) }), nameof(ShopifyOrders));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
                             string sqlstrTotalCount = string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter() : null));
                             totalPages = client.GetPageCount(_RecordsPerPage, sqlstrTotalCount);
 
-                            _ShopifyOrdersList = client.QueryPage<CDbContext.ShopifyOrders>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyOrders.OrderNumber))).ToList<CDbContext.ShopifyOrders>();
+                            _ShopifyOrdersList = client.QueryPage<ShopifyOrders>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text, client.BuildWhereClause((_FilterList != null) ? _FilterList.ToDbFilter()  : null), nameof(ShopifyOrders.OrderNumber))).ToList<ShopifyOrders>();
                         }
                         else
                         {
                             totalPages = client.GetPageCount(_RecordsPerPage, cmdBldr.Text);
 
                             cmdBldr.AppendFormat(" ORDER BY {0}", nameof(ShopifyOrders.OrderNumber));
-                            _ShopifyOrdersList = client.QueryPage<CDbContext.ShopifyOrders>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<CDbContext.ShopifyOrders>();
+                            _ShopifyOrdersList = client.QueryPage<ShopifyOrders>(_PageNumber, _RecordsPerPage, ref totalPages, cmdBldr.Text).ToList<ShopifyOrders>();
                         }
                     }
 
@@ -456,7 +456,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetPropertyReservation(string _PropertyReservationId, ref PropertyReservations _PropertyReservation)
         {
             List<CDFilter> FilterList = new List<CDFilter>();
-            CDFilter filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyReservationIdPK), ContentType = enContentType.LongInteger, CLRDataType = typeof(string).ToString(), Operator = nameof(enFilterOperator.EqualTo) };
+            CDFilter filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyReservationIdPK), ContentType = enContentType.LongInteger, CLRDataType = typeof(string).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO };
             // The id is passed as a string and the filter is declared LongInteger, so the value
             // must parse as a whole number for the lookup to match.
             filter.Values.Add(_PropertyReservationId);
@@ -481,17 +481,17 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetPropertyReservation(int _FloorId, int _PropertyUnitId, enPropertyReservationStatus _PropertyReservationStatus, ref PropertyReservations _PropertyReservation)
         {
             List<CDFilter> FilterList = new List<CDFilter>();
-            CDFilter filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyFloorId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = nameof(enFilterOperator.EqualTo) };
+            CDFilter filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyFloorId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO };
             filter.Values.Add(_FloorId.ToString());
 
             FilterList.Add(filter);
 
-            filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyUnitId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = nameof(enFilterOperator.EqualTo) };
+            filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyUnitId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO };
             filter.Values.Add((_PropertyUnitId).ToString());
 
             FilterList.Add(filter);
 
-            filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyReservationStatusIdFK), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = nameof(enFilterOperator.EqualTo) };
+            filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyReservationStatusIdFK), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO };
             // The status is matched on its numeric enum value, so renumbering
             // enPropertyReservationStatus changes which rows match.
             filter.Values.Add(((int)_PropertyReservationStatus).ToString());
@@ -515,12 +515,12 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetPropertyReservation(int _FloorId, int _PropertyUnitId, enPropertyReservationStatus[] _PropertyReservationStatus, ref List<PropertyReservations> _PropertyReservationList, string _OrderByColumnName)
         {
             List<CDFilter> FilterList = new List<CDFilter>();
-            CDFilter filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyFloorId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = nameof(enFilterOperator.EqualTo) };
+            CDFilter filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyFloorId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO };
             filter.Values.Add(_FloorId.ToString());
 
             FilterList.Add(filter);
 
-            filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyUnitId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = nameof(enFilterOperator.EqualTo) };
+            filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyUnitId), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO };
             filter.Values.Add((_PropertyUnitId).ToString());
 
             FilterList.Add(filter);
@@ -529,7 +529,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 // One In filter carries every requested status value, so any one of them matches.
                 // Duplicate statuses only repeat a value in the list.
-                filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyReservationStatusIdFK), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = nameof(enFilterOperator.In) };
+                filter = new CDFilter() { FieldName = nameof(PropertyReservations.PropertyReservationStatusIdFK), ContentType = enContentType.Integer, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_IN };
 
                 foreach (enPropertyReservationStatus status in _PropertyReservationStatus)
                 {

@@ -54,7 +54,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 return lReturnCode = enReturnCode.DatabaseSettingsMissing;
             }
 
-            if (m_PrimaryDbSettings.DBMSType == enDBMSType.SQLITE_V3)
+            if (m_PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLite)
             {
                 string BackupDirectory = _Properties["BackupDirectory"] as String;
                 if (String.IsNullOrWhiteSpace(BackupDirectory) == true)
@@ -105,7 +105,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 // settings the source has.
                 DestinDbSettings = new CDbSettings()
                 {
-                    DBMSType = enDBMSType.SQLITE_V3,
+                    DBMSType = ElteRio.DbClient.enDBMSType.SQLite,
                     DBMSHost = SourceDbSettings.DBMSHost,
                     AuthenticationType = SourceDbSettings.AuthenticationType,
                     DbName = Path.Combine(BackupDirectory, DestinFileName),
@@ -454,7 +454,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     lBackupThread.Start();
                 }
             }
-            else if (m_PrimaryDbSettings.DBMSType == enDBMSType.SQLSVR)
+            else if (m_PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLServer)
             {
                 // The SQL Server path uses the same directory checks and the same naming scheme as
                 // the SQLite path, but always with the .bak extension.
@@ -530,7 +530,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     // -E uses a Windows trusted connection. Otherwise -U and -P pass SQL login
                     // credentials. -Q runs the query and exits.
-                    if (SourceDbSettings.AuthenticationType == enAuthenticationType.Windows)
+                    if (SourceDbSettings.AuthenticationType == ElteRio.DbClient.enAuthenticationType.Windows)
                         lProcess.StartInfo.Arguments = @"-E -S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -Q " + QuoteCommandLineArgument(lBackupQuery);
                     else
                         lProcess.StartInfo.Arguments = @"-S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -U " + QuoteCommandLineArgument(SourceDbSettings.DbUser) + @" -P " + QuoteCommandLineArgument(SourceDbSettings.DbPwd) +
@@ -700,7 +700,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     foreach (KeyValuePair<ILinkedPOSDbEntity, enAction> _DbEntity in m_DbEntityCollection)
                     {
-                        m_ScopedDbClient.Entry(_DbEntity.Key, _DbEntity.Value);
+                        m_ScopedDbClient.Entry(_DbEntity.Key, (enDbObjectState)_DbEntity.Value);
                     }
 
                     m_ScopedDbClient.SaveChanges();
@@ -755,7 +755,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// Logs the exception and returns the code supplied by the caller, which is Failure unless
         /// another code is given.
         /// </summary>
-        public enReturnCode HandleException(Exception oException, enReturnCode _DefaultReturnCode = enReturnCode.Failure)
+        public static enReturnCode HandleException(Exception oException, enReturnCode _DefaultReturnCode = enReturnCode.Failure)
         {
             enReturnCode lReturnCode = _DefaultReturnCode;
             CLoggingHelper.INSTANCE.Write(oException);
@@ -764,8 +764,6 @@ namespace ElteRio.LinkedPOS.DbContext
 
         #endregion
 
-        private DbEntityList m_DbEntityCollection;
-        private CTransactionalDbClient m_ScopedDbClient;
 
         /// <summary>
         /// These settings are static, so every instance of the context shares them.

@@ -12,7 +12,7 @@ using ElteRio.LinkedPOS.OrderRouting;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // A left join keeps items that have no manufacturer. ManufacturerName is
                         // then null.
                         mCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemManufacturers.TABLE, ItemManufacturers.IDPropName, Items.TABLE, Items.FN_ManufacturerIdFK);
-                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(enSaleOrderItemType.Combo));
+                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(IntegrationKit.enItemType.PRODUCT));
                         _Items = mDbClient.QueryList<Items>(mCmdBldr.Text);
                     }
                     return eRetCode;
@@ -280,7 +280,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         mCmdBldr.AppendFormat(",{0}.{1}", ItemManufacturers.TABLE, ItemManufacturers.FN_ManufacturerName);
                         mCmdBldr.AppendFormat(" FROM {0}", Items.TABLE);
                         mCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemManufacturers.TABLE, ItemManufacturers.IDPropName, Items.TABLE, Items.FN_ManufacturerIdFK);
-                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(enSaleOrderItemType.Item));
+                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(IntegrationKit.enItemType.ITEM));
                         _Items = mDbClient.QueryList<Items>(mCmdBldr.Text);
                     }
                     return eRetCode;
@@ -310,7 +310,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         mCmdBldr.AppendFormat("SELECT {0} ", CDbCmdBldr.GetColumnsList(typeof(Items)));
                         mCmdBldr.AppendFormat(" FROM {0}", Items.TABLE);
-                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(enSaleOrderItemType.Item));
+                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(IntegrationKit.enItemType.ITEM));
                         // ToList materialises the page while the client is still open, before the
                         // using block disposes it.
                         _Items = mDbClient.QueryPage<Items>(_PageNumber, _RecordsPerPage, ref totalPages, mCmdBldr.Text).ToList();
@@ -373,7 +373,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         mCmdBldr.AppendFormat(",{0}.{1}", ItemManufacturers.TABLE, ItemManufacturers.FN_ManufacturerName);
                         mCmdBldr.AppendFormat(" FROM {0}", Items.TABLE);
                         mCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemManufacturers.TABLE, ItemManufacturers.IDPropName, Items.TABLE, Items.FN_ManufacturerIdFK);
-                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(enSaleOrderItemType.NonStockItem));
+                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(IntegrationKit.enItemType.ITEM_NON_STOCK));
                         _Items = mDbClient.QueryList<Items>(mCmdBldr.Text);
                     }
                     return eRetCode;
@@ -403,7 +403,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         mCmdBldr.AppendFormat(",{0}.{1}", ItemManufacturers.TABLE, ItemManufacturers.FN_ManufacturerName);
                         mCmdBldr.AppendFormat(" FROM {0}", Items.TABLE);
                         mCmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemManufacturers.TABLE, ItemManufacturers.IDPropName, Items.TABLE, Items.FN_ManufacturerIdFK);
-                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(enSaleOrderItemType.DepositItem));
+                        mCmdBldr.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE, Items.FN_ItemType, (int)(IntegrationKit.enItemType.DEPOSIT_ITEM));
                         _Items = mDbClient.QueryList<Items>(mCmdBldr.Text);
                     }
 

@@ -9,7 +9,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         public enReturnCode GetFieldValuesList(string fieldname, int nSkipProfileId, ref List<string> fieldDataList)
         {
@@ -23,7 +23,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         string.Format("SELECT {0} FROM {1} WHERE {2}<>@{2} AND {0} IS NOT NULL",
                                                 fieldname,
                                                 DbTables.UserProfile,
-                                                UserProfile.ProfileIdPK.FName),
+                                                nameof(UserProfile.ProfileIdPK)),
                         new { nSkipProfileId });
                 }
             }
@@ -46,21 +46,21 @@ namespace ElteRio.LinkedPOS.DbContext
                         _cmdBldr.AppendFormat("SELECT {0} ", CDbCmdBldr.GetColumnsList(typeof(OrgRegions)));
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTStatus,
-                                                LSTStatus.StatusName.FName,
+                                                nameof(LSTStatus.StatusName),
                                                 LSTStatus._StatusName);
                         _cmdBldr.AppendFormat(" FROM {0}", DbTables.OrgRegions);
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTStatus,
-                                                LSTStatus.StatusIdPK.FName,
+                                                nameof(LSTStatus.StatusIdPK),
                                                 DbTables.OrgRegions,
-                                                OrgRegions.StatusIdFK.FName);
+                                                nameof(OrgRegions.StatusIdFK));
 
                         if (_FilterList?.Count > 0)
                         {
                             int count = 0;
                             _OrgRegions = _dbClient.QueryPage<OrgRegions>(1,
                                                                           Int32.MaxValue,
-                                                                          out count,
+                                                                          ref count,
                                                                           string.Format("SELECT * FROM ({0}) tempTable WHERE {1}",
                                                                           _cmdBldr.Text,
                                                                           _dbClient.BuildWhereClause(_FilterList.ToDbFilter()))).ToList();
@@ -91,7 +91,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 List<CDFilter> _filterList = new List<CDFilter>();
                 _filterList.Add(new CDFilter()
                 {
-                    FieldName = OrgRegions.RegionIdPK.FName,
+                    FieldName = nameof(OrgRegions.RegionIdPK),
                     ContentType = enContentType.Numeric,
                     CLRDataType = typeof(int).ToString(),
                     Operator = CDFilter.EqualTo,
@@ -128,47 +128,47 @@ namespace ElteRio.LinkedPOS.DbContext
                         _cmdBldr.AppendFormat("SELECT DISTINCT {0}", CDbCmdBldr.GetColumnsList(typeof(OrgOffices)));
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTOfficeTypes,
-                                                LSTOfficeTypes.OfficeTypeName.FName,
+                                                nameof(LSTOfficeTypes.OfficeTypeName),
                                                 LSTOfficeTypes._OfficeTypeName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTCountry,
-                                                LSTCountry.CountryName.FName,
+                                                nameof(LSTCountry.CountryName),
                                                 LSTCountry._CountryName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTStatus,
-                                                LSTStatus.StatusName.FName,
+                                                nameof(LSTStatus.StatusName),
                                                 LSTStatus._StatusName);
                         _cmdBldr.AppendFormat(" FROM {0}", DbTables.OrgOffices);
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTOfficeTypes,
-                                                LSTOfficeTypes.OfficeTypeIdPK.FName,
+                                                nameof(LSTOfficeTypes.OfficeTypeIdPK),
                                                 DbTables.OrgOffices,
-                                                OrgOffices.OfficeTypeIdFK.FName);
+                                                nameof(OrgOffices.OfficeTypeIdFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTCountry,
-                                                LSTCountry.CountryISOPK.FName,
+                                                nameof(LSTCountry.CountryISOPK),
                                                 DbTables.OrgOffices,
-                                                OrgOffices.CountryISOFK.FName);
+                                                nameof(OrgOffices.CountryISOFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTStatus,
-                                                LSTStatus.StatusIdPK.FName,
+                                                nameof(LSTStatus.StatusIdPK),
                                                 DbTables.OrgOffices,
-                                                OrgOffices.StatusIdFK.FName);
+                                                nameof(OrgOffices.StatusIdFK));
 
                         if (_FilterList?.Count > 0)
                         {
                             int count = 0;
                             _OrgOffices = _dbClient.QueryPage<OrgOffices>(1,
                                                                           Int32.MaxValue,
-                                                                          out count,
+                                                                          ref count,
                                                                           string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}",
                                                                           _cmdBldr.Text,
                                                                           _dbClient.BuildWhereClause(_FilterList.ToDbFilter()),
-                                                                          OrgOffices.OfficeIdPK.FName)).ToList();
+                                                                          nameof(OrgOffices.OfficeIdPK))).ToList();
                         }
                         else
                         {
-                            _OrgOffices = _dbClient.QueryList<OrgOffices>(_cmdBldr.Text + " ORDER BY " + OrgOffices.OfficeIdPK.FName);
+                            _OrgOffices = _dbClient.QueryList<OrgOffices>(_cmdBldr.Text + " ORDER BY " + nameof(OrgOffices.OfficeIdPK));
                         }
                     }
                 }
@@ -194,39 +194,39 @@ namespace ElteRio.LinkedPOS.DbContext
                         _cmdBldr.AppendFormat("SELECT DISTINCT {0}", CDbCmdBldr.GetColumnsList(typeof(OrgOffices)));
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTOfficeTypes,
-                                                LSTOfficeTypes.OfficeTypeName.FName,
+                                                nameof(LSTOfficeTypes.OfficeTypeName),
                                                 LSTOfficeTypes._OfficeTypeName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTCountry,
-                                                LSTCountry.CountryName.FName,
+                                                nameof(LSTCountry.CountryName),
                                                 LSTCountry._CountryName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTStatus,
-                                                LSTStatus.StatusName.FName,
+                                                nameof(LSTStatus.StatusName),
                                                 LSTStatus._StatusName);
                         _cmdBldr.AppendFormat(" FROM {0}", DbTables.OrgOffices);
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTOfficeTypes,
-                                                LSTOfficeTypes.OfficeTypeIdPK.FName,
+                                                nameof(LSTOfficeTypes.OfficeTypeIdPK),
                                                 DbTables.OrgOffices,
-                                                OrgOffices.OfficeTypeIdFK.FName);
+                                                nameof(OrgOffices.OfficeTypeIdFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTCountry,
-                                                LSTCountry.CountryISOPK.FName,
+                                                nameof(LSTCountry.CountryISOPK),
                                                 DbTables.OrgOffices,
-                                                OrgOffices.CountryISOFK.FName);
+                                                nameof(OrgOffices.CountryISOFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTStatus,
-                                                LSTStatus.StatusIdPK.FName,
+                                                nameof(LSTStatus.StatusIdPK),
                                                 DbTables.OrgOffices,
-                                                OrgOffices.StatusIdFK.FName);
+                                                nameof(OrgOffices.StatusIdFK));
 
                         if (_FilterList?.Count > 0)
                         {
                             _OrgOffices = _dbClient.Query(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}",
                                                             _cmdBldr.Text,
                                                             _dbClient.BuildWhereClause(_FilterList.ToDbFilter()),
-                                                            OrgOffices.OfficeIdPK.FName));
+                                                            nameof(OrgOffices.OfficeIdPK)));
                         }
                         else
                         {
@@ -258,12 +258,12 @@ namespace ElteRio.LinkedPOS.DbContext
                     using (CCmdBldr _cmdBldr = new CCmdBldr())
                     {
                         _cmdBldr.AppendFormat("SELECT {0} ", CDbCmdBldr.GetColumnsList(typeof(OrgOffices)));
-                        _cmdBldr.AppendFormat(",{0}.{1} AS {2}", DbTables.LSTCountry, LSTCountry.CountryName.FName, LSTCountry._CountryName);
-                        _cmdBldr.AppendFormat(",{0}.{1} AS {2}", DbTables.LSTStatus, LSTStatus.StatusName.FName, LSTStatus._StatusName);
+                        _cmdBldr.AppendFormat(",{0}.{1} AS {2}", DbTables.LSTCountry, nameof(LSTCountry.CountryName), LSTCountry._CountryName);
+                        _cmdBldr.AppendFormat(",{0}.{1} AS {2}", DbTables.LSTStatus, nameof(LSTStatus.StatusName), LSTStatus._StatusName);
                         _cmdBldr.AppendFormat(" FROM {0}", DbTables.OrgOffices);
-                        _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DbTables.LSTCountry, LSTCountry.CountryISOPK.FName, DbTables.OrgOffices, OrgOffices.CountryISOFK.FName);
-                        _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DbTables.LSTStatus, LSTStatus.StatusIdPK.FName, DbTables.OrgOffices, OrgOffices.StatusIdFK.FName);
-                        _cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", DbTables.OrgOffices, OrgOffices.OfficeIdPK.FName, _OfficeId);
+                        _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DbTables.LSTCountry, nameof(LSTCountry.CountryISOPK), DbTables.OrgOffices, nameof(OrgOffices.CountryISOFK));
+                        _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DbTables.LSTStatus, nameof(LSTStatus.StatusIdPK), DbTables.OrgOffices, nameof(OrgOffices.StatusIdFK));
+                        _cmdBldr.AppendFormat(" WHERE {0}.{1}={2}", DbTables.OrgOffices, nameof(OrgOffices.OfficeIdPK), _OfficeId);
 
                         _OrgOffice = _dbClient.QueryFirstOrDefault<OrgOffices>(_cmdBldr.Text);
                     }
@@ -294,23 +294,23 @@ namespace ElteRio.LinkedPOS.DbContext
                         _cmdBldr.AppendFormat(" {0} ", CDbCmdBldr.GetColumnsList(typeof(OrgOfficeSalesDesks)));
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.OrgOffices,
-                                                OrgOffices.OfficeName.FName,
+                                                nameof(OrgOffices.OfficeName),
                                                 OrgOffices._OfficeName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.OrgOfficeSaleDeskStatus,
-                                                OrgOfficeSaleDeskStatus.OrgOfficeSaleDeskStatusName.FName,
+                                                nameof(OrgOfficeSaleDeskStatus.OrgOfficeSaleDeskStatusName),
                                                 OrgOfficeSaleDeskStatus._OrgOfficeSaleDeskStatusName);
                         _cmdBldr.AppendFormat(" FROM {0}", DbTables.OrgOfficeSalesDesks);
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.OrgOffices,
-                                                OrgOffices.OfficeIdPK.FName,
+                                                nameof(OrgOffices.OfficeIdPK),
                                                 DbTables.OrgOfficeSalesDesks,
-                                                OrgOfficeSalesDesks.OfficeIdFK.FName);
+                                                nameof(OrgOfficeSalesDesks.OfficeIdFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.OrgOfficeSaleDeskStatus,
-                                                OrgOfficeSaleDeskStatus.OrgOfficeSaleDeskStatusIdPK.FName,
+                                                nameof(OrgOfficeSaleDeskStatus.OrgOfficeSaleDeskStatusIdPK),
                                                 DbTables.OrgOfficeSalesDesks,
-                                                OrgOfficeSalesDesks.OrgOfficeSaleDeskStatusIdFK.FName);
+                                                nameof(OrgOfficeSalesDesks.OrgOfficeSaleDeskStatusIdFK));
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
@@ -346,7 +346,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 List<CDFilter> _filterList = new List<CDFilter>();
                 _filterList.Add(new CDFilter()
                 {
-                    FieldName = OrgOfficeSalesDesks.SalesDeskIdPK.FName,
+                    FieldName = nameof(OrgOfficeSalesDesks.SalesDeskIdPK),
                     ContentType = enContentType.Numeric,
                     CLRDataType = typeof(int).ToString(),
                     Operator = CDFilter.EqualTo,
@@ -381,9 +381,9 @@ namespace ElteRio.LinkedPOS.DbContext
                     using (CCmdBldr _cmdBldr = new CCmdBldr())
                     {
                         _cmdBldr.AppendFormat("UPDATE {0} ", DbTables.OrgOfficeSalesDesks);
-                        _cmdBldr.AppendFormat("SET {0}=@{0}", OrgOfficeSalesDesks.ViewName.FName);
-                        _cmdBldr.AppendFormat(",{0}=@{0} ", OrgOfficeSalesDesks.Settings.FName);
-                        _cmdBldr.AppendFormat("WHERE {0}=@{0}", OrgOfficeSalesDesks.SalesDeskIdPK.FName);
+                        _cmdBldr.AppendFormat("SET {0}=@{0}", nameof(OrgOfficeSalesDesks.ViewName));
+                        _cmdBldr.AppendFormat(",{0}=@{0} ", nameof(OrgOfficeSalesDesks.Settings));
+                        _cmdBldr.AppendFormat("WHERE {0}=@{0}", nameof(OrgOfficeSalesDesks.SalesDeskIdPK));
 
                         _dbClient.Query(_cmdBldr.Text, new
                         {
@@ -412,18 +412,18 @@ namespace ElteRio.LinkedPOS.DbContext
                     using (CCmdBldr _cmdBldr = new CCmdBldr())
                     {
                         _cmdBldr.AppendFormat(" SELECT * FROM {0} ", DbTables.LSTLanguageText);
-                        _cmdBldr.AppendFormat("WHERE {0}=@{0} ", LSTLanguageText.LangauageISO.FName);
+                        _cmdBldr.AppendFormat("WHERE {0}=@{0} ", nameof(LSTLanguageText.LangauageISO));
                         if (!string.IsNullOrWhiteSpace(_TextId))
                         {
-                            _cmdBldr.AppendFormat("AND {0}=@{0} ", LSTLanguageText.TextId.FName);
+                            _cmdBldr.AppendFormat("AND {0}=@{0} ", nameof(LSTLanguageText.TextId));
                         }
                         if (_EntrySourceId > -1)
                         {
-                            _cmdBldr.AppendFormat("AND {0}={1} ", LSTLanguageText.EntrySourceId.FName, _EntrySourceId);
+                            _cmdBldr.AppendFormat("AND {0}={1} ", nameof(LSTLanguageText.EntrySourceId), _EntrySourceId);
                         }
                         if (_OfficeId > -1)
                         {
-                            _cmdBldr.AppendFormat("AND {0}={1} ", LSTLanguageText.OfficeIdFK.FName, _OfficeId);
+                            _cmdBldr.AppendFormat("AND {0}={1} ", nameof(LSTLanguageText.OfficeIdFK), _OfficeId);
                         }
 
                         langTextList = _dbClient.QueryList<LSTLanguageText>(_cmdBldr.Text, new
@@ -451,10 +451,10 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     count = _dbClient.Query<int>(string.Format("DELETE FROM {0} WHERE {1}=@{1} AND {2}=@{2} AND {3}=@{3} AND {4}=@{4}",
                                                                    DbTables.LSTLanguageText,
-                                                                   LSTLanguageText.LangauageISO.FName,
-                                                                   LSTLanguageText.TextId.FName,
-                                                                   LSTLanguageText.EntrySourceId.FName,
-                                                                   LSTLanguageText.OfficeIdFK.FName),
+                                                                   nameof(LSTLanguageText.LangauageISO),
+                                                                   nameof(LSTLanguageText.TextId),
+                                                                   nameof(LSTLanguageText.EntrySourceId),
+                                                                   nameof(LSTLanguageText.OfficeIdFK)),
                     new
                     {
                         _LangText.LangauageISO,
@@ -494,10 +494,10 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         _LngText = _dbClient.QueryFirstOrDefault<LSTLanguageText>(string.Format("SELECT * FROM {0} WHERE {1}=@{1} AND {2}<>@{2} AND {3}=@{3} AND {4}=@{4}",
                                                                        DbTables.LSTLanguageText,
-                                                                       LSTLanguageText.LangauageISO.FName,
-                                                                       LSTLanguageText.TextId.FName,
-                                                                       LSTLanguageText.LangText.FName,
-                                                                       LSTLanguageText.EntrySourceId.FName),
+                                                                       nameof(LSTLanguageText.LangauageISO),
+                                                                       nameof(LSTLanguageText.TextId),
+                                                                       nameof(LSTLanguageText.LangText),
+                                                                       nameof(LSTLanguageText.EntrySourceId)),
                         new
                         {
                             _RequestContext.LanguageISO2,
@@ -581,7 +581,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         if (!includeImages)
                         {
-                            string[] excludedColumns = new string[] { Accounts.Photograph.FName };
+                            string[] excludedColumns = new string[] { nameof(Accounts.Photograph) };
                             _cmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), excludedColumns));
                         }
                         else
@@ -591,51 +591,51 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                DbTables.AccountTypes,
-                                               AccountTypes.AccountTypeName.FName,
+                                               nameof(AccountTypes.AccountTypeName),
                                                AccountTypes._AccountTypeName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                DbTables.LSTBadges,
-                                               LSTBadges.BadgeName.FName,
+                                               nameof(LSTBadges.BadgeName),
                                                LSTBadges._BadgeName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.OrgOffices,
-                                                OrgOffices.OfficeName.FName,
+                                                nameof(OrgOffices.OfficeName),
                                                 OrgOffices._OfficeName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.LSTCountry,
-                                                LSTCountry.CountryName.FName,
+                                                nameof(LSTCountry.CountryName),
                                                 LSTCountry._CountryName);
                         _cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                                                 DbTables.AccountStatus,
-                                                AccountStatus.AccountStatusName.FName,
+                                                nameof(AccountStatus.AccountStatusName),
                                                 AccountStatus._AccountStatusName);
                         _cmdBldr.AppendFormat(" FROM {0}", DbTables.Accounts);
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.AccountTypes,
-                                                AccountTypes.AccountTypeIdPK.FName,
+                                                nameof(AccountTypes.AccountTypeIdPK),
                                                 DbTables.Accounts,
-                                                Accounts.AccountTypeIdFK.FName);
+                                                nameof(Accounts.AccountTypeIdFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTBadges,
-                                                LSTBadges.BadgeIdPK.FName,
+                                                nameof(LSTBadges.BadgeIdPK),
                                                 DbTables.Accounts,
-                                                Accounts.BadgeIdFK.FName);
+                                                nameof(Accounts.BadgeIdFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.OrgOffices,
-                                                OrgOffices.OfficeIdPK.FName,
+                                                nameof(OrgOffices.OfficeIdPK),
                                                 DbTables.Accounts,
-                                                Accounts.OfficeIdFK.FName);
+                                                nameof(Accounts.OfficeIdFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.LSTCountry,
-                                                LSTCountry.CountryISOPK.FName,
+                                                nameof(LSTCountry.CountryISOPK),
                                                 DbTables.Accounts,
-                                                Accounts.CountryISOFK.FName);
+                                                nameof(Accounts.CountryISOFK));
                         _cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}",
                                                 DbTables.AccountStatus,
-                                                AccountStatus.AccountStatusIdPK.FName,
+                                                nameof(AccountStatus.AccountStatusIdPK),
                                                 DbTables.Accounts,
-                                                Accounts.AccountStatusIdFK.FName);
-                        _cmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", DbTables.Accounts, Accounts.AccountIdPK.FName);
+                                                nameof(Accounts.AccountStatusIdFK));
+                        _cmdBldr.AppendFormat(" WHERE {0}.{1}=@{1}", DbTables.Accounts, nameof(Accounts.AccountIdPK));
 
                         _Account = _dbClient.QueryFirstOrDefault<Accounts>(_cmdBldr.Text, new { AccountIdPK = _AccountId });
                     }

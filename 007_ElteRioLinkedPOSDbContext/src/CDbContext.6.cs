@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region  GetAccounts
 
@@ -299,7 +299,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient _DbClient = new CDbClient(PrimaryDbSettings))
                 {
-                    using (CCmdBldr _CCmdBldr = new CCmdBldr(sb_cap: 255))
+                    using (CCmdBldr _CCmdBldr = new CCmdBldr(_InitialCapacity: 255))
                     {
                         _CCmdBldr.Append("SELECT");
 
@@ -307,7 +307,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         {
                             // Leaving out the photograph keeps image data off the wire when it is
                             // not asked for.
-                            _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), CConstBase._FN_Photograph));
+                            _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), new string[] { CConstBase._FN_Photograph }));
                         }
                         else
                         {
@@ -390,14 +390,14 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient _DbClient = new CDbClient(CDbContext.PrimaryDbSettings))
                 {
-                    using (CCmdBldr _CCmdBldr = new CCmdBldr(sb_cap: 255))
+                    using (CCmdBldr _CCmdBldr = new CCmdBldr(_InitialCapacity: 255))
                     {
                         _CCmdBldr.Append("SELECT");
 
                         // The photograph is always left out of the base column list. When images
                         // are requested, it is added back under the DefaultImage alias instead of
                         // its own name.
-                        _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), CConstBase._FN_Photograph));
+                        _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), new string[] { CConstBase._FN_Photograph }));
 
                         if (includeImages)
                         {
@@ -461,13 +461,13 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient _DbClient = new CDbClient(PrimaryDbSettings))
                 {
-                    using (CCmdBldr _CCmdBldr = new CCmdBldr(sb_cap: 255))
+                    using (CCmdBldr _CCmdBldr = new CCmdBldr(_InitialCapacity: 255))
                     {
                         _CCmdBldr.Append("SELECT");
 
                         if (!includeImages)
                         {
-                            _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), CConstBase._FN_Photograph));
+                            _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), new string[] { CConstBase._FN_Photograph }));
                         }
                         else
                         {
@@ -526,13 +526,13 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient _DbClient = new CDbClient(PrimaryDbSettings))
                 {
-                    using (CCmdBldr _CCmdBldr = new CCmdBldr(sb_cap: 255))
+                    using (CCmdBldr _CCmdBldr = new CCmdBldr(_InitialCapacity: 255))
                     {
                         _CCmdBldr.Append("SELECT");
 
                         if (!includeImages)
                         {
-                            _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), CConstBase._FN_Photograph));
+                            _CCmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Accounts), new string[] { CConstBase._FN_Photograph }));
                         }
                         else
                         {

@@ -5,10 +5,11 @@ using System.Collections.Generic;
 using ElteRio.DbClient;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Returns every head-office account with its sub-head, main-head, type and status names,
@@ -40,14 +41,14 @@ namespace ElteRio.LinkedPOS.DbContext
                         cmdBldr.AppendFormat(",{0}.{1}", enTableName.AccountingSubHeads.ToString(), enAccountingSubHeads.MainHeadIdFK.ToString());
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountingMainHeads.ToString(), enAccountingMainHeads.MainHeadName.ToString(), enAccounts.MainHeadName.ToString());
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountTypes.ToString(), enAccountTypes.AccountTypeName.ToString(), enAccounts.AccountTypeName.ToString());
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountStatus.ToString(), enAccountStatus.AccountStatusName.ToString(), enAccounts.AccountStatusName.ToString());
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountStatus.ToString(), nameof(AccountStatus.AccountStatusName), enAccounts.AccountStatusName.ToString());
 
                         // From
                         cmdBldr.AppendFormat(" FROM {0}", enTableName.Accounts.ToString());
                         // Every join is a LEFT JOIN, so an account with a missing type, status or
                         // head still comes back, with null names.
                         cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", enTableName.AccountTypes.ToString(), enAccountTypes.AccountTypeIdPK.ToString(), enTableName.Accounts.ToString(), enAccounts.AccountTypeIdFK.ToString());
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", enTableName.AccountStatus.ToString(), enAccountStatus.AccountStatusIdPK.ToString(), enTableName.Accounts.ToString(), enAccounts.AccountStatusIdFK.ToString());
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", enTableName.AccountStatus.ToString(), nameof(AccountStatus.AccountStatusIdPK), enTableName.Accounts.ToString(), enAccounts.AccountStatusIdFK.ToString());
                         cmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", enTableName.AccountingSubHeads.ToString(), enAccountingSubHeads.SubHeadIdPK.ToString(), enTableName.Accounts.ToString(), enAccounts.SubHeadIdFK.ToString());
                         // This join hangs off AccountingSubHeads rather than Accounts, so the
                         // main-head name is found only through the sub-head. An account with no
@@ -117,12 +118,12 @@ namespace ElteRio.LinkedPOS.DbContext
                         cmdBldr.AppendFormat(",{0}.{1}", enTableName.AccountingSubHeads.ToString(), enAccountingSubHeads.MainHeadIdFK.ToString());
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountingMainHeads.ToString(), enAccountingMainHeads.MainHeadName.ToString(), enAccounts.MainHeadName.ToString());
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountTypes.ToString(), enAccountTypes.AccountTypeName.ToString(), enAccounts.AccountTypeName.ToString());
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountStatus.ToString(), enAccountStatus.AccountStatusName.ToString(), enAccounts.AccountStatusName.ToString());
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", enTableName.AccountStatus.ToString(), nameof(AccountStatus.AccountStatusName), enAccounts.AccountStatusName.ToString());
 
                         // From
                         cmdBldr.AppendFormat(" FROM {0}", enTableName.Accounts.ToString());
                         cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", enTableName.AccountTypes.ToString(), enAccountTypes.AccountTypeIdPK.ToString(), enTableName.Accounts.ToString(), enAccounts.AccountTypeIdFK.ToString());
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", enTableName.AccountStatus.ToString(), enAccountStatus.AccountStatusIdPK.ToString(), enTableName.Accounts.ToString(), enAccounts.AccountStatusIdFK.ToString());
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", enTableName.AccountStatus.ToString(), nameof(AccountStatus.AccountStatusIdPK), enTableName.Accounts.ToString(), enAccounts.AccountStatusIdFK.ToString());
                         cmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", enTableName.AccountingSubHeads.ToString(), enAccountingSubHeads.SubHeadIdPK.ToString(), enTableName.Accounts.ToString(), enAccounts.SubHeadIdFK.ToString());
                         cmdBldr.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", enTableName.AccountingMainHeads.ToString(), enAccountingMainHeads.MainHeadIdPK.ToString(), enTableName.AccountingSubHeads.ToString(), enAccountingSubHeads.MainHeadIdFK.ToString());
 

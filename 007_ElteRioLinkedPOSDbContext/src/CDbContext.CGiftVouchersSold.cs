@@ -4,6 +4,7 @@ using ElteRio.LinkedPOS.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS.DbContext
 {
     public partial class CDbContext

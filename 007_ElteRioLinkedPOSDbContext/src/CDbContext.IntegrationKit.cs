@@ -9,7 +9,7 @@ using System.Data;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Builds the general ledger report for the given accounts and returns it through

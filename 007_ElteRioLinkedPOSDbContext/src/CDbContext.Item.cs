@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         public enReturnCode GetActiveItemsNonStockServicesList(CRequestContext _RequestContext, Int32 _EntrySourceId, ref List<Items> _Items, List<CDFilter> _FilterList, Int32 _PageNumber, Int32 _RecordsPerPage, Boolean includeImages, ref int totalPages)
         {
@@ -123,7 +123,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
                 catch (Exception ex)
                 {
-                    functionReturn = this.HandleException(ex);
+                    functionReturn = HandleException(ex);
                 }
             }
             return functionReturn;
@@ -278,7 +278,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
                 catch (Exception ex)
                 {
-                    functionReturn = this.HandleException(ex);
+                    functionReturn = HandleException(ex);
                 }
             }
             return functionReturn;
@@ -400,7 +400,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
                 catch (Exception ex)
                 {
-                    functionReturn = this.HandleException(ex);
+                    functionReturn = HandleException(ex);
                 }
             }
             return functionReturn;
@@ -536,7 +536,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
                 catch (Exception ex)
                 {
-                    functionReturn = this.HandleException(ex);
+                    functionReturn = HandleException(ex);
                 }
             }
             return functionReturn;

@@ -304,7 +304,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         cmdText.AppendFormat(" WHERE {0}={1}", "PropertyFloorId", _PropertyFloorId);
                         cmdText.AppendFormat(" AND {0}={1}", "PropertyUnitId", _PropertyUnitId);
                         //only reservations which have INIT or IN-PROGRESS status
-                        cmdText.AppendFormat(" AND ({0}={1} OR {0}={2})", "PropertyReservationStatusIdFK", (int)CCommon.enReservationStatus.RS_INIT, (int)CCommon.enReservationStatus.RS_INPROGRESS);
+                        cmdText.AppendFormat(" AND ({0}={1} OR {0}={2})", "PropertyReservationStatusIdFK", (int)enPropertyReservationStatus.RESERVED, (int)enPropertyReservationStatus.OCCUPIED);
                         cmdText.AppendFormat(" ORDER BY {0}", "ReserveFrom");
 
                         doPropertyReservationList = dbClient.QueryList<PropertyReservations>(cmdText.Text);
@@ -331,8 +331,8 @@ namespace ElteRio.LinkedPOS.DbContext
             // SQL Server and SQL Server CE get a fixed array instead of a stored value. This
             // matches ValidatePropertyReservationTimestamp, which skips the comparison on those
             // engines.
-            if ((PrimaryDbSettings.DBMSType == enDBMSType.DBMS_SQLSERVER)
-                || (PrimaryDbSettings.DBMSType == enDBMSType.DBMS_SQLSERVER_CE))
+            if ((PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLServer)
+                || (PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLite))
             {
                 _Timestamp = new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x00 };
             }
@@ -371,8 +371,8 @@ namespace ElteRio.LinkedPOS.DbContext
 
             // On SQL Server and SQL Server CE the check always succeeds without reading the
             // record, so no concurrent-edit detection happens on those engines.
-            if ((PrimaryDbSettings.DBMSType == enDBMSType.DBMS_SQLSERVER)
-                || (PrimaryDbSettings.DBMSType == enDBMSType.DBMS_SQLSERVER_CE))
+            if ((PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLServer)
+                || (PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLite))
             {
                 return rc = enReturnCode.Success;
             }

@@ -6,10 +6,11 @@ using System.Linq;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.OrderRouting;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         public enReturnCode GetPurchaseOrderReturnsList(CRequestContext _RequestContext, ref List<PurchaseOrdersReturned> _Orders, List<CDFilter> _FilterList, int _PageNumber, int _RecordsPerPage, bool includeImages, ref int totalPages)
         {
@@ -21,7 +22,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     using (var cmdBldr = new CCmdBldr())
                     {
-                        cmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrdersReturned), PurchaseOrdersReturned.enColumns.PurchasedFromAccountName.ToString(), PurchaseOrdersReturned.enColumns.PurchaseOrderStatusName.ToString(), PurchaseOrdersReturned.enColumns.OrderByOfficeName.ToString(), PurchaseOrdersReturned.enColumns.OrderTypeName.ToString()));
+                        cmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(PurchaseOrdersReturned), new string[] { PurchaseOrdersReturned.enColumns.PurchasedFromAccountName.ToString(), PurchaseOrdersReturned.enColumns.PurchaseOrderStatusName.ToString(), PurchaseOrdersReturned.enColumns.OrderByOfficeName.ToString(), PurchaseOrdersReturned.enColumns.OrderTypeName.ToString() }));
 
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", Accounts.Const_TableName, Accounts.enColumns.AccountName.ToString(), PurchaseOrdersReturned.enColumns.PurchasedFromAccountName.ToString());
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", OrgOffices.Const_TableName, OrgOffices.enColumns.OfficeName.ToString(), PurchaseOrdersReturned.enColumns.OrderByOfficeName.ToString());
@@ -322,7 +323,7 @@ namespace ElteRio.LinkedPOS.DbContext
         {
             List<Quotations> _quotationList = null;
             var filters = new List<CDFilter>();
-            filters.Add(new CDFilter { FieldName = Quotations.enColumns.QuotationIdPK.ToString(), ContentType = enContentType.None, CLRDataType = typeof(System.String).ToString(), Operator = CDFilter.enOperator.EqualTo.ToString() });
+            filters.Add(new CDFilter { FieldName = Quotations.enColumns.QuotationIdPK.ToString(), ContentType = enContentType.None, CLRDataType = typeof(System.String).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO });
             filters[0].Values.Add(_QuotationId);
             filters[0].Values.Add(_QuotationId);
             int totalPages = 1;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.DBMigration;
 using ElteRio.Common;
 
 namespace ElteRio.LinkedPOS.DbContext
@@ -364,9 +363,9 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     using (CCmdBldr cmdBldr = new CCmdBldr(255))
                     {
-                        // TOP is SQL Server syntax, and it caps the chart at the 50 highest
-                        // totals. It is applied after grouping and ordering.
-                        cmdBldr.Append("SELECT TOP 50 ");
+                        // The paging clause at the end caps the chart at the 50 highest totals. It
+                        // is applied after grouping and ordering.
+                        cmdBldr.Append("SELECT ");
                         cmdBldr.AppendFormat("{0}.{1} AS {1} ", "SaleOrderItems", "ItemName");
                         cmdBldr.AppendFormat(",SUM({0}.{1}) AS {1} ", "SaleOrderItems", "ItemTotal");
                         cmdBldr.AppendFormat("FROM {0} ", "SaleOrderItems");
@@ -379,6 +378,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // ItemName and ItemTotal are selected, so every other SaleOrderItems
                         // property in the result is left at its default.
                         cmdBldr.AppendFormat("ORDER BY {0} DESC", "ItemTotal");
+                        PrimaryDbSettings.AppendFetchPageClause(cmdBldr, 1, 50);
 
                         // Sales link through SaleOrders.CreatedDate, not a date on the item. Items
                         // of an order fall in the range only when the order itself does.
@@ -417,14 +417,14 @@ namespace ElteRio.LinkedPOS.DbContext
                 int _RecordCount = 0;                
                 List<SaleOrdersReturned> returnSaleOrderList = new List<SaleOrdersReturned>();
 
-                List<ElteRio.Common.CDFilter> _filters = new List<ElteRio.Common.CDFilter>();
+                List<CDFilter> _filters = new List<CDFilter>();
 
                 if (!string.IsNullOrWhiteSpace(_SaleOrderReturnedId))
                 {
-                    _filters.Add(new ElteRio.Common.CDFilter
+                    _filters.Add(new CDFilter
                     {
                         FieldName = "SaleOrderIdPK",
-                        ContentType = ElteRio.Common.enContentType.Custom,
+                        ContentType = ElteRio.Common.enContentType.Text,
                         CLRDataType = typeof(string).ToString(),
                         Operator = "EqualTo"
                     });

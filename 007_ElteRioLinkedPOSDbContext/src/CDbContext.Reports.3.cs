@@ -2,7 +2,6 @@ using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.ObjectModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -28,7 +27,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         FieldName = $"{enTable.SaleOrders}.{enFld.CreatedDate}",
                         ContentType = enContentType.DateTime,
                         CLRDataType = typeof(DateTime).ToString(),
-                        Operator = enOperator.Between.ToString()
+                        Operator = CDbFilter.OPERATOR_BETWEEN
                     };
                     _DateFilters.Values.Add(_FromDate);
                     _DateFilters.Values.Add(_ToDate);
@@ -175,7 +174,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                 FieldName = $"{enTable.RestuOrders}.{enFld.RestuOrderStatusIdFK}",
                                 ContentType = enContentType.Numeric,
                                 CLRDataType = typeof(int).ToString(),
-                                Operator = enOperator.EqualTo.ToString()
+                                Operator = CDbFilter.OPERATOR_EQUALTO
                             };
                             _Filter.Values.Add(1.ToString());
                             _Filter.Values.Add(1.ToString());
@@ -186,7 +185,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                 FieldName = $"{enTable.RestuOrders}.{enFld.CreatedDate}",
                                 ContentType = enContentType.DateTime,
                                 CLRDataType = typeof(DateTime).ToString(),
-                                Operator = enOperator.Between.ToString()
+                                Operator = CDbFilter.OPERATOR_BETWEEN
                             };
                             // Between is given the start and then the end of the range. It applies
                             // to the RestuOrders creation date.

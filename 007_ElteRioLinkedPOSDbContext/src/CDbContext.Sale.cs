@@ -8,7 +8,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Fetch branch restaurant orders list, paged and filtered
@@ -33,10 +33,10 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         // The two names passed after the type are left out of the generated column
                         // list because the joins below supply them under the same alias.
-                        CommandQuery.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(RestuOrders),
+                        CommandQuery.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(RestuOrders), new string[] {
                             nameof(RestuOrders.PaymentModeName),
                             nameof(RestuOrders.OfficeName)
-                        ));
+                         }));
 
                         CommandQuery.AppendFormat(",{0}.{1} AS {2}", nameof(OrgOffices), nameof(OrgOffices.OfficeCode), nameof(RestuOrders.OfficeCode));
                         CommandQuery.AppendFormat(",{0}.{1} AS {2}", nameof(OrgOffices), nameof(OrgOffices.OfficeName), nameof(RestuOrders.OfficeName));
@@ -138,12 +138,12 @@ namespace ElteRio.LinkedPOS.DbContext
                 // unchanged.
                 if (!String.IsNullOrWhiteSpace(_SaleOrderId))
                 {
-                    _Filters.Add(new CDFilter() { FieldName = nameof(RestuOrders.RestuOrderIdPK), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(CDOperator.EqualTo) });
+                    _Filters.Add(new CDFilter() { FieldName = nameof(RestuOrders.RestuOrderIdPK), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(CDbFilter.OPERATOR_EQUALTO) });
                     _Filters[0].Values.Add(_SaleOrderId);
                 }
                 else if (!String.IsNullOrWhiteSpace(_InvoiceNumber))
                 {
-                    _Filters.Add(new CDFilter() { FieldName = nameof(RestuOrders.InvoiceNumber), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(CDOperator.EqualTo) });
+                    _Filters.Add(new CDFilter() { FieldName = nameof(RestuOrders.InvoiceNumber), ContentType = enContentType.String, CLRDataType = typeof(string).ToString(), Operator = nameof(CDbFilter.OPERATOR_EQUALTO) });
                     _Filters[0].Values.Add(_InvoiceNumber);
                 }
 
@@ -272,10 +272,10 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         // The two names passed after the type are left out of the generated column
                         // list because the joins below supply them under the same alias.
-                        CommandQuery.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(RestuOrdersReturned),
+                        CommandQuery.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(RestuOrdersReturned), new string[] {
                             nameof(RestuOrdersReturned.PaymentModeName),
                             nameof(RestuOrdersReturned.OfficeName)
-                        ));
+                         }));
 
                         CommandQuery.AppendFormat(",{0}.{1} AS {2}", nameof(OrgOffices), nameof(OrgOffices.OfficeCode), nameof(RestuOrdersReturned.OfficeCode));
                         CommandQuery.AppendFormat(",{0}.{1} AS {2}", nameof(OrgOffices), nameof(OrgOffices.OfficeName), nameof(RestuOrdersReturned.OfficeName));

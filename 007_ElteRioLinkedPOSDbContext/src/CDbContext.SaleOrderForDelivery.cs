@@ -1,11 +1,11 @@
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.OrderRouting.Printing;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -1,10 +1,10 @@
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.OrderRouting.Printing;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
@@ -182,7 +182,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         // SaleOrderJson and Ora_Rowscn are left out of the list columns, so the
                         // DataTable does not carry the stored order document or that column.
-                        cmd.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(SaleOrderOnLayby), "SaleOrderJson", "Ora_Rowscn"));
+                        cmd.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(SaleOrderOnLayby), new string[] { "SaleOrderJson", "Ora_Rowscn" }));
                         cmd.AppendFormat(",{0}.{1} AS {2}", "LSTPaymentPeriodTypes", "PaymentPeriodTypeName", "PaymentPeriodTypeName");
                         cmd.AppendFormat(",{0}.{1} AS {2}", "Accounts", "AccountNumber", "AccountNumber");
                         cmd.AppendFormat(",{0}.{1} AS {2}", "LSTLaybyStatus", "LaybyStatusName", "LaybyStatusName");

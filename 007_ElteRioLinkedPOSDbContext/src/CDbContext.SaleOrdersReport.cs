@@ -8,7 +8,7 @@ using System.Data;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         public enReturnCode SalesAndSaleOrdersReturnedListReportData2(CRequestContext _RequestContext, int _OrderTypes, int _SaleDeskId, int _UserId, DateTime _FromDate, DateTime _ToDate, ref DataTable _DataTable)
         {
@@ -358,21 +358,21 @@ namespace ElteRio.LinkedPOS.DbContext
                             cmdBldr.AppendFormat(" INNER JOIN {0} ", CSalesOrmDbConstants.TLDiscountDefinitions.Name);
                             cmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CSalesOrmDbConstants.TLSaleOrderItemDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderItemDiscounts.CNDiscountDefinitionIdFK, CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountDefinitionIdPK);
                             cmdBldr.AppendFormat(" WHERE {0}={1}.{2}", CSalesOrmDbConstants.TLSaleOrderItemDiscounts.CNItemIdFK, CSalesOrmDbConstants.TLSalesOrderItems.Name, CSalesOrmDbConstants.TLSalesOrderItems.CNSaleOrderItemIdPK);
-                            cmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'Discount',", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)enDiscountEntityType.OrderItem);
+                            cmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'Discount',", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)DiscountEntityType.ItemEntity);
 
                             cmdBldr.AppendFormat("(SELECT #$@ISNULL@$#(SUM({0}.{1} * {2}),0)", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.CNDiscountAmount, "1.000000");
                             cmdBldr.AppendFormat(" FROM {0}", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name);
                             cmdBldr.AppendFormat(" INNER JOIN {0} ", CSalesOrmDbConstants.TLDiscountDefinitions.Name);
                             cmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.CNDiscountDefinitionIdFK, CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountDefinitionIdPK);
                             cmdBldr.AppendFormat(" WHERE {0}={1}.{2}", CSalesOrmDbConstants.TLSaleOrderDiscounts.CNSaleOrderIdFK, CSalesOrmDbConstants.TLSalesOrders.Name, CSalesOrmDbConstants.TLSalesOrders.CNSaleOrderIdPK);
-                            cmdBldr.AppendFormat(" AND {0}.{1}={2})+", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)enDiscountEntityType.Order);
+                            cmdBldr.AppendFormat(" AND {0}.{1}={2})+", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)DiscountEntityType.CustomerEntity);
 
                             cmdBldr.AppendFormat("(SELECT #$@ISNULL@$#(SUM({0}.{1} * {2}),0)", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.CNDiscountAmount, "1.000000");
                             cmdBldr.AppendFormat(" FROM {0},{1}", CSalesOrmDbConstants.TLSaleOrderItemDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.Name);
                             cmdBldr.AppendFormat(" INNER JOIN {0} ", CSalesOrmDbConstants.TLDiscountDefinitions.Name);
                             cmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.CNDiscountDefinitionIdFK, CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountDefinitionIdPK);
                             cmdBldr.AppendFormat(" WHERE {0}.{1}={2}.{3}", CSalesOrmDbConstants.TLSaleOrderItemDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderItemDiscounts.CNSaleOrderIdFK, CSalesOrmDbConstants.TLSalesOrders.Name, CSalesOrmDbConstants.TLSalesOrders.CNSaleOrderIdPK);
-                            cmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'InvoiceDiscount'", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)enDiscountEntityType.Invoice);
+                            cmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'InvoiceDiscount'", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)DiscountEntityType.InvoiceEntity);
 
                             cmdBldr.AppendFormat(",(SELECT #$@ISNULL@$#(SUM({0}.{1} * {2}),0)", CSalesOrmDbConstants.TLSaleOrderItemTaxes.Name, CSalesOrmDbConstants.TLSaleOrderItemTaxes.CNTaxAmount, "1.000000");
                             cmdBldr.AppendFormat(" FROM {0}",CSalesOrmDbConstants.TLSaleOrderItemTaxes.Name);

@@ -8,9 +8,8 @@ using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
-        private CTransactionalDbClient m_ScopedDbClient;
 
         #region Settings
 
@@ -123,7 +122,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         }
                         // Leaving out the image column when images are not requested keeps the row
                         // payload small.
-                        cmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(LSTLanguageText), columnsToExclude));
+                        cmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(LSTLanguageText), columnsToExclude.ToArray()));
 
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}",
                             LDDbContext.TableName_LSTLanguages, LDDbContext.Col_LSTLanguages_LangName, LDDbContext.Alias_LangauageName);
@@ -199,7 +198,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 // SyncLocker serialises callers within this process only. Another process could
                 // still insert the same counter type between the SELECT and the INSERT.
-                lock (CDbContext.SyncLocker)
+                lock (nameof(CDbContext.SyncLocker))
                 {
                     using (var dbClient = new CDbClient(CDbContext.PrimaryDbSettings))
                     {
@@ -226,7 +225,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
             if (nCounterType >= 0)
             {
-                lock (CDbContext.SyncLocker)
+                lock (nameof(CDbContext.SyncLocker))
                 {
                     using (var dbClient = new CDbClient(CDbContext.PrimaryDbSettings))
                     {
@@ -254,7 +253,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
             if (nCounterType >= 0)
             {
-                lock (CDbContext.SyncLocker)
+                lock (nameof(CDbContext.SyncLocker))
                 {
                     using (var dbClient = new CDbClient(CDbContext.PrimaryDbSettings))
                     {
@@ -289,7 +288,7 @@ namespace ElteRio.LinkedPOS.DbContext
             enReturnCode returnCode = enReturnCode.OK;
             if (nCounterType >= 0)
             {
-                lock (CDbContext.SyncLocker)
+                lock (nameof(CDbContext.SyncLocker))
                 {
                     try
                     {

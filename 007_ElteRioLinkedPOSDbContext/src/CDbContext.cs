@@ -1,6 +1,4 @@
-using ElteRio.Common.Logging;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.Enums;
 using ElteRio.LinkedPOS.OrderRouting;
 using ElteRio.Common;
 using ElteRio.DbClient;
@@ -10,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Static, so one flag serves every context instance in the process; nothing shown here

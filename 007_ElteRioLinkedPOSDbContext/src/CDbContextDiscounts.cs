@@ -6,10 +6,10 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Linq;
 using ElteRio.Common;
-using ElteRio.Common.Standard;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using ElteRio.Common;
-using ElteRio.Common.Standard;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -6,11 +6,12 @@ using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.OrderRouting;
+using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS.DbContext
 {
     // Misc Methods
     // Begin Class: CDbContext
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region OrderingITM
 
@@ -379,7 +380,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     using (CCmdBldr _CCmdBldr = new CCmdBldr())
                     {
-                        _CCmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(ItemsStockAudit), cnCompletedByName, cnCreatedByName, cnVerifiedByName, cnApprovedByName, cnItemsStockAuditStatusName));
+                        _CCmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(ItemsStockAudit), new string[] { cnCompletedByName, cnCreatedByName, cnVerifiedByName, cnApprovedByName, cnItemsStockAuditStatusName }));
                         _CCmdBldr.AppendFormat(",{0}.{1} AS {2}", tbItemsStockAuditStatus, cbItemsStockAuditStatusName, cbItemsStockAuditStatusName);
                         _CCmdBldr.AppendFormat(",{0}.{1} AS {2}", tnUserProfile, cnFullName, cnCreatedByName);
                         _CCmdBldr.AppendFormat(",{0}2.{1} AS {2}", tnUserProfile, cnFullName, cnCompletedByName);

@@ -1,17 +1,16 @@
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.Requests.Reports;
-using ElteRio.LinkedPOS.Common.Tables;
 using ElteRio.LinkedPOS.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         #region [Sales/Service Orders List Report]
         /// <summary>
@@ -42,10 +41,10 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 saleDeskFilter = new CDFilter
                 {
-                    FieldName = $"{PropertyReservations.__TableName}.{PropertyReservations.SalesDeskIdFK}",
+                    FieldName = $"{PropertyReservations.__TableName}.{nameof(PropertyReservations.SalesDeskIdFK)}",
                     ContentType = enContentType.Integer,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = Operators.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 };
                 saleDeskFilter.Values.Add(_SaleDeskId.ToString());
                 saleDeskFilter.Values.Add(_SaleDeskId.ToString());
@@ -57,10 +56,10 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 saleDeskFilter = new CDFilter
                 {
-                    FieldName = $"{PropertyReservations.__TableName}.{PropertyReservations.CreatedBy}",
+                    FieldName = $"{PropertyReservations.__TableName}.{nameof(PropertyReservations.CreatedBy)}",
                     ContentType = enContentType.Integer,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = Operators.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 };
                 saleDeskFilter.Values.Add(_UserId.ToString());
                 saleDeskFilter.Values.Add(_UserId.ToString());
@@ -71,10 +70,10 @@ namespace ElteRio.LinkedPOS.DbContext
             // later times on that day.
             var fromToDateFilter = new CDFilter
             {
-                FieldName = $"{PropertyReservations.__TableName}.{PropertyReservations.CreatedDate}",
+                FieldName = $"{PropertyReservations.__TableName}.{nameof(PropertyReservations.CreatedDate)}",
                 ContentType = enContentType.DateAndTime,
                 CLRDataType = typeof(DateTime).ToString(),
-                Operator = Operators.Between.ToString()
+                Operator = CDbFilter.OPERATOR_BETWEEN
             };
             fromToDateFilter.Values.Add(_FromDate);
             fromToDateFilter.Values.Add(_ToDate);
@@ -85,10 +84,10 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 saleDeskFilter = new CDFilter
                 {
-                    FieldName = $"{PropertyReservations.__TableName}.{PropertyReservations.OrderTypeIdFK}",
+                    FieldName = $"{PropertyReservations.__TableName}.{nameof(PropertyReservations.OrderTypeIdFK)}",
                     ContentType = enContentType.Integer,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = Operators.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 };
                 saleDeskFilter.Values.Add(_OrderTypes.ToString());
                 saleDeskFilter.Values.Add(_OrderTypes.ToString());
@@ -149,7 +148,7 @@ LEFT JOIN UserProfile ON PropertyReservations.CreatedBy=UserProfile.ProfileIdPK
 LEFT JOIN UserProfile AS UserProfile2 ON PropertyReservations.ModifiedBy=UserProfile2.ProfileIdPK");
                         sbCmdTick.AppendFormat(" WHERE {0}", dbClient.BuildWhereClause(optionsFilters.ToDbFilter()));
                         // Rows are sorted by creation date, oldest first.
-                        sbCmdTick.AppendFormat(" ORDER BY {0}.{1} ASC ", PropertyReservations.__TableName, PropertyReservations.CreatedDate);
+                        sbCmdTick.AppendFormat(" ORDER BY {0}.{1} ASC ", PropertyReservations.__TableName, nameof(PropertyReservations.CreatedDate));
 
                         // _DataTable is assigned only after the query returns. If an exception is
                         // raised, the caller's table is left as it was, and errCode reports the
@@ -205,10 +204,10 @@ WHERE PropertyReservationIdFK IN(");
             // applied to returned orders here.
             var fromToDateFilter = new CDFilter
             {
-                FieldName = $"{SaleOrdersReturned.__TableName}.{SaleOrdersReturned.CreatedDate}",
+                FieldName = $"{SaleOrdersReturned.__TableName}.{nameof(SaleOrdersReturned.CreatedDate)}",
                 ContentType = enContentType.DateAndTime,
                 CLRDataType = typeof(DateTime).ToString(),
-                Operator = Operators.Between.ToString()
+                Operator = CDbFilter.OPERATOR_BETWEEN
             };
             fromToDateFilter.Values.Add(_FromDate);
             fromToDateFilter.Values.Add(_ToDate);
@@ -258,7 +257,7 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
                             // The single date filter is turned into a where clause on its own,
                             // without a list.
                             sbCmdTick.AppendFormat(" WHERE {0}", dbClient.BuildWhereClause(fromToDateFilter.ToDbFilter()));
-                            sbCmdTick.AppendFormat(" ORDER BY {0}.{1} ASC ", SaleOrdersReturned.__TableName, SaleOrdersReturned.CreatedDate);
+                            sbCmdTick.AppendFormat(" ORDER BY {0}.{1} ASC ", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.CreatedDate));
 
                             _DataTable = dbClient.Query(sbCmdTick.Text);
                         }
@@ -299,10 +298,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
             {
                 saleDeskFilter = new CDFilter
                 {
-                    FieldName = $"{SaleOrders.__TableName}.{SaleOrders.SalesDeskIdFK}",
+                    FieldName = $"{SaleOrders.__TableName}.{nameof(SaleOrders.SalesDeskIdFK)}",
                     ContentType = enContentType.Integer,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = Operators.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 };
                 saleDeskFilter.Values.Add(_SaleDeskId.ToString());
                 saleDeskFilter.Values.Add(_SaleDeskId.ToString());
@@ -314,10 +313,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
             {
                 saleDeskFilter = new CDFilter
                 {
-                    FieldName = $"{SaleOrders.__TableName}.{SaleOrders.CreatedBy}",
+                    FieldName = $"{SaleOrders.__TableName}.{nameof(SaleOrders.CreatedBy)}",
                     ContentType = enContentType.Integer,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = Operators.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 };
                 saleDeskFilter.Values.Add(_UserId.ToString());
                 saleDeskFilter.Values.Add(_UserId.ToString());
@@ -325,10 +324,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
             }
             var fromToDateFilter = new CDFilter
             {
-                FieldName = $"{SaleOrders.__TableName}.{SaleOrders.CreatedDate}",
+                FieldName = $"{SaleOrders.__TableName}.{nameof(SaleOrders.CreatedDate)}",
                 ContentType = enContentType.DateAndTime,
                 CLRDataType = typeof(DateTime).ToString(),
-                Operator = Operators.Between.ToString()
+                Operator = CDbFilter.OPERATOR_BETWEEN
             };
             fromToDateFilter.Values.Add(_FromDate);
             fromToDateFilter.Values.Add(_ToDate);
@@ -337,10 +336,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
             {
                 saleDeskFilter = new CDFilter
                 {
-                    FieldName = $"{SaleOrders.__TableName}.{SaleOrders.OrderTypeIdFK}",
+                    FieldName = $"{SaleOrders.__TableName}.{nameof(SaleOrders.OrderTypeIdFK)}",
                     ContentType = enContentType.Integer,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = Operators.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 };
                 saleDeskFilter.Values.Add(_OrderTypes.ToString());
                 saleDeskFilter.Values.Add(_OrderTypes.ToString());
@@ -354,10 +353,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
             // against SaleOrdersReturned.CreatedDate.
             fromToDateFilter = new CDFilter
             {
-                FieldName = $"{SaleOrdersReturned.__TableName}.{SaleOrdersReturned.CreatedDate}",
+                FieldName = $"{SaleOrdersReturned.__TableName}.{nameof(SaleOrdersReturned.CreatedDate)}",
                 ContentType = enContentType.DateAndTime,
                 CLRDataType = typeof(DateTime).ToString(),
-                Operator = Operators.Between.ToString()
+                Operator = CDbFilter.OPERATOR_BETWEEN
             };
             fromToDateFilter.Values.Add(_FromDate);
             fromToDateFilter.Values.Add(_ToDate);
@@ -422,7 +421,7 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
                             // other filters alone, so all offices are included. The office ids are
                             // joined with commas into an IN list, for example offices 3 and 7 give
                             // "AND SaleOrders.OfficeIdFK IN (3,7)".
-                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrders.__TableName, SaleOrders.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrders.__TableName, nameof(SaleOrders.OfficeIdFK), string.Join(",", _RequestContext.Offices));
 
                             // The line break keeps UNION ALL apart from the end of the office
                             // condition or WHERE clause before it.
@@ -474,7 +473,7 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
                             // This is the same office rule as the sale half, applied to
                             // SaleOrdersReturned.OfficeIdFK. If the list is empty, returns from
                             // every office within the date range are included.
-                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrdersReturned.__TableName, SaleOrdersReturned.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.OfficeIdFK), string.Join(",", _RequestContext.Offices));
 
                             // The UNION ALL is wrapped in a derived table so a single ORDER BY
                             // sorts sales and returns together by CreatedDate. Both SELECTs must
@@ -509,10 +508,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
             var optionsFilters = new List<CDFilter>();
             var fromToDateFilter = new CDFilter
             {
-                FieldName = $"{SaleOrders.__TableName}.{SaleOrders.CreatedDate}",
+                FieldName = $"{SaleOrders.__TableName}.{nameof(SaleOrders.CreatedDate)}",
                 ContentType = enContentType.DateAndTime,
                 CLRDataType = typeof(DateTime).ToString(),
-                Operator = Operators.Between.ToString()
+                Operator = CDbFilter.OPERATOR_BETWEEN
             };
             fromToDateFilter.Values.Add(_FromDate);
             fromToDateFilter.Values.Add(_ToDate);
@@ -523,10 +522,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
                 // was already added to the list, so it stays in effect.
                 fromToDateFilter = new CDFilter
                 {
-                    FieldName = $"{SaleOrders.__TableName}.{SaleOrders.OrderTypeIdFK}",
+                    FieldName = $"{SaleOrders.__TableName}.{nameof(SaleOrders.OrderTypeIdFK)}",
                     ContentType = enContentType.Integer,
                     CLRDataType = typeof(int).ToString(),
-                    Operator = Operators.EqualTo.ToString()
+                    Operator = CDbFilter.OPERATOR_EQUALTO
                 };
                 fromToDateFilter.Values.Add(_OrderTypes.ToString());
                 fromToDateFilter.Values.Add(_OrderTypes.ToString());
@@ -535,10 +534,10 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
             var returnedOptionsFilters = new List<CDFilter>();
             fromToDateFilter = new CDFilter
             {
-                FieldName = $"{SaleOrdersReturned.__TableName}.{SaleOrdersReturned.CreatedDate}",
+                FieldName = $"{SaleOrdersReturned.__TableName}.{nameof(SaleOrdersReturned.CreatedDate)}",
                 ContentType = enContentType.DateAndTime,
                 CLRDataType = typeof(DateTime).ToString(),
-                Operator = Operators.Between.ToString()
+                Operator = CDbFilter.OPERATOR_BETWEEN
             };
             fromToDateFilter.Values.Add(_FromDate);
             fromToDateFilter.Values.Add(_ToDate);
@@ -565,7 +564,7 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
                                                 LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrders.OfficeIdFK 
                                                 LEFT JOIN LSTPaymentModes ON LSTPaymentModes.PaymentModeIdPK=SaleOrders.PaymentModeIdFK");
                             sbCmdTick.AppendFormat(" WHERE {0}", dbClient.BuildWhereClause(optionsFilters.ToDbFilter()));
-                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrders.__TableName, SaleOrders.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrders.__TableName, nameof(SaleOrders.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                             // AppendLine ends the grouped query with a line break, so the UNION
                             // ALL that follows starts on its own line.
                             sbCmdTick.AppendLine(") GROUP BY SaleOrderIdFK");
@@ -585,7 +584,7 @@ LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK");
                                                 LEFT JOIN OrgOffices ON OrgOffices.OfficeIdPK=SaleOrdersReturned.OfficeIdFK
                                                 LEFT JOIN LSTPaymentModes ON LSTPaymentModes.PaymentModeIdPK=SaleOrdersReturned.PaymentModeIdFK");
                             sbCmdTick.AppendFormat(" WHERE {0}", dbClient.BuildWhereClause(returnedOptionsFilters.ToDbFilter()));
-                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrdersReturned.__TableName, SaleOrdersReturned.OfficeIdFK, string.Join(",", _RequestContext.Offices));
+                            sbCmdTick.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", SaleOrdersReturned.__TableName, nameof(SaleOrdersReturned.OfficeIdFK), string.Join(",", _RequestContext.Offices));
                             sbCmdTick.AppendLine(") GROUP BY SaleOrderIdFK");
                             #endregion [SaleOrdersReturned - Order Items]
 

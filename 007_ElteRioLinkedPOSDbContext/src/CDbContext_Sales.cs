@@ -11,7 +11,7 @@ using System.Diagnostics;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext : CDisposable
+    public partial class CDbContext : ElteRio.Common.CDisposable
     {
         /// <summary>
         /// Fills _DataTable with the account's ledger entries from _FromDate to _ToDate in date
@@ -68,7 +68,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     // Errors turn into a return code instead of being thrown. The period query
                     // below still runs, and with _PreviousBalanceDataTable left null no summary
                     // row is added.
-                    enReturnCode = this.HandleException(l_Excep, enReturnCode.DBError);
+                    enReturnCode = HandleException(l_Excep, enReturnCode.DBError);
                 }
             }
 
@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
                 catch (Exception l_Excep)
                 {
-                    enReturnCode = this.HandleException(l_Excep, enReturnCode.DBError);
+                    enReturnCode = HandleException(l_Excep, enReturnCode.DBError);
                 }
             }
 

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
-    public partial class CDbContext: CDisposable
+    public partial class CDbContext: ElteRio.Common.CDisposable
     {
         #region *********************************** UserPermissionList ***********************************
         public enReturnCode GetItemsProductsNonStockItemsLookupList(ref Dictionary<string, string> _AutoCompleteStringCollection)
@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         if (_FilterList?.Count > 0)
                         {
                             int totalItems = 0;
-                            _RolesList = dbClient.QueryPage<UserRoles>(1, int.MaxValue, out totalItems, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", sqlCmd.Text, dbClient.BuildWhereClause(_FilterList.ToDbFilter())));
+                            _RolesList = dbClient.QueryPage<UserRoles>(1, int.MaxValue, ref totalItems, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", sqlCmd.Text, dbClient.BuildWhereClause(_FilterList.ToDbFilter()))).ToList();
                         }
                         else
                         {
@@ -130,7 +130,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 List<UserRoles> list = null;
                 List<CDFilter> _RolesFilterList = new List<CDFilter>();
-                _RolesFilterList.Add(new CDFilter() { FieldName = "RoleIdPK", ContentType = enContentType.Text, CLRDataType = typeof(int).ToString(), Operator = enDFOperator.EqualTo.ToString() });
+                _RolesFilterList.Add(new CDFilter() { FieldName = "RoleIdPK", ContentType = enContentType.Text, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO });
                 _RolesFilterList[0].Values.Add(_RolId.ToString());
                 _RolesFilterList[0].Values.Add(_RolId.ToString());
                 status = GetUserRolesList(_LanguageISO2, ref list, _RolesFilterList);
@@ -235,7 +235,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 List<UserDesignations> list = null;
                 List<CDFilter> _DesignationFilterList = new List<CDFilter>();
-                _DesignationFilterList.Add(new CDFilter() { FieldName = "DesignationIdPK", ContentType = enContentType.Text, CLRDataType = typeof(int).ToString(), Operator = enDFOperator.EqualTo.ToString() });
+                _DesignationFilterList.Add(new CDFilter() { FieldName = "DesignationIdPK", ContentType = enContentType.Text, CLRDataType = typeof(int).ToString(), Operator = CDbFilter.OPERATOR_EQUALTO });
                 _DesignationFilterList[0].Values.Add(_DesignationId.ToString());
                 _DesignationFilterList[0].Values.Add(_DesignationId.ToString());
                 status = GetUserDesignationsList(_RequestContext, _DesignationFilterList, ref list);

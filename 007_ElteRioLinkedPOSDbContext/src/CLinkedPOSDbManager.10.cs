@@ -1,10 +1,7 @@
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Common;
 using System.Collections.Generic;
-using ElteRio.ITEM;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Helpers;
-using ElteRio.ORDER;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -685,7 +685,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// </summary>
         internal static void AppendFetchPageClause(this CDbSettings DbSettings, CCmdBldr sb, int _PageNumber, int _RecordsPerPage)
         {
-            if (DbSettings.DBMSType == enDBMSType.MYSQL)
+            if (DbSettings.DBMSType == enDBMSType.MySQL || DbSettings.DBMSType == enDBMSType.SQLite)
             {
                 // Page numbers start at 1. The offset is left as an expression for the database to
                 // evaluate. For example, page 3 with 20 records per page skips (3 - 1) * 20 = 40

@@ -635,9 +635,9 @@ namespace ElteRio.LinkedPOS.DbContext
 
                 string IndexScript = "";
 
-                if (DbSettings.DBMSType == enDBMSType.MSSQLServer)
+                if (DbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLServer)
                 {
-                    using (CStrBldr SBld = new CStrBldr(255))
+                    using (CCmdBldr SBld = new CCmdBldr(255))
                     {
                         if (string.IsNullOrWhiteSpace(IncludeColumns))
                         {
@@ -656,9 +656,9 @@ namespace ElteRio.LinkedPOS.DbContext
                     }//End of using
 
                 }
-                else if (DbSettings.DBMSType == enDBMSType.MSAccess)
+                else if (DbSettings.DBMSType == ElteRio.DbClient.enDBMSType.MSAccess)
                 {
-                    using (CStrBldr SBld = new CStrBldr(255))
+                    using (CCmdBldr SBld = new CCmdBldr(255))
                     {
                         if (string.IsNullOrWhiteSpace(IncludeColumns))
                         {

@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using ElteRio.DbClient;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Entities;
-using ElteRio.LinkedPOS.OrderRouting.Entity;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Constants;
-using ElteRio.LinkedPOS.IntegrationKit.Contract;
-using ElteRio.LinkedPOS.IntegrationKit.Entity;
 using ElteRio.LinkedPOS.IntegrationKit;
 using Encoding = System.Text.Encoding;
 

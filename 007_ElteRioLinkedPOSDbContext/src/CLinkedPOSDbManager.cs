@@ -7,9 +7,6 @@ using System.Threading;
 using System.Reflection;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.LangTypes;
-using ElteRio.LinkedPOS.DTO;
-using ElteRio.LinkedPOS.ModelWrapper;
 using ElteRio.Common;
 
 namespace ElteRio.LinkedPOS.DbContext

@@ -7,8 +7,6 @@ namespace ElteRio.LinkedPOS.DbContext {
         /// LSTLanguageText. A key here must match the dictionary keys exactly, because
         /// Dictionary&lt;string, ...&gt; compares keys case-sensitively by default.
         /// </summary>
-        private const string EN = "EN";
-        private const string UR = "UR";
 
         /// <summary>
         /// Queues one insert per message and language, each into the list under its language key.

@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("Cursors")]
-	public class Cursors : ElteRio.DbClient.DAOBase
+	public class Cursors : DAOBase
 	{
 		/// <summary>
 		/// Holds a paging position by integer id.

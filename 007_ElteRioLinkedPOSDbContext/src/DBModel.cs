@@ -12,7 +12,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("ItemStock")]
-    public class ItemStock : DAOBase
+    public partial class ItemStock : DAOBase
     {
         /// <summary>
         /// The key is a string of at most 36 characters, which fits a GUID in its hyphenated text
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("QuotationTaxes")]
-    public class QuotationTaxes : DAOBase
+    public partial class QuotationTaxes : DAOBase
     {
         [Key]
         [MaxLength(36)]

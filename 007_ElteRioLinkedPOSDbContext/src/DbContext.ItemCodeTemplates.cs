@@ -4,6 +4,7 @@ using System.Data;
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS.DbContext{
     /// <summary>
     /// Data context

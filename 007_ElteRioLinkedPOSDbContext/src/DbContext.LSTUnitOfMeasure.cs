@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS.DbContext {
     /// <summary>
     /// Data context

@@ -184,7 +184,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table("CacheRefreshSignal")]
-    public class CacheRefreshSignal : DAOBase
+    public partial class CacheRefreshSignal : DAOBase
     {
         /// <summary>
         /// EntityName and SalesDeskIdFK together form the key, giving one signal row per entity per
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table("ItemCodeTemplates")]
-    public class ItemCodeTemplates : DAOBase
+    public partial class ItemCodeTemplates : DAOBase
     {
         /// <summary>
         /// Plain int key for each template.

@@ -183,7 +183,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTBadges")]
-    public class LSTBadges : DAOBase
+    public partial class LSTBadges : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]
@@ -603,7 +603,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTIdentityTypes")]
-    public class LSTIdentityTypes : DAOBase
+    public partial class LSTIdentityTypes : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]
@@ -687,7 +687,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("ItemBrands")]
-    public class ItemBrands : DAOBase
+    public partial class ItemBrands : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]

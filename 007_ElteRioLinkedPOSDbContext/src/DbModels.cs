@@ -18,7 +18,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("PurchaseAutoOrderStatus")]
-    public class PurchaseAutoOrderStatus : DAOBase
+    public partial class PurchaseAutoOrderStatus : DAOBase
     {
 		
 				//PK IDENTITY INT COLUMN(s)
@@ -154,7 +154,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("ItemSections")]
-    public class ItemSections : DAOBase
+    public partial class ItemSections : DAOBase
     {
 		
 				//PK IDENTITY INT COLUMN(s)
@@ -219,7 +219,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("ItemDepartments")]
-    public class ItemDepartments : DAOBase
+    public partial class ItemDepartments : DAOBase
     {
 		
 				//PK IDENTITY INT COLUMN(s)
@@ -310,7 +310,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("LSTPropertyServiceFrequencies")]
-    public class LSTPropertyServiceFrequencies : DAOBase
+    public partial class LSTPropertyServiceFrequencies : DAOBase
     {
 		
 				//PK IDENTITY INT COLUMN(s)
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("PropertyReservations")]
-    public class PropertyReservations : DAOBase
+    public partial class PropertyReservations : DAOBase
     {
 		
 				//PK STRING, CHAR, BINARY COLUMN(s)
@@ -721,7 +721,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("PropertyServices")]
-    public class PropertyServices : DAOBase
+    public partial class PropertyServices : DAOBase
     {
 		
 				//PK INT COLUMN(s)

@@ -84,7 +84,7 @@ namespace ElteRio.LinkedPOS.DbContext
 {
 [DataContract]
 [Table("OrgOfficeSalesDesks")]
-public class OrgOfficeSalesDesks: DAOBase
+public partial class OrgOfficeSalesDesks: DAOBase
 {
 		 [Key]
 		 [DataMember(IsPrimaryKey = true)]
@@ -334,7 +334,7 @@ namespace ElteRio.LinkedPOS.DbContext
 {
 [DataContract]
 [Table("DiscountDefinitions")]
-public class DiscountDefinitions: DAOBase
+public partial class DiscountDefinitions: DAOBase
 {
 		 [Key]
 		 [DataMember(IsPrimaryKey = true)]
@@ -509,7 +509,7 @@ namespace ElteRio.LinkedPOS.DbContext
 {
 [DataContract]
 [Table("GiftVoucherDefinitions")]
-public class GiftVoucherDefinitions: DAOBase
+public partial class GiftVoucherDefinitions: DAOBase
 {
 		 [Key]
 		 [DataMember(IsPrimaryKey = true)]
@@ -653,7 +653,7 @@ namespace ElteRio.LinkedPOS.DbContext
 {
 [DataContract]
 [Table("QuotationDiscounts")]
-public class QuotationDiscounts: DAOBase
+public partial class QuotationDiscounts: DAOBase
 {
 		 /// <summary>
 		 /// The key is a 36-character string generated or checked as a GUID through DataMemberGuid,

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.Serialization;
 using ElteRio.DbClient;
 
 namespace ElteRio.LinkedPOS.DbContext
@@ -9,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[ElteRio.DbClient.DataContract()]
 	[ElteRio.DbClient.Table("DiscountCouponDefinitions")]
-	public class DiscountCouponDefinitions : DAOBase
+	public partial class DiscountCouponDefinitions : DAOBase
 	{
 		#region Constructors
 

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.Serialization;
 using ElteRio.DbClient;
 
 namespace ElteRio.LinkedPOS.DbContext

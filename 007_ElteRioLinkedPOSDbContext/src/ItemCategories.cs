@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("ItemCategories")]
-    public class ItemCategories : DAOBase
+    public partial class ItemCategories : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]

@@ -12,7 +12,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContract]
 	[Table("ItemImages")]
-	public class ItemImages: DAOBase
+	public partial class ItemImages: DAOBase
 	{
 		#region "Data Properties"
 

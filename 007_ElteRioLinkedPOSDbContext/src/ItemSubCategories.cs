@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("ItemSubCategories")]
-    public class ItemSubCategories : DAOBase
+    public partial class ItemSubCategories : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]

@@ -10,7 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "ItemVariants")]
-    public class ItemVariants : ElteRio.DbClient.DAOBase
+    public class ItemVariants : DAOBase
     {
 		#region Table Columns
 

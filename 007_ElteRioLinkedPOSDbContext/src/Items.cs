@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext {
     /// </summary>
     [DataContract]
     [Table("Items")]
-    public class Items : DAOBase {
+    public partial class Items : DAOBase {
         /// <summary>
         /// Primary key held as a string of at most 36 characters, the length of a GUID in its
         /// hyphenated text form.

@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("ItemsCombo")]
-    public class ItemsCombo : DAOBase
+    public partial class ItemsCombo : DAOBase
     {
         /// <summary>
         /// First part of a composite key; together with ItemIdFK it allows each item only once per

@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContract]
 	[Table("ItemsStockAuditDetails")]
-	public class ItemsStockAuditDetails : DAOBase
+	public partial class ItemsStockAuditDetails : DAOBase
 	{
 		[Key]
 		[MaxLength(36)]

@@ -197,7 +197,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("ItemManufacturers")]
-    public class ItemManufacturers : DAOBase
+    public partial class ItemManufacturers : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]
@@ -262,7 +262,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table("LSTOfficeTypes")]
-    public class LSTOfficeTypes : DAOBase
+    public partial class LSTOfficeTypes : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]
@@ -354,7 +354,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTStatus")]
-    public class LSTStatus : DAOBase
+    public partial class LSTStatus : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]
@@ -386,7 +386,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
     [DataContract]
     [Table("AccountStatus")]
-    public class AccountStatus : DAOBase
+    public partial class AccountStatus : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]
@@ -497,7 +497,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTUnitOfMeasure")]
-    public class LSTUnitOfMeasure : DAOBase
+    public partial class LSTUnitOfMeasure : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]

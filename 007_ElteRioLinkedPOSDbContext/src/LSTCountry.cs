@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTCountry")]
-    public class LSTCountry : DAOBase
+    public partial class LSTCountry : DAOBase
 	{
         [Key]
         [DataMember(DbType = enDbDataType.STRING, DbSize = 2, IsPrimaryKey = true)]

@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTCreditCards")]
-	public class LSTCreditCards : ElteRio.DbClient.DAOBase
+	public class LSTCreditCards : DAOBase
 	{
         /// <summary>
         /// Unique identifier for each Credit card in the db

@@ -1,5 +1,4 @@
 using ElteRio.DbClient;
-using ElteRio.DbClient.Utility;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
@@ -8,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTOrderTypes")]
-    public class LSTOrderTypes:DAOBase
+    public partial class LSTOrderTypes:DAOBase
     {
         /// <summary>
         /// Key is assigned by the caller, not generated.

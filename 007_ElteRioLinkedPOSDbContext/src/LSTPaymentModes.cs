@@ -6,7 +6,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// Lookup table for payment modes, referenced by PaymentModeIdFK on returned orders.
     /// </summary>
     [DataContract, Table("LSTPaymentModes")]
-    public class LSTPaymentModes : DAOBase
+    public partial class LSTPaymentModes : DAOBase
     {
         [Key, DataMember(IsPrimaryKey = true)]
         public int PaymentModeIdPK { get; set; }

@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTProperties")]
-    public class LSTProperties : DAOBase
+    public partial class LSTProperties : DAOBase
     {
         /// <summary>
         /// Key stored as text of up to 50 characters.

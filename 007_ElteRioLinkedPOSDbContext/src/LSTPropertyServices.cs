@@ -3,13 +3,12 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ElteRio.LinkedPOS.DbContext.Services;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
     [DataContract]
     [Table("LSTPropertyServices")]
-    public class LSTPropertyServices : DAOBase
+    public partial class LSTPropertyServices : DAOBase
     {
         /// <summary>
         /// Each service is identified by this integer key.

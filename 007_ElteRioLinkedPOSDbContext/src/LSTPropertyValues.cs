@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("LSTPropertyValues")]
-    public class LSTPropertyValues : DAOBase
+    public partial class LSTPropertyValues : DAOBase
     {
         [Key]
         [MaxLength(50)]

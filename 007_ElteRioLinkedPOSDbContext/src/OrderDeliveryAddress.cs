@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContract]
 	[Table("OrderDeliveryAddress")]
-	public class OrderDeliveryAddress : DAOBase
+	public partial class OrderDeliveryAddress : DAOBase
 	{
 		/// <summary>
 		/// Unlike the other GUID keys, this one has no MaxLength attribute.

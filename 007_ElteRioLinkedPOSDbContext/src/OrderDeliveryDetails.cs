@@ -1,7 +1,6 @@
 using System;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.Enums;
 
 namespace ElteRio.LinkedPOS.DbContext
 {
@@ -11,7 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("OrderDeliveryDetails")]
-    public class OrderDeliveryDetails : DAOBase
+    public partial class OrderDeliveryDetails : DAOBase
     {
         #region DataMembers
 

@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("OrderStatus")]
-	public class OrderStatus : ElteRio.DbClient.DAOBase
+	public class OrderStatus : DAOBase
 	{
 		/// <summary>
 		/// This lookup table has no RowVersion or audit columns, unlike the other lists.

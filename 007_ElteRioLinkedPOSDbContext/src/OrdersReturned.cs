@@ -349,7 +349,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// line, so a null argument throws NullReferenceException. Comments and the non-column
 		/// display names are not copied.
 		/// </summary>
-		public OrdersReturned(Orders _Order)
+		public OrdersReturned(ElteRio.LinkedPOS.Orders _Order)
 		{
 			OrderGlobalUniqueId = _Order.OrderGlobalUniqueId;
 			OrderNumber = _Order.OrderNumber;

@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContractAttribute]
 	[TableAttribute("OrgOfficeSaleDeskStatus")]
-	public class OrgOfficeSaleDeskStatus : DAOBase
+	public partial class OrgOfficeSaleDeskStatus : DAOBase
 	{
 		/// <summary>
 		/// Integer primary key for the state.

@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("OrgOffices")]
-    public class OrgOffices : DAOBase
+    public partial class OrgOffices : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey =true)]

@@ -3,7 +3,6 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ElteRio.LinkedPOS.DbContext.Services;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

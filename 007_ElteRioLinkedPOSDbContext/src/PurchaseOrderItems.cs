@@ -1,8 +1,5 @@
 using System;
-using ElteRio.LinkedPOS.Common.BusinessRules;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Common.ExecutionFlags;
-using ElteRio.LinkedPOS.Common.ExecutionResults;
 using ElteRio.DbClient;
 
 namespace ElteRio.LinkedPOS.DbContext
@@ -13,7 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("PurchaseOrderItems")]
-    public class PurchaseOrderItems : DAOBase
+    public partial class PurchaseOrderItems : DAOBase
     {
         [Key]
         [MaxLength(36)]

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.Serialization;
 using ElteRio.DbClient;
 
 namespace ElteRio.LinkedPOS.DbContext
@@ -9,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[ElteRio.DbClient.DataContract()]
 	[ElteRio.DbClient.Table("PurchaseOrderStatus")]
-	public class PurchaseOrderStatus : DAOBase
+	public partial class PurchaseOrderStatus : DAOBase
 	{
 		#region Constructors
 

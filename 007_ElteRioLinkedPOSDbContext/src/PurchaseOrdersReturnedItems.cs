@@ -1,9 +1,6 @@
 using System;
 using ElteRio.DbClient;
-using ElteRio.LinkedPOS.Common.BusinessRules;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Common.ExecutionFlags;
-using ElteRio.LinkedPOS.Common.ExecutionResults;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -13,7 +13,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContract]
 	[Table("QuotationItemDiscounts")]
-	public class QuotationItemDiscounts: DAOBase
+	public partial class QuotationItemDiscounts: DAOBase
 	{
 		#region "Data Properties"
 

@@ -12,7 +12,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContract]
 	[Table("QuotationItemTaxes")]
-	public class QuotationItemTaxes: DAOBase
+	public partial class QuotationItemTaxes: DAOBase
 	{
 		#region "Data Properties"
 

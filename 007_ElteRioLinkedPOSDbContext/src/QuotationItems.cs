@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("QuotationItems")]
-    public class QuotationItems : DAOBase
+    public partial class QuotationItems : DAOBase
     {
         [Key]
         [MaxLength(36)]

@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// must keep the table's spelling or the mapping breaks.
     /// </summary>
     [DataContract, Table("QutationStatus")]
-    public class QuotationStatus : DAOBase
+    public partial class QuotationStatus : DAOBase
     {
         [Key, DataMember(IsPrimaryKey = true)]
         public int QuotationStatusIdPK { get; set; }

@@ -6,7 +6,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// The item class used to carry an instance of a query's result set.
     /// </summary>
     [DataContract, Table("Quotations")]
-    public class Quotations : DAOBase
+    public partial class Quotations : DAOBase
     {
     #region "Constructors and Destructors"
     #endregion

@@ -1,5 +1,4 @@
 using ElteRio.DbClient;
-using ElteRio.DbCore;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -1,5 +1,4 @@
 using ElteRio.DbClient;
-using ElteRio.DbCore;
 using System.Data;
 
 namespace ElteRio.LinkedPOS.DbContext

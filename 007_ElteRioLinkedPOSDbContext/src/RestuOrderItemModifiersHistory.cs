@@ -3,7 +3,6 @@ using ElteRio.DbClient;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using Newtonsoft.Json;
-using ElteRio.LinkedPOS.DbContext.Services;
 using Newtonsoft.Json.Linq;
 
 

@@ -11,14 +11,14 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContract()]
 	[Table("RestuOrderItems")]
-	public class RestuOrderItems : DAOBase
+	public partial class RestuOrderItems : DAOBase
 	{
 		/// <summary>
 		/// Primary key kept as a 36-character GUID string, for example
 		/// "xxxxxxxx-xxxx-xxxx-xxxx-xxxxxxxxxxxx" with 32 hex digits and 4 hyphens.
 		/// </summary>
 		[Key()]
-		[MaxLength(maxLength: 36)]
+		[MaxLength(36)]
 		[DataMemberGuid(IsPrimaryKey = true)]
 		public String RestuOrderItemIdPK { get; set; }
 
@@ -26,7 +26,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// Links this line to its parent order. It is a GUID string of the same 36-character width
 		/// as the key.
 		/// </summary>
-		[MaxLength(maxLength: 36)]
+		[MaxLength(36)]
 		[DataMemberGuid(IsNullable = true)]
 		public String RestuOrderIdFK { get; set; }
 
@@ -34,72 +34,72 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// Varchar of 50. Longer input exceeds both MaxLength and DbSize, which must be changed
 		/// together.
 		/// </summary>
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String WeighingScaleBarCode { get; set; }
 
-		[MaxLength(maxLength: 36)]
+		[MaxLength(36)]
 		[DataMemberGuid(IsNullable = true)]
 		public String ItemIdFK { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemCode { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String InternationalItemCode { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String InternalItemCode { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ExternalItemCode { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemTextId { get; set; }
 
 		/// <summary>
 		/// Varchar of 300. ItemName2 uses the same width.
 		/// </summary>
-		[MaxLength(maxLength: 300)]
+		[MaxLength(300)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 300, IsNullable = true)]
 		public String ItemName { get; set; }
 
-		[MaxLength(maxLength: 300)]
+		[MaxLength(300)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 300, IsNullable = true)]
 		public String ItemName2 { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemShortName { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemShortName2 { get; set; }
 
-		[MaxLength(maxLength: 500)]
+		[MaxLength(500)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 500, IsNullable = true)]
 		public String ItemAdditionalInfo { get; set; }
 
 		/// <summary>
 		/// Widest text column, 1000 characters, the same as Comments and PreparationInstructions.
 		/// </summary>
-		[MaxLength(maxLength: 1000)]
+		[MaxLength(1000)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 1000, IsNullable = true)]
 		public String ItemDescription { get; set; }
 
 		[DataMember(IsNullable = true)]
 		public Int32? ItemType { get; set; }
 		
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String SKU { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String CommonSKU { get; set; }
 
@@ -258,7 +258,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// <summary>
 		/// GUID string that points at another item. Keep it 36 characters wide like ItemIdFK.
 		/// </summary>
-		[MaxLength(maxLength: 36)]
+		[MaxLength(36)]
 		[DataMemberGuid(IsNullable = true)]
 		public String BaseItemIdFK { get; set; }
 
@@ -323,7 +323,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// <summary>
 		/// Varchar of 8, sized for culture codes such as "en-US" (5 characters).
 		/// </summary>
-		[MaxLength(maxLength: 8)]
+		[MaxLength(8)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 8, IsNullable = true)]
 		public String SupplierLangCultureISOFK
 		{
@@ -334,7 +334,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// <summary>
 		/// Varchar of 8, the same width as SupplierLangCultureISOFK.
 		/// </summary>
-		[MaxLength(maxLength: 8)]
+		[MaxLength(8)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 8, IsNullable = true)]
 		public String MyLangCultureISOFK
 		{
@@ -342,22 +342,22 @@ namespace ElteRio.LinkedPOS.DbContext
 			set;
 		}
 
-		[MaxLength(maxLength: 1000)]
+		[MaxLength(1000)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 1000, IsNullable = true)]
 		public String Comments { get; set; }
 
-		[MaxLength(maxLength: 1000)]
+		[MaxLength(1000)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 1000, IsNullable = true)]
 		public String PreparationInstructions { get; set; }
 
 		[DataMember(IsNullable = true)]
 		public Int32? IsVariant { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemColor { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemSize { get; set; }
 
@@ -365,98 +365,98 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// Weight is kept as text of up to 50 characters, not a number, so arithmetic needs parsing
 		/// first.
 		/// </summary>
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemWeight { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemFlavor { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String ItemFormula { get; set; }
 
-		[MaxLength(maxLength: 255)]
+		[MaxLength(255)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 255, IsNullable = true)]
 		public String ItemIngredients { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String ItemDesign { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemTaste { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ItemSmell { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String ItemTexture { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String ItemPackaging { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String ItemRack { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ForAgeGroup { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ForGenderGroup { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String ForSeason { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String QualityGroup { get; set; }
 
 		/// <summary>
 		/// Text of up to 100 characters. It is unrelated to the Int32 SerialNumber column above.
 		/// </summary>
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String SerialNumber1 { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String SerialNumber2 { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String SerialNumber3 { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String Property1 { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String Property2 { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String Property3 { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String Property4 { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String Property5 { get; set; }
 
-		[MaxLength(maxLength: 50)]
+		[MaxLength(50)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)]
 		public String Property6 { get; set; }
 
@@ -469,7 +469,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		[DataMember(IsNullable = true)]
 		public Int32? SkipDiscountRules { get; set; }
 
-		[MaxLength(maxLength: 100)]
+		[MaxLength(100)]
 		[DataMember(DbType = enDbDataType.Varchar, DbSize = 100, IsNullable = true)]
 		public String ItemTags { get; set; }
 
@@ -492,7 +492,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// Binary column of up to 128 bytes. MaxLength and DbSize must stay equal so validation and
 		/// the column width agree.
 		/// </summary>
-		[MaxLength(maxLength: 128)]
+		[MaxLength(128)]
 		[DataMember(DbType = enDbDataType.Binary, DbSize = 128, IsNullable = true)]
 		public Byte[] RowCRC { get; set; }
 

@@ -2,7 +2,6 @@ using ElteRio.DbClient;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using Newtonsoft.Json;
-using ElteRio.LinkedPOS.DbContext.Services;
 using Newtonsoft.Json.Linq;
 
 namespace ElteRio.LinkedPOS.DbContext

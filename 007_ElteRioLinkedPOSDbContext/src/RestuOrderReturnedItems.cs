@@ -5,7 +5,7 @@ namespace ElteRio.LinkedPOS.DbContext
 {
     [DataContract]
     [Table("RestuOrderReturnedItems")]
-    public class RestuOrderReturnedItems : DAOBase
+    public partial class RestuOrderReturnedItems : DAOBase
     {
         /// <summary>
         /// This field is for multiple model's join processing in Database (primary key).

@@ -13,7 +13,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("RestuOrderSourceType")]
-    public class RestuOrderSourceType : DAOBase
+    public partial class RestuOrderSourceType : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]

@@ -13,7 +13,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("RestuOrderStage")]
-    public class RestuOrderStage : DAOBase
+    public partial class RestuOrderStage : DAOBase
     {
         [Key]
         [DataMember(IsPrimaryKey = true)]

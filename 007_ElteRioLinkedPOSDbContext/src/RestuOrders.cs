@@ -10,7 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("RestuOrders")]
-    public class RestuOrders : DAOBase
+    public partial class RestuOrders : DAOBase
     {
         /// <summary>
         /// The key is a string of at most 36 characters holding a GUID, so callers must assign it

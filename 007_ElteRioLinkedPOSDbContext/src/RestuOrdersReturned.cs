@@ -10,7 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("RestuOrdersReturned")]
-    public class RestuOrdersReturned : DAOBase
+    public partial class RestuOrdersReturned : DAOBase
     {
         /// <summary>
         /// The key is a GUID held as a 36-character string, so it must be set in that text form

@@ -12,7 +12,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract]
     [Table("SaleOrderItems")]
-    public class SaleOrderItems : DAOBase
+    public partial class SaleOrderItems : DAOBase
     {
         /// <summary>
         /// A Guid in hyphenated text form is 32 hex digits plus 4 hyphens, which is the 36

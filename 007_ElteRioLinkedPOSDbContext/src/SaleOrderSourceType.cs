@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
 	/// </summary>
 	[DataContract]
 	[Table("SaleOrderSourceType")]
-	public class SaleOrderSourceType : DAOBase
+	public partial class SaleOrderSourceType : DAOBase
 	{
 		[Key]
 		[DataMember(IsPrimaryKey = true)]

@@ -6,7 +6,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// Lookup table for sale order statuses, referenced by SaleOrderStatusIdFK on returned orders.
     /// </summary>
     [DataContract, Table("SaleOrderStatus")]
-    public class SaleOrderStatus : DAOBase
+    public partial class SaleOrderStatus : DAOBase
     {
         [Key, DataMember(IsPrimaryKey = true)]
         public int SaleOrderStatusIdPK { get; set; }

@@ -17,7 +17,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("SaleOrders")]
-    public class SaleOrders : DAOBase
+    public partial class SaleOrders : DAOBase
     {
         /// <summary>
         /// The key is a 36-character string written through DataMemberGuid, which fits a GUID in

@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// next to each key so reports can be built without joins.
     /// </summary>
     [DataContract, Table("SaleOrdersReturned")]
-    public class SaleOrdersReturned : DAOBase
+    public partial class SaleOrdersReturned : DAOBase
     {
         /// <summary>
         /// SaleOrderIdPK is the key of this return record, while SaleOrderIdFK points to the sale

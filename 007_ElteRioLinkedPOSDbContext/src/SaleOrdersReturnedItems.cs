@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// and amounts, so the row still reads the same if the item record changes later.
     /// </summary>
     [DataContract, Table("SaleOrdersReturnedItems")]
-    public class SaleOrdersReturnedItems : DAOBase
+    public partial class SaleOrdersReturnedItems : DAOBase
     {
         /// <summary>
         /// The primary key is a GUID held as a string, so 36 characters fits the hyphenated text

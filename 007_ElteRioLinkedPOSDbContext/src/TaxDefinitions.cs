@@ -17,7 +17,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table("TaxDefinitions")]
-    public class TaxDefinitions : DAOBase
+    public partial class TaxDefinitions : DAOBase
     {
         [DataMember(IsPrimaryKey = true)] [Key()] public int TaxDefinitionIdPK { get; set; }
         [MaxLength(50)][DataMember(DbType = enDbDataType.Varchar, DbSize = 50, IsNullable = true)] public string TaxDefinitionTextId { get; set; }

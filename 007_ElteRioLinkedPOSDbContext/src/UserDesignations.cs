@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "UserDesignations")]
-    public class UserDesignations : ElteRio.DbClient.DAOBase
+    public class UserDesignations : DAOBase
     {
 		#region Table Columns
 

@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "UserOffices")]
-    public class UserOffices : ElteRio.DbClient.DAOBase
+    public class UserOffices : DAOBase
     {
 		#region Table Columns
 

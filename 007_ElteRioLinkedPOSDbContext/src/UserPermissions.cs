@@ -8,7 +8,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "UserPermissions")]
-    public class UserPermissions : ElteRio.DbClient.DAOBase
+    public class UserPermissions : DAOBase
     {
 		#region Table Columns
 

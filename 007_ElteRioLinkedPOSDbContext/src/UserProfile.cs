@@ -11,7 +11,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "UserProfile")]
-    public class UserProfile : ElteRio.DbClient.DAOBase
+    public partial class UserProfile : DAOBase
     {
 		#region Table Columns
 

@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "UserProfileRoles")]
-    public class UserProfileRoles : ElteRio.DbClient.DAOBase
+    public class UserProfileRoles : DAOBase
     {
 		#region Table Columns
 

@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "UserRolePermissons")]
-    public class UserRolePermissons : ElteRio.DbClient.DAOBase
+    public class UserRolePermissons : DAOBase
     {
 		#region Table Columns
 

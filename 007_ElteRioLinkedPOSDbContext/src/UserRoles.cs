@@ -9,7 +9,7 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     [DataContract()]
     [Table( "UserRoles")]
-    public class UserRoles:ElteRio.DbClient.DAOBase
+    public class UserRoles:DAOBase
     {
         #region Table Columns
 

@@ -1,6 +1,5 @@
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Interfaces;
 using System;
 using System.Xml.Serialization;
 

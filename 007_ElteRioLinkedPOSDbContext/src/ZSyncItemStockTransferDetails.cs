@@ -1,6 +1,5 @@
 using System;
 using ElteRio.DbClient;
-using System.Runtime.Serialization;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

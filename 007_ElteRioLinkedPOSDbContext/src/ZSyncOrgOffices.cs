@@ -1,6 +1,5 @@
 using ElteRio.DbClient;
 using System;
-using System.Runtime.Serialization;
 
 namespace ElteRio.LinkedPOS.DbContext
 {

@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Reflection;
+using ElteRio.Common;
+using ElteRio.DbClient;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+
+namespace ElteRio.LinkedPOS.DbContext
+{
+    public partial class CLinkedPOSDbManager
+    {
+        /// <summary>
+        /// Outcomes of CreateOrUpdateDbTables, each the return code the caller receives.
+        /// </summary>
+        private enum enErrorCodes
+        {
+            Success = (int)enReturnCode.Success,
+            DatabaseConnectionFailed = (int)enReturnCode.DBConnError,
+            DatabaseCreationFailed = (int)enReturnCode.Failed,
+            DowngradePrevention = (int)enReturnCode.ERR_INVALID_OPERATION_REQUEST,
+        }
+
+        /// <summary>
+        /// Entry source of the language texts the program installs itself (LSTLanguageText
+        /// EntrySourceId). Texts entered for list rows carry the POSConstants
+        /// LANG_TEXT_ENTRY_SOURCE_ ids from 1 up; installed texts carry 0.
+        /// </summary>
+        private enum enLanguageSource : byte
+        {
+            System = 0,
+        }
+
+        private enum EDataSource
+        {
+            Local = (int)enLanguageSource.System,
+        }
+
+        private enum EntrySource
+        {
+            POS = (int)enLanguageSource.System,
+        }
+
+        private enum EAssignType
+        {
+            NoHistory = (int)enLanguageSource.System,
+        }
+
+        private static class CEnum
+        {
+            internal enum EntrySource
+            {
+                Setup = (int)enLanguageSource.System,
+            }
+        }
+
+        /// <summary>
+        /// Creates the tables of every table class in the database the settings name and adds no
+        /// rows; used for a backup copy, whose rows are copied in afterwards. Anything other than a
+        /// CDbSettings falls back to the primary database settings.
+        /// </summary>
+        public static enReturnCode CreateDbTables(object _DbSettings = null)
+        {
+            enReturnCode rc = (enReturnCode)enErrorCodes.Success;
+
+            CDbSettings lDbSettings = (_DbSettings as CDbSettings) ?? CDbContext.PrimaryDbSettings;
+            try
+            {
+                using (CDbClient dbClient = new CDbClient(lDbSettings))
+                {
+                    using (CDbSchemaManager Schema = new CDbSchemaManager(dbClient.Connection as DbConnection, (int)lDbSettings.DBMSType))
+                    {
+                        if (!Schema.CreateOrUpdateDbSchema(Assembly.GetExecutingAssembly().GetTypes()))
+                        {
+                            CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERR, CDbSchemaManager.LastError);
+                            rc = (enReturnCode)enErrorCodes.DatabaseCreationFailed;
+                        }
+                    }
+                }
+            }
+            catch (Exception Ex)
+            {
+                CLoggingHelper.INSTANCE.Write(Ex);
+                rc = (enReturnCode)enErrorCodes.DatabaseCreationFailed;
+            }
+            return rc;
+        }
+
+        /// <summary>
+        /// Runs once the tables stand. A new database (no DbVersion setting, or a blank one) gets the
+        /// languages, the installed texts and the default organization, office, sales desk, roles
+        /// and user; every database then gets DbVersion set to the version this code targets, so
+        /// the next start finds it current. All rows go in one transaction; a failure throws and
+        /// CreateOrUpdateDbTables reports DatabaseCreationFailed.
+        /// </summary>
+        private static void UpgradeDatabase(string _LanguageISO)
+        {
+            CDbSettings lDbSettings = CDbContext.PrimaryDbSettings;
+
+            using (CTransactionalDbClient DbClient = new CTransactionalDbClient(lDbSettings))
+            {
+                Settings version = DbClient.QueryFirstOrDefaultEx<Settings>(new { SettingName = "DbVersion" });
+                if (version == null || String.IsNullOrWhiteSpace(version.SettingValue))
+                {
+                    Dictionary<string, List<EntityBase>> LangTextCommands = new Dictionary<string, List<EntityBase>>
+                    {
+                        { EN, new List<EntityBase>() },
+                        { UR, new List<EntityBase>() },
+                    };
+
+                    CreateCountriesLangText(LangTextCommands);
+                    CreateEnumAndConstantsLangText(LangTextCommands);
+                    CreateErrorLangText(LangTextCommands);
+                    CreateExternalsLangText(LangTextCommands);
+                    CreateHeadingsLangText(LangTextCommands);
+                    CreateInformationLangText(LangTextCommands);
+                    CreateQuestionLangText(LangTextCommands);
+                    CreateReportsLangText(LangTextCommands);
+                    CreateTextFieldsLangText(LangTextCommands);
+                    CreateWarningLangText(LangTextCommands);
+                    CreateActivityAudit(LangTextCommands);
+                    SettingsCommands(LangTextCommands);
+
+                    DbClient.Enqueue(CreateDefaultRows(_LanguageISO, LangTextCommands[EN]));
+                    DbClient.Enqueue(LangTextCommands[EN]);
+                    DbClient.Enqueue(LangTextCommands[UR]);
+                }
+
+                if (version == null)
+                {
+                    DbClient.Enqueue(new EntityAdd(new Settings { SettingName = "DbVersion", SettingValue = DBVersionCurrent.ToString(), OfficeIdFK = POSConstants.DefaultOffice.OfficeIdPK }));
+                }
+                else
+                {
+                    version.SettingValue = DBVersionCurrent.ToString();
+                    DbClient.Enqueue(new EntityModify(version));
+                }
+
+                DbClient.SaveChanges();
+            }
+        }
+
+        /// <summary>
+        /// The rows a new database starts with, taken from POSConstants: the two languages (the
+        /// one chosen at first start is the default), the status lists, the default organization,
+        /// region, office, sales desk and restaurant department, the designations, the
+        /// administrator role with its permissions and the default user, who signs in as Admin.
+        /// List names are the English texts installed under the same text ids.
+        /// </summary>
+        private static List<EntityBase> CreateDefaultRows(string _LanguageISO, List<EntityBase> _ENTexts)
+        {
+            Dictionary<string, string> english = new Dictionary<string, string>();
+            foreach (EntityBase text in _ENTexts)
+            {
+                LSTLanguageText langText = text.Entity as LSTLanguageText;
+                english[langText.TextId] = langText.LangText;
+            }
+
+            DateTime now = DateTime.Now;
+            List<EntityBase> rows = new List<EntityBase>();
+
+            foreach (VMLSTLanguages lang in new[] { POSConstants.ENGLISH, POSConstants.URDU })
+            {
+                rows.Add(new EntityAdd(new LSTLanguages
+                {
+                    LanguageISO2 = lang.LanguageISO2,
+                    LangName = lang.LangName,
+                    LangTextId = lang.LangTextId,
+                    RTL = lang.RTL,
+                    IsDefault = (byte)(string.Compare(lang.LanguageISO2, _LanguageISO, true) == 0 ? 1 : 0)
+                }));
+            }
+
+            // Text ids are the member names; ToString could give an alias instead.
+            string[] userStatus = { nameof(enUserStatus.DISABLED), nameof(enUserStatus.ACTIVE), nameof(enUserStatus.LOCKED), nameof(enUserStatus.BLOCKED) };
+            foreach (string status in userStatus)
+            {
+                int id = (int)Enum.Parse(typeof(enUserStatus), status);
+                rows.Add(new EntityAdd(new UserStatus { UserStatusIdPK = id, UserStatusTextId = status, UserStatusName = english[status], DisplayOrder = id }));
+            }
+            foreach (string status in new[] { nameof(enAccountStatus.DISABLED), nameof(enAccountStatus.ACTIVE) })
+            {
+                int id = (int)Enum.Parse(typeof(enAccountStatus), status);
+                rows.Add(new EntityAdd(new LSTStatus { StatusIdPK = id, StatusTextId = status, StatusName = english[status] }));
+                rows.Add(new EntityAdd(new AccountStatus { AccountStatusIdPK = id, AccountStatusTextId = status, AccountStatusName = english[status] }));
+            }
+            foreach (string status in new[] { nameof(enOrgOfficeSaleDeskStatus.DISABLED), nameof(enOrgOfficeSaleDeskStatus.ACTIVE), nameof(enOrgOfficeSaleDeskStatus.BLOCKED) })
+            {
+                int id = (int)Enum.Parse(typeof(enOrgOfficeSaleDeskStatus), status);
+                rows.Add(new EntityAdd(new OrgOfficeSaleDeskStatus { OrgOfficeSaleDeskStatusIdPK = id, OrgOfficeSaleDeskStatusTextId = status, OrgOfficeSaleDeskStatusName = english[status] }));
+            }
+
+            int active = (int)enAccountStatus.ACTIVE;
+            IntegrationKit.Organizations org = POSConstants.DefaultOrganization;
+            rows.Add(new EntityAdd(new Organizations { OrgIdPK = org.OrgIdPK, OrgLongNameTextId = org.OrgLongNameTextId, OrgLongName = org.OrgLongNameTextId, OrgShortNameTextId = org.OrgShortNameTextId, OrgShortName = org.OrgShortNameTextId, OrgRegnNum = org.OrgRegnNum, StatusIdFK = active, CreatedDate = now }));
+
+            VMOrgRegions region = POSConstants.DefaultRegion;
+            rows.Add(new EntityAdd(new OrgRegions { RegionIdPK = region.RegionIdPK, RegionCode = region.RegionCode, RegionTextId = region.RegionTextId, RegionName = region.RegionName, OrgIdFK = org.OrgIdPK, StatusIdFK = active, CreatedDate = now }));
+
+            VMOrgOffices office = POSConstants.DefaultOffice;
+            rows.Add(new EntityAdd(new OrgOffices { OfficeIdPK = office.OfficeIdPK, OfficeCode = office.OfficeCode, OfficeTextId = office.OfficeTextId, OfficeName = office.OfficeName, OrgIdFK = org.OrgIdPK, RegionIdFK = region.RegionIdPK, StatusIdFK = active, CreatedDate = now }));
+
+            VMOrgOfficeSalesDesks desk = POSConstants.DefaultSalesDesk;
+            rows.Add(new EntityAdd(new OrgOfficeSalesDesks { SalesDeskIdPK = desk.SalesDeskIdPK, SystemName = desk.SystemName, SalesDeskTextId = desk.SalesDeskTextId, SalesDeskName = desk.SalesDeskName, OfficeIdFK = office.OfficeIdPK, OrgOfficeSaleDeskStatusIdFK = (int)enOrgOfficeSaleDeskStatus.ACTIVE, CreatedDate = now }));
+
+            VMRestuDepartments department = POSConstants.DefaultRestaurantDepartment;
+            rows.Add(new EntityAdd(new RestuDepartments { RestuDepartmentIdPK = department.RestuDepartmentIdPK, RestuDepartmentTextId = department.RestuDepartmentTextId, RestuDepartmentName = department.RestuDepartmentName, RestuDepartmentSettings = department.RestuDepartmentSettings, IsActive = 1 }));
+
+            // Two designations share an id; the first one listed keeps it.
+            HashSet<int> designationIds = new HashSet<int>();
+            foreach (VMUserDesignations designation in new[] { POSConstants.DefaultUserDesignationCEO, POSConstants.DefaultUserDesignationGM, POSConstants.DefaultUserDesignationSupervisor,
+                POSConstants.DefaultUserDesignationAccountant, POSConstants.DefaultUserDesignationComputerOperator, POSConstants.DefaultUserDesignationCashier,
+                POSConstants.DefaultUserDesignationDeliveryRider, POSConstants.DefaultUserDesignationWaiter })
+            {
+                if (designationIds.Add(designation.DesignationIdPK))
+                {
+                    rows.Add(new EntityAdd(new UserDesignations { DesignationIdPK = designation.DesignationIdPK, DesignationTextId = designation.DesignationTextId, DesignationName = designation.DesignationName, StatusIdFK = designation.StatusIdFK }));
+                }
+            }
+
+            VMUserRoles role = POSConstants.DefaultUserRoleAdmin;
+            rows.Add(new EntityAdd(new UserRoles { RoleIdPK = role.RoleIdPK, RoleTextId = role.RoleTextId, RoleName = role.RoleName, StatusIdFK = role.StatusIdFK }));
+            foreach (int permission in role.RolePermissions)
+            {
+                rows.Add(new EntityAdd(new UserRolePermissons { RoleIdFK = role.RoleIdPK, PermissionIdFK = permission }));
+            }
+
+            // The default user is active so that AuthenticateUser accepts it; it has no password
+            // until one is set.
+            VMUserProfile user = POSConstants.DefaultUserProfile;
+            rows.Add(new EntityAdd(new UserProfile { ProfileIdPK = user.ProfileIdPK, ProfileGuid = Guid.NewGuid().ToString(), FullName = role.RoleTextId, SignInId = "Admin", DesignationIdFK = user.DesignationIdFK, UserStatusIdFK = (int)enUserStatus.ACTIVE, CreatedBy = user.CreatedBy, ModifiedBy = user.ModifiedBy, CreatedDate = now }));
+            foreach (int roleId in user.Roles)
+            {
+                rows.Add(new EntityAdd(new UserProfileRoles { RoleIdFK = roleId, ProfileIdFK = user.ProfileIdPK }));
+            }
+            foreach (int officeId in user.Offices)
+            {
+                rows.Add(new EntityAdd(new UserOffices { OfficeIdFK = officeId, ProfileIdFK = user.ProfileIdPK }));
+            }
+            return rows;
+        }
+    }
+}
