@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("Database")]
     public class DbContextTests
     {
         /// <summary>

@@ -41,7 +41,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_CreditCard.Action == enAction.Insert)
             {
                 // Check if current credit card name exists
-                hr = m_DbContext.GetFirstOrDefault<LSTCreditCards>(out creditCard, new { CreditCardName = _CreditCard.CreditCardName });
+                hr = m_DbContext.GetFirstOrDefault<LSTCreditCards>(ref creditCard, new { CreditCardName = _CreditCard.CreditCardName });
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -53,7 +53,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The new id is taken from the current maximum CreditCardIdPK. Two inserts running
                 // at the same time can read the same maximum, and then the save of one of them
                 // depends on how the database handles the duplicate key.
-                hr = m_DbContext.GetNextMaxId("LSTCreditCards", "CreditCardIdPK", out i, 0);
+                hr = m_DbContext.GetNextMaxId("LSTCreditCards", "CreditCardIdPK", ref i, 0);
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -78,7 +78,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     List<VMOrgOffices> lstOffices = new List<VMOrgOffices>();
                     // The return code of GetOfficesList is ignored. A null or empty office list
                     // simply means no sync rows are queued.
-                    GetOfficesList(out lstOffices, null);
+                    GetOfficesList(ref lstOffices, null);
                     if (lstOffices != null && lstOffices.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOffices)
@@ -92,7 +92,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // taken from a single clock read, so all offices see one change time.
                             eblUpdate.Insert(new SyncTracking
                             {
-                                EntityState = enLinkedPOSEntityState.Added,
+                                EntityState = (int)enEntityState.Added,
                                 SyncEntityId = 85,
                                 SyncFlag = (byte)enSyncFlag.Insert,
                                 RECID1INT = insertCreditCard.CreditCardIdPK,
@@ -107,7 +107,7 @@ namespace ElteRio.LinkedPOS.AppContext
             else if (_CreditCard.Action == enAction.Update)
             {
                 // Get current credit card
-                hr = m_DbContext.GetFirstOrDefault<LSTCreditCards>(out creditCard, new { CreditCardIdPK = _CreditCard.CreditCardIdPK });
+                hr = m_DbContext.GetFirstOrDefault<LSTCreditCards>(ref creditCard, new { CreditCardIdPK = _CreditCard.CreditCardIdPK });
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -118,7 +118,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // Name uniqueness on update is checked by looking up any row with the requested
                 // name; a match is only a conflict when it belongs to a different id, so saving a
                 // card under its own unchanged name passes.
-                hr = m_DbContext.GetFirstOrDefault<LSTCreditCards>(out anotherCreditCard, new { CreditCardName = _CreditCard.CreditCardName });
+                hr = m_DbContext.GetFirstOrDefault<LSTCreditCards>(ref anotherCreditCard, new { CreditCardName = _CreditCard.CreditCardName });
                 if (hr != enReturnCode.Success)
                     return hr;
                 if (anotherCreditCard != null && anotherCreditCard.CreditCardIdPK != creditCard.CreditCardIdPK) // Check if credit card with the new name (other than current) exists
@@ -140,7 +140,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.HeadOfficeGold && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Master)
                 {
                     List<VMOrgOffices> lstOffices = new List<VMOrgOffices>();
-                    GetOfficesList(out lstOffices, null);
+                    GetOfficesList(ref lstOffices, null);
                     if (lstOffices != null && lstOffices.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOffices)
@@ -149,7 +149,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 continue;
                             eblUpdate.Insert(new SyncTracking
                             {
-                                EntityState = enLinkedPOSEntityState.Added,
+                                EntityState = (int)enEntityState.Added,
                                 SyncEntityId = 85,
                                 SyncFlag = (byte)enSyncFlag.Update,
                                 RECID1INT = updateCreditCard.CreditCardIdPK,
@@ -184,7 +184,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 List<LSTDebitCards> _TempList = null;
-                hr = m_DbContext.GetDebitCardsList(this.CurrentLanguage.LanguageISO2, _Filter, out _TempList);
+                hr = m_DbContext.GetDebitCardsList(this.CurrentLanguage.LanguageISO2, _Filter, ref _TempList);
 
                 if (_TempList != null && hr == enReturnCode.Success)
                 {
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 LSTDebitCards LSTDebitCard = null;
-                hr = m_DbContext.GetDebitCard(this.CurrentLanguage.LanguageISO2, _DebitCardId, out LSTDebitCard);
+                hr = m_DbContext.GetDebitCard(this.CurrentLanguage.LanguageISO2, _DebitCardId, ref LSTDebitCard);
 
                 if (hr == enReturnCode.Success && LSTDebitCard != null)
                 {
@@ -250,7 +250,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_DebitCard.Action == enAction.Insert)
             {
                 // Check if current debit card name exists
-                hr = m_DbContext.GetFirstOrDefault<LSTDebitCards>(out debitCard, new { DebitCardName = _DebitCard.DebitCardName });
+                hr = m_DbContext.GetFirstOrDefault<LSTDebitCards>(ref debitCard, new { DebitCardName = _DebitCard.DebitCardName });
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -259,7 +259,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // get next seq number
                 int i = 0;
-                hr = m_DbContext.GetNextMaxId("LSTDebitCards", "DebitCardIdPK", out i, 0);
+                hr = m_DbContext.GetNextMaxId("LSTDebitCards", "DebitCardIdPK", ref i, 0);
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -277,7 +277,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.HeadOfficeGold && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Master)
                 {
                     List<VMOrgOffices> lstOffices = new List<VMOrgOffices>();
-                    GetOfficesList(out lstOffices, null);
+                    GetOfficesList(ref lstOffices, null);
                     if (lstOffices != null && lstOffices.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOffices)
@@ -286,7 +286,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 continue;
                             eblUpdate.Insert(new SyncTracking
                             {
-                                EntityState = enLinkedPOSEntityState.Added,
+                                EntityState = (int)enEntityState.Added,
                                 SyncEntityId = 84,
                                 SyncFlag = (byte)enSyncFlag.Insert,
                                 RECID1INT = insertDebitCard.DebitCardIdPK,
@@ -302,7 +302,7 @@ namespace ElteRio.LinkedPOS.AppContext
             else if (_DebitCard.Action == enAction.Update)
             {
                 // Get current debit card
-                hr = m_DbContext.GetFirstOrDefault<LSTDebitCards>(out debitCard, new { DebitCardIdPK = _DebitCard.DebitCardIdPK });
+                hr = m_DbContext.GetFirstOrDefault<LSTDebitCards>(ref debitCard, new { DebitCardIdPK = _DebitCard.DebitCardIdPK });
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -310,7 +310,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     return hr = enReturnCode.ErrorCurrentDebitCardNotFound;
 
                 LSTDebitCards anotherDebitCard = null;
-                hr = m_DbContext.GetFirstOrDefault<LSTDebitCards>(out anotherDebitCard, new { DebitCardName = _DebitCard.DebitCardName });
+                hr = m_DbContext.GetFirstOrDefault<LSTDebitCards>(ref anotherDebitCard, new { DebitCardName = _DebitCard.DebitCardName });
                 if (hr != enReturnCode.Success)
                     return hr;
                 if (anotherDebitCard != null && anotherDebitCard.DebitCardIdPK != debitCard.DebitCardIdPK) // Check if debit card with the new name (other than current) exists
@@ -330,7 +330,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.HeadOfficeGold && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Master)
                 {
                     List<VMOrgOffices> lstOffices = new List<VMOrgOffices>();
-                    GetOfficesList(out lstOffices, null);
+                    GetOfficesList(ref lstOffices, null);
                     if (lstOffices != null && lstOffices.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOffices)
@@ -339,7 +339,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 continue;
                             eblUpdate.Insert(new SyncTracking
                             {
-                                EntityState = enLinkedPOSEntityState.Added,
+                                EntityState = (int)enEntityState.Added,
                                 SyncEntityId = 84,
                                 SyncFlag = (byte)enSyncFlag.Update,
                                 RECID1INT = updateDebitCard.DebitCardIdPK,
@@ -370,7 +370,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 List<LSTMobileMoneyProviders> _TempList = null;
-                hr = m_DbContext.GetMobileMoneyProvidersList(this.CurrentLanguage.LanguageISO2, _Filter, out _TempList);
+                hr = m_DbContext.GetMobileMoneyProvidersList(this.CurrentLanguage.LanguageISO2, _Filter, ref _TempList);
 
                 if (_TempList != null && hr == enReturnCode.Success)
                 {
@@ -400,7 +400,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 LSTMobileMoneyProviders LSTMobileMoneyProvider = null;
-                hr = m_DbContext.GetMobileMoneyProvider(this.CurrentLanguage.LanguageISO2, _MobileMoneyOperatorId, out LSTMobileMoneyProvider);
+                hr = m_DbContext.GetMobileMoneyProvider(this.CurrentLanguage.LanguageISO2, _MobileMoneyOperatorId, ref LSTMobileMoneyProvider);
 
                 if (hr == enReturnCode.Success && LSTMobileMoneyProvider != null)
                 {
@@ -437,7 +437,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_MobileMoneyProvider.Action == enAction.Insert)
             {
                 // Check if current mobile money provider name exists
-                hr = m_DbContext.GetFirstOrDefault<LSTMobileMoneyProviders>(out MobileMoneyProvider, new { MobileMoneyProviderName = _MobileMoneyProvider.MobileMoneyProviderName });
+                hr = m_DbContext.GetFirstOrDefault<LSTMobileMoneyProviders>(ref MobileMoneyProvider, new { MobileMoneyProviderName = _MobileMoneyProvider.MobileMoneyProviderName });
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -446,7 +446,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // get next seq number
                 int i = 0;
-                hr = m_DbContext.GetNextMaxId("LSTMobileMoneyProviders", "MobileMoneyProviderIdPK", out i, 0);
+                hr = m_DbContext.GetNextMaxId("LSTMobileMoneyProviders", "MobileMoneyProviderIdPK", ref i, 0);
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -464,7 +464,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.HeadOfficeGold && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Master)
                 {
                     List<VMOrgOffices> lstOffices = new List<VMOrgOffices>();
-                    GetOfficesList(out lstOffices, null);
+                    GetOfficesList(ref lstOffices, null);
                     if (lstOffices != null && lstOffices.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOffices)
@@ -473,7 +473,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 continue;
                             eblUpdate.Insert(new SyncTracking
                             {
-                                EntityState = enLinkedPOSEntityState.Added,
+                                EntityState = (int)enEntityState.Added,
                                 SyncEntityId = 86,
                                 SyncFlag = (byte)enSyncFlag.Insert,
                                 RECID1INT = insertMobileMoneyProvider.MobileMoneyProviderIdPK,
@@ -489,7 +489,7 @@ namespace ElteRio.LinkedPOS.AppContext
             else if (_MobileMoneyProvider.Action == enAction.Update)
             {
                 // Get current mobile money provider
-                hr = m_DbContext.GetFirstOrDefault<LSTMobileMoneyProviders>(out MobileMoneyProvider, new { MobileMoneyProviderIdPK = _MobileMoneyProvider.MobileMoneyProviderIdPK });
+                hr = m_DbContext.GetFirstOrDefault<LSTMobileMoneyProviders>(ref MobileMoneyProvider, new { MobileMoneyProviderIdPK = _MobileMoneyProvider.MobileMoneyProviderIdPK });
                 if (hr != enReturnCode.Success)
                     return hr;
 
@@ -497,7 +497,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     return hr = enReturnCode.ErrorCurrentMobileMoneyProviderNotFound;
 
                 LSTMobileMoneyProviders anotherMobileMoneyProvider = null;
-                hr = m_DbContext.GetFirstOrDefault<LSTMobileMoneyProviders>(out anotherMobileMoneyProvider, new { MobileMoneyProviderName = _MobileMoneyProvider.MobileMoneyProviderName });
+                hr = m_DbContext.GetFirstOrDefault<LSTMobileMoneyProviders>(ref anotherMobileMoneyProvider, new { MobileMoneyProviderName = _MobileMoneyProvider.MobileMoneyProviderName });
                 if (hr != enReturnCode.Success)
                     return hr;
                 if (anotherMobileMoneyProvider != null && anotherMobileMoneyProvider.MobileMoneyProviderIdPK != MobileMoneyProvider.MobileMoneyProviderIdPK) // Check if mobile money provider with the new name (other than current) exists
@@ -517,7 +517,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.HeadOfficeGold && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Master)
                 {
                     List<VMOrgOffices> lstOffices = new List<VMOrgOffices>();
-                    GetOfficesList(out lstOffices, null);
+                    GetOfficesList(ref lstOffices, null);
                     if (lstOffices != null && lstOffices.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOffices)
@@ -530,7 +530,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // for provider updates as for new providers.
                             eblUpdate.Insert(new SyncTracking
                             {
-                                EntityState = enLinkedPOSEntityState.Added,
+                                EntityState = (int)enEntityState.Added,
                                 SyncEntityId = 86,
                                 SyncFlag = (byte)enSyncFlag.Insert,
                                 RECID1INT = updateMobileMoneyProvider.MobileMoneyProviderIdPK,
@@ -562,7 +562,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 List<LSTEFTSources> _TempList = null;
-                hr = m_DbContext.GetEFTSourcesList(this.CurrentLanguage.LanguageISO2, _Filter, out _TempList);
+                hr = m_DbContext.GetEFTSourcesList(this.CurrentLanguage.LanguageISO2, _Filter, ref _TempList);
 
                 if (_TempList != null && hr == enReturnCode.Success)
                 {

@@ -168,12 +168,12 @@ namespace ElteRio.LinkedPOS.AppContext
                     // The audit type decides which stock figure counts as available. Shop and
                     // storeroom audits also keep that location's figure in its own column. Any
                     // other type uses the batch's total StockAvailable.
-                    if (_ItemStockAudit.ItemStockAuditType == (short)enAuditType.Shop)
+                    if (_ItemStockAudit.ItemStockAuditType == (short)enItemStockAuditType.IN_SHOP)
                     {
                         stockAuditDetail.StockAvailable = itemStock.StockInShop;
                         stockAuditDetail.StockInShop = itemStock.StockInShop;
                     }
-                    else if (_ItemStockAudit.ItemStockAuditType == (short)enAuditType.Storeroom)
+                    else if (_ItemStockAudit.ItemStockAuditType == (short)enItemStockAuditType.IN_STOREROOM)
                     {
                         stockAuditDetail.StockAvailable = itemStock.StockInStoreroom;
                         stockAuditDetail.StockInStoreroom = itemStock.StockInStoreroom;

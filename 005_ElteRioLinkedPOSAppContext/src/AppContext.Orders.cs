@@ -389,7 +389,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             VMOrderDeliveryDetails vmOrderDeliveryDetails = null;
                             // Picks update when delivery details already exist for this order and
                             // delivery id, and insert when they do not.
-                            GetOrderDeliveryDetails(vmRestuOrder.OrderDeliveryDetails.OrderDeliveryIdPK, vmRestuOrder.RestuOrderIdPK, out vmOrderDeliveryDetails);
+                            GetOrderDeliveryDetails(vmRestuOrder.OrderDeliveryDetails.OrderDeliveryIdPK, vmRestuOrder.RestuOrderIdPK, ref vmOrderDeliveryDetails);
                             if (vmOrderDeliveryDetails != null)
                                 dblEntityList.Update(CValueIjector.InjectFrom<OrderDeliveryDetails>(new OrderDeliveryDetails(), vmRestuOrder.OrderDeliveryDetails));
                             else
@@ -416,7 +416,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // Order numbers restart per business day. The next number is the latest stored
                     // number for that day plus one, so if the day's latest is 41, this order gets
                     // 42.
-                    m_DbContext.GetNextRestuOrderNumber(vmRestuOrder.BusinessDay.Value, vmRestuOrder.CreatedDate, out nLatestOrderNumber);
+                    m_DbContext.GetNextRestuOrderNumber(vmRestuOrder.BusinessDay.Value, vmRestuOrder.CreatedDate, ref nLatestOrderNumber);
                     // The number is set on the view model before the order row is built, so the
                     // inserted row carries it.
                     vmRestuOrder.OrderNumber = nLatestOrderNumber + 1;
@@ -599,7 +599,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (nReturnCode == enReturnCode.Success)
                 {
                     Byte[] rowscnTemp = null;
-                    GetRestuOrderTimestamp(vmRestuOrder.RestuOrderIdPK, out rowscnTemp);
+                    GetRestuOrderTimestamp(vmRestuOrder.RestuOrderIdPK, ref rowscnTemp);
 
                     vmRestuOrder.Ora_Rowscn = rowscnTemp;
                 }

@@ -374,7 +374,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     strOrignalItemIdPK = doItem.BaseItemIdFK;
                     composedQtyFactor = doItem.BaseItemQuantity;
-                    CClientContext.Current.LinkedPOS.GetItemOnly(strOrignalItemIdPK, out objBaseItem);
+                    CClientContext.Current.LinkedPOS.GetItemOnly(strOrignalItemIdPK, ref objBaseItem);
                     // Flattening goes at most two levels. If the base is itself composed, the
                     // factors multiply; for example, 2 × 6 gives 12 base units per item.
                     if (objBaseItem != null && objBaseItem.IsComposedItem)
@@ -385,7 +385,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
 
                 // Stock is read for the current user's office.
-                CClientContext.Current.LinkedPOS.GetItemStock(CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, strOrignalItemIdPK, out objItem);
+                CClientContext.Current.LinkedPOS.GetItemStock(CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, strOrignalItemIdPK, ref objItem);
                 if (objItem != null)
                 {
                     doNewItem.UnitAvailableStock = (objItem.StockAvailable.HasValue) ? objItem.StockAvailable.Value : new Decimal(0, 0, 0, false, 1);
@@ -404,7 +404,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (_PurchaseAutoOrder.PeriodToCover > 0)
                 {
                     Decimal objAverageSale = 0;
-                    CClientContext.Current.LinkedPOS.GetItemAverageSale(strOrignalItemIdPK, _PurchaseAutoOrder.PeriodToAdjust, out objAverageSale);
+                    CClientContext.Current.LinkedPOS.GetItemAverageSale(strOrignalItemIdPK, _PurchaseAutoOrder.PeriodToAdjust, ref objAverageSale);
                     doNewItem.AverageSale = objAverageSale;
                 }
 
@@ -412,7 +412,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (_PurchaseAutoOrder.PeriodToAdjust > 0)
                 {
                     Decimal objAverageSale = 0;
-                    CClientContext.Current.LinkedPOS.GetItemAverageSale(strOrignalItemIdPK, _PurchaseAutoOrder.PeriodToAdjust, out objAverageSale);
+                    CClientContext.Current.LinkedPOS.GetItemAverageSale(strOrignalItemIdPK, _PurchaseAutoOrder.PeriodToAdjust, ref objAverageSale);
 
                     doNewItem.AverageSaleToAdjust = objAverageSale;
                 }
@@ -421,11 +421,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 // received on goods receipts. For example, 10 ordered and 7 received gives 3
                 // pending.
                 Decimal currentDemandedOrderQty = 0;
-                CClientContext.Current.LinkedPOS.GetItemDemandedPurchaseOrderQuantity(strOrignalItemIdPK, out currentDemandedOrderQty);
+                CClientContext.Current.LinkedPOS.GetItemDemandedPurchaseOrderQuantity(strOrignalItemIdPK, ref currentDemandedOrderQty);
                 doNewItem.DemandedPurchaseOrderQuantity = currentDemandedOrderQty;
 
                 decimal currentReceivedQty = 0;
-                CClientContext.Current.LinkedPOS.GetItemReceivedGRNQuantity(strOrignalItemIdPK, out currentReceivedQty);
+                CClientContext.Current.LinkedPOS.GetItemReceivedGRNQuantity(strOrignalItemIdPK, ref currentReceivedQty);
                 doNewItem.ReceivedGRNQuantity = currentReceivedQty;
 
                 doNewItem.PendingOrderQuantity = doNewItem.DemandedPurchaseOrderQuantity - doNewItem.ReceivedGRNQuantity;
@@ -457,13 +457,13 @@ namespace ElteRio.LinkedPOS.AppContext
             // is never reused.
             objVMSettings.SettingValue = String.Empty;
 
-            if (CClientContext.Current.LinkedPOS.GetSettings("IsFirstRunStepCompleted", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("IsFirstRunStepCompleted", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.IsFirstRunStepCompleted = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("CurrencyISOCode", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("CurrencyISOCode", ref objVMSettings) == enReturnCode.Success)
             {
                 // An empty stored currency code falls back to GBP. The symbol and name below fall
                 // back the same way.
@@ -471,19 +471,19 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("CurrencySymbol", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("CurrencySymbol", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.CurrencySymbol = (!string.IsNullOrEmpty(objVMSettings.SettingValue)) ? objVMSettings.SettingValue : "£";
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("CurrencyName", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("CurrencyName", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.CurrencyName = (!string.IsNullOrEmpty(objVMSettings.SettingValue)) ? objVMSettings.SettingValue : "United Kingdom Pound";
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestuOrdersHistoryEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestuOrdersHistoryEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestuOrdersHistoryEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
@@ -491,67 +491,67 @@ namespace ElteRio.LinkedPOS.AppContext
             objVMSettings.SettingValue = String.Empty;
 
             #region <Invoice Sales Settings>
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowLogoOnInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessNameOnInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessAddressOnInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessPhoneOnInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessMobileOnInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencyOnInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxInformation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.DisplayTaxInformation = CTypeHelper.ToStr(objVMSettings.SettingValue, "VAT/GST ID: 0000000000000000");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowAdditionalInformation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AdditionalInformation = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceNumberOnTop", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceNumberOnTop", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowInvoiceNumberOnTop = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
@@ -560,13 +560,13 @@ namespace ElteRio.LinkedPOS.AppContext
 
             #region <Tax Bands Information/>
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummary", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummary", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxSlabsSummary = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowMultiplePaymentDetails", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowMultiplePaymentDetails", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowMultiplePaymentDetails = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
@@ -575,7 +575,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             #region <Local Currency>
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowForeignCurrencies", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowForeignCurrencies", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowForeignCurrencies = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
@@ -584,7 +584,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             #region <Reports/>
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnReports", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnReports", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowLogoOnReports = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
@@ -593,43 +593,43 @@ namespace ElteRio.LinkedPOS.AppContext
 
             #region <Sales Terminal Settings>
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("MergeSameItemsInSaleOrder", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("MergeSameItemsInSaleOrder", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.MergeSameItemsInSaleOrder = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableRegisterStartEndOfDay", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableRegisterStartEndOfDay", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableRegisterStartEndOfDay = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ForceRegisterStartEndOfDay", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ForceRegisterStartEndOfDay", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ForceRegisterStartEndOfDay = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("IsWeighingScaleBarcodesEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("IsWeighingScaleBarcodesEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.IsWeighingScaleBarcodesEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodePrefix", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodePrefix", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.WeighingScaleBarcodePrefix = CTypeHelper.ToStr(objVMSettings.SettingValue, "20");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeItemCodeLength", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeItemCodeLength", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.WeighingScaleBarcodeItemCodeLength = CTypeHelper.ToInt32(objVMSettings.SettingValue, 4).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeContains", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeContains", ref objVMSettings) == enReturnCode.Success)
             {
                 // This must be loaded before the digits-after-decimal block below, which branches
                 // on it.
@@ -637,7 +637,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodePriceOrQuantityStartPosition", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodePriceOrQuantityStartPosition", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.WeighingScaleBarcodePriceOrQuantityStartPosition = CTypeHelper.ToInt32(objVMSettings.SettingValue, 7).Value;
             }
@@ -648,13 +648,13 @@ namespace ElteRio.LinkedPOS.AppContext
             if (CClientContext.Current.LinkedPOS.IsSettingExists("WeighingBarcodeDigitsAfterDecimalInPrice") == enReturnCode.Success)
             {
                 objVMSettings.SettingValue = String.Empty;
-                if (CClientContext.Current.LinkedPOS.GetSettings("WeighingBarcodeDigitsAfterDecimalInPrice", out objVMSettings) == enReturnCode.Success)
+                if (CClientContext.Current.LinkedPOS.GetSettings("WeighingBarcodeDigitsAfterDecimalInPrice", ref objVMSettings) == enReturnCode.Success)
                 {
                     CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInPrice = CTypeHelper.ToInt32(objVMSettings.SettingValue, 2).Value;
                 }
 
                 objVMSettings.SettingValue = String.Empty;
-                if (CClientContext.Current.LinkedPOS.GetSettings("WeighingBarcodeDigitsAfterDecimalInQuantity", out objVMSettings) == enReturnCode.Success)
+                if (CClientContext.Current.LinkedPOS.GetSettings("WeighingBarcodeDigitsAfterDecimalInQuantity", ref objVMSettings) == enReturnCode.Success)
                 {
                     CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity = CTypeHelper.ToInt32(objVMSettings.SettingValue, 2).Value;
                 }
@@ -662,7 +662,7 @@ namespace ElteRio.LinkedPOS.AppContext
             else
             {
                 objVMSettings.SettingValue = String.Empty;
-                if (CClientContext.Current.LinkedPOS.GetSettings("WeighingBarcodeDigitsAfterDecimal", out objVMSettings) == enReturnCode.Success)
+                if (CClientContext.Current.LinkedPOS.GetSettings("WeighingBarcodeDigitsAfterDecimal", ref objVMSettings) == enReturnCode.Success)
                 {
                     Int32 objDigitsAfterDecimal = CTypeHelper.ToInt32(objVMSettings.SettingValue, 2).Value;
 
@@ -682,109 +682,109 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeRemoveLeadingZeros", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeRemoveLeadingZeros", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.WeighingScaleBarcodeRemoveLeadingZeros = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeRemoveTrailingZeros", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeRemoveTrailingZeros", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.WeighingScaleBarcodeRemoveTrailingZeros = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeHasLastDigitAsValidationDigit", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WeighingScaleBarcodeHasLastDigitAsValidationDigit", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.WeighingScaleBarcodeHasLastDigitAsValidationDigit = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("IsSecurityEnabledForExpress", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("IsSecurityEnabledForExpress", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.IsSecurityEnabledForExpress = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("IsDataSyncingEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("IsDataSyncingEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.IsDataSyncingEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("PrintCustomerAddressOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("PrintCustomerAddressOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.PrintCustomerAddressOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencySymbolOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerBalanceOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAccountOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAddressOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerMobileOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceCommentsOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceCommentsOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowInvoiceCommentsOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemCodeOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemCodeOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemCodeOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemDiscountOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemTaxOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestaurantSalesFeatureEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestaurantSalesFeatureEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestaurantSalesFeatureEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("LoyaltyProgramFeatureEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("LoyaltyProgramFeatureEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.LoyaltyProgramFeatureEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RewardLoyaltyPoints", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RewardLoyaltyPoints", ref objVMSettings) == enReturnCode.Success)
             {
                 // new Decimal(0, 0, 0, false, 1) is 0.0. The default for ForEveryAmountSpent below
                 // is new Decimal(10, 0, 0, false, 1), which is 1.0.
@@ -792,19 +792,19 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ForEveryAmountSpent", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ForEveryAmountSpent", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ForEveryAmountSpent = CTypeHelper.ToDecimal(objVMSettings.SettingValue, new Decimal(10, 0, 0, false, (1))).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ConvertRewardNumberOfPoints", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ConvertRewardNumberOfPoints", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ConvertRewardNumberOfPoints = CTypeHelper.ToDecimal(objVMSettings.SettingValue, new Decimal(0, 0, 0, false, (1))).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ConvertRewardPointsToAmount", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ConvertRewardPointsToAmount", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ConvertRewardPointsToAmount = CTypeHelper.ToDecimal(objVMSettings.SettingValue, new Decimal(0, 0, 0, false, (1))).Value;
             }
@@ -821,169 +821,169 @@ namespace ElteRio.LinkedPOS.AppContext
 
             #region <Restaurant Orders>
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowLogoOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessNameOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessAddressOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessPhoneOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessMobileOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencyOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformationOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformationOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxInformationOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformationOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformationOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.DisplayTaxInformationOnRestuInvoices = CTypeHelper.ToStr(objVMSettings.SettingValue, "VAT/GST ID: 0000000000000000");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformationOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformationOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowAdditionalInformationOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformationOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformationOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AdditionalInformationOnRestuInvoices = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceNumberOnTopOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceNumberOnTopOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowInvoiceNumberOnTopOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemCodeOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemCodeOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemCodeOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemDiscountOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemTaxOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencySymbolOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummaryOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummaryOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowMultiplePaymentDetailsOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowMultiplePaymentDetailsOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowMultiplePaymentDetailsOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowForeignCurrenciesOnRestuInvoices", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowForeignCurrenciesOnRestuInvoices", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowForeignCurrenciesOnRestuInvoices = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerBalanceOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAccountOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerMobileOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAddressOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceCommentsOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowInvoiceCommentsOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowInvoiceCommentsOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AutoConsumeStockFromStoreRoom", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AutoConsumeStockFromStoreRoom", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AutoConsumeStockFromStoreRoom = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnSalesTerminal", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnSalesTerminal", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerBalanceOnSalesTerminal = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteItemSupervisorOverrideRequired", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteItemSupervisorOverrideRequired", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.OnDeleteItemSupervisorOverrideRequired = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteOrderSupervisorOverrideRequired", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteOrderSupervisorOverrideRequired", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.OnDeleteOrderSupervisorOverrideRequired = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("SMSNotificationForInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("SMSNotificationForInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 // SMS sending counts as enabled whenever the stored value is non-blank, whatever
                 // its content.
@@ -991,13 +991,13 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AllowDuplicateItemNames", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AllowDuplicateItemNames", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AllowDuplicateItemNames = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AllowItemVariants", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AllowItemVariants", ref objVMSettings) == enReturnCode.Success)
             {
                 // Accepts Yes or No in any letter case before falling back to boolean parsing. A
                 // blank value leaves the runtime setting unchanged.
@@ -1019,67 +1019,67 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AllowPinCodeSignIn", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AllowPinCodeSignIn", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AllowPinCodeSignIn = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("PinCodeLength", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("PinCodeLength", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.PinCodeLength = CTypeHelper.ToInt32(objVMSettings.SettingValue, 4).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("LockRestaurantSalesTerminalWhenOrderIsPaid", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("LockRestaurantSalesTerminalWhenOrderIsPaid", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.LockRestaurantSalesTerminalWhenOrderIsPaid = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("LockRestaurantSalesTerminalWhenOrderPushedToKitchen", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("LockRestaurantSalesTerminalWhenOrderPushedToKitchen", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.LockRestaurantSalesTerminalWhenOrderPushedToKitchen = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("LockRestaurantSalesTerminalWhenOrderPushedToPickupServeDeliver", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("LockRestaurantSalesTerminalWhenOrderPushedToPickupServeDeliver", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.LockRestaurantSalesTerminalWhenOrderPushedToPickupServeDeliver = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("KeepTableOrdersPrivateToCreators", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("KeepTableOrdersPrivateToCreators", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.KeepTableOrdersPrivateToCreators = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("OnAddingModifierAskForQuantity", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("OnAddingModifierAskForQuantity", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.OnAddingModifierAskForQuantity = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableOnScreenKeyboard", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableOnScreenKeyboard", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableOnScreenKeyboard = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowQRCodeOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBarcodeOnInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("InvoiceQRCodeValue", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("InvoiceQRCodeValue", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.InvoiceQRCodeValue = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
@@ -1088,139 +1088,139 @@ namespace ElteRio.LinkedPOS.AppContext
 
             #region <Property Invoice Settings>
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowLogoOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessNameOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessAddressOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessPhoneOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessMobileOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformationOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformationOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxInformationOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformationOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformationOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.DisplayTaxInformationOnPropertyInvoice = CTypeHelper.ToStr(objVMSettings.SettingValue, "VAT/GST ID: 0000000000000000");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformationOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformationOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowAdditionalInformationOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformationOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformationOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AdditionalInformationOnPropertyInvoice = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowPropertyInvoiceNumberOnTopOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowPropertyInvoiceNumberOnTopOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowPropertyInvoiceNumberOnTopOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencyOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAccountOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAddressOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerMobileOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemDiscountOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemTaxOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerBalanceOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerBalanceOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencySymbolOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummaryOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummaryOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxSlabsSummaryOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowPropertyInvoiceCommentsOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowPropertyInvoiceCommentsOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowPropertyInvoiceCommentsOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBarcodeOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnPropertyInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnPropertyInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowQRCodeOnPropertyInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("PropertyInvoiceQRCodeValue", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("PropertyInvoiceQRCodeValue", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.PropertyInvoiceQRCodeValue = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
@@ -1229,175 +1229,175 @@ namespace ElteRio.LinkedPOS.AppContext
 
             #region <Quotation Settings>
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowLogoOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowLogoOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessNameOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessNameOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessAddressOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessAddressOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessPhoneOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessPhoneOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBusinessMobileOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBusinessMobileOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformationOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxInformationOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxInformationOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformationOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("DisplayTaxInformationOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.DisplayTaxInformationOnQuotation = CTypeHelper.ToStr(objVMSettings.SettingValue, "VAT/GST ID: 0000000000000000");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformationOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowAdditionalInformationOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowAdditionalInformationOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformationOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AdditionalInformationOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AdditionalInformationOnQuotation = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQuotationNumberOnTopOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQuotationNumberOnTopOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowQuotationNumberOnTopOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencyOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencyOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAccountOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAccountOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerAddressOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerAddressOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCustomerMobileOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCustomerMobileOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemCodeOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemCodeOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemCodeOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemDiscountOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemDiscountOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowItemTaxOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowItemTaxOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowCurrencySymbolOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowCurrencySymbolOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummaryOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowTaxSlabsSummaryOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowTaxSlabsSummaryOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQuotationCommentsOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQuotationCommentsOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowQuotationCommentsOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBarcodeOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnQuotation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnQuotation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowQRCodeOnQuotation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("QuotationQRCodeValue", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("QuotationQRCodeValue", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.QuotationQRCodeValue = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteRestuItemSupervisorOverrideRequired", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteRestuItemSupervisorOverrideRequired", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.OnDeleteRestuItemSupervisorOverrideRequired = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("OnReduceRestuItemQuantitySupervisorOverrideRequired", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("OnReduceRestuItemQuantitySupervisorOverrideRequired", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.OnReduceRestuItemQuantitySupervisorOverrideRequired = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteRestuOrderSupervisorOverrideRequired", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("OnDeleteRestuOrderSupervisorOverrideRequired", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.OnDeleteRestuOrderSupervisorOverrideRequired = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowQRCodeOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowQRCodeOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestuInvoiceQRCodeValue", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestuInvoiceQRCodeValue", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestuInvoiceQRCodeValue = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnRestuInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowBarcodeOnRestuInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowBarcodeOnRestuInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
@@ -1405,37 +1405,37 @@ namespace ElteRio.LinkedPOS.AppContext
 
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableRetaurantMenuSecurity", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableRetaurantMenuSecurity", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableRetaurantMenuSecurity = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestuOrderWarningMinutes", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestuOrderWarningMinutes", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestuOrderWarningMinutes = CTypeHelper.ToInt32(objVMSettings.SettingValue, 5).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestuOrderDangerMinutes", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestuOrderDangerMinutes", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestuOrderDangerMinutes = CTypeHelper.ToInt32(objVMSettings.SettingValue, 10).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("WholeSalerModeEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("WholeSalerModeEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.WholeSalerModeEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("SaleOrderReferenceNumberEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("SaleOrderReferenceNumberEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.SaleOrderReferenceNumberEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestuNewOrderSoundPath", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestuNewOrderSoundPath", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestuNewOrderSoundPath = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
                 if (!string.IsNullOrWhiteSpace(objVMSettings.SettingValueEx))
@@ -1452,7 +1452,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestuWarningSoundPath", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestuWarningSoundPath", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestuWarningSoundPath = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
                 if (!string.IsNullOrWhiteSpace(objVMSettings.SettingValueEx))
@@ -1466,7 +1466,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("RestuDangerSoundPath", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("RestuDangerSoundPath", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.RestuDangerSoundPath = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
                 if (!string.IsNullOrWhiteSpace(objVMSettings.SettingValueEx))
@@ -1480,166 +1480,166 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("OnCreditSaleSupervisorOverrideRequired", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("OnCreditSaleSupervisorOverrideRequired", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.OnCreditSaleSupervisorOverrideRequired = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("PropertyManagementFeatureEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("PropertyManagementFeatureEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.PropertyManagementFeatureEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowProducts", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowProducts", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowProducts = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowProducts", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowProducts", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowProducts = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowNonStockItems", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowNonStockItems", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowNonStockItems = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("LinkedItemDeptSecCatSubCat", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("LinkedItemDeptSecCatSubCat", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.LinkedItemDeptSecCatSubCat = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ItemInternalCodePrefix", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ItemInternalCodePrefix", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ItemInternalCodePrefix = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("SupplierAccountNumberPrefix", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("SupplierAccountNumberPrefix", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.SupplierAccountNumberPrefix = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("ShowStockAvailableOnSalesTerminal", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("ShowStockAvailableOnSalesTerminal", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.ShowStockAvailableOnSalesTerminal = CTypeHelper.ToBoolean(objVMSettings.SettingValue, true).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("SupplierSpecificItemListEnabled", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("SupplierSpecificItemListEnabled", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.SupplierSpecificItemListEnabled = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AutoSaveInvoiceWhenFullPaymentDone", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AutoSaveInvoiceWhenFullPaymentDone", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AutoSaveInvoiceWhenFullPaymentDone = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EmailInvoice", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EmailInvoice", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EmailInvoice = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("MailServer", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("MailServer", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.MailServer = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerPort", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerPort", ref objVMSettings) == enReturnCode.Success)
             {
                 // The default of -1 marks the port as unset.
                 CRuntimeSettings.MailServerPort = CTypeHelper.ToInt32(objVMSettings.SettingValue, -1).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("MailFrom", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("MailFrom", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.MailFrom = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerUser", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerUser", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.MailServerUser = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerPwd", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerPwd", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.MailServerPwd = CTypeHelper.ToStr(objVMSettings.SettingValue, "");
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerUseSSL", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("MailServerUseSSL", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.MailServerUseSSL = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableForeignCurrencies", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableForeignCurrencies", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableForeignCurrencies = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableLaybySales", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableLaybySales", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableLaybySales = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableDepopsitItems", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableDepopsitItems", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableDepopsitItems = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableCustomerCreditLimitValidation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableCustomerCreditLimitValidation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableCustomerCreditLimitValidation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("EnableSupplierCreditLimitValidation", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("EnableSupplierCreditLimitValidation", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.EnableSupplierCreditLimitValidation = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AllowOverSelling", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AllowOverSelling", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AllowOverSelling = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("AllowBackDatedAccountingEntries", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("AllowBackDatedAccountingEntries", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AllowBackDatedAccountingEntries = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
 
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("SlideStartEndOfDayTimeInMinutes", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("SlideStartEndOfDayTimeInMinutes", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.SlideStartEndOfDayTimeInMinutes = CTypeHelper.ToInt32(objVMSettings.SettingValue, 0).Value;
             }
 
             objVMSettings.SettingValue = String.Empty;
-            if (CClientContext.Current.LinkedPOS.GetSettings("DoNotAllowSalesAfterUserCompletedEndOfDay", out objVMSettings) == enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.GetSettings("DoNotAllowSalesAfterUserCompletedEndOfDay", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.DoNotAllowSalesAfterUserCompletedEndOfDay = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;
             }
@@ -1648,7 +1648,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // Only the ruleset named Clothing, matched case-insensitively, is copied into the
             // shared rules. All others are ignored.
             SortedList<Int32, VMRulesets> _rulesets = new SortedList<int, VMRulesets>();
-            CClientContext.Current.LinkedPOS.GetRulesets(out _rulesets);
+            CClientContext.Current.LinkedPOS.GetRulesets(ref _rulesets);
 
             if (_rulesets?.Count > 0)
             {

@@ -1,4 +1,4 @@
-using ElteRio.LinkedPOS.AppContext.Properties;
+using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -36,7 +36,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // transaction. A positive value is used exactly as given.
                 long? _TransactionNo = _TransactionNumber;
                 if (_TransactionNo <= 0)
-                    _TransactionNo = DbContext.CDbContext.NextTransactionNumber;
+                    _TransactionNo = NextTransactionNumber;
 
                 // A GrandTotal of exactly zero takes the sale path, so a zero-value order still
                 // gets its Sales and customer rows with zero amounts.
@@ -51,13 +51,13 @@ namespace ElteRio.LinkedPOS.AppContext
                         LedgerIdPK = Guid.NewGuid().ToString(),
                         AccountIdFK = _SaleOrder.AccountIdFK,
                         StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                        EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                        EntrySequenceNumber = NextEntrySequenceNumber,
                         TransactionNumber = (long)_TransactionNo,
-                        EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                        EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                         PaymentMode = _SaleOrder.PaymentModeIdFK,
                         Debit = _SaleOrder.GrandTotal,
                         Credit = 0m,
-                        LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                         LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
 
                         OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -69,9 +69,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     // Layby completion changes only the description text. Accounts and amounts are
                     // the same as for an ordinary sale.
-                    if (_SaleOrder.SaleOrderStatusIdFK == (int)DbContext.Enums.enSaleOrderStatus.LaybyCompleted)
+                    if (_SaleOrder.SaleOrderStatusIdFK == (int)enSaleOrderStatus.LAYBYCOMPLETED)
                     {
-                        _AccountLedgerDebitAccount.EntryDescription = Common.CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
+                        _AccountLedgerDebitAccount.EntryDescription = CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
                     }
 
                     // Each row draws its own EntrySequenceNumber when it is built, so the order of
@@ -85,12 +85,12 @@ namespace ElteRio.LinkedPOS.AppContext
                         LedgerIdPK = Guid.NewGuid().ToString(),
                         AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Sales.AccountIdPK,
                         StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                        EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                        EntrySequenceNumber = NextEntrySequenceNumber,
                         TransactionNumber = (long)_TransactionNo,
-                        EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                        EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                         Debit = 0m,
                         Credit = _SaleOrder.OrderSubTotal,
-                        LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                         LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                         PaymentMode = _SaleOrder.PaymentModeIdFK,
                         OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -100,9 +100,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         CreatedDate = _SaleOrder.CreatedDate,
                     };
 
-                    if (_SaleOrder.SaleOrderStatusIdFK == (int)DbContext.Enums.enSaleOrderStatus.LaybyCompleted)
+                    if (_SaleOrder.SaleOrderStatusIdFK == (int)enSaleOrderStatus.LAYBYCOMPLETED)
                     {
-                        _AccountLedgerCreditAccount.EntryDescription = Common.CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
+                        _AccountLedgerCreditAccount.EntryDescription = CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
                     }
 
                     _DbEntities.Insert(_AccountLedgerCreditAccount);
@@ -120,13 +120,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerIdPK = Guid.NewGuid().ToString(),
                                 AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Sale_Discounts.AccountIdPK,
                                 StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                EntrySequenceNumber = NextEntrySequenceNumber,
                                 TransactionNumber = (long)_TransactionNo,
-                                EntryDescription = Common.CLocale.GetTextByName("DISCOUNT_COUPON_APPLIED", "Discount Coupon Applied."),
+                                EntryDescription = CLocale.GetTextByName("DISCOUNT_COUPON_APPLIED", "Discount Coupon Applied."),
                                 PaymentMode = _SaleOrder.PaymentModeIdFK,
                                 Debit = _SaleOrder.GrandDiscountAmount,
                                 Credit = 0m,
-                                LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                 LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                 OfficeIdFK = _SaleOrder.OfficeIdFK,
                                 SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -144,13 +144,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerIdPK = Guid.NewGuid().ToString(),
                                 AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Sale_Discounts.AccountIdPK,
                                 StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                EntrySequenceNumber = NextEntrySequenceNumber,
                                 TransactionNumber = (long)_TransactionNo,
-                                EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                 PaymentMode = _SaleOrder.PaymentModeIdFK,
                                 Debit = _SaleOrder.GrandDiscountAmount,
                                 Credit = 0m,
-                                LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                 LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                 OfficeIdFK = _SaleOrder.OfficeIdFK,
                                 SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -266,14 +266,14 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                     if (_TotalTaxAmount > 0m)
                                     {
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         // The comparison ignores case. When the account differs
                                         // from the default, every rule in its list got the account
                                         // from its own TaxDefinition, so the first entry's
                                         // TaxDefinition is set and its name labels the row.
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         //Debit AR Tax / Credit Tax Payable
@@ -283,13 +283,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = 0m,
                                             Credit = _TotalTaxAmount,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -303,13 +303,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = _TotalTaxAmount,
                                             Credit = 0.0m,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -322,10 +322,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         //Debit Customer AR / Credit Tax Payable
 
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         var _AccountLedgerCreditSaleTaxPayable = new DbContext.LedgerGeneral()
@@ -333,13 +333,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = Math.Abs(_TotalTaxAmount),
                                             Credit = 0,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -353,13 +353,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = 0,
                                             Credit = Math.Abs(_TotalTaxAmount),
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -391,10 +391,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                     if (_TotalTaxAmount > 0m)
                                     {
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         //Credit Tax Payable
@@ -404,13 +404,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = 0m,
                                             Credit = _TotalTaxAmount,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -423,13 +423,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         //Debit Tax Payable
 
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
                                             // The same first-entry naming rule as above applies.
                                             // Any rule on a non-default account carries a
                                             // TaxDefinition.
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         var _AccountLedgerCreditSaleTaxPayable = new DbContext.LedgerGeneral()
@@ -437,13 +437,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = Math.Abs(_TotalTaxAmount),
                                             Credit = 0,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -466,7 +466,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             // A coupon payment posts one debit to Coupon Discounts for its settled
                             // amount and no matching customer-account row.
-                            if (_PaymentInfo.PaymentMode == (int)DbContext.Enums.enPaymentMode.Coupon)
+                            if (_PaymentInfo.PaymentMode == (int)enPaymentMode.COUPON)
                             {
                                 //Debit Discount / Credit Customer AR
                                 var _AccountLedgerCreditCouponDiscount = new DbContext.LedgerGeneral()
@@ -474,13 +474,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                     LedgerIdPK = Guid.NewGuid().ToString(),
                                     AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Coupon_Discounts.AccountIdPK,
                                     StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                    EntrySequenceNumber = NextEntrySequenceNumber,
                                     TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                     PaymentMode = _SaleOrder.PaymentModeIdFK,
                                     Debit = _PaymentInfo.SettledAmount,
                                     Credit = 0m,
-                                    LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                     LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                     OfficeIdFK = _SaleOrder.OfficeIdFK,
                                     SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -505,7 +505,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     // Marking the coupon Used also stamps the applied and modified
                                     // fields with the order's creator and date, not the current
                                     // clock. Replaying an order therefore writes the same values.
-                                    _DiscountCouponIssued.DiscountCouponStatusIdFK = (int)DbContext.Enums.enDiscountCouponStatus.Used;
+                                    _DiscountCouponIssued.DiscountCouponStatusIdFK = (int)enDiscountCouponStatus.APPLIED;
 
                                     _DiscountCouponIssued.ModifiedDate = _SaleOrder.CreatedDate;
                                     _DiscountCouponIssued.ModifiedBy = _SaleOrder.CreatedBy;
@@ -524,15 +524,15 @@ namespace ElteRio.LinkedPOS.AppContext
                                 var _AccountLedgerDebitPayment = new DbContext.LedgerGeneral()
                                 {
                                     LedgerIdPK = Guid.NewGuid().ToString(),
-                                    AccountIdFK = IntegrationKit.POSConstants.PaymentModeAndAccountTypeMap[(enPaymentMode)_PaymentInfo.PaymentMode],
+                                    AccountIdFK = AccountTypeMap[(enPaymentMode)_PaymentInfo.PaymentMode],
                                     StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                    EntrySequenceNumber = NextEntrySequenceNumber,
                                     TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                     PaymentMode = _SaleOrder.PaymentModeIdFK,
                                     Debit = _PaymentInfo.SettledAmount,
                                     Credit = 0m,
-                                    LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                     LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                     OfficeIdFK = _SaleOrder.OfficeIdFK,
                                     SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -554,25 +554,25 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // Each non-coupon payment gets its own pair of rows: the payment
                                 // account is debited and the customer account is credited for the
                                 // same SettledAmount.
-                                var _AccountLedgerCreditAccount = new DbContext.LedgerGeneral()
+                                var _AccountLedgerCreditCustomer = new DbContext.LedgerGeneral()
                                 {
                                     LedgerIdPK = Guid.NewGuid().ToString(),
                                     AccountIdFK = _SaleOrder.AccountIdFK,
                                     StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                    EntrySequenceNumber = NextEntrySequenceNumber,
                                     TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                     PaymentMode = _SaleOrder.PaymentModeIdFK,
                                     Debit = 0m,
                                     Credit = _PaymentInfo.SettledAmount,
-                                    LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                     LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                     OfficeIdFK = _SaleOrder.OfficeIdFK,
                                     SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
                                     CreatedBy = _SaleOrder.CreatedBy,
                                     CreatedDate = _SaleOrder.CreatedDate,
                                 };
-                                _DbEntities.Insert(_AccountLedgerCreditAccount);
+                                _DbEntities.Insert(_AccountLedgerCreditCustomer);
                             }
                         }
                     }
@@ -585,7 +585,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // The totals are finished before any cost row is inserted, so the loop does
                     // not see the rows it causes. Ledger rows already queued above are skipped by
                     // the type test.
-                    foreach (KeyValuePair<DbContext.ILinkedPOSDbEntity, Common.enAction> _DbEntityAction in _DbEntities)
+                    foreach (KeyValuePair<DbContext.ILinkedPOSDbEntity, enAction> _DbEntityAction in _DbEntities)
                     {
                         if (_DbEntityAction.Key is DbContext.SaleOrderItems)
                         {
@@ -593,7 +593,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                             // An item the cache returns as null counts as stock and adds to cost
                             // of goods sold.
-                            VMItem _ItemSold = AppCache.CAppCache.INSTANCE.AllSellableItemsAndProductsById[_SaleOrderItems.ItemIdFK];
+                            VMItem _ItemSold = CAppCache.INSTANCE.AllSellableItemsAndProductsById[_SaleOrderItems.ItemIdFK];
                             if (_ItemSold != null && _ItemSold.ItemType == (int)enItemType.ItemNonStock)
                             {
                                 // Non-stock items are kept out of Inventories and posted as a
@@ -622,12 +622,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Cost_Of_Goods_And_Services_Sold.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                            EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                             Debit = _TotalCostOfGoodsSold,
                             Credit = 0m,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -636,9 +636,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             CreatedDate = _SaleOrder.CreatedDate,
                         };
 
-                        if (_SaleOrder.SaleOrderStatusIdFK == (int)DbContext.Enums.enSaleOrderStatus.LaybyCompleted)
+                        if (_SaleOrder.SaleOrderStatusIdFK == (int)enSaleOrderStatus.LAYBYCOMPLETED)
                         {
-                            _AccountLedgerDebitCostOfGoods.EntryDescription = Common.CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
+                            _AccountLedgerDebitCostOfGoods.EntryDescription = CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
                         }
 
                         _DbEntities.Insert(_AccountLedgerDebitCostOfGoods);
@@ -648,12 +648,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Inventories.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                            EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                             Debit = 0m,
                             Credit = _TotalCostOfGoodsSold,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -662,9 +662,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             CreatedDate = _SaleOrder.CreatedDate,
                         };
 
-                        if (_SaleOrder.SaleOrderStatusIdFK == (int)DbContext.Enums.enSaleOrderStatus.LaybyCompleted)
+                        if (_SaleOrder.SaleOrderStatusIdFK == (int)enSaleOrderStatus.LAYBYCOMPLETED)
                         {
-                            _AccountLedgerCreditCostOfGoods.EntryDescription = Common.CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
+                            _AccountLedgerCreditCostOfGoods.EntryDescription = CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
                         }
 
                         _DbEntities.Insert(_AccountLedgerCreditCostOfGoods);
@@ -680,13 +680,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Cash.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
+                            EntryDescription = CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             Debit = 0m,
                             Credit = _TotalCostOfItemsExpense,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -694,9 +694,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             CreatedDate = _SaleOrder.CreatedDate,
                         };
 
-                        if (_SaleOrder.SaleOrderStatusIdFK == (int)DbContext.Enums.enSaleOrderStatus.LaybyCompleted)
+                        if (_SaleOrder.SaleOrderStatusIdFK == (int)enSaleOrderStatus.LAYBYCOMPLETED)
                         {
-                            _AccountLedgerDebitAdminisExpenses.EntryDescription = Common.CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
+                            _AccountLedgerDebitAdminisExpenses.EntryDescription = CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
                         }
 
                         _DbEntities.Insert(_AccountLedgerDebitAdminisExpenses);
@@ -706,13 +706,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Items_NonStock_Purchases.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
+                            EntryDescription = CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             Debit = _TotalCostOfItemsExpense,
                             Credit = 0m,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -720,9 +720,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             CreatedDate = _SaleOrder.CreatedDate,
                         };
 
-                        if (_SaleOrder.SaleOrderStatusIdFK == (int)DbContext.Enums.enSaleOrderStatus.LaybyCompleted)
+                        if (_SaleOrder.SaleOrderStatusIdFK == (int)enSaleOrderStatus.LAYBYCOMPLETED)
                         {
-                            _AccountLedgerCreditCostOfGoods.EntryDescription = Common.CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
+                            _AccountLedgerCreditCostOfGoods.EntryDescription = CLocale.GetTextByName("LAYBY_COMPETED", "Layby Completed");
                         }
 
                         _DbEntities.Insert(_AccountLedgerCreditCostOfGoods);
@@ -742,13 +742,13 @@ namespace ElteRio.LinkedPOS.AppContext
                         LedgerIdPK = Guid.NewGuid().ToString(),
                         AccountIdFK = _SaleOrder.AccountIdFK,
                         StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                        EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                        EntrySequenceNumber = NextEntrySequenceNumber,
                         TransactionNumber = (long)_TransactionNo,
-                        EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                        EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                         PaymentMode = _SaleOrder.PaymentModeIdFK,
                         Debit = 0m,
                         Credit = Math.Abs(_SaleOrder.GrandTotal),
-                        LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                         LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrder.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -765,12 +765,12 @@ namespace ElteRio.LinkedPOS.AppContext
                         LedgerIdPK = Guid.NewGuid().ToString(),
                         AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Sales.AccountIdPK,
                         StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                        EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                        EntrySequenceNumber = NextEntrySequenceNumber,
                         TransactionNumber = (long)_TransactionNo,
-                        EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                        EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                         Debit = Math.Abs(_SaleOrder.OrderSubTotal),
                         Credit = 0m,
-                        LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                         LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                         PaymentMode = _SaleOrder.PaymentModeIdFK,
                         OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -794,13 +794,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerIdPK = Guid.NewGuid().ToString(),
                                 AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Sale_Discounts.AccountIdPK,
                                 StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                EntrySequenceNumber = NextEntrySequenceNumber,
                                 TransactionNumber = (long)_TransactionNo,
-                                EntryDescription = Common.CLocale.GetTextByName("DISCOUNT_COUPON_APPLIED", "Discount Coupon Applied."),
+                                EntryDescription = CLocale.GetTextByName("DISCOUNT_COUPON_APPLIED", "Discount Coupon Applied."),
                                 PaymentMode = _SaleOrder.PaymentModeIdFK,
                                 Debit = _SaleOrder.GrandDiscountAmount,
                                 Credit = 0m,
-                                LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                 LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                 OfficeIdFK = _SaleOrder.OfficeIdFK,
                                 SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -818,13 +818,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerIdPK = Guid.NewGuid().ToString(),
                                 AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Sale_Discounts.AccountIdPK,
                                 StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                EntrySequenceNumber = NextEntrySequenceNumber,
                                 TransactionNumber = (long)_TransactionNo,
-                                EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                 PaymentMode = _SaleOrder.PaymentModeIdFK,
                                 Debit = _SaleOrder.GrandDiscountAmount,
                                 Credit = 0m,
-                                LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                 LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                 OfficeIdFK = _SaleOrder.OfficeIdFK,
                                 SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -924,10 +924,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                     // effect on that account is zero.
                                     if (_TotalTaxAmount > 0m)
                                     {
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         //Debit AR Tax / Credit Tax Payable
@@ -937,13 +937,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = 0m,
                                             Credit = _TotalTaxAmount,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -957,13 +957,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = _TotalTaxAmount,
                                             Credit = 0.0m,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -976,10 +976,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         //Debit Customer AR / Credit Tax Payable
 
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         var _AccountLedgerCreditSaleTaxPayable = new DbContext.LedgerGeneral()
@@ -987,13 +987,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = Math.Abs(_TotalTaxAmount),
                                             Credit = 0,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1007,13 +1007,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = 0,
                                             Credit = Math.Abs(_TotalTaxAmount),
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1042,10 +1042,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                     if (_TotalTaxAmount > 0m)
                                     {
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_COLLECTED_FROM_CUSTOMERS", "Sale Tax collected from customer.")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         //Credit Tax Payable
@@ -1055,13 +1055,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = 0m,
                                             Credit = _TotalTaxAmount,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1074,10 +1074,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         //Debit Tax Payable
 
-                                        string _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
+                                        string _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({POSConstants.ACCOUNT_Sales_Tax_Payable.AccountName})";
                                         if (string.Compare(_AccountId, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, true) != 0)
                                         {
-                                            _EntryDescription = $"{Common.CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
+                                            _EntryDescription = $"{CLocale.GetTextByName("SALE_TAX_RETURNED_TO_CUSTOMERS", "Sale Tax returned to customers")} ({_TaxAccountMap_Invoice[_AccountId][0].TaxDefinition.TaxDefinitionName})";
                                         }
 
                                         var _AccountLedgerCreditSaleTaxPayable = new DbContext.LedgerGeneral()
@@ -1085,13 +1085,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerIdPK = Guid.NewGuid().ToString(),
                                             AccountIdFK = _AccountId,
                                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                            EntrySequenceNumber = NextEntrySequenceNumber,
                                             TransactionNumber = (long)_TransactionNo,
                                             EntryDescription = _EntryDescription,
                                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                                             Debit = Math.Abs(_TotalTaxAmount),
                                             Credit = 0,
-                                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1114,7 +1114,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // The coupon row posts SettledAmount as stored, without Math.Abs, so a
                             // negative settled amount produces a negative debit. The coupon is
                             // again marked Used.
-                            if (_PaymentInfo.PaymentMode == (int)DbContext.Enums.enPaymentMode.Coupon)
+                            if (_PaymentInfo.PaymentMode == (int)enPaymentMode.COUPON)
                             {
                                 //Debit Discount / Credit Customer AR
                                 var _AccountLedgerCreditCouponDiscount = new DbContext.LedgerGeneral()
@@ -1122,13 +1122,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                     LedgerIdPK = Guid.NewGuid().ToString(),
                                     AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Coupon_Discounts.AccountIdPK,
                                     StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                    EntrySequenceNumber = NextEntrySequenceNumber,
                                     TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                     PaymentMode = _SaleOrder.PaymentModeIdFK,
                                     Debit = _PaymentInfo.SettledAmount,
                                     Credit = 0m,
-                                    LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                     LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                     OfficeIdFK = _SaleOrder.OfficeIdFK,
                                     SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1147,7 +1147,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 _DbContext.GetDiscountCouponIssued(null, _PaymentInfo.InstrumentNumber, ref _DiscountCouponIssued);
                                 if (_DiscountCouponIssued != null)
                                 {
-                                    _DiscountCouponIssued.DiscountCouponStatusIdFK = (int)DbContext.Enums.enDiscountCouponStatus.Used;
+                                    _DiscountCouponIssued.DiscountCouponStatusIdFK = (int)enDiscountCouponStatus.APPLIED;
 
                                     _DiscountCouponIssued.ModifiedDate = _SaleOrder.CreatedDate;
                                     _DiscountCouponIssued.ModifiedBy = _SaleOrder.CreatedBy;
@@ -1164,15 +1164,15 @@ namespace ElteRio.LinkedPOS.AppContext
                                 var _AccountLedgerDebitPayment = new DbContext.LedgerGeneral()
                                 {
                                     LedgerIdPK = Guid.NewGuid().ToString(),
-                                    AccountIdFK = IntegrationKit.POSConstants.PaymentModeAndAccountTypeMap[(enPaymentMode)_PaymentInfo.PaymentMode],
+                                    AccountIdFK = AccountTypeMap[(enPaymentMode)_PaymentInfo.PaymentMode],
                                     StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                    EntrySequenceNumber = NextEntrySequenceNumber,
                                     TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                     PaymentMode = _SaleOrder.PaymentModeIdFK,
                                     Debit = 0m,
                                     Credit = Math.Abs(_PaymentInfo.SettledAmount),
-                                    LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                     LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                     OfficeIdFK = _SaleOrder.OfficeIdFK,
                                     SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1191,25 +1191,25 @@ namespace ElteRio.LinkedPOS.AppContext
                                 };
                                 _DbEntities.Insert(_AccountLedgerDebitPayment);
 
-                                var _AccountLedgerCreditAccount = new DbContext.LedgerGeneral()
+                                var _AccountLedgerCreditCustomer = new DbContext.LedgerGeneral()
                                 {
                                     LedgerIdPK = Guid.NewGuid().ToString(),
                                     AccountIdFK = _SaleOrder.AccountIdFK,
                                     StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                                    EntrySequenceNumber = NextEntrySequenceNumber,
                                     TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                                     PaymentMode = _SaleOrder.PaymentModeIdFK,
                                     Debit = Math.Abs(_PaymentInfo.SettledAmount),
                                     Credit = 0.0m,
-                                    LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                                     LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                     OfficeIdFK = _SaleOrder.OfficeIdFK,
                                     SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
                                     CreatedBy = _SaleOrder.CreatedBy,
                                     CreatedDate = _SaleOrder.CreatedDate,
                                 };
-                                _DbEntities.Insert(_AccountLedgerCreditAccount);
+                                _DbEntities.Insert(_AccountLedgerCreditCustomer);
                             }
                         }
                     }
@@ -1219,13 +1219,13 @@ namespace ElteRio.LinkedPOS.AppContext
                     decimal _TotalCostOfGoodsSold = 0m;
                     decimal _TotalCostOfGoodsPurchased = 0m;
                     decimal _TotalCostOfItemsExpense = 0m;
-                    foreach (KeyValuePair<DbContext.ILinkedPOSDbEntity, Common.enAction> _DbEntityAction in _DbEntities)
+                    foreach (KeyValuePair<DbContext.ILinkedPOSDbEntity, enAction> _DbEntityAction in _DbEntities)
                     {
                         if (_DbEntityAction.Key is DbContext.SaleOrderItems)
                         {
                             DbContext.SaleOrderItems _SaleOrderItems = (DbContext.SaleOrderItems)_DbEntityAction.Key;
 
-                            VMItem _ItemSold = AppCache.CAppCache.INSTANCE.AllSellableItemsAndProductsById[_SaleOrderItems.ItemIdFK];
+                            VMItem _ItemSold = CAppCache.INSTANCE.AllSellableItemsAndProductsById[_SaleOrderItems.ItemIdFK];
                             if (_ItemSold != null && _ItemSold.ItemType == (int)enItemType.ItemNonStock)
                             {
                                 _TotalCostOfItemsExpense += _SaleOrderItems.AverageItemTotalNetCost;
@@ -1252,12 +1252,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Cost_Of_Goods_And_Services_Sold.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                            EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                             Debit = _TotalCostOfGoodsSold,
                             Credit = 0m,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -1273,12 +1273,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Inventories.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                            EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
                             Debit = 0m,
                             Credit = _TotalCostOfGoodsSold,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -1300,13 +1300,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Cash.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
+                            EntryDescription = CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             Debit = 0m,
                             Credit = _TotalCostOfItemsExpense,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1321,13 +1321,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Items_NonStock_Purchases.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
+                            EntryDescription = CLocale.GetTextByName("ITEM_NON_STOCK_PURCHASE_EXPENSE", "Item (Non-Stock) Purchase Expense"),
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             Debit = _TotalCostOfItemsExpense,
                             Credit = 0m,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
                             SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
@@ -1349,12 +1349,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Cost_Of_Goods_And_Services_Sold.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("PURCHASED_FROM_CUSTOMER", "Merchandise purchased from customer."),
+                            EntryDescription = CLocale.GetTextByName("PURCHASED_FROM_CUSTOMER", "Merchandise purchased from customer."),
                             Debit = 0.0m,
                             Credit = Math.Abs(_TotalCostOfGoodsPurchased),
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,
@@ -1370,12 +1370,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerIdPK = Guid.NewGuid().ToString(),
                             AccountIdFK = IntegrationKit.POSConstants.ACCOUNT_Inventories.AccountIdPK,
                             StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                            EntrySequenceNumber = DbContext.CDbContext.NextEntrySequenceNumber,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
                             TransactionNumber = (long)_TransactionNo,
-                            EntryDescription = Common.CLocale.GetTextByName("PURCHASED_FROM_CUSTOMER", "Merchandise purchased from customer."),
+                            EntryDescription = CLocale.GetTextByName("PURCHASED_FROM_CUSTOMER", "Merchandise purchased from customer."),
                             Debit = Math.Abs(_TotalCostOfGoodsPurchased),
                             Credit = 0m,
-                            LedgerGeneralSourceTypeIdFK = (int)DbContext.Enums.enLedgerGeneralSourceType.SaleOrder,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
                             LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
                             PaymentMode = _SaleOrder.PaymentModeIdFK,
                             OfficeIdFK = _SaleOrder.OfficeIdFK,

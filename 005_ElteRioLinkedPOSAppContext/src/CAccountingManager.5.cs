@@ -1,7 +1,6 @@
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.DbContext;
-using IntegrationKitComModel = ElteRio.LinkedPOS.IntegrationKit.CommunicationModels;
 using ElteRio.LinkedPOS.Exceptions;
 using System;
 using System.Linq;
@@ -53,7 +52,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             EntryDescription = CLocale.GetTextByName("RETURNED_BY_CUSTOMER", "Merchandise returned by customer."),
                             Debit = _SaleOrderRet.GrandTaxableSubTotal,
                             Credit = 0,
-                            LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                             LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                             PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                             OfficeIdFK = _SaleOrderRet.OfficeIdFK,
@@ -84,7 +83,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         EntryDescription = CLocale.GetTextByName("RETURNED_BY_CUSTOMER", "Merchandise returned by customer."),
                         Debit = _SaleOrderRet.GrandTaxableSubTotal + _SaleOrderRet.GrandDiscountAmount,
                         Credit = 0,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
@@ -117,7 +116,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         EntryDescription = CLocale.GetTextByName("RETURNED_BY_CUSTOMER", "Merchandise returned by customer."),
                         Debit = 0.0M,
                         Credit = _SaleOrderRet.GrandDiscountAmount,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
@@ -148,7 +147,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         Debit = _SaleOrderRet.GrandTaxAmount,
                         Credit = 0,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrderRet.SalesDeskIdFK,
@@ -177,7 +176,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         Debit = 0.0M,
                         Credit = _SaleOrderRet.GrandTotal,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrderRet.SalesDeskIdFK,
@@ -217,7 +216,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         Debit = _SaleOrderRet.PaidSettled,
                         Credit = 0,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrderRet.SalesDeskIdFK,
@@ -247,7 +246,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         Debit = 0.0M,
                         Credit = _SaleOrderRet.PaidSettled,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrderRet.SalesDeskIdFK,
@@ -298,7 +297,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // rather than being treated as non-stock.
                         if(_VMItemn != null)
                         {
-                            if (_VMItemn.ItemType == (int)IntegrationKit.CommunicationModels.enItemType.SERVICE)
+                            if (_VMItemn.ItemType == (int)enItemType.SERVICE)
                             {
                                 // Each line is rounded before it is added, so the total is a sum
                                 // of rounded amounts. With two decimal places, 3 × 1.335 gives
@@ -333,7 +332,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         Debit = _TotalReturnCostofGood,
                         Credit = 0,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrderRet.SalesDeskIdFK,
@@ -353,7 +352,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         EntryDescription = CLocale.GetTextByName("RETURNED_BY_CUSTOMER", "Merchandise returned by customer."),
                         Debit = 0.0M,
                         Credit = _TotalReturnCostofGood,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
@@ -383,7 +382,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         Debit = _TotalReturnCostofService,
                         Credit = 0,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrderRet.SalesDeskIdFK,
@@ -403,7 +402,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         PaymentMode = _SaleOrderRet.PaymentModeIdFK,
                         Debit = 0.0M,
                         Credit = _TotalReturnCostofService,
-                        LedgerGeneralSourceTypeIdFK = (int)IntegrationKit.CommunicationModels.enPostingLedgerGeneralSourceType.FROM_SALE_ORDER_RETURNED,
+                        LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_RETURN,
                         LedgerGeneralSourceSourceIdFK = _SaleOrderRet.SaleOrderIdPK,
                         OfficeIdFK = _SaleOrderRet.OfficeIdFK,
                         SalesDeskIdFK = _SaleOrderRet.SalesDeskIdFK,

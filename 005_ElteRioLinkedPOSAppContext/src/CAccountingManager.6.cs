@@ -2,7 +2,6 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.SalesOrderModule;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -51,7 +51,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // For card, voucher, cheque and mobile-money payments, a supplied card, bank or
                 // voucher account id takes priority over the default account for that mode. Cash
                 // and unlisted modes stay on the cash account.
-                if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Debit_Card_Payment)
+                if (_PaymentInfo.PaymentMode == (int)enPaymentMode.DEBITCARD)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -62,7 +62,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Debit_Cards.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Credit_Card_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.CREDITCARD)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -73,7 +73,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Credit_Cards.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Vouchers_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.VOUCHER)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -86,7 +86,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Bank_Account.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Cheque_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.CHEQUE)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -97,7 +97,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Bank_Account.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Mobile_Money_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.MOBILEMONEY)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -157,19 +157,19 @@ namespace ElteRio.LinkedPOS.AppContext
                     CreatedDate = ldtmTransactionEntryDate
                 };
 
-                if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Debit_Card_Payment)
+                if (_PaymentInfo.PaymentMode == (int)enPaymentMode.DEBITCARD)
                 {
                     _first.AccountIdFK = POSConstants.ACCOUNT_Debit_Cards.AccountIdPK;
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Credit_Card_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.CREDITCARD)
                 {
                     _first.AccountIdFK = POSConstants.ACCOUNT_Credit_Cards.AccountIdPK;
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Cheque_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.CHEQUE)
                 {
                     _first.AccountIdFK = POSConstants.ACCOUNT_Bank_Account.AccountIdPK;
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Mobile_Money_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.MOBILEMONEY)
                 {
                     _first.AccountIdFK = POSConstants.ACCOUNT_Mobile_Money.AccountIdPK;
                 }
@@ -229,7 +229,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     CreatedDate = ldtmTransactionEntryDate
                 };
 
-                if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Debit_Card_Payment)
+                if (_PaymentInfo.PaymentMode == (int)enPaymentMode.DEBITCARD)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -240,7 +240,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Debit_Cards.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Credit_Card_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.CREDITCARD)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Credit_Cards.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Vouchers_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.VOUCHER)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -262,7 +262,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Bank_Account.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Cheque_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.CHEQUE)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -273,7 +273,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _first.AccountIdFK = POSConstants.ACCOUNT_Bank_Account.AccountIdPK;
                     }
                 }
-                else if (_PaymentInfo.PaymentMode == (int)enPaymentModes.Mobile_Money_Payment)
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.MOBILEMONEY)
                 {
                     if (!string.IsNullOrWhiteSpace(_PaymentInfo.CardOrBankOrVoucherAccountId))
                     {
@@ -337,19 +337,19 @@ namespace ElteRio.LinkedPOS.AppContext
             // Cash is the default, so vouchers and any mode not listed below are credited to cash.
             VMAccounts topLevelAccounts = POSConstants.ACCOUNT_Cash;
 
-            if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentModes.Debit_Card_Payment)
+            if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentMode.DEBITCARD)
             {
                 topLevelAccounts = POSConstants.ACCOUNT_Debit_Cards;
             }
-            else if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentModes.Credit_Card_Payment)
+            else if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentMode.CREDITCARD)
             {
                 topLevelAccounts = POSConstants.ACCOUNT_Credit_Cards;
             }
-            else if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentModes.Cheque_Payment)
+            else if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentMode.CHEQUE)
             {
                 topLevelAccounts = POSConstants.ACCOUNT_Bank_Account;
             }
-            else if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentModes.Mobile_Money_Payment)
+            else if (_ExpenseEntry.PaymentMode.Value == (int)enPaymentMode.MOBILEMONEY)
             {
                 topLevelAccounts = POSConstants.ACCOUNT_Mobile_Money;
             }
@@ -431,19 +431,19 @@ namespace ElteRio.LinkedPOS.AppContext
                 DateTime currentDateTime = CDT.GetCurrentDateTime();
                 VMAccounts topLevelAccounts = POSConstants.ACCOUNT_Cash;
 
-                if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentModes.Debit_Card_Payment)
+                if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentMode.DEBITCARD)
                 {
                     topLevelAccounts = POSConstants.ACCOUNT_Debit_Cards;
                 }
-                else if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentModes.Credit_Card_Payment)
+                else if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentMode.CREDITCARD)
                 {
                     topLevelAccounts = POSConstants.ACCOUNT_Credit_Cards;
                 }
-                else if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentModes.Cheque_Payment)
+                else if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentMode.CHEQUE)
                 {
                     topLevelAccounts = POSConstants.ACCOUNT_Bank_Account;
                 }
-                else if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentModes.Mobile_Money_Payment)
+                else if (_ExpenseReversalEntry.PaymentMode.Value == (int)enPaymentMode.MOBILEMONEY)
                 {
                     topLevelAccounts = POSConstants.ACCOUNT_Mobile_Money;
                 }

@@ -1,14 +1,8 @@
 using ElteRio.Common;
-using ElteRio.Common.Criterions;
-using ElteRio.Common.NHibernate;
-using ElteRio.Common.Validations;
-using ElteRio.LinkedPOS.Business;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Helpers;
-using ElteRio.LinkedPOS.IntegrationKit.ThirdParty;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;

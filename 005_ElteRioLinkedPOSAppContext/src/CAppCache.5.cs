@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using VMTaxEntity = ElteRio.LinkedPOS.IntegrationKit.ViewModels.VMTaxEntity;
 namespace ElteRio.LinkedPOS.AppContext {
     public sealed partial class CAppCache : IAppCache {
         public void RefreshIdentityTypesCache(string _LanguageISO) {
@@ -19,7 +20,7 @@ namespace ElteRio.LinkedPOS.AppContext {
                 Filters[0].Values.Add(((int)enStatus.Active).ToString());
                 Filters[0].Values.Add(((int)enStatus.Active).ToString());
                 List<LSTIdentityTypes> IdentityTypeList = null;
-                if (context.GetIdentityTypesList(_LanguageISO, Filters, out IdentityTypeList) == enReturnCode.Success) {
+                if (context.GetIdentityTypesList(_LanguageISO, Filters, ref IdentityTypeList) == enReturnCode.Success) {
                     foreach (LSTIdentityTypes obj in IdentityTypeList) {
                         // OfcId -1 marks entries that are not tied to any one office.
                         IdentityTypes.Add(new VMCacheIntItem() { Val = obj.IdentityTypeIdPK, Txt = obj.IdentityTypeName, OfcId = -1 });
@@ -37,7 +38,7 @@ namespace ElteRio.LinkedPOS.AppContext {
                 Filters[0].Values.Add(((int)enStatus.Active).ToString());
                 Filters[0].Values.Add(((int)enStatus.Active).ToString());
                 List<LSTUnitOfMeasure> qList = null;
-                if (context.GetUnitOfMeasureList(_LanguageISO, Filters, out qList) == enReturnCode.Success) {
+                if (context.GetUnitOfMeasureList(_LanguageISO, Filters, ref qList) == enReturnCode.Success) {
                     foreach (LSTUnitOfMeasure obj in qList) {
                         // OfcId -1 marks entries that are not tied to any one office.
                         UnitOfMeasures.Add(new VMCacheIntItem() { Val = obj.UnitOfMeasureIdPK, Txt = obj.UnitOfMeasureName, OfcId = -1 });
@@ -50,7 +51,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             ExpenseTypes.Clear();
             using (var context = new CDbContext()) {
                 List<Accounts> qList = null;
-                if (context.GetCacheExpenseType(_LanguageISO, out qList) == enReturnCode.Success) {
+                if (context.GetCacheExpenseType(_LanguageISO, ref qList) == enReturnCode.Success) {
                     foreach (Accounts obj in qList) {
                         ExpenseTypes.Add(CValueIjector.InjectFrom<VMAccounts>(new VMAccounts(), obj));
                     }
@@ -62,7 +63,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             ProfitMarginDefinitions.Clear();
             using (var context = new CDbContext()) {
                 List<ProfitMarginDefinitions> qList = null;
-                if (context.GetProfitMarginDefinitions(_LanguageISO, (int)enSQLStmtTable.ProfitMarginDefinition, (int)enSQLBatch.ProfitMarginDefinitions, out qList) == enReturnCode.Success) {
+                if (context.GetProfitMarginDefinitions(_LanguageISO, (int)enSQLStmtTable.ProfitMarginDefinition, (int)enProfitMarginEntityType.Account, ref qList) == enReturnCode.Success) {
                     foreach (ProfitMarginDefinitions obj in qList) {
                         VMProfitMarginDefinition invoiceProfitMarginDefination = CValueIjector.InjectFrom<VMProfitMarginDefinition>(new VMProfitMarginDefinition(), obj);
                         // Amounts are rounded to the locale's amount precision. For example, with
@@ -72,11 +73,11 @@ namespace ElteRio.LinkedPOS.AppContext {
                         // The definition is added to the cache before its entities are attached.
                         // The cached object is the same instance, so it receives the entities too.
                         ProfitMarginDefinitions.Add(invoiceProfitMarginDefination);
-                        if (invoiceProfitMarginDefination.AppliesToIdFK == (int)enProfitMarginDefinitionAppliesTo.SaleCategories) {
+                        if (invoiceProfitMarginDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<ProfitMarginEntities> SaleCategorytaxEntities = new List<ProfitMarginEntities>();
                             // The returned status is ignored. Entities are attached only when the
                             // lookup produced at least one row.
-                            context.GetProfitMarginEntities(null, invoiceProfitMarginDefination.ProfitMarginDefinitionIdPK, out SaleCategorytaxEntities);
+                            context.GetProfitMarginEntities(null, invoiceProfitMarginDefination.ProfitMarginDefinitionIdPK, ref SaleCategorytaxEntities);
                             if (SaleCategorytaxEntities?.Count > 0) {
                                 foreach (ProfitMarginEntities taxEntityObj in SaleCategorytaxEntities) {
                                     invoiceProfitMarginDefination.ProfitMarginEntities.Add(CValueIjector.InjectFrom<VMProfitMarginEntity>(new VMProfitMarginEntity(), taxEntityObj));
@@ -91,7 +92,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             InvoiceTaxDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
-                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionInvoice, (int)enSQLBatch.TaxDefinitionsInvoice, out qList) == enReturnCode.Success) {
+                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionInvoice, (int)4 /*invoice taxes*/, ref qList) == enReturnCode.Success) {
                     foreach (TaxDefinitions obj in qList) {
                         // Null auto-apply options default to AutoApply for every order type. The
                         // defaults are written into the entity object before it is mapped to the
@@ -121,16 +122,16 @@ namespace ElteRio.LinkedPOS.AppContext {
             ItemSaleTaxDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
-                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemSale, (int)enSQLBatch.TaxDefinitionsItemSale, out qList) == enReturnCode.Success) {
+                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemSale, (int)5 /*item sale taxes*/, ref qList) == enReturnCode.Success) {
                     foreach (TaxDefinitions obj in qList) {
                         VMTaxDefinitions ItemSaleTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), obj);
                         ItemSaleTaxDefination.TaxAmountOrPercent = Math.Round(ItemSaleTaxDefination.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
-                        if (ItemSaleTaxDefination.AppliesToIdFK == (int)enTaxDefinitionAppliesTo.Specific) {
+                        if (ItemSaleTaxDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<TaxEntities> taxEntities = null;
                             // The status is ignored. A null result leaves TaxEntities untouched. A
                             // non-null result, even an empty one, replaces TaxEntities with a
                             // fresh list.
-                            context.GetTaxEntities(obj.TaxDefinitionIdPK, out taxEntities);
+                            context.GetTaxEntities(obj.TaxDefinitionIdPK, ref taxEntities);
                             if (taxEntities != null) {
                                 ItemSaleTaxDefination.TaxEntities = new List<VMTaxEntity>();
                                 foreach (TaxEntities taxEntityObj in taxEntities) {
@@ -147,15 +148,15 @@ namespace ElteRio.LinkedPOS.AppContext {
             ItemPurchaseTaxDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
-                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemPurchase, (int)enSQLBatch.TaxDefinitionsItemPurchase, out qList) == enReturnCode.Success) {
+                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemPurchase, (int)6 /*item purchase taxes*/, ref qList) == enReturnCode.Success) {
                     foreach (TaxDefinitions obj in qList) {
                         VMTaxDefinitions ItemPurchaseTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), obj);
                         ItemPurchaseTaxDefination.TaxAmountOrPercent = Math.Round(ItemPurchaseTaxDefination.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
-                        if (ItemPurchaseTaxDefination.AppliesToIdFK == (int)enTaxDefinitionAppliesTo.Specific) {
+                        if (ItemPurchaseTaxDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<TaxEntities> taxEntities = null;
                             // The status is ignored. A null result leaves TaxEntities untouched. A
                             // non-null result replaces them with a fresh list.
-                            context.GetTaxEntities(obj.TaxDefinitionIdPK, out taxEntities);
+                            context.GetTaxEntities(obj.TaxDefinitionIdPK, ref taxEntities);
                             if (taxEntities != null) {
                                 ItemPurchaseTaxDefination.TaxEntities = new List<VMTaxEntity>();
                                 foreach (TaxEntities taxEntityObj in taxEntities) {
@@ -172,7 +173,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             InvoiceDiscountDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
-                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionInvoice, (int)enSQLBatch.DiscountDefinitionsInvoice, out qList) == enReturnCode.Success) {
+                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionInvoice, (int)2 /*invoice discounts*/, ref qList) == enReturnCode.Success) {
                     foreach (DiscountDefinitions obj in qList) {
                         // Null auto-apply options default to AutoApply before mapping.
                         if (!obj.AutoApplyRetailOrders.HasValue) {
@@ -226,7 +227,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             ItemDiscountDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
-                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, (int)enSQLBatch.DiscountDefinitionsItem, out qList) == enReturnCode.Success) {
+                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, (int)3 /*item discounts*/, ref qList) == enReturnCode.Success) {
                     foreach (DiscountDefinitions obj in qList) {
                         // Null auto-apply options default to AutoApply before mapping.
                         if (!obj.AutoApplyRetailOrders.HasValue) {
@@ -245,19 +246,19 @@ namespace ElteRio.LinkedPOS.AppContext {
                         itemDiscountDefination.DiscountAmountOrPercent = Math.Round(itemDiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         // Item categories and advanced options are exclusive branches. Only one
                         // kind of extra detail is loaded for each definition.
-                        if (itemDiscountDefination.AppliesToIdFK == (int)enDiscountDefinitionAppliesTo.ItemCategories) {
+                        if (itemDiscountDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<DiscountEntities> itemDiscountDefEntities = null;
                             // Entities are added to a DiscountEntities list that comes with the
                             // new view model. A null result leaves that list empty.
-                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, obj.DiscountDefinitionIdPK, out itemDiscountDefEntities);
+                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, obj.DiscountDefinitionIdPK, ref itemDiscountDefEntities);
                             if (itemDiscountDefEntities != null) {
                                 foreach (DiscountEntities itemDiscountDefEntityObj in itemDiscountDefEntities) {
                                     itemDiscountDefination.DiscountEntities.Add(CValueIjector.InjectFrom<VMDiscountEntity>(new VMDiscountEntity(), itemDiscountDefEntityObj));
                                 }
                             }
-                        } else if (itemDiscountDefination.AppliesToIdFK == (int)enDiscountDefinitionAppliesTo.AdvancedOptions) {
+                        } else if (itemDiscountDefination.AppliesToIdFK == (int)enAppliesTo.ADVANCED) {
                             List<DiscountDefinitionProperties> itemDiscountDefProperties = null;
-                            context.GetDiscountDefinitionProperties(obj.DiscountDefinitionIdPK, out itemDiscountDefProperties);
+                            context.GetDiscountDefinitionProperties(obj.DiscountDefinitionIdPK, ref itemDiscountDefProperties);
                             // The property list is passed on as returned, even when the lookup
                             // yields null. How that case is handled is left to
                             // CompileDiscountDefinitionProperties.
@@ -319,7 +320,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             List<VMDiscountDefinitions> lstVMItemDiscountDefination = new List<VMDiscountDefinitions>();
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
-                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, (int)enSQLBatch.DiscountDefinitionsItem, out qList) == enReturnCode.Success) {
+                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, (int)3 /*item discounts*/, ref qList) == enReturnCode.Success) {
                     foreach (DiscountDefinitions obj in qList) {
                         if (!obj.AutoApplyRetailOrders.HasValue) {
                             obj.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
@@ -335,17 +336,17 @@ namespace ElteRio.LinkedPOS.AppContext {
                         }
                         VMDiscountDefinitions itemDiscountDefination = CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), obj);
                         itemDiscountDefination.DiscountAmountOrPercent = Math.Round(itemDiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
-                        if (itemDiscountDefination.AppliesToIdFK == (int)enDiscountDefinitionAppliesTo.ItemCategories) {
+                        if (itemDiscountDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<DiscountEntities> itemDiscountDefEntities = null;
-                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, obj.DiscountDefinitionIdPK, out itemDiscountDefEntities);
+                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, obj.DiscountDefinitionIdPK, ref itemDiscountDefEntities);
                             if (itemDiscountDefEntities != null) {
                                 foreach (DiscountEntities itemDiscountDefEntityObj in itemDiscountDefEntities) {
                                     itemDiscountDefination.DiscountEntities.Add(CValueIjector.InjectFrom<VMDiscountEntity>(new VMDiscountEntity(), itemDiscountDefEntityObj));
                                 }
                             }
-                        } else if (itemDiscountDefination.AppliesToIdFK == (int)enDiscountDefinitionAppliesTo.AdvancedOptions) {
+                        } else if (itemDiscountDefination.AppliesToIdFK == (int)enAppliesTo.ADVANCED) {
                             List<DiscountDefinitionProperties> itemDiscountDefProperties = null;
-                            context.GetDiscountDefinitionProperties(obj.DiscountDefinitionIdPK, out itemDiscountDefProperties);
+                            context.GetDiscountDefinitionProperties(obj.DiscountDefinitionIdPK, ref itemDiscountDefProperties);
                             itemDiscountDefination.DiscountAdvancedOptions.CompileDiscountDefinitionProperties(itemDiscountDefProperties);
                         }
                         if (string.IsNullOrWhiteSpace(itemDiscountDefination.SettingsExt) == false) {

@@ -22,7 +22,7 @@ namespace ElteRio.LinkedPOS.AppContext
             using (var db = new CDbContext())
             {
                 List<DiscountDefinitions> customerDiscounts = null;
-                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, (int)enJournalEventTypes.SaleTransactionCreated, out customerDiscounts) == enReturnCode.Success)
+                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, (int)1 /*customer discounts*/, ref customerDiscounts) == enReturnCode.Success)
                 {
                     foreach (DiscountDefinitions disc in customerDiscounts)
                     {
@@ -31,19 +31,19 @@ namespace ElteRio.LinkedPOS.AppContext
                         // value for all four order kinds: retail, take-away, dine-in and delivery.
                         if (!disc.AutoApplyRetailOrders.HasValue)
                         {
-                            disc.AutoApplyRetailOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
                         }
                         if (!disc.AutoApplyRestuTakeAwayOrders.HasValue)
                         {
-                            disc.AutoApplyRestuTakeAwayOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
                         }
                         if (!disc.AutoApplyRestuDineInOrders.HasValue)
                         {
-                            disc.AutoApplyRestuDineInOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
                         }
                         if (!disc.AutoApplyRestuDeliveryOrders.HasValue)
                         {
-                            disc.AutoApplyRestuDeliveryOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
                         }
 
                         // The view model starts blank, and every matching field is then copied
@@ -58,12 +58,12 @@ namespace ElteRio.LinkedPOS.AppContext
                         List<DiscountDefinitionProperties> discountProperties = null;
                         // The return code is not checked. The properties list is handed on as the
                         // query left it, and it may be null or empty.
-                        db.GetDiscountDefinitionProperties(disc.DiscountDefinitionIdPK, out discountProperties);
+                        db.GetDiscountDefinitionProperties(disc.DiscountDefinitionIdPK, ref discountProperties);
                         AppContextExtensionMethods.CompileDiscountDefinitionProperties(d.DiscountAdvancedOptions, discountProperties);
 
                         //Load discount entities
                         List<DiscountEntities> discEntities = null;
-                        db.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, disc.DiscountDefinitionIdPK, out discEntities);
+                        db.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, disc.DiscountDefinitionIdPK, ref discEntities);
                         if (discEntities?.Count > 0)
                         {
                             foreach (DiscountEntities de in discEntities)
@@ -122,25 +122,25 @@ namespace ElteRio.LinkedPOS.AppContext
             using (var db = new CDbContext())
             {
                 List<DiscountDefinitions> cusItemDiscounts = null;
-                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, (int)enJournalEventTypes.SaleTransactionLineAdded, out cusItemDiscounts) == enReturnCode.Success)
+                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, (int)8 /*customer item discounts*/, ref cusItemDiscounts) == enReturnCode.Success)
                 {
                     foreach (DiscountDefinitions disc in cusItemDiscounts)
                     {
                         if (!disc.AutoApplyRetailOrders.HasValue)
                         {
-                            disc.AutoApplyRetailOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
                         }
                         if (!disc.AutoApplyRestuTakeAwayOrders.HasValue)
                         {
-                            disc.AutoApplyRestuTakeAwayOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
                         }
                         if (!disc.AutoApplyRestuDineInOrders.HasValue)
                         {
-                            disc.AutoApplyRestuDineInOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
                         }
                         if (!disc.AutoApplyRestuDeliveryOrders.HasValue)
                         {
-                            disc.AutoApplyRestuDeliveryOrders = (int)enTenderOrderApplyTypes.Automatic;
+                            disc.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
                         }
 
                         VMDiscountDefinitions d = new VMDiscountDefinitions();
@@ -150,11 +150,11 @@ namespace ElteRio.LinkedPOS.AppContext
                         // Item-group discounts put their entities in a plain list, which allows
                         // duplicates. Advanced discounts put them in the keyed map. Any other
                         // condition loads neither properties nor entities.
-                        if (d.ConditionIdFK2 == (int)enDiscountCondition.ItemRetailGroup)
+                        if (d.ConditionIdFK2 == (int)enAppliesTo.SELECTED)
                         {
                             //Load discount entities
                             List<DiscountEntities> discEntities = null;
-                            db.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, disc.DiscountDefinitionIdPK, out discEntities);
+                            db.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, disc.DiscountDefinitionIdPK, ref discEntities);
                             if (discEntities?.Count > 0)
                             {
                                 foreach (DiscountEntities de in discEntities)
@@ -163,18 +163,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (d.ConditionIdFK2 == (int)enDiscountCondition.AdvancedConditions)
+                        else if (d.ConditionIdFK2 == (int)enAppliesTo.ADVANCED)
                         {
                             //Load VMDiscountAdvanced
                             List<DiscountDefinitionProperties> discountProperties = null;
-                            db.GetDiscountDefinitionProperties(disc.DiscountDefinitionIdPK, out discountProperties);
+                            db.GetDiscountDefinitionProperties(disc.DiscountDefinitionIdPK, ref discountProperties);
                             // Properties are compiled only for advanced conditions. Every other
                             // condition keeps the default DiscountAdvancedOptions.
                             AppContextExtensionMethods.CompileDiscountDefinitionProperties(d.DiscountAdvancedOptions, discountProperties);
 
                             //Load discount entities
                             List<DiscountEntities> discEntities = null;
-                            db.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, disc.DiscountDefinitionIdPK, out discEntities);
+                            db.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, disc.DiscountDefinitionIdPK, ref discEntities);
                             if (discEntities?.Count > 0)
                             {
                                 foreach (DiscountEntities de in discEntities)
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The full namespace is written out because the cache property in this class is
                 // also named DiscountCouponDefinitions.
                 List<ElteRio.LinkedPOS.DbContext.DiscountCouponDefinitions> discountDefinations = null;
-                if (db.GetDiscountCouponDefinitions(_LanguageISO, out discountDefinations) == enReturnCode.Success)
+                if (db.GetDiscountCouponDefinitions(_LanguageISO, ref discountDefinations) == enReturnCode.Success)
                 {
                     foreach (ElteRio.LinkedPOS.DbContext.DiscountCouponDefinitions dd in discountDefinations)
                     {
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS.AppContext
             using (var db = new CDbContext())
             {
                 List<GiftVoucherDefinitions> giftVoucherDefs = null;
-                if (db.GetGiftVoucherDefinitions(_LanguageISO, out giftVoucherDefs) == enReturnCode.Success)
+                if (db.GetGiftVoucherDefinitions(_LanguageISO, ref giftVoucherDefs) == enReturnCode.Success)
                 {
                     foreach (GiftVoucherDefinitions gvoucher in giftVoucherDefs)
                     {
@@ -269,7 +269,7 @@ namespace ElteRio.LinkedPOS.AppContext
             using (var db = new CDbContext())
             {
                 List<LSTPaymentModes> paymentModes = null;
-                if (db.GetList<LSTPaymentModes>(out paymentModes) == enReturnCode.Success)
+                if (db.GetList<LSTPaymentModes>(ref paymentModes, null) == enReturnCode.Success)
                 {
                     foreach (LSTPaymentModes pm in paymentModes)
                     {

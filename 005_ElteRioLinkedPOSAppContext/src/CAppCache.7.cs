@@ -60,7 +60,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         List<DbContext.Items> iList = null;
                         // On a non-success code the stock items, and the extra item codes that
                         // follow, are skipped. The later sources still load.
-                        retCode = ct.GetCacheItemsList(_LanguageISO, ref iList);
+                        retCode = ct.GetCacheItemsList(_LanguageISO, ref iList, 1);
 
                         if (retCode == Exceptions.enReturnCode.Success)
                         {
@@ -201,7 +201,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                         // Rows whose ItemType is Item go to the item code table.
                                         // Any other type goes to the product code table.
-                                        if (sourceItem.ItemType == (int)Enums.ItemType.Item)
+                                        if (sourceItem.ItemType == (int)enItemType.ITEM)
                                         {
                                             // The indexer overwrites, unlike TryAdd above. An
                                             // extra code replaces any item that already claimed
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // ItemLookupAutoCompleteDataSource. They share the item dictionaries with
                         // stock items.
                         List<DbContext.Items> iNsList = null;
-                        retCode = ct.GetCacheItemsNonStockList(_LanguageISO, ref iNsList);
+                        retCode = ct.GetCacheItemsNonStockList(_LanguageISO, ref iNsList, 1);
 
                         if (retCode == Exceptions.enReturnCode.Success)
                         {
@@ -328,7 +328,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // Combo products fill the product tables and the product suggestion list.
                         // No unit of measure name is looked up for them.
                         List<DbContext.Items> iCList = null;
-                        retCode = ct.GetCacheItemsComboList(_LanguageISO, ref iCList);
+                        retCode = ct.GetCacheItemsComboList(_LanguageISO, ref iCList, 1);
 
                         if (retCode == Exceptions.enReturnCode.Success)
                         {
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // Deposit items are handled like stock items: they feed all three item
                         // suggestion lists and can be composed items.
                         List<DbContext.Items> iDepList = null;
-                        retCode = ct.GetCacheDepositItemsList(_LanguageISO, ref iDepList);
+                        retCode = ct.GetCacheDepositItemsList(_LanguageISO, ref iDepList, 1);
 
                         if (retCode == Exceptions.enReturnCode.Success)
                         {
@@ -560,7 +560,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         sourceItem = AllSellableItemsAndProductsById[barcode.ItemIdFK];
 
-                                        if (sourceItem.ItemType == (int)Enums.ItemType.Item)
+                                        if (sourceItem.ItemType == (int)enItemType.ITEM)
                                         {
                                             SellableItemsByCode[barcode.ItemCode] = AllSellableItemsAndProductsById[barcode.ItemIdFK];
                                         }
@@ -599,9 +599,9 @@ namespace ElteRio.LinkedPOS.AppContext
                     using (var ct = new CDbContext())
                     {
                         // Each type is counted separately so each source gets its own page count.
-                        retCode = ct.GetItemCount(ref nItemCount, (int)Enums.ItemType.Item);
-                        retCode = ct.GetItemCount(ref nProdCount, (int)Enums.ItemType.Product);
-                        retCode = ct.GetItemCount(ref nNsItemCount, (int)Enums.ItemType.NonStockItem);
+                        retCode = ct.GetItemCount(ref nItemCount, (int)enItemType.ITEM);
+                        retCode = ct.GetItemCount(ref nProdCount, (int)enItemType.PRODUCT);
+                        retCode = ct.GetItemCount(ref nNsItemCount, (int)enItemType.ITEM_NON_STOCK);
 
                         int cnt = 0;
 
@@ -749,7 +749,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 List<DbContext.Items> iList = null;
                                 // No paging arguments are passed here, so each pass reads the list
                                 // the call returns as a whole.
-                                retCode = ct.GetCacheItemsNonStockList(_LanguageISO, ref iList);
+                                retCode = ct.GetCacheItemsNonStockList(_LanguageISO, ref iList, 1);
 
                                 if (retCode == Exceptions.enReturnCode.Success)
                                 {
@@ -865,7 +865,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             for (int i = 1; i <= nIterations; i++)
                             {
                                 List<DbContext.Items> pList = null;
-                                retCode = ct.GetCacheItemsComboList(_LanguageISO, ref pList);
+                                retCode = ct.GetCacheItemsComboList(_LanguageISO, ref pList, 1);
 
                                 if (retCode == Exceptions.enReturnCode.Success)
                                 {

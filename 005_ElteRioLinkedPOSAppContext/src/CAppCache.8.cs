@@ -19,35 +19,7 @@ namespace ElteRio.LinkedPOS.AppContext
 		private static object SyncLocker = new object();
 		private static bool IsInitialized = false;
 
-		private static CAppCache INSTANCE
-		{
-			get
-			{
-				if (m_INSTANCE == null)
-				{
-					// The null check runs outside the lock and is not repeated inside it, so two
-					// threads that both see null each build an instance and each load the cache.
-					lock (GlobalSyncLocker)
-					{
-						m_INSTANCE = new CAppCache();
-
-						// The cache loads all of its data inside the property getter while holding
-						// GlobalSyncLocker. The first access therefore blocks until every page has
-						// been read.
-						m_INSTANCE.subInit();
-					}
-				}
-
-				return m_INSTANCE;
-			}
-		}
-
 		private static bool _IsAppExisting = false;
-
-		public bool IsAppExisting
-		{
-			get { return _IsAppExisting; }
-		}
 
 
 		private string _LanguageISO;

@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ElteRio.LinkedPOS.IntegrationKit.Shopify;
 using ShopifySharp;
 
 
@@ -42,7 +41,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             List<Items> items = null;
 
-            returnCode = this.m_DbContext.GetBranchItemsStockList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enItemTypes.Stock, ref items, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
+            returnCode = this.m_DbContext.GetBranchItemsStockList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enItemType.ITEM, ref items, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
             if (items != null && returnCode == enReturnCode.OK)
             {
                 foreach (var sku in items)
@@ -85,13 +84,13 @@ namespace ElteRio.LinkedPOS.AppContext
                     CLRDataType = typeof(int).ToString(),
                     Operator = "EqualTo"
                 };
-                filter.Values.Add(((int)enItemTypes.NonStock).ToString());
-                filter.Values.Add(((int)enItemTypes.NonStock).ToString());
+                filter.Values.Add(((int)enItemType.ITEM_NON_STOCK).ToString());
+                filter.Values.Add(((int)enItemType.ITEM_NON_STOCK).ToString());
                 _FilterList.Add(filter);
             }
 
             m_RequestContext.LanguageISO2 = CurrentLanguage.LanguageISO2;
-            return m_DbContext.GetItemsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enItemTypes.Stock, ref _DataTableItems, _FilterList, includeImages);
+            return m_DbContext.GetItemsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enItemType.ITEM, ref _DataTableItems, _FilterList, includeImages);
         }
         /// <summary>
         /// Paged form of the non-stock list; the output list is reset first, so on any failure the
@@ -124,15 +123,15 @@ namespace ElteRio.LinkedPOS.AppContext
                     CLRDataType = typeof(int).ToString(),
                     Operator = "EqualTo"
                 };
-                filter.Values.Add(((int)enItemTypes.NonStock).ToString());
-                filter.Values.Add(((int)enItemTypes.NonStock).ToString());
+                filter.Values.Add(((int)enItemType.ITEM_NON_STOCK).ToString());
+                filter.Values.Add(((int)enItemType.ITEM_NON_STOCK).ToString());
                 _FilterList.Add(filter);
             }
 
             List<Items> items = null;
 
             m_RequestContext.LanguageISO2 = CurrentLanguage.LanguageISO2;
-            returnCode = this.m_DbContext.GetItemsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enItemTypes.Stock, ref items, _FilterList, _PageNumber, _RecordsPerPage, includeImages, totalPages: ref totalPages);
+            returnCode = this.m_DbContext.GetItemsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enItemType.ITEM, ref items, _FilterList, _PageNumber, _RecordsPerPage, includeImages, totalPages: ref totalPages);
             if (items != null && returnCode == enReturnCode.OK)
             {
                 foreach (var sku in items)
@@ -192,19 +191,19 @@ namespace ElteRio.LinkedPOS.AppContext
                             // Each duplicate check returns at once on a lookup failure or on a
                             // match, before any entity is queued, so a rejected add writes
                             // nothing.
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new Items.ByItemName(vmItem.ItemName))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new ExpressionWhere<string>(vmItem.ItemName))) != enReturnCode.OK) { return returnCode; }
                             if (Item != null) { return returnCode = enReturnCode.ItemNameExists; }
                         }
 
                         if (!string.IsNullOrWhiteSpace(vmItem.ItemCode))
                         {
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new Items.ByItemCode(vmItem.ItemCode))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new ItemByCode<string>(vmItem.ItemCode))) != enReturnCode.OK) { return returnCode; }
                             if (Item != null) { return returnCode = enReturnCode.ItemCodeExists; }
                         }
 
                         if (!string.IsNullOrWhiteSpace(vmItem.InternalItemCode))
                         {
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new Items.ByInternalItemCode(vmItem.InternalItemCode))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new ItemByInternalCode<string>(vmItem.InternalItemCode))) != enReturnCode.OK) { return returnCode; }
                             // Internal and international code clashes report the same
                             // ItemCodeExists code as the item code, so the caller cannot tell
                             // which code collided.
@@ -212,13 +211,13 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                         if (!string.IsNullOrWhiteSpace(vmItem.InternationalItemCode))
                         {
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new Items.ByInternationalItemCode(vmItem.InternationalItemCode))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref Item, new ItemByInternationalCode<string>(vmItem.InternationalItemCode))) != enReturnCode.OK) { return returnCode; }
                             if (Item != null) { return returnCode = enReturnCode.ItemCodeExists; }
                         }
 
                         // On add the text id mirrors the generated primary key.
                         vmItem.ItemTextId = vmItem.ItemIdPK;
-                        vmItem.ItemType = (int)enItemTypes.NonStock;
+                        vmItem.ItemType = (int)enItemType.ITEM_NON_STOCK;
                         vmItem.CreatedDate = currentDateTime;
                         vmItem.CreatedBy = this.CurrentUser.UserId;
                         vmItem.ModifiedDate = currentDateTime;
@@ -256,7 +255,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             List<VMOrgOffices> offices = new List<VMOrgOffices>();
 
-                            GetOfficesList(ref offices);
+                            GetOfficesList(ref offices, null);
                             if (offices!=null&&offices?.Count > 0)
                             {
                                 foreach (VMOrgOffices office in offices)
@@ -268,9 +267,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         SyncTracking SyncTracking = new SyncTracking()
                                         {
-                                            EntityState = enEntityState.NotModified,
-                                            SyncEntityId = SyncEntities.Items,
-                                            SyncFlag = enSyncFlags.Insert,
+                                            EntityState = (int)enEntityState.NotModified,
+                                            SyncEntityId = (int)enSyncEntity.Items,
+                                            SyncFlag = (int)enSyncFlag.Insert,
                                             RECID1CHAR36 = vmItem.ItemIdPK,
                                             OfficeIdFK = office.OfficeIdPK,
                                             CREATEDON = currentDateTime,
@@ -281,9 +280,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                         {
                                             SyncTracking = new SyncTracking()
                                             {
-                                                EntityState = enEntityState.NotModified,
-                                                SyncEntityId = SyncEntities.ItemsImage,
-                                                SyncFlag = enSyncFlags.Insert,
+                                                EntityState = (int)enEntityState.NotModified,
+                                                SyncEntityId = (int)enSyncEntity.ItemsImage,
+                                                SyncFlag = (int)enSyncFlag.Insert,
                                                 RECID1CHAR36 = itemImage.ItemImageIdPK,
                                                 OfficeIdFK = office.OfficeIdPK,
                                                 CREATEDON = currentDateTime,
@@ -304,7 +303,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
 
 
-                        returnCode = this.m_DbContext.GetFirstOrDefault(ref Item, new Items.ById(vmItem.ItemIdPK));
+                        returnCode = this.m_DbContext.GetFirstOrDefault(ref Item, new ItemById<string>(vmItem.ItemIdPK));
                         // Edit requires the item to exist already; an unknown id returns
                         // ItemNotFound instead of inserting.
                         if (Item == null) { return returnCode = enReturnCode.ItemNotFound; }
@@ -312,7 +311,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         if (!CRuntimeSettings.AllowDuplicateItemNames)
                         {
                             Items NameCheckFilterItem = null;
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref NameCheckFilterItem, new Items.ByItemName(vmItem.ItemName))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref NameCheckFilterItem, new ExpressionWhere<string>(vmItem.ItemName))) != enReturnCode.OK) { return returnCode; }
                             // A name match on the item being edited is not a clash; only a
                             // different item with the same name is rejected.
                             if (NameCheckFilterItem != null && NameCheckFilterItem.ItemIdPK != Item.ItemIdPK) { return returnCode = enReturnCode.ItemNameExists; }
@@ -321,24 +320,24 @@ namespace ElteRio.LinkedPOS.AppContext
                         if (!string.IsNullOrWhiteSpace(vmItem.ItemCode))
                         {
                             Items CodeCheckFilterItem = null;
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref CodeCheckFilterItem, new Items.ByItemCode(vmItem.ItemCode))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref CodeCheckFilterItem, new ItemByCode<string>(vmItem.ItemCode))) != enReturnCode.OK) { return returnCode; }
                             if (CodeCheckFilterItem != null && CodeCheckFilterItem.ItemIdPK != Item.ItemIdPK) { return returnCode = enReturnCode.ItemCodeExists; }
                         }
 
                         if (!string.IsNullOrWhiteSpace(vmItem.InternalItemCode))
                         {
                             Items CodeCheckFilterItem = null;
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref CodeCheckFilterItem, new Items.ByInternalItemCode(vmItem.InternalItemCode))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref CodeCheckFilterItem, new ItemByInternalCode<string>(vmItem.InternalItemCode))) != enReturnCode.OK) { return returnCode; }
                             if (CodeCheckFilterItem != null && CodeCheckFilterItem.ItemIdPK != Item.ItemIdPK) { return returnCode = enReturnCode.ItemCodeExists; }
                         }
                         if (!string.IsNullOrWhiteSpace(vmItem.InternationalItemCode))
                         {
                             Items CodeCheckFilterItem = null;
-                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref CodeCheckFilterItem, new Items.ByInternationalItemCode(vmItem.InternationalItemCode))) != enReturnCode.OK) { return returnCode; }
+                            if ((returnCode = m_DbContext.GetFirstOrDefault(ref CodeCheckFilterItem, new ItemByInternationalCode<string>(vmItem.InternationalItemCode))) != enReturnCode.OK) { return returnCode; }
                             if (CodeCheckFilterItem != null && CodeCheckFilterItem.ItemIdPK != Item.ItemIdPK) { return returnCode = enReturnCode.ItemCodeExists; }
                         }
 
-                        vmItem.ItemType = (int)enItemTypes.NonStock;
+                        vmItem.ItemType = (int)enItemType.ITEM_NON_STOCK;
                         vmItem.ModifiedDate = currentDateTime;
                         vmItem.ModifiedBy = this.CurrentUser.UserId;
 
@@ -387,7 +386,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             List<VMOrgOffices> offices = new List<VMOrgOffices>();
 
-                            GetOfficesList(ref offices);
+                            GetOfficesList(ref offices, null);
                             if (offices!=null&&offices?.Count > 0)
                             {
                                 foreach (VMOrgOffices office in offices)
@@ -396,9 +395,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         SyncTracking SyncTracking = new SyncTracking()
                                         {
-                                            EntityState = enEntityState.NotModified,
-                                            SyncEntityId = SyncEntities.Items,
-                                            SyncFlag = enSyncFlags.Update,
+                                            EntityState = (int)enEntityState.NotModified,
+                                            SyncEntityId = (int)enSyncEntity.Items,
+                                            SyncFlag = (int)enSyncFlag.Update,
                                             RECID1CHAR36 = vmItem.ItemIdPK,
                                             OfficeIdFK = office.OfficeIdPK,
                                             CREATEDON = currentDateTime,
@@ -413,9 +412,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                             // as an insert or an update for this edit.
                                             SyncTracking = new SyncTracking()
                                             {
-                                                EntityState = enEntityState.NotModified,
-                                                SyncEntityId = SyncEntities.ItemsImage,
-                                                SyncFlag = (enSyncFlags)itemImage.EntityState,
+                                                EntityState = (int)enEntityState.NotModified,
+                                                SyncEntityId = (int)enSyncEntity.ItemsImage,
+                                                SyncFlag = (int)(enSyncFlag)itemImage.EntityState,
                                                 RECID1CHAR36 = itemImage.ItemImageIdPK,
                                                 OfficeIdFK = office.OfficeIdPK,
                                                 CREATEDON = currentDateTime,

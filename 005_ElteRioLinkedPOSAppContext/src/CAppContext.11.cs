@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Runtime.InteropServices;
 using ElteRio.Common;
+using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -79,7 +80,7 @@ namespace ElteRio.LinkedPOS.AppContext
             _copyOfPO.PurchaseOrderNumber = _NextPOId.ToString();
             _copyOfPO.ReferenceNumber = $"PO#{_NextPOId}";
 
-            _copyOfPO.PaymentType = (int)enPaymentType.COD;
+            _copyOfPO.PaymentType = (int)enPaymentMode.CASH;
             _copyOfPO.PaidAmount = new decimal(0);
             _copyOfPO.CreatedOnDateTime = _CurrentDateTime;
             _copyOfPO.CreatedByUserId = CClientContext.Current.LinkedPOS.CurrentUser.UserUUID;
@@ -90,7 +91,7 @@ namespace ElteRio.LinkedPOS.AppContext
             _copyOfPO.CompletedByUserId = null;
             _copyOfPO.CompletedByUserName = null;
             _copyOfPO.CompletedOnDateTime = null;
-            _copyOfPO.PurchaseOrderStatusIdFK = (int)enPOStatus.New;
+            _copyOfPO.PurchaseOrderStatusIdFK = (int)enPurchaseOrderStatus.NEW;
             _copyOfPO.PurchaseOrderStatusName = CLocale.GetTextByName("NEW", "New");
 
             _DbList.Insert(_copyOfPO);
@@ -310,7 +311,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // Payment type and paid amount always come from PaymentInfo, which must not be null.
             _GRN.PaymentType = _GRN.PaymentInfo.PaymentMode;
             _GRN.PaidAmount = _GRN.PaymentInfo.SettledAmount;
-            _GRN.PurchaseOrderStatusIdFK = (int?) (enPOStatus.Closed);
+            _GRN.PurchaseOrderStatusIdFK = (int?) (enPurchaseOrderStatus.GRNCOMPLETED);
 
             if (!string.IsNullOrWhiteSpace(_GRN.PurchaseOrderNumber))
             {

@@ -175,11 +175,11 @@ namespace ElteRio.LinkedPOS.AppContext
             // kept only when the quotation is flagged as customized, so edited rules survive a
             // recalculation.
             vmQuotation.AppliedCustomerDiscountRuleList.Clear();
-            if (!vmQuotation.HasCustomizedDiscountRules.HasValue || vmQuotation.HasCustomizedDiscountRules.Value != (int)enBoolean.Yes)
+            if (!vmQuotation.HasCustomizedDiscountRules.HasValue || vmQuotation.HasCustomizedDiscountRules.Value != (int)enYesNo.Yes)
             {
                 vmQuotation.AppliedQuotationDiscountRuleList.Clear();
             }
-            if (!vmQuotation.HasCustomizedOrderTaxRules.HasValue || vmQuotation.HasCustomizedOrderTaxRules.Value != (int)enBoolean.Yes)
+            if (!vmQuotation.HasCustomizedOrderTaxRules.HasValue || vmQuotation.HasCustomizedOrderTaxRules.Value != (int)enYesNo.Yes)
             {
                 vmQuotation.AppliedQuotationTaxRuleList.Clear();
             }
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     #region DISCOUNTS ON ITEM
                     // Applied item discounts are cleared unless the item is flagged as customized.
                     // When they are kept, the apply calls below work with the existing list.
-                    if (!quotedItem.HasCustomizedDiscountRules.HasValue || quotedItem.HasCustomizedDiscountRules.Value != (int)enBoolean.Yes)
+                    if (!quotedItem.HasCustomizedDiscountRules.HasValue || quotedItem.HasCustomizedDiscountRules.Value != (int)enYesNo.Yes)
                     {
                         // RE-CALCULATE ALL APPLICABLE DISCOUNT RULES
                         quotedItem.AppliedDiscountRuleList.Clear();
@@ -260,7 +260,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     #endregion DISCOUNTS ON ITEM
 
                     #region TAXES ON ITEM
-                    if (!quotedItem.HasCustomizedOrderTaxRules.HasValue || quotedItem.HasCustomizedOrderTaxRules.Value != (int)enBoolean.Yes)
+                    if (!quotedItem.HasCustomizedOrderTaxRules.HasValue || quotedItem.HasCustomizedOrderTaxRules.Value != (int)enYesNo.Yes)
                     {
                         // RE-CALCULATE ALL APPLICABLE TAX RULES
                         quotedItem.AppliedTaxRuleList.Clear();

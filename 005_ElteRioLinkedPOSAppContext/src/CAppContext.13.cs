@@ -20,14 +20,14 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode rc = enReturnCode.Undefined;
             DbEntityList lstDbList = new DbEntityList();
             Quotations quote = null;
-            rc = m_DbContext.GetQuotation(m_RequestContext,_VMQuotns.QuotationIdPK, out quote);
+            rc = m_DbContext.GetQuotation(m_RequestContext,_VMQuotns.QuotationIdPK, ref quote);
             // If no quotation is found, nothing is deleted and the return code of the lookup is
             // passed back.
             if (quote!= null)
             {
                 lstDbList.Delete(quote);
                 List<QuotationDiscounts> listQuotDisc = null;
-                m_DbContext.GetAppliedQuotationDiscounts(m_RequestContext,_VMQuotns.QuotationIdPK, out listQuotDisc);
+                m_DbContext.GetAppliedQuotationDiscounts(m_RequestContext,_VMQuotns.QuotationIdPK, ref listQuotDisc);
                 // Child lists that are null or empty add nothing. The return codes of the child
                 // lookups are not checked.
                 if (listQuotDisc?.Count > 0)
@@ -38,7 +38,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                 }
                 List<QuotationTaxes> listQuoteTax = null;
-                m_DbContext.GetAppliedQuotationTaxes(m_RequestContext,_VMQuotns.QuotationIdPK, out listQuoteTax);
+                m_DbContext.GetAppliedQuotationTaxes(m_RequestContext,_VMQuotns.QuotationIdPK, ref listQuoteTax);
                 if (listQuoteTax?.Count > 0)
                 {
                     foreach (var taxes in listQuoteTax)
@@ -47,7 +47,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                 }
                 List<QuotationItems> listQuoteItems = null;
-                m_DbContext.GetQuotationItems(m_RequestContext,_VMQuotns.QuotationIdPK, out listQuoteItems);
+                m_DbContext.GetQuotationItems(m_RequestContext,_VMQuotns.QuotationIdPK, ref listQuoteItems);
                 if (listQuoteItems?.Count > 0)
                 {
                     foreach (var items in listQuoteItems)
@@ -56,7 +56,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                 }
                 List<QuotationItemDiscounts> listQuotItemDisc = null;
-                m_DbContext.GetAppliedQuotationItemDiscounts(m_RequestContext,_VMQuotns.QuotationIdPK, out listQuotItemDisc);
+                m_DbContext.GetAppliedQuotationItemDiscounts(m_RequestContext,_VMQuotns.QuotationIdPK, ref listQuotItemDisc);
                 if (listQuotItemDisc?.Count > 0)
                 {
                     foreach (var disc in listQuotItemDisc)
@@ -65,7 +65,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                 }
                 List<QuotationItemTaxes> listQuotItemTax = null;
-                m_DbContext.GetAppliedQuotationItemTaxes(m_RequestContext, _VMQuotns.QuotationIdPK, out listQuotItemTax);
+                m_DbContext.GetAppliedQuotationItemTaxes(m_RequestContext, _VMQuotns.QuotationIdPK, ref listQuotItemTax);
                 if (listQuotItemTax?.Count > 0)
                 {
                     foreach (var tax in listQuotItemTax)
@@ -236,7 +236,7 @@ namespace ElteRio.LinkedPOS.AppContext
             int nCounter = 0;
             // The counter is fetched only after every validation has passed, so a quotation that
             // is rejected never uses up an invoice number.
-            m_DbContext.GetNextCounter((int)enCounterType.InvoiceNo, ref nCounter);
+            m_DbContext.GetNextCounter((int)enCounter.InvoiceNo, ref nCounter);
             // The invoice number is laid out as YYMMDDOOODDDCCCCCCCC: two-digit year, month, day,
             // a three-digit office, a three-digit sale desk and an eight-digit counter. For
             // example, office 7, desk 12 and counter 345 give YYMMDD + "007" + "012" + "00000345".
@@ -254,7 +254,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // If the item was not resolved from the cache, it is loaded through GetItem. The
                 // codes and names of the sold item are taken from whichever object this yields.
                 if (item1 == null) {
-                    GetItem(item.ItemIdFK, out item1, false);
+                    GetItem(item.ItemIdFK, ref item1, false);
                 }
                 // The sold line keeps the quoted item's id when it has one and otherwise uses the
                 // id of its attached Item. Each line gets its own GUID and is tied to the new
@@ -319,7 +319,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetNextAccountRegistrationNumber(ref int _AccountRegistrationNumber)
         {
             // Each call takes the next value from the account registration counter.
-            return m_DbContext.GetNextCounter((int)enCounterType.AccountRegistrationNo, ref _AccountRegistrationNumber);
+            return m_DbContext.GetNextCounter((int)enCounter.AccountRegistrationNo, ref _AccountRegistrationNumber);
         }
 
         public enReturnCode GetAccountsMainHeads(ref List<VMAccountingMainHead> _AccountingMainHeads)
@@ -329,7 +329,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // no rows the caller gets an empty list, never null.
             _AccountingMainHeads = new List<VMAccountingMainHead>();
             List<AccountingMainHeads> _AccountingMainHeadsDbList = new List<AccountingMainHeads>();
-            rc = m_DbContext.GetAccountsMainHeads(out _AccountingMainHeadsDbList);
+            rc = m_DbContext.GetAccountsMainHeads(ref _AccountingMainHeadsDbList);
             if (rc == enReturnCode.Success && _AccountingMainHeadsDbList?.Count > 0)
             {
                 foreach (AccountingMainHeads vMainHead in _AccountingMainHeadsDbList)
@@ -346,7 +346,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // gets an empty list.
             _AccountingSubHeads = new List<VMAccountingSubHead>();
             List<AccountingSubHeads> _AccountingSubHeadsDbList = new List<AccountingSubHeads>();
-            rc = m_DbContext.GetAccountsSubHeads(_MainHeadId, out _AccountingSubHeadsDbList);
+            rc = m_DbContext.GetAccountsSubHeads(_MainHeadId, ref _AccountingSubHeadsDbList);
             if (rc == enReturnCode.Success && _AccountingSubHeadsDbList?.Count > 0)
             {
                 foreach (AccountingSubHeads vSubHead in _AccountingSubHeadsDbList)
@@ -360,7 +360,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetAccount(string _AccountId, ref VMAccounts _VMAcc)
         {
             Accounts acc = null;
-            enReturnCode rc = m_DbContext.GetAccountById(m_RequestContext, _AccountId, false, out acc);
+            enReturnCode rc = m_DbContext.GetAccountById(m_RequestContext, _AccountId, false, ref acc);
             // The output is set only on success with a row. If the account is not found, the
             // caller's object is left as it was.
             if (rc == enReturnCode.Success && acc != null)
@@ -374,7 +374,7 @@ namespace ElteRio.LinkedPOS.AppContext
             Accounts acc = null;
             // The images are loaded only when includeImages is true. GetAccount always passes
             // false.
-            enReturnCode rc = m_DbContext.GetAccountById(m_RequestContext, _AccountId, includeImages, out acc);
+            enReturnCode rc = m_DbContext.GetAccountById(m_RequestContext, _AccountId, includeImages, ref acc);
             if (rc == enReturnCode.Success && acc != null)
             {
                 _VMAcc = new VMAccounts().InjectFrom(acc) as VMAccounts;      
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS.AppContext
             Accounts acc = null;
             // Only the account returned by the linked-account lookup is mapped. Otherwise the
             // output stays unchanged.
-            enReturnCode rc = m_DbContext.GetLinkedAccount(m_RequestContext, _AccountId, out acc);
+            enReturnCode rc = m_DbContext.GetLinkedAccount(m_RequestContext, _AccountId, ref acc);
             if (rc == enReturnCode.Success && acc != null)
             {
                 _VMAcc = new VMAccounts().InjectFrom(acc) as VMAccounts;
@@ -398,7 +398,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetAccountByProfilId(string _PrfileId, ref VMAccounts _VMAcc)
         {
             Accounts acc = null;
-            enReturnCode rc = m_DbContext.GetAccountByProfilId(m_RequestContext, _PrfileId, out acc);
+            enReturnCode rc = m_DbContext.GetAccountByProfilId(m_RequestContext, _PrfileId, ref acc);
             // The lookup is by profile id. The output is changed only when a matching account is
             // found.
             if (rc == enReturnCode.Success && acc != null)

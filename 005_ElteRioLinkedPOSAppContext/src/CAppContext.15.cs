@@ -99,7 +99,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     Int32 l_intRegistrationNumber = 0;
                     // A new counter value is drawn for each office, so each office's copy gets its
                     // own registration number and account code.
-                    m_DbContext.GetNextCounter(enNumberingDomains.Supplier_Account_Registration_Number, ref l_intRegistrationNumber);
+                    m_DbContext.GetNextCounter((int)enCounter.Supplier_Account_Registration_Number, ref l_intRegistrationNumber);
 
                     // The registration number is the digits "203" followed by the counter value,
                     // read as a number. For example, counter 57 gives "20357", which becomes
@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     l_lstDbEntities.Insert(l_ObjAdvAccount);
                     #endregion
 
-                    l_lstDbEntities.Add(new AuditHistory()
+                    l_lstDbEntities.Insert(new AuditHistory()
                     {
                         AuditIdPK = Guid.NewGuid().ToString(),
                         ActionDate = CDT.GetCurrentDateTime(),
@@ -183,11 +183,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 Accounts l_ObjAccount = new Accounts { AccountIdPK = _SupplierAccount.AccountIdPK, Email = _SupplierAccount.Email, AccountNumber = _SupplierAccount.AccountNumber, SubHeadIdFK = POSConstants.ACCOUNT_SUB_HEAD_Payables.SubHeadIdPK };
                 // The id name passed after the field list is AccountIdPK, so the record being
                 // edited can take part in the match on its own id.
-                if (!String.IsNullOrWhiteSpace(l_ObjAccount.Email) && m_DbContext.Exists(l_ObjAccount, enLogicalOperators.OR, new string[] { "Email", "SubHeadIdFK" }, "AccountIdPK"))
+                if (!String.IsNullOrWhiteSpace(l_ObjAccount.Email) && m_DbContext.Exists(l_ObjAccount, enLogicalOperators.OR, new string[] { "Email", "SubHeadIdFK" }, new string[] { "AccountIdPK" }))
                 {
                     return l_enReturnCode = enReturnCode.Supplier_acc_email_already_exists;
                 }
-                if (m_DbContext.Exists(l_ObjAccount, enLogicalOperators.OR, new string[] { "AccountNumber", "SubHeadIdFK" }, "AccountIdPK"))
+                if (m_DbContext.Exists(l_ObjAccount, enLogicalOperators.OR, new string[] { "AccountNumber", "SubHeadIdFK" }, new string[] { "AccountIdPK" }))
                 {
                     return l_enReturnCode = enReturnCode.Supplier_acc_number_duplicate;
                 }
@@ -219,7 +219,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The loaded record is copied into a fresh Accounts object before it is queued for
                 // update.
                 l_lstDbEntities.Update(CValueIjector.InjectFrom<Accounts>(new Accounts(), (object)l_objAccount));
-                l_lstDbEntities.Add(new AuditHistory()
+                l_lstDbEntities.Insert(new AuditHistory()
                 {
                     AuditIdPK = Guid.NewGuid().ToString(),
                     ActionDate = CDT.GetCurrentDateTime(),
@@ -291,7 +291,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     Int32 l_intLastAccPK = 0;
                     // A counter failure ends the method at once. Nothing queued for earlier
                     // offices is saved.
-                    l_enReturnCode = m_DbContext.GetNextCounter(enNumberingDomains.Supplier_Account_Registration_Number, ref l_intLastAccPK);
+                    l_enReturnCode = m_DbContext.GetNextCounter((int)enCounter.Supplier_Account_Registration_Number, ref l_intLastAccPK);
                     if (l_enReturnCode != enReturnCode.Success)
                         return l_enReturnCode;
 
@@ -339,7 +339,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // therefore does not share digits with the supplier's registration number,
                         // unlike the offline path.
                         l_intLastAccPK = 0;
-                        m_DbContext.GetNextCounter(enNumberingDomains.Supplier_Account_Registration_Number, ref l_intLastAccPK);
+                        m_DbContext.GetNextCounter((int)enCounter.Supplier_Account_Registration_Number, ref l_intLastAccPK);
 
                         Int64 l_intAdvAccountNo = CTypeHelper.ToInt64("132" + l_intLastAccPK, l_intLastAccPK).Value;
 
@@ -375,7 +375,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // decides between insert and update. The advance account was queued
                             // before it.
                             l_lstDbEntities.Add(CValueIjector.InjectFrom<Accounts>(new Accounts(), _SupplierAccount), _SupplierAccount.Action);
-                            l_lstDbEntities.Add(new AuditHistory()
+                            l_lstDbEntities.Insert(new AuditHistory()
                             {
                                 AuditIdPK = Guid.NewGuid().ToString(),
                                 ActionDate = CDT.GetCurrentDateTime(),
@@ -422,7 +422,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // with the stored record. Every field is taken from what was
                             // submitted.
                             l_lstDbEntities.Add(CValueIjector.InjectFrom<Accounts>(new Accounts(), _SupplierAccount), _SupplierAccount.Action);
-                            l_lstDbEntities.Add(new AuditHistory()
+                            l_lstDbEntities.Insert(new AuditHistory()
                             {
                                 AuditIdPK = Guid.NewGuid().ToString(),
                                 ActionDate = CDT.GetCurrentDateTime(),
@@ -485,12 +485,12 @@ namespace ElteRio.LinkedPOS.AppContext
             }
             CDFilter l_filter = new CDFilter
             {
-                FieldName = ColumnNames.Accounts.AccountTypeIdFK,
+                FieldName = "AccountTypeIdFK",
                 ContentType = enContentType.Numeric,
                 CLRDataType = typeof(int).ToString(),
                 Operator = "In"
             };
-            l_filter.Values.Add(POSConstants.ACCOUNT_TYPE_Supplier.ToString());
+            l_filter.Values.Add(((int)enAccountType.OFFLINESUPPLIER).ToString());
             // The supplier-type filter is appended to the list passed in. A caller that reuses the
             // same list will find this filter already added.
             _FilterList.Add(l_filter);

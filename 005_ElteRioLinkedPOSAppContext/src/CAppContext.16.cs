@@ -37,7 +37,7 @@ namespace ElteRio.LinkedPOS.AppContext
             };
             // Only Debtors are allowed here, unlike GetSupplierList, which accepts both Creditors
             // and Debtors.
-            l_Filter.Values.Add(((long)enAccountTypes.Debtors).ToString());
+            l_Filter.Values.Add(((long)enAccountType.CUSTOMER).ToString());
             _FilterList.Add(l_Filter);
 
             l_Return = m_DbContext.GetAccountsList(m_RequestContext, ref l_VMAccountsList, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
@@ -68,8 +68,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 CLRDataType = typeof(int).ToString(),
                 Operator = "In"
             };
-            l_Filter.Values.Add(((long)enAccountTypes.Creditors).ToString());
-            l_Filter.Values.Add(((long)enAccountTypes.Debtors).ToString());
+            l_Filter.Values.Add(((long)enAccountType.OFFLINESUPPLIER).ToString());
+            l_Filter.Values.Add(((long)enAccountType.CUSTOMER).ToString());
             _FilterList.Add(l_Filter);
 
             return m_DbContext.GetAccountsList(m_RequestContext, ref _DataTable, _FilterList, includeImages);
@@ -94,8 +94,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 CLRDataType = typeof(int).ToString(),
                 Operator = "In"
             };
-            l_Filter.Values.Add(((long)enAccountTypes.Creditors).ToString());
-            l_Filter.Values.Add(((long)enAccountTypes.Debtors).ToString());
+            l_Filter.Values.Add(((long)enAccountType.OFFLINESUPPLIER).ToString());
+            l_Filter.Values.Add(((long)enAccountType.CUSTOMER).ToString());
             _FilterList.Add(l_Filter);
 
             l_Return = m_DbContext.GetAccountsList(m_RequestContext, ref l_VMAccountsList, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);

@@ -56,7 +56,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 var item = new LSTBanks
                 {
                     BankIdPK = newId,
-                    BankTextId = CUtility.ExtractTextId(codeType.ToString(), _Bank.BankName, newId.ToString()),
+                    BankTextId = CUtility.ExtractTextId(codeType.ToString(), _Bank.BankName, newId.ToString(), 50),
                     BankName = _Bank.BankName,
                     OfficeIdFK = CurrentUser.CurrentOffice,
                     StatusIdFK = 1,
@@ -68,7 +68,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.Extended && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                 {
                     var _offices = new List<VMOrgOffices>();
-                    GetOfficesList(ref _offices);
+                    GetOfficesList(ref _offices, null);
                     if (_offices?.Count > 0)
                     {
                         foreach (var _office in _offices)
@@ -82,8 +82,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // transaction.
                                 entityList.Insert(new SyncTracking
                                 {
-                                    EntityState = (byte)enDbEntityState.Added,
-                                    SyncEntityId = (byte)enFormId.F1071_LSTBank,
+                                    EntityState = (byte)enEntityState.Added,
+                                    SyncEntityId = (byte)enSyncEntity.F1071_LSTBank,
                                     SyncFlag = (byte) enAction.Create,
                                     RECID1INT = item.BankIdPK,
                                     OfficeIdFK = _office.OfficeIdPK,
@@ -121,17 +121,17 @@ namespace ElteRio.LinkedPOS.AppContext
                 var item = new LSTBanks
                 {
                     BankIdPK = _Bank.BankIdPK,
-                    BankTextId = CUtility.ExtractTextId(codeType.ToString(), _Bank.BankName, _Bank.BankIdPK.ToString()),
+                    BankTextId = CUtility.ExtractTextId(codeType.ToString(), _Bank.BankName, _Bank.BankIdPK.ToString(), 50),
                     BankName = _Bank.BankName,
                     OfficeIdFK = _Bank.OfficeIdFK,
                     StatusIdFK = _Bank.StatusIdFK,
-                    RowVersion = exBank.RowVersion == null ? 2 : (byte)(exBank.RowVersion + 1)
+                    RowVersion = exBank.RowVersion == null ? (byte)2 : (byte)(exBank.RowVersion + 1)
                 };
                 entityList.Update(item);
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.Extended && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                 {
                     var _offices = new List<VMOrgOffices>();
-                    GetOfficesList(ref _offices);
+                    GetOfficesList(ref _offices, null);
                     if (_offices?.Count > 0)
                     {
                         foreach (var _office in _offices)
@@ -140,8 +140,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 entityList.Insert(new SyncTracking
                                 {
-                                    EntityState = (byte)enDbEntityState.Added,
-                                    SyncEntityId = (byte)enFormId.F1071_LSTBank,
+                                    EntityState = (byte)enEntityState.Added,
+                                    SyncEntityId = (byte)enSyncEntity.F1071_LSTBank,
                                     SyncFlag = (byte) enAction.Update,
                                     RECID1INT = item.BankIdPK,
                                     OfficeIdFK = _office.OfficeIdPK,
@@ -190,7 +190,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 var propertiesAndEquipmentsIdPK = 0;
                 // The id comes from the purchase form's counter, not from the table maximum, and
                 // is written back into the caller's object before mapping.
-                returnCode = m_DbContext.GetNextCounter((int)enFormId.F1111_PropertiesAndEquipmentsPurchases,
+                returnCode = m_DbContext.GetNextCounter((int)enCounter.PropertiesAndEquipmentsPurchases,
                     ref propertiesAndEquipmentsIdPK);
                 if (returnCode != enReturnCode.Success)
                 {
@@ -376,7 +376,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 var item = new ItemBrands
                 {
                     BrandIdPK = newId,
-                    BrandTextId = CUtility.ExtractTextId(codeType.ToString(), _ItemBrand.BrandName, newId.ToString()),
+                    BrandTextId = CUtility.ExtractTextId(codeType.ToString(), _ItemBrand.BrandName, newId.ToString(), 50),
                     BrandName = _ItemBrand.BrandName,
                     OfficeIdFK = CurrentUser.CurrentOffice,
                     StatusIdFK = 1,
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.Extended && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                 {
                     var _offices = new List<VMOrgOffices>();
-                    GetOfficesList(ref _offices);
+                    GetOfficesList(ref _offices, null);
                     if (_offices?.Count > 0)
                     {
                         foreach (var _office in _offices)
@@ -396,8 +396,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 entityList.Insert(new SyncTracking
                                 {
-                                    EntityState = (byte)enDbEntityState.Added,
-                                    SyncEntityId = (byte)enFormId.F1075_ItemBrand,
+                                    EntityState = (byte)enEntityState.Added,
+                                    SyncEntityId = (byte)enSyncEntity.F1075_ItemBrand,
                                     SyncFlag = (byte) enAction.Create,
                                     RECID1INT = item.BrandIdPK,
                                     OfficeIdFK = _office.OfficeIdPK,
@@ -435,17 +435,17 @@ namespace ElteRio.LinkedPOS.AppContext
                 var item = new ItemBrands
                 {
                     BrandIdPK = _ItemBrand.BrandIdPK,
-                    BrandTextId = CUtility.ExtractTextId(codeType.ToString(), _ItemBrand.BrandName, _ItemBrand.BrandIdPK.ToString()),
+                    BrandTextId = CUtility.ExtractTextId(codeType.ToString(), _ItemBrand.BrandName, _ItemBrand.BrandIdPK.ToString(), 50),
                     BrandName = _ItemBrand.BrandName,
                     OfficeIdFK = _ItemBrand.OfficeIdFK,
                     StatusIdFK = _ItemBrand.StatusIdFK,
-                    RowVersion = exBrand.RowVersion == null ? 2 : (byte)(exBrand.RowVersion + 1)
+                    RowVersion = exBrand.RowVersion == null ? (byte)2 : (byte)(exBrand.RowVersion + 1)
                 };
                 entityList.Update(item);
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.Extended && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                 {
                     var _offices = new List<VMOrgOffices>();
-                    GetOfficesList(ref _offices);
+                    GetOfficesList(ref _offices, null);
                     if (_offices?.Count > 0)
                     {
                         foreach (var _office in _offices)
@@ -454,8 +454,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 entityList.Insert(new SyncTracking
                                 {
-                                    EntityState = (byte)enDbEntityState.Added,
-                                    SyncEntityId = (byte)enFormId.F1075_ItemBrand,
+                                    EntityState = (byte)enEntityState.Added,
+                                    SyncEntityId = (byte)enSyncEntity.F1075_ItemBrand,
                                     SyncFlag = (byte) enAction.Update,
                                     RECID1INT = item.BrandIdPK,
                                     OfficeIdFK = _office.OfficeIdPK,

@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_EFTSource.Action == enAction.Add)
             {
                 LSTEFTSources eftSource = null;
-                Result = m_DbContext.GetFirstOrDefault(out eftSource, new { _EFTSource.EFTSourceName });
+                Result = m_DbContext.GetFirstOrDefault(ref eftSource, new { _EFTSource.EFTSourceName });
                 if (Result != enReturnCode.Success)
                 {
                     // A failed lookup is returned as is, so a database error is never mistaken for
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 int mEFTSourceMaxId = 0;
                 // The new primary key comes from the table's next max id, read just before insert;
                 // it is also used for the text id and for every sync row below.
-                Result = m_DbContext.GetNextMaxId("LSTEFTSources", "EFTSourceIdPK", out mEFTSourceMaxId);
+                Result = m_DbContext.GetNextMaxId("LSTEFTSources", "EFTSourceIdPK", ref mEFTSourceMaxId);
                 if (Result != enReturnCode.Success)
                 {
                     return Result;
@@ -118,7 +118,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     List<VMOrgOffices> lstOfficeList = new List<VMOrgOffices>();
                     // The return code is not checked; an empty or null list just means no sync
                     // rows are added.
-                    this.GetOfficesList(out lstOfficeList);
+                    this.GetOfficesList(ref lstOfficeList, null);
                     if (lstOfficeList?.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOfficeList)
@@ -131,8 +131,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // both are written by the single SaveUpdateTransaction call below.
                                 DbEntities.Insert(new SyncTracking()
                                 {
-                                    EntityState = DBEntityState.Insert,
-                                    SyncEntityId = (int)enLinkedPOSEntityList.EFTSources,
+                                    EntityState = (int)enEntityState.Insert,
+                                    SyncEntityId = (int)enSyncEntity.EFTSources,
                                     SyncFlag = (int)enSyncFlag.SyncEntity,
                                     RECID1INT = dbEFTSource.EFTSourceIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -148,7 +148,7 @@ namespace ElteRio.LinkedPOS.AppContext
             else if (_EFTSource.Action == enAction.Edit)
             {
                 LSTEFTSources dbEFTSource = null;
-                Result = m_DbContext.GetFirstOrDefault(out dbEFTSource, new { _EFTSource.EFTSourceIdPK });
+                Result = m_DbContext.GetFirstOrDefault(ref dbEFTSource, new { _EFTSource.EFTSourceIdPK });
                 if (Result != enReturnCode.Success)
                 {
                     return Result;
@@ -160,7 +160,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
 
                 LSTEFTSources eftSource = null;
-                Result = m_DbContext.GetFirstOrDefault<LSTEFTSources>(out eftSource, new { _EFTSource.EFTSourceName });
+                Result = m_DbContext.GetFirstOrDefault<LSTEFTSources>(ref eftSource, new { _EFTSource.EFTSourceName });
                 if (Result != enReturnCode.Success)
                 {
                     return Result;
@@ -193,7 +193,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (Edition == enEdition.AdvancePOS && ClientMode == enClientMode.StandAlone)
                 {
                     List<VMOrgOffices> lstOfficeList = new List<VMOrgOffices>();
-                    this.GetOfficesList(out lstOfficeList);
+                    this.GetOfficesList(ref lstOfficeList, null);
                     if (lstOfficeList?.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOfficeList)
@@ -202,8 +202,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 DbEntities.Insert(new SyncTracking()
                                 {
-                                    EntityState = DBEntityState.Insert,
-                                    SyncEntityId = (int)enLinkedPOSEntityList.EFTSources,
+                                    EntityState = (int)enEntityState.Insert,
+                                    SyncEntityId = (int)enSyncEntity.EFTSources,
                                     SyncFlag = (int)enSyncFlag.SyncEntity,
                                     RECID1INT = dbEftSourceToUpdate.EFTSourceIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -237,7 +237,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_ItemDepartmentsList">List of VMItemDepartments objects</param>
         /// <param name="_Filter">List of CDFilter</param>
         /// <returns>An enumerator that describes the status of the operation</returns>
-        public enReturnCode GetItemDepartmentsList(out List<VMItemDepartments> _ItemDepartmentsList, List<CDFilter> _Filter)
+        public enReturnCode GetItemDepartmentsList(ref List<VMItemDepartments> _ItemDepartmentsList, List<CDFilter> _Filter)
         {
             enReturnCode Result = enReturnCode.Success;
             // The out list starts empty, so callers get an empty list, not null, when the query
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 List<ItemDepartments> dbDList = null;
-                Result = m_DbContext.GetItemDepartmentsList(CurrentLanguage.LanguageISO2, _Filter, out dbDList);
+                Result = m_DbContext.GetItemDepartmentsList(CurrentLanguage.LanguageISO2, _Filter, ref dbDList);
                 if (dbDList != null && Result == enReturnCode.Success)
                 {
                     foreach (ItemDepartments dbDepartment in dbDList)
@@ -271,7 +271,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_RetailDepartmentItemsList">List of VMItemDepartmentItem objects</param>
         /// <param name="_Filter">List of CDFilter</param>
         /// <returns>An enumerator that describes the status of the operation</returns>
-        public enReturnCode GetItemDepartmentItems(out List<VMItemDepartmentItem> _RetailDepartmentItemsList, List<CDFilter> _Filter)
+        public enReturnCode GetItemDepartmentItems(ref List<VMItemDepartmentItem> _RetailDepartmentItemsList, List<CDFilter> _Filter)
         {
             enReturnCode Result = enReturnCode.Success;
             _RetailDepartmentItemsList = new List<VMItemDepartmentItem>();
@@ -280,7 +280,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // Only items with a department id of 0 or more are returned; null and negative ids
                 // are treated as having no department.
                 Result = m_DbContext.GetList<VMItemDepartmentItem>(
-                                out _RetailDepartmentItemsList,
+                                ref _RetailDepartmentItemsList,
                                 "SELECT ItemIdPK, DepartmentIdFK " +
                                 "FROM Items " +
                                 "WHERE DepartmentIdFK IS NOT NULL AND DepartmentIdFK>=0");
@@ -319,14 +319,14 @@ namespace ElteRio.LinkedPOS.AppContext
             #region Add
             if (_ItemDepartment.Action == enAction.Add)
             {
-                Result = m_DbContext.GetFirstOrDefault<ItemDepartments>(out dbIDepartment, new { _ItemDepartment.DepartmentName });
+                Result = m_DbContext.GetFirstOrDefault<ItemDepartments>(ref dbIDepartment, new { _ItemDepartment.DepartmentName });
                 if (Result != enReturnCode.Success)
                     return Result;
                 if (dbIDepartment != null)
                     return Result = enReturnCode.IDept_NameAlreadyExists;
 
                 int nItemDepartmentMaxId = 0;
-                Result = m_DbContext.GetNextMaxId("ItemDepartments", "DepartmentIdPK", out nItemDepartmentMaxId);
+                Result = m_DbContext.GetNextMaxId("ItemDepartments", "DepartmentIdPK", ref nItemDepartmentMaxId);
                 if (Result != enReturnCode.Success)
                     return Result;
 
@@ -348,7 +348,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (Edition == enEdition.AdvancePOS && ClientMode == enClientMode.StandAlone)
                 {
                     List<VMOrgOffices> lstOfficeList = new List<VMOrgOffices>();
-                    this.GetOfficesList(out lstOfficeList);
+                    this.GetOfficesList(ref lstOfficeList, null);
                     if (lstOfficeList?.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOfficeList)
@@ -357,8 +357,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 DbEntities.Insert(new SyncTracking()
                                 {
-                                    EntityState = DBEntityState.Insert,
-                                    SyncEntityId = (int)enLinkedPOSEntityList.ItemDepartments,
+                                    EntityState = (int)enEntityState.Insert,
+                                    SyncEntityId = (int)enSyncEntity.ItemDepartments,
                                     SyncFlag = (int)enSyncFlag.SyncEntity,
                                     RECID1INT = _ItemDepartment.DepartmentIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -378,12 +378,12 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // The edit lookup's return code is not checked before the null test; any failed
                 // read ends here as IDept_NotForUpdate.
-                Result = m_DbContext.GetFirstOrDefault<ItemDepartments>(out dbIDepartment, new { _ItemDepartment.DepartmentIdPK });
+                Result = m_DbContext.GetFirstOrDefault<ItemDepartments>(ref dbIDepartment, new { _ItemDepartment.DepartmentIdPK });
                 if (dbIDepartment == null)
                     return Result = enReturnCode.IDept_NotForUpdate;
 
                 ItemDepartments dbIDep = null;
-                Result = m_DbContext.GetFirstOrDefault<ItemDepartments>(out dbIDep, new { _ItemDepartment.DepartmentName });
+                Result = m_DbContext.GetFirstOrDefault<ItemDepartments>(ref dbIDep, new { _ItemDepartment.DepartmentName });
                 if (Result != enReturnCode.Success)
                     return Result;
                 if (dbIDep != null && dbIDep.DepartmentIdPK != dbIDepartment.DepartmentIdPK)
@@ -400,7 +400,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (Edition == enEdition.AdvancePOS && ClientMode == enClientMode.StandAlone)
                 {
                     List<VMOrgOffices> lstOfficeList = new List<VMOrgOffices>();
-                    this.GetOfficesList(out lstOfficeList);
+                    this.GetOfficesList(ref lstOfficeList, null);
                     if (lstOfficeList?.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOfficeList)
@@ -409,8 +409,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 DbEntities.Insert(new SyncTracking()
                                 {
-                                    EntityState = DBEntityState.Insert,
-                                    SyncEntityId = (int)enLinkedPOSEntityList.ItemDepartments,
+                                    EntityState = (int)enEntityState.Insert,
+                                    SyncEntityId = (int)enSyncEntity.ItemDepartments,
                                     SyncFlag = (int)enSyncFlag.UpdateEntity,
                                     RECID1INT = dbIDepartment.DepartmentIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -446,8 +446,8 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode Result = enReturnCode.Success;
 
             // The whole department table is read, and the row is then found in memory by id.
-            List<ItemDepartments> lstDbItemDepartments;
-            Result = m_DbContext.GetList(out lstDbItemDepartments);
+            List<ItemDepartments> lstDbItemDepartments = null;
+            Result = m_DbContext.GetList(ref lstDbItemDepartments, null);
             // If the id is not found, nothing is written and the GetList result is returned
             // unchanged.
             if (lstDbItemDepartments?.Count > 0)
@@ -472,14 +472,14 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_ItemSectionsList">List of VMItemSections objects</param>
         /// <param name="_Filter">List of CDFilter</param>
         /// <returns>An enumerator that describes the status of the operation</returns>
-        public enReturnCode GetItemSectionsList(out List<VMItemSections> _ItemSectionsList, List<CDFilter> _Filter)
+        public enReturnCode GetItemSectionsList(ref List<VMItemSections> _ItemSectionsList, List<CDFilter> _Filter)
         {
             enReturnCode Result = enReturnCode.Success;
             _ItemSectionsList = new List<VMItemSections>();
             try
             {
                 List<ItemSections> dbSList = null;
-                Result = m_DbContext.GetItemSectionsList(CurrentLanguage.LanguageISO2, _Filter, out dbSList);
+                Result = m_DbContext.GetItemSectionsList(CurrentLanguage.LanguageISO2, _Filter, ref dbSList);
                 if (dbSList != null && Result == enReturnCode.Success)
                     foreach (ItemSections dbSection in dbSList)
                     {
@@ -518,14 +518,14 @@ namespace ElteRio.LinkedPOS.AppContext
             #region Add
             if (_ItemSection.Action == enAction.Add)
             {
-                Result = m_DbContext.GetFirstOrDefault<ItemSections>(out dbSection, new { _ItemSection.SectionName });
+                Result = m_DbContext.GetFirstOrDefault<ItemSections>(ref dbSection, new { _ItemSection.SectionName });
                 if (Result != enReturnCode.Success)
                     return Result;
                 if (dbSection != null)
                     return Result = enReturnCode.Section_NameAlreadyExists;
 
                 int nSectionMaxId = 0;
-                Result = m_DbContext.GetNextMaxId("ItemSections", "SectionIdPK", out nSectionMaxId);
+                Result = m_DbContext.GetNextMaxId("ItemSections", "SectionIdPK", ref nSectionMaxId);
                 if (Result != enReturnCode.Success)
                     return Result;
 
@@ -545,7 +545,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     int nDeptSecCatSubCatMaxPK = -1;
                     // The return code of this max lookup is not checked. The new key is the
                     // current max plus one.
-                    m_DbContext.GetMaxId("ItemDeptSecCatSubCat", "ItemDeptSecCatSubCatPK", out nDeptSecCatSubCatMaxPK);
+                    m_DbContext.GetMaxId("ItemDeptSecCatSubCat", "ItemDeptSecCatSubCatPK", ref nDeptSecCatSubCatMaxPK);
                     ++nDeptSecCatSubCatMaxPK;
 
                     // The link row ties the department to the new section only; category and
@@ -564,7 +564,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (Edition == enEdition.AdvancePOS && ClientMode == enClientMode.StandAlone)
                 {
                     List<VMOrgOffices> lstOfficeList = new List<VMOrgOffices>();
-                    this.GetOfficesList(out lstOfficeList);
+                    this.GetOfficesList(ref lstOfficeList, null);
                     if (lstOfficeList?.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOfficeList)
@@ -573,8 +573,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 DbEntities.Insert(new SyncTracking()
                                 {
-                                    EntityState = DBEntityState.Insert,
-                                    SyncEntityId = (int)enLinkedPOSEntityList.ItemSections,
+                                    EntityState = (int)enEntityState.Insert,
+                                    SyncEntityId = (int)enSyncEntity.ItemSections,
                                     SyncFlag = (int)enSyncFlag.SyncEntity,
                                     RECID1INT = _ItemSection.SectionIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -588,8 +588,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     DbEntities.Insert(new SyncTracking()
                                     {
-                                        EntityState = DBEntityState.Insert,
-                                        SyncEntityId = (int)enLinkedPOSEntityList.ItemDeptSecCatSubCat,
+                                        EntityState = (int)enEntityState.Insert,
+                                        SyncEntityId = (int)enSyncEntity.ItemDeptSecCatSubCat,
                                         SyncFlag = (int)enSyncFlag.SyncEntity,
                                         RECID1INT = dbItemSec.ItemDeptSecCatSubCatPK,
                                         OfficeIdFK = office.OfficeIdPK,
@@ -608,14 +608,14 @@ namespace ElteRio.LinkedPOS.AppContext
             #region Edit
             else if (_ItemSection.Action == enAction.Edit)
             {
-                Result = m_DbContext.GetFirstOrDefault<ItemSections>(out dbSection, new { _ItemSection.SectionIdPK });
+                Result = m_DbContext.GetFirstOrDefault<ItemSections>(ref dbSection, new { _ItemSection.SectionIdPK });
                 // As with departments, a failed read of the edited row is reported as
                 // Section_NotForUpdate.
                 if (dbSection == null)
                     return Result = enReturnCode.Section_NotForUpdate;
 
                 ItemSections dbISec = null;
-                Result = m_DbContext.GetFirstOrDefault<ItemSections>(out dbISec, new { _ItemSection.SectionName });
+                Result = m_DbContext.GetFirstOrDefault<ItemSections>(ref dbISec, new { _ItemSection.SectionName });
                 if (Result != enReturnCode.Success)
                     return Result;
                 if (dbISec != null && dbISec.SectionIdPK != dbSection.SectionIdPK)
@@ -632,7 +632,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (Edition == enEdition.AdvancePOS && ClientMode == enClientMode.StandAlone)
                 {
                     List<VMOrgOffices> lstOfficeList = new List<VMOrgOffices>();
-                    this.GetOfficesList(out lstOfficeList);
+                    this.GetOfficesList(ref lstOfficeList, null);
                     if (lstOfficeList?.Count > 0)
                     {
                         foreach (VMOrgOffices office in lstOfficeList)
@@ -641,8 +641,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 DbEntities.Insert(new SyncTracking()
                                 {
-                                    EntityState = DBEntityState.Insert,
-                                    SyncEntityId = (int)enLinkedPOSEntityList.ItemSections,
+                                    EntityState = (int)enEntityState.Insert,
+                                    SyncEntityId = (int)enSyncEntity.ItemSections,
                                     SyncFlag = (int)enSyncFlag.UpdateEntity,
                                     RECID1INT = dbSection.SectionIdPK,
                                     OfficeIdFK = office.OfficeIdPK,

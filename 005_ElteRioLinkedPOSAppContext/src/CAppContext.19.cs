@@ -163,7 +163,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             EntityList.Insert(new SyncTracking()
                             {
                                 EntityState = (Int32)enEntityState.New,
-                                SyncEntityId = SyncSetupType.ItemCategory,
+                                SyncEntityId = (int)enSyncEntity.ItemCategory,
                                 SyncFlag = (Int32)enSyncFlag.Insert,
                                 RECID1INT = domain.CategoryIdPK,
                                 OfficeIdFK = office.OfficeIdPK,
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 EntityList.Insert(new SyncTracking()
                                 {
                                     EntityState = (Int32)enEntityState.New,
-                                    SyncEntityId = SyncSetupType.ItemDeptSecCatSubCat,
+                                    SyncEntityId = (int)enSyncEntity.ItemDeptSecCatSubCat,
                                     SyncFlag = (Int32)enSyncFlag.Insert,
                                     RECID1INT = ItemDeptSecCatSubCat.ItemDeptSecCatSubCatPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             EntityList.Insert(new SyncTracking()
                             {
                                 EntityState = (Int32)enEntityState.New,
-                                SyncEntityId = SyncSetupType.ItemCategory,
+                                SyncEntityId = (int)enSyncEntity.ItemCategory,
                                 SyncFlag = (Int32)enSyncFlag.Update,
                                 RECID1INT = ItemCategory.CategoryIdPK,
                                 OfficeIdFK = office.OfficeIdPK,
@@ -459,7 +459,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             EntityList.Insert(new SyncTracking()
                             {
                                 EntityState = (Int32)enEntityState.New,
-                                SyncEntityId = SyncSetupType.ItemSubCategory,
+                                SyncEntityId = (int)enSyncEntity.ItemSubCategory,
                                 SyncFlag = (Int32)enSyncFlag.Insert,
                                 RECID1INT = domain.SubCategoryIdPK,
                                 OfficeIdFK = office.OfficeIdPK,
@@ -473,7 +473,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 EntityList.Insert(new SyncTracking()
                                 {
                                     EntityState = (Int32)enEntityState.New,
-                                    SyncEntityId = SyncSetupType.ItemDeptSecCatSubCat,
+                                    SyncEntityId = (int)enSyncEntity.ItemDeptSecCatSubCat,
                                     SyncFlag = (Int32)enSyncFlag.Insert,
                                     RECID1INT = itemDeptSecCatSubCat.ItemDeptSecCatSubCatPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             EntityList.Insert(new SyncTracking()
                             {
                                 EntityState = (Int32)enEntityState.New,
-                                SyncEntityId = SyncSetupType.ItemSubCategory,
+                                SyncEntityId = (int)enSyncEntity.ItemSubCategory,
                                 SyncFlag = (Int32)enSyncFlag.Update,
                                 RECID1INT = existingItemSubCategory.SubCategoryIdPK,
                                 OfficeIdFK = office.OfficeIdPK,

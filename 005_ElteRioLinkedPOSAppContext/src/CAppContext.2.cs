@@ -9,6 +9,11 @@ using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
+using UserRoles = ElteRio.LinkedPOS.DbContext.UserRoles;
+using UserRolePermissons = ElteRio.LinkedPOS.DbContext.UserRolePermissons;
+using UserDesignations = ElteRio.LinkedPOS.DbContext.UserDesignations;
+using UserProfile = ElteRio.LinkedPOS.DbContext.UserProfile;
+using UserProfileRoles = ElteRio.LinkedPOS.DbContext.UserProfileRoles;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
@@ -289,7 +294,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     List<VMOrgOffices> vmAllOffices = new List<VMOrgOffices>();
 
-                    GetOfficesList(ref vmAllOffices);
+                    GetOfficesList(ref vmAllOffices, null);
 
                     if (vmAllOffices?.Count > 0)
                     {
@@ -370,7 +375,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     List<VMOrgOffices> vmAllOffices = new List<VMOrgOffices>();
 
-                    GetOfficesList(ref vmAllOffices);
+                    GetOfficesList(ref vmAllOffices, null);
 
                     if (vmAllOffices?.Count > 0)
                     {
@@ -652,7 +657,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 int regionIdPK = 0;
                 // The id comes from a counter for regions, not from the table maximum as
                 // designations use.
-                m_DbContext.GetNextCounter((int)enCounters.Regions,
+                m_DbContext.GetNextCounter((int)enCounter.Regions,
                     ref regionIdPK);
 
                 organization = new OrgRegions()

@@ -114,8 +114,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 dbEntityList.Insert(new SyncTracking
                                 {
                                     EntityState = (Int32)enEntityState.Added,
-                                    SyncEntityId = (Int32)enSyncEntities.ItemManufacturers,
-                                    SyncFlag = (Int32)enSyncFlags.Insert,
+                                    SyncEntityId = (Int32)enSyncEntity.ItemManufacturers,
+                                    SyncFlag = (Int32)enSyncFlag.Insert,
                                     RECID1INT = item.ManufacturerIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
                                     CREATEDON = operationTime,
@@ -175,8 +175,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 dbEntityList.Insert(new SyncTracking
                                 {
                                     EntityState = (Int32)enEntityState.Added,
-                                    SyncEntityId = (Int32)enSyncEntities.ItemManufacturers,
-                                    SyncFlag = (Int32)enSyncFlags.Update,
+                                    SyncEntityId = (Int32)enSyncEntity.ItemManufacturers,
+                                    SyncFlag = (Int32)enSyncFlag.Update,
                                     RECID1INT = item.ManufacturerIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
                                     CREATEDON = operationTime,
@@ -292,8 +292,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 dbEntityList.Insert(new SyncTracking
                                 {
                                     EntityState = (Int32)enEntityState.Added,
-                                    SyncEntityId = (Int32)enSyncEntities.PropertyUnitTypes,
-                                    SyncFlag = (Int32)enSyncFlags.Insert,
+                                    SyncEntityId = (Int32)enSyncEntity.PropertyUnitTypes,
+                                    SyncFlag = (Int32)enSyncFlag.Insert,
                                     RECID1INT = item.PropertyUnitTypeIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
                                     CREATEDON = operationTime,
@@ -345,8 +345,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 dbEntityList.Insert(new SyncTracking
                                 {
                                     EntityState = (Int32)enEntityState.Added,
-                                    SyncEntityId = (Int32)enSyncEntities.PropertyUnitTypes,
-                                    SyncFlag = (Int32)enSyncFlags.Update,
+                                    SyncEntityId = (Int32)enSyncEntity.PropertyUnitTypes,
+                                    SyncFlag = (Int32)enSyncFlag.Update,
                                     RECID1INT = item.PropertyUnitTypeIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
                                     CREATEDON = operationTime,

@@ -6,7 +6,6 @@ namespace ElteRio.LinkedPOS.AppContext
     using ElteRio.LinkedPOS.Exceptions;
     using ElteRio.LinkedPOS.IntegrationKit;
     using ShopifySharp;
-    using ShopifySharp.Enums;
     using ShopifySharp.Filters;
     using System;
     using System.Collections.Generic;
@@ -31,7 +30,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // The full service list is loaded up front for the duplicate-name checks in both
             // branches. Its result code is overwritten by later steps and is never returned on its
             // own.
-            ret = m_DbContext.GetList <DbContext.LSTPropertyServices> (out services );
+            ret = m_DbContext.GetList <DbContext.LSTPropertyServices> (ref services, null);
 
             DbContext.DbEntityList entityList = new DbContext.DbEntityList();
 
@@ -55,7 +54,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // gives 18. The result code of GetMaxId is not checked, so if it fails and leaves
                 // maxId at -1 the new id becomes 0.
                 int maxId = -1;
-                m_DbContext.GetMaxId("LSTPropertyServices", "PropertyServiceIdPK", out maxId);
+                m_DbContext.GetMaxId("LSTPropertyServices", "PropertyServiceIdPK", ref maxId);
 
                 _PropertyService.PropertyServiceIdPK = maxId + 1;
 
@@ -74,7 +73,7 @@ namespace ElteRio.LinkedPOS.AppContext
             else if (_PropertyService.Action == enAction.Edit)
             {
                 DbContext.LSTPropertyServices dbPropService = null;
-                ret = m_DbContext.GetFirstOrDefault<DbContext.LSTPropertyServices>(out dbPropService,
+                ret = m_DbContext.GetFirstOrDefault<DbContext.LSTPropertyServices>(ref dbPropService,
                                      new { PropertyServiceIdPK = _PropertyService.PropertyServiceIdPK });
                 if (ret != enReturnCode.Success)
                 {
@@ -103,8 +102,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 // On edit the taxes are replaced rather than merged: every stored tax row for this
                 // service is queued for delete, then each tax on the view model is queued for
                 // insert. A view model with no taxes therefore removes all of them.
-                List<DbContext.PropertyServiceTaxes> dbPropServicesTaxesList;
-                ret = m_DbContext.GetList<DbContext.PropertyServiceTaxes>(out dbPropServicesTaxesList,
+                List<DbContext.PropertyServiceTaxes> dbPropServicesTaxesList = null;
+                ret = m_DbContext.GetList<DbContext.PropertyServiceTaxes>(ref dbPropServicesTaxesList,
                     new { PropertyServiceIdFK = _PropertyService.PropertyServiceIdPK });
 
                 if (ret != enReturnCode.Success)
@@ -147,7 +146,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         /// <param name="_PropertyServiceFrequenciesList"></param>
         /// <returns></returns>
-        public enReturnCode GetPropertyServiceFrequenciesList(out List<VMLSTPropertyServiceFrequencies> _PropertyServiceFrequenciesList)
+        public enReturnCode GetPropertyServiceFrequenciesList(ref List<VMLSTPropertyServiceFrequencies> _PropertyServiceFrequenciesList)
         {
             enReturnCode ret = enReturnCode.Success;
             _PropertyServiceFrequenciesList = new List<VMLSTPropertyServiceFrequencies>();
@@ -155,7 +154,7 @@ namespace ElteRio.LinkedPOS.AppContext
             List<DbContext.LSTPropertyServiceFrequencies> dbSvcFrequenciesList = new List<DbContext.LSTPropertyServiceFrequencies>();
             // The result code of the repository call is discarded, so this method always reports
             // Success. A failed load simply yields an empty list.
-            m_DbContext.GetPropertyServiceFrequenciesList(m_RequestContext.LanguageISO2, out dbSvcFrequenciesList);
+            m_DbContext.GetPropertyServiceFrequenciesList(m_RequestContext.LanguageISO2, ref dbSvcFrequenciesList);
             if (dbSvcFrequenciesList?.Count > 0)
             {
                 foreach (DbContext.LSTPropertyServiceFrequencies dbFrequency in dbSvcFrequenciesList)
@@ -172,13 +171,13 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         /// <param name="_PropertiesList"></param>
         /// <returns></returns>
-        public enReturnCode GetPropertiesList(out List<VMLSTProperties> _PropertiesList)
+        public enReturnCode GetPropertiesList(ref List<VMLSTProperties> _PropertiesList)
         {
             enReturnCode ret = enReturnCode.Success;
             try
             {
                 List<DbContext.LSTProperties> dbPropertiesList = null;
-                ret = m_DbContext.GetPropertiesList(this.CurrentLanguage.LanguageISO2, out dbPropertiesList);
+                ret = m_DbContext.GetPropertiesList(this.CurrentLanguage.LanguageISO2, ref dbPropertiesList);
                 // A list is produced only when the call succeeded and returned data. Otherwise the
                 // out list is null, not empty, so callers must check for null.
                 if ((dbPropertiesList != null) && (ret == enReturnCode.Success))
@@ -233,7 +232,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_PropertyValuesList"></param>
         /// <param name="_Filters"></param>
         /// <returns></returns>
-        public enReturnCode GetPropertyValuesList(string _PropertyName, out List<VMLSTPropertyValues> _PropertyValuesList,
+        public enReturnCode GetPropertyValuesList(string _PropertyName, ref List<VMLSTPropertyValues> _PropertyValuesList,
             List<CDFilter> _Filters)
         {
             enReturnCode ret = enReturnCode.Success;
@@ -261,7 +260,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 List<DbContext.LSTPropertyValues> dbPropertyValuesList = null;
 
-                ret = m_DbContext.GetPropertyValuesList(this.CurrentLanguage.LanguageISO2, _Filters, out dbPropertyValuesList);
+                ret = m_DbContext.GetPropertyValuesList(this.CurrentLanguage.LanguageISO2, _Filters, ref dbPropertyValuesList);
                 if ((dbPropertyValuesList != null) && (ret == enReturnCode.Success))
                 {
                     _PropertyValuesList = new List<VMLSTPropertyValues>();
@@ -312,7 +311,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // DisplayOrder is taken as the current maximum across the whole LSTPropertyValues
             // table plus one, not per property, e.g. a max of 40 gives 41. The result code of
             // GetMaxId is not checked.
-            m_DbContext.GetMaxId("LSTPropertyValues", "DisplayOrder", out maxId);
+            m_DbContext.GetMaxId("LSTPropertyValues", "DisplayOrder", ref maxId);
             maxId++;
             _PropertyValue.DisplayOrder= maxId;
 
@@ -324,10 +323,10 @@ namespace ElteRio.LinkedPOS.AppContext
             // NotSynched Create row is written for each office with a non-negative id. The row
             // identifies the value by name, value, code, group and order, because no single
             // numeric key is used here.
-            if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == DbContext.enClientMode.POSAndPMSSite))
+            if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == enClientMode.POSAndPMSSite))
             {
                 List<VMOrgOffices> officeList = new List<VMOrgOffices>();
-                this.GetOfficesList(out officeList);
+                this.GetOfficesList(ref officeList, null);
 
                 if (officeList?.Count > 0)
                 {
@@ -340,9 +339,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             entityList.Insert(new DbContext.SyncTracking()
                             {
-                                EntityState = (int)DbContext.enEntityState.Create,
-                                SyncEntityId = (int)DbContext.enLinkedPOSDbEntity.LSTPropertyValues,
-                                SyncFlag = (int)DbContext.enSyncFlag.NotSynched,
+                                EntityState = (int)enEntityState.Create,
+                                SyncEntityId = (int)enSyncEntity.LSTPropertyValues,
+                                SyncFlag = (int)enSyncFlag.NotSynched,
                                 RECID1NVARCHAR50 = _PropertyValue.PropertyName,
                                 RECID2NVARCHAR50 = _PropertyValue.PropertyValue,
                                 RECID3NVARCHAR50 = _PropertyValue.PropertyCode,
@@ -374,7 +373,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_IdentityTypeList"></param>
         /// <param name="_Filter"></param>
         /// <returns></returns>
-        public enReturnCode GetIdentityTypesList(out List<VMLSTIdentityTypes> _IdentityTypeList, List<CDFilter> _Filter)
+        public enReturnCode GetIdentityTypesList(ref List<VMLSTIdentityTypes> _IdentityTypeList, List<CDFilter> _Filter)
         {
             enReturnCode ret = enReturnCode.Success;
             // Unlike GetPropertiesList, this method hands back an empty list, never null, when the
@@ -383,7 +382,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 List<DbContext.LSTIdentityTypes> dbIdentityTypes = null;
-                ret = m_DbContext.GetIdentityTypesList(this.CurrentLanguage.LanguageISO2, _Filter, out dbIdentityTypes);
+                ret = m_DbContext.GetIdentityTypesList(this.CurrentLanguage.LanguageISO2, _Filter, ref dbIdentityTypes);
                 if ((dbIdentityTypes != null) && (ret == enReturnCode.Success))
                 {
                     foreach (DbContext.LSTIdentityTypes dblstidenttype in dbIdentityTypes)
@@ -406,14 +405,14 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_IdentityType"></param>
         /// <param name="_IdentityTypeId"></param>
         /// <returns></returns>
-        public enReturnCode GetIdentityType(out VMLSTIdentityTypes _IdentityType, Int32 _IdentityTypeId)
+        public enReturnCode GetIdentityType(ref VMLSTIdentityTypes _IdentityType, Int32 _IdentityTypeId)
         {
             enReturnCode ret = enReturnCode.Success;
 
             try
             {
                 DbContext.LSTIdentityTypes dbIdentityType = new DbContext.LSTIdentityTypes();
-                ret = m_DbContext.GetIdentityType(this.CurrentLanguage.LanguageISO2, _IdentityTypeId, out dbIdentityType);
+                ret = m_DbContext.GetIdentityType(this.CurrentLanguage.LanguageISO2, _IdentityTypeId, ref dbIdentityType);
                 if ((ret == enReturnCode.Success) && (dbIdentityType != null))
                 {
                     _IdentityType = new VMLSTIdentityTypes().InjectFrom<VMLSTIdentityTypes>(dbIdentityType);
@@ -463,7 +462,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 //Check Name Duplicate
                 ret =
-                m_DbContext.GetFirstOrDefault<DbContext.LSTIdentityTypes>(out dbLSTIdentityTypeObj,
+                m_DbContext.GetFirstOrDefault<DbContext.LSTIdentityTypes>(ref dbLSTIdentityTypeObj,
                     new { IdentityTypeName = _IdentityType.IdentityTypeName });
 
                 if (ret != enReturnCode.Success)
@@ -481,7 +480,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 int maxIdentityTypeID = 0;
                 // GetNextMaxId is used directly as the new key, with no +1 here, unlike the
                 // GetMaxId callers above.
-                ret = m_DbContext.GetNextMaxId("LSTIdentityTypes", "IdentityTypeIdPK", out maxIdentityTypeID);
+                ret = m_DbContext.GetNextMaxId("LSTIdentityTypes", "IdentityTypeIdPK", ref maxIdentityTypeID);
 
                 if (ret != enReturnCode.Success)
                 {
@@ -496,12 +495,12 @@ namespace ElteRio.LinkedPOS.AppContext
                     IdentityTypeTextId = CUtility.ExtractTextId(prefix.ToString(), _IdentityType.IdentityTypeName, maxIdentityTypeID.ToString(), 50),
                     IdentityTypeName = _IdentityType.IdentityTypeName,
                     OfficeIdFK = this.CurrentUser.CurrentOffice,
-                    StatusIdFK = (int)DbContext.enEntityStatus.Active,
+                    StatusIdFK = (int)enStatus.Active,
                     CreatedBy = this.CurrentUser.UserId,
                     CreatedDate = currDate,
                     ModifiedBy = this.CurrentUser.UserId,
                     ModifiedDate = currDate,
-                    RowVersion = DbContext.LSTIdentityTypes.DbTableRowVersion
+                    RowVersion = 1
                 };
 
                 entityList.Insert(dbIdentityType);
@@ -509,10 +508,10 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The Create sync rows are queued in the same entity list as the insert, so the
                 // new type and its tracking rows commit together. A row is written for each office
                 // with a non-negative id, keyed by the type id in RECID1INT.
-                if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == DbContext.enClientMode.POSAndPMSSite))
+                if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == enClientMode.POSAndPMSSite))
                 {
                     List<VMOrgOffices> officeList = new List<VMOrgOffices>();
-                    this.GetOfficesList(out officeList);
+                    this.GetOfficesList(ref officeList, null);
 
                     if (officeList?.Count > 0)
                     {
@@ -523,9 +522,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 entityList.Insert(new DbContext.SyncTracking()
                                 {
-                                    EntityState = (int)DbContext.enEntityState.Create,
-                                    SyncEntityId = (int)DbContext.enLinkedPOSDbEntity.LSTIdentityTypes,
-                                    SyncFlag = (int)DbContext.enSyncFlag.NotSynched,
+                                    EntityState = (int)enEntityState.Create,
+                                    SyncEntityId = (int)enSyncEntity.LSTIdentityTypes,
+                                    SyncFlag = (int)enSyncFlag.NotSynched,
                                     RECID1INT = dbIdentityType.IdentityTypeIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
                                     CREATEDON = currDate,
@@ -545,7 +544,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_IdentityType.Action == enAction.Edit)
             {
                 ret =
-                    m_DbContext.GetFirstOrDefault<DbContext.LSTIdentityTypes>(out dbLSTIdentityTypeObj,
+                    m_DbContext.GetFirstOrDefault<DbContext.LSTIdentityTypes>(ref dbLSTIdentityTypeObj,
                         new { IdentityTypeIdPK = _IdentityType.IdentityTypeIdPK });
                 if (ret != enReturnCode.Success)
                 {
@@ -559,7 +558,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 //Check Name Duplicate
                 ret =
-                    m_DbContext.GetFirstOrDefault<DbContext.LSTIdentityTypes>(out dbLSTIdentityTypeObject,
+                    m_DbContext.GetFirstOrDefault<DbContext.LSTIdentityTypes>(ref dbLSTIdentityTypeObject,
                         new { IdentityTypeName = _IdentityType.IdentityTypeName });
 
                 if (ret != enReturnCode.Success)
@@ -594,10 +593,10 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // Edits queue Update sync rows for each office with a non-negative id, in the same
                 // transaction as the row update.
-                if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == DbContext.enClientMode.POSAndPMSSite))
+                if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == enClientMode.POSAndPMSSite))
                 {
                     List<VMOrgOffices> officeList = new List<VMOrgOffices>();
-                    this.GetOfficesList(out officeList);
+                    this.GetOfficesList(ref officeList, null);
 
                     if (officeList?.Count > 0)
                     {
@@ -608,9 +607,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 entityList.Insert(new DbContext.SyncTracking()
                                 {
-                                    EntityState = (int)DbContext.enEntityState.Update,
-                                    SyncEntityId = (int)DbContext.enLinkedPOSDbEntity.LSTIdentityTypes,
-                                    SyncFlag = (int)DbContext.enSyncFlag.NotSynched,
+                                    EntityState = (int)enEntityState.Update,
+                                    SyncEntityId = (int)enSyncEntity.LSTIdentityTypes,
+                                    SyncFlag = (int)enSyncFlag.NotSynched,
                                     RECID1INT = Existing_LSTIdentityTypes1.IdentityTypeIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
                                     CREATEDON = currDate,
@@ -640,7 +639,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_UnitOfMeasureList"></param>
         /// <param name="_Filter"></param>
         /// <returns></returns>
-        public enReturnCode GetUnitOfMeasureList(out List<VMLSTUnitOfMeasure> _UnitOfMeasureList, List<CDFilter> _Filter)
+        public enReturnCode GetUnitOfMeasureList(ref List<VMLSTUnitOfMeasure> _UnitOfMeasureList, List<CDFilter> _Filter)
         {
             enReturnCode ret = enReturnCode.Success;
             // Unlike GetPropertiesList, this method hands back an empty list, never null, when the
@@ -649,7 +648,7 @@ namespace ElteRio.LinkedPOS.AppContext
             try
             {
                 List<DbContext.LSTUnitOfMeasure> dblstuom = null;
-                ret = m_DbContext.GetUnitOfMeasureList(this.CurrentLanguage.LanguageISO2, _Filter, out dblstuom);
+                ret = m_DbContext.GetUnitOfMeasureList(this.CurrentLanguage.LanguageISO2, _Filter, ref dblstuom);
                 if ((dblstuom != null) && (ret == enReturnCode.Success))
                 {
                     foreach (DbContext.LSTUnitOfMeasure dbuom in dblstuom)
@@ -672,14 +671,14 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <param name="_UnitOfMeasure"></param>
         /// <param name="_UnitOfMeasureId"></param>
         /// <returns></returns>
-        public enReturnCode GetUnitOfMeasure(out VMLSTUnitOfMeasure _UnitOfMeasure, Int32 _UnitOfMeasureId)
+        public enReturnCode GetUnitOfMeasure(ref VMLSTUnitOfMeasure _UnitOfMeasure, Int32 _UnitOfMeasureId)
         {
             enReturnCode ret = enReturnCode.Success;
 
             try
             {
                 DbContext.LSTUnitOfMeasure dbuom = new DbContext.LSTUnitOfMeasure();
-                ret = m_DbContext.GetUnitOfMeasure(this.CurrentLanguage.LanguageISO2, _UnitOfMeasureId, out dbuom);
+                ret = m_DbContext.GetUnitOfMeasure(this.CurrentLanguage.LanguageISO2, _UnitOfMeasureId, ref dbuom);
                 // A successful call that finds no row still returns Success, with the out value
                 // set to null.
                 if ((ret == enReturnCode.Success) && (dbuom != null))

@@ -6,9 +6,7 @@ using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.POSPagination;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.WarmupData;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
@@ -90,7 +88,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 entityList.Insert(new SyncTracking()
                                 {
                                     EntityState = (int)enEntityState.Insert,
-                                    SyncEntityId = (int)enSyncEntityIds.LSTUnitOfMeasure,
+                                    SyncEntityId = (int)enSyncEntity.LSTUnitOfMeasure,
                                     SyncFlag = (int)enSyncFlag.DataEntry,
                                     RECID1INT = unitOfMeasureParam.UnitOfMeasureIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -162,7 +160,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 entityList.Insert(new SyncTracking()
                                 {
                                     EntityState = (int)enEntityState.Insert,
-                                    SyncEntityId = (int)enSyncEntityIds.LSTUnitOfMeasure,
+                                    SyncEntityId = (int)enSyncEntity.LSTUnitOfMeasure,
                                     SyncFlag = (int)enSyncFlag.DataRectify,
                                     RECID1INT = unitOfMeasureParam.UnitOfMeasureIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -255,7 +253,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     int maxId = 0;
                     //save
-                    m_DbContext.GetNextCounter((int)enLSTCounters.Expenses, ref maxId);
+                    m_DbContext.GetNextCounter((int)enCounter.Expenses, ref maxId);
 
                     Accounts accParam = new Accounts
                     {

@@ -196,17 +196,17 @@ namespace ElteRio.LinkedPOS.AppContext
                     if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server))
                     {
                         List<VMOrgOffices> orgOffices = new List<VMOrgOffices>();
-                        GetOfficesList(ref orgOffices);
+                        GetOfficesList(ref orgOffices, null);
                         if (orgOffices?.Count > 0)
                         {
                             foreach (var office in orgOffices)
                             {
                                 if (office.OfficeIdPK >= 0)
                                 {
-                                    dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntityId.Items, SyncFlag = (int)enSyncFlag.Created, RECID1CHAR36 = newItem.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                    dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntity.Items, SyncFlag = (int)enSyncFlag.Created, RECID1CHAR36 = newItem.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                     if (vmItem.DefaultImage != null && (defaultItemImage != null))
                                     {
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntityId.ItemImages, SyncFlag = (int)enSyncFlag.Created, RECID1CHAR36 = defaultItemImage.ItemImageIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntity.ItemImages, SyncFlag = (int)enSyncFlag.Created, RECID1CHAR36 = defaultItemImage.ItemImageIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                     }
                                 }
                             }
@@ -382,7 +382,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         if ((CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise) && (CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server))
                         {
                             List<VMOrgOffices> orgOffices = new List<VMOrgOffices>();
-                            GetOfficesList(ref orgOffices);
+                            GetOfficesList(ref orgOffices, null);
                             if (orgOffices?.Count > 0)
                             {
                                 foreach (var office in orgOffices)
@@ -392,10 +392,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                         // For an edit, the item sync row uses the Modified flag.
                                         // The image row takes its flag from the image entity's
                                         // EntityState.
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntityId.Items, SyncFlag = (int)enSyncFlag.Modified, RECID1CHAR36 = vmItem.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntity.Items, SyncFlag = (int)enSyncFlag.Modified, RECID1CHAR36 = vmItem.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                         if (vmItem.DefaultImage != null && (defaultItemImage != null))
                                         {
-                                            dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntityId.ItemImages, SyncFlag = defaultItemImage.EntityState, RECID1CHAR36 = defaultItemImage.ItemImageIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                            dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Added, SyncEntityId = (int)enSyncEntity.ItemImages, SyncFlag = defaultItemImage.EntityState, RECID1CHAR36 = defaultItemImage.ItemImageIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                         }
                                     }
                                 }

@@ -57,7 +57,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 Offices = _OfficesList,
                 LanguageISO2 = CurrentLanguage.LanguageISO2
             }
-            , (int)enEntityId.Product, ref _DataTable, _FilterList, includeImages);
+            , (int)enItemType.PRODUCT, ref _DataTable, _FilterList, includeImages);
         }
 
         public enReturnCode GetProductsList(List<int> _OfficesList, ref List<VMItem> _VMSku, List<CDFilter> _FilterList,
@@ -94,7 +94,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 Offices = _OfficesList,
                 LanguageISO2 = CurrentLanguage.LanguageISO2
             }
-            , (int)enEntityId.Product, ref items, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
+            , (int)enItemType.PRODUCT, ref items, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
 
             // Rows are mapped to view models only on Success. On failure, the returned code and
             // the empty list are all the caller sees.
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     if (CLicenseInfo.INSTANCE.Edition == enEdition.Lite && CLicenseInfo.INSTANCE.ClientMode == enClientMode.OLTPClient)
                     {
                         List<VMOrgOffices> offices = new List<VMOrgOffices>(); //do not filter
-                        GetOfficesList(ref offices);
+                        GetOfficesList(ref offices, null);
 
                         // If the office list is empty or null, nothing is queued for sync. The
                         // product is still saved.
@@ -255,7 +255,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 trnList.Insert(new SyncTracking()
                                 {
                                     EntityState = (int)enEntityState.NoChange,
-                                    SyncEntityId = (int)enEntityId.Item,
+                                    SyncEntityId = (int)enSyncEntity.Item,
                                     SyncFlag = (int)enSyncFlag.Created,
                                     RECID1CHAR36 = _Product.ItemIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     trnList.Insert(new SyncTracking()
                                     {
                                         EntityState = (int)enEntityState.NoChange,
-                                        SyncEntityId = (int)enEntityId.ItemImageDefault,
+                                        SyncEntityId = (int)enSyncEntity.ItemImageDefault,
                                         SyncFlag = (int)enSyncFlag.Created,
                                         RECID1CHAR36 = existingItmImgDefault.ItemImageIdPK,
                                         OfficeIdFK = office.OfficeIdPK,
@@ -284,7 +284,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     trnList.Insert(new SyncTracking()
                                     {
                                         EntityState = (int)enEntityState.NoChange,
-                                        SyncEntityId = (int)enEntityId.ItemCombos,
+                                        SyncEntityId = (int)enSyncEntity.ItemCombos,
                                         SyncFlag = (int)enSyncFlag.Created,
                                         RECID1CHAR36 = vm.ItemsComboIdPK,
                                         RECID2CHAR36 = vm.ItemIdFK,
@@ -353,7 +353,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     List<ItemsCombo> existingProductItems = new List<ItemsCombo>();
                     // On edit, all stored components are deleted and the submitted list is
                     // inserted again. An empty submitted list therefore removes every component.
-                    m_DbContext.GetProductItems(m_RequestContext, (int)enEntityId.Product, _Product.ItemIdPK, ref existingProductItems);
+                    m_DbContext.GetProductItems(m_RequestContext, (int)enItemType.PRODUCT, _Product.ItemIdPK, ref existingProductItems);
                     // A null or empty result means there is nothing to delete.
                     if (existingProductItems?.Count > 0)
                     {
@@ -410,7 +410,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     if (CLicenseInfo.INSTANCE.Edition == enEdition.Lite && CLicenseInfo.INSTANCE.ClientMode == enClientMode.OLTPClient)
                     {
                         List<VMOrgOffices> offices = new List<VMOrgOffices>(); //do not filter
-                        GetOfficesList(ref offices);
+                        GetOfficesList(ref offices, null);
 
                         if (offices?.Count > 0)
                         {
@@ -421,7 +421,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 trnList.Insert(new SyncTracking()
                                 {
                                     EntityState = (int)enEntityState.NoChange,
-                                    SyncEntityId = (int)enEntityId.Item,
+                                    SyncEntityId = (int)enSyncEntity.Item,
                                     SyncFlag = (int)enSyncFlag.Modified,
                                     RECID1CHAR36 = existingItem.ItemIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -434,7 +434,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     trnList.Insert(new SyncTracking()
                                     {
                                         EntityState = (int)enEntityState.NoChange,
-                                        SyncEntityId = (int)enEntityId.ItemImageDefault,
+                                        SyncEntityId = (int)enSyncEntity.ItemImageDefault,
                                         SyncFlag = (int)enSyncFlag.Modified,
                                         RECID1CHAR36 = existingItmImgDefault.ItemImageIdPK,
                                         OfficeIdFK = office.OfficeIdPK,
@@ -473,7 +473,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         trnList.Insert(new SyncTracking()
                                         {
                                             EntityState = (int)enEntityState.NoChange,
-                                            SyncEntityId = (int)enEntityId.ItemCombos,
+                                            SyncEntityId = (int)enSyncEntity.ItemCombos,
                                             SyncFlag = (int)enSyncFlag.Deleted,
                                             RECID1CHAR36 = existingProcItm.ItemsComboIdPK,
                                             RECID2CHAR36 = existingProcItm.ItemIdFK,
@@ -501,7 +501,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     trnList.Insert(new SyncTracking()
                                     {
                                         EntityState = (int)enEntityState.NoChange,
-                                        SyncEntityId = (int)enEntityId.ItemCombos,
+                                        SyncEntityId = (int)enSyncEntity.ItemCombos,
                                         SyncFlag = (int)enSyncFlag.Created,
                                         RECID1CHAR36 = _Product.ItemIdPK,
                                         RECID2CHAR36 = vm.ItemIdFK,

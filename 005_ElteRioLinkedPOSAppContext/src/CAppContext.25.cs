@@ -7,6 +7,7 @@ using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 
 #endregion using
@@ -164,7 +165,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetProduct(string _ProductId, ref VMItem _VMProduct, bool includeImages)
         {
             Items dbItem = null;
-            enReturnCode retCode = m_DbContext.GetProduct(m_RequestContext, _ProductId, out dbItem, includeImages);
+            enReturnCode retCode = m_DbContext.GetProduct(m_RequestContext, _ProductId, ref dbItem, includeImages);
             // On a zero code with no match the caller's model is left as it was, so callers must
             // not assume it was set.
             if (retCode == 0 && null != dbItem)
@@ -178,10 +179,10 @@ namespace ElteRio.LinkedPOS.AppContext
             // rather than null.
             _ProductItemsList = new List<VMItemsCombo>();
             List<ItemsCombo> lstItems = null;
-            i_nRetCode = m_DbContext.GetItemsInProduct(m_RequestContext, _ProductId, out lstItems);
+            i_nRetCode = m_DbContext.GetItemsInProduct(m_RequestContext, _ProductId, ref lstItems);
             if (i_nRetCode == 0 && null != lstItems)
-                lstItems.ForEach(f => {
-                    _ProductItemsList.Add(f.CloneToModel<ItemsCombo, VMItemsCombo>()); });
+                _ProductItemsList.AddRange(lstItems.Select(f =>
+                    f.CloneToModel<ItemsCombo, VMItemsCombo>()));
             return i_nRetCode;
         }
         public enReturnCode GetItemVariants(string _CommonSKU, ref List<VMItem> _ItemVariants)
@@ -191,9 +192,9 @@ namespace ElteRio.LinkedPOS.AppContext
             // null, when none are found.
             _ItemVariants = new List<VMItem>();
             List<Items> dbItem = null;
-            i_nRetCode = m_DbContext.GetItemVariants(m_RequestContext, _CommonSKU, out dbItem);
+            i_nRetCode = m_DbContext.GetItemVariants(m_RequestContext, _CommonSKU, ref dbItem);
             if (i_nRetCode == 0 && null != dbItem)
-                dbItem.ForEach(s => _ItemVariants.Add(s.CloneToModel<Items, VMItem>()));
+                _ItemVariants.AddRange(dbItem.Select(s => s.CloneToModel<Items, VMItem>()));
             return i_nRetCode;
         }
         public enReturnCode GetDepositItemsList(List<int> _OfficesList, ref DataTable _DataTableItems, List<CDFilter> _FilterList, bool includeImages)
@@ -269,10 +270,10 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 Offices = _OfficesList,
                 LanguageISO2 = CurrentLanguage.LanguageISO2
-            }, (int)enContentView.VMItemsPOS, out lstItems, _FilterList, _PageNumber, _RecordsPerPage, includeImages, out totalPages);
+            }, (int)enContentView.VMItemsPOS, ref lstItems, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
             if (null != lstItems && retCode == 0)
-                lstItems.ForEach(f => {
-                    _VMSku.Add(f.CloneToModel<Items, VMItem>()); });
+                _VMSku.AddRange(lstItems.Select(f =>
+                    f.CloneToModel<Items, VMItem>()));
             return retCode;
         }
     }

@@ -83,7 +83,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
 
                     vmItem.ItemTextId = vmItem.ItemIdPK;
-                    vmItem.ItemType = (int)enUserDefinedItemType.DepositItem;
+                    vmItem.ItemType = (int)enItemType.DEPOSIT_ITEM;
                     vmItem.CreatedDate = CurrentDate;
                     vmItem.CreatedBy = CurrentUser.UserId;
                     vmItem.ModifiedDate = CurrentDate;
@@ -143,7 +143,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         foreach (var _code in vmItem.ItemCodes)
                         {
-                            EntityList.Insert(new ItemCodes { ItemIdFK = vmItem.ItemIdPK, ItemCode = _code.ItemCode, ItemCodeType = (int)enCodeType.OnScreen });
+                            EntityList.Insert(new ItemCodes { ItemIdFK = vmItem.ItemIdPK, ItemCode = _code.ItemCode, ItemCodeType = (int)enItemCodeType.OnScreen });
                         }
                     }
 
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     if (CLicenseInfo.INSTANCE.Edition == enEdition.GoldenEdition && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                     {
                         List<VMOrgOffices> officesList = new List<VMOrgOffices>();
-                        this.GetOfficesList(ref officesList);
+                        this.GetOfficesList(ref officesList, null);
 
 
 
@@ -168,7 +168,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // rows and, with an image, three image rows.
                                 if (office.OfficeIdPK >= 0)
                                 {
-                                    EntityList.Insert(new SyncTracking() { EntityState = (byte)DBActions.Create, SyncEntityId = (int)enSyncEntity.ITEMS, SyncFlag = (byte)SyncStatus.PENDING, RECID1CHAR36 = item.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = CurrentDate, TICKCOUNT = CurrentDate.Ticks });
+                                    EntityList.Insert(new SyncTracking() { EntityState = (byte)enEntityState.Added, SyncEntityId = (int)enSyncEntity.ITEMS, SyncFlag = (byte)enSyncFlag.PENDING, RECID1CHAR36 = item.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = CurrentDate, TICKCOUNT = CurrentDate.Ticks });
 
                                     // An image sync row is queued only when an image row was built
                                     // in this call.
@@ -176,9 +176,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         EntityList.Insert(new SyncTracking()
                                         {
-                                            EntityState = (byte)DBActions.Create,
+                                            EntityState = (byte)enEntityState.Added,
                                             SyncEntityId = (int)enSyncEntity.ITEM_IMAGES,
-                                            SyncFlag = (byte)SyncStatus.PENDING,
+                                            SyncFlag = (byte)enSyncFlag.PENDING,
                                             RECID1CHAR36 = img.ItemImageIdPK,
                                             OfficeIdFK = office.OfficeIdPK,
                                             CREATEDON = CurrentDate,
@@ -232,7 +232,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         if (dup != null && dup.ItemIdPK != i.ItemIdPK) { return RetVal = enReturnCode.DuplicateCode; }
                     }
 
-                    vmItem.ItemType = (int)enUserDefinedItemType.DepositItem;
+                    vmItem.ItemType = (int)enItemType.DEPOSIT_ITEM;
                     vmItem.ModifiedDate = CurrentDate;
                     vmItem.ModifiedBy = CurrentUser.UserId;
                     vmItem.OfficeIdFK = this.CurrentUser.CurrentOffice;
@@ -329,14 +329,14 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         foreach (var _code in vmItem.ItemCodes)
                         {
-                            EntityList.Insert(new ItemCodes { ItemIdFK = vmItem.ItemIdPK, ItemCode = _code.ItemCode, ItemCodeType = (int)enCodeType.OnScreen });
+                            EntityList.Insert(new ItemCodes { ItemIdFK = vmItem.ItemIdPK, ItemCode = _code.ItemCode, ItemCodeType = (int)enItemCodeType.OnScreen });
                         }
                     }
 
                     if (CLicenseInfo.INSTANCE.Edition == enEdition.GoldenEdition && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                     {
                         List<VMOrgOffices> officesList = new List<VMOrgOffices>();
-                        this.GetOfficesList(ref officesList);
+                        this.GetOfficesList(ref officesList, null);
 
                         if (officesList?.Count > 0)
                         {
@@ -346,13 +346,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     // The image sync flag below is taken from the image entity's
                                     // own state, while the item row is always marked as modified.
-                                    EntityList.Insert(new SyncTracking() { EntityState = (byte)DBActions.Create, SyncEntityId = (int)enSyncEntity.ITEMS, SyncFlag = (byte)SyncStatus.MODIFIED, RECID1CHAR36 = vmItem.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = CurrentDate, TICKCOUNT = CurrentDate.Ticks });
+                                    EntityList.Insert(new SyncTracking() { EntityState = (byte)enEntityState.Added, SyncEntityId = (int)enSyncEntity.ITEMS, SyncFlag = (byte)enSyncFlag.MODIFIED, RECID1CHAR36 = vmItem.ItemIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = CurrentDate, TICKCOUNT = CurrentDate.Ticks });
 
                                     if (vmItem.DefaultImage != null && img != null)
                                     {
                                         EntityList.Insert(new SyncTracking()
                                         {
-                                            EntityState = (byte)DBActions.Create,
+                                            EntityState = (byte)enEntityState.Added,
                                             SyncEntityId = (int)enSyncEntity.ITEM_IMAGES,
                                             SyncFlag = (byte)img.EntityState,
                                             RECID1CHAR36 = img.ItemImageIdPK,
@@ -429,7 +429,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 FieldName = "ItemIdPK",
                 ContentType = enContentType.text,
                 CLRDataType = typeof(string).ToString(),
-                Operator = enOperation.EqualTo.ToString()
+                Operator = enStringOperator.EqualTo.ToString()
             };
             // The id is added twice to the filter values list.
             filter.Values.Add(ItemId);

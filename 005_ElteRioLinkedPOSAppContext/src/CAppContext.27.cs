@@ -21,10 +21,10 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode ApproveItemStockAudit(VMItemsStockAudit _ItemStockAudit)
         {
             enReturnCode rc = enReturnCode.Success;
-            if (_ItemStockAudit != null && _ItemStockAudit.Action == enAction.Add && _ItemStockAudit.ItemsStockAuditStatusIdFK == (int)enItemsStockAuditStatus.State_Completed)
+            if (_ItemStockAudit != null && _ItemStockAudit.Action == enAction.Add && _ItemStockAudit.ItemsStockAuditStatusIdFK == (int)enItemStockAuditStatus.COMPLETED)
             {
                 List<ItemsStockAuditDetails> items = null;
-                rc = m_DbContext.GetItemsStockAuditDetailsList(m_RequestContext, _ItemStockAudit.ItemStockAuditPK, out items);
+                rc = m_DbContext.GetItemsStockAuditDetailsList(m_RequestContext, _ItemStockAudit.ItemStockAuditPK, ref items);
                 if (rc != enReturnCode.Success)
                 {
                     return rc;
@@ -69,7 +69,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         GrandTaxAmount = 0.0M,
                         GrandExpensesAmount = 0.0M,
                         GrandTotal = 0.0M,
-                        PaymentType = (int)enPaymentType.Cash,
+                        PaymentType = (int)enPaymentMode.CASH,
                         PaidAmount = 0.0M,
                         PurchaseOrderStatusIdFK = (int)enPurchaseOrderStatus.State_Completed,
                         CreatedOnDateTime = CUtility.GetCurrentDateTime(),
@@ -84,7 +84,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         item = items[i];
                         ItemStock itemStock = null;
-                        rc = m_DbContext.GetItemStock(item.ItemStockIdFK, out itemStock);
+                        rc = m_DbContext.GetItemStock(item.ItemStockIdFK, ref itemStock);
                         if (rc != enReturnCode.Success)
                         {
                             return rc;
@@ -212,7 +212,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     int index = 1;
                     DbEntityList dbList = new DbEntityList();
                     List<ItemsStockAuditDetails> dataList = null;
-                    rc = m_DbContext.GetItemsStockAuditDetailsList(m_RequestContext, itemStockAuditDetail.ItemStockAuditFK, out dataList, null);
+                    rc = m_DbContext.GetItemsStockAuditDetailsList(m_RequestContext, itemStockAuditDetail.ItemStockAuditFK, ref dataList, null);
                     if (rc != enReturnCode.Success) { return rc; }
                     if (dataList?.Count > 0)
                     {
@@ -247,16 +247,16 @@ namespace ElteRio.LinkedPOS.AppContext
         /// Lists audits that are new, open or pending approval, which excludes completed ones. The
         /// status values are built into the query as integers.
         /// </summary>
-        public enReturnCode GetOpenItemsStockAuditEntries(out List<VMItemsStockAudit> _ItemsStockAuditList)
+        public enReturnCode GetOpenItemsStockAuditEntries(ref List<VMItemsStockAudit> _ItemsStockAuditList)
         {
             enReturnCode rc = enReturnCode.Success;
             _ItemsStockAuditList = new List<VMItemsStockAudit>();
             List<ItemsStockAudit> itemsStockAuditList = null;
-            rc = m_DbContext.GetList<ItemsStockAudit>(out itemsStockAuditList,
+            rc = m_DbContext.GetList<ItemsStockAudit>(ref itemsStockAuditList,
                 string.Format("SELECT * FROM {0} WHERE {1} IN({2},{3},{4})",
                     "ItemsStockAudit",
                     "ItemsStockAuditStatusIdFK",
-                   (int)enItemsStockAuditStatus.State_New, (int)enItemsStockAuditStatus.State_Open, (int)enItemsStockAuditStatus.State_PendingForApproval));
+                   (int)enItemStockAuditStatus.OPEN, (int)enItemStockAuditStatus.VERIFIED, (int)enItemStockAuditStatus.Pending));
             if (rc == enReturnCode.Success && itemsStockAuditList?.Count > 0)
             {
                 foreach (ItemsStockAudit itemStockAudit in itemsStockAuditList)
@@ -268,13 +268,13 @@ namespace ElteRio.LinkedPOS.AppContext
             return rc;
         }
 
-        public enReturnCode GetItemsStockTransfersList(out List<VMItemStockTransfers> _ItemStockTransfersList, List<CDFilter> _FilterList,
-            int _PageNumber, int _RecordsPerPage, out int totalPages)
+        public enReturnCode GetItemsStockTransfersList(ref List<VMItemStockTransfers> _ItemStockTransfersList, List<CDFilter> _FilterList,
+            int _PageNumber, int _RecordsPerPage, ref int totalPages)
         {
             enReturnCode rc = enReturnCode.Success;
             _ItemStockTransfersList = new List<VMItemStockTransfers>();
             List<ItemStockTransfers> itemStockTransfersList = null;
-            rc = m_DbContext.GetItemsStockTransfersList(m_RequestContext, out itemStockTransfersList, _FilterList, _PageNumber, _RecordsPerPage, out totalPages);
+            rc = m_DbContext.GetItemsStockTransfersList(m_RequestContext, ref itemStockTransfersList, _FilterList, _PageNumber, _RecordsPerPage, ref totalPages);
             if (rc == enReturnCode.Success && itemStockTransfersList != null)
             {
                 foreach (ItemStockTransfers stockTransfers in itemStockTransfersList)
@@ -285,10 +285,10 @@ namespace ElteRio.LinkedPOS.AppContext
             return rc;
         }
 
-        public enReturnCode GetItemsStockTransfersHeadOfficeList(out DataTable _ItemStockTransfersList, List<CDFilter> _FilterList,
-            int _PageNumber, int _RecordsPerPage, out int totalPages)
+        public enReturnCode GetItemsStockTransfersHeadOfficeList(ref DataTable _ItemStockTransfersList, List<CDFilter> _FilterList,
+            int _PageNumber, int _RecordsPerPage, ref int totalPages)
         {
-            return m_DbContext.GetItemsStockTransfersHeadOfficeList(m_RequestContext, out _ItemStockTransfersList, _FilterList, _PageNumber, _RecordsPerPage, out totalPages);
+            return m_DbContext.GetItemsStockTransfersHeadOfficeList(m_RequestContext, ref _ItemStockTransfersList, _FilterList, _PageNumber, _RecordsPerPage, ref totalPages);
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetItemsStockTransferOnly(string _ItemStockTransferId, ref VMItemStockTransfers _ItemStockTransfer)
         {
             ItemStockTransfers stockTransfer = null;
-            enReturnCode rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransferId, out stockTransfer);
+            enReturnCode rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransferId, ref stockTransfer);
             if (rc == enReturnCode.Success)
             {
                 _ItemStockTransfer = CValueIjector.InjectFrom<VMItemStockTransfers>(new VMItemStockTransfers(), stockTransfer);
@@ -313,12 +313,12 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode rc = enReturnCode.Success;
             ItemStockTransfers stockTransfer = null;
-            rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransferId, out stockTransfer);
+            rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransferId, ref stockTransfer);
             if (rc == enReturnCode.Success)
             {
                 _ItemStockTransfer = CValueIjector.InjectFrom<VMItemStockTransfers>(new VMItemStockTransfers(), stockTransfer);
                 List<ItemStockTransferDetails> stockTransferDetails = null;
-                rc = m_DbContext.GetItemsStockTransferDetailsComplete(m_RequestContext, _ItemStockTransferId, out stockTransferDetails);
+                rc = m_DbContext.GetItemsStockTransferDetailsComplete(m_RequestContext, _ItemStockTransferId, ref stockTransferDetails);
                 if (rc == enReturnCode.Success && stockTransferDetails?.Count > 0)
                 {
                     for (int index = 0, icount = stockTransferDetails.Count; index < icount; index++)
@@ -333,14 +333,14 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <summary>
         /// A blank id returns Success with an empty list and does not query the database.
         /// </summary>
-        public enReturnCode GetItemStockTransferDetails(string _ItemStockTransferId, out List<VMItemStockTransferDetails> _ItemStockTransferDetails)
+        public enReturnCode GetItemStockTransferDetails(string _ItemStockTransferId, ref List<VMItemStockTransferDetails> _ItemStockTransferDetails)
         {
             enReturnCode rc = enReturnCode.Success;
             _ItemStockTransferDetails = new List<VMItemStockTransferDetails>();
             if (!string.IsNullOrWhiteSpace(_ItemStockTransferId))
             {
                 List<ItemStockTransferDetails> stockTransferDetails = null;
-                rc = m_DbContext.GetItemsStockTransferDetailsComplete(m_RequestContext, _ItemStockTransferId, out stockTransferDetails);
+                rc = m_DbContext.GetItemsStockTransferDetailsComplete(m_RequestContext, _ItemStockTransferId, ref stockTransferDetails);
                 if (rc == enReturnCode.Success && stockTransferDetails?.Count > 0)
                 {
                     for (int index = 0, icount = stockTransferDetails.Count; index < icount; index++)
@@ -356,9 +356,9 @@ namespace ElteRio.LinkedPOS.AppContext
         /// Returns the next serial number based on the largest TransferSerialNumber stored. Two
         /// callers that ask before either one saves can get the same number.
         /// </summary>
-        public enReturnCode GetNextStockTransferSerialNumber(out int _StockTransferSerialNumber)
+        public enReturnCode GetNextStockTransferSerialNumber(ref int _StockTransferSerialNumber)
         {
-            return m_DbContext.GetNextMaxId("ItemStockTransfers", "TransferSerialNumber", out _StockTransferSerialNumber, 0);
+            return m_DbContext.GetNextMaxId("ItemStockTransfers", "TransferSerialNumber", ref _StockTransferSerialNumber, 0);
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     DbEntityList transaction = new DbEntityList();
                     ItemStockTransfers itemTransfer = null;
-                    rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, out itemTransfer);
+                    rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransfer);
                     // If the header lookup fails, no header row is queued, but the details are
                     // still processed.
                     if (rc == enReturnCode.Success)
@@ -392,7 +392,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
 
                     List<ItemStockTransferDetails> itemTransferDetails = null;
-                    rc = m_DbContext.GetItemsStockTransferDetails(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, out itemTransferDetails);
+                    rc = m_DbContext.GetItemsStockTransferDetails(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransferDetails);
                     // Stored details are keyed case-insensitively by primary key. Any key still
                     // left after matching against the input marks a row the user removed.
                     Dictionary<string, ItemStockTransferDetails> dictDetails = new Dictionary<string, ItemStockTransferDetails>(StringComparer.OrdinalIgnoreCase);
@@ -449,14 +449,14 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 DbEntityList transaction = new DbEntityList();
                 ItemStockTransfers itemTransfer = null;
-                rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, out itemTransfer);
+                rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransfer);
                 if (rc == enReturnCode.Success && itemTransfer != null)
                 {
                     transaction.Delete(itemTransfer);
                 }
 
                 List<ItemStockTransferDetails> itemTransferDetails = null;
-                rc = m_DbContext.GetItemsStockTransferDetails(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, out itemTransferDetails);
+                rc = m_DbContext.GetItemsStockTransferDetails(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransferDetails);
                 if (rc == enReturnCode.Success && itemTransferDetails?.Count > 0)
                 {
                     for (int i = 0, icount = itemTransferDetails.Count; i <icount; i++)
@@ -480,13 +480,13 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                
                 ItemStockTransfers itemTransfer = null;
-                rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, out itemTransfer);
+                rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransfer);
                 // Only the return code is checked here, so the lookup has to return a row for any
                 // id that succeeds.
                 if (rc == enReturnCode.Success)
                 {
                     itemTransfer.TransferReferenceNumber = _ItemStockTransfer.TransferReferenceNumber;                    
-                    itemTransfer.ItemStockTransferStatusIdFK = (int)enItemTransferStatus.State_Verified;
+                    itemTransfer.ItemStockTransferStatusIdFK = (int)enItemStockTransferStatus.VERIFIED;
                     itemTransfer.VerifiedBy = m_CurrentUser.UserId;
                     itemTransfer.VerifiedByName = m_CurrentUser.FullName;
                     itemTransfer.VerifiedDate = CUtility.GetCurrentDateTime();
@@ -514,11 +514,11 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_ItemStockTransfer != null)
             {
                 ItemStockTransfers itemTransfer = null;
-                rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, out itemTransfer);
+                rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransfer);
                 if (rc == enReturnCode.Success)
                 {
                     itemTransfer.TransferReferenceNumber = _ItemStockTransfer.TransferReferenceNumber;                    
-                    itemTransfer.ItemStockTransferStatusIdFK = (int)enItemTransferStatus.State_Dispatched;
+                    itemTransfer.ItemStockTransferStatusIdFK = (int)enItemStockTransferStatus.DISPATCHED;
                     itemTransfer.DispatchedBy = m_CurrentUser.UserId;
                     itemTransfer.DispatchedByName = m_CurrentUser.FullName;
                     itemTransfer.DispatchedDate = CUtility.GetCurrentDateTime();

@@ -162,9 +162,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 //Create new Stock Transfer Tracking labelled ForSync
                 entityListUpdate.Insert(new SyncTracking()
                 {
-                    EntityState                 = enEntityState.Add,
-                    SyncEntityId                = enSyncEntities.itemstocktransfers,
-                    SyncFlag                    = enSyncFlag.New,
+                    EntityState                 = (int)enEntityState.Add,
+                    SyncEntityId                = (int)enSyncEntity.itemstocktransfers,
+                    SyncFlag                    = (int)enSyncFlag.New,
                     RECID1CHAR36                = itemStockTransferNew.ItemStockTransferIdPK,
                     CREATEDON                   = DateTime.Now,
                     TICKCOUNT                   = DateTime.Now.Ticks,
@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerStockIdPK         = Guid.NewGuid().ToString(),
                             SequenceNumber          = Stopwatch.GetTimestamp(),
                             ItemIdFK                = itemStockTransferDetail.ItemIdFK,
-                            LedgerStockSourceTypeIdFK = enLedgerStockSourceType.inventory_transfer,
+                            LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.inventory_transfer,
                             LedgerStockSourceIdFK   = itemStockTransferNew.ItemStockTransferIdPK,
                             EntryDescription        = "Goods Sent to Branch By Head Office",
                             Debit                   = 0.0M,
@@ -318,9 +318,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         
                         entityListUpdate.Insert(new SyncTracking()
                         {
-                            EntityState  = enEntityState.Add,
-                            SyncEntityId = enSyncEntities.itemstocktransfersdetails,
-                            SyncFlag     = enSyncFlag.New,
+                            EntityState  = (int)enEntityState.Add,
+                            SyncEntityId = (int)enSyncEntity.itemstocktransfersdetails,
+                            SyncFlag     = (int)enSyncFlag.New,
                             RECID1CHAR36 = itemStockTransferDetail.ItemStockTransferDetailIdPK,
                             CREATEDON    = DateTime.Now,
                             TICKCOUNT    = DateTime.Now.Ticks,
@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // NullReferenceException. This method has no not-found check.
                 if (rc == enReturnCode.Success)
                 {
-                    dbItemStockTransfer.BranchStockTransferStatusIdFK = (int)enStockTransferBranchStatus.Received;
+                    dbItemStockTransfer.BranchStockTransferStatusIdFK = (int)enItemStockTransferStatus.RECEIVED;
                     dbItemStockTransfer.BranchReceivedBy = this.m_CurrentUser.UserId;
                     dbItemStockTransfer.BranchReceivedByName = this.m_CurrentUser.FullName;
                     dbItemStockTransfer.BranchReceivedDate = CUtility.GetCurrentDateTime();
@@ -413,7 +413,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         DbEntityList entityListUpdate = new DbEntityList();
                         
-                        dbItemStockTransfer.BranchStockTransferStatusIdFK = (int)enStockTransferBranchStatus.Approved;
+                        dbItemStockTransfer.BranchStockTransferStatusIdFK = (int)enItemStockTransferStatus.APPROVED;
                         dbItemStockTransfer.BranchApprovedBy              = this.m_CurrentUser.UserId;
                         dbItemStockTransfer.BranchApprovedByName          = this.m_CurrentUser.FullName;
                         dbItemStockTransfer.BranchApprovedDate            = CUtility.GetCurrentDateTime();
@@ -438,9 +438,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         entityListUpdate.Insert(new SyncTracking()
                         {
-                            EntityState = enEntityState.Add,
-                            SyncEntityId = enSyncEntities.itemstocktransfers,
-                            SyncFlag     = enSyncFlag.Accepted,
+                            EntityState = (int)enEntityState.Add,
+                            SyncEntityId = (int)enSyncEntity.itemstocktransfers,
+                            SyncFlag     = (int)enSyncFlag.Accepted,
                             RECID1CHAR36 = _ItemStockTransfer.ItemStockTransferIdPK,
                             OfficeIdFK   = this.CurrentUser.CurrentOffice
                         });
@@ -515,8 +515,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 ModifiedDate                = ndtCurrentDateTime,
                 ModifiedBy                  = m_CurrentUser.UserId,
                 ModifiedByName              = m_CurrentUser.FullName,
-                ItemStockTransferStatusIdFK = (int)enStockTransferHeadOfficeStatus.Draft,
-                BranchStockTransferStatusIdFK = (int)enStockTransferBranchStatus.WaitingForReceive
+                ItemStockTransferStatusIdFK = (int)enItemStockTransferStatus.NEW,
+                BranchStockTransferStatusIdFK = (int)enItemStockTransferStatus.DISPATCHED
             };
             
             DbEntityList entityListUpdate = new DbEntityList();

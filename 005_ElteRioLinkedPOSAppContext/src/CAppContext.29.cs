@@ -74,7 +74,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                             if (dbItemCodes == null)
                             {
-                                dbentities.Add(new ItemCodes()
+                                dbentities.Insert(new ItemCodes()
                                 {
                                     ItemIdFK = dbItems.ItemIdPK,
                                     ItemCode = dbItems.InternationalItemCode,
@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     // Every import takes the item offline and marks it out of stock, even one that
                     // was selling online before.
-                    dbItems.SellOnline = (int)eYesNo.No;
+                    dbItems.SellOnline = (int)enYesNo.No;
                     dbItems.OnlineStatus = (int)enProductOnlineStatus.OutOfStock;
 
                     // A blank MinQty resets the minimum to the smallest step for the locale's
@@ -196,7 +196,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         ItemType = vmItemImport.ItemType,
                         ItemDescription = vmItemImport.Description,
                         ItemTags = vmItemImport.SearchTags,
-                        SellOnline = (int)eYesNo.No,
+                        SellOnline = (int)enYesNo.No,
                         OnlineStatus = (int)enProductOnlineStatus.OutOfStock,
                         MinimumSellingQuantity = CTypeHelper.ToDecimal((object)vmItemImport.MinQty, 0.01m).Value,
                         DefaultSellingQuantity = CTypeHelper.ToDecimal((object)vmItemImport.MinQty, 1.0m).Value,
@@ -293,9 +293,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 // matches.
                 if (!string.IsNullOrWhiteSpace(vmItemImport.ItemSellingPriceTaxInclusive))
                 {
-                    if (string.Compare(vmItemImport.ItemSellingPriceTaxInclusive, eYesNo.Yes.ToString(), true) == 0)
+                    if (string.Compare(vmItemImport.ItemSellingPriceTaxInclusive, enYesNo.Yes.ToString(), true) == 0)
                     {
-                        dbItems.PriceInclusiveTaxes = (int)eYesNo.Yes;
+                        dbItems.PriceInclusiveTaxes = (int)enYesNo.Yes;
                     }
                 }
 
@@ -320,7 +320,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         CreatedDate = CURRENTDATETIME,
                         ModifiedDate = CURRENTDATETIME,
                     };
-                    dbentities.Add(dbItemImages);
+                    dbentities.Insert(dbItemImages);
                 }
 
                 if (!string.IsNullOrWhiteSpace(vmItemImport.ItemColor))
@@ -728,7 +728,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             ItemIdFK = dbItems.ItemIdPK,
                             AccountIdFK = dbSuppAccounts.AccountIdPK,
-                            IsDefault = (int)eYesNo.Yes,
+                            IsDefault = (int)enYesNo.Yes,
                         }
                             );
                     }
@@ -752,7 +752,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 ItemIdFK = dbItems.ItemIdPK,
                                 AccountIdFK = dbSuppAccounts.AccountIdPK,
-                                IsDefault = (int)eYesNo.Yes,
+                                IsDefault = (int)enYesNo.Yes,
                             }
                             );
                         }
@@ -760,7 +760,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             dbItems.DefaultSupplierAccountIdFK = dbSuppAccounts.AccountIdPK;
 
-                            dbItemSuppliers.IsDefault = (int)eYesNo.Yes;
+                            dbItemSuppliers.IsDefault = (int)enYesNo.Yes;
                             dbentities.Update(dbItemSuppliers);
                         }
                     }
@@ -771,7 +771,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.BackOffice && CLicenseInfo.INSTANCE.ClientMode == enClientMode.StoreManager)
                 {
                     List<VMOrgOffices> vmOrgOfficesList = new List<VMOrgOffices>();
-                    GetOfficesList(ref vmOrgOfficesList);
+                    GetOfficesList(ref vmOrgOfficesList, null);
                     if (vmOrgOfficesList?.Count > 0)
                     {
                         foreach (VMOrgOffices vmOrgOffices in vmOrgOfficesList)

@@ -45,7 +45,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     // The head office is filtered out in memory after loading, so any paging or
                     // count applied by _FilterList still includes it.
-                    if (officeDbInfo.OfficeIdPK != (int)enDefaultOffices.HeadOffice)
+                    if (officeDbInfo.OfficeIdPK != (int)enOffice.Head)
                     {
                         _OfficeList.Add(CValueIjector.InjectFrom<VMOrgOffices>(new VMOrgOffices(), officeDbInfo));
                     }
@@ -182,13 +182,13 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The text id is built from the Offices sync entity number, the office name and
                 // the new primary key. Because of this, it must be computed after OfficeIdPK is
                 // assigned.
-                officeDbInfo.OfficeTextId = CUtility.ExtractTextId(((int)enSyncEntity.Offices).ToString(), _Office.OfficeName, officeDbInfo.OfficeIdPK.ToString());
+                officeDbInfo.OfficeTextId = CUtility.ExtractTextId(((int)enSyncEntity.Offices).ToString(), _Office.OfficeName, officeDbInfo.OfficeIdPK.ToString(), 50);
                 officeDbInfo.OfficeName = _Office.OfficeName;
                 officeDbInfo.CreatedDate = nowTime;
                 officeDbInfo.CreatedBy = CurrentUser.UserId;
                 officeDbInfo.ModifiedDate = nowTime;
                 officeDbInfo.ModifiedBy = CurrentUser.UserId;
-                officeDbInfo.StatusIdFK = (int)enOrgOfficeStatus.Active;
+                officeDbInfo.StatusIdFK = (int)enOrgOfficeSaleDeskStatus.ACTIVE;
                 dbEntityList.Insert(officeDbInfo);
 
                 //duplicate code check - should be outside from from edit or update section
@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 officeUpdated.OfficeIdPK = _Office.OfficeIdPK;
                 // The text id is rebuilt from the possibly changed name, so a rename also changes
                 // OfficeTextId.
-                officeUpdated.OfficeTextId = CUtility.ExtractTextId(((int)enSyncEntity.Offices).ToString(), _Office.OfficeName, officeDbInfo.OfficeIdPK.ToString());
+                officeUpdated.OfficeTextId = CUtility.ExtractTextId(((int)enSyncEntity.Offices).ToString(), _Office.OfficeName, officeDbInfo.OfficeIdPK.ToString(), 50);
                 officeUpdated.OfficeName = _Office.OfficeName;
                 officeUpdated.CreatedDate = nowTime;
                 // The update entity is built fresh, and CreatedDate and CreatedBy are set to the
@@ -260,7 +260,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 officeUpdated.ModifiedDate = nowTime;
                 officeUpdated.ModifiedBy = CurrentUser.UserId;
                 // A null status on the view model is saved as Active.
-                officeUpdated.StatusIdFK = _Office.StatusIdFK.HasValue ? _Office.StatusIdFK.Value : (int)enOrgOfficeStatus.Active;
+                officeUpdated.StatusIdFK = _Office.StatusIdFK.HasValue ? _Office.StatusIdFK.Value : (int)enOrgOfficeSaleDeskStatus.ACTIVE;
 
                 //duplicate code check - should be outside from from edit or update section
                 if (m_DbContext.Exists(officeUpdated, enLogicalOperators.Or, new string[] { "OfficeCode" }, new string[] { "OfficeIdPK" }))
@@ -376,7 +376,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // Any negative id below the head office value is rejected, and so is zero. The head
             // office itself is accepted.
-            if (_SalesDesk.OfficeIdFK < (int)enDefaultOffices.HeadOffice || _SalesDesk.OfficeIdFK == 0)
+            if (_SalesDesk.OfficeIdFK < (int)enOffice.Head || _SalesDesk.OfficeIdFK == 0)
             {
                 return retCode = enReturnCode.EnterClientOfficeAsSelected;
             }
@@ -412,7 +412,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 OrgOfficeSalesDesks   salesDeskDbInfo = new OrgOfficeSalesDesks();
                 salesDeskDbInfo.SalesDeskIdPK = maxId;
-                salesDeskDbInfo.SalesDeskTextId = CUtility.ExtractTextId(((int)enSyncEntity.ClientStations).ToString(), _SalesDesk.SalesDeskName, salesDeskDbInfo.SalesDeskIdPK.ToString());
+                salesDeskDbInfo.SalesDeskTextId = CUtility.ExtractTextId(((int)enSyncEntity.ClientStations).ToString(), _SalesDesk.SalesDeskName, salesDeskDbInfo.SalesDeskIdPK.ToString(), 50);
                 salesDeskDbInfo.SalesDeskName = _SalesDesk.SalesDeskName;
                 // OfficeName on the sales desk receives the desk name, not the name of the office.
                 salesDeskDbInfo.OfficeName = _SalesDesk.SalesDeskName;
@@ -461,7 +461,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 OrgOfficeSalesDesks officeSalesDeskUpdated = new OrgOfficeSalesDesks();
                 officeSalesDeskUpdated.SalesDeskIdPK = _SalesDesk.SalesDeskIdPK;
-                officeSalesDeskUpdated.SalesDeskTextId = CUtility.ExtractTextId(((int)enSyncEntity.ClientStations).ToString(), _SalesDesk.SalesDeskName, _SalesDesk.SalesDeskIdPK.ToString());
+                officeSalesDeskUpdated.SalesDeskTextId = CUtility.ExtractTextId(((int)enSyncEntity.ClientStations).ToString(), _SalesDesk.SalesDeskName, _SalesDesk.SalesDeskIdPK.ToString(), 50);
                 officeSalesDeskUpdated.SalesDeskName = _SalesDesk.SalesDeskName;
                 officeSalesDeskUpdated.OfficeName = _SalesDesk.SalesDeskName;
                 officeSalesDeskUpdated.SystemName = _SalesDesk.SystemName;

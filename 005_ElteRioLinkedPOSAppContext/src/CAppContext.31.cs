@@ -236,7 +236,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         dal.Insert(new SyncTracking()
                                         {
                                             EntityState = (int)enEntityState.Added,
-                                            SyncEntityId = (int)enSyncEntities.DiscountDefinitions,
+                                            SyncEntityId = (int)enSyncEntity.DiscountDefinitions,
                                             SyncFlag = (int)enSyncFlag.NEW,
                                             RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                             OfficeIdFK = iDestOffice,
@@ -253,7 +253,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 dal.Insert(new SyncTracking()
                                                 {
                                                     EntityState = (int)enEntityState.Added,
-                                                    SyncEntityId = (int)enSyncEntities.DiscountEntities,
+                                                    SyncEntityId = (int)enSyncEntity.DiscountEntities,
                                                     SyncFlag = (int)enSyncFlag.NEW,
                                                     RECID1INT = discEntity.DiscountDefinitionIdFK,
                                                     RECID2INT = discEntity.DiscountEntityType,
@@ -273,7 +273,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ItemCategories",
@@ -284,7 +284,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ItemSubCategories",
@@ -295,7 +295,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ItemBrands",
@@ -306,7 +306,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ItemManufacturers",
@@ -317,7 +317,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ItemColors",
@@ -328,7 +328,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ItemSizes",
@@ -339,7 +339,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ForGenderGroup",
@@ -350,7 +350,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ForAgeGroup",
@@ -361,7 +361,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ForSeason",
@@ -372,7 +372,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "QualityGroup",
@@ -383,7 +383,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "ItemRack",
@@ -394,7 +394,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "Property1",
@@ -405,7 +405,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "Property2",
@@ -416,7 +416,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             dal.Insert(new SyncTracking()
                                             {
                                                 EntityState = (int)enEntityState.Added,
-                                                SyncEntityId = (int)enSyncEntities.DiscountDefinitionProperties,
+                                                SyncEntityId = (int)enSyncEntity.DiscountDefinitionProperties,
                                                 SyncFlag = (int)enSyncFlag.NEW,
                                                 RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                                 RECID1NVARCHAR50 = "Property3",
@@ -466,7 +466,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     dal.Insert(new SyncTracking()
                                     {
                                         EntityState = (int)enEntityState.Added,
-                                        SyncEntityId = (int)enSyncEntities.DiscountDefinitions,
+                                        SyncEntityId = (int)enSyncEntity.DiscountDefinitions,
                                         SyncFlag = (int)enSyncFlag.MODIFIED,
                                         RECID1INT = _DiscDef.DiscountDefinitionIdPK,
                                         OfficeIdFK = iDestOffice,

@@ -5,7 +5,6 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Enums;
 
 namespace ElteRio.LinkedPOS.AppContext
 {

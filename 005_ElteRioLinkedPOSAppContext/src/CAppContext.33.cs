@@ -46,7 +46,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // queued rather than written until SaveUpdateTransaction. The same view
                         // model is overwritten on every pass, so its fields hold the last office's
                         // values afterwards.
-                        m_DbContext.GetMaxId(DBT.ProfitMarginDefinitions, cpProfitMarginDefinitions.ProfitMarginDefinitionIdPK, ref maxiD);
+                        m_DbContext.GetMaxId(nameof(DbContext.ProfitMarginDefinitions), nameof(DbContext.ProfitMarginDefinitions.ProfitMarginDefinitionIdPK), ref maxiD);
                         _DiscDef.ProfitMarginDefinitionIdPK = maxiD + 1;
                         _DiscDef.ProfitMarginEntityType = (int)enProfitMarginEntityType.Account;
                         _DiscDef.CreatedDate = currentDateTime;
@@ -186,7 +186,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // The max id is read per office while the inserts are still only queued in
                         // dbEntityList. The view model is reused and ends up carrying the last
                         // office's id and office.
-                        m_DbContext.GetMaxId(DBT.TaxDefinitions, cpTaxDefinitions.TaxDefinitionIdPK, ref maxiD);
+                        m_DbContext.GetMaxId(DbContext.TaxDefinitions.TABLE, nameof(DbContext.TaxDefinitions.TaxDefinitionIdPK), ref maxiD);
                         _TaxDef.TaxDefinitionIdPK = ++maxiD;
                         _TaxDef.TaxEntityType = _TaxType;
                         _TaxDef.CreatedDate = currentDateTime;
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 ///SAVE A Non trading Account For Invoice Taxes
                 var currentDateTime = CDT.GetCurrentDateTime();
                 int maxiD = 0;
-                m_DbContext.GetMaxId(DBT.TaxDefinitions, cpTaxDefinitions.TaxDefinitionIdPK, ref maxiD);
+                m_DbContext.GetMaxId(DbContext.TaxDefinitions.TABLE, nameof(DbContext.TaxDefinitions.TaxDefinitionIdPK), ref maxiD);
                 maxiD = maxiD + 1;
                 // The registration number is the digits "207" followed by the next id, so a max id
                 // of 40 gives 20741, which yields account number ST00020741 and account code
@@ -383,7 +383,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     maxiD++;
                     _TaxDef.TaxDefinitionIdPK = maxiD;
-                    _TaxDef.TaxEntityType = (int)enEntityType.SearchInvoices;
+                    _TaxDef.TaxEntityType = (int)4 /*invoice taxes*/;
                     _TaxDef.CreatedDate = currentDateTime;
                     _TaxDef.CreatedBy = CurrentUser.UserId;
                     _TaxDef.ModifiedDate = currentDateTime;
@@ -457,7 +457,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // _TaxType is SearchInvoices here, keeping updated invoice taxes under the same
                 // entity type the insert path gives them.
-                rc = SaveUpdateTaxDefinition(_TaxDef, (int)enEntityType.Accounts, (int)enEntityType.SearchInvoices, _Offices);
+                rc = SaveUpdateTaxDefinition(_TaxDef, (int)enEntityType.Accounts, (int)4 /*invoice taxes*/, _Offices);
             }
 
             // The cache is refreshed only after a successful save, in the current language. A

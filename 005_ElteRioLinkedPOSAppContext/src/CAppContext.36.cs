@@ -68,9 +68,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         // A rule whose type is neither Amount nor Percent, or whose scope or
                         // condition matches no branch, leaves discountDefinitionSold null and is
                         // not recorded.
-                        if (discountDefinition.DiscountTypeIdFK == (int)enDiscountType.Amount)
+                        if (discountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                         {
-                            if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.EntireOrder)
+                            if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 discountDefinitionSold = new VMDiscountDefinitionSold (discountDefinition);
                                 // An Amount rule gives a fixed discount per unit, rounded to the
@@ -79,9 +79,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 discountDefinitionSold.UnitDiscountAmountCalculated
                                     = Math.Round (discountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.SaleItem)
+                            else if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     // MaxLimit works as a minimum here. The rule applies once the
                                     // rounded line subtotal at the undiscounted price reaches it.
@@ -94,7 +94,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             = Math.Round (discountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     // For quantity conditions, MaxLimit is the least quantity
                                     // sold. The comparison includes the limit itself.
@@ -106,14 +106,14 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.ItemWise)
+                            else if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
                                 // The item must be listed in the rule's entities. The ID match
                                 // ignores case, and a rule with no entity list never matches.
                                 if (discountDefinition.DiscountEntities?.Exists (te =>
                                         string.Compare (te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) == true)
                                 {
-                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinition.MaxLimit)
@@ -123,7 +123,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 = Math.Round (discountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinition.MaxLimit)
                                         {
@@ -134,13 +134,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.AdvanceCriteria)
+                            else if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                             {
                                 // A rule with no advanced options never matches. Otherwise the
                                 // options alone decide whether this item qualifies.
                                 if (discountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable (_ItemSold.Item) == true)
                                 {
-                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinition.MaxLimit)
@@ -150,7 +150,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 = Math.Round (discountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinition.MaxLimit)
                                         {
@@ -162,9 +162,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (discountDefinition.DiscountTypeIdFK == (int)enDiscountType.Percent)
+                        else if (discountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                         {
-                            if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.EntireOrder)
+                            if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 discountDefinitionSold = new VMDiscountDefinitionSold (discountDefinition);
                                 // Percent rules treat the price as including the percentage. The
@@ -176,9 +176,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     = Math.Round ((itemPrice * discountDefinition.DiscountAmountOrPercent) /
                                         (100.0M + discountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.SaleItem)
+                            else if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                         >= discountDefinition.MaxLimit)
@@ -189,7 +189,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 (100.0M + discountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= discountDefinition.MaxLimit)
                                     {
@@ -200,12 +200,12 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.ItemWise)
+                            else if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
                                 if (discountDefinition.DiscountEntities?.Exists (te =>
                                         string.Compare (te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) == true)
                                 {
-                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinition.MaxLimit)
@@ -216,7 +216,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                     (100.0M + discountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinition.MaxLimit)
                                         {
@@ -228,11 +228,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinition.AppliesToIdFK == (int)enDiscountAppliesTo.AdvanceCriteria)
+                            else if (discountDefinition.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                             {
                                 if (discountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable (_ItemSold.Item) == true)
                                 {
-                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinition.MaxLimit)
@@ -243,7 +243,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                     (100.0M + discountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinition.MaxLimit)
                                         {
@@ -289,18 +289,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                 discountDefinitions.SundayOn, discountDefinitions.MondayOn, discountDefinitions.TuesdayOn, discountDefinitions.WednesdayOn,
                                 discountDefinitions.ThursdayOn, discountDefinitions.FridayOn, discountDefinitions.SaturdayOn))
                     {
-                        if (discountDefinitions.DiscountTypeIdFK == (int)enDiscountType.Amount)
+                        if (discountDefinitions.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                         {
-                            if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.EntireOrder)
+                            if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 VMDiscountDefinitionSold discountDefinitionSold
                                     = new VMDiscountDefinitionSold(discountDefinitions);
                                 discountDefinitionSold.UnitDiscountAmountCalculated
                                     = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.SaleItem)
+                            else if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                         >= discountDefinitions.MaxLimit)
@@ -311,7 +311,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                     {
@@ -322,12 +322,12 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.ItemWise)
+                            else if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
                                 if (discountDefinitions.DiscountEntities?.Exists (te =>
                                         string.Compare (te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) == true)
                                 {
-                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinitions.MaxLimit)
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {
@@ -350,11 +350,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.AdvanceCriteria)
+                            else if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                             {
                                 if (discountDefinitions.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable (_ItemSold.Item) == true)
                                 {
-                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinitions.MaxLimit)
@@ -365,7 +365,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {
@@ -378,9 +378,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (discountDefinitions.DiscountTypeIdFK == (int)enDiscountType.Percent)
+                        else if (discountDefinitions.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                         {
-                            if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.EntireOrder)
+                            if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 VMDiscountDefinitionSold discountDefinitionSold
                                     = new VMDiscountDefinitionSold (discountDefinitions);
@@ -388,9 +388,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                         (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.SaleItem)
+                            else if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                         >= discountDefinitions.MaxLimit)
@@ -402,7 +402,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                     {
@@ -414,12 +414,12 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.ItemWise)
+                            else if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
                                 if (discountDefinitions.DiscountEntities?.Exists (te =>
                                         string.Compare (te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) == true)
                                 {
-                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinitions.MaxLimit)
@@ -431,7 +431,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                     (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {
@@ -444,11 +444,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (discountDefinitions.AppliesToIdFK == (int)enDiscountAppliesTo.AdvanceCriteria)
+                            else if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                             {
                                 if (discountDefinitions.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable (_ItemSold.Item) == true)
                                 {
-                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderAmount)
+                                    if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round (itemPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount)
                                             >= discountDefinitions.MaxLimit)
@@ -460,7 +460,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                     (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.OrderQuantity)
+                                    else if (discountDefinitions.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {

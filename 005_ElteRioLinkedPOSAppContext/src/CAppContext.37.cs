@@ -1,5 +1,4 @@
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Common.Encryption;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.Common;
 using System;
@@ -72,21 +71,21 @@ namespace ElteRio.LinkedPOS.AppContext
                                                        filteredDiscount.SaturdayOn) == true)
                     {
                         VMDiscountDefinitionSold appliedDiscountRule = null;
-                        if (filteredDiscount.DiscountTypeIdFK == (int)Common.enDiscountType.AmountOff)
+                        if (filteredDiscount.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                         {
-                            if (filteredDiscount.AppliesToIdFK == (int)enDiscountAppliesTo.Am_EveryThingInCart)
+                            if (filteredDiscount.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 appliedDiscountRule = new VMDiscountDefinitionSold(filteredDiscount);
                                 // A fixed amount comes off each unit, rounded to the locale's
                                 // amount digits.
                                 appliedDiscountRule.UnitDiscountAmountCalculated = Math.Round(filteredDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (filteredDiscount.AppliesToIdFK == (int)enDiscountAppliesTo.Am_SpecifiedItemList)
+                            else if (filteredDiscount.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.SpecialPrice)
+                                if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                                 {
                                     // Special condition.
-                                    if (_SaleOrder.BadgeIdFK == (int) Common.enCustomerBadge.SPECIAL &&
+                                    if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ &&
                                         filteredDiscount.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                     {
                                         VMItem _Item = null;
@@ -129,9 +128,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     if (filteredDiscount.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                     {
-                                        if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.BeNewCustomer)
+                                        if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)Common.enCustomerBadge.NEW)
+                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
                                             {
                                                 // The minimum spend is checked against PricePerUnit
                                                 // times quantity, while the percentage branch checks
@@ -145,9 +144,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                             }
                                         }
-                                        else if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.BeRegularCustomer)
+                                        else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)Common.enCustomerBadge.REGULAR)
+                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
                                             {
                                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {
@@ -157,9 +156,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                             }
                                         }
-                                        else if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.BeVIPCustomer)
+                                        else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)Common.enCustomerBadge.VIP)
+                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
                                             {
                                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {
@@ -173,21 +172,21 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (filteredDiscount.DiscountTypeIdFK == (int)Common.enDiscountType.PercentageOff)
+                        else if (filteredDiscount.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                         {
-                            if (filteredDiscount.AppliesToIdFK == (int)enDiscountAppliesTo.Am_EveryThingInCart)
+                            if (filteredDiscount.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 appliedDiscountRule = new VMDiscountDefinitionSold(filteredDiscount);
                                 // The percent is taken from the edited price, so 10 on 50.00 gives
                                 // 5.00 off per unit.
                                 appliedDiscountRule.UnitDiscountAmountCalculated = Math.Round((tSellingPrice / 100.0M) * filteredDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (filteredDiscount.AppliesToIdFK == (int)enDiscountAppliesTo.Am_SpecifiedItemList)
+                            else if (filteredDiscount.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.SpecialPrice)
+                                if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                                 {
                                     // Special condition.
-                                    if (_SaleOrder.BadgeIdFK == (int)Common.enCustomerBadge.SPECIAL &&
+                                    if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ &&
                                         filteredDiscount.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                     {
                                         VMItem _Item = null;
@@ -224,9 +223,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     if (filteredDiscount.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                     {
-                                        if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.BeNewCustomer)
+                                        if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)Common.enCustomerBadge.NEW)
+                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
                                             {
                                                 // The minimum spend uses the edited unit price times
                                                 // quantity, and equal to MaxLimit counts as reached.
@@ -238,9 +237,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                             }
                                         }
-                                        else if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.BeRegularCustomer)
+                                        else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)Common.enCustomerBadge.REGULAR)
+                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
                                             {
                                                 if (Math.Round(tSellingPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {
@@ -250,9 +249,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                             }
                                         }
-                                        else if (filteredDiscount.ConditionIdFK == (int)Common.enDiscountRuleCondition.BeVIPCustomer)
+                                        else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)Common.enCustomerBadge.VIP)
+                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
                                             {
                                                 if (Math.Round(tSellingPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {

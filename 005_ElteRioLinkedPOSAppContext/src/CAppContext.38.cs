@@ -62,24 +62,24 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     VMDiscountDefinitionSold DiscountDefinitionSold = null;
 
-                    if (DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.Plus) //Increase the price by..
+                    if (DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED) //Increase the price by..
                     {
-                        if (DiscountDefinition.AppliesToIdFK == (int)enDiscountApplyTo.Item)
+                        if (DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                             // For Plus item rules, DiscountAmountOrPercent is a fixed amount per
                             // unit, not a percentage.
                             DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); //Positive
                         }
-                        else if (DiscountDefinition.AppliesToIdFK == (int)enDiscountApplyTo.Category)
+                        else if (DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
                             // The purchase-value condition only acts for the SuperReseller badge,
                             // and only when the rule's advanced options accept this item. Other
                             // badges fall through and get no entry from this rule.
-                            if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForAllBadgesBasedOnPurchaseValueAfterDiscount)
+                            if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                             {
                                 //Reseller Discounts
-                                if (_SaleOrder.BadgeIdFK == (int)enBadge.SuperReseller && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
+                                if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                 {
                                     //Get reseller cost
                                     VMItem Item = null;
@@ -112,27 +112,27 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                             else if (DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                             {
-                                if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForBadgeEndCustomer)
+                                if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                 {
                                     // The line value, PricePerUnit times quantity rounded, must
                                     // reach MaxLimit (inclusive) for the badge rule to apply.
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.EndCustomer && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); //Positive
                                     }
                                 }
-                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForBadgeWholeSaler)
+                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.WholeSaler && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); //Positive
                                     }
                                 }
-                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForBadgeReseller)
+                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.Reseller && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); //Positive
@@ -141,9 +141,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             }                           
                         }
                     }
-                    else if (DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.Minus) //Decrease the price by..
+                    else if (DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT) //Decrease the price by..
                     {
-                        if (DiscountDefinition.AppliesToIdFK == (int)enDiscountApplyTo.Item)
+                        if (DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                             // Takes out the part of the price that a p% markup would add. With
@@ -151,12 +151,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             // of -100 makes the divisor zero.
                             DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(ItemPriceBeforeApplyDiscount * DiscountDefinition.DiscountAmountOrPercent / (100.0m + DiscountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (DiscountDefinition.AppliesToIdFK == (int)enDiscountApplyTo.Category)
+                        else if (DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
-                            if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForAllBadgesBasedOnPurchaseValueAfterDiscount)
+                            if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                             {
                                 //Reseller Discounts
-                                if (_SaleOrder.BadgeIdFK == (int)enBadge.SuperReseller && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
+                                if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                 {
                                     //Get reseller cost
                                     VMItem Item = null;
@@ -185,27 +185,27 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                             else if (DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                             {
-                                if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForBadgeEndCustomer)
+                                if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                 {
                                     // Unlike the Plus branch, the threshold uses the snapshot
                                     // price, so earlier price edits in this call do not move it.
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.EndCustomer && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(ItemPriceBeforeApplyDiscount * DiscountDefinition.DiscountAmountOrPercent / (100.0m + DiscountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForBadgeWholeSaler)
+                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.WholeSaler && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(ItemPriceBeforeApplyDiscount * DiscountDefinition.DiscountAmountOrPercent / (100.0m + DiscountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.ForBadgeReseller)
+                                else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.Reseller && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(ItemPriceBeforeApplyDiscount * DiscountDefinition.DiscountAmountOrPercent / (100.0m + DiscountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);

@@ -58,32 +58,32 @@ namespace ElteRio.LinkedPOS.AppContext
 				bool bIsMatchingRule = false;
 				VMDiscountDefinitionSold objDiscountApplied = null;
 
-				if (objDiscountRule.DiscountTypeIdFK == ((byte)enDiscountTypes.Amount))
+				if (objDiscountRule.DiscountTypeIdFK == ((byte)enDiscountType.FIXED))
 				{
 					#region Applies Amount Type
 					// A whole-order rule matches every line, whatever the badge or item condition.
-					if (objDiscountRule.AppliesToIdFK == ((byte)enDiscountAppliesTo.WholeOrder))
+					if (objDiscountRule.AppliesToIdFK == ((byte)enAppliesTo.ALL))
 					{
 						bIsMatchingRule = true;
 					}
-					else if (objDiscountRule.AppliesToIdFK == ((byte)enDiscountAppliesTo.Item))
+					else if (objDiscountRule.AppliesToIdFK == ((byte)enAppliesTo.CONDITIONAL))
 					{
 
 						#region Applies to Each Item
 						// Item rules match only when the rule's badge condition equals the order's
 						// badge, and then only through ConditionIdFK2. Any other ConditionIdFK2
 						// value leaves the rule unmatched.
-						if (objDiscountRule.ConditionIdFK == ((byte)enDiscountRuleConditions.ClearMembersBadge))
+						if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER))
 						{
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadgeTypes.Clear))
+							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.SILVER))
 							{
 								//Match All Item
-								if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.AllItems))
+								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
 								{
 									bIsMatchingRule = true;
 								}
 								//Specific Item
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.SpecificItem))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.SELECTED))
 								{
 									// Item ids are compared without regard to case. A null entity
 									// list counts as no match.
@@ -93,7 +93,7 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 								//Advanced Options
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.ItemsMatchingAdvancedOptions))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ADVANCED))
 								{
 
 									// A null advanced-options object counts as no match.
@@ -105,18 +105,18 @@ namespace ElteRio.LinkedPOS.AppContext
 
 							}
 						}
-						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountRuleConditions.BronzeMembersBadge))
+						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadgeTypes.Bronze))
+							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.GOLD))
 							{
 								//Match All Item
-								if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.AllItems))
+								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
 								{
 									bIsMatchingRule = true;
 								}
 								//Specific Item
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.SpecificItem))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.SELECTED))
 								{
 									if (objDiscountRule.DiscountEntities?.Exists(te => String.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) ?? false)
 									{
@@ -124,7 +124,7 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 								//Advanced Options
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.ItemsMatchingAdvancedOptions))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ADVANCED))
 								{
 
 									if (objDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) ?? false)
@@ -134,18 +134,18 @@ namespace ElteRio.LinkedPOS.AppContext
 								}
 							}
 						}
-						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountRuleConditions.SilverMembersBadge))
+						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadgeTypes.Silver))
+							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.PLATINUM))
 							{
 								//Match All Item
-								if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.AllItems))
+								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
 								{
 									bIsMatchingRule = true;
 								}
 								//Specific Item
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.SpecificItem))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.SELECTED))
 								{
 									if (objDiscountRule.DiscountEntities?.Exists(te => String.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) ?? false)
 									{
@@ -153,7 +153,7 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 								//Advanced Options
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.ItemsMatchingAdvancedOptions))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ADVANCED))
 								{
 
 									if (objDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) ?? false)
@@ -179,28 +179,28 @@ namespace ElteRio.LinkedPOS.AppContext
 					}
 					#endregion
 				}
-				else if (objDiscountRule.DiscountTypeIdFK == ((byte)enDiscountTypes.Percentage))
+				else if (objDiscountRule.DiscountTypeIdFK == ((byte)enDiscountType.PERCENT))
 				{
 					#region Applies Percentage Type
-					if (objDiscountRule.AppliesToIdFK == ((byte)enDiscountAppliesTo.WholeOrder))
+					if (objDiscountRule.AppliesToIdFK == ((byte)enAppliesTo.ALL))
 					{
 						bIsMatchingRule = true;
 					}
-					else if (objDiscountRule.AppliesToIdFK == ((byte)enDiscountAppliesTo.Item))
+					else if (objDiscountRule.AppliesToIdFK == ((byte)enAppliesTo.CONDITIONAL))
 					{
 
 						#region Applies to Each Item
-						if (objDiscountRule.ConditionIdFK == ((byte)enDiscountRuleConditions.ClearMembersBadge))
+						if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER))
 						{
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadgeTypes.Clear))
+							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.SILVER))
 							{
 								//Match All Item
-								if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.AllItems))
+								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
 								{
 									bIsMatchingRule = true;
 								}
 								//Specific Item
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.SpecificItem))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.SELECTED))
 								{
 									if (objDiscountRule.DiscountEntities?.Exists(te => String.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) ?? false)
 									{
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 								//Advanced Options
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.ItemsMatchingAdvancedOptions))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ADVANCED))
 								{
 
 									if (objDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) ?? false)
@@ -219,18 +219,18 @@ namespace ElteRio.LinkedPOS.AppContext
 
 							}
 						}
-						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountRuleConditions.BronzeMembersBadge))
+						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadgeTypes.Bronze))
+							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.GOLD))
 							{
 								//Match All Item
-								if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.AllItems))
+								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
 								{
 									bIsMatchingRule = true;
 								}
 								//Specific Item
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.SpecificItem))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.SELECTED))
 								{
 									if (objDiscountRule.DiscountEntities?.Exists(te => String.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) ?? false)
 									{
@@ -238,7 +238,7 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 								//Advanced Options
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.ItemsMatchingAdvancedOptions))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ADVANCED))
 								{
 
 									if (objDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) ?? false)
@@ -249,18 +249,18 @@ namespace ElteRio.LinkedPOS.AppContext
 
 							}
 						}
-						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountRuleConditions.SilverMembersBadge))
+						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadgeTypes.Silver))
+							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.PLATINUM))
 							{
 								//Match All Item
-								if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.AllItems))
+								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
 								{
 									bIsMatchingRule = true;
 								}
 								//Specific Item
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.SpecificItem))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.SELECTED))
 								{
 									if (objDiscountRule.DiscountEntities?.Exists(te => String.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, ignoreCase: true) == 0) ?? false)
 									{
@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 								//Advanced Options
-								else if (objDiscountRule.ConditionIdFK2 == ((byte)enDiscountRuleEntityTypes.ItemsMatchingAdvancedOptions))
+								else if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ADVANCED))
 								{
 
 									if (objDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) ?? false)

@@ -15,15 +15,10 @@ namespace ElteRio.LinkedPOS.AppContext
     {
         #region Members
 
-        private CDbContext m_DbContext;
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string m_LastErrorMessage;
 
         #endregion
 
         #region Properties
-        public VMCurrentUser CurrentUser { get; }
-        public enEdition Edition { get; }
 
         #endregion
 
@@ -110,7 +105,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                     else
                     {
-                        GetItemOnly(saleOrderItem.ItemIdFK, out item);
+                        GetItemOnly(saleOrderItem.ItemIdFK, ref item);
                     }
 
                     #region Reset the item discount, tax and sub total calculations
@@ -156,7 +151,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // line reads a property of item with no null check.
                         if (item is null)
                         {
-                            GetItemOnly(saleOrderItem.ItemIdFK, out item);
+                            GetItemOnly(saleOrderItem.ItemIdFK, ref item);
                         }
                         // Only bit 1 of PriceInclusiveTaxes is tested, so any odd value marks the
                         // price as tax-inclusive and the tax is extracted from it rather than
@@ -332,7 +327,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // counter 57 it is 240305001002 followed by 00000057.
             if (m_DbContext.IsLockRequired() == false)
             {
-                m_DbContext.GetNextCounter((int)enCounters.SaleOrder, out orderMaxCntr);
+                m_DbContext.GetNextCounter((int)enCounter.SaleOrder, ref orderMaxCntr);
                 SaleOrderID = $"{dt.Year.ToString().Substring(2)}{dt.Month:00}{dt.Day:00}{CurrentUser.CurrentOffice:000}{CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk:000}{orderMaxCntr:00000000}";
             }
 
@@ -341,7 +336,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // order earned coupons.
             if (_SaleOrder.EarnedDiscountCouponsList?.Count > 0 && CLicenseInfo.INSTANCE.Edition == enEdition.Starter)
             {
-                m_DbContext.GetCurrentCounter((int)enCounters.DiscountCoupon, out discountCouponCntr);
+                m_DbContext.GetCurrentCounter((int)enCounter.DiscountCoupon, ref discountCouponCntr);
             }
 
             using (var dbContext = new CDbContext())
@@ -363,7 +358,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if (soldItem.Item != null)
                             {
-                                if (soldItem.Item?.ItemType == (Int16)EnItemType.Service) { continue; } //we do not lock the services here.
+                                if (soldItem.Item?.ItemType == (Int16)enItemType.Service) { continue; } //we do not lock the services here.
                             }
                             aLock.Add(new SaleOrderItemsSync() { ItemIdFK = soldItem.ItemIdFK });
                         }
@@ -380,19 +375,19 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     // This overload receives the transaction context and writes back the order and
                     // coupon counters.
-                    returnCode = PostRetailSaleOrder(dbContext, _SaleOrder, SaleOrderID, out orderMaxCntr, out discountCouponCntr, _HoldInvoiceId, _Quotation);
+                    returnCode = PostRetailSaleOrder(dbContext, _SaleOrder, SaleOrderID, ref orderMaxCntr, ref discountCouponCntr, _HoldInvoiceId, _Quotation);
                     if (returnCode == enReturnCode.Success)
                     {
                         SaleOrderOnDelivery so = null;
                         // A pending delivery record for this order, if one exists, is marked as
                         // delivered at the posting time.
-                        returnCode = dbContext.GetFirstOrDefault(out so, new { SaleOrderIdFK = _SaleOrder.SaleOrderIdPK });
+                        returnCode = dbContext.GetFirstOrDefault(ref so, new { SaleOrderIdFK = _SaleOrder.SaleOrderIdPK });
                         if (returnCode == enReturnCode.Success && so != null)
                         {
                             so.ModifiedBy = CurrentUser.UserId;
                             so.ModifiedDate = dt;
                             so.DeliveredAtDateTime = dt;
-                            so.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatusCode.Delivered;
+                            so.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.DELIVERED;
                             dbContext.DbEntityCollection.Update(so);
                         }
 
@@ -406,7 +401,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             if (soldItem.ItemStockTemp != null)
                             {
                                 ItemStock itemStock = null;
-                                returnCode = m_DbContext.GetFirstOrDefault(out itemStock, new { ItemStockIdPK = soldItem.ItemStockTemp.ItemStockIdPK });
+                                returnCode = m_DbContext.GetFirstOrDefault(ref itemStock, new { ItemStockIdPK = soldItem.ItemStockTemp.ItemStockIdPK });
                                 // Only stock records left with nothing available get their
                                 // temporary stock row saved.
                                 if (itemStock != null && itemStock.StockAvailable <= 0) // could be negative in very rare cases.

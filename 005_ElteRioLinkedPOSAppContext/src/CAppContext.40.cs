@@ -33,7 +33,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             if (_ItemSold == null || _ItemSold.Item == null)
             {
-                returnCode = (enReturnCode)enApplySaleOrderDiscountReturnCodes.ArgumentsAreInvalid;
+                returnCode = (enReturnCode)enReturnCode.InvalidParameter;
                 return returnCode;
             }
 
@@ -62,11 +62,11 @@ namespace ElteRio.LinkedPOS.AppContext
                     bool shouldCheckForStockDiscount = false;
                     VMDiscountDefinitionSold stock_DiscountDefinationSold = null;
 
-                    if (customerDiscountRule.DiscountTypeIdFK == (int)enDiscountType.Fixed)
+                    if (customerDiscountRule.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                     {
                         #region " - For FIXED Customer Discounts - "
 
-                        if (customerDiscountRule.AppliesToIdFK == (int)enDiscountApplied.Everything)
+                        if (customerDiscountRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             stock_DiscountDefinationSold = new VMDiscountDefinitionSold(customerDiscountRule);
                             // A fixed discount is taken off each unit as the configured amount,
@@ -74,62 +74,62 @@ namespace ElteRio.LinkedPOS.AppContext
                             // depend on the price.
                             stock_DiscountDefinationSold.UnitDiscountAmountCalculated = Math.Round(customerDiscountRule.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (customerDiscountRule.AppliesToIdFK == (int)enDiscountApplied.SpecificItems)
+                        else if (customerDiscountRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
                             // Only the rule whose condition matches the order's customer badge is
                             // considered. This dereferences _SaleOrder, so for SpecificItems rules
                             // the order must not be null.
-                            if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.Retailer
-                                    && _SaleOrder.BadgeIdFK == (int)enDiscountAppliedToCustomerBadge.Retailer)
+                            if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER
+                                    && _SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
                             {
-                                if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.NoItems)
+                                if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
                                     shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.SpecificItems)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.SELECTED)
                                 {
                                     // Item ids are matched without regard to case. A null
                                     // DiscountEntities list means no match.
                                     if (customerDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.AttributesBased)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ADVANCED)
                                 {
                                     if (customerDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
                             }
-                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.Wholesaler
-                                    && _SaleOrder.BadgeIdFK == (int)enDiscountAppliedToCustomerBadge.Wholesaler)
+                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD
+                                    && _SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
                             {
-                                if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.NoItems)
+                                if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
                                     shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.SpecificItems)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.SELECTED)
                                 {
                                     if (customerDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.AttributesBased)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ADVANCED)
                                 {
                                     if (customerDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
                             }
-                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.Distributor
-                                    && _SaleOrder.BadgeIdFK == (int)enDiscountAppliedToCustomerBadge.Distributor)
+                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM
+                                    && _SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
                             {
-                                if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.NoItems)
+                                if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
                                     shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.SpecificItems)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.SELECTED)
                                 {
                                     if (customerDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.AttributesBased)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ADVANCED)
                                 {
                                     if (customerDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                         shouldCheckForStockDiscount = true;
@@ -150,11 +150,11 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                         #endregion  
                     }
-                    else if (customerDiscountRule.DiscountTypeIdFK == (int)enDiscountType.Percentage)
+                    else if (customerDiscountRule.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                     {
                         #region " - For PERCENTAGE Customer Discounts - "
 
-                        if (customerDiscountRule.AppliesToIdFK == (int)enDiscountApplied.Everything)
+                        if (customerDiscountRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             stock_DiscountDefinationSold = new VMDiscountDefinitionSold(customerDiscountRule);
                             // Because prices already include tax, the percent is taken out of the
@@ -163,57 +163,57 @@ namespace ElteRio.LinkedPOS.AppContext
                             // leaving 100.00.
                             stock_DiscountDefinationSold.UnitDiscountAmountCalculated = Math.Round(temp_Amount * customerDiscountRule.DiscountAmountOrPercent / (100.0m + customerDiscountRule.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (customerDiscountRule.AppliesToIdFK == (int)enDiscountApplied.SpecificItems)
+                        else if (customerDiscountRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
-                            if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.Retailer
-                                    && _SaleOrder.BadgeIdFK == (int)enDiscountAppliedToCustomerBadge.Retailer)
+                            if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER
+                                    && _SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
                             {
-                                if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.NoItems)
+                                if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
                                     shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.SpecificItems)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.SELECTED)
                                 {
                                     if (customerDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.AttributesBased)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ADVANCED)
                                 {
                                     if (customerDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
                             }
-                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.Wholesaler
-                                    && _SaleOrder.BadgeIdFK == (int)enDiscountAppliedToCustomerBadge.Wholesaler)
+                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD
+                                    && _SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
                             {
-                                if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.NoItems)
+                                if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
                                     shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.SpecificItems)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.SELECTED)
                                 {
                                     if (customerDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.AttributesBased)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ADVANCED)
                                 {
                                     if (customerDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
                             }
-                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.Distributor
-                                    && _SaleOrder.BadgeIdFK == (int)enDiscountAppliedToCustomerBadge.Distributor)
+                            else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM
+                                    && _SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
                             {
-                                if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.NoItems)
+                                if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
                                     shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.SpecificItems)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.SELECTED)
                                 {
                                     if (customerDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         shouldCheckForStockDiscount = true;
                                 }
-                                else if (customerDiscountRule.ConditionIdFK2 == (int)enDiscountCondition2.AttributesBased)
+                                else if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ADVANCED)
                                 {
                                     if (customerDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                         shouldCheckForStockDiscount = true;
@@ -319,7 +319,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (DateTime.Now.IsStartDateReached(stockDiscountRule.StartedAt) && string.IsNullOrEmpty(stockDiscountRule.ApplyRulePriority) == false &&
                         string.Compare(stockDiscountRule.ApplyRulePriority, enApplyPriority.FIRST_PRIORITY_RULES.ToString(), true) == 0)
                 {
-                    if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.Everything)
+                    if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         filteredDiscountsList.Add(stockDiscountRule);
                         shouldApplyAllStockDiscounts = false;
@@ -327,9 +327,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         // of the cached list decides which one wins.
                         break;
                     }
-                    else if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.SpecificItems)
+                    else if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                     {
-                        if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.TotalOnly)
+                        if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             // For TotalOnly rules, MaxLimit is a minimum line amount. For example,
                             // 4 × 25.00 = 100.00 qualifies against a limit of 100.
@@ -340,7 +340,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 break;
                             }
                         }
-                        else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.QuantityOnly)
+                        else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             // For QuantityOnly rules, MaxLimit is a minimum quantity, not an
                             // amount. A quantity equal to the limit qualifies.
@@ -352,14 +352,14 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.All_Items)
+                    else if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                     {
                         // For All_Items rules, the item must be listed among the rule's entities,
                         // matched by id without regard to case, and must also meet the total or
                         // quantity condition.
                         if (stockDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                         {
-                            if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.TotalOnly)
+                            if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= stockDiscountRule.MaxLimit)
                                 {
@@ -368,7 +368,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     break;
                                 }
                             }
-                            else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.QuantityOnly)
+                            else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= stockDiscountRule.MaxLimit)
                                 {
@@ -379,11 +379,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.AttributesBased)
+                    else if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                     {
                         if (stockDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                         {
-                            if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.TotalOnly)
+                            if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= stockDiscountRule.MaxLimit)
                                 {
@@ -392,7 +392,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     break;
                                 }
                             }
-                            else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.QuantityOnly)
+                            else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= stockDiscountRule.MaxLimit)
                                 {
@@ -424,14 +424,14 @@ namespace ElteRio.LinkedPOS.AppContext
                             continue;
                         }
 
-                        if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.Everything)
+                        if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             filteredDiscountsList.Add(stockDiscountRule);
                             shouldApplyAllStockDiscounts = false;
                         }
-                        else if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.SpecificItems)
+                        else if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
-                            if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.TotalOnly)
+                            if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= stockDiscountRule.MaxLimit)
                                 {
@@ -439,7 +439,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     shouldApplyAllStockDiscounts = false;
                                 }
                             }
-                            else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.QuantityOnly)
+                            else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= stockDiscountRule.MaxLimit)
                                 {
@@ -448,11 +448,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.All_Items)
+                        else if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                         {
                             if (stockDiscountRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                             {
-                                if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.TotalOnly)
+                                if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= stockDiscountRule.MaxLimit)
                                     {
@@ -460,7 +460,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         shouldApplyAllStockDiscounts = false;
                                     }
                                 }
-                                else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.QuantityOnly)
+                                else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= stockDiscountRule.MaxLimit)
                                     {
@@ -470,11 +470,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (stockDiscountRule.AppliesToIdFK == (int)enDiscountApplied.AttributesBased)
+                        else if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                         {
                             if (stockDiscountRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                             {
-                                if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.TotalOnly)
+                                if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= stockDiscountRule.MaxLimit)
                                     {
@@ -482,7 +482,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         shouldApplyAllStockDiscounts = false;
                                     }
                                 }
-                                else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.QuantityOnly)
+                                else if (stockDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= stockDiscountRule.MaxLimit)
                                     {

@@ -63,7 +63,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     // An INVOICE rule marked FIRST matches without any threshold test and stops
                     // the search, so it wins over every later rule regardless of the item.
-                    if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.INVOICE)
+                    if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         // The first matching FIRST rule is the only rule returned; list order in
                         // the cache therefore decides which FIRST rule wins.
@@ -71,9 +71,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         bApply = false;
                         break;  //  Intention 1
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEM)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                     {
-                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             // The line amount is rounded to the locale's decimal digits before the
                             // comparison, e.g. 3 units at 1.666 gives 4.998, which rounds to 5.00
@@ -85,7 +85,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 break;  //  Intention 1
                             }
                         }
-                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             // MaxLimit serves as a minimum here: the rule matches when the
                             // quantity is at least the limit, e.g. 4 units against a limit of 4.
@@ -97,13 +97,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEMS_IN_LIST)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                     {
                         // A rule with no entity list never matches; item ids are compared ignoring
                         // case.
                         if (tmpCustomerRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     break;  //  Intention 1
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= tmpCustomerRule.MaxLimit)
                                 {
@@ -124,12 +124,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ADVANCED)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                     {
                         // A rule with no advanced options never matches an item.
                         if (tmpCustomerRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -138,7 +138,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     break;  //  Intention 1
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= tmpCustomerRule.MaxLimit)
                                 {
@@ -168,14 +168,14 @@ namespace ElteRio.LinkedPOS.AppContext
                     // returned.
                     if (!string.IsNullOrEmpty(tmpCustomerRule.ApplyRulePriority) && string.Compare(tmpCustomerRule.ApplyRulePriority, enApplyPriority.LAST.ToString(), true) == 0)
                         continue;   //  Moves onto the next rule since it needs to be executed at the end of the entire list
-                    if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.INVOICE)
+                    if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         lstApplicableRules.Add(tmpCustomerRule);
                         bApply = false;
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEM)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                     {
-                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                             {
@@ -183,7 +183,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 bApply = false;
                             }
                         }
-                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             if (_ItemSold.QuantitySold >= tmpCustomerRule.MaxLimit)
                             {
@@ -192,11 +192,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEMS_IN_LIST)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                     {
                         if (tmpCustomerRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -204,7 +204,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     bApply = false;
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= tmpCustomerRule.MaxLimit)
                                 {
@@ -214,11 +214,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ADVANCED)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                     {
                         if (tmpCustomerRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     bApply = false;
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= tmpCustomerRule.MaxLimit)
                                 {
@@ -270,15 +270,15 @@ namespace ElteRio.LinkedPOS.AppContext
                     continue;
                 if (string.Compare(tmpCustomerRule.ApplyRulePriority, enApplyPriority.FIRST.ToString(), true) == 0)
                 {
-                    if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.INVOICE)
+                    if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         lstApplicableRules.Add(tmpCustomerRule);
                         bApply = false;
                         break;
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEM)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                     {
-                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             if (Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                             {
@@ -287,7 +287,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 break;
                             }
                         }
-                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             if (_ItemQuoted.QuantityQuoted >= tmpCustomerRule.MaxLimit)
                             {
@@ -297,11 +297,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEMS_IN_LIST)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                     {
                         if (tmpCustomerRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemQuoted.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -310,7 +310,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     break;
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemQuoted.QuantityQuoted >= tmpCustomerRule.MaxLimit)
                                 {
@@ -321,11 +321,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ADVANCED)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                     {
                         if (tmpCustomerRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -334,7 +334,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     break;
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemQuoted.QuantityQuoted >= tmpCustomerRule.MaxLimit)
                                 {
@@ -356,14 +356,14 @@ namespace ElteRio.LinkedPOS.AppContext
                         continue;
                     if (!string.IsNullOrEmpty(tmpCustomerRule.ApplyRulePriority) && string.Compare(tmpCustomerRule.ApplyRulePriority, enApplyPriority.LAST.ToString(), true) == 0)
                         continue;
-                    if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.INVOICE)
+                    if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         lstApplicableRules.Add(tmpCustomerRule);
                         bApply = false;
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEM)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                     {
-                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                        if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             if (Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                             {
@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 bApply = false;
                             }
                         }
-                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                        else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             if (_ItemQuoted.QuantityQuoted >= tmpCustomerRule.MaxLimit)
                             {
@@ -380,11 +380,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ITEMS_IN_LIST)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                     {
                         if (tmpCustomerRule.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemQuoted.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -392,7 +392,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     bApply = false;
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemQuoted.QuantityQuoted >= tmpCustomerRule.MaxLimit)
                                 {
@@ -402,11 +402,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpCustomerRule.AppliesToIdFK == (int)enDiscountRuleAppliesTo.ADVANCED)
+                    else if (tmpCustomerRule.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                     {
                         if (tmpCustomerRule.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) ?? false)
                         {
-                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_AMOUNT_PURCHASED)
+                            if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= tmpCustomerRule.MaxLimit)
                                 {
@@ -414,7 +414,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     bApply = false;
                                 }
                             }
-                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountRuleCondition.MINIMUM_QUANTITY_SOLD)
+                            else if (tmpCustomerRule.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemQuoted.QuantityQuoted >= tmpCustomerRule.MaxLimit)
                                 {

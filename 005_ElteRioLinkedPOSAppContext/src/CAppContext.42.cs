@@ -48,17 +48,17 @@ namespace ElteRio.LinkedPOS.AppContext
                         // the stored text must spell that name.
                         if (string.Compare(_DiscountDefinition.ApplyRulePriority, enApplyPriority.FirstApplyPriority.ToString(), true) == 0)
                         {
-                            if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Amount)
+                            if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                             {
-                                if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                                if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     _RetailInvoiceDiscountDefinitions_.Add(_DiscountDefinition);
                                     _HasRetailInvoiceSystemDiscount = false;
                                     break;
                                 }
-                                else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                                else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                     {
                                         // Thresholds are inclusive: a subtotal equal to MaxLimit
                                         // qualifies. For example, with MaxLimit 100, a subtotal of
@@ -70,7 +70,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             break;
                                         }
                                     }
-                                    else if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                    else if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                         {
@@ -81,9 +81,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Percent)
+                            else if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                             {
-                                if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                                if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     // These two checks repeat the tests already made by the
                                     // enclosing conditions, so within this branch they never lead
@@ -102,9 +102,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     _HasRetailInvoiceSystemDiscount = false;
                                     break;
                                 }
-                                else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                                else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                         {
@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             break;
                                         }
                                     }
-                                    else if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                    else if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                         {
@@ -148,19 +148,19 @@ namespace ElteRio.LinkedPOS.AppContext
                                     continue;
                                 }
                             }
-                            if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Amount)
+                            if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                             {
-                                if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                                if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     _RetailInvoiceDiscountDefinitions_.Add(_DiscountDefinition);
                                     _HasRetailInvoiceSystemDiscount = false;
                                 }
-                                else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                                else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
                                     // This test and the quantity test below are separate if
                                     // statements rather than else-if, but a rule has one
                                     // ConditionIdFK, so at most one of them matches.
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                         {
@@ -169,7 +169,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                     }
 
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                         {
@@ -179,16 +179,16 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Percent)
+                            else if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                             {
-                                if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                                if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     _RetailInvoiceDiscountDefinitions_.Add(_DiscountDefinition);
                                     _HasRetailInvoiceSystemDiscount = false;
                                 }
-                                else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                                else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                         {
@@ -196,7 +196,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             _HasRetailInvoiceSystemDiscount = false;
                                         }
                                     }
-                                    else if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                    else if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                         {
@@ -228,18 +228,18 @@ namespace ElteRio.LinkedPOS.AppContext
                         _DiscountDefinition.ThursdayOn, _DiscountDefinition.FridayOn, _DiscountDefinition.SaturdayOn))
                     {
                         VMDiscountDefinitionSold _DiscountDefinitionSold = null;
-                        if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Amount)
+                        if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                         {
-                            if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                            if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 _DiscountDefinitionSold = new VMDiscountDefinitionSold(_DiscountDefinition);
                                 // An amount rule gives its configured value rounded to the amount
                                 // precision, whatever the size of the order.
                                 _DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(_DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                            else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                 {
                                     if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                     {
@@ -248,7 +248,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
 
-                                if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                     {
@@ -258,9 +258,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Percent)
+                        else if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                         {
-                            if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                            if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 _DiscountDefinitionSold = new VMDiscountDefinitionSold(_DiscountDefinition);
                                 // A percent rule is worked out from the taxable subtotal as it
@@ -269,9 +269,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // give 50.00 rather than compounding.
                                 _DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round((_SaleOrder.OrderTaxableSubTotal / 100m) * _DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                            else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                 {
                                     if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                     {
@@ -279,7 +279,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         _DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round((_SaleOrder.OrderTaxableSubTotal / 100m) * _DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                else if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                     {
@@ -320,15 +320,15 @@ namespace ElteRio.LinkedPOS.AppContext
                             _DiscountDefinition.SundayOn, _DiscountDefinition.MondayOn, _DiscountDefinition.TuesdayOn, _DiscountDefinition.WednesdayOn,
                             _DiscountDefinition.ThursdayOn, _DiscountDefinition.FridayOn, _DiscountDefinition.SaturdayOn))
                         {
-                            if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Amount)
+                            if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                             {
-                                if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                                if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     _DiscountDefinitionSold0.UnitDiscountAmountCalculated = Math.Round(_DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
-                                else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                                else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                         {
@@ -343,7 +343,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                     }
 
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                         {
@@ -356,15 +356,15 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Percent)
+                            else if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                             {
-                                if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                                if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     _DiscountDefinitionSold0.UnitDiscountAmountCalculated = Math.Round((_SaleOrder.OrderTaxableSubTotal / 100m) * _DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
-                                else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                                else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                                    if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                         {
@@ -375,7 +375,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             _DiscountDefinitionSold0.UnitDiscountAmountCalculated = 0m;
                                         }
                                     }
-                                    else if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                                    else if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                         {
@@ -443,15 +443,15 @@ namespace ElteRio.LinkedPOS.AppContext
                 foreach (var _RetailInvoiceLoyaltyDiscountDefinition_ in _SaleOrder.AppliedLoyaltyDiscountRuleList)
                 {
                     VMDiscountDefinitions _DiscountDefinition = _RetailInvoiceLoyaltyDiscountDefinition_.DiscountDefinition;
-                    if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Amount)
+                    if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                     {
-                        if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                        if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             _RetailInvoiceLoyaltyDiscountDefinition_.UnitDiscountAmountCalculated = Math.Round(_DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                        else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
-                            if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                            if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                             {
                                 if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                 {
@@ -463,7 +463,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
 
-                            if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                            if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                 {
@@ -476,18 +476,18 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (_DiscountDefinition.DiscountTypeIdFK == (int)Exceptions.enDiscountType.Percent)
+                    else if (_DiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                     {
-                        if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.SaleOrder)
+                        if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             // The percentage is taken from the subtotal as it stands now. If
                             // invoice rules have already reduced that subtotal, the loyalty
                             // percentage works on the reduced figure.
                             _RetailInvoiceLoyaltyDiscountDefinition_.UnitDiscountAmountCalculated = Math.Round((_SaleOrder.OrderTaxableSubTotal / 100m) * _DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (_DiscountDefinition.AppliesToIdFK == (int)Exceptions.enDiscountApplyToType.Condition)
+                        else if (_DiscountDefinition.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
-                            if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.InvoiceAmountExceeds)
+                            if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                             {
                                 if (_SaleOrder.OrderTaxableSubTotal >= _DiscountDefinition.MaxLimit)
                                 {
@@ -498,7 +498,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     _RetailInvoiceLoyaltyDiscountDefinition_.UnitDiscountAmountCalculated = 0m;
                                 }
                             }
-                            else if (_DiscountDefinition.ConditionIdFK == (int)Exceptions.enDiscountCondition.ProductQuantityExceeds)
+                            else if (_DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_SaleOrder.QuantitySold >= _DiscountDefinition.MaxLimit)
                                 {

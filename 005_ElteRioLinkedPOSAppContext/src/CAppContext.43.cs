@@ -50,7 +50,7 @@ namespace ElteRio.LinkedPOS.AppContext
           {
             #region GiftVchrConditionBySalesAmt
 
-            if (oGiftVchr.ConditionIdFK == (int)enGiftVoucherRulesConditionVal.SaleAmount)
+            if (oGiftVchr.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
             {
               // The threshold is inclusive: a total equal to MaxLimit qualifies. The extra
               // positive check means a zero or negative total never earns a voucher, even when
@@ -61,7 +61,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 #region ApplyFrequencyOnce
 
                 // Once means a single voucher, however far the total exceeds MaxLimit.
-                if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.Once)
+                if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.ONETIME)
                 {
                   var oSoldGVClosedLoop = new VMSoldGiftVoucherSoldEarned();
 
@@ -85,12 +85,12 @@ namespace ElteRio.LinkedPOS.AppContext
                   oSoldGVClosedLoop.ModifiedByName = sCurUserName;
                   oSoldGVClosedLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                   oSoldGVClosedLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                  oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                  oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                 }
                 #endregion ApplyFrequencyOnce
                 #region ApplyFrequencyOnMultiple
 
-                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.OnMultiple)
+                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.REPEAT)
                 {
                   // The cast truncates, so only whole multiples count. For example, GrandTotal 250
                   // with MaxLimit 100 gives 250 / 100 = 2.5, which becomes 2 vouchers.
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     oSoldGVClosedLoop.ModifiedByName = sCurUserName;
                     oSoldGVClosedLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                     oSoldGVClosedLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                    oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                    oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                   }
                 }
                 #endregion ApplyFrequencyOnMultiple
@@ -126,7 +126,7 @@ namespace ElteRio.LinkedPOS.AppContext
             #endregion GiftVchrConditionBySalesAmt
             #region GiftVchrConditionByQtySold
 
-            else if (oGiftVchr.ConditionIdFK == (int)enGiftVoucherRulesConditionVal.Qty)
+            else if (oGiftVchr.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
             {
               // Quantity uses the same inclusive threshold and positive guard as the sale-amount
               // branch.
@@ -135,7 +135,7 @@ namespace ElteRio.LinkedPOS.AppContext
               {
                 #region ApplyFrequencyOnce
 
-                if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.Once)
+                if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.ONETIME)
                 {
                   var oSoldGVClosedLoop = new VMSoldGiftVoucherSoldEarned();
 
@@ -154,12 +154,12 @@ namespace ElteRio.LinkedPOS.AppContext
                   oSoldGVClosedLoop.ModifiedByName = sCurUserName;
                   oSoldGVClosedLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                   oSoldGVClosedLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                  oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                  oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                 }
                 #endregion ApplyFrequencyOnce
                 #region ApplyFrequencyOnMultiple
 
-                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.OnMultiple)
+                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.REPEAT)
                 {
                   // For example, QuantitySold 7 with MaxLimit 3 gives 7 / 3, which truncates to 2
                   // vouchers.
@@ -183,7 +183,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     oSoldGVClosedLoop.ModifiedByName = sCurUserName;
                     oSoldGVClosedLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                     oSoldGVClosedLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                    oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                    oSoldGVClosedLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                   }
                 }
                 #endregion ApplyFrequencyOnMultiple
@@ -200,14 +200,14 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // Open-loop mirrors the closed-loop conditions. Only the voucher amount differs: it
             // becomes a percentage of the sale.
-            if (oGiftVchr.ConditionIdFK == (int)enGiftVoucherRulesConditionVal.SaleAmount)
+            if (oGiftVchr.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
             {
               if (_SaleOrder.GrandTotal >= oGiftVchr.MaxLimit
                 && _SaleOrder.GrandTotal > 0)
               {
                 #region ApplyFrequencyOnce
 
-                if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.Once)
+                if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.ONETIME)
                 {
                   var oSoldGVOpenLoop = new VMSoldGiftVoucherSoldEarned();
 
@@ -229,12 +229,12 @@ namespace ElteRio.LinkedPOS.AppContext
                   oSoldGVOpenLoop.ModifiedByName = sCurUserName;
                   oSoldGVOpenLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                   oSoldGVOpenLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                  oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                  oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                 }
                 #endregion ApplyFrequencyOnce
                 #region ApplyFrequencyOnMultiple
 
-                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.OnMultiple)
+                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.REPEAT)
                 {
                   // The count is truncated as in the closed-loop branch. For example, GrandTotal
                   // 250 with MaxLimit 100 gives 2 vouchers.
@@ -261,7 +261,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     oSoldGVOpenLoop.ModifiedByName = sCurUserName;
                     oSoldGVOpenLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                     oSoldGVOpenLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                    oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                    oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                   }
                 }
                 #endregion ApplyFrequencyOnMultiple
@@ -270,7 +270,7 @@ namespace ElteRio.LinkedPOS.AppContext
             #endregion GiftVchrConditionBySalesAmt
             #region GiftVchrConditionByQtySold
 
-            else if (oGiftVchr.ConditionIdFK == (int)enGiftVoucherRulesConditionVal.Qty)
+            else if (oGiftVchr.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
             {
               // The trigger here is quantity, but the amount below is still based on money.
               if (_SaleOrder.QuantitySold >= oGiftVchr.MaxLimit
@@ -278,7 +278,7 @@ namespace ElteRio.LinkedPOS.AppContext
               {
                 #region ApplyFrequencyOnce
 
-                if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.Once)
+                if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.ONETIME)
                 {
                   var oSoldGVOpenLoop = new VMSoldGiftVoucherSoldEarned();
 
@@ -299,12 +299,12 @@ namespace ElteRio.LinkedPOS.AppContext
                   oSoldGVOpenLoop.ModifiedByName = sCurUserName;
                   oSoldGVOpenLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                   oSoldGVOpenLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                  oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                  oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                 }
                 #endregion ApplyFrequencyOnce
                 #region ApplyFrequencyOnMultiple
 
-                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enGiftVoucherRulesFrequency.OnMultiple)
+                else if (oGiftVchr.ApplyFrequencyIdFK == (int)enApplyFrequency.REPEAT)
                 {
                   // For example, QuantitySold 7 with MaxLimit 3 gives 2 vouchers, each priced from
                   // GrandTotal.
@@ -329,7 +329,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     oSoldGVOpenLoop.ModifiedByName = sCurUserName;
                     oSoldGVOpenLoop.OfficeIdFK = _SaleOrder.OfficeIdFK;
                     oSoldGVOpenLoop.PaymentMode = _SaleOrder.PaymentModeIdFK;
-                    oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVouchSoldStatus.NotRedeemed;
+                    oSoldGVOpenLoop.GiftVoucherSoldStatusIdFK = (int)enGiftVoucherSoldStatus.NOT_USED;
                   }
                 }
                 #endregion ApplyFrequencyOnMultiple

@@ -63,9 +63,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         // Stays null unless a type, scope and condition combination matches. Any
                         // other type or scope, including Advanced, adds nothing in this branch.
                         VMDiscountDefinitionQuoted _DiscountDefinationQuoted = null;
-                        if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.Amount)
+                        if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                         {
-                            if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.All)
+                            if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 _DiscountDefinationQuoted = new VMDiscountDefinitionQuoted(_DiscountDefination);
                                 // An Amount rule's value is taken as a fixed discount per unit,
@@ -73,9 +73,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // 8.00 in ItemTotalDiscount.
                                 _DiscountDefinationQuoted.UnitDiscountAmountCalculated = _DiscountDefination.DiscountAmountOrPercent;
                             }
-                            else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Items)
+                            else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     // Over compares the line value with MaxLimit, and reaching the
                                     // limit exactly counts. For example, a price of 12.50 times 4
@@ -86,7 +86,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         _DiscountDefinationQuoted.UnitDiscountAmountCalculated = _DiscountDefination.DiscountAmountOrPercent;
                                     }
                                 }
-                                else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     // GreaterOrEquel tests only the quantity against MaxLimit,
                                     // whatever the price.
@@ -97,7 +97,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Entities)
+                            else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
 
                                 // Entities rules match only when the item id appears in the rule's
@@ -105,7 +105,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // counts as no match.
                                 if (_DiscountDefination.DiscountEntities?.Exists((te) => string.Compare(te.DiscountEntityIdFK, _ItemQuoted.Item.ItemIdPK, true) == 0) ?? false)
                                 {
-                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if ((_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                         {
@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             _DiscountDefinationQuoted.UnitDiscountAmountCalculated = _DiscountDefination.DiscountAmountOrPercent;
                                         }
                                     }
-                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                         {
@@ -125,9 +125,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                             }
                         }
-                        else if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.Percent)
+                        else if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                         {
-                            if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.All)
+                            if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 _DiscountDefinationQuoted = new VMDiscountDefinitionQuoted(_DiscountDefination);
                                 // A Percent rule becomes a per-unit amount. For example, a price
@@ -135,9 +135,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // It is not rounded here.
                                 _DiscountDefinationQuoted.UnitDiscountAmountCalculated = _ItemQuoted.PricePerUnit / 100 * _DiscountDefination.DiscountAmountOrPercent;
                             }
-                            else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Items)
+                            else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if ((_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                     {
@@ -145,7 +145,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         _DiscountDefinationQuoted.UnitDiscountAmountCalculated = (_ItemQuoted.PricePerUnit / 100 * _DiscountDefination.DiscountAmountOrPercent);
                                     }
                                 }
-                                else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                     {
@@ -154,12 +154,12 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Entities)
+                            else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
 
                                 if (_DiscountDefination.DiscountEntities?.Exists((te) => string.Compare(te.DiscountEntityIdFK, _ItemQuoted.Item.ItemIdPK, true) == 0) ?? false)
                                 {
-                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if ((_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                         {
@@ -167,7 +167,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             _DiscountDefinationQuoted.UnitDiscountAmountCalculated = (_ItemQuoted.PricePerUnit / 100 * _DiscountDefination.DiscountAmountOrPercent);
                                         }
                                     }
-                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                         {
@@ -212,18 +212,18 @@ namespace ElteRio.LinkedPOS.AppContext
                         _DiscountDefination.MondayOn, _DiscountDefination.TuesdayOn, _DiscountDefination.WednesdayOn,
                         _DiscountDefination.ThursdayOn, _DiscountDefination.FridayOn, _DiscountDefination.SaturdayOn))
                         {
-                            if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.Amount)
+                            if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                             {
-                                if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.All)
+                                if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     // Unlike the live branch, every amount here is rounded to the
                                     // currency's decimal places. This keeps each entry consistent
                                     // with the final rounded totals.
                                     _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round(_DiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
-                                else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Items)
+                                else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         // The Over test here uses the edited unit price. If that
                                         // price is null, the line value is 0 and no positive limit
@@ -233,7 +233,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round(_DiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                         {
@@ -241,19 +241,19 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                     }
                                 }
-                                else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Entities)
+                                else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                                 {
 
                                     if (_DiscountDefination.DiscountEntities?.Exists((te) => string.Compare(te.DiscountEntityIdFK, _ItemQuoted.Item.ItemIdPK, true) == 0) ?? false)
                                     {
-                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                         {
                                             if (Math.Round(_ItemPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= _DiscountDefination.MaxLimit)
                                             {
                                                 _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round(_DiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                             }
                                         }
-                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                         {
                                             if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                             {
@@ -263,20 +263,20 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
 
                                 }
-                                else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Advanced)
+                                else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                                 {
                                     // Advanced rules are evaluated only in this branch. A null
                                     // options object counts as not applicable.
                                     if (_DiscountDefination.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) ?? false)
                                     {
-                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                         {
                                             if (Math.Round(_ItemPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= _DiscountDefination.MaxLimit)
                                             {
                                                 _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round(_DiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                             }
                                         }
-                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                         {
                                             if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                             {
@@ -286,25 +286,25 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.Percent)
+                            else if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                             {
-                                if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.All)
+                                if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.ALL)
                                 {
                                     // Percent entries are priced from the edited unit price. For
                                     // example, 20.00 at 15 percent gives 3.00. A null edited price
                                     // gives a discount of 0.
                                     _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round((_ItemPricePerUnit / 100) * (_DiscountDefination.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                 }
-                                else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Items)
+                                else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                    if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round(_ItemPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= _DiscountDefination.MaxLimit)
                                         {
                                             _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round((_ItemPricePerUnit / 100) * (_DiscountDefination.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                    else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                     {
                                         if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                         {
@@ -312,18 +312,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                     }
                                 }
-                                else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Entities)
+                                else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                                 {
                                     if (_DiscountDefination.DiscountEntities?.Exists((te) => string.Compare(te.DiscountEntityIdFK, _ItemQuoted.Item.ItemIdPK, true) == 0) ?? false)
                                     {
-                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                         {
                                             if (Math.Round(_ItemPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= _DiscountDefination.MaxLimit)
                                             {
                                                 _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round((_ItemPricePerUnit / 100) * (_DiscountDefination.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                             }
                                         }
-                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                         {
                                             if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                             {
@@ -333,18 +333,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
 
                                 }
-                                else if (_DiscountDefination.AppliesToIdFK == (int)enDiscountAppliesTo.Advanced)
+                                else if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.ADVANCED)
                                 {
                                     if (_DiscountDefination.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) ?? false)
                                     {
-                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.Over)
+                                        if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                         {
                                             if (Math.Round(_ItemPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >= _DiscountDefination.MaxLimit)
                                             {
                                                 _DiscountDefinationQuoted.UnitDiscountAmountCalculated = Math.Round((_ItemPricePerUnit / 100) * (_DiscountDefination.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                             }
                                         }
-                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.GreaterOrEquel)
+                                        else if (_DiscountDefination.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                         {
                                             if ((_ItemQuoted.QuantityQuoted) >= _DiscountDefination.MaxLimit)
                                             {

@@ -9,18 +9,11 @@ using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
-    public class CAppContext
+    public partial class CAppContext
         : CDisposable
         , ILinkedPOS
         , IElteRio
     {
-        private CRequestContext m_RequestContext;
-
-        public IAppCache Cache
-        {
-            get;
-        }
-
         public enReturnCode ApplyQuotationItemPriceInclusiveDiscountRules(VMQuotationItemsQuoted _ItemQuoted, VMQuotations _Quotation)
         {
             enReturnCode rc = enReturnCode.Success;

@@ -84,31 +84,31 @@ namespace ElteRio.LinkedPOS.AppContext
                             // Rules whose type is neither Amount nor Percent, or whose AppliesTo
                             // is neither value checked, leave _DefinitionQuoted null and add
                             // nothing.
-                            if (_DefinitionSelected.DiscountTypeIdFK == (long) enDiscountType.Amount)
+                            if (_DefinitionSelected.DiscountTypeIdFK == (long) enDiscountType.FIXED)
                             {
-                                if (_DefinitionSelected.AppliesToIdFK == (long) enDiscountAppliesTo.AllItems)
+                                if (_DefinitionSelected.AppliesToIdFK == (long) enAppliesTo.ALL)
                                 {
                                     _DefinitionQuoted                          = new VMDiscountDefinitionQuoted(_DefinitionSelected);
                                     _DefinitionQuoted.UnitDiscountAmountCalculated = Math.Round(_DefinitionSelected.DiscountAmountOrPercent,
                                                                                       CLocale.DigitsAfterDecimalInAmount);
                                 }
-                                else if (_DefinitionSelected.AppliesToIdFK == (long) enDiscountAppliesTo.ExcludeCertainItems)
+                                else if (_DefinitionSelected.AppliesToIdFK == (long) enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.ForeignItem)
+                                    if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                                     {
-                                        if (_Quotation.BadgeIdFK == (long) enCustomerBadge.ForeignItem)
+                                        if (_Quotation.BadgeIdFK == 3 /*emerald*/)
                                         {
                                             // A rule without advanced options is skipped, because
                                             // a null result is not equal to true.
                                             if (_DefinitionSelected.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) == true)
                                             {
                                                 VMItem _Item                   = null;
-                                                decimal _WACPriceWithoutTax    = 0.0M;
+                                                decimal _WACPriceWithoutTax    = 0.0M, _HighestPurchasePrice = 0.0M;
                                                 decimal _DiscountApplicableSum = 0.0M;
 
-                                                CClientContext.Current.LinkedPOS.GetItem(_ItemQuoted.ItemIdFK, out _Item, false);
+                                                CClientContext.Current.LinkedPOS.GetItem(_ItemQuoted.ItemIdFK, ref _Item, false);
                                                 CClientContext.Current.LinkedPOS.GetItemAvailableStockPurchasePrice(_ItemQuoted.ItemIdFK, enItemType.Stockable, 
-                                                                                                                    out _ , out _WACPriceWithoutTax);
+                                                                                                                    ref _HighestPurchasePrice, ref _WACPriceWithoutTax);
 
                                                 // The price is set to cost plus the fixed discount.
                                                 // For example, a selling price of 100, a cost of 60
@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         if (_DefinitionSelected.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) == true)
                                         {
-                                            if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.NotCustomerBased)
+                                            if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                             {
                                                 // The condition needs a customer with no badge and a
                                                 // rounded line gross of at least MaxLimit. For
@@ -154,7 +154,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 // which passes a MaxLimit of 50. The Amount rules
                                                 // measure the gross with PricePerUnit, while the
                                                 // Percent rules measure it with the edited price.
-                                                if ((_Quotation.BadgeIdFK == (long) enCustomerBadge.None) &&
+                                                if ((_Quotation.BadgeIdFK == (long) enBadge.SILVER) &&
                                                     Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >=
                                                      _DefinitionSelected.MaxLimit)
                                                 {
@@ -163,9 +163,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                                                                                       CLocale.DigitsAfterDecimalInAmount);
                                                 }
                                             }
-                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.WithoutStampCard)
+                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                             {
-                                                if ((_Quotation.BadgeIdFK == (long) enCustomerBadge.WithoutStampCard) &&
+                                                if ((_Quotation.BadgeIdFK == (long) enBadge.GOLD) &&
                                                     Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >=
                                                      _DefinitionSelected.MaxLimit)
                                                 {
@@ -174,9 +174,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                                                                                       CLocale.DigitsAfterDecimalInAmount);
                                                 }
                                             }
-                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.WithStampCard)
+                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                             {
-                                                if ((_Quotation.BadgeIdFK == (long) enCustomerBadge.WithStampCard) &&
+                                                if ((_Quotation.BadgeIdFK == (long) enBadge.PLATINUM) &&
                                                     Math.Round(_ItemQuoted.PricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >=
                                                      _DefinitionSelected.MaxLimit)
                                                 {
@@ -189,9 +189,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                 }
                             }
-                            else if (_DefinitionSelected.DiscountTypeIdFK == (long) enDiscountType.Percent)
+                            else if (_DefinitionSelected.DiscountTypeIdFK == (long) enDiscountType.PERCENT)
                             {
-                                if (_DefinitionSelected.AppliesToIdFK == (long) enDiscountAppliesTo.AllItems)
+                                if (_DefinitionSelected.AppliesToIdFK == (long) enAppliesTo.ALL)
                                 {
                                     _DefinitionQuoted                          = new VMDiscountDefinitionQuoted(_DefinitionSelected);
                                     // The unit discount is a percentage of the edited price. For
@@ -200,21 +200,21 @@ namespace ElteRio.LinkedPOS.AppContext
                                     _DefinitionQuoted.UnitDiscountAmountCalculated = Math.Round(_EditedPricePerUnit / (decimal) 100.0 *
                                                                                       _DefinitionSelected.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
-                                else if (_DefinitionSelected.AppliesToIdFK == (long) enDiscountAppliesTo.ExcludeCertainItems)
+                                else if (_DefinitionSelected.AppliesToIdFK == (long) enAppliesTo.CONDITIONAL)
                                 {
-                                    if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.ForeignItem)
+                                    if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                                     {
-                                        if (_Quotation.BadgeIdFK == (long) enCustomerBadge.ForeignItem)
+                                        if (_Quotation.BadgeIdFK == 3 /*emerald*/)
                                         {
                                             if (_DefinitionSelected.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) == true)
                                             {
                                                 VMItem _Item                   = null;
-                                                decimal _WACPriceWithoutTax    = 0.0M;
+                                                decimal _WACPriceWithoutTax    = 0.0M, _HighestPurchasePrice = 0.0M;
                                                 decimal _DiscountApplicableSum = 0.0M;
 
-                                                CClientContext.Current.LinkedPOS.GetItem(_ItemQuoted.ItemIdFK, out _Item, false);
+                                                CClientContext.Current.LinkedPOS.GetItem(_ItemQuoted.ItemIdFK, ref _Item, false);
                                                 CClientContext.Current.LinkedPOS.GetItemAvailableStockPurchasePrice(_ItemQuoted.ItemIdFK, enItemType.Stockable, 
-                                                                                                                    out _ , out _WACPriceWithoutTax);
+                                                                                                                    ref _HighestPurchasePrice, ref _WACPriceWithoutTax);
 
                                                 // Here the percentage is taken from the cost, not
                                                 // from the selling price. For example, a cost of 60
@@ -247,12 +247,12 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         if (_DefinitionSelected.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemQuoted.Item) == true)
                                         {
-                                            if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.NotCustomerBased)
+                                            if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                             {
                                                 // The threshold here uses the edited price times the
                                                 // quantity, so a missing edited price never reaches
                                                 // a positive MaxLimit.
-                                                if ((_Quotation.BadgeIdFK == (long) enCustomerBadge.None) &&
+                                                if ((_Quotation.BadgeIdFK == (long) enBadge.SILVER) &&
                                                     Math.Round(_EditedPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >=
                                                      _DefinitionSelected.MaxLimit)
                                                 {
@@ -262,9 +262,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                                                                                       CLocale.DigitsAfterDecimalInAmount);
                                                 }
                                             }
-                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.WithoutStampCard)
+                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                             {
-                                                if ((_Quotation.BadgeIdFK == (long) enCustomerBadge.WithoutStampCard) &&
+                                                if ((_Quotation.BadgeIdFK == (long) enBadge.GOLD) &&
                                                     Math.Round(_EditedPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >=
                                                      _DefinitionSelected.MaxLimit)
                                                 {
@@ -274,9 +274,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                                                                                       CLocale.DigitsAfterDecimalInAmount);
                                                 }
                                             }
-                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.WithStampCard)
+                                            else if (_DefinitionSelected.ConditionIdFK == (long) enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                             {
-                                                if ((_Quotation.BadgeIdFK == (long) enCustomerBadge.WithStampCard) &&
+                                                if ((_Quotation.BadgeIdFK == (long) enBadge.PLATINUM) &&
                                                     Math.Round(_EditedPricePerUnit * _ItemQuoted.QuantityQuoted, CLocale.DigitsAfterDecimalInAmount) >=
                                                      _DefinitionSelected.MaxLimit)
                                                 {

@@ -7,6 +7,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using System.Windows.Forms;
 using ElteRio.Common;
+using VMTaxEntity = ElteRio.LinkedPOS.IntegrationKit.ViewModels.VMTaxEntity;
 
 namespace ElteRio.LinkedPOS.AppContext
 {

@@ -102,7 +102,7 @@ namespace ElteRio.LinkedPOS.AppContext
             int _ClientStationCounter = 0;
             // This reads the counter without advancing it. If the current counter is 17, the
             // caller gets 17 and no number is reserved.
-            m_DbContext.GetCurrentCounter((int)enCounterType.ClientStations, ref _ClientStationCounter);
+            m_DbContext.GetCurrentCounter((int)enCounter.ClientStations, ref _ClientStationCounter);
             _ClientStationId = _ClientStationCounter;
 
             return _RetCode;
@@ -112,7 +112,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetMaxCounter(int _countertype, ref int _counterId)
         {
             // This is a direct pass-through. The meaning of _countertype is defined by
-            // enCounterType.
+            // enCounter.
             return m_DbContext.GetMaxCounter(_countertype, ref _counterId);
         }
 
@@ -135,7 +135,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // The return code of the counter advance is ignored. Only the existence check
                 // decides whether the loop stops.
-                m_DbContext.GetNextCounter((int)enCounterType.PurchaseOrderNumber, ref _PurchaseOrderId);
+                m_DbContext.GetNextCounter((int)enCounter.PurchaseOrderNumber, ref _PurchaseOrderId);
                 _RetCode = m_DbContext.IsExistingPurchaseOrderNumber(_PurchaseOrderId.ToString());
                 if (_RetCode == enReturnCode.Success)
                 {
@@ -157,7 +157,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // Each pass rereads the current counter. This return code is overwritten by the
                 // existence check two lines below.
-                _RetCode = m_DbContext.GetCurrentCounter((int)enCounterType.PurchaseOrderNumber, ref _PurchaseOrderId);
+                _RetCode = m_DbContext.GetCurrentCounter((int)enCounter.PurchaseOrderNumber, ref _PurchaseOrderId);
                 // This adds one to the local copy only. For example, a current counter of 120
                 // gives a preview of 121 and the stored counter stays at 120.
                 System.Threading.Interlocked.Increment(ref _PurchaseOrderId);
@@ -166,7 +166,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // on the number does get consumed.
                 if (_RetCode == enReturnCode.PurchaseOrderNumberExists)
                 {
-                    m_DbContext.GetNextCounter((int)enCounterType.PurchaseOrderNumber, ref _PurchaseOrderId);
+                    m_DbContext.GetNextCounter((int)enCounter.PurchaseOrderNumber, ref _PurchaseOrderId);
                     _RetCode = m_DbContext.IsExistingPurchaseOrderNumber(_PurchaseOrderId.ToString());
                 }
                 if (_RetCode == enReturnCode.Success)
@@ -188,7 +188,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // The counter is advanced, so each call consumes a station id even if the caller never
             // saves it.
-            _RetCode = m_DbContext.GetNextCounter((int)enCounterType.ClientStations, ref _ClientStationId);
+            _RetCode = m_DbContext.GetNextCounter((int)enCounter.ClientStations, ref _ClientStationId);
 
             return _RetCode;
         }
@@ -201,7 +201,7 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode _RetCode = enReturnCode.Failed;
             // The counter is advanced, so each call consumes a region id.
-            _RetCode = m_DbContext.GetNextCounter((int)enCounterType.OrganizationRegions, ref _OrgRegionId);
+            _RetCode = m_DbContext.GetNextCounter((int)enCounter.OrganizationRegions, ref _OrgRegionId);
             return _RetCode;
         }
         /// <summary>
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode _RetCode = enReturnCode.Failed;
             // The counter is advanced, so each call consumes an office id.
-            _RetCode = m_DbContext.GetNextCounter((int)enCounterType.OrganizationOffices, ref _OrgOfficeId);
+            _RetCode = m_DbContext.GetNextCounter((int)enCounter.OrganizationOffices, ref _OrgOfficeId);
             return _RetCode;
         }
 
@@ -227,7 +227,7 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode _RetCode = enReturnCode.Failed;
             // The counter is advanced, so each call consumes an order number. Unlike purchase
             // orders, the number is not checked against existing orders.
-            _RetCode = m_DbContext.GetNextCounter((int)enCounterType.Orders, ref _MyOrderId);
+            _RetCode = m_DbContext.GetNextCounter((int)enCounter.Orders, ref _MyOrderId);
 
             return _RetCode;
         }
@@ -242,7 +242,7 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode _RetCode = enReturnCode.Failed;
             // The counter is advanced, so each call consumes a delivery order id. The number is
             // not checked for existing use.
-            _RetCode = m_DbContext.GetNextCounter((int)enCounterType.DeliveryOrders, ref _DeliveryOrderId);
+            _RetCode = m_DbContext.GetNextCounter((int)enCounter.DeliveryOrders, ref _DeliveryOrderId);
             return _RetCode;
         }
 

@@ -66,7 +66,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // The outstanding amount is derived, not taken from the caller: a grand total
                     // of 100 with 40 paid leaves 60 unpaid.
                     _SaleOrder.UnpaidUnsettled = _SaleOrder.GrandTotal - _SaleOrder.PaidSettled;
-                    _SaleOrder.OrderTypeIdFK = (int)enSaleOrderType.SalesInvoice;
+                    _SaleOrder.OrderTypeIdFK = (int)enOrderType.OFFLINE;
                     _SaleOrder.InvoiceNumber = strSaleOrderInvoiceNumber;
 
 
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     _SaleOrder.OfficeIdFK = CurrentUser.CurrentOffice;
                     _SaleOrder.SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk;
                     _SaleOrder.StartEndOfDayId = CRuntimeSettings.StartEndOfDayId;
-                    _SaleOrder.SaleOrderStatusIdFK = (int)enTransStatus.Submitted;
+                    _SaleOrder.SaleOrderStatusIdFK = (int)enSaleOrderStatus.OPEN;
                     SaleOrders saleOrder  = CValueIjector.InjectFrom<SaleOrders>(new SaleOrders(), _SaleOrder);
 
                     dbContext.DbEntityCollection.Insert(saleOrder);
@@ -322,7 +322,7 @@ namespace ElteRio.LinkedPOS.AppContext
             Orders order = CValueIjector.InjectFrom<Orders>(new Orders (), _Order);
 
             OrderRoutes acceptedRoute = new OrderRoutes();
-            acceptedRoute.EntityState = DAOBase.enEntityState.InsertUpdate;
+            acceptedRoute.EntityState = (int)enEntityState.InsertUpdate;
 
             acceptedRoute.OrderRouteGlobalUniqueId = Guid.NewGuid().ToString();
             acceptedRoute.OrderGlobalUniqueId = order.OrderGlobalUniqueId;
@@ -402,7 +402,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // copied from it.
             _PurchaseOrder.PaymentType = _PurchaseOrder.PaymentInfo.PaymentMode;
             _PurchaseOrder.PaidAmount = _PurchaseOrder.PaymentInfo.SettledAmount;
-            _PurchaseOrder.PurchaseOrderStatusIdFK = (int)enTransStatus.Completed;
+            _PurchaseOrder.PurchaseOrderStatusIdFK = (int)enPurchaseOrderStatus.COMPLETED;
             // The row's Action decides whether the purchase is inserted or updated.
             entityList.Add(CValueIjector.InjectFrom<PurchaseOrders>(new PurchaseOrders (), _PurchaseOrder), _PurchaseOrder.Action);
    

@@ -150,13 +150,13 @@ namespace ElteRio.LinkedPOS.AppContext
             LedgerGeneral _LedgerInventory = new LedgerGeneral();
             // The description only depends on the payment type. Any type not listed, including
             // MobileMoney, is described as "Cash Purchase".
-            if (_Order.PaymentType == (int)Payments.Cash)
+            if (_Order.PaymentType == (int)enPaymentMode.CASH)
                 _LedgerInventory.EntryDescription = "Cash Purchase";
-            else if (_Order.PaymentType == (int)Payments.Credit)
+            else if (_Order.PaymentType == (int)enPaymentMode.CREDITCARD)
                 _LedgerInventory.EntryDescription = "Credit Purchase";
-            else if (_Order.PaymentType == (int)Payments.Debit)
+            else if (_Order.PaymentType == (int)enPaymentMode.DEBITCARD)
                 _LedgerInventory.EntryDescription = "Debit Purchase";
-            else if (_Order.PaymentType == (int)Payments.Cheque)
+            else if (_Order.PaymentType == (int)enPaymentMode.CHEQUE)
                 _LedgerInventory.EntryDescription = "Cheque Purchase";
             else
                 _LedgerInventory.EntryDescription = "Cash Purchase";
@@ -178,28 +178,28 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The payment type chooses both the description and the account that the paid
                 // amount is credited to. Unknown types fall back to the cash account.
                 LedgerGeneral _LedgerCash = new LedgerGeneral();
-                if (_Order.PaymentType == (int)Payments.Cash)
+                if (_Order.PaymentType == (int)enPaymentMode.CASH)
                 {
                     _LedgerCash.EntryDescription = "Cash Purchase";
                     _LedgerCash.AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK;
                 }
-                else if (_Order.PaymentType == (int)Payments.Credit)
+                else if (_Order.PaymentType == (int)enPaymentMode.CREDITCARD)
                 {
                     _LedgerCash.EntryDescription = "Credit Purchase";
                     _LedgerCash.AccountIdFK = POSConstants.ACCOUNT_Credit_Cards.AccountIdPK;
                 }
-                else if (_Order.PaymentType == (int)Payments.Debit)
+                else if (_Order.PaymentType == (int)enPaymentMode.DEBITCARD)
                 {
                     _LedgerCash.EntryDescription = "Debit Purchase";
                     _LedgerCash.AccountIdFK = POSConstants.ACCOUNT_Debit_Cards.AccountIdPK;
                 }
-                else if (_Order.PaymentType == (int)Payments.Cheque)
+                else if (_Order.PaymentType == (int)enPaymentMode.CHEQUE)
                 {
                     _LedgerCash.EntryDescription = "Cheque Purchase";
                     _LedgerCash.AccountIdFK = POSConstants.ACCOUNT_Bank_Account.AccountIdPK;
 
                 }
-                else if (_Order.PaymentType == (int)Payments.MobileMoney)
+                else if (_Order.PaymentType == (int)enPaymentMode.MOBILEMONEY)
                 {
                     _LedgerCash.EntryDescription = "Mobile Money Purchase";
                     _LedgerCash.AccountIdFK = POSConstants.ACCOUNT_Mobile_Money.AccountIdPK;

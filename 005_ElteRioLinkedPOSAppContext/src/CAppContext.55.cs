@@ -23,7 +23,7 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             DbEntityList dbEntityList = new DbEntityList();
             List<AccountingFX> _FX = null;
-            m_DbContext.GetList(ref _FX);
+            m_DbContext.GetList(ref _FX, null);
             // Every stored currency whose ISO code (compared without case) is absent from the
             // incoming list is deleted. Matches are flagged as updates so the save loop below
             // writes them as updates, not creates.
@@ -258,7 +258,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // photo, so one broken image does not fail the whole list.
                         try
                         {
-                            vmMenuName.MenuPhoto = Convert.FromBase64String(_Settings.SettingValueEx).ToImage();
+                            vmMenuName.MenuPhoto = CTypeHelper.ToImage(Convert.FromBase64String(_Settings.SettingValueEx));
                         }
                         catch (Exception ex)
                         {

@@ -26,7 +26,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             RestuOrders restuOrder = null;
             List<RestuOrderItems> restuOrderKOT = null;
-            enReturnCode = m_DbContext.GetRestuOrder(out restuOrder, _RestuOrderId, _InvoiceNumber);
+            enReturnCode = m_DbContext.GetRestuOrder(ref restuOrder, _RestuOrderId, _InvoiceNumber);
 
             if (enReturnCode != enReturnCode.Success)
             {
@@ -40,7 +40,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 return enReturnCode.NotFound;
             }
 
-            enReturnCode = m_DbContext.GetRestuOrderItems(restuOrder.RestuOrderIdPK, out restuOrderKOT);
+            enReturnCode = m_DbContext.GetRestuOrderItems(restuOrder.RestuOrderIdPK, ref restuOrderKOT);
 
             if (enReturnCode != enReturnCode.Success)
             {
@@ -48,14 +48,14 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             List<RestuOrderTaxes> restuOrderTaxList = null;
-            enReturnCode = m_DbContext.GetRestuOrderTaxes(restuOrder.RestuOrderIdPK, out restuOrderTaxList);
+            enReturnCode = m_DbContext.GetRestuOrderTaxes(restuOrder.RestuOrderIdPK, ref restuOrderTaxList);
             if (enReturnCode != enReturnCode.Success)
             {
                 return enReturnCode;
             }
 
             List<RestuOrderDiscounts> restuOrderDiscList = null;
-             enReturnCode = m_DbContext.GetRestuOrderDiscounts(restuOrder.RestuOrderIdPK, out restuOrderDiscList);
+             enReturnCode = m_DbContext.GetRestuOrderDiscounts(restuOrder.RestuOrderIdPK, ref restuOrderDiscList);
             if (enReturnCode != enReturnCode.Success)
             {
                 return enReturnCode;
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     List<RestuOrderItemDiscounts> restuOrderItemDiscList = null;
                     // The return code of this lookup is not checked. An item without discount rows
                     // simply gets no applied rules.
-                    m_DbContext.GetRestuOrderItemDiscounts(vmKOT.RestuOrderItemIdPK, out restuOrderItemDiscList);
+                    m_DbContext.GetRestuOrderItemDiscounts(vmKOT.RestuOrderItemIdPK, ref restuOrderItemDiscList);
                     if (restuOrderItemDiscList?.Count > 0)
                     {
                         foreach (var restuOrderItemDisc in restuOrderItemDiscList)
@@ -115,7 +115,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     List<RestuOrderItemModifiers> modifiersList = null;
                     // Modifiers are read per item, after that item's own discounts, so each one
                     // lands under its parent item.
-                    m_DbContext.GetRestuOrderItemModifiers(kotItem.RestuOrderItemIdPK, out modifiersList);
+                    m_DbContext.GetRestuOrderItemModifiers(kotItem.RestuOrderItemIdPK, ref modifiersList);
                     if (modifiersList?.Count > 0)
                     {
                         foreach (var kotMod in modifiersList)
@@ -125,7 +125,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             List<RestuOrderItemDiscounts> restuOrderItemModDiscList = null;
                             // Modifier discounts use the same item-discount lookup, keyed by the
                             // modifier's id instead of an item id.
-                            m_DbContext.GetRestuOrderItemDiscounts(kotMod.RestuOrderItemModifierIdPK, out restuOrderItemModDiscList);
+                            m_DbContext.GetRestuOrderItemDiscounts(kotMod.RestuOrderItemModifierIdPK, ref restuOrderItemModDiscList);
                             if (restuOrderItemModDiscList?.Count > 0)
                             {
                                 foreach (var restuOrderItemModDisc in restuOrderItemModDiscList)
@@ -170,7 +170,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     if (taxDefination == null && ordrTax.TaxDefinitionIdFK.HasValue)
                     {
                         ElteRio.LinkedPOS.DbContext.TaxDefinitions taxDefinationDbContext = null;
-                        m_DbContext.GetTaxDefination(m_RequestContext, ordrTax.TaxDefinitionIdFK.Value, out taxDefinationDbContext);
+                        m_DbContext.GetTaxDefination(m_RequestContext, ordrTax.TaxDefinitionIdFK.Value, ref taxDefinationDbContext);
                         // A tax whose definition exists in neither the cache nor the database is
                         // left out of the order.
                         if (taxDefinationDbContext == null)
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // This lookup's result is not assigned to enReturnCode. A failure here still returns
             // the earlier success, with no payments listed.
-            m_DbContext.GetPaymentEntries(out ledgerList, vmRestuOrder.RestuOrderIdPK);
+            m_DbContext.GetPaymentEntries(ref ledgerList, vmRestuOrder.RestuOrderIdPK);
             if (ledgerList != null && ledgerList.Count > 0)
             {
                 foreach (var add in ledgerList)
@@ -240,27 +240,27 @@ namespace ElteRio.LinkedPOS.AppContext
                         // none of the listed ones yields no payment entry.
                         if (string.Compare(add.AccountIdFK, POSConstants.ACCOUNT_Cash.AccountIdPK, true) == 0)
                         {
-                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)POSConstants.PaymentType.CASH };
+                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)enPaymentMode.CASH };
                         }
                         else if (string.Compare(add.AccountIdFK, POSConstants.ACCOUNT_Mobile_Money.AccountIdPK, true) == 0)
                         {
-                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)POSConstants.PaymentType.MobileMoney };
+                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)enPaymentMode.MOBILEMONEY };
                         }
                         else if (string.Compare(add.AccountIdFK, POSConstants.ACCOUNT_EFT.AccountIdPK, true) == 0)
                         {
-                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)POSConstants.PaymentType.ECR };
+                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)enPaymentMode.EFT };
                         }
                         else if (string.Compare(add.AccountIdFK, POSConstants.ACCOUNT_Debit_Cards.AccountIdPK, true) == 0)
                         {
-                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)POSConstants.PaymentType.DebitCard };
+                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)enPaymentMode.DEBITCARD };
                         }
                         else if (string.Compare(add.AccountIdFK, POSConstants.ACCOUNT_Credit_Cards.AccountIdPK, true) == 0)
                         {
-                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)POSConstants.PaymentType.CreditCard };
+                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)enPaymentMode.CREDITCARD };
                         }
                         else if (string.Compare(add.AccountIdFK, POSConstants.ACCOUNT_Bank_Account.AccountIdPK, true) == 0)
                         {
-                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)POSConstants.PaymentType.MobileMoney };
+                            paymentInfo = new VMPaymentInfo { PaymentMode = (int)enPaymentMode.MOBILEMONEY };
                         }
 
                         if (paymentInfo != null)
@@ -293,7 +293,7 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode enReturnCode = enReturnCode.Success;
             RestuOrders restuOrder = null;
-            enReturnCode = m_DbContext.GetRestuOrder(_OrderSourceType, _FloorId, _TableOrRoomId, out restuOrder);
+            enReturnCode = m_DbContext.GetRestuOrder(_OrderSourceType, _FloorId, _TableOrRoomId, ref restuOrder);
             if (enReturnCode != enReturnCode.Success)
             {
                 return enReturnCode;
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode enReturnCode = enReturnCode.Success;
             RestuOrders restuOrder = null;
-            enReturnCode = m_DbContext.GetRestuOrder(out restuOrder,_RestuOrderId, _InvoiceNumber);
+            enReturnCode = m_DbContext.GetRestuOrder(ref restuOrder,_RestuOrderId, _InvoiceNumber);
             if (enReturnCode != enReturnCode.Success)
             {
                 return enReturnCode;

@@ -2,7 +2,6 @@
 
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Common.Constants;
 using System;
 using System.Collections.Generic;
 using ElteRio.LinkedPOS.Exceptions;
@@ -109,7 +108,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 AssignedDateTime = CUtility.GetCurrentDateTime(),
                                 AssignedBy = CurrentUser.UserId,
                                 AssignedByName = CurrentUser.FullName,
-                                DepartmentalStatusIdFK = (Int32)enRestuDepartmentalStatus.PENDING
+                                DepartmentalStatusIdFK = (Int32)enRestuOrderStage.ORDER
                             });
                             restuDepartmentAdded.Add(restuDepartmentId, restuDepartmentId);
                         }
@@ -162,7 +161,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         if (item.RestuDepartmentIdFK == _DepartmentId)
                         {
-                            item.DepartmentalStatusIdFK = (Int32)enRestuDepartmentalStatus.PENDING;
+                            item.DepartmentalStatusIdFK = (Int32)enRestuOrderStage.ORDER;
                             // The return code of this save is not assigned to retCode, so the
                             // method reports Success whatever this save returns.
                             this.m_DbContext.SaveUpdate(item, enEntityState.Updated);
@@ -211,7 +210,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             item.CompletedDateTime = CUtility.GetCurrentDateTime();
                             item.CompletedBy = CurrentUser.UserId;
                             item.CompletedByName = CurrentUser.FullName;
-                            item.DepartmentalStatusIdFK = (Int32)enRestuDepartmentalStatus.PREPARED;
+                            item.DepartmentalStatusIdFK = (Int32)enRestuOrderStage.PREPARED;
 
                             // Only the first row that matches the department is updated. Its save
                             // result becomes the method's return code.

@@ -53,15 +53,15 @@ namespace ElteRio.LinkedPOS.AppContext
                                                       l_DiscountPolicyPercent.ThursdayOn,
                                                       l_DiscountPolicyPercent.FridayOn,
                                                       l_DiscountPolicyPercent.SaturdayOn)
-                                                       && l_DiscountPolicyPercent.DiscountTypeIdFK == enDiscountType.Percent)
+                                                       && l_DiscountPolicyPercent.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                     {
-                        if (l_DiscountPolicyPercent.AppliesToIdFK == enDiscountAppliesTo.AllItems)
+                        if (l_DiscountPolicyPercent.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             l_DiscountDefaultAllItems += l_DiscountPolicyPercent.DiscountAmountOrPercent;
                         }
-                        else if (l_DiscountPolicyPercent.AppliesToIdFK == enDiscountAppliesTo.Conditional)
+                        else if (l_DiscountPolicyPercent.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
-                            if (l_DiscountPolicyPercent.ConditionIdFK == enDiscountCondition.MinimumItemAmount)
+                            if (l_DiscountPolicyPercent.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 // MaxLimit acts as a minimum here. The rule matches when the
                                 // rounded line amount (unit price times quantity) is at least that
@@ -71,12 +71,12 @@ namespace ElteRio.LinkedPOS.AppContext
                                     l_DiscountDefaultAllItems += l_DiscountPolicyPercent.DiscountAmountOrPercent;
                                 }
                             }
-                            else if (l_DiscountPolicyPercent.ConditionIdFK == enDiscountCondition.MinimumItemQuantity && _ItemSold.QuantitySold >= l_DiscountPolicyPercent.MaxLimit)
+                            else if (l_DiscountPolicyPercent.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN && _ItemSold.QuantitySold >= l_DiscountPolicyPercent.MaxLimit)
                             {
                                 l_DiscountDefaultAllItems += l_DiscountPolicyPercent.DiscountAmountOrPercent;
                             }
                         }
-                        else if (l_DiscountPolicyPercent.AppliesToIdFK == enDiscountAppliesTo.Item)
+                        else if (l_DiscountPolicyPercent.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                         {
                             // specific item.... refer entity
                             if (l_DiscountPolicyPercent.DiscountEntities?.Exists(te =>
@@ -86,14 +86,14 @@ namespace ElteRio.LinkedPOS.AppContext
                                 return string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0;
                             }) ?? false)
                             {
-                                if (l_DiscountPolicyPercent.ConditionIdFK == enDiscountCondition.MinimumItemAmount)
+                                if (l_DiscountPolicyPercent.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= l_DiscountPolicyPercent.MaxLimit)
                                     {
                                         l_DiscountDefaultAllItems += l_DiscountPolicyPercent.DiscountAmountOrPercent;
                                     }
                                 }
-                                else if (l_DiscountPolicyPercent.ConditionIdFK == enDiscountCondition.MinimumItemQuantity && _ItemSold.QuantitySold >= l_DiscountPolicyPercent.MaxLimit)
+                                else if (l_DiscountPolicyPercent.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN && _ItemSold.QuantitySold >= l_DiscountPolicyPercent.MaxLimit)
                                 {
                                     l_DiscountDefaultAllItems += l_DiscountPolicyPercent.DiscountAmountOrPercent;
                                 }
@@ -138,18 +138,18 @@ namespace ElteRio.LinkedPOS.AppContext
                         // for both follow the same AllItems, Conditional and Item pattern. A rule
                         // of any other type, or one whose condition does not match, leaves the
                         // definition null and records nothing.
-                        if (l_DiscountPolicyAbsolute.DiscountTypeIdFK == enDiscountType.Absolute)
+                        if (l_DiscountPolicyAbsolute.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                         {
-                            if (l_DiscountPolicyAbsolute.AppliesToIdFK == enDiscountAppliesTo.AllItems)
+                            if (l_DiscountPolicyAbsolute.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 l_ItemAppliedDiscountDefinition = new VMDiscountDefinitionSold(l_DiscountPolicyAbsolute);
                                 // For absolute rules, the configured amount is the unit discount
                                 // as it stands, independent of the price.
                                 l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round(l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == enDiscountAppliesTo.Conditional)
+                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemAmount)
+                                if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= l_DiscountPolicyAbsolute.MaxLimit)
                                     {
@@ -157,13 +157,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                         l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round(l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemQuantity && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
+                                else if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
                                 {
                                     l_ItemAppliedDiscountDefinition = new VMDiscountDefinitionSold(l_DiscountPolicyAbsolute);
                                     l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round(l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == enDiscountAppliesTo.Item)
+                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
                                 // specific item.... refer entity
                                 if (l_DiscountPolicyAbsolute.DiscountEntities?.Exists(te =>
@@ -171,7 +171,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     return string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0;
                                 }) ?? false)
                                 {
-                                    if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemAmount)
+                                    if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= l_DiscountPolicyAbsolute.MaxLimit)
                                         {
@@ -179,7 +179,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round(l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemQuantity && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
+                                    else if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
                                     {
                                         l_ItemAppliedDiscountDefinition = new VMDiscountDefinitionSold(l_DiscountPolicyAbsolute);
                                         l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round(l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -187,9 +187,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (l_DiscountPolicyAbsolute.DiscountTypeIdFK == enDiscountType.Percent)
+                        else if (l_DiscountPolicyAbsolute.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                         {
-                            if (l_DiscountPolicyAbsolute.AppliesToIdFK == enDiscountAppliesTo.AllItems)
+                            if (l_DiscountPolicyAbsolute.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 l_ItemAppliedDiscountDefinition = new VMDiscountDefinitionSold(l_DiscountPolicyAbsolute);
                                 // Uses the raised unit price. With a unit price of 100 and 10%,
@@ -197,9 +197,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // amount added by the gross-up.
                                 l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit) / 100 * l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
-                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == enDiscountAppliesTo.Conditional)
+                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                             {
-                                if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemAmount)
+                                if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= l_DiscountPolicyAbsolute.MaxLimit)
                                     {
@@ -207,13 +207,13 @@ namespace ElteRio.LinkedPOS.AppContext
                                         l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit) / 100 * l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemQuantity && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
+                                else if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
                                 {
                                     l_ItemAppliedDiscountDefinition = new VMDiscountDefinitionSold(l_DiscountPolicyAbsolute);
                                     l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit) / 100 * l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == enDiscountAppliesTo.Item)
+                            else if (l_DiscountPolicyAbsolute.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                             {
                                 // specific item.... refer entity
                                 if (l_DiscountPolicyAbsolute.DiscountEntities?.Exists(te =>
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     return string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0;
                                 }) ?? false)
                                 {
-                                    if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemAmount)
+                                    if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                     {
                                         if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= l_DiscountPolicyAbsolute.MaxLimit)
                                         {
@@ -229,7 +229,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit) / 100 * l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
                                     }
-                                    else if (l_DiscountPolicyAbsolute.ConditionIdFK == enDiscountCondition.MinimumItemQuantity && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
+                                    else if (l_DiscountPolicyAbsolute.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN && _ItemSold.QuantitySold >= l_DiscountPolicyAbsolute.MaxLimit)
                                     {
                                         l_ItemAppliedDiscountDefinition = new VMDiscountDefinitionSold(l_DiscountPolicyAbsolute);
                                         l_ItemAppliedDiscountDefinition.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit) / 100 * l_DiscountPolicyAbsolute.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);

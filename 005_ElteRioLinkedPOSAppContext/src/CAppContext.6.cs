@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ElteRio.Common;
+using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -120,27 +121,27 @@ namespace ElteRio.LinkedPOS.AppContext
                                 VMPaymentInfo vPaymentInfo = null;
                                 if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Cash.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Cash.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CASH };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Mobile_Money.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Mobile_Money.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.MOBILEMONEY };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_EFT.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_EFT.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.EFT };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Debit_Cards.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Debit_Cards.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.DEBITCARD };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Credit_Cards.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Credit_Cards.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CREDITCARD };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Bank_Account.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Bank_Account.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CHEQUE };
                                 }
 
                                 // Every recognised ledger debit is taken as fully settled: due,
@@ -251,27 +252,27 @@ namespace ElteRio.LinkedPOS.AppContext
                                 VMPaymentInfo vPaymentInfo = null;
                                 if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Cash.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Cash.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CASH };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Mobile_Money.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Mobile_Money.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.MOBILEMONEY };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_EFT.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_EFT.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.EFT };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Debit_Cards.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Debit_Cards.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.DEBITCARD };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Credit_Cards.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Credit_Cards.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CREDITCARD };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Bank_Account.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Bank_Account.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CHEQUE };
                                 }
 
                                 if (vPaymentInfo != null)
@@ -373,27 +374,27 @@ namespace ElteRio.LinkedPOS.AppContext
                                 VMPaymentInfo vPaymentInfo = null;
                                 if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Cash.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Cash.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CASH };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Mobile_Money.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Mobile_Money.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.MOBILEMONEY };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_EFT.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_EFT.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.EFT };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Debit_Cards.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Debit_Cards.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.DEBITCARD };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Credit_Cards.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Credit_Cards.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CREDITCARD };
                                 }
                                 else if (string.Compare(ledger.AccountIdFK, POSConstants.ACCOUNT_Bank_Account.AccountIdPK, true) == 0)
                                 {
-                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = POSConstants.ACCOUNT_Bank_Account.PaymentModeFK };
+                                    vPaymentInfo = new VMPaymentInfo() { PaymentMode = (int)enPaymentMode.CHEQUE };
                                 }
 
                                 if (vPaymentInfo != null)

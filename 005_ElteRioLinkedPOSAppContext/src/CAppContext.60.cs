@@ -34,8 +34,8 @@ namespace ElteRio.LinkedPOS.AppContext
 			// Automatic discounts are blocked when the order carries any coupon or the item is
 			// flagged to skip rules. A null order or a null coupon list counts as having no
 			// coupons.
-			bool bSkipDiscountRules = _RestuOrder?.AppliedDiscountCouponsList?.Count > 0 || _ItemSold.Item.SkipDiscountRules == enYesOrNo.Yes;
-			if (!bSkipDiscountRules && _ItemSold.HasCustomizedDiscountRules == enYesOrNo.Yes)
+			bool bSkipDiscountRules = _RestuOrder?.AppliedDiscountCouponsList?.Count > 0 || _ItemSold.Item.SkipDiscountRules == (int)enYesNo.Yes;
+			if (!bSkipDiscountRules && _ItemSold.HasCustomizedDiscountRules == (int)enYesNo.Yes)
 			{
 				if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
 				{
@@ -47,17 +47,17 @@ namespace ElteRio.LinkedPOS.AppContext
 						// active at the current local time.
 						if ((oDiscount.DiscountDefinitionIdPK == -1 || oDiscount.DiscountDefinitionIdPK == -2) || DateTime.Now.IsDateTimeInRange(oDiscount.StartedAt, oDiscount.EndedAt, oDiscount.SundayOn, oDiscount.MondayOn, oDiscount.TuesdayOn, oDiscount.WednesdayOn, oDiscount.ThursdayOn, oDiscount.FridayOn, oDiscount.SaturdayOn))
 						{
-							if (oDiscount.DiscountTypeIdFK == enDiscountTypes.Percent)
+							if (oDiscount.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
 							{
-								if (oDiscount.AppliesToIdFK == enDiscountAppliesTo.AllOrders)
+								if (oDiscount.AppliesToIdFK == (int)enAppliesTo.ALL)
 								{
 									// For Percent rules, the rule's value itself, rounded, becomes
 									// the per-unit discount.
 									oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(oDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 								}
-								else if (oDiscount.AppliesToIdFK == enDiscountAppliesTo.Amount)
+								else if (oDiscount.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
 								{
-									if (oDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+									if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 									{
 										// MaxLimit works as an inclusive lower bound on the line
 										// cost. The line cost is rounded to currency digits before
@@ -67,7 +67,7 @@ namespace ElteRio.LinkedPOS.AppContext
 											oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(oDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 										}
 									}
-									else if (oDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+									else if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 									{
 										// For the quantity condition, MaxLimit is an inclusive
 										// minimum on the quantity sold.
@@ -77,20 +77,20 @@ namespace ElteRio.LinkedPOS.AppContext
 										}
 									}
 								}
-								else if (oDiscount.AppliesToIdFK == enDiscountAppliesTo.Entity)
+								else if (oDiscount.AppliesToIdFK == (int)enAppliesTo.SELECTED)
 								{
 									// Item ids are compared without regard to case. A null entity
 									// list never matches, so the rule does not apply.
 									if (oDiscount.DiscountEntities?.Exists(te => (string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0)) == true)
 									{
-										if (oDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+										if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 										{
 											if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= oDiscount.MaxLimit)
 											{
 												oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(oDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 											}
 										}
-										else if (oDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+										else if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 										{
 											if (_ItemSold.QuantitySold >= oDiscount.MaxLimit)
 											{
@@ -100,25 +100,25 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 							}
-							else if (oDiscount.DiscountTypeIdFK == enDiscountTypes.Itemized)
+							else if (oDiscount.DiscountTypeIdFK == (int)enDiscountType.FIXED)
 							{
-								if (oDiscount.AppliesToIdFK == enDiscountAppliesTo.AllOrders)
+								if (oDiscount.AppliesToIdFK == (int)enAppliesTo.ALL)
 								{
 									// For Itemized rules, DiscountAmountOrPercent is read as a
 									// percentage of the unit price. For example, 12.50 at 20 gives
 									// a unit discount of 2.50.
 									oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit / 100.0M) * oDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 								}
-								else if (oDiscount.AppliesToIdFK == enDiscountAppliesTo.Amount)
+								else if (oDiscount.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
 								{
-									if (oDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+									if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 									{
 										if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= oDiscount.MaxLimit)
 										{
 											oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit / 100.0M) * oDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 										}
 									}
-									else if (oDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+									else if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 									{
 										if (_ItemSold.QuantitySold >= oDiscount.MaxLimit)
 										{
@@ -126,18 +126,18 @@ namespace ElteRio.LinkedPOS.AppContext
 										}
 									}
 								}
-								else if (oDiscount.AppliesToIdFK == enDiscountAppliesTo.Entity)
+								else if (oDiscount.AppliesToIdFK == (int)enAppliesTo.SELECTED)
 								{
 									if (oDiscount.DiscountEntities?.Exists(te => (string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0)) == true)
 									{
-										if (oDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+										if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 										{
 											if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= oDiscount.MaxLimit)
 											{
 												oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round((_ItemSold.PricePerUnit / 100.0M) * oDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 											}
 										}
-										else if (oDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+										else if (oDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 										{
 											if (_ItemSold.QuantitySold >= oDiscount.MaxLimit)
 											{
@@ -170,16 +170,16 @@ namespace ElteRio.LinkedPOS.AppContext
 						// This is reset for every rule, so a rule whose conditions fail adds
 						// nothing and is not recorded.
 						VMDiscountDefinitionSold oAppliedDiscountItem = null;
-						if (cDiscount.DiscountTypeIdFK == enDiscountTypes.Percent)
+						if (cDiscount.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
 						{
-							if (cDiscount.AppliesToIdFK == enDiscountAppliesTo.AllOrders)
+							if (cDiscount.AppliesToIdFK == (int)enAppliesTo.ALL)
 							{
 								oAppliedDiscountItem = new VMDiscountDefinitionSold(cDiscount);
 								oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(cDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 							}
-							else if (cDiscount.AppliesToIdFK == enDiscountAppliesTo.Amount)
+							else if (cDiscount.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
 							{
-								if (cDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+								if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 								{
 									if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= cDiscount.MaxLimit)
 									{
@@ -187,7 +187,7 @@ namespace ElteRio.LinkedPOS.AppContext
 										oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(cDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 									}
 								}
-								else if (cDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+								else if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 								{
 									if (_ItemSold.QuantitySold >= cDiscount.MaxLimit)
 									{
@@ -196,11 +196,11 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 							}
-							else if (cDiscount.AppliesToIdFK == enDiscountAppliesTo.Entity)
+							else if (cDiscount.AppliesToIdFK == (int)enAppliesTo.SELECTED)
 							{
 								if (cDiscount.DiscountEntities?.Exists(te => (string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0)) == true)
 								{
-									if (cDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+									if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 									{
 										if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= cDiscount.MaxLimit)
 										{
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS.AppContext
 											oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(cDiscount.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 										}
 									}
-									else if (cDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+									else if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 									{
 										if (_ItemSold.QuantitySold >= cDiscount.MaxLimit)
 										{
@@ -219,16 +219,16 @@ namespace ElteRio.LinkedPOS.AppContext
 								}
 							}
 						}
-						else if (cDiscount.DiscountTypeIdFK == enDiscountTypes.Itemized)
+						else if (cDiscount.DiscountTypeIdFK == (int)enDiscountType.FIXED)
 						{
-							if (cDiscount.AppliesToIdFK == enDiscountAppliesTo.AllOrders)
+							if (cDiscount.AppliesToIdFK == (int)enAppliesTo.ALL)
 							{
 								oAppliedDiscountItem = new VMDiscountDefinitionSold(cDiscount);
 								oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(((_ItemSold.PricePerUnit / 100.0M) * cDiscount.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
 							}
-							else if (cDiscount.AppliesToIdFK == enDiscountAppliesTo.Amount)
+							else if (cDiscount.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
 							{
-								if (cDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+								if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 								{
 									if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= cDiscount.MaxLimit)
 									{
@@ -236,7 +236,7 @@ namespace ElteRio.LinkedPOS.AppContext
 										oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(((_ItemSold.PricePerUnit / 100.0M) * cDiscount.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
 									}
 								}
-								else if (cDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+								else if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 								{
 									if (_ItemSold.QuantitySold >= cDiscount.MaxLimit)
 									{
@@ -245,11 +245,11 @@ namespace ElteRio.LinkedPOS.AppContext
 									}
 								}
 							}
-							else if (cDiscount.AppliesToIdFK == enDiscountAppliesTo.Entity)
+							else if (cDiscount.AppliesToIdFK == (int)enAppliesTo.SELECTED)
 							{
 								if (cDiscount.DiscountEntities?.Exists(te => (string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0)) == true)
 								{
-									if (cDiscount.ConditionIdFK == enDiscountConditions.OrderCost) //Order Cost
+									if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN) //Order Cost
 									{
 										if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= cDiscount.MaxLimit)
 										{
@@ -257,7 +257,7 @@ namespace ElteRio.LinkedPOS.AppContext
 											oAppliedDiscountItem.UnitDiscountAmountCalculated = Math.Round(((_ItemSold.PricePerUnit / 100.0M) * cDiscount.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
 										}
 									}
-									else if (cDiscount.ConditionIdFK == enDiscountConditions.OrderQuantity) //Order Quantity
+									else if (cDiscount.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) //Order Quantity
 									{
 										if (_ItemSold.QuantitySold >= cDiscount.MaxLimit)
 										{

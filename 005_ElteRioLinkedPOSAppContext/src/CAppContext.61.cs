@@ -64,20 +64,20 @@ namespace ElteRio.LinkedPOS.AppContext
                         continue;
                     }
 
-                    if (discDefEntry.DiscountTypeIdFK != (int)IntegrationKit.enDiscountType.Percent)
+                    if (discDefEntry.DiscountTypeIdFK != (int)enDiscountType.PERCENT)
                     {
                         continue;
                     }
 
 
                     // Whole-order rules apply without any amount, quantity or item condition.
-                    if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Whole_Order)
+                    if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         decTotalDiscountPercent = decTotalDiscountPercent + discDefEntry.DiscountAmountOrPercent;
 
-                    } else if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Order_Items) {
+                    } else if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL) {
 
-                        if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Order_Amount)
+                        if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             // The Order_Amount condition compares this line's own rounded value
                             // (unit price times quantity) with MaxLimit. It does not use the
@@ -88,7 +88,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 decTotalDiscountPercent = decTotalDiscountPercent + discDefEntry.DiscountAmountOrPercent;
                             }
 
-                        } else if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Quantity) {
+                        } else if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                             // The Quantity condition is inclusive as well. Three sold meets a
                             // MaxLimit of 3.
@@ -99,7 +99,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
 
 
-                    } else if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Applicable_Items) { // Applicable to Menu Items
+                    } else if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.SELECTED) { // Applicable to Menu Items
 
                         // The item must be listed among the rule's entities. The ID match ignores
                         // case, and a rule with no entity list never matches.
@@ -107,14 +107,14 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         if (bIsApplicable)
                         {
-                            if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Order_Amount)
+                            if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if ((Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= discDefEntry.MaxLimit))
                                 {
                                     decTotalDiscountPercent = decTotalDiscountPercent + discDefEntry.DiscountAmountOrPercent;
                                 }
 
-                            } else if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Quantity) {
+                            } else if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                                 if ((_ItemSold.QuantitySold >= discDefEntry.MaxLimit))
                                 {
@@ -163,10 +163,10 @@ namespace ElteRio.LinkedPOS.AppContext
                     // non-null result is recorded below.
                     VMDiscountDefinitionSold objDiscountSold = null;
 
-                    if (discDefEntry.DiscountTypeIdFK == (int)IntegrationKit.enDiscountType.Amount) {
+                    if (discDefEntry.DiscountTypeIdFK == (int)enDiscountType.FIXED) {
 
 
-                        if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Whole_Order)
+                        if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             objDiscountSold = new VMDiscountDefinitionSold(discDefEntry);
                             // A fixed-amount rule gives the same discount per unit whatever the
@@ -174,9 +174,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             objDiscountSold.UnitDiscountAmountCalculated = Math.Round(discDefEntry.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 
 
-                        } else if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Order_Items) {
+                        } else if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL) {
 
-                            if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Order_Amount)
+                            if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 // Amount-type rules test the same inclusive per-line value
                                 // condition as the percentage pass. At this point it runs on the
@@ -187,7 +187,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     objDiscountSold.UnitDiscountAmountCalculated = Math.Round(discDefEntry.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
 
-                            } else if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Quantity) {
+                            } else if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                                 if ((_ItemSold.QuantitySold >= discDefEntry.MaxLimit))
                                 {
@@ -197,13 +197,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
 
 
-                        } else if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Applicable_Items) { // Applicable to Menu Items
+                        } else if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.SELECTED) { // Applicable to Menu Items
 
                             bool bIsApplicable = discDefEntry.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false;
 
                             if (bIsApplicable)
                             {
-                                if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Order_Amount)
+                                if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if ((Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= discDefEntry.MaxLimit))
                                     {
@@ -211,7 +211,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         objDiscountSold.UnitDiscountAmountCalculated = Math.Round(discDefEntry.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
 
-                                } else if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Quantity) {
+                                } else if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                                     if ((_ItemSold.QuantitySold >= discDefEntry.MaxLimit))
                                     {
@@ -223,9 +223,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
 
-                    } else if (discDefEntry.DiscountTypeIdFK == (int)IntegrationKit.enDiscountType.Percent) {
+                    } else if (discDefEntry.DiscountTypeIdFK == (int)enDiscountType.PERCENT) {
 
-                        if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Whole_Order)
+                        if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.ALL)
                         {
                             objDiscountSold = new VMDiscountDefinitionSold(discDefEntry);
                             // A percentage is taken per unit from PricePerUnit. For example, at
@@ -234,9 +234,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             objDiscountSold.UnitDiscountAmountCalculated = Math.Round(((_ItemSold.PricePerUnit/100.0M) * discDefEntry.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
 
 
-                        } else if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Order_Items) {
+                        } else if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL) {
 
-                            if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Order_Amount)
+                            if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if ((Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= discDefEntry.MaxLimit))
                                 {
@@ -244,7 +244,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     objDiscountSold.UnitDiscountAmountCalculated = Math.Round(((_ItemSold.PricePerUnit/100.0M) * discDefEntry.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                 }
 
-                            } else if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Quantity) {
+                            } else if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                                 if ((_ItemSold.QuantitySold >= discDefEntry.MaxLimit))
                                 {
@@ -254,13 +254,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
 
 
-                        } else if (discDefEntry.AppliesToIdFK == (int)IntegrationKit.enDiscountAppliesTo.Applicable_Items) { // Applicable to Menu Items
+                        } else if (discDefEntry.AppliesToIdFK == (int)enAppliesTo.SELECTED) { // Applicable to Menu Items
 
                             bool bIsApplicable = discDefEntry.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false;
 
                             if (bIsApplicable)
                             {
-                                if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Order_Amount)
+                                if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if ((Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= discDefEntry.MaxLimit))
                                     {
@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         objDiscountSold.UnitDiscountAmountCalculated = Math.Round(((_ItemSold.PricePerUnit/100.0M) * discDefEntry.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                     }
 
-                                } else if (discDefEntry.ConditionIdFK == (int)IntegrationKit.enDiscountConditionOn.Quantity) {
+                                } else if (discDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                                     if ((_ItemSold.QuantitySold >= discDefEntry.MaxLimit))
                                     {
@@ -365,19 +365,19 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // Rule types other than Amount and Percent leave objTaxRuleSold null and are
                 // skipped.
-                if (taxDefEntry.TaxTypeIdFK == (int)IntegrationKit.enTaxType.Amount)
+                if (taxDefEntry.TaxTypeIdFK == (int)enTaxType.FIXED)
                 {
 
 
-                    if (taxDefEntry.AppliesToIdFK == (int)IntegrationKit.enTaxAppliesTo.Whole_Order)
+                    if (taxDefEntry.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         objTaxRuleSold = new VMTaxDefinitionSold(taxDefEntry);
                         objTaxRuleSold.UnitTaxAmountCalculated = Math.Round(taxDefEntry.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 
 
-                    } else if (taxDefEntry.AppliesToIdFK == (int)IntegrationKit.enTaxAppliesTo.Order_Items) {
+                    } else if (taxDefEntry.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL) {
 
-                        if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Order_Amount)
+                        if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             // Tax conditions test the taxable amount, not PricePerUnit. This means
                             // they see the value left by any discount step that ran earlier.
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 objTaxRuleSold.UnitTaxAmountCalculated = Math.Round(taxDefEntry.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
 
-                        } else if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Quantity) {
+                        } else if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                             if ((_ItemSold.QuantitySold >= taxDefEntry.MaxLimit))
                             {
@@ -397,7 +397,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
 
 
-                    } else if (taxDefEntry.AppliesToIdFK == (int)IntegrationKit.enTaxAppliesTo.Applicable_Items) { // Applicable to Menu Items
+                    } else if (taxDefEntry.AppliesToIdFK == (int)enAppliesTo.SELECTED) { // Applicable to Menu Items
 
                         // Entity IDs are matched to the item's ID without regard to case. A rule
                         // with a null entity list never applies.
@@ -405,7 +405,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         if (bIsTaxable)
                         {
-                            if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Order_Amount)
+                            if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= taxDefEntry.MaxLimit))
                                 {
@@ -413,7 +413,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     objTaxRuleSold.UnitTaxAmountCalculated = Math.Round(taxDefEntry.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
 
-                            } else if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Quantity) {
+                            } else if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                                 if ((_ItemSold.QuantitySold >= taxDefEntry.MaxLimit))
                                 {
@@ -425,10 +425,10 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                     }
 
-                } else if (taxDefEntry.TaxTypeIdFK == (int)IntegrationKit.enTaxType.Percent) {
+                } else if (taxDefEntry.TaxTypeIdFK == (int)enTaxType.PERCENT) {
 
 
-                    if (taxDefEntry.AppliesToIdFK == (int)IntegrationKit.enTaxAppliesTo.Whole_Order)
+                    if (taxDefEntry.AppliesToIdFK == (int)enAppliesTo.ALL)
                     {
                         objTaxRuleSold = new VMTaxDefinitionSold(taxDefEntry);
                         // Percentage tax is taken per unit from the taxable amount. For example,
@@ -436,9 +436,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         objTaxRuleSold.UnitTaxAmountCalculated = Math.Round(((_ItemSold.PriceTaxableAmount/100.0M) * taxDefEntry.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
 
 
-                    } else if (taxDefEntry.AppliesToIdFK == (int)IntegrationKit.enTaxAppliesTo.Order_Items) {
+                    } else if (taxDefEntry.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL) {
 
-                        if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Order_Amount)
+                        if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= taxDefEntry.MaxLimit))
                             {
@@ -446,7 +446,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 objTaxRuleSold.UnitTaxAmountCalculated = Math.Round(((_ItemSold.PriceTaxableAmount/100.0M) * taxDefEntry.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                             }
 
-                        } else if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Quantity) {
+                        } else if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                             if ((_ItemSold.QuantitySold >= taxDefEntry.MaxLimit))
                             {
@@ -456,13 +456,13 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
 
 
-                    } else if (taxDefEntry.AppliesToIdFK == (int)IntegrationKit.enTaxAppliesTo.Applicable_Items) { // Applicable to Menu Items
+                    } else if (taxDefEntry.AppliesToIdFK == (int)enAppliesTo.SELECTED) { // Applicable to Menu Items
 
                         bool bIsTaxable = taxDefEntry.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false;
 
                         if (bIsTaxable)
                         {
-                            if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Order_Amount)
+                            if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= taxDefEntry.MaxLimit))
                                 {
@@ -470,7 +470,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     objTaxRuleSold.UnitTaxAmountCalculated = Math.Round(((_ItemSold.PriceTaxableAmount/100.0M) * taxDefEntry.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                 }
 
-                            } else if (taxDefEntry.ConditionIdFK == (int)IntegrationKit.enTaxConditionOn.Quantity) {
+                            } else if (taxDefEntry.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN) {
 
                                 if ((_ItemSold.QuantitySold >= taxDefEntry.MaxLimit))
                                 {

@@ -51,16 +51,16 @@ namespace ElteRio.LinkedPOS.AppContext
                     // Fixed rules take TaxAmountOrPercent as a per-unit amount, rounded and used
                     // as is. Every rule type other than Fixed falls through to the else-if
                     // branches and is treated as a percentage.
-                    if (lv_TaxDef.TaxTypeIdFK == (uint)enTaxType.Fixed)
+                    if (lv_TaxDef.TaxTypeIdFK == (uint)enTaxType.FIXED)
                     {
-                        if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.Settings)
+                        if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.ALL)
                         {
                             lv_ItemApplicableTaxDef = new VMTaxDefinitionSold(lv_TaxDef);
                             lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderTotal)
+                        else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.CONDITIONAL)
                         {
-                            if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                            if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 // The order-total threshold is compared with this line's own
                                 // taxable amount times quantity, not with the whole order, and it
@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                            else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 // MaxLimit is reused as a quantity threshold here and is compared
                                 // with QuantitySold inclusively.
@@ -83,14 +83,14 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderItemSalesCategory)
+                        else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.SELECTED)
                         {
                             // An item matches when its ItemIdPK equals a TaxableEntityIdFK,
                             // ignoring case. A null TaxEntities list gives null, and "== true"
                             // turns that into no match instead of an exception.
                             if (lv_TaxDef.TaxEntities?.Exists((te) => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                             {
-                                if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                                if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                                     {
@@ -98,7 +98,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                                else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                                     {
@@ -109,7 +109,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.Settings)
+                    else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.ALL)
                     {
                         lv_ItemApplicableTaxDef = new VMTaxDefinitionSold(lv_TaxDef);
                         // Extracts the tax already inside a tax-inclusive price as price * rate /
@@ -119,9 +119,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         // not the 12.00 a combined 12% would give.
                         lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(((VMRestuOrderItem)_ItemSold).PriceTaxableAmount * lv_TaxDef.TaxAmountOrPercent / (100.0M + lv_TaxDef.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                     }
-                    else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderTotal)
+                    else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.CONDITIONAL)
                     {
-                        if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                        if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                             {
@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(((VMRestuOrderItem)_ItemSold).PriceTaxableAmount * lv_TaxDef.TaxAmountOrPercent / (100.0M + lv_TaxDef.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                             }
                         }
-                        else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                        else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                             {
@@ -138,11 +138,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderItemSalesCategory)
+                    else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.SELECTED)
                     {
                         if (lv_TaxDef.TaxEntities?.Exists((te) => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                         {
-                            if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                            if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                                 {
@@ -150,7 +150,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(((VMRestuOrderItem)_ItemSold).PriceTaxableAmount * lv_TaxDef.TaxAmountOrPercent / (100.0M + lv_TaxDef.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                            else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                                 {
@@ -231,20 +231,20 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 if (lv_TaxDef.EndedAt >= CDT.GetCurrentDateTime())
                 {
-                    if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.Settings)
+                    if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.ALL)
                     {
                         lv_ActiveTaxPer += lv_TaxDef.TaxAmountOrPercent;
                     }
-                    else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderTotal)
+                    else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.CONDITIONAL)
                     {
-                        if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                        if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                             {
                                 lv_ActiveTaxPer += lv_TaxDef.TaxAmountOrPercent;
                             }
                         }
-                        else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                        else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                             {
@@ -252,18 +252,18 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderItemSalesCategory)
+                    else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.SELECTED)
                     {
                         if (lv_TaxDef.TaxEntities?.Exists((te) => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                         {
-                            if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                            if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                                 {
                                     lv_ActiveTaxPer += lv_TaxDef.TaxAmountOrPercent;
                                 }
                             }
-                            else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                            else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                                 {
@@ -294,16 +294,16 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (lv_TaxDef.EndedAt >= CDT.GetCurrentDateTime())
                 {
                     VMTaxDefinitionSold lv_ItemApplicableTaxDef = null;
-                    if (lv_TaxDef.TaxTypeIdFK == (uint)enTaxType.Fixed)
+                    if (lv_TaxDef.TaxTypeIdFK == (uint)enTaxType.FIXED)
                     {
-                        if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.Settings)
+                        if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.ALL)
                         {
                             lv_ItemApplicableTaxDef = new VMTaxDefinitionSold(lv_TaxDef);
                             lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderTotal)
+                        else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.CONDITIONAL)
                         {
-                            if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                            if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                                 {
@@ -311,7 +311,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                            else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                                 {
@@ -320,11 +320,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderItemSalesCategory)
+                        else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.SELECTED)
                         {
                             if (lv_TaxDef.TaxEntities?.Exists((te) => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                             {
-                                if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                                if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                                     {
@@ -332,7 +332,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                                else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                                     {
@@ -349,18 +349,18 @@ namespace ElteRio.LinkedPOS.AppContext
                             ((VMRestuOrderItem)_ItemSold).PriceTaxAmount = Math.Round(((VMRestuOrderItem)_ItemSold).PriceTaxAmount + lv_ItemApplicableTaxDef.UnitTaxAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
                         }
                     }
-                    else if (lv_TaxDef.TaxTypeIdFK == (uint)enTaxType.Percentage)
+                    else if (lv_TaxDef.TaxTypeIdFK == (uint)enTaxType.PERCENT)
                     {
-                        if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.Settings)
+                        if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.ALL)
                         {
                             lv_ItemApplicableTaxDef = new VMTaxDefinitionSold(lv_TaxDef);
                             // In this pass the rate is applied forward to the reduced net price,
                             // price / 100 * rate. Example: 100.00 at 12% gives 12.00 tax.
                             lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(_ItemSold.PriceTaxableAmount / 100 * lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         }
-                        else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderTotal)
+                        else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.CONDITIONAL)
                         {
-                            if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                            if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                                 {
@@ -368,7 +368,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(_ItemSold.PriceTaxableAmount / 100 * lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                            else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                                 {
@@ -377,11 +377,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        else if (lv_TaxDef.AppliesToIdFK == (uint)enTaxApplicableTo.OrderItemSalesCategory)
+                        else if (lv_TaxDef.AppliesToIdFK == (uint)enAppliesTo.SELECTED)
                         {
                             if (lv_TaxDef.TaxEntities?.Exists((te) => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                             {
-                                if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalAbove)
+                                if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                                 {
                                     if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= lv_TaxDef.MaxLimit)
                                     {
@@ -389,7 +389,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         lv_ItemApplicableTaxDef.UnitTaxAmountCalculated = Math.Round(_ItemSold.PriceTaxableAmount / 100 * lv_TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
                                 }
-                                else if (lv_TaxDef.ConditionIdFK == (uint)enTaxApplicableCondition.IfOrderTotalTaxableQuantityAbove)
+                                else if (lv_TaxDef.ConditionIdFK == (uint)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                                 {
                                     if (_ItemSold.QuantitySold >= lv_TaxDef.MaxLimit)
                                     {

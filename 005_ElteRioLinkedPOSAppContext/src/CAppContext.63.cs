@@ -50,18 +50,18 @@ namespace ElteRio.LinkedPOS.AppContext
                 // A tax type other than FixedAmount or Rate, or a condition other than
                 // SimpleSubtotal or ItemAndModifierQuantity, leaves applicableTxDef null, so that
                 // rule adds nothing.
-                if (TxDef.TaxTypeIdFK == ((int)enTaxType.FixedAmount))
+                if (TxDef.TaxTypeIdFK == ((int)enTaxType.FIXED))
                 {
-                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.All))
+                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.ALL))
                     {
                         applicableTxDef = new VMTaxDefinitionSold(TxDef);
                         // A fixed amount is a per-unit tax. It does not depend on the price, only
                         // on whether the rule matches.
                         applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.OrderConditions))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.CONDITIONAL))
                     {
-                        if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                        if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                         {
                             // The line subtotal is rounded before it is compared, and the test is
                             // inclusive. With a limit of 50, a subtotal of 49.996 rounds to 50.00
@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
                         }
-                        else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                        else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                         {
                             // The quantity threshold is inclusive: a quantity equal to MaxLimit
                             // qualifies.
@@ -83,13 +83,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SelectedItem))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SELECTED))
                     {
                         // The item id comparison ignores case. A rule whose TaxEntities is null
                         // matches no item.
                         if (TxDef.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                            if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                                 {
@@ -97,7 +97,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                            else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                             {
                                 if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                                 {
@@ -108,18 +108,18 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                     }
                 }
-                else if (TxDef.TaxTypeIdFK == ((int)enTaxType.Rate))
+                else if (TxDef.TaxTypeIdFK == ((int)enTaxType.PERCENT))
                 {
-                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.All))
+                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.ALL))
                     {
                         applicableTxDef = new VMTaxDefinitionSold(TxDef);
                         // A percentage rate is taken on the unit taxable price, not the line. For
                         // example, 12.50 / 100 * 8 = 1.00 per unit.
                         applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.OrderConditions))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.CONDITIONAL))
                     {
-                        if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                        if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                         {
                             if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                             {
@@ -127,7 +127,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
                         }
-                        else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                        else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                         {
                             if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                             {
@@ -136,11 +136,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SelectedItem))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SELECTED))
                     {
                         if (TxDef.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                            if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                                 {
@@ -148,7 +148,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                            else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                             {
                                 if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                                 {
@@ -228,20 +228,20 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     continue;
                 }
-                if (TxDef.AppliesToIdFK == ((int)enAppliesTo.All))
+                if (TxDef.AppliesToIdFK == ((int)enAppliesTo.ALL))
                 {
                     TaxPercent += TxDef.TaxAmountOrPercent;
                 }
-                else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.OrderConditions))
+                else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.CONDITIONAL))
                 {
-                    if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                    if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                     {
                         if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                         {
                             TaxPercent += TxDef.TaxAmountOrPercent;
                         }
                     }
-                    else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                    else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                     {
                         if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                         {
@@ -249,18 +249,18 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                     }
                 }
-                else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SelectedItem))
+                else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SELECTED))
                 {
                     if (TxDef.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false)
                     {
-                        if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                        if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                         {
                             if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                             {
                                 TaxPercent += TxDef.TaxAmountOrPercent;
                             }
                         }
-                        else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                        else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                         {
                             if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                             {
@@ -297,16 +297,16 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 VMTaxDefinitionSold applicableTxDef = null;
 
-                if (TxDef.TaxTypeIdFK == ((int)enTaxType.FixedAmount))
+                if (TxDef.TaxTypeIdFK == ((int)enTaxType.FIXED))
                 {
-                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.All))
+                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.ALL))
                     {
                         applicableTxDef = new VMTaxDefinitionSold(TxDef);
                         applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.OrderConditions))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.CONDITIONAL))
                     {
-                        if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                        if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                         {
                             if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                             {
@@ -314,7 +314,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
                         }
-                        else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                        else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                         {
                             if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                             {
@@ -323,11 +323,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SelectedItem))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SELECTED))
                     {
                         if (TxDef.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                            if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                                 {
@@ -335,7 +335,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                            else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                             {
                                 if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                                 {
@@ -354,16 +354,16 @@ namespace ElteRio.LinkedPOS.AppContext
                         _ItemSold.PriceTaxAmount = Math.Round(_ItemSold.PriceTaxAmount + applicableTxDef.UnitTaxAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
                     }
                 }
-                else if (TxDef.TaxTypeIdFK == ((int)enTaxType.Rate))
+                else if (TxDef.TaxTypeIdFK == ((int)enTaxType.PERCENT))
                 {
-                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.All))
+                    if (TxDef.AppliesToIdFK == ((int)enAppliesTo.ALL))
                     {
                         applicableTxDef = new VMTaxDefinitionSold(TxDef);
                         applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.OrderConditions))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.CONDITIONAL))
                     {
-                        if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                        if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                         {
                             if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                             {
@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
                         }
-                        else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                        else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                         {
                             if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                             {
@@ -380,11 +380,11 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SelectedItem))
+                    else if (TxDef.AppliesToIdFK == ((int)enAppliesTo.SELECTED))
                     {
                         if (TxDef.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false)
                         {
-                            if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.SimpleSubtotal))
+                            if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                             {
                                 if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
                                 {
@@ -392,7 +392,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                 }
                             }
-                            else if (TxDef.ConditionIdFK == ((int)enAChargeConditionsObj.ItemAndModifierQuantity))
+                            else if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN))
                             {
                                 if (_ItemSold.QuantitySold >= TxDef.MaxLimit)
                                 {

@@ -1,7 +1,6 @@
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
-using ElteRio.LinkedPOS.DbContext.Model;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ShopifySharp;

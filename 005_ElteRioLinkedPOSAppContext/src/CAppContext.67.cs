@@ -9,6 +9,7 @@ using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
+using Counters = ElteRio.LinkedPOS.DbContext.Counters;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
@@ -515,7 +516,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                             // The Counters row is rewritten on every pass. It therefore ends
                             // holding the last number issued in this order.
-                            dbContext.DbEntityCollection.Update(new Counters {COL1 = (int) enCounter.DiscountCouponCounter, COL2 = discountCouponSeqCounter, EntityState = enEntityState.Updated});
+                            dbContext.DbEntityCollection.Update(new Counters {COL1 = (int) enCounter.DiscountCouponCounter, COL2 = discountCouponSeqCounter, EntityState = (int)enEntityState.Updated});
                         }
                     }
 

@@ -243,7 +243,7 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode retVal = enReturnCode.Success;
             _Rulesets = new SortedList<int, VMRulesets>();
             List<Rulesets> dbRulesets = new List<Rulesets>();
-            retVal = m_DbContext.GetList(ref dbRulesets);
+            retVal = m_DbContext.GetList(ref dbRulesets, null);
             if (retVal == enReturnCode.Success)
             {
                 if (dbRulesets?.Count > 0)
@@ -280,7 +280,7 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode retVal = enReturnCode.Success;
             _Plugins = new SortedList<int, VMPlugins>();
             List<Plugins> dbPlugins = new List<Plugins>();
-            retVal = m_DbContext.GetList(ref dbPlugins);
+            retVal = m_DbContext.GetList(ref dbPlugins, null);
             if (retVal == enReturnCode.Success)
             {
                 if (dbPlugins?.Count > 0)

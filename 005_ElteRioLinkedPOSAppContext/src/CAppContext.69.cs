@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS.AppContext
 				_BankAccount.BankAccountIdPK = Guid.NewGuid().ToString();
 				dbEntityList.Insert(CValueIjector.InjectFrom<BankAccounts>(new BankAccounts(), _BankAccount));
 				int _Counter = 0;
-				enReturnCode3 = this.GetMaxCounter(enDatabaseTable.Accounts, ref _Counter);
+				enReturnCode3 = this.GetMaxCounter((int)enCounter.Accounts, ref _Counter);
 				_Counter++;
 				// The ledger account shares its primary key with the bank account, so the update
 				// branch can find it later by BankAccountIdPK. Numbering continues from the
@@ -313,7 +313,7 @@ namespace ElteRio.LinkedPOS.AppContext
 				_CreditCardAccount.CardAccountIdPK = Guid.NewGuid().ToString();
 				dbEntityList.Insert(CValueIjector.InjectFrom<CardAccounts>(new CardAccounts(), _CreditCardAccount));
 				int _Counter = 0;
-				enReturnCode2 = this.GetMaxCounter(enDatabaseTable.Accounts_Credit, ref _Counter);
+				enReturnCode2 = this.GetMaxCounter((int)enCounter.Accounts_Credit, ref _Counter);
 				_Counter++;
 				// The ledger account reuses the card account's key as AccountIdPK. With a credit
 				// counter of 7, RegistrationNumber is 1060000007 and AccountCode is
@@ -450,7 +450,7 @@ namespace ElteRio.LinkedPOS.AppContext
 				_CreditCardAccount.CardAccountIdPK = Guid.NewGuid().ToString();
 				dbEntityList.Insert(CValueIjector.InjectFrom<CardAccounts>(new CardAccounts(), _CreditCardAccount));
 				int _Counter = 0;
-				enReturnCode2 = this.GetMaxCounter(enDatabaseTable.Accounts_Debit, ref _Counter);
+				enReturnCode2 = this.GetMaxCounter((int)enCounter.Accounts_Debit, ref _Counter);
 				_Counter++;
 				// Debit cards use their own counter and ranges. A counter of 7 gives
 				// RegistrationNumber 1050000007 and AccountCode "1000.1000.1000.4000.00000007", so

@@ -41,7 +41,7 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode result = enReturnCode.Success;
             LSTPropertyServices lSTPropertyServices = null;
-            result = m_DbContext.GetFirstOrDefault<LSTPropertyServices>(ref lSTPropertyServices, (Expression<Func<LSTPropertyServices, bool>>)((LSTPropertyServices x) => x.PropertyServiceId == _PropertyServiceId));
+            result = m_DbContext.GetFirstOrDefault<LSTPropertyServices>(ref lSTPropertyServices, (Expression<Func<LSTPropertyServices, bool>>)((LSTPropertyServices x) => x.PropertyServiceIdPK == _PropertyServiceId));
             // A zero return code means Success; any other code is passed back straight away, and
             // _PropertyService keeps its prior value.
             if (result != 0)

@@ -482,7 +482,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         lCDFilter.FieldName = "ItemType";
                         lCDFilter.ContentType = enContentType.Integer;
                         lCDFilter.CLRDataType = typeof(int).ToString();
-                        lCDFilter.Operator = enOperator.EqualTo.ToString();
+                        lCDFilter.Operator = enStringOperator.EqualTo.ToString();
                         lCDFilter.Values.Add(((int)enItemType.Standard).ToString());
                         lCDFilter.Values.Add(((int)enItemType.Shippable).ToString());
                         lDFilterList.Add(lCDFilter);
@@ -608,7 +608,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     ModifiedOnDateTime = toDateTime,
                                     ModifiedByUserId = CurrentUser.UserId,
                                     ModifiedByUserName = CurrentUser.FullName,
-                                    CreationModeIdFK = (int)enPurchaseAutoOrderCreationMode.MANUAL,
+                                    CreationModeIdFK = (int)enCreationMode.MANUAL,
                                     PurchaseAutoOrderStatusIdFK = (int)enPurchaseAutoOrderStatus.PENDING_START,
                                     OrderSchedule = orderSchedule + " " + orderWeek
                                 };

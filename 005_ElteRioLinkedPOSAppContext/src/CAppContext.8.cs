@@ -332,7 +332,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     sol.CompletedDate = CurrentDate;
                     sol.Paid = _SaleOrderLayby.Paid;
                     sol.Balance = _SaleOrderLayby.Balance;
-                    sol.LaybyStatusIdPK = (int)enLaybyStatusID.Completed;
+                    sol.LaybyStatusIdPK = (int)enLaybyStatus.COMPLETED;
 
                     dbContextLocal.DbEntityCollection.Update(sol);
 
@@ -419,7 +419,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
 
                     rc = PostRetailSaleOrder(dbContextLocal, sod, InvoiceNumber
-                        , ref OrderNumber, ref iLastLoyaltyNumber);
+                        , ref OrderNumber, ref iLastLoyaltyNumber, null);
                     if (rc == enReturnCode.Success)
                     {
                         // The rc from the save overwrites the post result, but the loyalty and
@@ -505,7 +505,7 @@ namespace ElteRio.LinkedPOS.AppContext
             sol.RefundAmount = (_SaleOrderLayby.Paid - _SaleOrderLayby.CancellationFee);
             sol.CancelledBy = CurrentUser.UserId;
             sol.CancelledDate = CurrentDate;
-            sol.LaybyStatusIdPK = (int)enLaybyStatusID.Cancelled;
+            sol.LaybyStatusIdPK = (int)enLaybyStatus.CANCELLED;
 
             DBECollection.Update(sol);
 

@@ -55,7 +55,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     // Only package services skip the stock entries. When neither cache has a
                     // match, Item stays null and the stock entries are still created.
-                    if (itemRet.Item.ItemType == enItemType.PackageServices)
+                    if (itemRet.Item.ItemType == (int)enItemType.PackageServices)
                         continue;
                 }
 

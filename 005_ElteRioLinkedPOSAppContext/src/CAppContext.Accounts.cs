@@ -51,7 +51,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The counter for the MobileMoneyAccounts table drives both the registration
                 // number and the account code; its return code is overwritten by the save below,
                 // so a failed read leaves newMaxCounter at 0 and the new account gets counter 1.
-                rc = GetMaxCounter((int)enTable.MobileMoneyAccounts, ref newMaxCounter);
+                rc = GetMaxCounter((int)enCounter.MobileMoneyAccounts, ref newMaxCounter);
                 // Example: a current max of 41 gives counter 42, registration number 1240000042
                 // and account code 1000.1000.1000.7000.00000042.
                 newMaxCounter = newMaxCounter + 1;
@@ -291,11 +291,11 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // The status only moves from Pending; a transaction already decided keeps its
                 // status, though approver details are still overwritten.
-                if (hot.TransactionStatusIdFK == (int)enHOTAStatus.Pending)
+                if (hot.TransactionStatusIdFK == (int)enTransactionStatus.NEW)
                 {
                     // Deposit ledger entries are created only when a pending transaction is
                     // approved, so rejecting or re-saving never posts money.
-                    if (_HeadOfficeTransaction.TransactionStatusIdFK == (int)enHOTAStatus.Approved)
+                    if (_HeadOfficeTransaction.TransactionStatusIdFK == (int)enTransactionStatus.APPROVED)
                     {
                         hot.TransactionStatusIdFK = _HeadOfficeTransaction.TransactionStatusIdFK;
                         CAccountingManager.CreateBranchToHeadOfficeDepositEntries(hot, dbEntityList);

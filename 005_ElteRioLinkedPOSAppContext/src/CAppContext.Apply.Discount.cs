@@ -85,9 +85,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     //If DateTime.Now is within the start and end range, then apply the Quotation discount based on thr conditions.
                     VMDiscountDefinitionQuoted tmpInvoiceDiscountDefinitionQuoted = null;
-                    if (tmpDiscountDefinition.DiscountTypeIdFK == (long)enDiscountType.Amount)
+                    if (tmpDiscountDefinition.DiscountTypeIdFK == (long)enDiscountType.FIXED)
                     {
-                        if (tmpDiscountDefinition.AppliesToIdFK == (long)enDiscountAppliesTo.EntireQuotation)
+                        if (tmpDiscountDefinition.AppliesToIdFK == (long)enAppliesTo.ALL)
                         {
                             //Calculation here
                             tmpInvoiceDiscountDefinitionQuoted = new VMDiscountDefinitionQuoted(tmpDiscountDefinition);
@@ -95,9 +95,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             // unit.
                             tmpInvoiceDiscountDefinitionQuoted.UnitDiscountAmountCalculated = tmpDiscountDefinition.DiscountAmountOrPercent;
                         }
-                        else if (tmpDiscountDefinition.AppliesToIdFK == (long)enDiscountAppliesTo.Conditional)
+                        else if (tmpDiscountDefinition.AppliesToIdFK == (long)enAppliesTo.CONDITIONAL)
                         {
-                            if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.AmountEqualOrMore)
+                            if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                             {
                                 // MaxLimit works as a minimum threshold here, inclusive: a limit
                                 // of 100 is met by a subtotal of exactly 100.
@@ -107,7 +107,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     tmpInvoiceDiscountDefinitionQuoted.UnitDiscountAmountCalculated = tmpDiscountDefinition.DiscountAmountOrPercent;
                                 }
                             }
-                            else if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.QuantityEqualsOrMore)
+                            else if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_VMQuotns.QuantityQuoted >= tmpDiscountDefinition.MaxLimit)
                                 {
@@ -117,9 +117,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (tmpDiscountDefinition.DiscountTypeIdFK == (long)enDiscountType.Percentage)
+                    else if (tmpDiscountDefinition.DiscountTypeIdFK == (long)enDiscountType.PERCENT)
                     {
-                        if (tmpDiscountDefinition.AppliesToIdFK == (long)enDiscountAppliesTo.EntireQuotation)
+                        if (tmpDiscountDefinition.AppliesToIdFK == (long)enAppliesTo.ALL)
                         {
                             //Calculation here
                             tmpInvoiceDiscountDefinitionQuoted = new VMDiscountDefinitionQuoted(tmpDiscountDefinition);
@@ -128,9 +128,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             // 250 at 10 gives 25.
                             tmpInvoiceDiscountDefinitionQuoted.UnitDiscountAmountCalculated = (_VMQuotns.ItemsTaxableSubTotal / 100.0M * tmpDiscountDefinition.DiscountAmountOrPercent);
                         }
-                        else if (tmpDiscountDefinition.AppliesToIdFK == (long)enDiscountAppliesTo.Conditional)
+                        else if (tmpDiscountDefinition.AppliesToIdFK == (long)enAppliesTo.CONDITIONAL)
                         {
-                            if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.AmountEqualOrMore)
+                            if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                             {
                                 if (_VMQuotns.QuotationTaxableSubTotal >= tmpDiscountDefinition.MaxLimit)
                                 {
@@ -140,7 +140,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     tmpInvoiceDiscountDefinitionQuoted.UnitDiscountAmountCalculated = (_VMQuotns.QuotationTaxableSubTotal / 100.0M * tmpDiscountDefinition.DiscountAmountOrPercent);
                                 }
                             }
-                            else if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.QuantityEqualsOrMore)
+                            else if (tmpDiscountDefinition.ConditionIdFK == (long)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_VMQuotns.QuantityQuoted >= tmpDiscountDefinition.MaxLimit)
                                 {

@@ -26,9 +26,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (_tax.EndedAt < LinkedPOS.Common.CDT.GetCurrentDateTime()) { continue; }
 
                 VMTaxDefinitionQuoted tmpTax = null;
-                if (_tax.TaxTypeIdFK == (long)enTaxType.Amount)
+                if (_tax.TaxTypeIdFK == (long)enTaxType.FIXED)
                 {
-                    if (_tax.AppliesToIdFK == (long)enTaxAppliesTo.EntireQuotation)
+                    if (_tax.AppliesToIdFK == (long)enAppliesTo.ALL)
                     {
                         //Calculation here
                         tmpTax = new VMTaxDefinitionQuoted(_tax);
@@ -36,9 +36,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         // below.
                         tmpTax.UnitTaxAmountCalculated = _tax.TaxAmountOrPercent;
                     }
-                    else if (_tax.AppliesToIdFK == (long)enTaxAppliesTo.Conditional)
+                    else if (_tax.AppliesToIdFK == (long)enAppliesTo.CONDITIONAL)
                     {
-                        if (_tax.ConditionIdFK == (long)enTaxCondition.AmountEqualOrMore)
+                        if (_tax.ConditionIdFK == (long)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             // The threshold compares the line value: price 20 with quantity 5
                             // gives 100, checked against MaxLimit inclusive.
@@ -48,7 +48,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 tmpTax.UnitTaxAmountCalculated = _tax.TaxAmountOrPercent;
                             }
                         }
-                        else if (_tax.ConditionIdFK == (long)enTaxCondition.QuantityEqualsOrMore)
+                        else if (_tax.ConditionIdFK == (long)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             if (_ItemQuoted.QuantityQuoted >= _tax.MaxLimit)
                             {
@@ -57,7 +57,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (_tax.AppliesToIdFK == (long)enTaxAppliesTo.Item)
+                    else if (_tax.AppliesToIdFK == (long)enAppliesTo.SELECTED)
                     {
                         // Item ids match ignoring case; a rule with no entity list never matches.
                         if ((_tax.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemQuoted.Item.ItemIdPK,true) == 0))??false)
@@ -67,18 +67,18 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                     }
                 }
-                else if (_tax.TaxTypeIdFK == (long)enTaxType.Percentage)
+                else if (_tax.TaxTypeIdFK == (long)enTaxType.PERCENT)
                 {
-                    if (_tax.AppliesToIdFK == (long)enTaxAppliesTo.EntireQuotation)
+                    if (_tax.AppliesToIdFK == (long)enAppliesTo.ALL)
                     {
                         //Calculation here
                         tmpTax = new VMTaxDefinitionQuoted(_tax);
                         // Per unit percentage: price 40 at 15 gives 6.
                         tmpTax.UnitTaxAmountCalculated = (_ItemQuoted.PriceTaxableAmount / 100.0M * _tax.TaxAmountOrPercent);
                     }
-                    else if (_tax.AppliesToIdFK == (long)enTaxAppliesTo.Conditional)
+                    else if (_tax.AppliesToIdFK == (long)enAppliesTo.CONDITIONAL)
                     {
-                        if (_tax.ConditionIdFK == (long)enTaxCondition.AmountEqualOrMore)
+                        if (_tax.ConditionIdFK == (long)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                         {
                             if ((_ItemQuoted.PriceTaxableAmount * _ItemQuoted.QuantityQuoted) >= _tax.MaxLimit)
                             {
@@ -86,7 +86,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 tmpTax.UnitTaxAmountCalculated = (_ItemQuoted.PriceTaxableAmount / 100.0M * _tax.TaxAmountOrPercent);
                             }
                         }
-                        else if (_tax.ConditionIdFK == (long)enTaxCondition.QuantityEqualsOrMore)
+                        else if (_tax.ConditionIdFK == (long)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                         {
                             if (_ItemQuoted.QuantityQuoted >= _tax.MaxLimit)
                             {
@@ -95,13 +95,13 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                         }
                     }
-                    else if (_tax.AppliesToIdFK == (long)enTaxAppliesTo.Item)
+                    else if (_tax.AppliesToIdFK == (long)enAppliesTo.SELECTED)
                     {
                         // For percentage item rules the item must be listed and must also meet the
                         // condition; with any other condition no tax is added.
                         if ((_tax.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemQuoted.Item.ItemIdPK,true) == 0))??false)
                         {
-                            if (_tax.ConditionIdFK == (long)enTaxCondition.AmountEqualOrMore)
+                            if (_tax.ConditionIdFK == (long)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
                             {
                                 if ((_ItemQuoted.PriceTaxableAmount * _ItemQuoted.QuantityQuoted) >= _tax.MaxLimit)
                                 {
@@ -109,7 +109,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     tmpTax.UnitTaxAmountCalculated = (_ItemQuoted.PriceTaxableAmount / 100.0M * _tax.TaxAmountOrPercent);
                                 }
                             }
-                            else if (_tax.ConditionIdFK == (long)enTaxCondition.QuantityEqualsOrMore)
+                            else if (_tax.ConditionIdFK == (long)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN)
                             {
                                 if (_ItemQuoted.QuantityQuoted >= _tax.MaxLimit)
                                 {

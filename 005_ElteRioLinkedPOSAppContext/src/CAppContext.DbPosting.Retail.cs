@@ -4,7 +4,6 @@ using ElteRio.LinkedPOS.Exceptions;
 using System.Linq;
 using System.Security.Cryptography;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Jobs;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
 
@@ -51,7 +50,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             if (_Quotation != null)
             {
-                _Quotation.QuotationStatusIdFK = (int)Enums.enQuotationStatus.Closed;
+                _Quotation.QuotationStatusIdFK = (int)enQutationStatus.SOLD;
                 ctx.DbEntityCollection.Update(_Quotation.InjectTo<Quotations>(new Quotations()));
             }
 
@@ -78,7 +77,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             itemRet.Item = Cache.SellableProductsById.FirstOrDefault(prod => string.Compare(prod.Value.ItemIdPK, itemRet.ItemIdFK, true) == 0).Value;
                         }
-                        if (itemRet.Item?.ItemType == (int)Enums.ItemType.Bundle)
+                        if (itemRet.Item?.ItemType == (int)enItemType.PRODUCT)
                         {
                             continue;
                         }
@@ -101,7 +100,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 _SaleOrder.SaleOrderIdPK = Guid.NewGuid().ToString();
             }
-            _SaleOrder.OrderTypeIdFK = (int)Enums.enOrderType.OnStreetSales;
+            _SaleOrder.OrderTypeIdFK = (int)enOrderType.OFFLINE;
             _SaleOrder.InvoiceNumber = strInvoiceNumber;
             // A created date older than a year is treated as unset and replaced with the posting
             // time. Newer dates are kept, so a sale keeps its original time when it is restored
@@ -117,8 +116,8 @@ namespace ElteRio.LinkedPOS.AppContext
             _SaleOrder.SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk;
             _SaleOrder.StartEndOfDayId = CRuntimeSettings.StartEndOfDayId;
             // An order marked as a hold invoice keeps that status. Every other order is closed.
-            if (_SaleOrder.SaleOrderStatusIdFK != (int)ElteRio.LinkedPOS.Enums.enSaleOrderStatus.HoldInvoice)
-                _SaleOrder.SaleOrderStatusIdFK = (int)Enums.enSaleOrderStatus.ClosedInvoice;
+            if (_SaleOrder.SaleOrderStatusIdFK != (int)enSaleOrderStatus.OPEN)
+                _SaleOrder.SaleOrderStatusIdFK = (int)enSaleOrderStatus.COMPLETED;
 
             SaleOrders _Entity = _SaleOrder.InjectTo<SaleOrders>(new SaleOrders());
             ctx.DbEntityCollection.Insert(_Entity);
@@ -127,11 +126,11 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 if (_itemSold.IsExchangedItem != 1)
                 {
-                    if (_itemSold.Item.ItemType == (int)Enums.ItemType.Service)
+                    if (_itemSold.Item.ItemType == (int)enItemType.Service)
                     {
                         rc = CInventoryManager.CreateSaleOrderEntries(ctx, _SaleOrder, _itemSold, ctx.DbEntityCollection, Edition);
                     }
-                    else if (_itemSold.Item.ItemType != (int)Enums.ItemType.Bundle)
+                    else if (_itemSold.Item.ItemType != (int)enItemType.PRODUCT)
                     {
                         // A temporary stock reservation is checked against the live stock row.
                         // When no stock is left, the reservation is deleted at once through
@@ -272,10 +271,10 @@ namespace ElteRio.LinkedPOS.AppContext
                     DiscountCouponsIssued couponIssued = null;
                     // A coupon that is not found in the issued table still gets a sale order
                     // coupon row. Only its issued status is left unchanged.
-                    m_DbContext.GetDiscountCouponIssued(null, _DiscountCoupon.DiscountCouponCode, out couponIssued);
+                    m_DbContext.GetDiscountCouponIssued(null, _DiscountCoupon.DiscountCouponCode, ref couponIssued);
                     if (couponIssued != null)
                     {
-                        couponIssued.DiscountCouponStatusIdFK = (int)Enums.enDiscountCouponStatus.Applied;
+                        couponIssued.DiscountCouponStatusIdFK = (int)enDiscountCouponStatus.APPLIED;
                         couponIssued.ModifiedDate = _SaleOrder.CreatedDate;
                         couponIssued.ModifiedBy = _SaleOrder.CreatedBy;
                         couponIssued.AppliedDate = _SaleOrder.CreatedDate;
@@ -434,7 +433,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     //Make counter value available for next transaction
                     if (CLicenseInfo.INSTANCE.Edition != enEdition.Free && nCounterValueDiscountCouponEarnedId <= 0)
                     {
-                        ctx.GetNextCounterInTransaction((int)Enums.enCounter.DiscountCouponEarned, ref nCounterValueDiscountCouponEarnedId);
+                        ctx.GetNextCounterInTransaction((int)enCounter.DiscountCouponEarned, ref nCounterValueDiscountCouponEarnedId);
                     }
                     nCounterValueDiscountCouponEarnedId++;
 
@@ -470,7 +469,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     //Update Counter Value for Discount Coupon - required in case of out of transaction
                     ctx.DbEntityCollection.Update(new Counters()
                     {
-                        COL1 = (int)Enums.enCounter.DiscountCouponEarned,
+                        COL1 = (int)enCounter.DiscountCouponEarned,
                         COL2 = nCounterValueDiscountCouponEarnedId,
                         EntityState = (int)enEntityState.Updated
                     });
@@ -485,7 +484,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 CAccountingManager.CreateSaleOrderLedgerEntries(_SaleOrder, ctx.DbEntityCollection, CAccountingManager.LastTransactionNumber);
             }
-            else if (_SaleOrder.SaleOrderStatusIdFK != (int)ElteRio.LinkedPOS.Enums.enSaleOrderStatus.HoldInvoice)
+            else if (_SaleOrder.SaleOrderStatusIdFK != (int)enSaleOrderStatus.OPEN)
             {
                 CAccountingManager.CreateSaleOrderLedgerEntries(_SaleOrder, ctx.DbEntityCollection, -1); //To delete earlier ledger transactions
             }
@@ -499,7 +498,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 VMOrderDeliveryDetails _OrderDeliveryDetails = null;
                 // The delivery row is updated if it already exists for this order and inserted
                 // otherwise, so posting the same order twice does not duplicate it.
-                GetOrderDeliveryDetails(_SaleOrder.OrderDeliveryDetails.OrderDeliveryIdPK, _SaleOrder.SaleOrderIdPK, out _OrderDeliveryDetails);
+                GetOrderDeliveryDetails(_SaleOrder.OrderDeliveryDetails.OrderDeliveryIdPK, _SaleOrder.SaleOrderIdPK, ref _OrderDeliveryDetails);
                 if (_OrderDeliveryDetails != null)
                 {
                     ctx.DbEntityCollection.Update(_SaleOrder.OrderDeliveryDetails.InjectTo<OrderDeliveryDetails>(new OrderDeliveryDetails()));
@@ -510,12 +509,16 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
             }
 
+            // The print and price-change jobs below go to a job pool (Jobs, CDbContext.SaveInJobPool,
+            // IAppCache.PrinterMapping, CPricingManager) that no part of LinkedPOS holds; the block is
+            // built only where that pool exists.
+#if LINKEDPOS_JOB_POOL
             //Jobs for item
             foreach (VMSaleOrderItemSold _VMItemSold in _SaleOrder.SoldItems)
             {
                 // Label and receipt print jobs are queued only for service items that are not
                 // exchanged. A failed job save ends the transaction and returns at once.
-                if (_VMItemSold.IsExchangedItem != 1 && _VMItemSold.Item.ItemType == (int)Enums.ItemType.Service)
+                if (_VMItemSold.IsExchangedItem != 1 && _VMItemSold.Item.ItemType == (int)enItemType.Service)
                 {
 
                     if (CRuntimeSettings.PrintWashAndIronLabels)
@@ -566,7 +569,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         Jobs.CPrintRetailSaleOrderJob _Job = new CPrintRetailSaleOrderJob();
                         _Job.Header.JobRefNum = _Job.Header.JobIdPK;
                         _Job.Header.InvoiceNumber = strInvoiceNumber;
-                        _Job.Header.MenuKey = (int)Enums.enGroupMenu.SalesDeskRetailSale;
+                        _Job.Header.MenuKey = (int)enGroupMenu.SalesDeskRetailSale;
                         _Job.Header.FromSaleDesk = _SaleOrder.SalesDeskIdFK;
                         _Job.Header.DateOfJob = CDateTime.Now;
                         _Job.Header.UserCreated = ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.CurrentUser.UserId.ToString();
@@ -607,6 +610,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     CPricingManager.CreateItemPriceChangeJob(ctx, _VMItemSold);
                 }
             }
+#endif
 
 
 
@@ -616,7 +620,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // Otherwise strInvoiceNumber stays as given.
                 if (ctx.IsLockRequired())
                 {
-                    ctx.GetNextCounter((int)Enums.enCounter.SaleOrderInvoiceNumber, ref nSaleOrderNumber);
+                    ctx.GetNextCounter((int)enCounter.SaleOrderInvoiceNumber, ref nSaleOrderNumber);
                     // The invoice number is the two-digit year, month and day, then the office as
                     // three digits, the sales desk as three digits and the counter as eight
                     // digits. For example, office 4, desk 12 and counter 57 give "004", "012" and

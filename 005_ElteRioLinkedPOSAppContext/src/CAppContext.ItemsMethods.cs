@@ -33,7 +33,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             vmItem.ItemIdPK = Guid.NewGuid().ToString();
                         }
-                        else if (CTypeHelper.ToGuid(vmItem.ItemIdPK) == Guid.Empty)
+                        else if (CTypeHelper.ToGuid(vmItem.ItemIdPK, Guid.Empty) == Guid.Empty)
                             vmItem.ItemIdPK = Guid.NewGuid().ToString();
 
                         vmItem.ItemTextId = vmItem.ItemIdPK;
@@ -50,7 +50,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // the same maximum and they share a number. The return code is overwritten
                         // by later calls, so a failure here is not kept unless nothing after it
                         // resets it.
-                        enRetCode = m_DbContext.GetMaxId(Items.TABLE_NAME, Items.COL_SEQUENCE_NUMBER, ref maxSequenceNumber);
+                        enRetCode = m_DbContext.GetMaxId(Items.TABLE_NAME, nameof(Items.SequenceNumber), ref maxSequenceNumber);
                         vmItem.SequenceNumber = (maxSequenceNumber + 1);
 
                         Items newItemRecord = CValueIjector.InjectFrom<Items>(new Items(), vmItem);
@@ -83,7 +83,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // Item codes are unique per office: the same code in another office is
                             // accepted. A blank code skips the check, so any number of items may
                             // have no code.
-                            if (m_DbContext.Exists<Items>(newItemRecord, enLogicalOperators.And, Items.COL_ITEM_CODE, Items.COL_OFFICE_ID_FK))
+                            if (m_DbContext.Exists<Items>(newItemRecord, enLogicalOperators.And, Items.FN_ItemCode, Items.COL_OfficeIdFK))
                             {
                                 return enRetCode = enReturnCode.DuplicateItemCodeError;
                             }
@@ -115,7 +115,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                         {
                             List<VMOrgOffices> orgOfficesList = new List<VMOrgOffices>();
-                            GetOfficesList(ref orgOfficesList);
+                            GetOfficesList(ref orgOfficesList, null);
 
                             if (orgOfficesList?.Count > 0)
                             {
@@ -132,7 +132,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     lstDbEntities.Insert(new SyncTracking
                                     {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enAPIEntityId.APIEntityItem,
+                                        SyncEntityId = (int)enSyncEntity.APIEntityItem,
                                         SyncFlag = (int)enSyncFlag.Create,
                                         RECID1CHAR36 = newItemRecord.ItemIdPK,
                                         OfficeIdFK = vmOffice.OfficeIdPK,
@@ -148,7 +148,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         lstDbEntities.Insert(new SyncTracking
                                         {
                                             EntityState = (int)enEntityState.New,
-                                            SyncEntityId = (int)enAPIEntityId.APIEntityItemImage,
+                                            SyncEntityId = (int)enSyncEntity.APIEntityItemImage,
                                             SyncFlag = (int)enSyncFlag.Create,
                                             RECID1CHAR36 = newItemImageRecord.ItemImageIdPK,
                                             OfficeIdFK = vmOffice.OfficeIdPK,
@@ -196,7 +196,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // The lookup is by code and office, and OfficeIdFK was set to the
                             // current office just above, so only that office is searched.
                             List<Items> lstItem = null;
-                            enRetCode = m_DbContext.GetList<Items>(out lstItem, new { vmItem.ItemCode, vmItem.OfficeIdFK });
+                            enRetCode = m_DbContext.GetList<Items>(ref lstItem, new { vmItem.ItemCode, vmItem.OfficeIdFK });
 
                             if (enRetCode != enReturnCode.Success)
                             {
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // An existing default image is overwritten in place; otherwise a new
                             // image row is created. Without an image in the request the stored
                             // image is left as is.
-                            m_DbContext.GetItemImage(m_RequestContext, vmItem.ItemIdPK, out itemImageRecord);
+                            m_DbContext.GetItemImage(m_RequestContext, vmItem.ItemIdPK, ref itemImageRecord);
 
                             if (itemImageRecord != null)
                             {
@@ -278,7 +278,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
                         {
                             List<VMOrgOffices> orgOfficesList = new List<VMOrgOffices>();
-                            GetOfficesList(ref orgOfficesList);
+                            GetOfficesList(ref orgOfficesList, null);
 
                             if (orgOfficesList?.Count > 0)
                             {
@@ -290,7 +290,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     lstDbEntities.Insert(new SyncTracking
                                     {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enAPIEntityId.APIEntityItem,
+                                        SyncEntityId = (int)enSyncEntity.APIEntityItem,
                                         SyncFlag = (int)enSyncFlag.Update,
                                         RECID1CHAR36 = vmItem.ItemIdPK,
                                         OfficeIdFK = vmOffice.OfficeIdPK,
@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         lstDbEntities.Insert(new SyncTracking
                                         {
                                             EntityState = (int)enEntityState.New,
-                                            SyncEntityId = (int)enAPIEntityId.APIEntityItemImage,
+                                            SyncEntityId = (int)enSyncEntity.APIEntityItemImage,
                                             SyncFlag = itemImageRecord.EntityState,
                                             RECID1CHAR36 = itemImageRecord.ItemImageIdPK,
                                             OfficeIdFK = vmOffice.OfficeIdPK,
@@ -349,7 +349,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (!String.IsNullOrWhiteSpace(ItemId))
             {
                 Items items = null;
-                enRetCode = m_DbContext.GetFirstOrDefault<Items>(out items, new { ItemIdPK = ItemId });
+                enRetCode = m_DbContext.GetFirstOrDefault<Items>(ref items, new { ItemIdPK = ItemId });
                 if ((enRetCode == enReturnCode.Success) && (items != null))
                 {
                     _Item = CValueIjector.InjectFrom<VMItem>(new VMItem(), items);
@@ -378,7 +378,7 @@ namespace ElteRio.LinkedPOS.AppContext
             int totalPages = 1;
             // Takes the first match from page 1 of up to 1000 rows; with several matches, the
             // order is whatever the data layer returns.
-            enReturnCode enRetCode = m_DbContext.GetItemsList(m_RequestContext, 14, out items, _FilterList, 1, 1000, includeImage, out totalPages);
+            enReturnCode enRetCode = m_DbContext.GetItemsList(m_RequestContext, 14, ref items, _FilterList, 1, 1000, includeImage, ref totalPages);
             if ((enRetCode == enReturnCode.Success) && (items?.Count > 0))
             {
                 _Item = CValueIjector.InjectFrom<VMItem>(new VMItem(), items[0]);
@@ -393,7 +393,7 @@ namespace ElteRio.LinkedPOS.AppContext
             List<ItemCodes> lstItemCodes = null;
             // When several item codes match, only the first one's item is loaded. With none,
             // success is returned and _Item is unchanged.
-            enRetCode = m_DbContext.GetList<ItemCodes>(out lstItemCodes, new { ItemCode = _AdditionalItemCode });
+            enRetCode = m_DbContext.GetList<ItemCodes>(ref lstItemCodes, new { ItemCode = _AdditionalItemCode });
 
             if ((enRetCode == enReturnCode.Success) && (lstItemCodes?.Count > 0))
             {
@@ -415,10 +415,10 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // Check if the filter list contains a filter by item type.
             // If not, add a filter that stipulates to get all records with item type = 0.
-            if (!_FilterList.Exists(f => String.Compare(f.FieldName, Items.COL_ITEM_TYPE, true) == 0))
+            if (!_FilterList.Exists(f => String.Compare(f.FieldName, Items.COL_ItemType, true) == 0))
             {
                 CDFilter itemTypeFilter = new CDFilter();
-                itemTypeFilter.FieldName = Items.COL_ITEM_TYPE;
+                itemTypeFilter.FieldName = Items.COL_ItemType;
                 itemTypeFilter.ContentType = enContentType.b;
                 itemTypeFilter.CLRDataType = typeof(int).ToString();
                 itemTypeFilter.Operator = "EqualTo";
@@ -438,7 +438,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LanguageISO2 = CurrentLanguage.LanguageISO2
                         },
                         14,
-                        out _DataTableItems,
+                        ref _DataTableItems,
                         _FilterList,
                         includeImages
                     );
@@ -461,10 +461,10 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // Check if the filter list contains a filter by item type.
             // If not, add a filter that stipulates to get all records with item type = 0.
-            if (!_FilterList.Exists(f => String.Compare(f.FieldName, Items.COL_ITEM_TYPE, true) == 0))
+            if (!_FilterList.Exists(f => String.Compare(f.FieldName, Items.COL_ItemType, true) == 0))
             {
                 CDFilter itemTypeFilter = new CDFilter();
-                itemTypeFilter.FieldName = Items.COL_ITEM_TYPE;
+                itemTypeFilter.FieldName = Items.COL_ItemType;
                 itemTypeFilter.ContentType = enContentType.b;
                 itemTypeFilter.CLRDataType = typeof(int).ToString();
                 itemTypeFilter.Operator = "EqualTo";
@@ -481,12 +481,12 @@ namespace ElteRio.LinkedPOS.AppContext
                     LanguageISO2 = CurrentLanguage.LanguageISO2 
                 },
                 14,
-                out items,
+                ref items,
                 _FilterList,
                 _PageNumber,
                 _RecordsPerPage,
                 includeImages,
-                out totalPages
+                ref totalPages
             );
 
             if ((items != null) && (enRetCode == enReturnCode.Success))
@@ -513,7 +513,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LanguageISO2 = CurrentLanguage.LanguageISO2
                         },
                         14,
-                        out itemsList,
+                        ref itemsList,
                         _FilterList
                     );
 
@@ -545,12 +545,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LanguageISO2 = CurrentLanguage.LanguageISO2
                         },
                         14,
-                        out items,
+                        ref items,
                         _FilterList,
                         _PageNumber,
                         _RecordsPerPage,
                         includeImages,
-                        out totalPages
+                        ref totalPages
                     );
 
             if (enRetCode == enReturnCode.Success && items != null)
@@ -573,7 +573,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LanguageISO2 = CurrentLanguage.LanguageISO2
                         },
                         14,
-                        out _DataTable,
+                        ref _DataTable,
                         _FilterList,
                         includeImages
                     );
@@ -592,7 +592,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         },
                         _SupplierAccountIdPK,
                         14,
-                        out _DataTable,
+                        ref _DataTable,
                         _FilterList,
                         includeImages
                     );
@@ -615,12 +615,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LanguageISO2 = CurrentLanguage.LanguageISO2
                         },
                         14,
-                        out items,
+                        ref items,
                         _FilterList,
                         _PageNumber,
                         _RecordsPerPage,
                         includeImages,
-                        out totalPages
+                        ref totalPages
                     );
 
             if (enRetCode == enReturnCode.Success && items != null)
@@ -644,7 +644,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LanguageISO2 = CurrentLanguage.LanguageISO2
                         },
                         14,
-                        out _DataTable,
+                        ref _DataTable,
                         _FilterList,
                         includeImages
                     );
@@ -667,12 +667,12 @@ namespace ElteRio.LinkedPOS.AppContext
                             LanguageISO2 = CurrentLanguage.LanguageISO2
                         },
                         14,
-                        out items,
+                        ref items,
                         _FilterList,
                         _PageNumber,
                         _RecordsPerPage,
                         includeImages,
-                        out totalPages
+                        ref totalPages
                     );
 
             if (enRetCode == enReturnCode.Success && items != null)

@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using ShopifySharp.Filters;
 using System.Runtime.CompilerServices;
 using ElteRio.LinkedPOS.Common;
-using static ElteRio.LinkedPOS.IntegrationKit.ConstVars;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
@@ -57,7 +56,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 VMItemStockReturns _VMItemStockReturns = null;
                 // The details come from the stored record, not from the incoming view model. The
                 // loop below therefore works on what is saved, not on what the caller sent.
-                GetStockReturn(_ItemStockReturn.ItemStockReturnIdPK, out _VMItemStockReturns);
+                GetStockReturn(_ItemStockReturn.ItemStockReturnIdPK, ref _VMItemStockReturns);
                 
                 // If the lookup gave no record or no details, stock, inventory entries and detail
                 // sync rows are all skipped. The header update and accounting entries are still
@@ -71,7 +70,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         List<VMItemStock> _StockList = null;
                         // Fetches all stock batches for the item. The detail's batch is then found
                         // by id, ignoring case.
-                        CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_detail.ItemIdFK, null, out _StockList);
+                        CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_detail.ItemIdFK, null, ref _StockList);
                         if(_StockList?.Count > 0)
                         {
                             //search stock item for removing the stock
@@ -152,7 +151,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // Get StockReturn Details to get the records
                 VMItemStockReturns _VMItemStockReturns = null;
-                GetStockReturn(_ItemStockReturn.ItemStockReturnIdPK, out _VMItemStockReturns);
+                GetStockReturn(_ItemStockReturn.ItemStockReturnIdPK, ref _VMItemStockReturns);
                 
                 //Create Stock movement Entries (inventory Entry)
                 if (_VMItemStockReturns?.ItemStockReturnDetails.Count > 0)
@@ -244,7 +243,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The stored details are read before the save, so the deletes target what exists
                 // at that moment.
                 m_DbContext.GetItemsStockReturnDetails(m_RequestContext, _ItemStockReturn.ItemStockReturnIdPK,
-                    out _prevReturnDetails);
+                    ref _prevReturnDetails);
 
                 if(_prevReturnDetails?.Count > 0)
                 {
@@ -283,7 +282,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 ItemStockReturns _ItemStockReturns = null;
 
                 _enReturnCode = m_DbContext.GetItemsStockReturn(m_RequestContext,
-                    _ItemStockReturn.ItemStockReturnIdPK, out _ItemStockReturns);
+                    _ItemStockReturn.ItemStockReturnIdPK, ref _ItemStockReturns);
 
                 if (_enReturnCode == enReturnCode.Success && _ItemStockReturns != null)
                 {
@@ -295,7 +294,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // This overwrites the header lookup's return code. Only the detail lookup and the
                 // final save decide the result.
                 _enReturnCode = m_DbContext.GetItemsStockReturnDetails(m_RequestContext,
-                    _ItemStockReturn.ItemStockReturnIdPK, out _ItemStockReturnDetails);
+                    _ItemStockReturn.ItemStockReturnIdPK, ref _ItemStockReturnDetails);
 
                 // Details are deleted even if the header was not found.
                 if (_enReturnCode == enReturnCode.Success && _ItemStockReturnDetails?.Count > 0)

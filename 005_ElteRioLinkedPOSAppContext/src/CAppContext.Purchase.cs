@@ -8,6 +8,7 @@ using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using ElteRio.LinkedPOS.Common;
+using Orders = ElteRio.LinkedPOS.DbContext.Orders;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
@@ -99,7 +100,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (!string.IsNullOrWhiteSpace(_PurchaseOrder.PurchaseOrderNumber))
             {
                 PurchaseOrders existingPurchaseOrder = null;
-                base.m_DbContext.GetPurchaseOrder(base.m_RequestContext, ref existingPurchaseOrder, null, _PurchaseOrder.PurchaseOrderNumber, null);
+                m_DbContext.GetPurchaseOrder(m_RequestContext, ref existingPurchaseOrder, null, _PurchaseOrder.PurchaseOrderNumber, null);
                 if (existingPurchaseOrder != null && string.Compare(existingPurchaseOrder.PurchaseOrderNumber, _PurchaseOrder.PurchaseOrderNumber) == 0)
                 {
                     isNewPurchaseOrderNumber = false;
@@ -116,7 +117,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // different operations in the list.
             dbEntityList.Add(new PurchaseOrders().InjectFrom<PurchaseOrders>(_PurchaseOrder), _PurchaseOrder.Action);
             List<PurchaseOrderItems> lstPurchaseOrdersInDB = null;
-            base.m_DbContext.GetPuchaseOrderItems(base.m_RequestContext, _PurchaseOrder.PurchaseOrderIdPK, ref lstPurchaseOrdersInDB);
+            m_DbContext.GetPuchaseOrderItems(m_RequestContext, _PurchaseOrder.PurchaseOrderIdPK, ref lstPurchaseOrdersInDB);
 
             // For any defined action, every item is first reset to Undefined, which means insert.
             // Items already stored are then switched to Update. Stored items missing from the
@@ -211,7 +212,7 @@ namespace ElteRio.LinkedPOS.AppContext
             CAccountingManager.CreatePurchaseLedgerEntries(_PurchaseOrder, dbEntityList);
 
             // Every queued change is saved in one transaction, and its result is returned as is.
-            eReturnCode = base.m_DbContext.SaveUpdateTransaction(dbEntityList);
+            eReturnCode = m_DbContext.SaveUpdateTransaction(dbEntityList);
             return eReturnCode;
         }
 
@@ -233,7 +234,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (!string.IsNullOrWhiteSpace(_PurchaseOrder.PurchaseOrderNumber))
                 {
                     PurchaseOrders objPurchaseOrder = null;
-                    base.m_DbContext.GetPurchaseOrder(base.m_RequestContext, ref objPurchaseOrder, null, _PurchaseOrder.PurchaseOrderNumber, null);
+                    m_DbContext.GetPurchaseOrder(m_RequestContext, ref objPurchaseOrder, null, _PurchaseOrder.PurchaseOrderNumber, null);
                     if (objPurchaseOrder != null && string.Compare(objPurchaseOrder.PurchaseOrderNumber, _PurchaseOrder.PurchaseOrderNumber) != 0)
                     {
                         isNewOrderNumber = false;
@@ -262,7 +263,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_PurchaseOrder.Action != enAction.Undefined)
             {
                 List<PurchaseOrderItems> _OrderItems = null;
-                base.m_DbContext.GetPuchaseOrderItems(base.m_RequestContext, _PurchaseOrder.PurchaseOrderIdPK, ref _OrderItems);
+                m_DbContext.GetPuchaseOrderItems(m_RequestContext, _PurchaseOrder.PurchaseOrderIdPK, ref _OrderItems);
                 if (_OrderItems?.Count > 0)
                 {
                     VMPurchaseOrderItemsPurchased _OrderItem = null;
@@ -302,7 +303,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                 }
             }
-            return base.m_DbContext.SaveUpdateTransaction(dbEntityList);
+            return m_DbContext.SaveUpdateTransaction(dbEntityList);
         }
 
 
@@ -319,7 +320,7 @@ namespace ElteRio.LinkedPOS.AppContext
             dbEntityList.Delete(new PurchaseOrders().InjectFrom<PurchaseOrders>(_PurchaseOrder));
 
             List<PurchaseOrderItems> _OrderItems = null;
-            base.m_DbContext.GetPuchaseOrderItems(base.m_RequestContext, _PurchaseOrder.PurchaseOrderIdPK, ref _OrderItems);
+            m_DbContext.GetPuchaseOrderItems(m_RequestContext, _PurchaseOrder.PurchaseOrderIdPK, ref _OrderItems);
             if (_OrderItems?.Count > 0)
             {
                 foreach (PurchaseOrderItems _OrderItem in _OrderItems)
@@ -329,7 +330,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
             if (dbEntityList.Count > 0)
             {
-                eReturnCode = base.m_DbContext.SaveUpdateTransaction(dbEntityList);
+                eReturnCode = m_DbContext.SaveUpdateTransaction(dbEntityList);
             }
             return eReturnCode;
         }
@@ -351,7 +352,7 @@ namespace ElteRio.LinkedPOS.AppContext
             _RequestCntxt.LanguageISO2 = CurrentLanguage.LanguageISO2;
             // The paging values are passed through unchecked. totalPages is set by the data layer
             // whatever the outcome.
-            eReturnCode = base.m_DbContext.GetOfflinePurchaseOrdersList(_RequestCntxt, out _DbOrders, _FilterList, _PageNumber, _RecordsPerPage, includeImages, out totalPages);
+            eReturnCode = m_DbContext.GetOfflinePurchaseOrdersList(_RequestCntxt, ref _DbOrders, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
 
             // Results are appended to the caller's list, so it must not be null, and any existing
             // entries stay.
@@ -361,7 +362,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 foreach (Orders order in _DbOrders)
                 {
                     // Purchase rows come back as VMOrders, not VMPurchaseOrders.
-                    _VMOrdrs.Add(new VMOrders().InjectFrom<Orders>(order));
+                    _VMOrdrs.Add(new VMOrders().InjectFrom(order));
                 }
             }
             return eReturnCode;
@@ -383,10 +384,10 @@ namespace ElteRio.LinkedPOS.AppContext
             if (eReturnCode == enReturnCode.Success)
             {
                 PurchaseOrders _Order = new PurchaseOrders();
-                eReturnCode = base.m_DbContext.GetPurchaseOrder(base.m_RequestContext, ref _Order, _OrderId, OrderNumber);
+                eReturnCode = m_DbContext.GetPurchaseOrder(m_RequestContext, ref _Order, _OrderId, OrderNumber);
                 if (_Order != null)
                 {
-                    _PurchaseOrder = new VMPurchaseOrders().InjectFrom<PurchaseOrders>(_Order);
+                    _PurchaseOrder = new VMPurchaseOrders().InjectFrom(_Order);
                 }
             }
             return eReturnCode;
@@ -406,10 +407,10 @@ namespace ElteRio.LinkedPOS.AppContext
             if (eReturnCode == enReturnCode.Success)
             {
                 PurchaseOrders _Order = new PurchaseOrders();
-                eReturnCode = base.m_DbContext.GetPurchaseOrder(base.m_RequestContext, ref _Order, _OrderId, OrderNumber);
+                eReturnCode = m_DbContext.GetPurchaseOrder(m_RequestContext, ref _Order, _OrderId, OrderNumber);
                 if (_Order != null)
                 {
-                    _PurchaseOrder = new VMPurchaseOrders().InjectFrom<PurchaseOrders>(_Order);
+                    _PurchaseOrder = new VMPurchaseOrders().InjectFrom(_Order);
                 }
             }
             return eReturnCode;
@@ -423,12 +424,12 @@ namespace ElteRio.LinkedPOS.AppContext
             // in that case, and the failure code is returned.
             _OrderItems = new List<VMPurchaseOrderItemsPurchased>();
             List<PurchaseOrderItems> lstPurchaseOrderItems = null;
-            eReturnCode = base.m_DbContext.GetPuchaseOrderItems(base.m_RequestContext, _OrdrGUID, ref lstPurchaseOrderItems);
+            eReturnCode = m_DbContext.GetPuchaseOrderItems(m_RequestContext, _OrdrGUID, ref lstPurchaseOrderItems);
             if (lstPurchaseOrderItems?.Count > 0)
             {
                 foreach (PurchaseOrderItems _doOrderItem in lstPurchaseOrderItems)
                 {
-                    _OrderItems.Add(new VMPurchaseOrderItemsPurchased().InjectFrom<PurchaseOrderItems>(_doOrderItem));
+                    _OrderItems.Add(new VMPurchaseOrderItemsPurchased().InjectFrom(_doOrderItem));
                 }
             }
             return eReturnCode;

@@ -244,7 +244,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 int l_Counter = 0;
                 // The return code of the counter read is not checked, so if the read fails the
                 // counter part stays 0.
-                m_DbContext.GetNextCounter(enCounters.Quotations, ref l_Counter);
+                m_DbContext.GetNextCounter((int)enCounter.Quotations, ref l_Counter);
                 // Quotation number is YY, MM, DD, office (3 digits), desk (3 digits), counter (8
                 // digits). For example month 3, day 7, office 1, desk 2 and counter 45 give YY +
                 // "0307" + "001" + "002" + "00000045". The padding is a minimum width, so larger

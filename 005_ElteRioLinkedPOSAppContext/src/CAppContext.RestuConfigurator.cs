@@ -37,12 +37,12 @@ namespace ElteRio.LinkedPOS.AppContext
           List<Items> assignedItems = null;
           // The current assignments are read once, before the loop, so an item id listed twice in
           // the input would be inserted twice.
-          m_DbContext.GetRestuDepartmentItems(m_RequestContext, _RestuDepartmentId, false, null, out assignedItems);
+          m_DbContext.GetRestuDepartmentItems(m_RequestContext, _RestuDepartmentId, false, null, ref assignedItems);
 
           foreach (string itemId in _ItemsIdList)
           {
             List<RestuDepartmentMenu> itemRestuDepartmentList = null;
-            m_DbContext.GetItemRestuDepartments(m_RequestContext, itemId, out itemRestuDepartmentList);
+            m_DbContext.GetItemRestuDepartments(m_RequestContext, itemId, ref itemRestuDepartmentList);
             if (itemRestuDepartmentList?.Count > 0)
             {
               foreach (RestuDepartmentMenu department in itemRestuDepartmentList)
@@ -102,7 +102,7 @@ namespace ElteRio.LinkedPOS.AppContext
           && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
         {
           List<VMOrgOffices> orgOffices = new List<VMOrgOffices>();
-          GetOfficesList(ref orgOffices);
+          GetOfficesList(ref orgOffices, null);
           if (orgOffices?.Count > 0)
           {
             foreach (VMOrgOffices office in orgOffices)
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                   dbEntityList.Insert(new SyncTracking()
                   {
-                    EntityState = enEntityState.Created,
+                    EntityState = (int)enEntityState.Created,
                     SyncEntityId = (byte)enSyncEntity.SYNC_ENTITY_RESTU_DEPT__ITEMS,
                     SyncFlag = (byte)enAction.Delete,
                     RECID1INT = assignment.RestuDepartmentIdFK,
@@ -130,7 +130,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                   dbEntityList.Insert(new SyncTracking()
                   {
-                    EntityState = enEntityState.Created,
+                    EntityState = (int)enEntityState.Created,
                     SyncEntityId = (byte)enSyncEntity.SYNC_ENTITY_RESTU_DEPT__ITEMS,
                     SyncFlag = (byte)enAction.Create,
                     RECID1INT = item.RestuDepartmentIdFK,
@@ -179,7 +179,7 @@ namespace ElteRio.LinkedPOS.AppContext
       DateTime currentDateTime = CUtility.GetCurrentDateTime();
 
       List<RestuDepartments> departments = new List<RestuDepartments>();
-      m_DbContext.GetRestuDepartments(m_RequestContext, out departments, (byte)enRec.Plain);
+      m_DbContext.GetRestuDepartments(m_RequestContext, ref departments, (byte)enRec.Plain);
 
       int memberTextId = (int)enPluTextIdPrefix.RestuDepartment;
       if (_RestuDepartment.Action == enAction.Create)
@@ -193,7 +193,7 @@ namespace ElteRio.LinkedPOS.AppContext
         int departmentId = 0;
         // The id is the next maximum from the table; the text id, the OrderId and the sync record
         // all reuse it.
-        returnCode = m_DbContext.GetNextMaxId("RestuDepartments", "RestuDepartmentIdPK", out departmentId);
+        returnCode = m_DbContext.GetNextMaxId("RestuDepartments", "RestuDepartmentIdPK", ref departmentId);
         if (returnCode != enReturnCode.Successful)
         {
           return returnCode;
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS.AppContext
             RestuDepartmentTextId = CUtility.ExtractTextId(memberTextId.ToString(), _RestuDepartment.RestuDepartmentName, _RestuDepartment.RestuDepartmentIdPK.ToString(), (int)enColLen.TextIdLen),
             RestuDepartmentName = _RestuDepartment.RestuDepartmentName,
             OrderId = departmentId,
-            IsActive = (byte)enIsActive.Yes
+            IsActive = (byte)enYesNo.Yes
           });
         }
 
@@ -222,7 +222,7 @@ namespace ElteRio.LinkedPOS.AppContext
           && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
         {
           List<VMOrgOffices> orgOffices = new List<VMOrgOffices>();
-          GetOfficesList(ref orgOffices);
+          GetOfficesList(ref orgOffices, null);
           if (orgOffices?.Count > 0)
           {
             foreach (VMOrgOffices office in orgOffices)
@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS.AppContext
               {
                 dbEntityList.Insert(new SyncTracking()
                 {
-                  EntityState = enEntityState.Created,
+                  EntityState = (int)enEntityState.Created,
                   SyncEntityId = (byte)enSyncEntity.SYNC_ENTITY_RESTU_DEPARTMENT,
                   SyncFlag = (byte)enAction.Create,
                   RECID1INT = _RestuDepartment.RestuDepartmentIdPK,
@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS.AppContext
           && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
         {
           List<VMOrgOffices> orgOffices = new List<VMOrgOffices>();
-          GetOfficesList(ref orgOffices);
+          GetOfficesList(ref orgOffices, null);
           if (orgOffices?.Count > 0)
           {
             foreach (VMOrgOffices office in orgOffices)
@@ -277,7 +277,7 @@ namespace ElteRio.LinkedPOS.AppContext
               {
                 dbEntityList.Insert(new SyncTracking()
                 {
-                  EntityState = enEntityState.Created,
+                  EntityState = (int)enEntityState.Created,
                   SyncEntityId = (byte)enSyncEntity.SYNC_ENTITY_RESTU_DEPARTMENT,
                   SyncFlag = (byte)enAction.Modify,
                   RECID1INT = department.RestuDepartmentIdPK,
@@ -302,7 +302,7 @@ namespace ElteRio.LinkedPOS.AppContext
         List<Items> assignedItems = null;
         // The item links are read before the commit so they can be deleted together with the
         // department and reported to each office.
-        m_DbContext.GetRestuDepartmentItems(m_RequestContext, deleteDepartment.RestuDepartmentIdPK, false, null, out assignedItems);
+        m_DbContext.GetRestuDepartmentItems(m_RequestContext, deleteDepartment.RestuDepartmentIdPK, false, null, ref assignedItems);
         if (assignedItems?.Count > 0)
         {
           foreach (Items itm in assignedItems)
@@ -320,7 +320,7 @@ namespace ElteRio.LinkedPOS.AppContext
           && CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
         {
           List<VMOrgOffices> orgOffices = new List<VMOrgOffices>();
-          GetOfficesList(ref orgOffices);
+          GetOfficesList(ref orgOffices, null);
           if (orgOffices?.Count > 0)
           {
             foreach (VMOrgOffices office in orgOffices)
@@ -329,7 +329,7 @@ namespace ElteRio.LinkedPOS.AppContext
               {
                 dbEntityList.Insert(new SyncTracking()
                 {
-                  EntityState = enEntityState.Created,
+                  EntityState = (int)enEntityState.Created,
                   SyncEntityId = (byte)enSyncEntity.SYNC_ENTITY_RESTU_DEPARTMENT,
                   SyncFlag = (byte)enAction.Delete,
                   RECID1INT = deleteDepartment.RestuDepartmentIdPK,
@@ -346,7 +346,7 @@ namespace ElteRio.LinkedPOS.AppContext
                   {
                     dbEntityList.Insert(new SyncTracking()
                     {
-                      EntityState = enEntityState.Created,
+                      EntityState = (int)enEntityState.Created,
                       SyncEntityId = (byte)enSyncEntity.SYNC_ENTITY_RESTU_DEPT__ITEMS,
                       SyncFlag = (byte)enAction.Delete,
                       RECID1INT = deleteDepartment.RestuDepartmentIdPK,
@@ -384,13 +384,13 @@ namespace ElteRio.LinkedPOS.AppContext
     /// <param name="_MenuCategoryId"></param>
     /// <param name="_RestuManuItemsList"></param>
     /// <returns></returns>
-    public enReturnCode GetRestuMenuItems(int _MenuCategoryId, out SortedList<int, VMRestuMenu> _RestuManuItemsList)
+    public enReturnCode GetRestuMenuItems(int _MenuCategoryId, ref SortedList<int, VMRestuMenu> _RestuManuItemsList)
     {
       enReturnCode returnCode = enReturnCode.Successful;
       _RestuManuItemsList = new SortedList<int, VMRestuMenu>();
 
       List<RestuMenu> list = null;
-      returnCode = m_DbContext.GetRestuMenuItems(m_RequestContext, _MenuCategoryId, out list);
+      returnCode = m_DbContext.GetRestuMenuItems(m_RequestContext, _MenuCategoryId, ref list);
 
       if (returnCode == enReturnCode.Successful && list != null)
       {
@@ -410,13 +410,13 @@ namespace ElteRio.LinkedPOS.AppContext
     /// <param name="_MenuName"></param>
     /// <param name="_RestuManuList"></param>
     /// <returns></returns>
-    public enReturnCode GetRestuMenuItems(string _MenuName, out Dictionary<int, SortedList<int, VMRestuMenu>> _RestuManuList)
+    public enReturnCode GetRestuMenuItems(string _MenuName, ref Dictionary<int, SortedList<int, VMRestuMenu>> _RestuManuList)
     {
       enReturnCode returnCode = enReturnCode.Successful;
       _RestuManuList = new Dictionary<int, SortedList<int, VMRestuMenu>>();
 
       List<RestuMenu> list = null;
-      returnCode = m_DbContext.GetRestuMenuItems(m_RequestContext, _MenuName, out list);
+      returnCode = m_DbContext.GetRestuMenuItems(m_RequestContext, _MenuName, ref list);
       if (returnCode == enReturnCode.Successful && list != null)
       {
         foreach (RestuMenu pmi in list)
@@ -440,13 +440,13 @@ namespace ElteRio.LinkedPOS.AppContext
     /// <param name="_MenuSubCategoryId"></param>
     /// <param name="_RestuManuSubCategoryItemsList"></param>
     /// <returns></returns>
-    public enReturnCode GetRestuMenuSubCategoryItems(int _MenuCategoryId, int _MenuSubCategoryId, out SortedList<int, VMRestuMenuSubCategoryItems> _RestuManuSubCategoryItemsList)
+    public enReturnCode GetRestuMenuSubCategoryItems(int _MenuCategoryId, int _MenuSubCategoryId, ref SortedList<int, VMRestuMenuSubCategoryItems> _RestuManuSubCategoryItemsList)
     {
       enReturnCode returnCode = enReturnCode.Successful;
       _RestuManuSubCategoryItemsList = new SortedList<int, VMRestuMenuSubCategoryItems>();
 
       List<RestuMenuSubCategoryItems> list = null;
-      returnCode = m_DbContext.GetRestuMenuSubCategoryItems(m_RequestContext, _MenuCategoryId, _MenuSubCategoryId, out list);
+      returnCode = m_DbContext.GetRestuMenuSubCategoryItems(m_RequestContext, _MenuCategoryId, _MenuSubCategoryId, ref list);
 
       if (returnCode == enReturnCode.Successful && list != null)
       {
@@ -471,7 +471,7 @@ namespace ElteRio.LinkedPOS.AppContext
       List<RestuDepartments> departments = null;
       // If the department is missing or no departments come back, nothing is saved and the read
       // call's return code is passed through.
-      returnCode = m_DbContext.GetRestuDepartments(m_RequestContext, out departments, (byte)enRec.DisplayOnly);
+      returnCode = m_DbContext.GetRestuDepartments(m_RequestContext, ref departments, (byte)enRec.DisplayOnly);
 
       if (departments?.Count > 0)
       {
@@ -502,7 +502,7 @@ namespace ElteRio.LinkedPOS.AppContext
       {
         DbEntityList dbEntityList = new DbEntityList();
         List<RestuMenuCategory> restuMenuCategories = null;
-        returnCode = m_DbContext.GetRestuMenuCategories(m_RequestContext, _OldMenuName, out restuMenuCategories);
+        returnCode = m_DbContext.GetRestuMenuCategories(m_RequestContext, _OldMenuName, ref restuMenuCategories);
         if (returnCode == enReturnCode.Successful && restuMenuCategories != null)
         {
           foreach (RestuMenuCategory restuMenuCategory in restuMenuCategories)

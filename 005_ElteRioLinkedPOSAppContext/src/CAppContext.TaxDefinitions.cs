@@ -3,6 +3,7 @@ using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using VMTaxEntity = ElteRio.LinkedPOS.IntegrationKit.ViewModels.VMTaxEntity;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -104,8 +105,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 // Name validation happens before any identifier is read or any row is built. A
                 // name outside the length bounds returns the validator's code, and nothing is
                 // queued.
-                if ((nRetCode = CValidator.ValidateString(_TaxDef.TaxDefinitionName, POSConstants.TAB_NAME_MIN_LENGTH,
-                                                           POSConstants.TAB_NAME_MAX_LENGTH)) != enReturnCode.Sucess)
+                if ((nRetCode = CValidator.ValidateString(_TaxDef.TaxDefinitionName, 1,
+                                                           1000)) != enReturnCode.Sucess)
                 {
                     return nRetCode;
                 }
@@ -124,7 +125,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // The new identifier is one more than the current maximum in the tax
                     // definition table. The result of GetMaxId is not checked, so nIdent keeps
                     // whatever value that call leaves in it.
-                    m_DbContext.GetMaxId(POSConstants.TAX_DEFINATION_TABLE_ALIAS, POSConstants.TAX_DEFINATION_ID_COLUMN, ref nIdent, 0);
+                    m_DbContext.GetMaxId(TaxDefinitions.TABLE, nameof(TaxDefinitions.TaxDefinitionIdPK), ref nIdent, 0);
 
                     nIdent = nIdent + 1;
                 }
@@ -137,13 +138,13 @@ namespace ElteRio.LinkedPOS.AppContext
             Accounts _Accounts = new Accounts()
                 {
                     AccountIdPK = Guid.NewGuid().ToString(),
-                    AccountNumber = string.Format("ST{0}", nRegNo.ToString().PadLeft(POSConstants.ACCOUNT_NUMBER_MAX_LENGTH, '0')),
+                    AccountNumber = string.Format("ST{0}", nRegNo.ToString().PadLeft(8, '0')),
                     RegistrationNumber = nRegNo,
-                    AccountCode = string.Format("{0}.{1}.{2}.{3}.{4}", 2.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       1.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       3.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       3.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       nIdent.ToString().PadLeft(POSConstants.ACCOUNT_LEVEL_MAX_LENGTH, '0')),
+                    AccountCode = string.Format("{0}.{1}.{2}.{3}.{4}", 2.ToString().PadRight(4, '0'),
+                                                                       1.ToString().PadRight(4, '0'),
+                                                                       3.ToString().PadRight(4, '0'),
+                                                                       3.ToString().PadRight(4, '0'),
+                                                                       nIdent.ToString().PadLeft(12, '0')),
                     SubHeadIdFK = POSConstants.ACCOUNT_SUB_HEAD_Taxes_Payable.SubHeadIdPK,
                     AccountName = "Sales Tax Payable (" + _TaxDef.TaxDefinitionName + ")",
                     Comments = "Sales Tax Payable (" + _TaxDef.TaxDefinitionName + ")",
@@ -187,7 +188,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     DbContext.TaxDefinitions _TaxDefinations = CValueIjector.InjectFrom<DbContext.TaxDefinitions>(new DbContext.TaxDefinitions(), _TaxDef) as DbContext.TaxDefinitions;
                     // The text id is taken from the name plus the per-office id, so each office
                     // row gets its own text id. Its length is limited by TAX_DEFN_TEXT_ID_LENGTH.
-                    _TaxDefinations.TaxDefinitionTextId = CUtility.ExtractTextId(_TaxDef.TaxDefinitionName + "_" + _TaxDef.TaxDefinitionIdPK, POSConstants.TAX_DEFN_TEXT_ID_LENGTH);
+                    _TaxDefinations.TaxDefinitionTextId = CUtility.ExtractTextId(_TaxDef.TaxDefinitionName + "_" + _TaxDef.TaxDefinitionIdPK, 50);
                     // The name and account link are set after injection, so these values win over
                     // whatever the injector copied.
                     _TaxDefinations.TaxDefinitionName = _TaxDef.TaxDefinitionName;
@@ -231,9 +232,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 _EntityList.Insert(new SyncTracking()
                                 {
-                                    EntityState = (byte)POSEntityState.Add,
-                                    SyncEntityId = (int)POSSyncEntity.TaxDefinitionSettingsEx,
-                                    SyncFlag = (int)CUtility.SyncFlag.Create,
+                                    EntityState = (byte)enEntityState.Add,
+                                    SyncEntityId = (int)enSyncEntity.TaxDefinitionSettingsEx,
+                                    SyncFlag = (int)enSyncFlag.Create,
                                     RECID1INT = _TaxDef.TaxDefinitionIdPK,
                                     OfficeIdFK = _OfficeId,
                                     CREATEDON = _CurrentDateTime,
@@ -247,9 +248,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         _EntityList.Insert(new SyncTracking()
                                         {
-                                            EntityState = (byte)POSEntityState.Add,
-                                            SyncEntityId = (int)POSSyncEntity.TaxEntity,
-                                            SyncFlag = (int)CUtility.SyncFlag.Create,
+                                            EntityState = (byte)enEntityState.Add,
+                                            SyncEntityId = (int)enSyncEntity.TaxEntity,
+                                            SyncFlag = (int)enSyncFlag.Create,
                                             RECID1INT = _TaxEntity.TaxDefinitionIdFK,
                                             RECID2INT = _TaxEntity.TaxableEntityType,
                                             RECID1CHAR36 = _TaxEntity.TaxableEntityIdFK,
@@ -481,8 +482,8 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 #region validate entity name
 
-                if ((nRetCode = CValidator.ValidateString(_VMTaxDefns.TaxDefinitionName, POSConstants.TAB_NAME_MIN_LENGTH,
-                                                           POSConstants.TAB_NAME_MAX_LENGTH)) != enReturnCode.Sucess)
+                if ((nRetCode = CValidator.ValidateString(_VMTaxDefns.TaxDefinitionName, 1,
+                                                           1000)) != enReturnCode.Sucess)
                 {
                     return nRetCode;
                 }
@@ -498,7 +499,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (_VMTaxDefns.Action == enAction.Add)
                 {
                     nIdent = 0;
-                    m_DbContext.GetMaxId(POSConstants.TAX_DEFINATION_TABLE_ALIAS, POSConstants.TAX_DEFINATION_ID_COLUMN, ref nIdent, 0);
+                    m_DbContext.GetMaxId(TaxDefinitions.TABLE, nameof(TaxDefinitions.TaxDefinitionIdPK), ref nIdent, 0);
                     nIdent = nIdent + 1;
                 }
 
@@ -509,13 +510,13 @@ namespace ElteRio.LinkedPOS.AppContext
                 Accounts _Accounts = new Accounts()
                 {
                     AccountIdPK = Guid.NewGuid().ToString(),
-                    AccountNumber = string.Format("PT{0}", nRegNo.ToString().PadLeft(POSConstants.ACCOUNT_NUMBER_MAX_LENGTH, '0')),
+                    AccountNumber = string.Format("PT{0}", nRegNo.ToString().PadLeft(8, '0')),
                     RegistrationNumber = nRegNo,
-                    AccountCode = string.Format("{0}.{1}.{2}.{3}.{4}", 1.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       1.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       5.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       1.ToString().PadRight(POSConstants.ACCOUNT_LEVEL_LENGTH, '0'),
-                                                                       nIdent.ToString().PadLeft(POSConstants.ACCOUNT_LEVEL_MAX_LENGTH, '0')),
+                    AccountCode = string.Format("{0}.{1}.{2}.{3}.{4}", 1.ToString().PadRight(4, '0'),
+                                                                       1.ToString().PadRight(4, '0'),
+                                                                       5.ToString().PadRight(4, '0'),
+                                                                       1.ToString().PadRight(4, '0'),
+                                                                       nIdent.ToString().PadLeft(12, '0')),
                     SubHeadIdFK = POSConstants.ACCOUNT_SUB_HEAD_Taxes_Receivable.SubHeadIdPK,
                     AccountName = "Sales Tax Receivable (" + _VMTaxDefns.TaxDefinitionName + ")",
                     Comments = "Sales Tax Receivable (" + _VMTaxDefns.TaxDefinitionName + ")",
@@ -553,7 +554,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     _VMTaxDefns.OfficeIdFK = nOfficeID;
 
                     DbContext.TaxDefinitions _TaxDefinations = CValueIjector.InjectFrom<DbContext.TaxDefinitions>(new DbContext.TaxDefinitions(), _VMTaxDefns) as DbContext.TaxDefinitions;
-                    _TaxDefinations.TaxDefinitionTextId = CUtility.ExtractTextId(_VMTaxDefns.TaxDefinitionName + "_" + _VMTaxDefns.TaxDefinitionIdPK, POSConstants.TAX_DEFN_TEXT_ID_LENGTH);
+                    _TaxDefinations.TaxDefinitionTextId = CUtility.ExtractTextId(_VMTaxDefns.TaxDefinitionName + "_" + _VMTaxDefns.TaxDefinitionIdPK, 50);
                     _TaxDefinations.TaxDefinitionName = _VMTaxDefns.TaxDefinitionName;
                     _TaxDefinations.AccountIdFK = _Accounts.AccountIdPK;
 
@@ -588,7 +589,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // Updates use the purchase cache constant and entity type 6, and skip the account
                 // creation steps above.
-                nRetCode = SaveUpdateTaxDefinition(_VMTaxDefns, POSConstants.PURCHASE_TAX_DEFINATION_CACHE_VALUE,
+                nRetCode = SaveUpdateTaxDefinition(_VMTaxDefns, POSConstants.LANG_TEXT_ENTRY_SOURCE_ITEM_PURCHASE_TAX_NAME,
                                                    6, _Offices);
             }
             if (nRetCode == enReturnCode.Sucess)

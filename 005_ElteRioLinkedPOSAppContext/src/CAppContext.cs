@@ -15,7 +15,7 @@ using System.Runtime.Remoting;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
-    public class CAppContext : CDisposable, ILinkedPOS
+    public partial class CAppContext : CDisposable, ILinkedPOS
     {
         #region Construction & Destruction
 
@@ -40,10 +40,10 @@ namespace ElteRio.LinkedPOS.AppContext
                 case enEdition.Professional:
                     retObj = this;
                     break;
-                case enEdition.ProfessionalWithGA:
+                case enEdition.Enterprise:
                     retObj = this;
                     break;
-                case enEdition.Standard:
+                case enEdition.Express:
                     retObj = this;
                     break;
             }
@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     return retObj;
 
                 List<LSTLanguages> languagesList = null;
-                retObj = dbContext.GetLanguagesList(_LanguageISO2, out languagesList);
+                retObj = dbContext.GetLanguagesList(_LanguageISO2, ref languagesList);
 
                 if (retObj == enReturnCode.Success &&
                     (languagesList != null && languagesList.Count > 0))
@@ -249,7 +249,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode IsFirstRun(ref VMLedgerGeneral _FirstEntry)
         {
             LedgerGeneral firstEntry = null;
-            var retObj = m_DbContext.IsFirstRun(out firstEntry);
+            var retObj = m_DbContext.IsFirstRun(ref firstEntry);
 
             if (firstEntry != null)
                 _FirstEntry = CValueIjector.InjectFrom<VMLedgerGeneral>(new VMLedgerGeneral(), firstEntry);
@@ -319,7 +319,7 @@ namespace ElteRio.LinkedPOS.AppContext
             List<UserPermissions> permissions = null;
             // m_RequestContext is null until SetLanguage has found a language, so permission,
             // biometric and settings lookups before that pass a null context.
-            retObj = m_DbContext.GetPermissionsList(m_RequestContext, out permissions);
+            retObj = m_DbContext.GetPermissionsList(m_RequestContext, ref permissions);
 
             if (retObj == enReturnCode.Success)
             {
@@ -394,7 +394,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // Profiles without fingerprint data are skipped.
             _FingerPrintTemplates = new Dictionary<string, byte[]>();
             List<UserProfile> items = null;
-            retObj = m_DbContext.GetUsersFingerPrintList(m_RequestContext, out items);
+            retObj = m_DbContext.GetUsersFingerPrintList(m_RequestContext, ref items, null);
 
             if (retObj == enReturnCode.Success)
             {
@@ -424,7 +424,7 @@ namespace ElteRio.LinkedPOS.AppContext
             _UserFaceImagesList = new List<Image>();
 
             List<UserProfile> items = null;
-            retObj = m_DbContext.GetUsersFaceImageList(m_RequestContext, out items);
+            retObj = m_DbContext.GetUsersFaceImageList(m_RequestContext, ref items, null);
 
             if (retObj == enReturnCode.Success)
             {
@@ -438,7 +438,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // another entry to both lists.
                         _UserIdList.Add(item.ProfileIdPK);
                         _UserNameList[item.ProfileIdPK] = item.FullName;
-                        _UserFaceImagesList.Add(item.FaceImageData.ToImage());
+                        _UserFaceImagesList.Add(CTypeHelper.ToImage(item.FaceImageData));
                     }
                 }
             }
@@ -540,7 +540,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // entity found is returned unchanged as Success.
             var retObj = enReturnCode.Fail_Fetching_In_Record__0;
             Settings dbEntity = null;
-            retObj = m_DbContext.GetSettings(m_RequestContext, _SettingName, out dbEntity);
+            retObj = m_DbContext.GetSettings(m_RequestContext, _SettingName, ref dbEntity);
 
             if (retObj == enReturnCode.Success && dbEntity != null)
             {
@@ -553,7 +553,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetSettings(String _SettingName, ref VMSettings _VMSetng)
         {
             Settings dbEntity = null;
-            var retObj = m_DbContext.GetSettings(m_RequestContext, _SettingName, out dbEntity);
+            var retObj = m_DbContext.GetSettings(m_RequestContext, _SettingName, ref dbEntity);
 
             if (retObj == enReturnCode.Success && dbEntity != null)
             {
@@ -568,7 +568,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetSettings(String _SettingName, Int32 _OfficeId, ref VMSettings _VMSetng)
         {
             Settings dbEntity = null;
-            var retObj = m_DbContext.GetSettings(m_RequestContext, _SettingName, _OfficeId, out dbEntity);
+            var retObj = m_DbContext.GetSettings(m_RequestContext, _SettingName, _OfficeId, ref dbEntity);
 
             if (retObj == enReturnCode.Success && dbEntity != null)
             {
@@ -612,7 +612,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The existence check looks up the setting by name only, with no office id. The
                 // out parameter replaces the placeholder Settings object, so a null result means
                 // "not found" and leads to an insert.
-                m_DbContext.GetSettings(m_RequestContext, dbEntity.SettingName, out dbEntity_old);
+                m_DbContext.GetSettings(m_RequestContext, dbEntity.SettingName, ref dbEntity_old);
 
                 // The result of SaveUpdate is not checked, so a failed save that throws nothing
                 // still returns Success.
@@ -656,7 +656,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // The lookup does not depend on OfficeIdPK, so every office gets the same
                     // choice. If the name exists anywhere, all offices are updated, and if not,
                     // all are inserted.
-                    m_DbContext.GetSettings(m_RequestContext, dbEntity.SettingName, out dbEntity_old);
+                    m_DbContext.GetSettings(m_RequestContext, dbEntity.SettingName, ref dbEntity_old);
 
                     if (dbEntity_old != null)
                         dbEntities.Update(dbEntity);

@@ -197,19 +197,19 @@ namespace ElteRio.LinkedPOS.AppContext
                                         // action a branch must replay is carried in SyncFlag,
                                         // which is Delete here and Insert for the rows built from
                                         // the new menu.
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuCategory, SyncFlag = (int)enEntityState.Delete, RECID1INT = link.MenuCategoryIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuCategory, SyncFlag = (int)enEntityState.Delete, RECID1INT = link.MenuCategoryIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
 
                                         if (restauMenuSubCategoryList?.Count > 0)
                                         {
                                             foreach (RestuMenuSubCategory restuMenuSubCategory in restauMenuSubCategoryList)
                                             {
-                                                dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategory, SyncFlag = (int)enEntityState.Delete, RECID1INT = restuMenuSubCategory.MenuSubCategoryIdPK, RECID2INT = restuMenuSubCategory.MenuCategoryIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                                dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategory, SyncFlag = (int)enEntityState.Delete, RECID1INT = restuMenuSubCategory.MenuSubCategoryIdPK, RECID2INT = restuMenuSubCategory.MenuCategoryIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
 
                                                 if (restauMenuSubCategoryItems?.Count > 0)
                                                 {
                                                     foreach (RestuMenuSubCategoryItems restuMenuSubCategoryItem in restauMenuSubCategoryItems)
                                                     {
-                                                        dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategoryItems, SyncFlag = (int)enEntityState.Delete, RECID1INT = restuMenuSubCategoryItem.MenuSubCategoryIdFK, RECID2INT = restuMenuSubCategoryItem.MenuCategoryIdFK, RECID1CHAR36 = restuMenuSubCategoryItem.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategoryItems, SyncFlag = (int)enEntityState.Delete, RECID1INT = restuMenuSubCategoryItem.MenuSubCategoryIdFK, RECID2INT = restuMenuSubCategoryItem.MenuCategoryIdFK, RECID1CHAR36 = restuMenuSubCategoryItem.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                                     }
                                                 }
 
@@ -223,7 +223,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     foreach (RestuMenu restuMenu in restauMenuList)
                                     {
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenu, SyncFlag = (int)enEntityState.Delete, RECID1INT = restuMenu.MenuCategoryIdFK, RECID1CHAR36 = restuMenu.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenu, SyncFlag = (int)enEntityState.Delete, RECID1INT = restuMenu.MenuCategoryIdFK, RECID1CHAR36 = restuMenu.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                     }
                                 }
 
@@ -233,27 +233,27 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         // Security rows are identified at the branch by menu name
                                         // plus profile id.
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSecurity, SyncFlag = (int)enEntityState.Delete, RECID1NVARCHAR255 = restuMenuSecurity.MenuName, RECID1INT = restuMenuSecurity.ProfileIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSecurity, SyncFlag = (int)enEntityState.Delete, RECID1NVARCHAR255 = restuMenuSecurity.MenuName, RECID1INT = restuMenuSecurity.ProfileIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                     }
                                 }
 
 
                                 foreach (VMRestuMenuCategory vmRestuMenuCategory in _RestauMenuCategoryList)
                                 {
-                                    dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuCategory, SyncFlag = (int)enEntityState.Insert, RECID1INT = vmRestuMenuCategory.MenuCategoryIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                    dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuCategory, SyncFlag = (int)enEntityState.Insert, RECID1INT = vmRestuMenuCategory.MenuCategoryIdPK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
 
                                     foreach( VMRestuMenu restuMenu in vmRestuMenuCategory.MenuItems )
                                     {
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenu, SyncFlag = (int)enEntityState.Insert, RECID1INT = restuMenu.MenuCategoryIdFK, RECID1CHAR36 = restuMenu.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenu, SyncFlag = (int)enEntityState.Insert, RECID1INT = restuMenu.MenuCategoryIdFK, RECID1CHAR36 = restuMenu.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                     }
 
                                     foreach (VMRestuMenuSubCategory restuMenuSubCategory in vmRestuMenuCategory.MenuSubCategories)
                                     {
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategory, SyncFlag = (int)enEntityState.Insert, RECID1INT = restuMenuSubCategory.MenuSubCategoryIdPK, RECID2INT = restuMenuSubCategory.MenuCategoryIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategory, SyncFlag = (int)enEntityState.Insert, RECID1INT = restuMenuSubCategory.MenuSubCategoryIdPK, RECID2INT = restuMenuSubCategory.MenuCategoryIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
 
                                         foreach (VMRestuMenuSubCategoryItems restuMenuSubCategoryItem in restuMenuSubCategory.MenuItems)
                                         {
-                                            dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategoryItems, SyncFlag = (int)enEntityState.Insert, RECID1INT = restuMenuSubCategoryItem.MenuSubCategoryIdFK, RECID2INT = restuMenuSubCategoryItem.MenuCategoryIdFK, RECID1CHAR36 = restuMenuSubCategoryItem.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                            dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSubCategoryItems, SyncFlag = (int)enEntityState.Insert, RECID1INT = restuMenuSubCategoryItem.MenuSubCategoryIdFK, RECID2INT = restuMenuSubCategoryItem.MenuCategoryIdFK, RECID1CHAR36 = restuMenuSubCategoryItem.ItemIdFK, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                         }
                                         
                                     }
@@ -265,7 +265,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     foreach (int i in _RestuMenuAuthUsersList)
                                     {
-                                        dbEntityList.Insert(new SyncTracking() { EntityState = enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSecurity, SyncFlag = (int)enEntityState.Insert, RECID1NVARCHAR255 = _MenuName, RECID1INT = i, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
+                                        dbEntityList.Insert(new SyncTracking() { EntityState = (int)enEntityState.Insert, SyncEntityId = (int)enSyncEntity.RestaurantMenuSecurity, SyncFlag = (int)enEntityState.Insert, RECID1NVARCHAR255 = _MenuName, RECID1INT = i, OfficeIdFK = office.OfficeIdPK, CREATEDON = currentDateTime, TICKCOUNT = currentDateTime.Ticks });
                                     }
                                 }
                             }

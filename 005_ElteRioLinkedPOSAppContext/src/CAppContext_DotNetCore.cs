@@ -15,19 +15,6 @@ namespace ElteRio.LinkedPOS.AppContext
 {
 	public partial class CAppContext : CDisposable, ILinkedPOS
 	{
-		private CDbContext m_DbContext;
-
-        public VMCurrentUser CurrentUser
-		{
-			get { return CClientContext.Current.CurrentUser; }
-		}
-		
-
-		public IAppCache Cache
-		{
-			get { return CClientContext.Current.LinkedPOS.Cache; }
-		}
-
         public enReturnCode ApplyPropertyLoyaltyDiscountRules(VMPropertyReservations _PropertyReservation)
 		{
 			enReturnCode loRetVal = enReturnCode.Success;
@@ -103,7 +90,7 @@ namespace ElteRio.LinkedPOS.AppContext
 			if (_PropertyReservation.Action == enAction.ADD_NEW)
 			{
 				int LintInvoiceNumber = 0;
-				m_DbContext.GetNextCounter(enCounter.PropertyReservationInvoiceNumber, ref LintInvoiceNumber);
+				m_DbContext.GetNextCounter((int)enCounter.PropertyReservationInvoiceNumber, ref LintInvoiceNumber);
 				// Invoice number is two-digit year, month, day, office padded to 3, sale desk
 				// padded to 3, then the counter padded to 8; e.g. 15 Mar 2024, office 2, desk 7,
 				// counter 451 gives "240315002007000000451". Wider office, desk or counter values

@@ -6,6 +6,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using VMTaxEntity = ElteRio.LinkedPOS.IntegrationKit.ViewModels.VMTaxEntity;
 
 namespace ElteRio.LinkedPOS.AppContext
 {
@@ -122,9 +123,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         lDBEntityList.Insert(new SyncTracking()
                                         {
-                                            EntityState = (int)enDBEntityState.eAdd,
+                                            EntityState = (int)enEntityState.Added,
                                             SyncEntityId = (int)enSyncEntity.TAX_DEF,
-                                            SyncFlag = (int)enDBFlag.No,
+                                            SyncFlag = (int)enYesNo.No,
                                             RECID1INT = _TaxDef.TaxDefinitionIdPK, // tax def id
                                             OfficeIdFK = lAppliedToOfficeId, //tax def is valid only for this office....
                                             CREATEDON = lDateTime,
@@ -137,9 +138,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                             {
                                                 lDBEntityList.Insert(new SyncTracking()
                                                 {
-                                                    EntityState = (int)enDBEntityState.eAdd,
+                                                    EntityState = (int)enEntityState.Added,
                                                     SyncEntityId = (int)enSyncEntity.TAX_ENTITY,
-                                                    SyncFlag = (int)enDBFlag.No,
+                                                    SyncFlag = (int)enYesNo.No,
                                                     RECID1INT = lVM.TaxDefinitionIdFK, // tax def id
                                                     RECID2INT = lVM.TaxableEntityType, // taxable entity type
                                                     RECID1CHAR36 = lVM.TaxableEntityIdFK, // taxable entity id
@@ -163,12 +164,12 @@ namespace ElteRio.LinkedPOS.AppContext
                     // Anything other than Add, including Edit, goes to the shared
                     // SaveUpdateTaxDefinition with the property entity type and the named
                     // sales-tax-payable string.
-                    lRetCode = SaveUpdateTaxDefinition(_TaxDef, enPrintStringsId.SalesTaxPayableWithName, enTaxEntityType.Property, _Offices);
+                    lRetCode = SaveUpdateTaxDefinition(_TaxDef, (int)enPrintStringsId.SalesTaxPayableWithName, 7 /*PropertySale*/, _Offices);
                 }
             }
             // The item sale tax cache is refreshed only after a successful save, so a failed call
             // leaves the cached definitions as they were.
-            if (lRetCode == POSErrors.SUCCESS)
+            if (lRetCode == enReturnCode.SUCCESS)
             {
                 // Refresh Cache
                 CAppCache.INSTANCE.RefreshItemSaleTaxDefinationsCache(CurrentLanguage.LanguageISO2);
@@ -193,7 +194,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // An empty office list is rejected with OUT_OF_RANGE before any validation or database
             // work.
             if (_Offices.Count <= 0)
-                return lRetCode = POSErrors.OUT_OF_RANGE;
+                return lRetCode = enReturnCode.InvalidParameter;
             try
             {
                 var lDbEntityList = new DbEntityList();
@@ -210,7 +211,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         int newIdSeq = 0;
                         // GetNextCounter is called once per office, so each office row gets a
                         // fresh id from the DISCOUNT_COUPON_DEFINITION counter.
-                        m_DbContext.GetNextCounter(enCounter.DISCOUNT_COUPON_DEFINITION, ref newIdSeq);
+                        m_DbContext.GetNextCounter((int)enCounter.DISCOUNT_COUPON_DEFINITION, ref newIdSeq);
                         _DiscountCouponDefinition.DiscountCouponDefinitionIdPK = newIdSeq;
                         _DiscountCouponDefinition.CreatedDate = lDateTime;
                         _DiscountCouponDefinition.CreatedBy = CurrentUser.UserId;
@@ -243,10 +244,10 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // An Action other than Add or Edit leaves the entity list empty, and it is still
                 // passed to SaveUpdateTransaction.
-                if (lRetCode == POSErrors.SUCCESS)
+                if (lRetCode == enReturnCode.SUCCESS)
                 {
                     lRetCode = m_DbContext.SaveUpdateTransaction(lDbEntityList);
-                    if (lRetCode == POSErrors.SUCCESS)
+                    if (lRetCode == enReturnCode.SUCCESS)
                     {
                         CAppCache.INSTANCE.RefreshDiscountCouponDefinationsCache(CurrentLanguage.LanguageISO2);
                     }
@@ -256,7 +257,7 @@ namespace ElteRio.LinkedPOS.AppContext
             catch (Exception ex)
             {
                 CLoggingHelper.INSTANCE.Write(ex);
-                lRetCode = POSErrors.GENERAL_ERROR;
+                lRetCode = enReturnCode.GeneralError;
             }
             return lRetCode;
         }
@@ -278,11 +279,11 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode lRetCode = enReturnCode.SAVE_SUCCESS;
             // An empty office list returns INVALID_CATEGORY_ID without querying.
-            if (_OfficesList.Count < 1) return lRetCode = POSErrors.INVALID_CATEGORY_ID;
+            if (_OfficesList.Count < 1) return lRetCode = enReturnCode.InvalidParameter;
 
             List<DiscountCouponDefinitions> lDiscountCouponDefinitionsList = null;
 
-            lRetCode = m_DbContext.GetDiscountCouponDefinitionsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, enCacheObjects.DISSCOUNT_COUPON_DEFINITIONS, ref lDiscountCouponDefinitionsList, _FilterList, ref _DataTable, _FillDataTable);
+            lRetCode = m_DbContext.GetDiscountCouponDefinitionsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enCacheObjects.DISSCOUNT_COUPON_DEFINITIONS, ref lDiscountCouponDefinitionsList, _FilterList, ref _DataTable, _FillDataTable);
             if (lRetCode == enReturnCode.SAVE_SUCCESS && lDiscountCouponDefinitionsList != null)
             {
                 foreach (DiscountCouponDefinitions lVendor in lDiscountCouponDefinitionsList)
@@ -312,7 +313,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // The output list is replaced before the office check, so even an empty-office call
             // returns an empty list instead of the caller's one.
             _VMDiscountCouponsList = new List<VMDiscountCouponsIssued>();
-            if (_OfficesList.Count < 1) return lRetCode = POSErrors.INVALID_CATEGORY_ID;
+            if (_OfficesList.Count < 1) return lRetCode = enReturnCode.InvalidParameter;
             List<DiscountCouponsIssued> lDiscountCouponsIssuedList = null;
             lRetCode = m_DbContext.GetDiscountCouponsIssuedList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, ref lDiscountCouponsIssuedList, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
             if (lRetCode == enReturnCode.SAVE_SUCCESS && lDiscountCouponsIssuedList != null)
@@ -337,7 +338,7 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode lRetCode = enReturnCode.SAVE_SUCCESS;
             DateTime lDateTime = CDT.GetCurrentDateTime();
             if (_Offices.Count <= 0)
-                return lRetCode = POSErrors.OUT_OF_RANGE;
+                return lRetCode = enReturnCode.InvalidParameter;
 
             try
             {
@@ -358,7 +359,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                             int newIdSeq = 0;
                             // Each office takes its own id from the GIFTCARD_DEFINITION counter.
-                            m_DbContext.GetNextCounter(enCounter.GIFTCARD_DEFINITION, ref newIdSeq);
+                            m_DbContext.GetNextCounter((int)enCounter.GIFTCARD_DEFINITION, ref newIdSeq);
                             _VMGftVchr.GiftVoucherDefinitionIdPK = newIdSeq;
                             _VMGftVchr.CreatedDate = lDateTime;
                             _VMGftVchr.CreatedBy = CurrentUser.UserId;
@@ -390,11 +391,11 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // An Action other than Add or Edit reaches here with an empty entity list and
                 // still calls SaveUpdateTransaction.
-                if (lRetCode == POSErrors.SUCCESS)
+                if (lRetCode == enReturnCode.SUCCESS)
                 {
 
                     lRetCode = m_DbContext.SaveUpdateTransaction(lDbEntityList);
-                    if (lRetCode == POSErrors.SUCCESS)
+                    if (lRetCode == enReturnCode.SUCCESS)
                     {
                         CAppCache.INSTANCE.RefreshGiftVoucherDefinationsCache(CurrentLanguage.LanguageISO2);
                     }
@@ -404,7 +405,7 @@ namespace ElteRio.LinkedPOS.AppContext
             catch (Exception ex)
             {
                 CLoggingHelper.INSTANCE.Write(ex);
-                lRetCode = POSErrors.GENERAL_ERROR;
+                lRetCode = enReturnCode.GeneralError;
             }
             return lRetCode;
         }
@@ -425,11 +426,11 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetGiftVoucherDefinitionsList(List<int> _OfficesList, ref List<VMGiftVoucherDefinitions> _VMGftVchr, List<CDFilter> _FilterList, int _PageNumber, int _RecordsPerPage, bool includeImages, ref int totalPages)
         {
             enReturnCode lRetCode = enReturnCode.SAVE_SUCCESS;
-            if (_OfficesList.Count < 1) return lRetCode = POSErrors.INVALID_CATEGORY_ID;
+            if (_OfficesList.Count < 1) return lRetCode = enReturnCode.InvalidParameter;
 
             List<GiftVoucherDefinitions> lGVchrList = null;
 
-            lRetCode = m_DbContext.GetGiftVoucherDefinitionsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, enCacheObjects.GIFT_VOUCHER_DEFINITIONS, ref lGVchrList, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
+            lRetCode = m_DbContext.GetGiftVoucherDefinitionsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enCacheObjects.GIFT_VOUCHER_DEFINITIONS, ref lGVchrList, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
             if (lRetCode == enReturnCode.SAVE_SUCCESS && lGVchrList != null)
             {
                 foreach (GiftVoucherDefinitions lVendor in lGVchrList)
@@ -460,7 +461,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // The output list is always replaced, even when the office list is empty.
             _VMGftVchr = new List<VMGiftVouchersSold>();
 
-            if (_OfficesList.Count < 1) return lRetCode = POSErrors.INVALID_CATEGORY_ID;
+            if (_OfficesList.Count < 1) return lRetCode = enReturnCode.InvalidParameter;
 
             List<GiftVouchersSold> lGVchrList = null;
 

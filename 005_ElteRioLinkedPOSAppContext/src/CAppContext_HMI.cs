@@ -245,7 +245,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         decimal w_Sel, w_Net;
                         foreach (DataRow w_adr in _DataTable.Rows)
                         {
-                            w_ItemId = w_adr["ItemIdPK"].ToStr(string.Empty);
+                            w_ItemId = CTypeHelper.ToStr(w_adr["ItemIdPK"], string.Empty);
 
                             // Both values start from the same selling price. w_Sel stays fixed
                             // while w_Net is reduced by each discount in turn.
@@ -283,7 +283,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         decimal w_Net, w_WithTax;
                         foreach (DataRow w_Item in _DataTable.Rows)
                         {
-                            w_ItemId = w_Item["ItemIdPK"].ToStr(string.Empty);
+                            w_ItemId = CTypeHelper.ToStr(w_Item["ItemIdPK"], string.Empty);
 
                             // This reads the discounted price written by the loop above, which is
                             // why the discount pass must run first.
@@ -388,9 +388,9 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     foreach (DataRow w_Row in w_DataTable.Rows)
                     {
-                        w_ItemId = w_Row[STRQ_Column_ItemIdPK].ToStr(null);
+                        w_ItemId = CTypeHelper.ToStr(w_Row[STRQ_Column_ItemIdPK], null);
                         w_ExpiryCheckDays = w_Row[STRQ_Column_ExpiryCheckDays].ToInt32(0).Value;
-                        w_ExpiryDate = w_Row[STRQ_Column_ExpiryDate].ToDateTime(DateTime.MinValue).Value;
+                        w_ExpiryDate = CTypeHelper.ToDateTime(w_Row[STRQ_Column_ExpiryDate], DateTime.MinValue).Value;
                         decimal w_StockAvailable = w_Row[STRQ_Column_StockAvailable].ToDecimal(0).Value;
                         // A row is skipped when its item id is blank, its check days are zero or
                         // missing, its expiry date is missing (read as MinValue), or the item is
@@ -481,8 +481,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         ConcurrentDictionary<string, VMItem> w_CacheSellableItems = CAppCache.INSTANCE.SellableItemsById;
                         foreach (DataRow w_Row in w_DataTable.Rows)
                         {
-                            w_ItemId = w_Row[STRQ_Column_ItemIdPK].ToStr(null);
-                            w_ExpiryDate = w_Row[STRQ_Column_ExpiryDate].ToDateTime(DateTime.MinValue).Value;
+                            w_ItemId = CTypeHelper.ToStr(w_Row[STRQ_Column_ItemIdPK], null);
+                            w_ExpiryDate = CTypeHelper.ToDateTime(w_Row[STRQ_Column_ExpiryDate], DateTime.MinValue).Value;
                             w_StockAvailable = w_Row[STRQ_Column_StockAvailable].ToDecimal(0).Value;
                             // Rows for items missing from the sellable-items cache, or with a
                             // blank id, are dropped from the report.

@@ -20,12 +20,12 @@ namespace ElteRio.LinkedPOS.AppContext
             foreach (VMProfitMarginDefinition pmdefIncluded in Cache.ProfitMarginDefinitions)
             {
 
-                if (pmdefIncluded.AppliesToIdFK == (int)enEntityProfitMargin.WholeVenue)
+                if (pmdefIncluded.AppliesToIdFK == (int)enAppliesTo.ALL)
                 {
                     IsApplicable = true;
 
                 }
-                else if (pmdefIncluded.AppliesToIdFK == (int)enEntityProfitMargin.SelectedItemsOnly)
+                else if (pmdefIncluded.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                 {
                     // Item ids are compared without regard to case.
                     IsApplicable = pmdefIncluded.ProfitMarginEntities
@@ -49,11 +49,11 @@ namespace ElteRio.LinkedPOS.AppContext
             foreach (VMProfitMarginDefinition pmdefIncluded in Cache.ProfitMarginDefinitions)
             {
                 bool IsApplicable = false;
-                if (pmdefIncluded.AppliesToIdFK == (int)enEntityProfitMargin.WholeVenue)
+                if (pmdefIncluded.AppliesToIdFK == (int)enAppliesTo.ALL)
                 {
                     IsApplicable = true;
                 }
-                else if (pmdefIncluded.AppliesToIdFK == (int)enEntityProfitMargin.SelectedItemsOnly)
+                else if (pmdefIncluded.AppliesToIdFK == (int)enAppliesTo.SELECTED)
                 {
                     IsApplicable = pmdefIncluded.ProfitMarginEntities
                         .Exists(pme => string.Compare(pme.ProfitMarginEntityIdFK, _ItemSold.ItemIdFK, true) == 0);
@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS.AppContext
             return RC;
         }
 
-        public enReturnCode SaveUpdateItemStockPark(VMItemStockTemp _ItemStockTemp, enEntityState _Action = enEntityState.Unchanged)
+        public enReturnCode SaveUpdateItemStockPark(VMItemStockTemp _ItemStockTemp, enEntityState _Action = enEntityState.Modified)
         {
             var RC = enReturnCode.OK;
 

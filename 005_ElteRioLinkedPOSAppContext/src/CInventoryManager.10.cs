@@ -494,7 +494,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 ItemName = _Item.ItemName,
                                 SequenceNumber = Stopwatch.GetTimestamp(),
                                 OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
-                                StockSourceTypeIdFK = (int)enStockSourceType.SaleReturn, //Suitable as there is no other option available
+                                StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN, //Suitable as there is no other option available
                                 StockSourceIdFK = null,
                                 CostPerUnit = 0.0m,
                                 CostDiscountPerUnit = 0.0m,
@@ -539,7 +539,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 ItemName = _Item.ItemName,
                                 SequenceNumber = Stopwatch.GetTimestamp(),
                                 OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
-                                StockSourceTypeIdFK = (int)enStockSourceType.SaleReturn, //Suitable as there is no other option available
+                                StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN, //Suitable as there is no other option available
                                 StockSourceIdFK = null,
                                 CostPerUnit = 0.0m,
                                 CostDiscountPerUnit = 0.0m,

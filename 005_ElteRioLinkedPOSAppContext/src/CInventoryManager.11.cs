@@ -41,7 +41,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     ComposedItemBaseQuantity = _Item.BaseItemQuantity;
                     VMItem lo_BaseItem = null;
 
-                    l_enReturnCode = GetItemById(_Item.BaseItemIdFK, out lo_BaseItem);
+                    l_enReturnCode = GetItemById(_Item.BaseItemIdFK, ref lo_BaseItem);
                     if (l_enReturnCode != enReturnCode.Success)
                     {
                         return l_enReturnCode;
@@ -59,7 +59,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         // Only two levels are followed: if this second base item is itself
                         // composed, stock is still written against it without scaling further.
-                        l_enReturnCode = GetItemById(lo_BaseItem.BaseItemIdFK, out lo_BaseItem);
+                        l_enReturnCode = GetItemById(lo_BaseItem.BaseItemIdFK, ref lo_BaseItem);
                         if (l_enReturnCode != enReturnCode.Success)
                         {
                             return l_enReturnCode;
@@ -108,7 +108,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     ItemName = _Item.ItemName,
                     SequenceNumber = Stopwatch.GetTimestamp(),
                     OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
-                    StockSourceTypeIdFK = (int)enStockSourceType.InitialStockEntry,
+                    StockSourceTypeIdFK = (int)enLedgerStockSourceType.IMPORT_FROM_FILE,
                     StockSourceIdFK = _LedgerStockSourceIdFK,
                     CostPerUnit = Math.Abs(_BoughtItem.EditedPricePerUnit),
                     CostDiscountPerUnit = 0.0m,

@@ -52,7 +52,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (_SoldItem.Item == null) // try to get item
                 {
                     VMItem Item = null;
-                    rc = GetItemById(_SoldItem.ItemIdFK, out Item);
+                    rc = GetItemById(_SoldItem.ItemIdFK, ref Item);
                     if (rc != enReturnCode.Success) return rc;
                     // A successful lookup that finds no item is still treated as an error.
                     if (Item == null) return rc = enReturnCode.VMItemNotFound;
@@ -79,7 +79,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 else if (_SoldItem.Item.ItemType == (int)enItemType.Product)
                 {
                     List<VMItemsCombo> ComboProd = null;
-                    rc = GetProductItems(_SoldItem.Item.ItemIdPK, out ComboProd);
+                    rc = GetProductItems(_SoldItem.Item.ItemIdPK, ref ComboProd);
                     if (rc != enReturnCode.Success) return rc;
 
                     // The bundle line's averages are built by adding up its components below. They
@@ -107,7 +107,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // quantity precision.
                         decimal qty = Math.Round(_SoldItem.QuantitySold * V.ItemQuantity, CLocale.DigitsAfterDecimalInQuantity);
                         VMItem Item = null;
-                        rc = GetItemById(V.ItemIdFK, out Item); // get item type
+                        rc = GetItemById(V.ItemIdFK, ref Item); // get item type
                         if (rc != enReturnCode.Success) return rc;
 
                         if (Item == null) return rc = enReturnCode.VMItemNotFound;
@@ -144,7 +144,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         else if (Item?.ItemType == (int)enItemType.Product)
                         {
                             List<VMItemsCombo> productItems = null;
-                            rc = GetProductItems(Item.ItemIdPK, out productItems);
+                            rc = GetProductItems(Item.ItemIdPK, ref productItems);
                             // A nested bundle with no components adds no entries and no costs. Its
                             // components are recorded directly, with no further breakdown,
                             // whatever their type apart from Service.
@@ -153,7 +153,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 VMItem fItem = null;
                                 foreach (var prod in productItems)
                                 {
-                                    rc = GetItemById(prod.ItemIdFK, out fItem); // get item type
+                                    rc = GetItemById(prod.ItemIdFK, ref fItem); // get item type
                                     if (rc != enReturnCode.Success) return rc;
                                     if (fItem == null) return rc = enReturnCode.VMItemNotFound;
                                     // Services inside a nested bundle are skipped for the same

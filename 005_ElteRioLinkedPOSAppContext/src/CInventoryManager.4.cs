@@ -45,8 +45,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 // the line so later code can read the item type.
                 if (_SoldItem.Item == null)
                 {
-                    VMItem RetrievedItem;
-                    enRetCode = GetItemById(_SoldItem.ItemIdFK, out RetrievedItem);
+                    VMItem RetrievedItem = null;
+                    enRetCode = GetItemById(_SoldItem.ItemIdFK, ref RetrievedItem);
                     if (enRetCode != enReturnCode.Success)
                     {
                         return enRetCode;
@@ -95,7 +95,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             List<VMItemsCombo> ItemsIncluded = null;
                             VMSaleOrderItemSold SaleOrderItemSold = null;
-                            enRetCode = GetProductItems(_SoldItem.Item.ItemIdPK, out ItemsIncluded);
+                            enRetCode = GetProductItems(_SoldItem.Item.ItemIdPK, ref ItemsIncluded);
                             if (enRetCode != enReturnCode.Success)
                             {
                                 return enRetCode;
@@ -122,8 +122,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // rounded to the quantity precision. For example, 3 sold times
                                 // 0.125 gives 0.375, which becomes 0.38 at two digits.
                                 decimal rounded_item_quantity = Math.Round(_SoldItem.QuantitySold * ItemsComboItem.ItemQuantity, CLocale.DigitsAfterDecimalInQuantity);
-                                VMItem RetrievedItem;
-                                enRetCode = GetItemById(ItemsComboItem.ItemIdFK, out RetrievedItem);
+                                VMItem RetrievedItem = null;
+                                enRetCode = GetItemById(ItemsComboItem.ItemIdFK, ref RetrievedItem);
                                 if (enRetCode != enReturnCode.Success)
                                 {
                                     return enRetCode;
@@ -164,8 +164,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                     // Only one nested level is opened. A production item found at
                                     // this depth is posted as a stock item and not broken down
                                     // further.
-                                    List<VMItemsCombo> ItemsIncluded1;
-                                    enRetCode = GetProductItems(RetrievedItem.ItemIdPK, out ItemsIncluded1);
+                                    List<VMItemsCombo> ItemsIncluded1 = null;
+                                    enRetCode = GetProductItems(RetrievedItem.ItemIdPK, ref ItemsIncluded1);
                                     // The return code of this lookup is not checked. An empty or
                                     // null list adds nothing for this ingredient.
                                     if (ItemsIncluded1?.Count > 0)
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             // this point in the loop it refers to the
                                             // sub-ingredient.
                                             RetrievedItem = null;
-                                            enRetCode = GetItemById(item.ItemIdFK, out RetrievedItem);
+                                            enRetCode = GetItemById(item.ItemIdFK, ref RetrievedItem);
                                             if (enRetCode != enReturnCode.Success)
                                             {
                                                 return enRetCode;

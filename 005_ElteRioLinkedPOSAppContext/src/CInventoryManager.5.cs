@@ -14,7 +14,7 @@ namespace ElteRio.LinkedPOS.AppContext {
 					// success code.
 					if (_SoldItemModifier.QuantitySold <= 0){ return enReturnCode.Nill;}
 					// Modifiers of the NoSaleQty type never move stock.
-					if (_SoldItemModifier.ModifierType == ( int) ModifierType.NoSaleQty){ return enReturnCode.Nill;}
+					if (_SoldItemModifier.ModifierType == ( int) enRestuMenuModifiers.NO){ return enReturnCode.Nill;}
 					
 					// One list is shared by every booking call in this method.
 					var _LedgerStockList = new List<LedgerStock>();

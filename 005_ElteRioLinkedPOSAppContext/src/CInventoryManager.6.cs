@@ -65,7 +65,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // The item type read here decides which branch of the tracking switch runs. That
                 // switch is reached only when no sale ledger rows exist for this line.
-                RC = GetItemById(_ItemIdFK, out _Item);
+                RC = GetItemById(_ItemIdFK, ref _Item);
                 if (RC != enReturnCode.Success)
                 {
                     return RC;
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // return, but a missing row does not.
                 RC = dbContext.GetFirstOrDefault<RestuOrderItems>(out _RestuOrderItems, (Conditions _Conditions) =>
                 {
-                    _Conditions.Add<RestuOrderItems>(_Column => _Column.SubOrderIdFK, _ReturnedItem.RestuOrderItemIdFK);
+                    _Conditions.Add<RestuOrderItems>(_Column => _Column.RestuOrderItemIdPK, _ReturnedItem.RestuOrderItemIdFK);
                 });
 
                 if (RC != enReturnCode.Success)
@@ -196,7 +196,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     ItemStockIdPK = Guid.NewGuid().ToString(),
                                     SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                     ItemIdFK = _LedgerStock.ItemIdFK,
-                                    StockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                    StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                     StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                     CostPerUnit = _LedgerStock.CostPerUnit,
                                     CostDiscountPerUnit = _LedgerStock.CostDiscountPerUnit,
@@ -283,7 +283,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerStockIdPK = Guid.NewGuid().ToString(),
                                 SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                 ItemIdFK = _LedgerStock.ItemIdFK,
-                                LedgerStockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                 LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                 LedgerStockSourceEntityIdFK = _ReturnedItem.RestuOrderItemIdPK,
                                 EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -324,11 +324,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 #region Tracking Stock
 
                 //return merchandise back into inventory
-                switch ((enItemTypes?)_Item.ItemType)
+                switch ((enItemType?)_Item.ItemType)
                 {
                     // A simple item with no sale ledger rows is returned through the ledger list
                     // that the caller passed in, matched on item id while ignoring case.
-                    case enItemTypes.Simple:
+                    case enItemType.ITEM:
 
                         // When the caller passes null, or no row in the list matches, the else
                         // branch below creates a new batch.
@@ -366,7 +366,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // be set here. In the type check above, only ItemIdFK was used.
                                 _ItemStock.ItemIdFK = _ReturnedItem.Item.ItemIdPK;
                                 _ItemStock.SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp();
-                                _ItemStock.StockSourceTypeIdFK = (int)enStockSourceTypes.Sales;
+                                _ItemStock.StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE;
                                 _ItemStock.StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK;
                                 _ItemStock.CostPerUnit = _ReturnedItem.AverageCostPerUnit;
                                 _ItemStock.CostDiscountPerUnit = _ReturnedItem.AverageCostDiscountPerUnit;
@@ -391,7 +391,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     LedgerStockIdPK = Guid.NewGuid().ToString(),
                                     SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                     ItemIdFK = _ReturnedItem.Item.ItemIdPK,
-                                    LedgerStockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                    LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                     LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                     LedgerStockSourceEntityIdFK = _ReturnedItem.RestuOrderItemIdPK,
                                     EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -430,7 +430,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     LedgerStockIdPK = Guid.NewGuid().ToString(),
                                     SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                     ItemIdFK = _ReturnedItem.Item.ItemIdPK,
-                                    LedgerStockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                    LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                     LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                     LedgerStockSourceEntityIdFK = _ReturnedItem.RestuOrderItemIdPK,
                                     EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -478,7 +478,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerStockIdPK = Guid.NewGuid().ToString(),
                                             SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                             ItemIdFK = _ReturnedItem.Item.ItemIdPK,
-                                            LedgerStockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                            LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                             LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                             LedgerStockSourceEntityIdFK = _ReturnedItem.RestuOrderItemIdPK,
                                             EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -525,7 +525,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             LedgerStockIdPK = Guid.NewGuid().ToString(),
                                             SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                             ItemIdFK = _ReturnedItem.Item.ItemIdPK,
-                                            LedgerStockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                            LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                             LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                             LedgerStockSourceEntityIdFK = _ReturnedItem.RestuOrderItemIdPK,
                                             EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -557,7 +557,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             _ItemStock.ItemStockIdPK = Guid.NewGuid().ToString();
                             _ItemStock.ItemIdFK = _ReturnedItem.Item.ItemIdPK;
                             _ItemStock.SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp();
-                            _ItemStock.StockSourceTypeIdFK = (int)enStockSourceTypes.Sales;
+                            _ItemStock.StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE;
                             _ItemStock.StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK;
                             _ItemStock.CostPerUnit = _ReturnedItem.AverageCostPerUnit;
                             _ItemStock.CostDiscountPerUnit = _ReturnedItem.AverageCostDiscountPerUnit;
@@ -582,7 +582,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerStockIdPK = Guid.NewGuid().ToString(),
                                 SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                 ItemIdFK = _ReturnedItem.Item.ItemIdPK,
-                                LedgerStockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                 LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                 LedgerStockSourceEntityIdFK = _ReturnedItem.RestuOrderItemIdPK,
                                 EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -607,13 +607,13 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     // A product, or combo, returns each component as its own new batch. Existing
                     // batches are never topped up in this branch.
-                    case enItemTypes.Product:
+                    case enItemType.PRODUCT:
 
                         List<VMItemsCombo> _ItemsCombos = null;
 
                         // The return code is not checked. The loop below needs _ItemsCombos to be
                         // set, because iterating a null list throws.
-                        GetProductItems(_Item.ItemIdPK, out _ItemsCombos);
+                        GetProductItems(_Item.ItemIdPK, ref _ItemsCombos);
 
                         foreach (var item in _ItemsCombos)
                         {
@@ -626,7 +626,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerStockIdPK = _BillItemsComboId,
                                 SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp(),
                                 ItemIdFK = item.ItemIdFK,
-                                LedgerStockSourceTypeIdFK = (int)enStockSourceTypes.Sales,
+                                LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE,
                                 LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                 LedgerStockSourceEntityIdFK = _ReturnedItem.RestuOrderItemIdPK,
                                 EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -650,7 +650,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             _ItemStock.ItemStockIdPK = _BillItemsComboId;
                             _ItemStock.ItemIdFK = item.ItemIdFK;
                             _ItemStock.SequenceNumber = System.Diagnostics.Stopwatch.GetTimestamp();
-                            _ItemStock.StockSourceTypeIdFK = (int)enStockSourceTypes.Sales;
+                            _ItemStock.StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE;
                             _ItemStock.StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK;
                             _ItemStock.CostPerUnit = _ReturnedItem.AverageCostPerUnit;
                             _ItemStock.CostDiscountPerUnit = _ReturnedItem.AverageCostDiscountPerUnit;

@@ -73,7 +73,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
 
                 RestuOrderItemModifiers _RestuOrderItemModifier = null;
-                _rCode = _dbContext.GetFirstOrDefault(ref _RestuOrderItemModifier, new db<string>(_ReturnedItemModifier.RestuOrderItemModifierIdFK));
+                _rCode = _dbContext.GetFirstOrDefault(ref _RestuOrderItemModifier, new { RestuOrderItemModifierIdPK = _ReturnedItemModifier.RestuOrderItemModifierIdFK });
 
                 if (_rCode != enReturnCode.Success)
                 {
@@ -81,7 +81,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
 
                 List<LedgerStock> _SaleEntries = new List<LedgerStock>();
-                _rCode = _dbContext.GetList(ref _SaleEntries, new cw<string, string>(_RestuOrderReturned.RestuOrderIdFK, _ReturnedItemModifier.RestuOrderItemModifierIdFK));
+                _rCode = _dbContext.GetList(ref _SaleEntries, new { LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdFK, LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdFK });
                 if (_rCode != enReturnCode.Success)
                 {
                     return _rCode;
@@ -142,7 +142,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         _ItemStock = null;
 
-                        _rCode = _dbContext.GetFirstOrDefault(ref _ItemStock, new p<string>(_ledgerStock.ItemStockIdFK));
+                        _rCode = _dbContext.GetFirstOrDefault(ref _ItemStock, new { ItemStockIdPK = _ledgerStock.ItemStockIdFK });
 
                         if (_rCode != enReturnCode.Success)
                         {
@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 ItemStockIdPK = Guid.NewGuid().ToString(),
                                 SequenceNumber = Stopwatch.GetTimestamp(),
                                 ItemIdFK = _ledgerStock.ItemIdFK,
-                                StockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                                StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                                 StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                 CostPerUnit = _ledgerStock.CostPerUnit,
                                 CostDiscountPerUnit = _ledgerStock.CostDiscountPerUnit,
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerStockIdPK = Guid.NewGuid().ToString(),
                             SequenceNumber = Stopwatch.GetTimestamp(),
                             ItemIdFK = _ledgerStock.ItemIdFK,
-                            LedgerStockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                            LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                             LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                             LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdPK,
                             EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -267,7 +267,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // ledger debit for the returned quantity times its quantity in the product,
                 // rounded to the locale's quantity digits. Example: 2 returned with a component
                 // quantity of 0.5 gives 1.
-                if ((_item.ItemType ?? 0) == (int)enINItemType.Product)
+                if ((_item.ItemType ?? 0) == (int)enItemType.PRODUCT)
                 {
                     List<VMItemsCombo> _ComboItems = null;
                     CInventoryManager.GetProductItems(_ReturnedItemModifier.Item.ItemIdPK, ref _ComboItems);
@@ -285,7 +285,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerStockIdPK = _itemStockGuid,
                             SequenceNumber = Stopwatch.GetTimestamp(),
                             ItemIdFK = _itemsCombo.ItemIdFK,
-                            LedgerStockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                            LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                             LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                             LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdPK,
                             EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -310,7 +310,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             ItemStockIdPK = _itemStockGuid,
                             ItemIdFK = _itemsCombo.ItemIdFK,
                             SequenceNumber = Stopwatch.GetTimestamp(),
-                            StockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                            StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                             StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                             CostPerUnit = _ReturnedItemModifier.AverageCostPerUnit,
                             CostDiscountPerUnit = _ReturnedItemModifier.AverageCostDiscountPerUnit,
@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // the entries. An entry whose batch is missing adds nothing.
                         foreach (var _entry in _SaleOrderLedgerStock)
                         {
-                            _dbContext.GetFirstOrDefault(ref _ItemStock, new p<string>(_entry.ItemStockIdFK));
+                            _dbContext.GetFirstOrDefault(ref _ItemStock, new { ItemStockIdPK = _entry.ItemStockIdFK });
                             if (_ItemStock != null)
                             {
                                 _ItemStockList.Add(_ItemStock);
@@ -363,7 +363,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 ItemStockIdPK = Guid.NewGuid().ToString(),
                                 ItemIdFK = _ReturnedItemModifier.Item.ItemIdPK,
                                 SequenceNumber = Stopwatch.GetTimestamp(),
-                                StockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                                StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                                 StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                 CostPerUnit = _ReturnedItemModifier.AverageCostPerUnit,
                                 CostDiscountPerUnit = _ReturnedItemModifier.AverageCostDiscountPerUnit,
@@ -389,7 +389,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerStockIdPK = Guid.NewGuid().ToString(),
                                 SequenceNumber = Stopwatch.GetTimestamp(),
                                 ItemIdFK = _ReturnedItemModifier.Item.ItemIdPK,
-                                LedgerStockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                                LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                                 LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                 LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdPK,
                                 EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -424,7 +424,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 LedgerStockIdPK = Guid.NewGuid().ToString(),
                                 SequenceNumber = Stopwatch.GetTimestamp(),
                                 ItemIdFK = _ReturnedItemModifier.Item.ItemIdPK,
-                                LedgerStockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                                LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                                 LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                 LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdPK,
                                 EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -474,7 +474,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         LedgerStockIdPK = Guid.NewGuid().ToString(),
                                         SequenceNumber = Stopwatch.GetTimestamp(),
                                         ItemIdFK = _ReturnedItemModifier.Item.ItemIdPK,
-                                        LedgerStockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                                        LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                                         LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                         LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdPK,
                                         EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -516,7 +516,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         LedgerStockIdPK = Guid.NewGuid().ToString(),
                                         SequenceNumber = Stopwatch.GetTimestamp(),
                                         ItemIdFK = _ReturnedItemModifier.Item.ItemIdPK,
-                                        LedgerStockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                                        LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                                         LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                                         LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdPK,
                                         EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),
@@ -548,7 +548,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             ItemStockIdPK = Guid.NewGuid().ToString(),
                             ItemIdFK = _ReturnedItemModifier.Item.ItemIdPK,
                             SequenceNumber = Stopwatch.GetTimestamp(),
-                            StockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                            StockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                             StockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                             CostPerUnit = _ReturnedItemModifier.AverageCostPerUnit,
                             CostDiscountPerUnit = _ReturnedItemModifier.AverageCostDiscountPerUnit,
@@ -574,7 +574,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             LedgerStockIdPK = Guid.NewGuid().ToString(),
                             SequenceNumber = Stopwatch.GetTimestamp(),
                             ItemIdFK = _ReturnedItemModifier.Item.ItemIdPK,
-                            LedgerStockSourceTypeIdFK = (int)enInventoryEntrySource.POS_Sale_Return,
+                            LedgerStockSourceTypeIdFK = (int)enLedgerStockSourceType.SALE_RETURN,
                             LedgerStockSourceIdFK = _RestuOrderReturned.RestuOrderIdPK,
                             LedgerStockSourceEntityIdFK = _ReturnedItemModifier.RestuOrderItemModifierIdPK,
                             EntryDescription = CLocale.GetTextByName("SALE_RETURN", "Sale Return"),

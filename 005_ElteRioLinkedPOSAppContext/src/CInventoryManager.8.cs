@@ -15,11 +15,10 @@ namespace ElteRio.LinkedPOS.AppContext
    using System.Linq;
    
    #endregion
-   public sealed class CInventoryManager
+   public sealed partial class CInventoryManager
    {
       #region public members ...
 
-      public static CRequestContext RequestContext { get; set; }
 
       #endregion
 
@@ -40,7 +39,7 @@ namespace ElteRio.LinkedPOS.AppContext
                LedgerStockIdPK             = Guid.NewGuid().ToString(),
                SequenceNumber              = Stopwatch.GetTimestamp(),
                ItemIdFK                    = _ItemStock.ItemIdFK,
-               LedgerStockSourceTypeIdFK   = (int)enLedgerStockSourceTypes.LostOrBrokenItem,
+               LedgerStockSourceTypeIdFK   = (int)enLedgerStockSourceType.OVER_SOLD,
                EntryDescription            = CLocale.GetTextByName("LOST_OR_BROKEN_INVENTORY", "Inventory Lost or Broken or Expired"),
                Credit                      = _LostStolenQuantity,
                Debit                       = decimal.Zero,
@@ -112,7 +111,7 @@ namespace ElteRio.LinkedPOS.AppContext
                LedgerStockIdPK            = Guid.NewGuid().ToString(),
                SequenceNumber             = Stopwatch.GetTimestamp(),
                ItemIdFK                   = _ItemStockTransferDetail.ItemIdFK,
-               LedgerStockSourceTypeIdFK  = (int)enLedgerStockSourceTypes.IST,
+               LedgerStockSourceTypeIdFK  = (int)enLedgerStockSourceType.TRANSFERRED_TO_BRANCH,
                LedgerStockSourceIdFK      = _ItemStockTransfer.ItemStockTransferIdPK,
                LedgerStockSourceEntityIdFK = _ItemStockTransferDetail.ItemStockTransferDetailIdPK,
                EntryDescription           = CLocale.GetTextByName("STOCK_TRANSFERRED_FROM_HEAD_OFFICE", "Stock Transferred from Head Office"),
@@ -137,7 +136,7 @@ namespace ElteRio.LinkedPOS.AppContext
                ItemStockIdPK        = _PONumber,
                ItemIdFK             = _ItemStockTransferDetail.ItemIdFK,
                SequenceNumber       = Stopwatch.GetTimestamp(),
-               StockSourceTypeIdFK  = (int)enLedgerStockSourceTypes.IST,
+               StockSourceTypeIdFK  = (int)enLedgerStockSourceType.TRANSFERRED_TO_BRANCH,
                StockSourceIdFK      = _ItemStockTransfer.ItemStockTransferIdPK,
                CostPerUnit          = _ItemStockTransferDetail.PricePerUnit,
                CostDiscountPerUnit  = _ItemStockTransferDetail.PriceDiscountAmount,
@@ -180,7 +179,7 @@ namespace ElteRio.LinkedPOS.AppContext
             LedgerStockIdPK            = Guid.NewGuid().ToString(),
             SequenceNumber             = Stopwatch.GetTimestamp(),
             ItemIdFK                   = itemStockTransferDetails.ItemIdFK,
-            LedgerStockSourceTypeIdFK  = (int)enLedgerStockSourceTypes.ISR,
+            LedgerStockSourceTypeIdFK  = (int)enLedgerStockSourceType.RETURNED_TO_HEAD_OFFICE,
             LedgerStockSourceIdFK      = _ItemStockTransfer.ItemStockReturnIdPK,
             LedgerStockSourceEntityIdFK = itemStockTransferDetails.ItemStockReturnDetailIdPK,
             EntryDescription           = CLocale.GetTextByName("STOCK_RETURNED_TO_HEAD_OFFICE", "Stock Returned to Head Office"),
@@ -216,7 +215,7 @@ namespace ElteRio.LinkedPOS.AppContext
             ItemName             = doItemStockReturnDetails.ItemName,
             SequenceNumber       = Stopwatch.GetTimestamp(),
             OfficeIdFK           = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
-            StockSourceTypeIdFK  = (int)enLedgerStockSourceTypes.IRB,
+            StockSourceTypeIdFK  = (int)enLedgerStockSourceType.RETURNED_FROM_BRANCH,
             StockSourceIdFK      = doItemStockReturn.ItemStockReturnIdPK,
             CostPerUnit          = doItemStockReturnDetails.PricePerUnit,
             CostDiscountPerUnit  = doItemStockReturnDetails.PriceDiscountAmount,
@@ -241,7 +240,7 @@ namespace ElteRio.LinkedPOS.AppContext
             LedgerStockIdPK              = Guid.NewGuid().ToString(),
             SequenceNumber               = Stopwatch.GetTimestamp(),
             ItemIdFK                     = doItemStockReturnDetails.ItemIdFK,
-            LedgerStockSourceTypeIdFK    = (int)enLedgerStockSourceTypes.IRB,
+            LedgerStockSourceTypeIdFK    = (int)enLedgerStockSourceType.RETURNED_FROM_BRANCH,
             LedgerStockSourceIdFK        = doItemStockReturn.ItemStockReturnIdPK,
             LedgerStockSourceEntityIdFK  = doItemStockReturnDetails.ItemStockReturnDetailIdPK,
             EntryDescription             = @"Purchase Order",
@@ -306,7 +305,7 @@ namespace ElteRio.LinkedPOS.AppContext
                // The database return code replaces Success. If the call fails but no item is
                // found, the final result is still RecordNotFoundWithGivenId, not the database
                // code.
-               _EnumReturnCode = _DbContext.GetItem(RequestContext, _ItemId, string.Empty, out _ItemDO, false);
+               _EnumReturnCode = _DbContext.GetItem(RequestContext, _ItemId, string.Empty, ref _ItemDO, false);
                if (_EnumReturnCode == enReturnCode.Success && _ItemDO != null)
                {
                   _Item = CValueIjector.InjectFrom<VMItem>(new VMItem(), _ItemDO);
@@ -339,7 +338,7 @@ namespace ElteRio.LinkedPOS.AppContext
          using (CDbContext _DbContext = new CDbContext())
          {
             List<ItemStock> _Items = new List<ItemStock>();
-            _DbContext.GetItemStock(RequestContext.LanguageISO2, _ItemId, out _Items);
+            _DbContext.GetItemStock(RequestContext.LanguageISO2, _ItemId, ref _Items);
             if (_Items?.Count > 0)
             {
                // The queue is replaced only when the database returns rows. Otherwise the caller's
@@ -407,7 +406,7 @@ namespace ElteRio.LinkedPOS.AppContext
          List<ItemsCombo> _ComboItemsList = new List<ItemsCombo>();
          using (CDbContext _DbContext = new CDbContext())
          {
-            _DbContext.GetProductItems(RequestContext, (Int32)enItemTypes.RestProduct, _ProductId, out _ComboItemsList);
+            _DbContext.GetProductItems(RequestContext, (Int32)enItemType.PRODUCT, _ProductId, ref _ComboItemsList);
          }
          if (_ComboItemsList?.Count > 0)
          {

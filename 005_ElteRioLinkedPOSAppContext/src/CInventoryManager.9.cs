@@ -86,7 +86,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 #region ....................... Normal Products
 
                 // Service items carry no stock and always pass.
-                if (NormalItem.ItemType == (int)enBitwiseItemType._05_Service)
+                if (NormalItem.ItemType == (int)enItemType.Service)
                 {
                     c_enOperationResult = enReturnCode.Success;
                 }
@@ -301,10 +301,10 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     // Services inside a combo need no stock. Members whose type is neither product
                     // nor combo are also passed over without a check.
-                    if (CombItem.ItemType == (int)enBitwiseItemType._05_Service)
+                    if (CombItem.ItemType == (int)enItemType.Service)
                         continue;
 
-                    if (CombItem.ItemType == (int)enBitwiseItemType._00_Product)
+                    if (CombItem.ItemType == (int)enItemType.PRODUCT)
                     {
                         #region _NORMAL_ITEM
 
@@ -332,7 +332,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         #endregion _NORMAL_ITEM
                     }
-                    else if (CombItem.ItemType == (int)enBitwiseItemType._14_Combo)
+                    else if (CombItem.ItemType == (int)enItemType.Combo)
                     {
                         #region _COMBO_ITEM
 
@@ -445,7 +445,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     return c_enOperationResult;
                 }
 
-                if (NormalItem.ItemType == (int)enBitwiseItemType._14_Combo)
+                if (NormalItem.ItemType == (int)enItemType.Combo)
                 {
                     // Recurses with the same id so the combo branch runs; this depends on the cast
                     // turning the combo item type into ComboItem.
@@ -591,11 +591,11 @@ namespace ElteRio.LinkedPOS.AppContext
                     // travels as the @ parameter built by STR_KVP.
                     c_enOperationResult = dbCtx.GetList<ItemStock>(ref _ItemStockList,
                                                                     string.Format("SELECT * FROM {0} WHERE {1}=@{1} AND {2}<>0 ORDER BY {3} ASC", 
-                                                                                    CTableName.ItemStock,  
-                                                                                    ItemStock.Schema.ItemIdFK.PropertyName, // 1
-                                                                        ItemStock.Schema.StockAvailable.PropertyName, // 2
-                                                                        ItemStock.Schema.CreatedDate.PropertyName     // 3
-                                                                    ), STR_KVP(ItemStock.Schema.ItemIdFK.PropertyName, _ItemId)
+                                                                                    ItemStock.TABLE_NAME,  
+                                                                                    nameof(ItemStock.ItemIdFK), // 1
+                                                                        nameof(ItemStock.StockAvailable), // 2
+                                                                        nameof(ItemStock.CreatedDate)     // 3
+                                                                    ), new { ItemIdFK = _ItemId }
                                                                   );
 
                 }

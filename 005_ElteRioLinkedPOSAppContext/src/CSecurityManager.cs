@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Reflection;
@@ -715,7 +716,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 } while (entry != null);
 
-                _UserRole.StatusIdFK = (int)enRoleStatus.Active;
+                _UserRole.StatusIdFK = (int)enStatus.Active;
 
                 LSTLanguageText role = new ElteRio.LinkedPOS.DbContext.LSTLanguageText() {
                     LangauageISO = _RequestContext.LanguageISO2,
@@ -743,13 +744,13 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 if (CM.CLicenseInfo.INSTANCE.Edition == enEdition.Server && CM.CLicenseInfo.INSTANCE.ClientMode == enClientMode.NONE) {
                     List<OrgOffices> offices = null;
-                    rc = m_DbContext.GetOfficesList(_RequestContext, ref offices);
+                    rc = m_DbContext.GetOfficesList(_RequestContext, ref offices, null);
                     if (offices?.Count > 0) {
                         foreach (OrgOffices office in offices) {
                             if (office.OfficeIdPK >= 0) {
                                 trans.Insert(new SyncTracking() {
                                     EntityState = (int)enEntityState.New,
-                                    SyncEntityId = (int)enLinkedPOSSyncEntities.UserRoles,
+                                    SyncEntityId = (int)enSyncEntity.UserRoles,
                                     SyncFlag = (int)enSyncFlag.New,
                                     RECID1INT = userRole.RoleIdPK,
                                     RECID1NVARCHAR50 = userRole.RoleTextId,
@@ -762,7 +763,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 foreach (int rp in _UserRole.RolePermissions) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.RolePermissons,
+                                        SyncEntityId = (int)enSyncEntity.RolePermissons,
                                         SyncFlag = (int)enSyncFlag.New,
                                         RECID1INT = userRole.RoleIdPK,
                                         RECID2INT = rp,
@@ -801,7 +802,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 UserRoles role2 = CValueIjector.InjectFrom<UserRoles>(new UserRoles(), _UserRole);
                 role2.RoleTextId = role.TextId;
-                role2.StatusIdFK = (int)enRoleStatus.Active;
+                role2.StatusIdFK = (int)enStatus.Active;
                 trans.Update(role2);
 
                 List<UserRolePermissons> existingPermissions = new List<UserRolePermissons>();
@@ -825,14 +826,14 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 if (CM.CLicenseInfo.INSTANCE.Edition == enEdition.Server && CM.CLicenseInfo.INSTANCE.ClientMode == enClientMode.NONE) {
                     List<OrgOffices> offices = null;
-                    rc = m_DbContext.GetOfficesList(_RequestContext, ref offices);
+                    rc = m_DbContext.GetOfficesList(_RequestContext, ref offices, null);
                     if (offices?.Count > 0) {
                         foreach (OrgOffices office in offices) {
                             if (office.OfficeIdPK >= 0) {
                                 foreach (UserRolePermissons rp in existingPermissions) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.RolePermissons,
+                                        SyncEntityId = (int)enSyncEntity.RolePermissons,
                                         SyncFlag = (int)enSyncFlag.Deleted,
                                         RECID1INT = role2.RoleIdPK,
                                         RECID2INT = rp.PermissionIdFK,
@@ -844,7 +845,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                 trans.Insert(new SyncTracking() {
                                     EntityState = (int)enEntityState.New,
-                                    SyncEntityId = (int)enLinkedPOSSyncEntities.UserRoles,
+                                    SyncEntityId = (int)enSyncEntity.UserRoles,
                                     SyncFlag = (int)enSyncFlag.Changed,
                                     RECID1INT = role2.RoleIdPK,
                                     RECID1NVARCHAR50 = role2.RoleTextId,
@@ -857,7 +858,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 foreach (int rp in _UserRole.RolePermissions) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.RolePermissons,
+                                        SyncEntityId = (int)enSyncEntity.RolePermissons,
                                         SyncFlag = (int)enSyncFlag.New,
                                         RECID1INT = role2.RoleIdPK,
                                         RECID2INT = rp,
@@ -1091,14 +1092,14 @@ namespace ElteRio.LinkedPOS.AppContext
                 });
                 if (CM.CLicenseInfo.INSTANCE.Edition == enEdition.Server && CM.CLicenseInfo.INSTANCE.ClientMode == enClientMode.NONE) {
                     List<OrgOffices> orgOffices = null;
-                    rc = m_DbContext.GetOfficesList(requestContext, ref orgOffices);
+                    rc = m_DbContext.GetOfficesList(requestContext, ref orgOffices, null);
                     if (orgOffices?.Count > 0) {
                         foreach (OrgOffices office in orgOffices) {
                             if (office.OfficeIdPK >= 0 && _UserProfile.Offices.Contains(office.OfficeIdPK)) {
 
                                 trans.Insert(new SyncTracking() {
                                     EntityState = (int)enEntityState.New,
-                                    SyncEntityId = (int)enLinkedPOSSyncEntities.UsrAccounts,
+                                    SyncEntityId = (int)enSyncEntity.UsrAccounts,
                                     SyncFlag = (int)enSyncFlag.New,
                                     RECID1INT = profile.ProfileIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -1109,7 +1110,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 foreach (int userOffice in _UserProfile.Offices) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.UserOffices,
+                                        SyncEntityId = (int)enSyncEntity.UserOffices,
                                         SyncFlag = (int)enSyncFlag.New,
                                         RECID1INT = profile.ProfileIdPK,
                                         RECID2INT = userOffice,
@@ -1122,7 +1123,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 foreach (int role in _UserProfile.Roles) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.UserProfileRoles,
+                                        SyncEntityId = (int)enSyncEntity.UserProfileRoles,
                                         SyncFlag = (int)enSyncFlag.New,
                                         RECID1INT = profile.ProfileIdPK,
                                         RECID2INT = role,
@@ -1264,7 +1265,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         foreach (UserOffices office in existingOffices) {
                             trans.Insert(new SyncTracking() {
                                 EntityState = (int)enEntityState.New,
-                                SyncEntityId = (int)enLinkedPOSSyncEntities.UserOffices,
+                                SyncEntityId = (int)enSyncEntity.UserOffices,
                                 SyncFlag = (int)enSyncFlag.Deleted,
                                 RECID1INT = profile.ProfileIdPK,
                                 RECID2INT = office.OfficeIdFK,
@@ -1279,7 +1280,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 foreach (UserProfileRoles role in existingRoles) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.UserProfileRoles,
+                                        SyncEntityId = (int)enSyncEntity.UserProfileRoles,
                                         SyncFlag = (int)enSyncFlag.Deleted,
                                         RECID1INT = profile.ProfileIdPK,
                                         RECID2INT = role.RoleIdFK,
@@ -1293,14 +1294,14 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
 
                     List<OrgOffices> orgOffices = null;
-                    rc = m_DbContext.GetOfficesList(requestContext, ref orgOffices);
+                    rc = m_DbContext.GetOfficesList(requestContext, ref orgOffices, null);
                     if (orgOffices?.Count > 0) {
                         foreach (OrgOffices office in orgOffices) {
                             if (office.OfficeIdPK >= 0 && _UserProfile.Offices.Contains(office.OfficeIdPK)) {
 
                                 trans.Insert(new SyncTracking() {
                                     EntityState = (int)enEntityState.New,
-                                    SyncEntityId = (int)enLinkedPOSSyncEntities.UsrAccounts,
+                                    SyncEntityId = (int)enSyncEntity.UsrAccounts,
                                     SyncFlag = (int)enSyncFlag.Changed,
                                     RECID1INT = profile.ProfileIdPK,
                                     OfficeIdFK = office.OfficeIdPK,
@@ -1311,7 +1312,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 foreach (int userOffice in _UserProfile.Offices) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.UserOffices,
+                                        SyncEntityId = (int)enSyncEntity.UserOffices,
                                         SyncFlag = (int)enSyncFlag.New,
                                         RECID1INT = profile.ProfileIdPK,
                                         RECID2INT = userOffice,
@@ -1324,7 +1325,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 foreach (int role in _UserProfile.Roles) {
                                     trans.Insert(new SyncTracking() {
                                         EntityState = (int)enEntityState.New,
-                                        SyncEntityId = (int)enLinkedPOSSyncEntities.UserProfileRoles,
+                                        SyncEntityId = (int)enSyncEntity.UserProfileRoles,
                                         SyncFlag = (int)enSyncFlag.New,
                                         RECID1INT = profile.ProfileIdPK,
                                         RECID2INT = role,

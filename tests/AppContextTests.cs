@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.AppContext;
+using ElteRio.LinkedPOS.DbContext;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The business layer as the program reaches it: CClientContext.Current.LinkedPOS on a new
+    /// SQLite file, created and upgraded by the application itself.
+    /// </summary>
+    [Collection("Database")]
+    public class AppContextTests
+    {
+        static ILinkedPOS NewApplication()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "appcontext-" + Guid.NewGuid().ToString("N") + ".db");
+            File.WriteAllBytes(path, new byte[0]);
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json",
+                "{\"PrimaryDBMSType\":\"SQLite\",\"PrimaryDbName\":\"" + path.Replace("\\", "\\\\") + "\"}");
+            ILinkedPOS pos = CClientContext.Current.LinkedPOS;
+            Assert.Equal(enReturnCode.Success, pos.CreateOrUpgradeApplication("EN"));
+            Assert.Equal(enReturnCode.Success, pos.ValidateLinkedPOS());
+            Assert.Equal(enReturnCode.Success, pos.SetLanguage("EN"));
+            return pos;
+        }
+
+        [Fact]
+        public void AFreshApplicationIsCreatedValidatedAndSpeaksItsLanguage()
+        {
+            ILinkedPOS pos = NewApplication();
+            Assert.Equal("EN", pos.CurrentLanguage.LanguageISO2, true);
+            Assert.NotNull(pos.Cache);
+
+            // The Express edition signs in by user id alone; the first start made "Admin".
+            VMCurrentUser admin = null;
+            Assert.Equal(enReturnCode.Success, pos.AuthenticateUser("Admin", null, new CAuthProperties { LoginAsExpress = true }, ref admin));
+            Assert.True(admin.IsAuthenticated);
+            Assert.Equal("Admin", admin.LoginId);
+        }
+
+        [Fact]
+        public void ASavedSettingIsReadBackAndReplacedOnTheNextSave()
+        {
+            ILinkedPOS pos = NewApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSetting(new VMSettings { SettingName = "ReceiptFooter", SettingValue = "Thank you" }));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSetting(new VMSettings { SettingName = "ReceiptFooter", SettingValue = "See you soon" }));
+
+            VMSettings setting = null;
+            Assert.Equal(enReturnCode.Success, pos.GetSettings("ReceiptFooter", ref setting));
+            Assert.Equal("See you soon", setting.SettingValue);
+        }
+
+        [Fact]
+        public void ItemTaxRulesPriceEachLineOfAQuotation()
+        {
+            ILinkedPOS pos = NewApplication();
+            // 10% on every item, and 2.00 a unit once a line holds 3 or more.
+            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = 0, AppliesToIdFK = 0, TaxAmountOrPercent = 10, EndedAt = DateTime.MaxValue });
+            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = 1, AppliesToIdFK = 2, ConditionIdFK = 6, MaxLimit = 3, TaxAmountOrPercent = 2, EndedAt = DateTime.MaxValue });
+            try
+            {
+                var pen = new VMQuotationItemsQuoted { Item = new VMItem { ItemIdPK = "PEN" }, QuantityQuoted = 2, PriceTaxableAmount = 50 };
+                var ink = new VMQuotationItemsQuoted { Item = new VMItem { ItemIdPK = "INK" }, QuantityQuoted = 4, PriceTaxableAmount = 25 };
+                Assert.Equal(enReturnCode.Success, pos.ApplyQuotationItemTaxRules(pen));
+                Assert.Equal(enReturnCode.Success, pos.ApplyQuotationItemTaxRules(ink));
+
+                Assert.Equal(110.00m, pen.ItemTotal);                      // 2 x (50 + 5)
+                Assert.Equal(118.00m, ink.ItemTotal);                      // 4 x (25 + 2.50 + 2)
+                Assert.Equal(2, ink.AppliedTaxRuleList.Count);
+                Assert.Equal(228.00m, pen.ItemTotal + ink.ItemTotal);
+            }
+            finally
+            {
+                pos.Cache.ItemSaleTaxDefinations.Clear();
+            }
+        }
+
+        [Fact]
+        public void APermissionIsRefusedToAUserWhoseRolesLackIt()
+        {
+            ILinkedPOS pos = NewApplication();
+            using (CDbContext db = new CDbContext())
+            {
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new UserRolePermissons { RoleIdFK = 2, PermissionIdFK = 40 }));
+            }
+            var cashier = new VMCurrentUser { UserId = 7 };
+            cashier.Roles.Add(3);
+            var manager = new VMCurrentUser { UserId = 8 };
+            manager.Roles.Add(2);
+
+            Assert.Equal(enReturnCode.AuthenicatedButAccessDenied, pos.CheckAnyPermissions(cashier, 40));
+            Assert.Equal(enReturnCode.Success, pos.CheckAnyPermissions(manager, 41, 40));
+        }
+    }
+}
