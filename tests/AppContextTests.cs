@@ -85,14 +85,13 @@ namespace Tests
         public void APermissionIsRefusedToAUserWhoseRolesLackIt()
         {
             ILinkedPOS pos = NewApplication();
-            using (CDbContext db = new CDbContext())
-            {
-                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new UserRolePermissons { RoleIdFK = 2, PermissionIdFK = 40 }));
-            }
+            // The User roles job: a new role holding permission 40, saved through the business layer.
+            var role = new VMUserRoles { RoleName = "Manager", Action = enAction.Add, RolePermissions = new List<int> { 40 } };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateUserRole(role));
             var cashier = new VMCurrentUser { UserId = 7 };
-            cashier.Roles.Add(3);
+            cashier.Roles.Add(role.RoleIdPK + 1);
             var manager = new VMCurrentUser { UserId = 8 };
-            manager.Roles.Add(2);
+            manager.Roles.Add(role.RoleIdPK);
 
             Assert.Equal(enReturnCode.AuthenicatedButAccessDenied, pos.CheckAnyPermissions(cashier, 40));
             Assert.Equal(enReturnCode.Success, pos.CheckAnyPermissions(manager, 41, 40));
