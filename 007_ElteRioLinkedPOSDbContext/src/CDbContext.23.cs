@@ -19,7 +19,7 @@ namespace ElteRio.LinkedPOS.DbContext
             // The caller must pass a table with none of these columns yet. Each block adds its
             // column, and adding a name that already exists throws, so a reused table fails on the
             // first block.
-            enReturnCode _ReturnCode = enReturnCode.Failed;
+            enReturnCode _ReturnCode = enReturnCode.Success;
             // All totals go into this one row. Only the first block adds it to the table, and
             // later blocks add columns and fill cells on the same row.
             DataRow _DataRow = _DataTable.NewRow();
@@ -123,7 +123,7 @@ namespace ElteRio.LinkedPOS.DbContext
         {
             // Same layout as ProfitLossReport. The caller must pass a table with none of the
             // columns this method adds.
-            enReturnCode _ReturnCode = enReturnCode.Failed;
+            enReturnCode _ReturnCode = enReturnCode.Success;
             // One result row holds both the overall totals and the figures for this customer.
             DataRow _DataRow = _DataTable.NewRow();
             using (CDbClient _Db = new CDbClient(PrimaryDbSettings))
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS.DbContext
             string _SaleOrderId = null,
             string _InvoiceNumber = null)
         {
-            enReturnCode _ReturnCode = enReturnCode.Failed;
+            enReturnCode _ReturnCode = enReturnCode.Success;
             using (CDbClient _Db = new CDbClient(PrimaryDbSettings))
             {
                 try
@@ -279,7 +279,7 @@ namespace ElteRio.LinkedPOS.DbContext
          DateTime _ToDate,
          ref DataTable _DataTable)
         {
-            enReturnCode _ReturnCode = enReturnCode.Failed;
+            enReturnCode _ReturnCode = enReturnCode.Success;
             // CashRecieved and CashPaid share this one row. The caller must pass a table without
             // these columns.
             DataRow _DataRow = _DataTable.NewRow();
@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetLocaleDataTable(CRequestContext _RequestContext,
         ref DataTable _DataTable)
         {
-            enReturnCode _ReturnCode = enReturnCode.Failed;
+            enReturnCode _ReturnCode = enReturnCode.Success;
 
             using (CDbClient _Db = new CDbClient(PrimaryDbSettings))
             {
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS.DbContext
             string _SaleOrderId = null,
             string _InvoiceNumber = null)
         {
-            enReturnCode _ReturnCode = enReturnCode.Failed;
+            enReturnCode _ReturnCode = enReturnCode.Success;
             using (CDbClient _Db = new CDbClient(PrimaryDbSettings))
             {
                 try

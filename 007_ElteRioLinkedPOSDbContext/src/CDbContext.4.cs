@@ -24,7 +24,7 @@ namespace ElteRio.LinkedPOS.DbContext
           int _DiscountDefinitionType,
           ref List<DiscountDefinitions> _DiscountDefinitions)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
                 using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
@@ -60,7 +60,7 @@ namespace ElteRio.LinkedPOS.DbContext
         int _TaxDefinitionType,
         ref List<TaxDefinitions> _TaxDefinitions)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
                 using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
@@ -92,7 +92,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetDiscountCouponDefinitions(string _LanguageISO,
         ref List<DiscountCouponDefinitions> _DiscountCouponDefinitions)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
                 using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
@@ -128,7 +128,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetGiftVoucherDefinitions(string _LanguageISO,
         ref List<GiftVoucherDefinitions> _GiftVouchers)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
                 using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
@@ -164,7 +164,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetCacheItemsComboList(string _LanguageISO,
        ref List<Items> _Items, int _ItemStatus)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetCacheProductItemsList(string _LanguageISO,
       ref List<ItemsCombo> _ProductItems)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetItemCount(ref int nCount,
         int _ItemType = -1, int _ItemStatus = -1)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -269,7 +269,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetCacheItemsList(string _LanguageISO,
         ref List<Items> _Items, int _ItemStatus)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -301,7 +301,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetCacheItemsList(string _LanguageISO,
                       ref List<Items> _Items, int _ItemStatus, int _PageNumber, int _RecordsPerPage, ref int totalPages)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -331,7 +331,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// </summary>
         public enReturnCode GetItemsAndProductsImages(ref DataTable dataTable, int _ItemStatus = 1)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -362,7 +362,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetCacheItemsNonStockList(string _LanguageISO,
        ref List<Items> _Items, int _ItemStatus)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -392,7 +392,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetCacheDepositItemsList(string _LanguageISO,
        ref List<Items> _Items, int _ItemStatus)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -424,7 +424,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetCacheExpenseType(string _LanguageISO,
        ref List<Accounts> _Accounts)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -456,7 +456,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
         public enReturnCode GetItemCodes(ref List<string> _ItemCodesList)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -477,7 +477,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
         public enReturnCode GetInternationalItemCodes(ref List<string> _InternationalItemCodesList)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
         public enReturnCode GetInternalItemCodes(ref List<string> _InternalItemCodesList)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
             {
                 try
@@ -520,7 +520,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// </summary>
         public enReturnCode PrepareSalesTerminal()
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
                 using (CDbClient mDbClient = new CDbClient(PrimaryDbSettings))
@@ -561,7 +561,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// </summary>
         public enReturnCode IsFirstRun(ref LedgerGeneral firstEntry)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
 
@@ -590,7 +590,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// </summary>
         public enReturnCode ConfigureBranchSetup(int _OfficeId)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
                 using (CDbClient mDbClient = new CDbClient(PrimaryDbSettings))
@@ -620,7 +620,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// </summary>
         public enReturnCode GetAccountNumberMap(Dictionary<string, string> _AccountNumberMap)
         {
-            enReturnCode eRetCode = enReturnCode.Failed;
+            enReturnCode eRetCode = enReturnCode.Success;
             try
             {
                 using (CDbClient mDbClient = new CDbClient(CDbContext.PrimaryDbSettings))
