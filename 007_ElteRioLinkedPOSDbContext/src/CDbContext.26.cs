@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         _StartOfDayCashEntries = dbClient.QueryListEx<AccountingStartEndOfDayCash>(new
                         {
                             StartEndOfDayId = _StartEndOfDayId,
-                            Type = (int)enAccountingStartEndOfDayEntryType.START
+                            EntryType = (int)enAccountingStartEndOfDayEntryType.START
 
                         }, buffered: true);
                     }
@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         _StartOfDayFxCashEntries = dbClient.QueryListEx<AccountingFXStartEndOfDayCash>(new
                         {
                             StartEndOfDayId = _StartEndOfDayId,
-                            Type = (int)enAccountingStartEndOfDayEntryType.START
+                            EntryType = (int)enAccountingStartEndOfDayEntryType.START
 
                         }, buffered: true);
                     }
@@ -205,7 +205,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                 Length = 20,
                                 Value = _StartEndOfDayId
                             },
-                            Type = (int)enAccountingStartEndOfDayEntryType.END
+                            EntryType = (int)enAccountingStartEndOfDayEntryType.END
 
                         }, buffered: true);
                     }

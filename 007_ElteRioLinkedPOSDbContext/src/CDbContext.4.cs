@@ -439,7 +439,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         mCmdBldr.AppendFormat(" WHERE {0}.{1} LIKE {2} ","Accounts", Accounts.FN_AccountCode, "'5000.1000.1000.%'" );
                         mCmdBldr.AppendFormat(" OR {0}.{1} LIKE {2} ", "Accounts", Accounts.FN_AccountCode, "'5000.1000.2000.%'");
                         mCmdBldr.AppendFormat(" OR {0}.{1} LIKE {2} ", "Accounts", Accounts.FN_AccountCode, "'5000.2000.%'");
-                        mCmdBldr.AppendFormat(" AND {0}={1} ", Accounts.FN_AccountStatusIdFK, enEntityRecordStatus.Active);
+                        mCmdBldr.AppendFormat(" AND {0}={1} ", Accounts.FN_AccountStatusIdFK, (int)enEntityRecordStatus.Active);
                         _Accounts = mDbClient.QueryList<Accounts>(mCmdBldr.Text);
                     }
 
