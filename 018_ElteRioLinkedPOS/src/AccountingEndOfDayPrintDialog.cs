@@ -647,7 +647,7 @@ namespace ElteRio.LinkedPOS
             {
                 lFastReportPage.ReportSummary = new ReportSummaryBand() { Height = 10, CanGrow = true };
 
-                LineObject lineSummary = new FastReport.LineObject() { Width = lContentWidth };
+                FastReport.LineObject lineSummary = new FastReport.LineObject() { Width = lContentWidth };
                 lineSummary.Border.Width = 1;
                 lFastReportPage.ReportSummary.Objects.Add(lineSummary);
 

@@ -19,13 +19,10 @@ using Timer = System.Windows.Forms.Timer;
 using ElteRio.LinkedPOS.AppContext;
 using System.Net.Http;
 using ElteRio.Devices;
-using LinkedPOS.Data_Sync_API;
-using ElteRio.Data.Models;
 using ElteRio.MessagingCommon;
 using ElteRio.MessagingClient;
 using ElteRio.MachineLearning;
 using Newtonsoft.Json;
-using LinkedPOS.MachineLearning;
 
 namespace ElteRio.LinkedPOS
 {

@@ -9,14 +9,12 @@ using ElteRio.Common;
 using ElteRio.Windows;
 
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.Log;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 
 using ElteRio.Barcoder;
 
 
-using ElteRio.ShopifyWrapper;
 
 using Newtonsoft.Json;
 using ElteRio.MessagingCommon;

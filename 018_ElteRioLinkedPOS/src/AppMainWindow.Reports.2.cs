@@ -11,7 +11,7 @@ using ElteRio.Windows;
 
 namespace ElteRio.LinkedPOS
 {
-    public partial class AppMainWindow
+    public partial class AppMainWindowEx
     {
         #region "Additional Reports"
 

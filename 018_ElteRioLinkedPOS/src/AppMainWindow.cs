@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 using ElteRio.Windows;
-using ElteRio.Windows.Licensing;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.Notifications;
-using ElteRio.Windows.Messaging;
 using ElteRio.Common;
 
 namespace ElteRio.LinkedPOS

@@ -2,45 +2,31 @@ using ElteRio.Barcoder;
 
 using ElteRio.Common;
 
-using ElteRio.Common.Model;
 
 using ElteRio.IntegrationKit;
 
-using ElteRio.IntegrationKit.Models;
 
-using ElteRio.IntegrationKit.Models.Inventory;
 
 using ElteRio.LinkedPOS;
 
-using ElteRio.LinkedPOS.AppExtensions;
 
-using ElteRio.LinkedPOS.BackupLib;
 
 using ElteRio.LinkedPOS.Common;
 
 using ElteRio.LinkedPOS.Exceptions;
 
-using ElteRio.LinkedPOS.HQ;
 
-using ElteRio.LinkedPOS.HQ.Common;
 
 using ElteRio.LinkedPOS.IntegrationKit;
 
-using ElteRio.LinkedPOS.IntegrationKit.DataSync;
 
-using ElteRio.LinkedPOS.IntegrationKit.LinkedPOSDataSync;
 
-using ElteRio.LinkedPOS.IntegrationKit.Models;
 
-using ElteRio.LinkedPOS.IntegrationKit.Utils;
 
-using ElteRio.LinkedPOS.NotificationListenerServiceHelperLib;
 
-using ElteRio.LinkedPOS.Reports;
 
 using ElteRio.MachineLearning;
 
-using ElteRio.MachineLearning.Trainers;
 
 using ElteRio.MessagingClient;
 
@@ -48,11 +34,9 @@ using ElteRio.Windows;
 
 using FastReport;
 
-using Optima;
 
 using ShopifySharp;
 
-using Shortbread.XAML;
 
 using System;
 

@@ -11,15 +11,12 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Common;
 using ElteRio.Windows;
 using ElteRio.LinkedPOS.Exceptions;
-using NadraValidationv2;
 using System.ServiceProcess;
 using System.Net.Http;
 using System.Runtime.Remoting;
 using TenTec.Windows.iGridLib;
 using System.Security.Cryptography;
-using LinkedPOS.USBKeyLibrary;
 using System.Web.Configuration;
-using ElteRio.LinkedPOS.IntegrationKit.Loyalties;
 using System.Data.SqlClient;
 
 namespace ElteRio.LinkedPOS

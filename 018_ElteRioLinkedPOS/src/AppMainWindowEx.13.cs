@@ -3,7 +3,6 @@ using ElteRio.Devices;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.DataSync;
 using ElteRio.Windows;
 using ElteRio.Windows.Theme;
 using System;
@@ -11,7 +10,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using TenTec.Windows.iGridLib.iGPrintManager;
 
 namespace ElteRio.LinkedPOS
 {
@@ -466,6 +464,7 @@ namespace ElteRio.LinkedPOS
 
 		private void mnuReports_LaybyReports_SaleOrderOnLaybyOverdueListReport_Click(object sender, EventArgs e)
 		{
+			ShowLaybyOverdueListReport(sender);
 		}
 	}
 

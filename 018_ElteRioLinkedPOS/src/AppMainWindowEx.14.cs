@@ -10,14 +10,11 @@ using TenTec.Windows.iGridLib;
 using ElteRio.Windows;
 using ElteRio.Common;
 using ElteRio.Barcoder;
-using ElteRio.Barcoder.Common;
-using ElteRio.Barcoder.Windows;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 
 using Msg = ElteRio.Windows.Msg;
-using ElteRio.LinkedPOS.AppContext.Data;
 
 
 

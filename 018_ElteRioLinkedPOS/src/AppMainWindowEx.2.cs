@@ -7,7 +7,6 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.SplashScreens;
 using ElteRio.Windows;
 
 namespace ElteRio.LinkedPOS

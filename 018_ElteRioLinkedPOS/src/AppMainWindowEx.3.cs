@@ -6,13 +6,11 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Tcp;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.Common;
 using ElteRio.Barcoder;
 using System.Runtime.Remoting.Lifetime;
-using LinkedPOS_Data_Sync_API;
 using System.Collections.Concurrent;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -60,9 +58,9 @@ namespace ElteRio.LinkedPOS
             // only detaches the controls and does not dispose them. The cached instances stay
             // alive through their fields and can be added back later.
             pnlClientArea.Controls.Clear();
-            pnlClientArea.Controls.Add(_OwnerInvestmentDrawingListControl);
+            pnlClientArea.Controls.Add(m_OwnerInvestmentDrawingListControl);
             // Docking is set after the add, so the control fills the panel at its current size.
-            _OwnerInvestmentDrawingListControl.Dock = DockStyle.Fill;
+            m_OwnerInvestmentDrawingListControl.Dock = DockStyle.Fill;
         }
 
         private void mainMenu_ACCOUNTING_PROPERTIES_AND_EQUIPMENT_Click(object sender, EventArgs e)
@@ -83,8 +81,8 @@ namespace ElteRio.LinkedPOS
                 m_PropertiesAndEquipmentListControl = new PropertiesAndEquipmentListControl();
             }
             pnlClientArea.Controls.Clear();
-            pnlClientArea.Controls.Add(_PropertiesAndEquipmentListControl);
-            _PropertiesAndEquipmentListControl.Dock = DockStyle.Fill;
+            pnlClientArea.Controls.Add(m_PropertiesAndEquipmentListControl);
+            m_PropertiesAndEquipmentListControl.Dock = DockStyle.Fill;
         }
 
         private void mainMenu_ACCOUNTING_TAX_PAID_ON_PURCHASES_Click(object sender, EventArgs e)
@@ -105,8 +103,8 @@ namespace ElteRio.LinkedPOS
                 m_TaxPaidOnPurchasesListControl = new TaxPaidOnPurchasesListControl();
             }
             pnlClientArea.Controls.Clear();
-            pnlClientArea.Controls.Add(_TaxPaidOnPurchasesListControl);
-            _TaxPaidOnPurchasesListControl.Dock = DockStyle.Fill;
+            pnlClientArea.Controls.Add(m_TaxPaidOnPurchasesListControl);
+            m_TaxPaidOnPurchasesListControl.Dock = DockStyle.Fill;
         }
 
         private void mainMenu_ACCOUNTING_TAX_COLLECTED_SALES_TAX_VAT_Click(object sender, EventArgs e)
@@ -127,8 +125,8 @@ namespace ElteRio.LinkedPOS
                 m_TaxCollectedOnSalesListControl = new TaxCollectedOnSalesListControl();
             }
             pnlClientArea.Controls.Clear();
-            pnlClientArea.Controls.Add(_TaxCollectedOnSalesListControl);
-            _TaxCollectedOnSalesListControl.Dock = DockStyle.Fill;
+            pnlClientArea.Controls.Add(m_TaxCollectedOnSalesListControl);
+            m_TaxCollectedOnSalesListControl.Dock = DockStyle.Fill;
         }
 
         private void mainMenu_ACCOUNTING_TAX_COLLECTED_SALARIES_AND_WAGES_Click(object sender, EventArgs e)
@@ -149,8 +147,8 @@ namespace ElteRio.LinkedPOS
                 m_TaxCollectedOnSalariesAndWagesListControl = new TaxCollectedOnSalariesAndWagesListControl();
             }
             pnlClientArea.Controls.Clear();
-            pnlClientArea.Controls.Add(_TaxCollectedOnSalariesAndWagesListControl);
-            _TaxCollectedOnSalariesAndWagesListControl.Dock = DockStyle.Fill;
+            pnlClientArea.Controls.Add(m_TaxCollectedOnSalariesAndWagesListControl);
+            m_TaxCollectedOnSalariesAndWagesListControl.Dock = DockStyle.Fill;
         }
 
         private void mainMenu_ACCOUNTING_EXPENSES_Click(object sender, EventArgs e)

@@ -1,8 +1,6 @@
 using ElteRio.Common;
 
 using ElteRio.LinkedPOS;
-using Tools;
-using ElteRio.LinkedPOS.API.Sync;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -19,11 +17,8 @@ using ElteRio.Windows.Theme;
 using ElteRio.LinkedPOS.DbContext;
 
 using ShopifySharp;
-using static ShopifySharp.Webhook;
-using Shopify.API.Sync.Webhooks;
 using Newtonsoft.Json;
 using ShopifySharp.Filters;
-using Tools.Retail.Admin;
 
 namespace ElteRio.LinkedPOS
 {

@@ -5,14 +5,11 @@ using System.Drawing;
 using Button = System.Windows.Forms.Button;
 
 using ElteRio.Windows;
-using ElteRio.World;
-using ElteRio.World.Cashier;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
 
 using ElteRio.MessagingClient;
 using ElteRio.MessagingCommon;
-using ElteRio.LinkedPOS.AppMessaging;
 
 using ElteRio.Common;
 using ElteRio.Barcoder;
@@ -21,7 +18,6 @@ using ElteRio.LinkedPOS.Exceptions;
 using System.Security.Cryptography;
 
 
-using ElteRio.LinkedPOS.IntegrationKit.CallerId;
 using ElteRio.LinkedPOS.AppContext;
 using System.ServiceProcess;
 using Brushes = System.Drawing.Brushes;
@@ -29,7 +25,6 @@ using Color = System.Drawing.Color;
 using Font = System.Drawing.Font;
 using Pens = System.Drawing.Pens;
 using Point = System.Drawing.Point;
-using Right = ElteRio.World.Right;
 
 namespace ElteRio.LinkedPOS
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ElteRio.Barcoder;
 using ElteRio.Common;
 using ElteRio.Devices;
-using ElteRio.LinkedPOS.ControlPanelWebAPI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ElteRio.LinkedPOS.DbContext;

@@ -2892,7 +2892,7 @@ namespace ElteRio.LinkedPOS
         /// <param name="_RemoveLeadingZeros">if set to <c>true</c> [remove leading zeros].</param>
         /// <param name="_RemoveTrailingZeros">if set to <c>true</c> [remove trailing zeros].</param>
         /// <param name="_BarcodeHasLastDigitAsCheckDigit">if set to <c>true</c> the weighing scale barcode has the last digit as check digit.</param>
-        public static CWeighingScaleBarcodeDetails ProcessWeighingScaleBarcode(string _WeighingScaleBarcode, string _BarcodePrefix, int _ItemCodeLength, enWeighingScaleBarcodeContains _BarcodeContains, int _PriceOrQuantityStartPosition, int _DigitsAfterDecimalInPrice, int _DigitsAfterDecimalInQuantity, bool _RemoveLeadingZeros, bool _RemoveTrailingZeros, bool _BarcodeHasLastDigitAsCheckDigit)
+        public static CWeighingScaleBarcodeDetails ProcessWeighingScaleBarcode(this string _WeighingScaleBarcode, string _BarcodePrefix, int _ItemCodeLength, enWeighingScaleBarcodeContains _BarcodeContains, int _PriceOrQuantityStartPosition, int _DigitsAfterDecimalInPrice, int _DigitsAfterDecimalInQuantity, bool _RemoveLeadingZeros, bool _RemoveTrailingZeros, bool _BarcodeHasLastDigitAsCheckDigit)
         {
             CWeighingScaleBarcodeDetails WeighingScaleBarcodeDetails = new CWeighingScaleBarcodeDetails();
             // A blank barcode or prefix returns only the error code. No other fields are filled.

@@ -6,17 +6,14 @@ using System.Collections.Generic;
 using ElteRio.MessagingCommon;
 
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.CacheContext;
 
 using ShopifySharp;
 
 using System.Threading.Tasks;
 using System.Net;
 using ShopifySharp.Filters;
-using ShopifySharp.Enums;
 using ShopifySharp.Lists;
 using System.Net.Http;
-using ShopifySharp.Infrastructure;
 
 namespace ElteRio.LinkedPOS
 {

@@ -118,8 +118,8 @@ namespace ElteRio.LinkedPOS
             get { return m_Daraz; }
         }
 
-        private CPRAL m_PRAL;
-        public CPRAL PRAL
+        private CPRAL.CPRAL m_PRAL;
+        public CPRAL.CPRAL PRAL
         {
             get { return m_PRAL; }
         }
@@ -194,7 +194,7 @@ namespace ElteRio.LinkedPOS
                         if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_TAX_AND_REVENUE, TAX_AND_REVENUE_PRAL, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, out addOn) == enReturnCode.NoError)
                         {
                             if (addOn != null)
-                                m_PRAL = new CPRAL(addOn);
+                                m_PRAL = new CPRAL.CPRAL(addOn);
                         }
                     }
                 }

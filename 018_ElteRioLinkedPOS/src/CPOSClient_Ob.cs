@@ -5,9 +5,6 @@ using ElteRio.MessagingClient;
 using ElteRio.MessagingCommon;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.Devices.ScannerV1;
-using ElteRio.Devices.PrinterV1;
-using ElteRio.IntegrationKit.Ext;
 using System.Data.SqlClient;
 using ElteRio.LinkedPOS.IntegrationKit;
 

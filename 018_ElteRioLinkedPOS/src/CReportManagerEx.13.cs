@@ -14,6 +14,7 @@ using System.Data;
 
 using ElteRio.Common;
 using ElteRio.Barcoder;
+using TextObject = FastReport.TextObject;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;

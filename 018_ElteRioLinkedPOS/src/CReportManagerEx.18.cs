@@ -13,6 +13,7 @@ using FastReport.Utils;
 using System.Drawing;
 using System.Drawing.Printing;
 using ElteRio.Barcoder;
+using TextObject = FastReport.TextObject;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.Threading.Tasks;

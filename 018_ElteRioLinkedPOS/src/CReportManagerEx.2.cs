@@ -5,17 +5,13 @@ using System.Data.Common;
 using Newtonsoft.Json;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.CMessages;
 using ElteRio.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.DbContext;
-using ElteRio.LinkedPOS.DataEntity;
 using ElteRio.MessagingCommon;
 using System.Windows.Forms;
-using EN = ElteRio.LinkedPOS.DataEntity;
 using FastReport;
 using ShopifySharp;
-using EFD = ElteRio.LinkedPOS.DataEntity.ExpFlowDirection;
 
 
 namespace ElteRio.LinkedPOS

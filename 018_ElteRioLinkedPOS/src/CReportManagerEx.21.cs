@@ -11,8 +11,6 @@ using ElteRio.LinkedPOS.DbContext;
 using ElteRio.Devices;
 using ElteRio.IntegrationKit;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.AppContext.Core.Path;
-using ElteRio.LinkedPOS.AppContext.Core;
 
 using ElteRio.LinkedPOS.Exceptions;
 using FastReport.Data;

@@ -8,7 +8,6 @@ using ElteRio.LinkedPOS.Common;
 using ElteRio.Windows;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
-using BasicServiceLayer;
 using System.Diagnostics;
 
 using System.Data;

@@ -12,31 +12,20 @@ using TenTec.Windows.iGridLib;
 
 using ElteRio.Common;
 using ElteRio.Windows;
-using ElteRio.DatabaseHelper;
 using ElteRio.MessagingCommon;
 using ElteRio.MessagingClient;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.AppContext;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Printing_Services;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.DataComponents;
-using ElteRio.LinkedPOS.ReportComponents;
-using ElteRio.Windows.Controls;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms.VisualStyles;
-using ElteRio.LinkedPOS.Services;
 using System.Linq;
 using Newtonsoft.Json;
-using ElteRio.LinkedPOS.DbContext.Shared;
-using ElteRio.LinkedPOS.Dialogs;
-using ElteRio.LinkedPOS.DbContext.Commerce;
 using ElteRio.IntegrationKit;
-using ElteRio.LinkedPOS.POSUtilities;
 using static ElteRio.Common.CFormatHelper;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.IntegrationKit.Reports;
 using System.Runtime.CompilerServices;
 
 namespace ElteRio.LinkedPOS

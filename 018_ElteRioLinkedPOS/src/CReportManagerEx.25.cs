@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.Collections;
-using ElteRio.LinkedPOS.CommunicationProcessor;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using FastReport;
@@ -15,8 +14,6 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.AppContext;
 using ElteRio.LinkedPOS.DbContext;
-using ElteRio.LinkedPOS.ResourceContext;
-using ElteRio.LinkedPOS.ZatcaHandler;
 
 namespace ElteRio.LinkedPOS
 {

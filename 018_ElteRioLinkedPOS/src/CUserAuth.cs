@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS
                             }
 
                             VMOrgOffices office = null;
-                            enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, out office);
+                            enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, ref office);
                             // The office code and name are copied only when the lookup succeeds.
                             // Otherwise they are left as they are, while the office id below is
                             // still set from configuration.
@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS
                             CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                             VMOrgOffices office = null;
-                            enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, out office);
+                            enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, ref office);
                             if (rc1 == enReturnCode.OK && office != null)
                             {
                                 CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeCode = office.OfficeCode;
@@ -447,7 +447,7 @@ namespace ElteRio.LinkedPOS
                                 CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                                 VMOrgOffices office = null;
-                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, out office);
+                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, ref office);
                                 CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Clear();
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Add(CAppConfig.OfficeId);
@@ -503,7 +503,7 @@ namespace ElteRio.LinkedPOS
                                 CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                                 VMOrgOffices office = null;
-                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, out office);
+                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, ref office);
                                 CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Clear();
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Add(CAppConfig.OfficeId);
@@ -579,7 +579,7 @@ namespace ElteRio.LinkedPOS
                                 CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                                 VMOrgOffices office = null;
-                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, out office);
+                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, ref office);
                                 CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Clear();
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Add(CAppConfig.OfficeId);
@@ -630,7 +630,7 @@ namespace ElteRio.LinkedPOS
                                 CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                                 VMOrgOffices office = null;
-                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, out office);
+                                enReturnCode rc1 = CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, ref office);
                                 CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Clear();
                                 CClientContext.Current.LinkedPOS.CurrentUser.Offices.Add(CAppConfig.OfficeId);

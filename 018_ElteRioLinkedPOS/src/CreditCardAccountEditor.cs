@@ -1,7 +1,5 @@
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.DbContext.Tables;
-using ElteRio.LinkedPOS.DbContext.StoredProceduresObjects;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using System;
@@ -11,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.Properties;
-using ElteRio.LinkedPOS.ReportManager;
 using FastReport;
 using FastReport.Export.Pdf;
 using FontStyle = System.Drawing.FontStyle;

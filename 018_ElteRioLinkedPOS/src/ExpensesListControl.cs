@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 
-using ElteRio.Common.Interfaces;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.Windows;

@@ -7,7 +7,6 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.Common;
 using ElteRio.Windows;
-using ElteRio.LinkedPOS.IntegrationKit.FieldReferences;
 
 namespace ElteRio.LinkedPOS
 {

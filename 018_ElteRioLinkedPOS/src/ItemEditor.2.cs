@@ -9,17 +9,9 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.DbContext.Contracts.ViewModels;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Preferences.Cache;
-using ElteRio.LinkedPOS.Preferences.Common;
-using ElteRio.LinkedPOS.Preferences.Common.Entities;
 using ElteRio.Windows;
-using ElteRio.LinkedPOS.DbContext.Enums;
-using ElteRio.LinkedPOS.DbContext.Contracts;
-using ElteRio.LinkedPOS.DbContext.SqlServer.Entities;
 using ElteRio.LinkedPOS.DbContext;
-using ElteRio.LinkedPOS.Common.Extensions;
 
 namespace ElteRio.LinkedPOS
 {

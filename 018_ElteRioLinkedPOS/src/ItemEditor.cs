@@ -17,10 +17,8 @@ namespace ElteRio.LinkedPOS
         /// Raised with the item being edited; the form holds the current item in _Item, so
         /// subscribers receive that instance.
         /// </summary>
-        public delegate void OKDialog(VMItem Item);
         public event OKDialog OnOKDialog;
 
-        public delegate void CancelDialog(VMItem Item);
         public event CancelDialog OnCancelDialog;
 
         /// <summary>

@@ -1,6 +1,4 @@
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Proxy;
-using ElteRio.Windows.ComboBoxFilter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using Utils = ElteRio.LinkedPOS.IntegrationKit.Utils;
 
 namespace ElteRio.LinkedPOS
 {

@@ -7,6 +7,7 @@ namespace ElteRio.LinkedPOS
     using ElteRio.Barcoder;
     using ElteRio.Barcoder.BarcodeDesigner;
     using ElteRio.Common;
+    using enContentType = ElteRio.Common.enContentType;
     using ElteRio.LinkedPOS.IntegrationKit;
     using ElteRio.Windows;
 

@@ -13,7 +13,6 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.Windows;
 
-using Formatter = ElteRio.Common.CStringExtensionMethods;
 
 #endregion // Using Directives
 

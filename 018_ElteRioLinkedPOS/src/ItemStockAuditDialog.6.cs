@@ -20,11 +20,6 @@ namespace ElteRio.LinkedPOS
     public partial class ItemStockAuditDialog : ThemedForm
     {
         /// <summary>
-        /// Gets or sets the Item Audit to edit.
-        /// </summary>
-        public VMItemsStockAudit ItemsStockAudit { get; set; }
-
-        /// <summary>
         /// Handler for the exporting of items in an inventory audit.
         /// </summary>
         /// <param name="sender">The "Export" dropdown button control in this dialog form on the iGrid toolbar.</param>

@@ -3,7 +3,6 @@ namespace ElteRio.LinkedPOS
     using ElteRio.Common;
     using ElteRio.LinkedPOS.IntegrationKit;
     using ElteRio.Windows;
-    using ElteRio.Windows.Resources;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

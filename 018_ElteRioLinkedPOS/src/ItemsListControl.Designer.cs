@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.IntegrationKit;
-using ElteRio.IntegrationKit.Server;
-using ElteRio.IntegrationKit.ViewModels;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using TenTec.Windows.iGridLib;

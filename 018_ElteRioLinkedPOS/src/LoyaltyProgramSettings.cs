@@ -5,11 +5,7 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.AppContext;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.MessagingCommon;
-using ElteRio.MessagingCommon.Models;
-using ElteRio.MessagingCommon.Resources;
 using ElteRio.Windows;
-using ElteRio.Windows.Theme.Models;
-using ElteRio.Windows.Theme.Properties;
 
 
 namespace ElteRio.LinkedPOS

@@ -2,7 +2,6 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.AppContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Helpers;
 using ElteRio.LinkedPOS.Properties;
 using ElteRio.Windows;
 using System;
@@ -13,7 +12,7 @@ using System.Windows.Forms;
 
 namespace ElteRio.LinkedPOS
 {
-    using enPermissions = CClientContext.Permissions;
+    using enPermissions = CClientContext;//TMPDRV
 
     public partial class MenuCategoryDesignerControl : UserControl
     {

@@ -1,4 +1,3 @@
-using ElteRio.Framework;
 using ElteRio.LinkedPOS.AppContext;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;

@@ -799,7 +799,7 @@ namespace ElteRio.LinkedPOS
             }
             // Format is checked only after the blank check, so an empty e-mail always gets the
             // "empty" message.
-            if (CValidator.IsValidEmail(fldEmail._Value) != enReturnCode.NoError)
+            if (ElteRio.LinkedPOS.Common.CValidator.IsValidEmail(fldEmail._Value) != enReturnCode.NoError)
             {
                 Msg.Err(string.Format(CLocale.GetTextByName("ERR_FIELD_VALUE_INVALID", "Entered value for {0} is invalid."), fldEmail._LabelDisplayText));
                 fldEmail.Focus();

@@ -1,6 +1,7 @@
 using ElteRio.Barcoder;
 using ElteRio.Barcoder.BarcodeDesigner;
 using ElteRio.Common;
+using enContentType = ElteRio.Common.enContentType;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using System;

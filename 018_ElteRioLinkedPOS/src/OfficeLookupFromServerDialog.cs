@@ -205,8 +205,8 @@ namespace ElteRio.LinkedPOS {
         private void DGVOffices__OnGridViewFilter(List<CFilter> filtersList, Boolean includeImages, ref DataTable dataSource) {
             if (m_DataSyncAPIClient != null && m_DataSyncAPIClient.Ping()) {
                 try {
-                    global::IRemoteCommand loc_RemoteCommand = new global::CRemoteCommand { ObjectID = -1, ActionType = 3, ActionSubType = 4, ContentType = 2 };
-                    global::IRemoteCommandResult loc_RemoteCMDResult = m_DataSyncAPIClient.SyncClientDataToServer(loc_RemoteCommand);
+                    IRemoteCommand loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 3, ActionSubType = 4, ContentType = 2 };
+                    IRemoteCommandResult loc_RemoteCMDResult = m_DataSyncAPIClient.SyncClientDataToServer(loc_RemoteCommand);
                     if (loc_RemoteCMDResult != null) {
                         if (loc_RemoteCMDResult.Code == 0) {
                             dataSource = CUtility.DeserializeDataTable(loc_RemoteCMDResult.Body);
@@ -298,8 +298,8 @@ namespace ElteRio.LinkedPOS {
 
             if (m_DataSyncAPIClient != null && m_DataSyncAPIClient.Ping()) {
                 try {
-                    global::IRemoteCommand loc_RemoteCommand = new global::CRemoteCommand { ObjectID = -1, ActionType = 4, ActionSubType = 5, ContentType = 2, Body = loc_ReassignmentLogTable.SerializeDataTable() };
-                    global::IRemoteCommandResult loc_RemoteCMDResult = m_DataSyncAPIClient.SyncClientDataToServer(loc_RemoteCommand);
+                    IRemoteCommand loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 4, ActionSubType = 5, ContentType = 2, Body = loc_ReassignmentLogTable.SerializeDataTable() };
+                    IRemoteCommandResult loc_RemoteCMDResult = m_DataSyncAPIClient.SyncClientDataToServer(loc_RemoteCommand);
                     if (loc_RemoteCMDResult != null) {
                         if (loc_RemoteCMDResult != null && loc_RemoteCMDResult.Code == 0) {
                             CAppConfig.OfficeId = m_SelectedOffice.OfficeIdPK;

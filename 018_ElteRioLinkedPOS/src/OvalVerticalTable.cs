@@ -1,5 +1,4 @@
 using System.Drawing.Drawing2D;
-using ElteRio.LinkedPOS.AppManager;
 using System.Xml.Serialization;
 
 namespace ElteRio.LinkedPOS

@@ -136,7 +136,7 @@ namespace ElteRio.LinkedPOS
                 lblFinger.Enabled = true;
 
                 Dictionary<string, byte[]> templateCollection = null;
-                CClientContext.Current.LinkedPOS.GetUsersFingerPrintTemplates(out templateCollection);
+                CClientContext.Current.LinkedPOS.GetUsersFingerPrintTemplates(ref templateCollection);
                 // VerifyAll together with OnVerifySuccess keeps the scanner listening in the
                 // background and compares each scan against every stored template.
                 m_DigitalPersona = CDeviceManagerFactory.CreateDeviceManager(enDeviceType.OmniKey_FingerPrintScanner, enOpType.VerifyAll);
@@ -158,7 +158,7 @@ namespace ElteRio.LinkedPOS
                 // exists, userIds stays empty and the next block skips straight to re-attaching.
                 if (m_FaceRecognizerDialog == null)
                 {
-                    CClientContext.Current.LinkedPOS.GetUsersFaceImagesTemplates(out userIds, out userNames, out userImages);
+                    CClientContext.Current.LinkedPOS.GetUsersFaceImagesTemplates(ref userIds, ref userNames, ref userImages);
                 }
 
                 // Recognition starts only when at least one user has a face image and a video
@@ -379,7 +379,7 @@ namespace ElteRio.LinkedPOS
                 m_DigitalPersona.CloseDeviceManager();
 
             Dictionary<string, byte[]> templateCollection = null;
-            CClientContext.Current.LinkedPOS.GetUsersFingerPrintTemplates(out templateCollection);
+            CClientContext.Current.LinkedPOS.GetUsersFingerPrintTemplates(ref templateCollection);
             // VerifyBest first tries a single immediate match. If it finds none, the code falls
             // back to a background listener in VerifyAll mode, as at load time.
             m_DigitalPersona = CDeviceManagerFactory.CreateDeviceManager(enDeviceType.OmniKey_FingerPrintScanner, enOpType.VerifyBest);
@@ -413,7 +413,7 @@ namespace ElteRio.LinkedPOS
             authProperties.LoginAsExpress = false;
             // The template key is parsed as the user id. A key that is not numeric becomes -1,
             // which AuthenticateUser is expected to reject.
-            enReturnCode rc = CClientContext.Current.LinkedPOS.AuthenticateUser(CTypeHelper.ToInt32(_VerifiedTemplate.Key, -1).Value, authProperties, out authUser);
+            enReturnCode rc = CClientContext.Current.LinkedPOS.AuthenticateUser(CTypeHelper.ToInt32(_VerifiedTemplate.Key, -1).Value, authProperties, ref authUser);
             switch (rc)
             {
                 case enReturnCode.NoError:
@@ -447,7 +447,7 @@ namespace ElteRio.LinkedPOS
             VMCurrentUser authUser = null;
             CAuthProperties authProperties = new CAuthProperties();
             authProperties.LoginAsExpress = false;
-            enReturnCode rc = CClientContext.Current.LinkedPOS.AuthenticateUser(FaceId, authProperties, out authUser);
+            enReturnCode rc = CClientContext.Current.LinkedPOS.AuthenticateUser(FaceId, authProperties, ref authUser);
             switch (rc)
             {
                 case enReturnCode.NoError:
@@ -546,22 +546,22 @@ namespace ElteRio.LinkedPOS
                 // OrdinalIgnoreCase comparer.
                 if (AuthUsers.ContainsKey(txtScreen.Text))
                 {
-                    rc = CClientContext.Current.LinkedPOS.AuthenticateUserByPinCode(AuthUsers[txtScreen.Text].UserId, txtScreen.Text, authProperties, out authUser);
+                    rc = CClientContext.Current.LinkedPOS.AuthenticateUserByPinCode(AuthUsers[txtScreen.Text].UserId, txtScreen.Text, authProperties, ref authUser);
                     // If the cached user no longer accepts this PIN, it falls back to the lookup
                     // by PIN alone, so a stale cache entry is not the only path tried.
                     if (rc != enReturnCode.NoError)
                     {
-                        rc = CClientContext.Current.LinkedPOS.AuthenticateUserByPinCode(txtScreen.Text, authProperties, out authUser);
+                        rc = CClientContext.Current.LinkedPOS.AuthenticateUserByPinCode(txtScreen.Text, authProperties, ref authUser);
                     }
                 }
                 else
                 {
-                    rc = CClientContext.Current.LinkedPOS.AuthenticateUserByPinCode(txtScreen.Text, authProperties, out authUser);
+                    rc = CClientContext.Current.LinkedPOS.AuthenticateUserByPinCode(txtScreen.Text, authProperties, ref authUser);
                 }
             }
             else if (m_ScreenText.Length > CRuntimeSettings.PinCodeLength && CLicenseInfo.INSTANCE.IsMagneticStripeReaderEnabled)
             {
-                rc = CClientContext.Current.LinkedPOS.AuthenticateUserByMagneticCardInfo(m_ScreenText, authProperties, out authUser);
+                rc = CClientContext.Current.LinkedPOS.AuthenticateUserByMagneticCardInfo(m_ScreenText, authProperties, ref authUser);
             }
 
             // m_ScreenText is cleared before the result is checked, so a failed swipe does not

@@ -8,8 +8,6 @@ using ElteRio.Windows;
 using ElteRio.LinkedPOS.IntegrationKit;
 using System.Linq;
 using ElteRio.Barcoder;
-using ElteRio.Barcoder.Reports;
-using ElteRio.Barcoder.ABCForms;
 
 namespace ElteRio.LinkedPOS {
     public partial class PrintBulkBarcodeDialog : ThemedForm {

@@ -60,7 +60,6 @@ namespace ElteRio.LinkedPOS
         private VMAccounts m_Customer;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private SortedList<int, VMRestuOrderPaymentSplit> m_OrderPaymentSplitList;
-        private IContainer components;
         private ButtonFlat btnClearNormal;
         private TableLayoutPanelEx tblClearCloseOk;
         private ButtonFlat btnCompleteNormal;

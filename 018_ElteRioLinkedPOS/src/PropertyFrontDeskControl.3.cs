@@ -154,7 +154,7 @@ namespace ElteRio.LinkedPOS
             // With rows holding serials 1, 2 and 5, the new charge gets 6.
             _siNo++;
 
-            VMPropertyServices _vmPropertyService = null;
+            VMLSTPropertyServices _vmPropertyService = null;
             CClientContext.Current.LinkedPOS.GetPropertyService(_Service.PropertyServiceIdPK, ref _vmPropertyService);
             // The identifier is generated here so the tax rows below can point at this charge
             // before it is saved.

@@ -219,6 +219,10 @@ namespace ElteRio.LinkedPOS
 
         private PropertyUnitCheckinDialog mCheckinWindow;
         private PropertyUnitReservationDialog mReservationWindow;
+        private int m_PropertyFloorId;
+        private string m_PropertyFloorName;
+        private int m_PropertyUnitId;
+        private string m_PropertyUnitName;
 
         private IContainer components;
         private Panel pnlMain;

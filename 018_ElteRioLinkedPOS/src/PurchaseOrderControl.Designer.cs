@@ -871,6 +871,7 @@ namespace ElteRio.LinkedPOS
             vmAccounts2.ZipCode = null;
             this.fldSupplierSelection.Supplier = vmAccounts2;
             this.fldSupplierSelection.TabIndex = 25;
+            this.fldSupplierSelection._TextChanged += new BrowseSupplierClickHandler(this.fldSupplierSelection__TextChanged);
             // 
             // PurchaseOrderControl
             // 

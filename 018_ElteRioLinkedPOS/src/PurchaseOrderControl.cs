@@ -13,12 +13,10 @@ using System.Windows.Forms;
 
 using ElteRio.Common;
 using ElteRio.Windows;
-using ElteRio.Windows.KeyboardV1;
 using ElteRio.Barcoder;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.MessagingClient;
 using ElteRio.MessagingCommon;
-using ElteRio.MessagingCommon.Messages;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.AppContext;

@@ -139,10 +139,10 @@ namespace ElteRio.LinkedPOS
                 if (m_QuotationTerminalView == null)
                 {
                     m_QuotationTerminalView = new QuotationTerminalDefaultView(                               
-                                dragDropInside: true,
-                                dragDropOutside: true,
-                                showShortcuts: true,
-                                useCompactView: false);
+                                true,
+                                true,
+                                true,
+                                false);
                     pnlMain.Controls.Add(m_QuotationTerminalView);
                     m_QuotationTerminalView.Dock = DockStyle.Fill;
                 }

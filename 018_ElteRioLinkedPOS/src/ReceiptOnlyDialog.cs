@@ -1,6 +1,5 @@
 using ElteRio.Barcoder;
 using ElteRio.Common;
-using ElteRio.IntegrationKit.IntegrationKit;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;

@@ -4,8 +4,8 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// dueAmount is passed by ref, so the handler lowers the amount due directly after redeeming
-    /// points.
+    /// The payment dialog passes the points the customer redeems; the handler applies them to the
+    /// order and returns whether a loyalty discount applied.
     /// </summary>
-    public delegate void RedeemLoyaltyPoints(VMDiscountDefinitionSold loyaltyDiscount, ref decimal dueAmount);
+    public delegate bool RedeemLoyaltyPoints(decimal points);
 }

@@ -14,7 +14,6 @@ using ElteRio.Windows;
 using System.Runtime.InteropServices;
 using System.Linq.Expressions;
 using ElteRio.LinkedPOS.DbContext;
-using ElteRio.LinkedPOS.DbContext.Models;
 
 namespace ElteRio.LinkedPOS
 {

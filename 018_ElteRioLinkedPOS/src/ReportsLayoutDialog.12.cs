@@ -2,13 +2,8 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using ElteRio.Windows;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.Transactions2;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Record;
-using ElteRio.Msg.WCFService.Client;
-using ElteRio.LinkedPOS.MessagingContracts;
-using ElteRio.Msg.Common.Context;
 
 namespace ElteRio.LinkedPOS
 {

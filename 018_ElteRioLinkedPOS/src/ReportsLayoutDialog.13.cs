@@ -14,8 +14,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
-using static ElteRio.LinkedPOS.IntegrationKit.CLinkedPOSController;
-using static ElteRio.LinkedPOS.Common.CAppConstants;
 
 namespace ElteRio.LinkedPOS
 {

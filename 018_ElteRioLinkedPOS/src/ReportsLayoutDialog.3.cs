@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.Windows;
 
-using ElteRio.Messaging.Client;
-using ElteRio.Messaging.Common;
 
 
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Client;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.AppContext;
 using ElteRio.LinkedPOS.Exceptions;

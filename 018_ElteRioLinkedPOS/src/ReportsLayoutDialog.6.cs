@@ -25,28 +25,7 @@ using Newtonsoft.Json;
 
 namespace ElteRio.LinkedPOS {
     public partial class ReportsLayoutDialog : ThemedForm {
-        /// <summary>
-        /// This print size is used when neither the department nor the invoice defaults name one.
-        /// </summary>
-        public const string PAPER_SIZE_A4 = "A4";
-        VMItemDepartments m_SelectedRetailDepartment = null;
-        CRetailDepartmentPrinterSettings m_SelectedSaleDeskRetailDepartmentSettings = null;
-        List<CRetailDepartmentPrinterSettings> m_SelectedRetailDepartmentSettingsList = null;
 
-        private TabControlEx ctrlTabRetailInvoiceSettings;
-        private System.Windows.Forms.TabPage tabRetailDepartmentTickets;
-        private ButtonEx btnSaveRetailDepartmentSettings;
-        private ComboBoxStringValueField cboRetailDepartmentPrintingSize;
-        private CheckBoxEx cbRetailDepartmentUsePaperRoll;
-        private ComboBoxStringValueField cboRetailDepartmentPrintingPaperSize;
-        private ComboBoxStringValueField cboRetailDepartmentPrinter;
-        private System.Windows.Forms.TreeView tvRetailDepartments;
-        private System.Windows.Forms.GroupBox gbSecondCopy;
-        private ComboBoxStringValueField cboRetailInvoiceSecondCopyPrintingPaperSize;
-        private CheckBoxEx cbEnableSecondCopy;
-        private CheckBoxEx cbRetailInvoiceDepartmentPriting;
-        PrinterSettings m_RetailInvoiceSecondCopyPrinterSetting = null;
-        PrinterSettings m_RetailDepartmentPrinterSetting = null;
         private void gbSecondCopy_LocationChanged(object sender , System.EventArgs e) {
             // The checkbox is kept on the group box's top edge, 2 pixels above it, so it stays
             // lined up with the frame's caption line whenever the box moves.

@@ -15,6 +15,7 @@ namespace ElteRio.LinkedPOS {
 	using FastReport.Utils;
 	using ElteRio.Common;
 	using ElteRio.Barcoder;
+	using TextObject = FastReport.TextObject;
 	using ElteRio.IntegrationKit;
 	using ElteRio.LinkedPOS.Common;
 	using ElteRio.LinkedPOS.Exceptions;

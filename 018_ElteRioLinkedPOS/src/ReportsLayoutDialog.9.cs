@@ -9,19 +9,16 @@ using System.IO;
 using FastReport.Data;
 using ElteRio.Common;
 using System.Drawing.Printing;
-using ElteRio.LinkedPOS.UpdationManagement;
 using FastReport.Utils;
 using FastReport.Table;
 using ElteRio.LinkedPOS.IntegrationKit;
 using System.Data;
 using System.Windows.Forms;
-using ElteRio.Parsing;
 using Microsoft.Win32;
 using ElteRio.Windows;
 using ElteRio.Devices;
 using System.Drawing;
 using TenTec.Windows.iGridLib;
-using ElteRio.LinkedPOS.ReportManagement;
 
 namespace ElteRio.LinkedPOS
 {

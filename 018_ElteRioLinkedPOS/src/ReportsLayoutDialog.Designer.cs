@@ -76,7 +76,6 @@ public partial class ReportsLayoutDialog : ElteRio.Windows.ThemedForm
 
         #region PROPERTIES
 
-        private static string m_BusinessAddress;
         private static string BusinessAddress
         {
             get

@@ -15,9 +15,6 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
 using System.Net.NetworkInformation;
 using ElteRio.MessagingCommon;
-using ElteRio.LinkedPOS.ReportClasses;
-using ElteRio.Devices.PrinterDevices;
-using ElteRio.LinkedPOS.ProviderControls.Windows;
 
 #endregion
 

@@ -56,6 +56,10 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public class CWeighingScaleBarcodeDetails
     {
+        /// <summary>
+        /// The scanned barcode, trimmed.
+        /// </summary>
+        public string WeighingScaleBarCode { get; set; }
         public string Prefix { get; set; }
         public string ItemCode { get; set; }
         public string ItemCodeCheckDigit { get; set; }

@@ -1,11 +1,8 @@
 using ElteRio.Barcoder;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.AppContext.LocalCache;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Sales;
-using ElteRio.LinkedPOS.LocalServer;
 using ElteRio.Windows;
 using FastReport;
 using System.Collections.Generic;
@@ -13,7 +10,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Web;
 using System.Windows.Forms;
-using static ElteRio.LinkedPOS.Common.CBarcoder;
 using File = System.IO.File;
 using Path = System.IO.Path;
 

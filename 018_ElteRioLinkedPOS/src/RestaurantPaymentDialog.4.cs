@@ -1,12 +1,9 @@
 using ElteRio.Common;
 using ElteRio.Devices;
-using ElteRio.LinkedPOS.Buffers;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.UserCtrls;
 using ElteRio.MessagingClient;
 using ElteRio.MessagingCommon;
-using ElteRio.Printing;
 using ElteRio.Windows;
 using System;
 using System.Collections.Concurrent;
@@ -19,8 +16,6 @@ using WPFWindows = System.Windows;
 using Drawing = System.Drawing;
 using FastReport;
 using FastReport.Export.Image;
-using ElteRio.LinkedPOS.Cloud;
-using ElteRio.LinkedPOS.Forms;
 
 
 namespace ElteRio.LinkedPOS

@@ -2,8 +2,6 @@ namespace ElteRio.LinkedPOS
 {
     using global::ElteRio.Common;
     using global::ElteRio.LinkedPOS.Common;
-    using global::ElteRio.LinkedPOS.Common.Configuration;
-    using global::ElteRio.LinkedPOS.Common.Print;
     using global::ElteRio.LinkedPOS.DbContext;
     using global::ElteRio.LinkedPOS.Exceptions;
     using global::ElteRio.LinkedPOS.IntegrationKit;

@@ -10,7 +10,6 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using System.Data.SqlClient;
 using ElteRio.LinkedPOS.Exceptions;
-using static ElteRio.Common.CCommon;
 
 namespace ElteRio.LinkedPOS
 {

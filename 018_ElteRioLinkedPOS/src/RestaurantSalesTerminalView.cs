@@ -14,7 +14,6 @@ using ElteRio.Common;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
-using ElteRio.LinkedPOS.Common.Extensions;
 
 namespace ElteRio.LinkedPOS
 {

@@ -6,14 +6,11 @@ using System.Text;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Adornments;
 using ElteRio.MessagingClient;
 using ElteRio.MessagingCommon;
 using ElteRio.Windows;
 using TenTec.Windows.iGridLib;
-using ElteRio.Logger;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using static ElteRio.LinkedPOS.ServerDataAccess;
 
 namespace ElteRio.LinkedPOS
 {

@@ -19,7 +19,6 @@ using System.Net.Http;
 using System.Net.Mail;
 using System.Text;
 using System.Windows.Forms;
-using Factory = ElteRio.LinkedPOS.IntegrationKit.Factory;
 
 namespace ElteRio.LinkedPOS
 {

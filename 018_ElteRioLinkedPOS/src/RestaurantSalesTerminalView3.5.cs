@@ -2,9 +2,6 @@
 
 using ElteRio.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.ClientUI;
-using ElteRio.LinkedPOS.IntegrationKit.DataProviders;
-using ElteRio.LinkedPOS.IntegrationKit.ObjectProviders;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using ElteRio.Windows;
 using System;

@@ -18,7 +18,6 @@ namespace ElteRio.LinkedPOS
 {
     public partial class RestuOrderGrid : UserControl
     {
-        public VMRestuOrder RestuOrder { get; set; }
 
         /// <summary>
         /// This handler has two paths. With no order loaded, it searches past orders and may start

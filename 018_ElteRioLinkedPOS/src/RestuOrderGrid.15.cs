@@ -1,9 +1,5 @@
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.Managers;
-using ElteRio.LinkedPOS.Managers.Extensions;
-using ElteRio.LinkedPOS.Managers.Forms;
-using LinkedPOS_DbContext;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,13 +1,8 @@
 using ElteRio.Barcoder;
 using ElteRio.Common;
-using ElteRio.Common.Reporting.ReceiptWritter;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.NHIS;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using ElteRio.Windows;
-using ElteRio.Windows.Input.TenKey;
-using ElteRio.Windows.ProgressForm;
-using ElteRio.Windows.Utilities;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -15,20 +10,13 @@ using System.Linq;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.IntegrationKit.OmangPay.Models;
-using ElteRio.LinkedPOS.IntegrationKit.OmangPay;
-using ElteRio.LinkedPOS.IntegrationKit.MoMo.Models;
-using ElteRio.LinkedPOS.IntegrationKit.MoMo;
-using ElteRio.LinkedPOS.IntegrationKit.Revised;
 using System.Threading.Tasks;
 using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit.Utilities;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 
-using POSDemo.Properties;
 
 namespace ElteRio.LinkedPOS
 {

@@ -1,16 +1,10 @@
 using ElteRio.Common;
 using ElteRio.IntegrationKit;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.DBContext;
-using ElteRio.LinkedPOS.IntegrationKit.DBContext.MainDB;
 using TenTec.Windows.iGridLib;
 using ElteRio.Windows;
-using ElteRio.Windows.Themes;
 using FastReport;
-using ElteRio.LinkedPOS.IntegrationKit.Enums;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-using ElteRio.LinkedPOS.IntegrationKit.ViewModels.MainDB;
-using ElteRio.LinkedPOS.PaymentModule;
 using ElteRio.MessagingCommon;
 using System;
 using System.Data.SqlClient;

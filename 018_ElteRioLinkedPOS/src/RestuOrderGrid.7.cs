@@ -5,11 +5,9 @@ using System.Drawing.Drawing2D;
 using ElteRio.Windows;
 using ElteRio.LinkedPOS.Properties;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.IntegrationKit.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.DbContext;
-using ElteRio.LinkedPOS.IntegrationKit.Action;
 using System.Data.SqlClient;
 
 namespace ElteRio.LinkedPOS

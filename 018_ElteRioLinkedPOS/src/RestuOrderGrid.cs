@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.CommandHandlers;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 

@@ -1,6 +1,5 @@
 #region Using Directives
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.Engine;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
@@ -17,15 +16,8 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using ShopifySharp;
 using ElteRio.Common;
-using ShopifySharp.Factories;
-using ElteRio.LinkedPOS.Common.Controls;
-using LinkedPOS;
-using ElteRio.LinkedPOS.Common.Forms;
-using ElteRio.LinkedPOS.Common.LPOSRazor;
 using System.Data.SqlClient;
 using ElteRio.LinkedPOS.Properties;
-using ElteRio.LinkedPOS.Common.ZENNEVIKServices;
-using LinkedPOS.Library.Global;
 #endregion
 
 namespace ElteRio.LinkedPOS
@@ -255,7 +247,7 @@ namespace ElteRio.LinkedPOS
                 PaidToOrReceiptFromName = POSConstants.ACCOUNT_Walk_In_Customer.AccountName,
 
                 DueAmount = decimal.Zero,
-                PaymentMode = (int)ElteRio.LinkedPOS.IntegrationKit.enPaymentMode.Cash,
+                PaymentMode = (int)ElteRio.LinkedPOS.Common.enPaymentMode.Cash,
                 SettledAmount = decimal.Zero,
 
                 CardOrBankOrVoucherName = "",
@@ -630,7 +622,7 @@ namespace ElteRio.LinkedPOS
                 m_SaleOrder.AccountIdFK = fldCustomerSelection.Customer.AccountIdPK;
                 // The customer and delivery details are taken from the selection fields at the
                 // moment the order is put on hold.
-                m_SaleOrder.Customer = (VMAccount)(fldCustomerSelection.Customer);
+                m_SaleOrder.Customer = (VMAccounts)(fldCustomerSelection.Customer);
                 // Set delivery details
                 SaleOrder.OrderDeliveryAddress = fldDeliverySelection.OrderDeliveryAddress;
                 SaleOrder.OrderDeliveryDetails = fldDeliverySelection.OrderDeliveryDetails;

@@ -10,7 +10,6 @@ namespace ElteRio.LinkedPOS {
     using ElteRio.LinkedPOS.Exceptions;
     using ElteRio.LinkedPOS.IntegrationKit;
     using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
-    using ElteRio.MessagingCommon.MessagingObjects;
     using ElteRio.Windows;
     using Newtonsoft.Json;
 
@@ -191,7 +190,7 @@ namespace ElteRio.LinkedPOS {
                         PaidToOrReceiptFromId = fldCustomerSelection.Customer.AccountIdPK,
                         PaidToOrReceiptFromName = fldCustomerSelection.Customer.AccountName,
                         DueAmount = SaleOrder.PaidSettled,
-                        PaymentMode = (int)enPaymentType.Cash,
+                        PaymentMode = (int)enPaymentMode.Cash,
                         PaymentModeName = CLocale.GetTextByName("CASH", "Cash"),
                         SettledAmount = SaleOrder.PaidSettled,
                         ReceivedAmount = SaleOrder.PaidSettled,
@@ -280,7 +279,7 @@ namespace ElteRio.LinkedPOS {
                                 }
                             }
                             return;
-                        } else if (paymentReceiptAdvDialog.Result == enDialogResult.SaleOrder) {
+                        } else if (paymentReceiptAdvDialog.Result == enDialogResult.OK) {
                             SaleOrder.PaidSettled = paymentReceiptAdvDialog._PaidSettledAmount;
                             SaleOrder.UnpaidUnsettled = paymentReceiptAdvDialog._UnpaidUnsettledAmount;
                             SaleOrder.TotalOfRcvdInstruments = paymentReceiptAdvDialog._TotalOfRcvdInstruments;
@@ -421,12 +420,12 @@ namespace ElteRio.LinkedPOS {
             List<vmAccountStatement> accountStatment = null;
             // The save and loyalty work run off the UI thread. The results reach the UI thread
             // through the captured retCode and accountStatment.
-            Task.Run(
+            WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."),
                 () => {
 
                     #region -save sale order-
                     // Any failed save stops the task before loyalty points change.
-                    retCode = CClientContext.Current.LinkedPOS.AddSaleOrder(m_SaleOrder);
+                    retCode = CClientContext.Current.LinkedPOS.PostRetailSaleOrder(m_SaleOrder, HoldInvoiceId);
                     #endregion
 
                     if (retCode != enReturnCode.Success) {
@@ -586,7 +585,6 @@ namespace ElteRio.LinkedPOS {
 
             // The wait dialog shows while the task runs. The retCode checks below rely on it
             // returning only after the task has finished.
-            WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
             if (!bContinue) {
                 return;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
@@ -141,7 +142,7 @@ namespace ElteRio.LinkedPOS {
 		/// <summary>
 		/// The panel is cleared before the cache checks, so an early return leaves it empty. The
 		/// by-code cache is only required when duplicate item names are allowed. Only items with
-		/// StatusIdFK 1 and ShowInListView set are shown.
+		/// StatusIdFK 1 are shown.
 		/// </summary>
 		public virtual void CreateItemsView() {
 			tblItems.Controls.Clear();
@@ -163,61 +164,41 @@ namespace ElteRio.LinkedPOS {
 			// In icon view each box is added to the panel on the UI thread as soon as it is built.
 			// The wait dialog is closed from the task once the loop ends.
 			if (_ViewMode == enView.IconView) {
-				Task.Run(() => {
-					var allItems = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProducts();
+				WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), () => {
+					var allItems = CRuntimeSettings.AllowDuplicateItemNames ? CClientContext.Current.LinkedPOS.Cache.AllSellableItemsAndProductsByCode : CClientContext.Current.LinkedPOS.Cache.AllSellableItemsAndProductsByName;
 					nItemCount = 0;
 					itemBox = null;
 					parentForm = FindForm();
 					foreach (var _KeyValue in allItems) {
 						var item = _KeyValue.Value;
 						if (item != null) {
-							if (item.StatusIdFK == 1 && item.ShowInListView) {
+							if (item.StatusIdFK == 1) {
 								itemBox = null;
-								itemBox = new ItemBox(item);
+								itemBox = new ItemBox { Item = item };
 								itemBox.Margin = new Padding(3);
 
-								itemBox.PreviewMouseLeftButtonDown += ItemBox_PreviewMouseLeftButtonDown;
-								itemBox.MouseLeave += ItemBox_MouseLeave;
-								itemBox.MouseEnter += ItemBox_MouseEnter;
+								itemBox._OnItemSelected += ItemBox__OnItemSelected;
+								itemBox._OnItemImageNeeded += ItemBox__OnItemImageNeeded;
 								
 								nItemCount++;
 
 								CUtility.InvokeUIMethod(FindForm(), delegate () {
-									CUtility.UpdateUI(parentForm, delegate () {
 										tblItems.Controls.Add(itemBox);
-									}, false);
-								}, false);
+								});
 							}
 						}
 					}
 
-					CUtility.InvokeUIMethod(FindForm(), delegate () {
-						CUtility.UpdateUI(parentForm, delegate () {
-							ElteRio.Windows.WaitDialog.CloseWaitDialog();
-						}, false);
-					}, false);
-
 				}); 
 
-				// The wait dialog is opened after the task has started. The task closes it through
-				// the UI thread when it is done.
-				WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
 			} else if(_ViewMode == enView.ListView) {
 				Dictionary<string, List<ItemBox>> itemGroups = new Dictionary<string, List<ItemBox>>();
 				// The empty-key group is created up front, so it exists even when no item has a
 				// blank product group.
 				itemGroups[""] = new List<ItemBox>();
 
-				Task.Run(() => {
-					IEnumerable<KeyValuePair<string, VMItem>> allItems = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProducts();
-
-					// A sort setting of "NAME" or "CODE" picks the matching ordered source. Any
-					// other value keeps the default order.
-					if (CClientContext.Current.LinkedPOS.CacheSettings.ItemViewSort == "NAME") {
-						allItems = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProductsByName();
-					} else if(CClientContext.Current.LinkedPOS.CacheSettings.ItemViewSort == "CODE") {
-						allItems = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProductsByCode();
-					}
+				WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), () => {
+					IEnumerable<KeyValuePair<string, VMItem>> allItems = (CRuntimeSettings.AllowDuplicateItemNames ? CClientContext.Current.LinkedPOS.Cache.AllSellableItemsAndProductsByCode : CClientContext.Current.LinkedPOS.Cache.AllSellableItemsAndProductsByName).OrderBy(kv => kv.Key);
 
 					nItemCount = 0;
 					itemBox = null;
@@ -226,37 +207,32 @@ namespace ElteRio.LinkedPOS {
 					foreach (KeyValuePair<string, VMItem> _KeyValue in allItems) {
 						var item = _KeyValue.Value;
 						if (item != null) {
-							if (item.StatusIdFK == 1 && item.ShowInListView) {
+							if (item.StatusIdFK == 1) {
 								itemBox = null;
-								itemBox = new ItemBox(item);
+								itemBox = new ItemBox { Item = item };
 								itemBox.Margin = new Padding(0);
 
-								itemBox.PreviewMouseLeftButtonDown += ItemBox_PreviewMouseLeftButtonDown;
-								itemBox.MouseLeave += ItemBox_MouseLeave;
-								itemBox.MouseEnter += ItemBox_MouseEnter;
+								itemBox._OnItemSelected += ItemBox__OnItemSelected;
+								itemBox._OnItemImageNeeded += ItemBox__OnItemImageNeeded;
+								string productGroup = CClientContext.Current.LinkedPOS.Cache.Categories.FirstOrDefault(c => c.Val == item.CategoryIdFK)?.Txt ?? "";
 
 								nItemCount++;
 								// Boxes are grouped by ProductGroup in the order they are listed.
 								// The grouped boxes are added to the panel as one control only
 								// after every item has been read.
-								if (!itemGroups.ContainsKey(item.ProductGroup))
-									itemGroups[item.ProductGroup] = new List<ItemBox>();
+								if (!itemGroups.ContainsKey(productGroup))
+									itemGroups[productGroup] = new List<ItemBox>();
 
-								itemGroups[item.ProductGroup].Add(itemBox);
+								itemGroups[productGroup].Add(itemBox);
 							}
 						}
 					}
 
 					CUtility.InvokeUIMethod(FindForm(), delegate () {
-						CUtility.UpdateUI(parentForm, delegate () {
 							tblItems.Controls.Add(ItemBox.FormatItemBoxesByMaxWidth(itemGroups, 8));
-							ElteRio.Windows.WaitDialog.CloseWaitDialog();
-						});
-					}, false);
+					});
 
 				});
-
-				WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
 			}
 
 		}

@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 using ElteRio.Windows;
 using ElteRio.LinkedPOS.DbContext;
 using Newtonsoft.Json;
-using ElteRio.LinkedPOS.Common.WebSyncModels;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.IntegrationKit.DataModels;
 using System.Resources;
 
 namespace ElteRio.LinkedPOS 
@@ -892,65 +890,5 @@ namespace ElteRio.LinkedPOS
         }
         #endregion
 
-        /// <summary>
-        /// Several controls created in InitializeComponent are never added to this control's
-        /// Controls collection, so they stay hidden until other code places them.
-        /// </summary>
-        private ElteRio.Windows.PanelEx pnlItemBoxGroupsWrapper;
-        private ElteRio.Windows.TabControlEx ctrlTabItems;
-        private ElteRio.Windows.PanelEx pnlItemBoxesWrapper;
-        private System.Windows.Forms.FlowLayoutPanel tblItems;
-        private ElteRio.Windows.PanelEx pnlItemLookpWrapper;
-        private ElteRio.Windows.TableLayoutPanelEx tblItemLookup;
-        private System.Windows.Forms.TextBox txtItemLookup;
-        private System.Windows.Forms.Button btnDeliver;
-        private System.Windows.Forms.Button btnItemList;
-        private System.Windows.Forms.Button btnHold;
-        private System.Windows.Forms.Button btnClose;
-        private System.Windows.Forms.Button btnVoid;
-        private System.Windows.Forms.Button btnPay;
-        private ElteRio.Windows.PanelEx pnlSaleOrderNumberWrapper;
-        private System.Windows.Forms.Label lblSaleOrderNumber;
-        private System.Windows.Forms.Label lblSaleOrderNumberCaption;
-        private ElteRio.Windows.PanelEx pnlTotalWrapper;
-        private System.Windows.Forms.Label lblTotalAmount;
-        private System.Windows.Forms.Button btnSwitchUser;
-        private System.Windows.Forms.ToolStripButton btnDeleteItem;
-        private System.Windows.Forms.ToolStripButton btnAdditionalInformation;
-        private System.Windows.Forms.ToolStripButton btnAdjustItemQuantity;
-        private System.Windows.Forms.ToolStripButton btnAdjustPrice;
-        private ElteRio.Windows.PanelEx pnlDiscountWrapper;
-        private System.Windows.Forms.Label lblDiscAmount;
-        private ElteRio.Windows.PanelEx pnlTaxWrapper;
-        private System.Windows.Forms.Label lblTaxAmount;
-        private System.Windows.Forms.Label lblSubTotal;
-        private ElteRio.Windows.TextBoxFieldOSK fldOrderReference;
-        private ElteRio.Windows.PanelEx pnlReferenceNumber;
-        private System.Windows.Forms.ToolStrip tbSaleOrderItems;
-        private ElteRio.Windows.PanelEx pnlSubTotalWrapper;
-        private ElteRio.Windows.PanelEx pnlSaleOrderItemsGridWrapper;
-        private ElteRio.Windows.TableLayoutPanelEx tblSaleOrderItemsGridWrapper;
-        /// <summary>
-        /// The grid's Location and Size are overridden by its table cell, the only row sized by
-        /// percent, so it takes whatever height the fixed 40, 50, 10, 34 and 34 pixel rows leave.
-        /// </summary>
-        private SaleOrderGrid GridSaleOrderItems;
-        private ElteRio.Windows.PanelEx pnlInvoiceNotesWrapper;
-        private System.Windows.Forms.TextBox txtInvoiceNotes;
-        private System.Windows.Forms.Label lblShowHideInvoiceNotes;
-        private ElteRio.Windows.PanelEx pnlDeliveryChargesWrapper;
-        /// <summary>
-        /// Read-only, non-negative and two decimal places, so staff cannot type delivery charges
-        /// here; the value must be set from code.
-        /// </summary>
-        private ElteRio.Windows.NumericFieldOSK fldDeliveryCharges;
-        private System.Windows.Forms.Button btnSelServicePayment;
-        private System.Windows.Forms.Button btnSelServiceCancel;
-        /// <summary>
-        /// Both selection controls start on the same walk-in account built in InitializeComponent,
-        /// so an order with no customer picked still carries an account.
-        /// </summary>
-        private CustomerSelectionControl fldCustomerSelection;
-        private DeliverySelectionControl fldDeliverySelection;
     }
 }

@@ -11,7 +11,6 @@ using ElteRio.Devices;
 
 namespace ElteRio.LinkedPOS
 {
-    [ToolboxItem(false)]
     public partial class SaleOrderControl : UserControl, ISalesTerminalView
     {
         public static readonly Padding DEFAULT_MARGIN = new Padding(0, 3, 0, 3);

@@ -6,7 +6,6 @@ using ElteRio.Common;
 
 namespace ElteRio.LinkedPOS
 {
-    [ToolboxItem(false)]
     public partial class SaleOrderControl : UserControl, ISalesTerminalView
     {
         /// <summary>

@@ -20,16 +20,12 @@ using ElteRio.Windows;
 using ElteRio.Common;
 
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.ControllerProxy;
 
 using ElteRio.MessagingCommon;
-using ElteRio.MessagingCommon.Messages;
-using ElteRio.LinkedPOS.SyncInventory;
 using AppExit = System.Windows.Forms.Application;
 
 namespace ElteRio.LinkedPOS
 {
-    [ToolboxItem(false)]
     public partial class SaleOrderControl : UserControl , ISalesTerminalView
     {
         public event ItemImageNeeded      _OnItemImageNeeded;

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 
 namespace ElteRio.LinkedPOS
 {
-    public delegate void OKDialog();
-    public delegate void CancelDialog();
-
     /// <summary>
     /// A read-only view of one branch sale order, loaded by id, with print and sales-return
     /// actions.
@@ -108,7 +105,7 @@ namespace ElteRio.LinkedPOS
             }
 
             //cashier Mode Branch 
-            if (Common.CLicenseInfo.INSTANCE.Edition == enEdition.Branch && Common.CLicenseInfo.INSTANCE.ClientMode == Common.clientMode.CASHIERCLIENT)
+            if (Common.CLicenseInfo.INSTANCE.Edition == enEdition.Branch && Common.CLicenseInfo.INSTANCE.ClientMode == enClientMode.Terminal)
             {
                 // This comes after both Enabled assignments, so cashier clients at branches never
                 // see the button, whatever the permission or order type.

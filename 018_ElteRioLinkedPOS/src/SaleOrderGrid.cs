@@ -937,7 +937,7 @@ namespace ElteRio.LinkedPOS
                     {
                         VMItem resultItem = null;
                         if (CClientContext.Current.LinkedPOS.GetItemStock(CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
-                            saleOrderItem.ItemIdFK, out resultItem) == enReturnCode.Success &&
+                            saleOrderItem.ItemIdFK, ref resultItem) == enReturnCode.Success &&
                             resultItem != null)
                         {
                             // A missing stock figure is shown as zero.
@@ -1126,7 +1126,7 @@ namespace ElteRio.LinkedPOS
                                 balloonText.AppendFormat("{0}, {1}{2} = {3}",
                                         disc.DiscountDefinition.DiscountDefinitionName,
                                         CFormatHelper.FormatNumber(disc.DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount),
-                                        disc.DiscountDefinition.DiscountTypeIdFK == (ushort)enDiscountDefinitionType.Percent ? "%" : "",
+                                        disc.DiscountDefinition.DiscountTypeIdFK == (ushort)enDiscountType.Percent ? "%" : "",
                                         CFormatHelper.FormatNumber(disc.UnitDiscountAmountCalculated, CLocale.DigitsAfterDecimalInAmount));
                                 balloonText.AppendLine();
                             }
@@ -1153,7 +1153,7 @@ namespace ElteRio.LinkedPOS
                                 balloonText.AppendFormat("{0}, {1}{2} = {3}",
                                         tax.TaxDefinition.TaxDefinitionName,
                                         CFormatHelper.FormatNumber(tax.TaxDefinition.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount),
-                                        tax.TaxDefinition.TaxTypeIdFK == (ushort)enTaxDefinitionType.Percent ? "%" : "",
+                                        tax.TaxDefinition.TaxTypeIdFK == (ushort)enTaxType.Percent ? "%" : "",
                                         CFormatHelper.FormatNumber(tax.UnitTaxAmountCalculated, CLocale.DigitsAfterDecimalInAmount));
                                 balloonText.AppendLine();
                             }
@@ -1475,7 +1475,7 @@ namespace ElteRio.LinkedPOS
 
                     if (CClientContext.Current.LinkedPOS.GetItemAvailableStock(_Item.ItemIdPK,
                         (enItemType)_Item.ItemType.Value,
-                        out nItemStock) == enReturnCode.Success)
+                        ref nItemStock) == enReturnCode.Success)
                     {
                         Msg.Warn(String.Format(CLocale.GetTextByName("WARN_ITEM_STOCK_LESS_THAN_REORDER_LEVEL", "Item Stock [{0}] is less than Re Order Level [{1}]."),
                             Math.Round(nItemStock, CLocale.DigitsAfterDecimalInQuantity),
@@ -1507,7 +1507,7 @@ namespace ElteRio.LinkedPOS
 
                     if (CClientContext.Current.LinkedPOS.GetItemStockInShop(_Item.ItemIdPK,
                         (enItemType)_Item.ItemType.Value,
-                        out nItemStock) == enReturnCode.Success)
+                        ref nItemStock) == enReturnCode.Success)
                     {
                         Msg.Warn(String.Format(CLocale.GetTextByName("WARN_ITEM_STOCK_IN_SHOP_LESS_THAN_REORDER_LEVEL", "Item Stock in shop [{0}] is less than Re Order Level [{1}]."),
                             Math.Round(nItemStock, CLocale.DigitsAfterDecimalInQuantity),
@@ -1609,7 +1609,7 @@ namespace ElteRio.LinkedPOS
 
                     CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_Item.ItemIdFK,
                         null,
-                        out itemStocks);
+                        ref itemStocks);
 
                     // Batches are tried in the order GetItemStockBatchesList returns them, and the
                     // first batch that can cover the whole line quantity is used. A line is never
@@ -1624,7 +1624,7 @@ namespace ElteRio.LinkedPOS
                             // The park record holds the quantity that open sale lines have already
                             // taken from this batch. It stays null when nothing has been parked
                             // against the batch.
-                            CClientContext.Current.LinkedPOS.GetItemStockPark(itemStock.ItemStockIdPK, out itemStockTemp);
+                            CClientContext.Current.LinkedPOS.GetItemStockPark(itemStock.ItemStockIdPK, ref itemStockTemp);
 
                             if (itemStockTemp == null)
                             {
@@ -1988,7 +1988,7 @@ namespace ElteRio.LinkedPOS
 
                         if (CClientContext.Current.LinkedPOS.GetItemAvailableStock(_Item.ItemIdPK,
                             (enItemType)_Item.ItemType.Value,
-                            out nItemStock) == enReturnCode.Success)
+                            ref nItemStock) == enReturnCode.Success)
                         {
                             Msg.Warn(String.Format(CLocale.GetTextByName("WARN_ITEM_STOCK_LESS_THAN_REORDER_LEVEL", "Item Stock [{0}] is less than Re Order Level [{1}]."),
                                 Math.Round(nItemStock, CLocale.DigitsAfterDecimalInQuantity),
@@ -2009,7 +2009,7 @@ namespace ElteRio.LinkedPOS
 
                         if (CClientContext.Current.LinkedPOS.GetItemAvailableStock(_Item.ItemIdPK,
                             (enItemType)_Item.ItemType.Value,
-                            out nItemStock) == enReturnCode.Success)
+                            ref nItemStock) == enReturnCode.Success)
                         {
                             Msg.Warn(String.Format(CLocale.GetTextByName("ERR_ITEM_QUANTITY_MORE_THAN_STOCK", "Item quantity [{0}] is more than available quantity [{1}]."),
                                 Math.Round(totalQtySold, CLocale.DigitsAfterDecimalInQuantity),
@@ -2040,7 +2040,7 @@ namespace ElteRio.LinkedPOS
 
                         if (CClientContext.Current.LinkedPOS.GetItemStockInShop(_Item.ItemIdPK,
                             (enItemType)_Item.ItemType.Value,
-                            out nItemStock) == enReturnCode.Success)
+                            ref nItemStock) == enReturnCode.Success)
                         {
                             Msg.Warn(String.Format(CLocale.GetTextByName("WARN_ITEM_STOCK_IN_SHOP_LESS_THAN_REORDER_LEVEL", "Item Stock in shop [{0}] is less than Re Order Level [{1}]."),
                                 Math.Round(nItemStock, CLocale.DigitsAfterDecimalInQuantity),

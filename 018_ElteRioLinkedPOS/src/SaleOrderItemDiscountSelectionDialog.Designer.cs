@@ -1,6 +1,5 @@
 namespace ElteRio.LinkedPOS
 {
-    using ElteRio.LinkedPOS.Common.Services;
     partial class SaleOrderItemDiscountSelectionDialog
     {
         /// <summary>

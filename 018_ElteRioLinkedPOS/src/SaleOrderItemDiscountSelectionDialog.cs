@@ -9,7 +9,6 @@ namespace ElteRio.LinkedPOS
     using System.Data;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using ElteRio.LinkedPOS.Common.Services;
 
     public partial class SaleOrderItemDiscountSelectionDialog : ThemedForm
     {

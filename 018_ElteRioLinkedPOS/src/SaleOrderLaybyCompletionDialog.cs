@@ -603,7 +603,7 @@ namespace ElteRio.LinkedPOS
             m_SaleOrderLayby.Balance = m_SaleOrderLayby.LaybyTotal - m_PaidTotal;
             m_SaleOrderLayby.CancelledBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
             m_SaleOrderLayby.CancelledDate = currentDateTime;
-            m_SaleOrderLayby.LaybyStatusIdPK = (int)enSOLaybyStatus.Cancelled;
+            m_SaleOrderLayby.LaybyStatusIdPK = (int)enLaybyStatus.CANCELLED;
             CClientContext.Current.LinkedPOS.CancelSaleOrderLayby(m_SaleOrderLayby);
 
             // Closes the dialog with OK once the cancellation has been sent.
@@ -631,7 +631,7 @@ namespace ElteRio.LinkedPOS
             m_SaleOrderLayby.Paid = m_PaidTotal;
             // Balance is stored as 0 even if payments exceed the total.
             m_SaleOrderLayby.Balance = 0.0m;
-            m_SaleOrderLayby.LaybyStatusIdPK = (int)enSOLaybyStatus.Completed;
+            m_SaleOrderLayby.LaybyStatusIdPK = (int)enLaybyStatus.COMPLETED;
             CClientContext.Current.LinkedPOS.CompleteSaleOrderLayby(m_SaleOrderLayby);
 
             m_IsChanged = true;
@@ -667,7 +667,7 @@ namespace ElteRio.LinkedPOS
             m_SaleOrderLayby.Balance = fldLaybyTotal._Value - m_PaidTotal;
             // Save always writes the status as Pending; Complete and Cancel are the only paths to
             // other statuses.
-            m_SaleOrderLayby.LaybyStatusIdPK = (int)enSOLaybyStatus.Pending;
+            m_SaleOrderLayby.LaybyStatusIdPK = (int)enLaybyStatus.ACTIVE;
 
             enReturnCode result = CClientContext.Current.LinkedPOS.SaveUpdateSaleOrderLayby(m_SaleOrderLayby);
             if (result == enReturnCode.Success)

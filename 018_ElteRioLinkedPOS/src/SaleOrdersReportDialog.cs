@@ -107,8 +107,8 @@ namespace ElteRio.LinkedPOS
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			// -1 means all order types; otherwise the enum value is returned.
-			if (rbOffline.Checked == true) m_OrderType = (int)enOnlineStatus.OFFLINE;
-			else if (rbOnline.Checked == true) m_OrderType = (int)enOnlineStatus.ONLINE;
+			if (rbOffline.Checked == true) m_OrderType = (int)enOrderType.OFFLINE;
+			else if (rbOnline.Checked == true) m_OrderType = (int)enOrderType.ONLINE;
 			else m_OrderType = -1;
             m_SalesDeskId = cboSalesDesk._SelectedValue;
             m_UserId = cboUser._SelectedValue;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using ModelsDB = ElteRio.LinkedPOS.DbContext.Models;
-using Dto = ElteRio.LinkedPOS.DbContext.Models.Dto;
 
 using ElteRio.Common;
 using ElteRio.Windows;

@@ -3,6 +3,7 @@ using ElteRio.Windows;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using System.Collections.Generic;

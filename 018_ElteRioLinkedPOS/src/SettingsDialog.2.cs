@@ -14,7 +14,6 @@ namespace ElteRio.LinkedPOS
 {
 	public partial class SettingsDialog : ThemedForm
 	{
-		private static readonly string m_SampleBarcode;
 
 		/// <summary>
 		/// Each tab fills its controls only on its first visit. The flags stop a later visit from

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CShopify;
 using ElteRio.LinkedPOS.IntegrationKit;
+using static ElteRio.LinkedPOS.CShopify;
 
 namespace ElteRio.LinkedPOS
 {

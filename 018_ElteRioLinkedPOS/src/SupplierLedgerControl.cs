@@ -1,6 +1,5 @@
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
-using ElteRio.LinkedPOS.Common.PredefinedInterfaces;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;

@@ -7,6 +7,7 @@ namespace ElteRio.LinkedPOS
     using System.Data;
     using System.Windows.Forms;
     using ElteRio.LinkedPOS.IntegrationKit;
+    using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
     using System.Linq;
     using System.Diagnostics;
     using ElteRio.Common;
@@ -35,13 +36,13 @@ namespace ElteRio.LinkedPOS
         private ElteRio.Windows.TableLayoutPanelEx tblClientArea;
         private ElteRio.Windows.TableLayoutPanelEx tblMoveItemsLeftRight;
 
-        public List<ElteRio.LinkedPOS.IntegrationKit.VMTaxEntity> TaxEntities
+        public List<ElteRio.LinkedPOS.IntegrationKit.ViewModels.VMTaxEntity> TaxEntities
         {
             get { return m_TaxEntities; }
             set { m_TaxEntities = value; }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private List<ElteRio.LinkedPOS.IntegrationKit.VMTaxEntity> m_TaxEntities = new List<IntegrationKit.VMTaxEntity>();
+        private List<ElteRio.LinkedPOS.IntegrationKit.ViewModels.VMTaxEntity> m_TaxEntities = new List<IntegrationKit.ViewModels.VMTaxEntity>();
 
         /// <summary>
         /// These names must match the DataPropertyName values given to the grid columns in
@@ -108,7 +109,7 @@ namespace ElteRio.LinkedPOS
             {
                 // Matching uses string.Compare without a case option, so an id that differs only
                 // in case does not count as already taxed.
-                IntegrationKit.VMTaxEntity taxInThisList = m_TaxEntities.Find(ent => string.Compare(ent.TaxableEntityIdFK, availableItem.ItemIdPK) == 0);
+                IntegrationKit.ViewModels.VMTaxEntity taxInThisList = m_TaxEntities.Find(ent => string.Compare(ent.TaxableEntityIdFK, availableItem.ItemIdPK) == 0);
                 if (taxInThisList == null)
                 {
                     DataRow availableItemRow = m_DataTableAvailableItems.NewRow();
@@ -178,9 +179,9 @@ namespace ElteRio.LinkedPOS
         }
         void btnOK_Click(object sender, EventArgs e)
         {
-            IntegrationKit.VMTaxEntity ent = null;
+            IntegrationKit.ViewModels.VMTaxEntity ent = null;
             // Ids are deduplicated ignoring case, and the first row for an id wins.
-            Dictionary<string, IntegrationKit.VMTaxEntity> selectedEntities = new Dictionary<string, IntegrationKit.VMTaxEntity>(StringComparer.OrdinalIgnoreCase);
+            Dictionary<string, IntegrationKit.ViewModels.VMTaxEntity> selectedEntities = new Dictionary<string, IntegrationKit.ViewModels.VMTaxEntity>(StringComparer.OrdinalIgnoreCase);
             Dictionary<int, DataRow> selectedEntCodes = GridSelectedItems._AllRows;
             // If the selected grid has no rows, TaxEntities is left as it was when the dialog
             // opened, not cleared.
@@ -188,7 +189,7 @@ namespace ElteRio.LinkedPOS
             {
                 foreach (var code in selectedEntCodes.Values)
                 {
-                    ent = new IntegrationKit.VMTaxEntity();
+                    ent = new IntegrationKit.ViewModels.VMTaxEntity();
                     // Every entry built here is given entity type 0.
                     ent.TaxableEntityType = 0;
                     ent.TaxableEntityIdFK = Convert.ToString(code[this.colNameItemIdId]);
@@ -199,7 +200,7 @@ namespace ElteRio.LinkedPOS
                 }
                 // A new list is assigned, so the list passed to the constructor is not modified.
                 // Callers must read TaxEntities after OK to get the result.
-                this.m_TaxEntities = selectedEntities.Values.ToList<IntegrationKit.VMTaxEntity>();
+                this.m_TaxEntities = selectedEntities.Values.ToList<IntegrationKit.ViewModels.VMTaxEntity>();
             }
             // Setting DialogResult on a modal form closes it.
             this.DialogResult = DialogResult.OK;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ElteRio.Windows;
-using ElteRio.LinkedPOS.DbContext.DataContext;
 using ElteRio.Common;
 
 namespace ElteRio.LinkedPOS

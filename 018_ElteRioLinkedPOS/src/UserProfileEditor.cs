@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using ElteRio.Common;
 using ElteRio.Windows;
-using ElteRio.LinkedPOS.DbContext.Engine;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.Common;

@@ -1,12 +1,12 @@
 using ElteRio.Common;
-using ElteRio.FenreTor.Common;
-using ElteRio.FenreTor.IntegrationKit;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.IntegrationKit;
 using System;
 using System.Net;
 using System.Net.Mail;
 using System.Text;
 
-namespace ElteRio.FenreTor
+namespace ElteRio.LinkedPOS
 {
     /// <summary>
     /// Builds invoice e-mails as HTML tables with inline styles and sends them through the SMTP
@@ -385,7 +385,7 @@ namespace ElteRio.FenreTor
                         smtp.UseDefaultCredentials = false;
                         // MailServerPwd is kept in protected form in the settings, and only the
                         // unprotected value reaches NetworkCredential.
-                        smtp.Credentials = new NetworkCredential(CRuntimeSettings.MailServerUser, CClientContext.Current.FenreTor.UnProtectInfo(CRuntimeSettings.MailServerPwd));
+                        smtp.Credentials = new NetworkCredential(CRuntimeSettings.MailServerUser, CClientContext.Current.LinkedPOS.UnProtectInfo(CRuntimeSettings.MailServerPwd));
                     }
                     else if (!string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerUser) && string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerPwd))
                     {
@@ -767,7 +767,7 @@ namespace ElteRio.FenreTor
                     if (!string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerUser) && !string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerPwd))
                     {
                         smtp.UseDefaultCredentials = false;
-                        smtp.Credentials = new NetworkCredential(CRuntimeSettings.MailServerUser, CClientContext.Current.FenreTor.UnProtectInfo(CRuntimeSettings.MailServerPwd));
+                        smtp.Credentials = new NetworkCredential(CRuntimeSettings.MailServerUser, CClientContext.Current.LinkedPOS.UnProtectInfo(CRuntimeSettings.MailServerPwd));
                     }
                     else if (!string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerUser) && string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerPwd))
                     {

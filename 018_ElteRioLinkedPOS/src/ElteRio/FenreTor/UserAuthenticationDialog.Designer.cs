@@ -1,4 +1,4 @@
-namespace ElteRio.FenreTor
+namespace ElteRio.LinkedPOS
 {
     partial class UserAuthenticationDialog
     {
@@ -66,7 +66,7 @@ namespace ElteRio.FenreTor
             // pbLogo
             // 
             this.pbLogo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pbLogo.Image = global::ElteRio.FenreTor.Properties.Resources.Logo_Image_Vertical;
+            this.pbLogo.Image = global::ElteRio.LinkedPOS.Properties.Resources.Logo_Image_Vertical;
             this.pbLogo.Location = new System.Drawing.Point(1, 1);
             this.pbLogo.Margin = new System.Windows.Forms.Padding(1);
             this.pbLogo.Name = "pbLogo";
@@ -279,7 +279,7 @@ namespace ElteRio.FenreTor
             this.btnPin.FlatAppearance.BorderColor = System.Drawing.Color.Lime;
             this.btnPin.FlatAppearance.BorderSize = 0;
             this.btnPin.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnPin.Image = global::ElteRio.FenreTor.Properties.Resources.pin_32x32;
+            this.btnPin.Image = global::ElteRio.LinkedPOS.Properties.Resources.pin_32x32;
             this.btnPin.Location = new System.Drawing.Point(1, 1);
             this.btnPin.Margin = new System.Windows.Forms.Padding(1);
             this.btnPin.Name = "btnPin";
@@ -294,7 +294,7 @@ namespace ElteRio.FenreTor
             this.btnSigninOnline.FlatAppearance.BorderColor = System.Drawing.Color.Lime;
             this.btnSigninOnline.FlatAppearance.BorderSize = 0;
             this.btnSigninOnline.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSigninOnline.Image = global::ElteRio.FenreTor.Properties.Resources.online_32x32;
+            this.btnSigninOnline.Image = global::ElteRio.LinkedPOS.Properties.Resources.online_32x32;
             this.btnSigninOnline.Location = new System.Drawing.Point(272, 0);
             this.btnSigninOnline.Margin = new System.Windows.Forms.Padding(0);
             this.btnSigninOnline.Name = "btnSigninOnline";
@@ -325,7 +325,7 @@ namespace ElteRio.FenreTor
             this.btnFace.FlatAppearance.BorderColor = System.Drawing.Color.Lime;
             this.btnFace.FlatAppearance.BorderSize = 0;
             this.btnFace.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnFace.Image = global::ElteRio.FenreTor.Properties.Resources.face_32x32;
+            this.btnFace.Image = global::ElteRio.LinkedPOS.Properties.Resources.face_32x32;
             this.btnFace.Location = new System.Drawing.Point(204, 0);
             this.btnFace.Margin = new System.Windows.Forms.Padding(0);
             this.btnFace.Name = "btnFace";
@@ -341,7 +341,7 @@ namespace ElteRio.FenreTor
             this.btnFinger.FlatAppearance.BorderColor = System.Drawing.Color.Lime;
             this.btnFinger.FlatAppearance.BorderSize = 0;
             this.btnFinger.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnFinger.Image = global::ElteRio.FenreTor.Properties.Resources.fingerprint_32x32;
+            this.btnFinger.Image = global::ElteRio.LinkedPOS.Properties.Resources.fingerprint_32x32;
             this.btnFinger.Location = new System.Drawing.Point(139, 3);
             this.btnFinger.Name = "btnFinger";
             this.btnFinger.Size = new System.Drawing.Size(62, 35);
@@ -371,7 +371,7 @@ namespace ElteRio.FenreTor
             this.btnMSC.FlatAppearance.BorderColor = System.Drawing.Color.Lime;
             this.btnMSC.FlatAppearance.BorderSize = 0;
             this.btnMSC.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnMSC.Image = global::ElteRio.FenreTor.Properties.Resources.msc_32x32;
+            this.btnMSC.Image = global::ElteRio.LinkedPOS.Properties.Resources.msc_32x32;
             this.btnMSC.Location = new System.Drawing.Point(71, 3);
             this.btnMSC.Name = "btnMSC";
             this.btnMSC.Size = new System.Drawing.Size(62, 35);
@@ -409,7 +409,7 @@ namespace ElteRio.FenreTor
             this.ControlBox = false;
             this.Controls.Add(this.tblMain);
             this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Icon = global::ElteRio.FenreTor.Properties.Resources.system_icon_16x16;
+            this.Icon = global::ElteRio.LinkedPOS.Properties.Resources.system_icon_16x16;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(300, 39);

@@ -1,9 +1,9 @@
 using ElteRio.Common;
 using ElteRio.Devices;
 using ElteRio.IntegrationKit;
-using ElteRio.FenreTor.Common;
-using ElteRio.FenreTor.Exceptions;
-using ElteRio.FenreTor.IntegrationKit;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.MachineLearning.Face;
 using ElteRio.MessagingCommon;
 using ElteRio.Windows;
@@ -17,7 +17,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace ElteRio.FenreTor
+namespace ElteRio.LinkedPOS
 {
     public partial class UserAuthenticationDialog : ThemedForm
     {
@@ -180,7 +180,7 @@ namespace ElteRio.FenreTor
                 Dictionary<string, byte[]> dicUsers = null;
                 // Templates are keyed by string. FingerPrintVerified parses the key back to an int
                 // user code.
-                CClientContext.Current.FenreTor.GetUsersFingerPrintTemplates(out dicUsers);
+                CClientContext.Current.LinkedPOS.GetUsersFingerPrintTemplates(ref dicUsers);
                 // Single mode with OnVerifySuccess attached, so a match calls FingerPrintVerified
                 // directly.
                 this.m_DigitalPersona = CDeviceManagerFactory.CreateDeviceManager(ElteRio.Devices.enDeviceType.DigitalPersona, enOpType.Single);
@@ -201,7 +201,7 @@ namespace ElteRio.FenreTor
                 // the empty lists.
                 if (m_FaceRecognizerDialog == null)
                 {
-                    CClientContext.Current.FenreTor.GetUsersFaceImagesTemplates(out lstUserCodes, out dicMap, out FaceImgs);
+                    CClientContext.Current.LinkedPOS.GetUsersFaceImagesTemplates(ref lstUserCodes, ref dicMap, ref FaceImgs);
                 }
                 // Requires at least one enrolled user and a video device index of 0 or more. A
                 // null list fails this test through ?. instead of throwing.
@@ -329,9 +329,9 @@ namespace ElteRio.FenreTor
                     if (CLicenseInfo.INSTANCE.IsMagneticStripeReaderEnabled)
                     {
                         // On failure nothing is audited and the dialog stays open.
-                        if (CClientContext.Current.FenreTor.AuthenticateUserByMagneticCardInfo(m_ScreenText, new CAuthProperties() { LoginAsExpress = false }, out m_AuthenticatedUser) == enReturnCode.Success)
+                        if (CClientContext.Current.LinkedPOS.AuthenticateUserByMagneticCardInfo(m_ScreenText, new CAuthProperties() { LoginAsExpress = false }, ref m_AuthenticatedUser) == enReturnCode.Success)
                         {
-                            CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                            CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                             {
                                 AuditIdPK = Guid.NewGuid().ToString(),
                                 ActionDate = CDT.GetCurrentDateTime(),
@@ -538,11 +538,11 @@ namespace ElteRio.FenreTor
         /// </summary>
         private void OnFaceRecognized_Handler(int FaceId, string FaceName, Image FaceImage)
         {
-            if (CClientContext.Current.FenreTor.AuthenticateUser(FaceId, 
+            if (CClientContext.Current.LinkedPOS.AuthenticateUser(FaceId, 
                 new CAuthProperties() { LoginAsExpress = false }, 
-                out m_AuthenticatedUser) == enReturnCode.Success)
+                ref m_AuthenticatedUser) == enReturnCode.Success)
             {
-                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                 {
                     AuditIdPK = Guid.NewGuid().ToString(),
                     ActionDate = CDT.GetCurrentDateTime(),
@@ -557,7 +557,7 @@ namespace ElteRio.FenreTor
             }
             else
             {
-                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                 {
                     AuditIdPK = Guid.NewGuid().ToString(),
                     ActionDate = CDT.GetCurrentDateTime(),
@@ -611,7 +611,7 @@ namespace ElteRio.FenreTor
                 m_DigitalPersona.CloseDeviceManager();
 
             Dictionary<string, byte[]> dicUsers = null;
-            CClientContext.Current.FenreTor.GetUsersFingerPrintTemplates(out dicUsers);
+            CClientContext.Current.LinkedPOS.GetUsersFingerPrintTemplates(ref dicUsers);
             this.m_DigitalPersona = CDeviceManagerFactory.CreateDeviceManager(ElteRio.Devices.enDeviceType.DigitalPersona, enOpType.Add);
             this.m_DigitalPersona.TemplateCollection = dicUsers;
 
@@ -643,15 +643,15 @@ namespace ElteRio.FenreTor
             VMCurrentUser verifiedUser = null;
 
             // A key that is not a number becomes -1 before the lookup.
-            if (CClientContext.Current.FenreTor.AuthenticateUser(CTypeHelper.ToInt32(_VerifiedTemplate.Key, -1).Value,
+            if (CClientContext.Current.LinkedPOS.AuthenticateUser(CTypeHelper.ToInt32(_VerifiedTemplate.Key, -1).Value,
                 new CAuthProperties() { LoginAsExpress = false },
-                out verifiedUser) != enReturnCode.Success)
+                ref verifiedUser) != enReturnCode.Success)
             {
                 // Failures are audited under the entity for the client mode, and the dialog stays
                 // open.
-                if (CClientContext.Current.FenreTor.ClientMode == enClientMode.SalesTerminal)
+                if (CClientContext.Current.LinkedPOS.ClientMode == enClientMode.SalesTerminal)
                 {
-                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                     {
                         AuditIdPK = Guid.NewGuid().ToString(),
                         ActionDate = CDT.GetCurrentDateTime(),
@@ -665,7 +665,7 @@ namespace ElteRio.FenreTor
                 }
                 else
                 {
-                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                     {
                         AuditIdPK = Guid.NewGuid().ToString(),
                         ActionDate = CDT.GetCurrentDateTime(),
@@ -681,26 +681,26 @@ namespace ElteRio.FenreTor
             }
             // On this path the dialog's user is set only after authentication succeeds.
             m_AuthenticatedUser = verifiedUser;
-            CClientContext.Current.FenreTor.SetAutnenticatedUser(verifiedUser);
+            CClientContext.Current.LinkedPOS.SetAutnenticatedUser(verifiedUser);
 
             VMOrgOffices office = null;
 
             // The office lookup may return null. The user is still tied to the configured office,
             // just without an office code and name.
-            CClientContext.Current.FenreTor.GetOffice(CAppConfig.OfficeId, out office);
-            CClientContext.Current.FenreTor.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
-            CClientContext.Current.FenreTor.CurrentUser.Offices.Clear();
-            CClientContext.Current.FenreTor.CurrentUser.Offices.Add(CAppConfig.OfficeId);
+            CClientContext.Current.LinkedPOS.GetOffice(CAppConfig.OfficeId, ref office);
+            CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
+            CClientContext.Current.LinkedPOS.CurrentUser.Offices.Clear();
+            CClientContext.Current.LinkedPOS.CurrentUser.Offices.Add(CAppConfig.OfficeId);
             if (office != null)
             {
-                CClientContext.Current.FenreTor.CurrentUser.CurrentOfficeCode = office.OfficeCode;
-                CClientContext.Current.FenreTor.CurrentUser.CurrentOfficeName = office.OfficeName;
+                CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeCode = office.OfficeCode;
+                CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeName = office.OfficeName;
             }
-            CClientContext.Current.FenreTor.CurrentUser.CurrentSaleDesk = CAppConfig.SalesDeskId;
+            CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk = CAppConfig.SalesDeskId;
 
-            if (CClientContext.Current.FenreTor.ClientMode == enClientMode.SalesTerminal)
+            if (CClientContext.Current.LinkedPOS.ClientMode == enClientMode.SalesTerminal)
             {
-                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                 {
                     AuditIdPK = Guid.NewGuid().ToString(),
                     ActionDate = CDT.GetCurrentDateTime(),
@@ -714,7 +714,7 @@ namespace ElteRio.FenreTor
             }
             else
             {
-                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                 {
                     AuditIdPK = Guid.NewGuid().ToString(),
                     ActionDate = CDT.GetCurrentDateTime(),
@@ -727,7 +727,7 @@ namespace ElteRio.FenreTor
                 });
             }
 
-            if (CClientContext.Current.FenreTor.CurrentUser.IsSystemAdmin)
+            if (CClientContext.Current.LinkedPOS.CurrentUser.IsSystemAdmin)
             {
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
             }
@@ -814,9 +814,9 @@ namespace ElteRio.FenreTor
 
             // The attempt is audited before the online dialog opens, so an attempt the user then
             // cancels is still logged.
-            if (CClientContext.Current.FenreTor.ClientMode == enClientMode.SalesTerminal)
+            if (CClientContext.Current.LinkedPOS.ClientMode == enClientMode.SalesTerminal)
             {
-                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                 {
                     AuditIdPK = Guid.NewGuid().ToString(),
                     ActionDate = CDT.GetCurrentDateTime(),
@@ -830,7 +830,7 @@ namespace ElteRio.FenreTor
             }
             else
             {
-                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                 {
                     AuditIdPK = Guid.NewGuid().ToString(),
                     ActionDate = CDT.GetCurrentDateTime(),
@@ -864,7 +864,7 @@ namespace ElteRio.FenreTor
                 Version = 2,
                 LanguageCode = CLocale.LanguageISO,
                 Command = 41,
-                CommandData = CUtility.Serialize(new FenreTorOnlineSignInRequest()
+                CommandData = CUtility.Serialize(new LinkedPOSOnlineSignInRequest()
                 {
                     Version = 1,
                     Data = Convert.ToBase64String(queryString),
@@ -883,9 +883,9 @@ namespace ElteRio.FenreTor
                             // reported, and no local user is set.
                             if (resAction.Code != 0)
                             {
-                                if (CClientContext.Current.FenreTor.ClientMode == enClientMode.SalesTerminal)
+                                if (CClientContext.Current.LinkedPOS.ClientMode == enClientMode.SalesTerminal)
                                 {
-                                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                     {
                                         AuditIdPK = Guid.NewGuid().ToString(),
                                         ActionDate = CDT.GetCurrentDateTime(),
@@ -899,7 +899,7 @@ namespace ElteRio.FenreTor
                                 }
                                 else
                                 {
-                                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                     {
                                         AuditIdPK = Guid.NewGuid().ToString(),
                                         ActionDate = CDT.GetCurrentDateTime(),
@@ -915,9 +915,9 @@ namespace ElteRio.FenreTor
                                 return;
                             }
 
-                            if (CClientContext.Current.FenreTor.ClientMode == enClientMode.SalesTerminal)
+                            if (CClientContext.Current.LinkedPOS.ClientMode == enClientMode.SalesTerminal)
                             {
-                                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                 {
                                     AuditIdPK = Guid.NewGuid().ToString(),
                                     ActionDate = CDT.GetCurrentDateTime(),
@@ -931,7 +931,7 @@ namespace ElteRio.FenreTor
                             }
                             else
                             {
-                                CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                 {
                                     AuditIdPK = Guid.NewGuid().ToString(),
                                     ActionDate = CDT.GetCurrentDateTime(),
@@ -948,23 +948,23 @@ namespace ElteRio.FenreTor
 
                             // Once the server accepts, the local sign-in uses the default profile
                             // id, not the ID typed in the form.
-                            if (CClientContext.Current.FenreTor.AuthenticateUser(POSConstants.DefaultUserProfile.ProfileIdPK,
+                            if (CClientContext.Current.LinkedPOS.AuthenticateUser(POSConstants.DefaultUserProfile.ProfileIdPK,
                                 new CAuthProperties() { LoginAsExpress = false },
-                                out verifiedUser) == enReturnCode.Success)
+                                ref verifiedUser) == enReturnCode.Success)
                             {
                                 m_AuthenticatedUser = verifiedUser;
-                                CClientContext.Current.FenreTor.SetAutnenticatedUser(verifiedUser);
+                                CClientContext.Current.LinkedPOS.SetAutnenticatedUser(verifiedUser);
 
                                 // Binds the session to this terminal's configured office and sales
                                 // desk only, dropping any other offices in the user's list.
-                                CClientContext.Current.FenreTor.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
-                                CClientContext.Current.FenreTor.CurrentUser.Offices.Clear();
-                                CClientContext.Current.FenreTor.CurrentUser.Offices.Add(CAppConfig.OfficeId);
-                                CClientContext.Current.FenreTor.CurrentUser.CurrentSaleDesk = CAppConfig.SalesDeskId;
+                                CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice = CAppConfig.OfficeId;
+                                CClientContext.Current.LinkedPOS.CurrentUser.Offices.Clear();
+                                CClientContext.Current.LinkedPOS.CurrentUser.Offices.Add(CAppConfig.OfficeId);
+                                CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk = CAppConfig.SalesDeskId;
 
-                                if (CClientContext.Current.FenreTor.ClientMode == enClientMode.SalesTerminal)
+                                if (CClientContext.Current.LinkedPOS.ClientMode == enClientMode.SalesTerminal)
                                 {
-                                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                     {
                                         AuditIdPK = Guid.NewGuid().ToString(),
                                         ActionDate = CDT.GetCurrentDateTime(),
@@ -978,7 +978,7 @@ namespace ElteRio.FenreTor
                                 }
                                 else
                                 {
-                                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                     {
                                         AuditIdPK = Guid.NewGuid().ToString(),
                                         ActionDate = CDT.GetCurrentDateTime(),
@@ -991,7 +991,7 @@ namespace ElteRio.FenreTor
                                     });
                                 }
 
-                                if (CClientContext.Current.FenreTor.CurrentUser.IsSystemAdmin)
+                                if (CClientContext.Current.LinkedPOS.CurrentUser.IsSystemAdmin)
                                 {
                                     CUtility.InvokeUIMethod(this.FindForm(), () =>
                                     {
@@ -1009,9 +1009,9 @@ namespace ElteRio.FenreTor
                             }
                             else
                             {
-                                if (CClientContext.Current.FenreTor.ClientMode == enClientMode.SalesTerminal)
+                                if (CClientContext.Current.LinkedPOS.ClientMode == enClientMode.SalesTerminal)
                                 {
-                                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                     {
                                         AuditIdPK = Guid.NewGuid().ToString(),
                                         ActionDate = CDT.GetCurrentDateTime(),
@@ -1025,7 +1025,7 @@ namespace ElteRio.FenreTor
                                 }
                                 else
                                 {
-                                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                                     {
                                         AuditIdPK = Guid.NewGuid().ToString(),
                                         ActionDate = CDT.GetCurrentDateTime(),
@@ -1109,12 +1109,14 @@ namespace ElteRio.FenreTor
 
             // InvalidUser and InvalidUserState get their own messages. Any other code shows the
             // generic ID-or-password message.
-            switch (CClientContext.Current.FenreTor.AuthenticateUser(fldSignInId._Value, fldPassword._Value,
-                new CAuthProperties() { LoginAsExpress = false },
-                out m_AuthenticatedUser))
+            // Express without its security switched on signs the user in without the password check,
+            // as it skips the supervisor and switch-user prompts.
+            switch (CClientContext.Current.LinkedPOS.AuthenticateUser(fldSignInId._Value, fldPassword._Value,
+                new CAuthProperties() { LoginAsExpress = CLicenseInfo.INSTANCE.Edition == enEdition.Express && !CRuntimeSettings.IsSecurityEnabledForExpress },
+                ref m_AuthenticatedUser))
             {
                 case enReturnCode.Success:
-                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                     {
                         AuditIdPK = Guid.NewGuid().ToString(),
                         ActionDate = CDT.GetCurrentDateTime(),
@@ -1127,8 +1129,8 @@ namespace ElteRio.FenreTor
                     });
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                     break;
-                case enReturnCode.InvalidUser:
-                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                case enReturnCode.ERR_INVALID_USER:
+                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                     {
                         AuditIdPK = Guid.NewGuid().ToString(),
                         ActionDate = CDT.GetCurrentDateTime(),
@@ -1141,8 +1143,8 @@ namespace ElteRio.FenreTor
                     });
                     Msg.Err(CLocale.GetTextByName("ERR_INVALID_USER", "Invalid user."));
                     break;
-                case enReturnCode.InvalidUserState:
-                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                case enReturnCode.ERR_USER_NOT_ACTIVE:
+                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                     {
                         AuditIdPK = Guid.NewGuid().ToString(),
                         ActionDate = CDT.GetCurrentDateTime(),
@@ -1156,7 +1158,7 @@ namespace ElteRio.FenreTor
                     Msg.Err(CLocale.GetTextByName("ERR_USER_NOT_ACTIVE", "User not active."));
                     break;
                 default:
-                    CClientContext.Current.FenreTor.AddAuditEntry(new VMAuditEntry()
+                    CClientContext.Current.LinkedPOS.AddAuditEntry(new VMAuditEntry()
                     {
                         AuditIdPK = Guid.NewGuid().ToString(),
                         ActionDate = CDT.GetCurrentDateTime(),

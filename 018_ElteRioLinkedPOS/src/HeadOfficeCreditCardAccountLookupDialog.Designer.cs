@@ -1,0 +1,185 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class HeadOfficeCreditCardAccountLookupDialog
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            ElteRio.Windows.CGridColumn CGridColumn = new ElteRio.Windows.CGridColumn();
+            ElteRio.Windows.CGridColumn CGridColumn2 = new ElteRio.Windows.CGridColumn();
+            ElteRio.Windows.CGridColumn CGridColumn3 = new ElteRio.Windows.CGridColumn();
+            ElteRio.Windows.CGridColumn CGridColumn4 = new ElteRio.Windows.CGridColumn();
+            this.GridAccounts = new ElteRio.Windows.GridViewSimple();
+            this.SuspendLayout();
+            // 
+            // GridAccounts
+            // 
+            this.GridAccounts._AllowMultipleRowSelection = false;
+            CGridColumn._Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            CGridColumn._MaximumValue = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
+            CGridColumn._MinimumValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            CGridColumn.AllowFilter = true;
+            CGridColumn.AllowSorting = true;
+            CGridColumn.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            CGridColumn.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
+            CGridColumn.DataPropertyName = "CardNumber";
+            CGridColumn.DisplayFormat = "0";
+            CGridColumn.DisplayName = "CARD_NUMBER";
+            CGridColumn.DisplayOrder = 0;
+            CGridColumn.Expression = "";
+            CGridColumn.ReadOnly = true;
+            CGridColumn.Visible = true;
+            CGridColumn.Width = 150;
+            CGridColumn.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
+            CGridColumn2._Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            CGridColumn2._MaximumValue = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
+            CGridColumn2._MinimumValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            CGridColumn2.AllowFilter = true;
+            CGridColumn2.AllowSorting = true;
+            CGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            CGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
+            CGridColumn2.DataPropertyName = "CardName";
+            CGridColumn2.DisplayFormat = "";
+            CGridColumn2.DisplayName = "CARD_NAME";
+            CGridColumn2.DisplayOrder = 1;
+            CGridColumn2.Expression = "";
+            CGridColumn2.ReadOnly = true;
+            CGridColumn2.Visible = true;
+            CGridColumn2.Width = 250;
+            CGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
+            CGridColumn3._Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            CGridColumn3._MaximumValue = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
+            CGridColumn3._MinimumValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            CGridColumn3.AllowFilter = true;
+            CGridColumn3.AllowSorting = true;
+            CGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            CGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
+            CGridColumn3.DataPropertyName = "ProviderName";
+            CGridColumn3.DisplayFormat = "";
+            CGridColumn3.DisplayName = "PROVIDER_NAME";
+            CGridColumn3.DisplayOrder = 2;
+            CGridColumn3.Expression = "";
+            CGridColumn3.ReadOnly = true;
+            CGridColumn3.Visible = true;
+            CGridColumn3.Width = 250;
+            CGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
+            CGridColumn4._Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            CGridColumn4._MaximumValue = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
+            CGridColumn4._MinimumValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            CGridColumn4.AllowFilter = true;
+            CGridColumn4.AllowSorting = true;
+            CGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            CGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
+            CGridColumn4.DataPropertyName = "StatusName";
+            CGridColumn4.DisplayFormat = "";
+            CGridColumn4.DisplayName = "STATUS";
+            CGridColumn4.DisplayOrder = 3;
+            CGridColumn4.Expression = "";
+            CGridColumn4.ReadOnly = true;
+            CGridColumn4.Visible = true;
+            CGridColumn4.Width = 100;
+            CGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
+            this.GridAccounts._Columns = new ElteRio.Windows.CGridColumn[] {
+        CGridColumn,
+        CGridColumn2,
+        CGridColumn3,
+        CGridColumn4};
+            this.GridAccounts._HeadingText = "CREDIT_CARD_ACCOUNTS";
+            this.GridAccounts._ShowDefaultImageButton = false;
+            this.GridAccounts._ShowDeleteButton = false;
+            this.GridAccounts._ShowEditButton = false;
+            this.GridAccounts._ShowNewButton = false;
+            this.GridAccounts._ShowOnlineButton = false;
+            this.GridAccounts._ShowViewButton = false;
+            this.GridAccounts.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.GridAccounts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GridAccounts.IsActiveAcontrol = false;
+            this.GridAccounts.Margin = new System.Windows.Forms.Padding(0);
+            this.GridAccounts.MinimumSize = new System.Drawing.Size(117, 115);
+            this.GridAccounts.Name = "GridAccounts";
+            this.GridAccounts.Size = new System.Drawing.Size(700, 450);
+            this.GridAccounts.TabIndex = 0;
+            this.GridAccounts._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.GridAccounts__OnGridViewLoad);
+            this.GridAccounts._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.GridAccounts__OnGridViewFilter);
+            this.GridAccounts._OnOkButtonClicked += new ElteRio.Windows.OkButtonClicked(this.GridAccounts__OnOkButtonClicked);
+            this.GridAccounts._OnRowDoubleClicked += new ElteRio.Windows.RowDoubleClicked(this.GridAccounts__OnRowDoubleClicked);
+            // 
+            // HeadOfficeCreditCardAccountLookupDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(700, 450);
+            this.Controls.Add(this.GridAccounts);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Name = "HeadOfficeCreditCardAccountLookupDialog";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "CREDIT_CARD_ACCOUNTS";
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private ElteRio.Windows.GridViewSimple GridAccounts;
+    }
+}

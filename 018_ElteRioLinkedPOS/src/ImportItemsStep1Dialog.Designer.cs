@@ -1,0 +1,156 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class ImportItemsStep1Dialog
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tblMain = new ElteRio.Windows.TableLayoutPanelEx(this.components);
+            this.lblHeading = new ElteRio.Windows.Heading3();
+            this.pnlClient = new ElteRio.Windows.PanelEx();
+            this.cboSourceType = new ElteRio.Windows.ComboBoxStringValueField();
+            this.fldFileName = new ElteRio.Windows.BrowseField();
+            this.cboItemsType = new ElteRio.Windows.ComboBoxInt32ValueField();
+            this.tblButtons = new ElteRio.Windows.TableLayoutPanelEx(this.components);
+            this.btnOK = new ElteRio.Windows.ButtonEx();
+            this.btnCancel = new ElteRio.Windows.ButtonEx();
+            this.tblMain.SuspendLayout();
+            this.pnlClient.SuspendLayout();
+            this.tblButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tblMain
+            // 
+            this.tblMain.ColumnCount = 1;
+            this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblMain.Controls.Add(this.lblHeading, 0, 0);
+            this.tblMain.Controls.Add(this.pnlClient, 0, 1);
+            this.tblMain.Controls.Add(this.tblButtons, 0, 2);
+            this.tblMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblMain.Name = "tblMain";
+            this.tblMain.RowCount = 3;
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tblMain.TabIndex = 0;
+            // 
+            // lblHeading
+            // 
+            this.lblHeading.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblHeading.Name = "lblHeading";
+            this.lblHeading.Text = "IMPORT_ITEMS";
+            // 
+            // pnlClient
+            // 
+            this.pnlClient.Controls.Add(this.cboItemsType);
+            this.pnlClient.Controls.Add(this.fldFileName);
+            this.pnlClient.Controls.Add(this.cboSourceType);
+            this.pnlClient.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlClient.Name = "pnlClient";
+            this.pnlClient.Padding = new System.Windows.Forms.Padding(6);
+            this.pnlClient.TabIndex = 0;
+            // 
+            // cboSourceType
+            // 
+            this.cboSourceType._LabelText = "SOURCE_TYPE";
+            this.cboSourceType._Mandatory = true;
+            this.cboSourceType.Dock = System.Windows.Forms.DockStyle.Top;
+            this.cboSourceType.Name = "cboSourceType";
+            this.cboSourceType.Size = new System.Drawing.Size(388, 41);
+            this.cboSourceType.TabIndex = 0;
+            // 
+            // fldFileName
+            // 
+            this.fldFileName._LabelText = "FILE_NAME";
+            this.fldFileName._Mandatory = true;
+            this.fldFileName._AllowEditing = true;
+            this.fldFileName._OnBrowseClick += new ElteRio.Windows.BrowseField.BrowseClickHandler(this.fldFileName__OnBrowseClick);
+            this.fldFileName.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fldFileName.Name = "fldFileName";
+            this.fldFileName.Size = new System.Drawing.Size(388, 41);
+            this.fldFileName.TabIndex = 1;
+            // 
+            // cboItemsType
+            // 
+            this.cboItemsType._LabelText = "ITEMS_TYPE";
+            this.cboItemsType._Mandatory = true;
+            this.cboItemsType.Dock = System.Windows.Forms.DockStyle.Top;
+            this.cboItemsType.Name = "cboItemsType";
+            this.cboItemsType.Size = new System.Drawing.Size(388, 41);
+            this.cboItemsType.TabIndex = 2;
+            // 
+            // tblButtons
+            // 
+            this.tblButtons.ColumnCount = 4;
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 125F));
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 125F));
+            this.tblButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tblButtons.Controls.Add(this.btnOK, 1, 0);
+            this.tblButtons.Controls.Add(this.btnCancel, 2, 0);
+            this.tblButtons.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblButtons.Margin = new System.Windows.Forms.Padding(0);
+            this.tblButtons.Name = "tblButtons";
+            this.tblButtons.RowCount = 1;
+            this.tblButtons.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblButtons.TabIndex = 1;
+            // 
+            // btnOK
+            // 
+            this.btnOK.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnOK.Name = "btnOK";
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Text = "OK";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.TabIndex = 1;
+            this.btnCancel.Text = "CANCEL";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // ImportItemsStep1Dialog
+            // 
+            this.AcceptButton = this.btnOK;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(400, 205);
+            this.Controls.Add(this.tblMain);
+            this.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ImportItemsStep1Dialog";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "IMPORT_ITEMS";
+            this.Load += new System.EventHandler(this.ImportItemsStep1Dialog_Load);
+            this.tblMain.ResumeLayout(false);
+            this.pnlClient.ResumeLayout(false);
+            this.tblButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private ElteRio.Windows.TableLayoutPanelEx tblMain;
+        private ElteRio.Windows.Heading3 lblHeading;
+        private ElteRio.Windows.PanelEx pnlClient;
+        private ElteRio.Windows.ComboBoxStringValueField cboSourceType;
+        private ElteRio.Windows.BrowseField fldFileName;
+        private ElteRio.Windows.ComboBoxInt32ValueField cboItemsType;
+        private ElteRio.Windows.TableLayoutPanelEx tblButtons;
+        private ElteRio.Windows.ButtonEx btnOK;
+        private ElteRio.Windows.ButtonEx btnCancel;
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+
+namespace ElteRio.LinkedPOS
+{
+    static class Program
+    {
+        /// <summary>
+        /// Set by the splash's single-instance check; kept here so the mutex lives as long as the
+        /// process.
+        /// </summary>
+        public static Mutex mutexSingleton;
+
+        /// <summary>
+        /// Splash (license, database, settings), then sign-in, then the back office window. Any
+        /// other outcome ends the program; the splash and the sign-in have already said why.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            using (SplashScreenRTL splash = new SplashScreenRTL(CAppConfig.LangISO, enEdition.Express, enClientMode.BackOffice))
+            {
+                splash.ShowDialog();
+                if (splash.ReturnCode != enReturnCode.OK)
+                {
+                    return;
+                }
+            }
+
+            if (CUserAuth.SignIn())
+            {
+                Application.Run(new AppMainWindowEx());
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using ElteRio.LinkedPOS.IntegrationKit;
+
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// Purchase terminal layout with the item pictures on the left and the invoice on the right. The flags only set properties here; SetViewSettings can
+    /// replace them later from saved options.
+    /// </summary>
+    [ToolboxItem(false)]
+    public class PurchaseTerminalInvoiceGridRightImagesLeftView : PurchaseOrderControl
+    {
+        public PurchaseTerminalInvoiceGridRightImagesLeftView()
+            : this(true, true, false, false)
+        {
+        }
+
+        public PurchaseTerminalInvoiceGridRightImagesLeftView(bool showSaleOrderDiscountField, bool showSaleOrderTaxField, bool showSaleOrderItemDiscountColumn = false, bool viewOnly = false)
+        {
+            m_ViewOnly = viewOnly;
+            m_ViewMode = enView._Buttons;
+            ShowSaleOrderDiscountField = showSaleOrderDiscountField;
+            ShowSaleOrderTaxField = showSaleOrderTaxField;
+            ShowSaleOrderItemDiscountColumn = showSaleOrderItemDiscountColumn;
+
+            // The panels the designer part placed on the control are moved into the layout.
+            tblMain = CTerminalLayout.Build(this, enTerminalLayout.InvoiceGridRightImagesLeft, pnlItemLookpWrapper, pnlSaleOrderItemsGridWrapper,
+                new Control[] { fldOrderNumber, fldReferenceNumber, fldSupplierSelection },
+                new Control[] { pnlSubTotalWrapper, pnlDiscountWrapper, pnlTaxWrapper, pnlTotalWrapper },
+                new Control[] { btnApproveAndUpdateStock, btnSave, btnPrint, btnCancel, btnSettings, btnClose },
+                pnlItemBoxesWrapper, pnlItemBoxGroupsWrapper, out splitterMain);
+        }
+    }
+}

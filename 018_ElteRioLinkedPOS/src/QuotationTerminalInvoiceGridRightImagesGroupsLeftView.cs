@@ -1,0 +1,35 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using ElteRio.LinkedPOS.IntegrationKit;
+
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// Quotation terminal layout with the item pictures under their group tabs on the left and the invoice on the right. The flags only set properties here; SetViewSettings can
+    /// replace them later from saved options.
+    /// </summary>
+    [ToolboxItem(false)]
+    public class QuotationTerminalInvoiceGridRightImagesGroupsLeftView : QuotationControl
+    {
+        public QuotationTerminalInvoiceGridRightImagesGroupsLeftView()
+            : this(true, true, false, false)
+        {
+        }
+
+        public QuotationTerminalInvoiceGridRightImagesGroupsLeftView(bool showSaleOrderDiscountField, bool showSaleOrderTaxField, bool showSaleOrderItemDiscountColumn = false, bool viewOnly = false)
+        {
+            m_ViewOnly = viewOnly;
+            m_ViewMode = enView.Classic;
+            ShowSaleOrderDiscountField = showSaleOrderDiscountField;
+            ShowSaleOrderTaxField = showSaleOrderTaxField;
+            ShowSaleOrderItemDiscountColumn = showSaleOrderItemDiscountColumn;
+
+            // The panels the designer part placed on the control are moved into the layout.
+            tblMain = CTerminalLayout.Build(this, enTerminalLayout.InvoiceGridRightImagesGroupsLeft, pnlItemLookpWrapper, pnlSaleOrderItemsGridWrapper,
+                new Control[] { fldCustomerSelection, fldOrderReference, pnlSaleOrderNumberWrapper },
+                new Control[] { pnlSubTotalWrapper, pnlDiscountWrapper, pnlTaxWrapper, pnlTotalWrapper },
+                new Control[] { btnConvertToSaleOrder, btnSave, btnPrint, btnDelete, btnSettings, btnClose },
+                pnlItemBoxesWrapper, pnlItemBoxGroupsWrapper, out splitterMain);
+        }
+    }
+}
