@@ -251,11 +251,12 @@ namespace ElteRio.Windows
         {
             // Keeps the caption row exactly as tall as the caption.
             tblMain.RowStyles[0].Height = lblCaption.PreferredHeight;
-            this.Height = this.Padding.Top * 2;
-            this.Height += this.Padding.Bottom * 2;
-            this.Height += lblCaption.PreferredHeight;
-            this.Height += dtpValue.PreferredHeight;
-            this.Height += INFLATED_HEIGHT;
+            int height = this.Padding.Top * 2;
+            height += this.Padding.Bottom * 2;
+            height += lblCaption.PreferredHeight;
+            height += dtpValue.PreferredHeight;
+            height += INFLATED_HEIGHT;
+            this.Height = height;
         }
         #endregion        
 
