@@ -72,7 +72,11 @@ namespace ElteRio.Barcoder
     { 
         Standalone,
         IntegratedFixedWorkspace,
-        IntegratedFlexibleWorkspace
+        IntegratedFlexibleWorkspace,
+        // names the callers use
+        BarcodeSticker = IntegratedFixedWorkspace,
+        DesignLabelMode = IntegratedFixedWorkspace,
+        ItemLabel = IntegratedFixedWorkspace
     }
 
     /// <summary>

@@ -991,6 +991,30 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             objVMSettings.SettingValue = String.Empty;
+            if (CClientContext.Current.LinkedPOS.GetSettings("SMSMethod", ref objVMSettings) == enReturnCode.Success)
+            {
+                CRuntimeSettings.SMSMethod = CTypeHelper.ToInt32(objVMSettings.SettingValue, 0).Value;
+            }
+
+            objVMSettings.SettingValue = String.Empty;
+            if (CClientContext.Current.LinkedPOS.GetSettings("SMS_Talk_Objects_URI", ref objVMSettings) == enReturnCode.Success)
+            {
+                CRuntimeSettings.SMS_Talk_Objects_URI = objVMSettings.SettingValue ?? String.Empty;
+            }
+
+            objVMSettings.SettingValue = String.Empty;
+            if (CClientContext.Current.LinkedPOS.GetSettings("SMS_Talk_Objects", ref objVMSettings) == enReturnCode.Success)
+            {
+                CRuntimeSettings.SMS_Talk_Objects = objVMSettings.SettingValue ?? String.Empty;
+            }
+
+            objVMSettings.SettingValue = String.Empty;
+            if (CClientContext.Current.LinkedPOS.GetSettings("SMS_Request_Type", ref objVMSettings) == enReturnCode.Success)
+            {
+                CRuntimeSettings.SMS_Request_Type = objVMSettings.SettingValue ?? String.Empty;
+            }
+
+            objVMSettings.SettingValue = String.Empty;
             if (CClientContext.Current.LinkedPOS.GetSettings("AllowDuplicateItemNames", ref objVMSettings) == enReturnCode.Success)
             {
                 CRuntimeSettings.AllowDuplicateItemNames = CTypeHelper.ToBoolean(objVMSettings.SettingValue, false).Value;

@@ -140,6 +140,20 @@ namespace ElteRio.LinkedPOS.AppContext
         public VMDiscountDefinitions InvoiceSpecialDiscountPercentDefination { get; private set; }
         public VMDiscountDefinitions InvoiceSpecialDiscountFixedDefination { get; private set; }
         public VMDiscountDefinitions LoyaltySpecialDiscountFixedDefination { get; private set; }
+        public VMLoyaltyScheme LoyaltyScheme
+        {
+            get
+            {
+                // RewardLoyaltyPoints points for every ForEveryAmountSpent spent; no points while
+                // ForEveryAmountSpent is not positive.
+                return new VMLoyaltyScheme
+                {
+                    SchemeType = 0,
+                    SchemeTypeName = ElteRio.Common.CLocale.GetTextByName("LOYALTY_POINTS", "Loyalty Points"),
+                    AmountSpentToEarnPointsFactor = CRuntimeSettings.ForEveryAmountSpent > 0.0M ? CRuntimeSettings.RewardLoyaltyPoints / CRuntimeSettings.ForEveryAmountSpent : 0.0M
+                };
+            }
+        }
 
         public List<VMTaxDefinitions> ItemSaleTaxDefinations { get; private set; }
         public List<VMTaxDefinitions> InvoiceTaxDefinations { get; private set; }

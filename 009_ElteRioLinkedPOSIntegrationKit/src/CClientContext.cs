@@ -7,7 +7,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// Process-wide holder of the language and the main application service. The instance is built
     /// on first use of Current and lives for the process.
     /// </summary>
-    public class CClientContext : ElteRio.Common.CDisposable
+    public partial class CClientContext : ElteRio.Common.CDisposable
     {
         #region Singleton Implementation
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -582,6 +582,23 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         private static bool m_IsIvoiceSMSSendingEnabled = false;
         public static bool IsIvoiceSMSSendingEnabled { get { return m_IsIvoiceSMSSendingEnabled; } set { m_IsIvoiceSMSSendingEnabled = value; } }
 
+        /// <summary>
+        /// How an invoice SMS that could not be sent is queued for head office: 0 as a PUT of
+        /// SMS_Talk_Objects_URI (its SALENUMBER, CUSTOMER and MOBILENUMBER filled in), otherwise as
+        /// a POST of SMS_Talk_Objects. SMS_Request_Type names the request.
+        /// </summary>
+        private static int m_SMSMethod = 0;
+        public static int SMSMethod { get { return m_SMSMethod; } set { m_SMSMethod = value; } }
+
+        private static string m_SMS_Talk_Objects_URI = string.Empty;
+        public static string SMS_Talk_Objects_URI { get { return m_SMS_Talk_Objects_URI; } set { m_SMS_Talk_Objects_URI = value; } }
+
+        private static string m_SMS_Talk_Objects = string.Empty;
+        public static string SMS_Talk_Objects { get { return m_SMS_Talk_Objects; } set { m_SMS_Talk_Objects = value; } }
+
+        private static string m_SMS_Request_Type = string.Empty;
+        public static string SMS_Request_Type { get { return m_SMS_Request_Type; } set { m_SMS_Request_Type = value; } }
+
         private static bool m_AllowDuplicateItemNames = false;
         public static bool AllowDuplicateItemNames { get { return m_AllowDuplicateItemNames; } set { m_AllowDuplicateItemNames = value; } }
 

@@ -82,6 +82,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     VMDiscountDefinitions InvoiceSpecialDiscountFixedDefination { get; }
     VMDiscountDefinitions LoyaltySpecialDiscountFixedDefination { get; }
     /// <summary>
+    /// Built from the loyalty runtime settings on each read, so a changed setting counts at once.
+    /// </summary>
+    VMLoyaltyScheme LoyaltyScheme { get; }
+    /// <summary>
     /// Sale tax definitions and purchase tax definitions are kept apart so that selling and buying
     /// can use different rates.
     /// </summary>

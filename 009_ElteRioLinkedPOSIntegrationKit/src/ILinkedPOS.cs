@@ -754,6 +754,58 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         //Update Loyalty
         enReturnCode UpdateLoyaltyPoints(string _AccountIdPK = null);
 
+        #region Member Points
+        /// <summary>
+        /// The member's points account for a posted sale, with the points the sale is about to
+        /// earn in the earning list and already added to TotalEarnedPoints. Nothing is written.
+        /// </summary>
+        VMMemberPointStatus MemberPointStatus(string _AccountId, string _SaleOrderId, string _Comments, decimal _InvoiceAmount, decimal _PointsToEarn, DateTime _Date);
+
+        /// <summary>
+        /// The member's points account with its redeemable batches, oldest first.
+        /// </summary>
+        VMMemberPointStatus GetMemberPointsAccountStatus(string _AccountId, DateTime _Date, decimal _InvoiceAmount);
+
+        /// <summary>
+        /// Enters the earned points in the loyalty ledger and refreshes the account's totals.
+        /// </summary>
+        VMMemberPointEarningSaleResult ActivateSalePointsEarningForMembershipAccounts(VMMemberPointEarningSale _EarningSale);
+
+        /// <summary>
+        /// Refreshes the account's points totals from its loyalty ledger.
+        /// </summary>
+        enReturnCode UpdateMemberPointsAccountStatus(VMMemberPoints _MemberPoints);
+
+        decimal GetPointsCashValueInCurrency(decimal _Points);
+
+        /// <summary>
+        /// Enters the redeemed points in the loyalty ledger and refreshes the account's totals.
+        /// </summary>
+        enReturnCode AddLoyaltyPointsRedeemedRecord(VMMemberPointRedeemed _PointsRedeemed);
+
+        /// <summary>
+        /// Cash value of the points the order's customer can redeem: the points are limited to the
+        /// customer's balance and the value to the order's total.
+        /// </summary>
+        decimal GetValuedLoyaltyPoints(VMSaleOrder _SaleOrder, decimal _Points);
+
+        /// <summary>
+        /// The loyalty discount rules that take the given cash value off the order.
+        /// </summary>
+        List<VMDiscountDefinitionSold> GetApplicableDiscountsAndCouponsForLoyaltyPointRedemption(VMSaleOrder _SaleOrder, decimal _RedeemAmount);
+        #endregion Member Points
+
+        /// <summary>
+        /// The account's debits and credits for each day of the current year from _FromDay to
+        /// _ToDay (days of the year), one entry a day; Balance is the day's debits less credits.
+        /// </summary>
+        List<VMAccountStatement> GetAccountStatementDailyBreakup(string _AccountId, short _FromDay, short _ToDay);
+
+        /// <summary>
+        /// Queues a request for head office to carry out later.
+        /// </summary>
+        enReturnCode AddHQDataTalkRequest(DataTalkRequest _DataTalkRequest);
+
         // Retail Orders Returned
         enReturnCode PostRetailSaleOrderReturn(VMSaleOrdersReturned _SaleOrderReturned);
 

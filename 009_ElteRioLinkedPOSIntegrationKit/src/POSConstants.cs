@@ -640,6 +640,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
                     new VMUserPermissions("P_VIEW_ACCOUNTS", "View Accounts", 118, null),
                     new VMUserPermissions("P_CREATE_ACCOUNTS", "Create Accounts", 119, null),
                     new VMUserPermissions("P_MODIFY_ACCOUNTS", "Modify Accounts", 120, null),
+                    new VMUserPermissions("P_LOYALTY_ACCN_ALLOW", "Allow Loyalty Accounts", POSPermissions.LOYALTY_ACCN_ALLOW, null),
 
                 }, false, false),
             new VMUserDesignations(1, 1, "SAMPLE RETAIL GROUP", "SAMPLE RETAIL GROUP", "SAMPLE RETAIL GROUP", null, null),
@@ -775,6 +776,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
                     new VMUserPermissions("P_VIEW_ACCOUNTS", "View Accounts", 118, null),
                     new VMUserPermissions("P_CREATE_ACCOUNTS", "Create Accounts", 119, null),
                     new VMUserPermissions("P_MODIFY_ACCOUNTS", "Modify Accounts", 120, null),
+                    new VMUserPermissions("P_LOYALTY_ACCN_ALLOW", "Allow Loyalty Accounts", POSPermissions.LOYALTY_ACCN_ALLOW, null),
 
         }, false, false);
 

@@ -23,7 +23,9 @@ namespace ElteRio.Windows
         Success = 10,
         Info = 11,
         Warning = 12,
-        Danger = 13
+        Danger = 13,
+        // names the callers use
+        Finalize = Success,
     }
 
     public enum enButtonState

@@ -8,7 +8,7 @@ namespace ElteRio.Common
         /// Returns the number rounded to the requested decimal places as text, always showing that
         /// many digits after the separator.
         /// </summary>
-        public static string FormatNumber(decimal _Number, int _DecimalPlaces)
+        public static string FormatNumber(this decimal _Number, int _DecimalPlaces)
         {
             // Default pattern rounds to a whole number, so any place count outside 1 to 18 (zero,
             // negative or above 18) falls back to it, e.g. 2.5 with 25 places gives "3" under the

@@ -996,7 +996,7 @@ namespace ElteRio.Common
         /// The time part is set to midnight. DateTimeKind is not copied, so the result is always
         /// Unspecified.
         /// </summary>
-        public static DateTime? ToStartOfDay(DateTime? dateTime)
+        public static DateTime? ToStartOfDay(this DateTime? dateTime)
         {
             if (dateTime.HasValue)
             {
@@ -1004,7 +1004,7 @@ namespace ElteRio.Common
             }
             return null;
         }
-        public static DateTime? ToEndOfDay(DateTime? dateTime)
+        public static DateTime? ToEndOfDay(this DateTime? dateTime)
         {
             if (dateTime.HasValue)
             {
@@ -1076,7 +1076,7 @@ namespace ElteRio.Common
             return _DefaultValue;
         }
         public static string ToStr(
-              object _Value
+              this object _Value
             , string _DefaultValue)
         {
             string _RetValue = _DefaultValue;

@@ -215,6 +215,10 @@ namespace ElteRio.Common
 
         public static DateTime GetCurrentUtcDateTime() { return DateTime.UtcNow; }
         public static DateTime GetCurrentDateTime() { return DateTime.Now; }
+        /// <summary>
+        /// Today's day of the year, 1 to 366.
+        /// </summary>
+        public static int CurrentDay { get { return GetCurrentDateTime().DayOfYear; } }
 
         /// <summary>
         /// Builds all possible tokens from the given search text
