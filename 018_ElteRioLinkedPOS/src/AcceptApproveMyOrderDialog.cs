@@ -874,7 +874,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.MonetaryAmount;
+            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldTotal._ReadOnly = true;
             this.fldTotal._Value = new decimal(new int[] {
             0,
@@ -921,7 +921,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.MonetaryAmount;
+            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldSubTotal._ReadOnly = true;
             this.fldSubTotal._Value = new decimal(new int[] {
             0,
@@ -968,7 +968,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.MonetaryAmount;
+            this.fldDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldDiscount._ReadOnly = true;
             this.fldDiscount._Value = new decimal(new int[] {
             0,
@@ -1015,7 +1015,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldTaxableSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.MonetaryAmount;
+            this.fldTaxableSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldTaxableSubTotal._ReadOnly = true;
             this.fldTaxableSubTotal._Value = new decimal(new int[] {
             0,
@@ -1062,7 +1062,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldTaxOrVat._NumericContentType = ElteRio.Windows.enDecimalContentType.MonetaryAmount;
+            this.fldTaxOrVat._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldTaxOrVat._ReadOnly = true;
             this.fldTaxOrVat._Value = new decimal(new int[] {
             0,
@@ -1217,7 +1217,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "ItemCode";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "CODE";
@@ -1226,7 +1226,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 125;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -1245,7 +1245,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "ItemName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "ITEM_NAME";
@@ -1254,7 +1254,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 200;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -1273,7 +1273,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn3.DataPropertyName = "DemandedQuantity";
             cGridColumn3.DisplayFormat = "0";
             cGridColumn3.DisplayName = "DEMANDED_QUANTITY";
@@ -1282,7 +1282,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 150;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn4._DecimalPlaces = 2;
             cGridColumn4._Increment = new decimal(new int[] {
             5,
@@ -1302,7 +1302,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "PricePerUnit";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "UNIT_PRICE";
@@ -1311,7 +1311,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 80;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn5._DecimalPlaces = 2;
             cGridColumn5._Increment = new decimal(new int[] {
             5,
@@ -1331,7 +1331,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn5.DataPropertyName = "PriceDiscountAmount";
             cGridColumn5.DisplayFormat = "0.00";
             cGridColumn5.DisplayName = "DISCOUNT";
@@ -1340,7 +1340,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn6._DecimalPlaces = 2;
             cGridColumn6._Increment = new decimal(new int[] {
             5,
@@ -1360,7 +1360,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "PriceTaxAmount";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "UNIT_TAX";
@@ -1369,7 +1369,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 100;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn7._DecimalPlaces = 2;
             cGridColumn7._Increment = new decimal(new int[] {
             5,
@@ -1389,7 +1389,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn7.DataPropertyName = "PriceNetPerUnit";
             cGridColumn7.DisplayFormat = "0.00";
             cGridColumn7.DisplayName = "UNIT_NET_PRICE";
@@ -1398,7 +1398,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 100;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -1417,7 +1417,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn8.DataPropertyName = "DeliveredReceivedQuantity";
             cGridColumn8.DisplayFormat = "0";
             cGridColumn8.DisplayName = "RECEIVED_QUANTITY";
@@ -1426,7 +1426,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 150;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn9._DecimalPlaces = 2;
             cGridColumn9._Increment = new decimal(new int[] {
             5,
@@ -1446,7 +1446,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn9.DataPropertyName = "ItemSubTotal";
             cGridColumn9.DisplayFormat = "0.00";
             cGridColumn9.DisplayName = "SUB_TOTAL";
@@ -1455,7 +1455,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.ReadOnly = true;
             cGridColumn9.Visible = true;
             cGridColumn9.Width = 100;
-            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn10._DecimalPlaces = 2;
             cGridColumn10._Increment = new decimal(new int[] {
             5,
@@ -1475,7 +1475,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn10.DataPropertyName = "ItemTotalDiscount";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "DISCOUNT";
@@ -1484,7 +1484,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.ReadOnly = true;
             cGridColumn10.Visible = true;
             cGridColumn10.Width = 100;
-            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn11._DecimalPlaces = 2;
             cGridColumn11._Increment = new decimal(new int[] {
             5,
@@ -1504,7 +1504,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn11.DataPropertyName = "ItemTaxableSubTotal";
             cGridColumn11.DisplayFormat = "0.00";
             cGridColumn11.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -1513,7 +1513,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.ReadOnly = true;
             cGridColumn11.Visible = true;
             cGridColumn11.Width = 100;
-            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn12._DecimalPlaces = 2;
             cGridColumn12._Increment = new decimal(new int[] {
             5,
@@ -1533,7 +1533,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.AllowFilter = true;
             cGridColumn12.AllowSorting = true;
             cGridColumn12.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn12.DataPropertyName = "ItemTotalTax";
             cGridColumn12.DisplayFormat = "0.00";
             cGridColumn12.DisplayName = "TAX";
@@ -1542,7 +1542,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.ReadOnly = true;
             cGridColumn12.Visible = true;
             cGridColumn12.Width = 100;
-            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn13._DecimalPlaces = 2;
             cGridColumn13._Increment = new decimal(new int[] {
             5,
@@ -1562,7 +1562,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.AllowFilter = true;
             cGridColumn13.AllowSorting = true;
             cGridColumn13.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn13.DataPropertyName = "ItemTotal";
             cGridColumn13.DisplayFormat = "0.00";
             cGridColumn13.DisplayName = "ITEM_TOTAL";
@@ -1571,7 +1571,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.ReadOnly = true;
             cGridColumn13.Visible = true;
             cGridColumn13.Width = 100;
-            cGridColumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridDeliveredItems._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,
@@ -1677,7 +1677,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn14.AllowFilter = true;
             cGridColumn14.AllowSorting = true;
             cGridColumn14.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn14.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn14.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn14.DataPropertyName = "CommentByUserName";
             cGridColumn14.DisplayFormat = "";
             cGridColumn14.DisplayName = "COMMENTED_BY";
@@ -1686,7 +1686,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn14.ReadOnly = true;
             cGridColumn14.Visible = true;
             cGridColumn14.Width = 200;
-            cGridColumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn15._Increment = new decimal(new int[] {
             1,
             0,
@@ -1705,7 +1705,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn15.AllowFilter = true;
             cGridColumn15.AllowSorting = true;
             cGridColumn15.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn15.DataPropertyName = "CommentsText";
             cGridColumn15.DisplayFormat = "";
             cGridColumn15.DisplayName = "COMMENTS";
@@ -1714,7 +1714,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn15.ReadOnly = true;
             cGridColumn15.Visible = true;
             cGridColumn15.Width = 600;
-            cGridColumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoAdjustOnChange;
+            cGridColumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.DGVComments._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn14,
         cGridColumn15};

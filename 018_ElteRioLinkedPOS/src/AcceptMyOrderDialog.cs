@@ -68,7 +68,7 @@ namespace ElteRio.LinkedPOS {
 			// The button starts hidden, and only an order whose decision is Delivered shows it.
 			btnAccept.Visible = false;
 			if(false == string.IsNullOrWhiteSpace(this.OrderGlobalUniqueId)) {
-				CClientContext.Current.LinkedPOS.GetMyOrder(this.OrderGlobalUniqueId, out m_Order);
+				CClientContext.Current.LinkedPOS.GetMyOrder(this.OrderGlobalUniqueId, ref m_Order);
 				if(null != m_Order) {
 					fldPurchaseOrderNumber._Value = m_Order.OrderNumber;
 					fldReferenceNumber._Value = m_Order.ReferenceNumber;
@@ -126,7 +126,7 @@ namespace ElteRio.LinkedPOS {
 					foreach(DataRow dr in m_DataTableOrderItems.Rows) {
 						VMOrderItems item = CValueIjector.InjectFrom<VMOrderItems>(new VMOrderItems(), dr);
 						VMItemImages viewModel = null;
-						CClientContext.Current.LinkedPOS.GetImage(item.ItemId, out viewModel);
+						CClientContext.Current.LinkedPOS.GetImage(item.ItemId, ref viewModel);
 						// Images of 4 bytes or fewer are skipped, leaving DefaultImage as DBNull
 						// for that row.
 						if(null != viewModel && viewModel.ItemImage.Length > 4) {
@@ -326,7 +326,7 @@ namespace ElteRio.LinkedPOS {
 		/// </summary>
 		private void DGVComments__OnGridViewLoad(bool includeImages, ref DataTable dataSource) {
 			List<VMOrderComments> viewModelCollection = null;
-			CClientContext.Current.LinkedPOS.GetOrderComments(this.OrderGlobalUniqueId, out viewModelCollection);
+			CClientContext.Current.LinkedPOS.GetOrderComments(this.OrderGlobalUniqueId, ref viewModelCollection);
 			if(viewModelCollection?.Count > 0) {
 				var itm = viewModelCollection.FirstOrDefault(oc => string.Compare(oc.OrderGlobalUniqueId, oc.CommentOwnerGlobalUniqueId, true) == 0);
 				if(itm != null) {
@@ -350,7 +350,7 @@ namespace ElteRio.LinkedPOS {
 
 			// m_Order is replaced by the copy returned here, so the item and comment changes that
 			// SaveOrder makes go onto this fresh copy.
-			var returnCode = CClientContext.Current.LinkedPOS.GetCustomerOrder(m_Order.OrderGlobalUniqueId, out m_Order);
+			var returnCode = CClientContext.Current.LinkedPOS.GetCustomerOrder(m_Order.OrderGlobalUniqueId, ref m_Order);
 			if(enReturnCode.Success != returnCode) {
 				Msg.Err(CLocale.GetTextByName("ERR_ORDER_PROCESSING_FAILED", "Failed to process order. Please try again."), null);
 				return;
@@ -796,7 +796,7 @@ namespace ElteRio.LinkedPOS {
             -1,
             -1,
             -2147483648});
-            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldTotal._ReadOnly = true;
             this.fldTotal._Value = new decimal(new int[] {
             0,
@@ -843,7 +843,7 @@ namespace ElteRio.LinkedPOS {
             -1,
             -1,
             -2147483648});
-            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldSubTotal._ReadOnly = true;
             this.fldSubTotal._Value = new decimal(new int[] {
             0,
@@ -890,7 +890,7 @@ namespace ElteRio.LinkedPOS {
             -1,
             -1,
             -2147483648});
-            this.fldDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            this.fldDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldDiscount._ReadOnly = true;
             this.fldDiscount._Value = new decimal(new int[] {
             0,
@@ -937,7 +937,7 @@ namespace ElteRio.LinkedPOS {
             -1,
             -1,
             -2147483648});
-            this.fldTaxableSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            this.fldTaxableSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldTaxableSubTotal._ReadOnly = true;
             this.fldTaxableSubTotal._Value = new decimal(new int[] {
             0,
@@ -984,7 +984,7 @@ namespace ElteRio.LinkedPOS {
             -1,
             -1,
             -2147483648});
-            this.fldTaxOrVat._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            this.fldTaxOrVat._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldTaxOrVat._ReadOnly = true;
             this.fldTaxOrVat._Value = new decimal(new int[] {
             0,
@@ -1195,7 +1195,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn3.DataPropertyName = "DemandedQuantity";
             cGridColumn3.DisplayFormat = "0";
             cGridColumn3.DisplayName = "DEMANDED_QUANTITY";
@@ -1224,7 +1224,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "PricePerUnit";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "PRICE";
@@ -1252,7 +1252,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn5.DataPropertyName = "DeliveredReceivedQuantity";
             cGridColumn5.DisplayFormat = "0";
             cGridColumn5.DisplayName = "RECEIVED_QUANTITY";
@@ -1281,7 +1281,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "ItemSubTotal";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "SUB_TOTAL";
@@ -1310,7 +1310,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn7.DataPropertyName = "ItemTotalDiscount";
             cGridColumn7.DisplayFormat = "0.00";
             cGridColumn7.DisplayName = "DISCOUNT";
@@ -1339,7 +1339,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn8.DataPropertyName = "ItemTaxableSubTotal";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -1368,7 +1368,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn9.DataPropertyName = "ItemTotalTax";
             cGridColumn9.DisplayFormat = "0.00";
             cGridColumn9.DisplayName = "TAX";
@@ -1397,7 +1397,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn10.DataPropertyName = "ItemGrandTotal";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "ITEM_TOTAL";
@@ -1425,7 +1425,7 @@ namespace ElteRio.LinkedPOS {
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn11.DataPropertyName = "AcceptedQuantity";
             cGridColumn11.DisplayFormat = "0";
             cGridColumn11.DisplayName = "ACCEPTED_QUANTITY";

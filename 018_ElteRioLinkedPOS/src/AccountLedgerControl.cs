@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
             // On a permission failure, totalPages and dataSource are returned unchanged and the
             // toolbar is left unconfigured. A later fetch that passes the check still configures
             // it.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.VIEW_ACCOUNT_BOOK) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                 return;
@@ -369,7 +369,7 @@ namespace ElteRio.LinkedPOS
 
             if (string.Compare(AccountCode, POSConstants.ACCOUNT_Cash.AccountCode) == 0)
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.RECEIVE_CASH_FROM_OWNER_IN_DRAWER, enPermission.ADD_CASH_FROM_OWNER_INTO_BANK) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -431,7 +431,7 @@ namespace ElteRio.LinkedPOS
                     || string.Compare(AccountCode, "5000.2000.2000") == 0 || string.Compare(AccountCode, "5000.2000.3000") == 0 || string.Compare(AccountCode, "5000.2000.4000") == 0
                     || string.Compare(AccountCode, "5000.2000.5000") == 0 || string.Compare(AccountCode, "5000.2000.6000") == 0 || string.Compare(AccountCode, "5000.3000.0000.0000") == 0)
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.ADD_PAY_EXPENSE) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_EXPENSES.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -450,7 +450,7 @@ namespace ElteRio.LinkedPOS
             }
             else if (AccountCode.StartsWith("2000.1000.1000.1000."))
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.RECEIVE_RECEIPT_FROM_SUPPLIER) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_RECIEVE_PAYMENT_FROM_SUPPPLIER.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -511,7 +511,7 @@ namespace ElteRio.LinkedPOS
             }
             else if (AccountCode.StartsWith("1000.1000.1000.3000."))
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.DEPOSIT_CASH_INTO_BANK) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -549,7 +549,7 @@ namespace ElteRio.LinkedPOS
             }
             else if (AccountCode.StartsWith("1000.1000.4000.1000"))
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.ADD_REMOVE_CASH_FROM_BANK) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -644,7 +644,7 @@ namespace ElteRio.LinkedPOS
 
             if (string.Compare(AccountCode, POSConstants.ACCOUNT_Cash.AccountCode) == 0)
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.RECEIVE_CASH_FROM_OWNER_IN_DRAWER, enPermission.ADD_CASH_FROM_OWNER_INTO_BANK) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -700,7 +700,7 @@ namespace ElteRio.LinkedPOS
                 // it on the early return.
                 using (var withdrawForm = new BankAccountDepositWithdrawalDialog() { AccountPK = this.AccountPK, Title = CLocale.GetTextByName("DEPOSIT_AMOUNT", "Deposit Amount") })
                 {
-                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.DEPOSIT_CASH_INTO_BANK) != enReturnCode.OK)
+                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
                     {
                         Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                         return;
@@ -752,7 +752,7 @@ namespace ElteRio.LinkedPOS
             }
             else if (AccountCode.StartsWith("2000.1000.1000.1000"))
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.ADD_PAYMENT_TO_SUPPLIER) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MAKE_PAYMENT_TO_SUPPPLIER.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -837,7 +837,7 @@ namespace ElteRio.LinkedPOS
             }
             else if (AccountCode.StartsWith("1000.1000.4000.1000"))
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.ADD_REMOVE_CASH_FROM_BANK) != enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                     return;
@@ -925,7 +925,7 @@ namespace ElteRio.LinkedPOS
         {
             _ShouldRefreshGrid = false;
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.ADD_CASH_FROM_OWNER_INTO_BANK) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                 return;
@@ -949,7 +949,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridAccountLedger__OnViewButtonClicked(int _RowIndex, DataRow _RowData)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.VIEW_ACCOUNT_BOOK) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                 return;
@@ -969,7 +969,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void btnTransferButton_Clicked(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.ADD_REMOVE_CASH_FROM_BANK) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TRANSACTIONS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                 return;
@@ -1023,7 +1023,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void GridAccountLedger__OnPrintData(List<CFilter> filtersList)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissionGroup.ACCESS_ACCOUNT_BOOK, enPermission.VIEW_ACCOUNT_BOOK) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_7001.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_7001]));
                 return;

@@ -39,7 +39,7 @@ namespace ElteRio.LinkedPOS
 			// Skip loading in the designer, where no client context is available.
 			if (DesignMode) return;
 
-			CClientContext.Current.LinkedPOS.GetLedgerEntryDetails(LedgerEntryId, out m_LedgerEntry);
+			CClientContext.Current.LinkedPOS.GetLedgerEntryDetails(LedgerEntryId, ref m_LedgerEntry);
 
 			if (m_LedgerEntry != null)
 			{
@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS
             fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             fldComments._ValueMaxLength = 255;
             fldComments._ValueMinLength = 1;
-            fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             fldComments.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldComments.Dock = DockStyle.Top;
             fldComments.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             fldAmount._ReadOnly = true;
             fldAmount._Value = new decimal(new int[] {
             0,
@@ -451,7 +451,7 @@ namespace ElteRio.LinkedPOS
             fldDescription._ValueForeColor = System.Drawing.SystemColors.ControlText;
             fldDescription._ValueMaxLength = 100;
             fldDescription._ValueMinLength = 0;
-            fldDescription._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            fldDescription._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             fldDescription.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldDescription.Dock = DockStyle.Top;
             fldDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -491,7 +491,7 @@ namespace ElteRio.LinkedPOS
             fldEntrySourceType._ValueForeColor = System.Drawing.SystemColors.ControlText;
             fldEntrySourceType._ValueMaxLength = 100;
             fldEntrySourceType._ValueMinLength = 0;
-            fldEntrySourceType._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            fldEntrySourceType._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             fldEntrySourceType.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldEntrySourceType.Dock = DockStyle.Top;
             fldEntrySourceType.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -531,7 +531,7 @@ namespace ElteRio.LinkedPOS
             fldAccount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             fldAccount._ValueMaxLength = 100;
             fldAccount._ValueMinLength = 0;
-            fldAccount._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            fldAccount._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             fldAccount.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldAccount.Dock = DockStyle.Top;
             fldAccount.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -259,7 +259,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 255;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = enTextBoxContentType.Any;
+            this.fldComments._ValueType = enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = DockStyle.Top;
             this.fldComments.Location = new Point(6, 50);

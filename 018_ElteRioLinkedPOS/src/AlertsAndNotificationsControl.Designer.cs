@@ -55,7 +55,7 @@ namespace ElteRio.LinkedPOS
               AllowFilter = true,
               AllowSorting = true,
               ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-              ContentType = ElteRio.Windows.enGridColumnContentType.String,
+              ContentType = ElteRio.Windows.enGridColumnContentType.Text,
               DataPropertyName = "AlertAndNotificationName",
               DisplayFormat = "",
               DisplayName = "NAME",
@@ -64,7 +64,7 @@ namespace ElteRio.LinkedPOS
               ReadOnly = true,
               Visible = true,
               Width = 200,
-              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute},
+              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
             new ElteRio.Windows.CGridColumn() {
               _Increment = new decimal(new int[] {
                                     1,
@@ -93,7 +93,7 @@ namespace ElteRio.LinkedPOS
               ReadOnly = true,
               Visible = true,
               Width = 150,
-              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute},
+              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
             new ElteRio.Windows.CGridColumn() {
               _Increment = new decimal(new int[] {
                                     1,
@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS
               AllowFilter = true,
               AllowSorting = true,
               ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-              ContentType = ElteRio.Windows.enGridColumnContentType.String,
+              ContentType = ElteRio.Windows.enGridColumnContentType.Text,
               DataPropertyName = "Snoozed",
               DisplayFormat = "",
               DisplayName = "SNOOZED",
@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS
               ReadOnly = true,
               Visible = true,
               Width = 100,
-              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute},
+              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
             new ElteRio.Windows.CGridColumn() {
               _Increment = new decimal(new int[] {
                                     1,
@@ -142,7 +142,7 @@ namespace ElteRio.LinkedPOS
               AllowFilter = true,
               AllowSorting = true,
               ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-              ContentType = ElteRio.Windows.enGridColumnContentType.String,
+              ContentType = ElteRio.Windows.enGridColumnContentType.Text,
               DataPropertyName = "Dismissed",
               DisplayFormat = "",
               DisplayName = "DISMISSED",
@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS
               ReadOnly = true,
               Visible = true,
               Width = 100,
-              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute},
+              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
             new ElteRio.Windows.CGridColumn() {
               _Increment = new decimal(new int[] {
                                     1,
@@ -171,7 +171,7 @@ namespace ElteRio.LinkedPOS
               AllowFilter = true,
               AllowSorting = true,
               ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-              ContentType = ElteRio.Windows.enGridColumnContentType.String,
+              ContentType = ElteRio.Windows.enGridColumnContentType.Text,
               DataPropertyName = "StatusName",
               DisplayFormat = "",
               DisplayName = "STATUS",
@@ -180,7 +180,7 @@ namespace ElteRio.LinkedPOS
               ReadOnly = true,
               Visible = true,
               Width = 100,
-              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute}};
+              WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed}};
             this.GridAlertNotifications._HeadingText = "ALERTS_NOTIFICATIONS";
             this.GridAlertNotifications._SelectedFilter = null;
             this.GridAlertNotifications._ShowDefaultImageButton = false;

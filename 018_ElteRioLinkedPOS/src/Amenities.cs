@@ -157,7 +157,7 @@ namespace ElteRio.LinkedPOS
             VMPropertyDefinitions propertyDefinition = null;
             // When the lookup fails, the default definition from the constructor is kept and
             // charges, taxes, amenities and services are left untouched.
-            if (CClientContext.Current.LinkedPOS.GetPropertyUnit(this.PropertyFloorId, this.PropertyUnitId, out propertyDefinition) == enReturnCode.NoError)
+            if (CClientContext.Current.LinkedPOS.GetPropertyUnit(this.PropertyFloorId, this.PropertyUnitId, ref propertyDefinition) == enReturnCode.NoError)
             {
                 if (propertyDefinition != null)
                 {
@@ -192,7 +192,7 @@ namespace ElteRio.LinkedPOS
                 this.PropertyDefinition.PropertyServices.Clear();
 
                 List<VMPropertyUnitCharges> res = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyUnitChargesList(propertyDefinition.PropertyDefinitionIdPK, out res) == enReturnCode.NoError)
+                if (CClientContext.Current.LinkedPOS.GetPropertyUnitChargesList(propertyDefinition.PropertyDefinitionIdPK, ref res) == enReturnCode.NoError)
                 {
                     // A failed or empty lookup leaves the list cleared rather than throwing. The
                     // same applies to the three lookups below.
@@ -201,21 +201,21 @@ namespace ElteRio.LinkedPOS
                 }
 
                 List<VMPropertyUnitTaxes> res_ = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyUnitTaxesList(propertyDefinition.PropertyDefinitionIdPK, out res_) == enReturnCode.NoError)
+                if (CClientContext.Current.LinkedPOS.GetPropertyUnitTaxesList(propertyDefinition.PropertyDefinitionIdPK, ref res_) == enReturnCode.NoError)
                 {
                     if (res_?.Count > 0)
                         this.PropertyDefinition.PropertyUnitTaxes.AddRange(res_);
                 }
 
                 List<VMPropertyAmenities> res__ = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyAmenities(propertyDefinition.PropertyDefinitionIdPK, out res__) == enReturnCode.NoError)
+                if (CClientContext.Current.LinkedPOS.GetPropertyAmenities(propertyDefinition.PropertyDefinitionIdPK, ref res__) == enReturnCode.NoError)
                 {
                     if (res__?.Count > 0)
                         this.PropertyDefinition.PropertyAmenities.AddRange(res__);
                 }
 
                 List<VMPropertyServices> res___ = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyServices(propertyDefinition.PropertyDefinitionIdPK, out res___) == enReturnCode.NoError)
+                if (CClientContext.Current.LinkedPOS.GetPropertyServices(propertyDefinition.PropertyDefinitionIdPK, ref res___) == enReturnCode.NoError)
                 {
                     if (res___?.Count > 0)
                         this.PropertyDefinition.PropertyServices.AddRange(res___);

@@ -20,8 +20,8 @@ namespace ElteRio.LinkedPOS
             // The user needs at least one of the listed permissions. Any other result shows the
             // localised no-rights message and stops.
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                    (ushort) enPermissions.FinanceReports,
-                    (ushort) enPermissions.SaleReturns) != enReturnCode.OK)
+                    (ushort) POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK,
+                    (ushort) POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(
                     CLocale.GetTextByName(enReturnCode.RC_NO_RIGHTS.ToString(),
@@ -66,7 +66,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(DateTime).ToString(),
                 ColumnName = "CreatedDate",
-                ContentType = enGridColumnContentType.UseFilterEditor,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "Between"
             };
             filter.Values.Add(fromDate);
@@ -88,7 +88,7 @@ namespace ElteRio.LinkedPOS
                         CClientContext.Current.LinkedPOS.GetLedgerGeneralReportData(
                             accountsList.ToArray(),
                             GetSelectedOffices(), filtersList.Transform()
-                            , out dtTaxData);
+                            , ref dtTaxData);
                 });
 
 
@@ -138,8 +138,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_FinancialStatements_IncomeStatementReport_Click(object sender, EventArgs e)
         {
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                    (ushort)enPermissions.FinanceReports,
-                    (ushort)enPermissions.FinancialStatements) != enReturnCode.OK)
+                    (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK,
+                    (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(
                     CLocale.GetTextByName(enReturnCode.RC_NO_RIGHTS.ToString(),
@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS
                     retCode = CClientContext.Current.LinkedPOS.PrepareFinancialStatements(
                         currentPeriodStartingFrom, currentPeriodEndingTo,
                         previousPeriodStartingFrom, previousPeriodEndingAt,
-                        out financialStatement);
+                        ref financialStatement);
                 });
 
             // A null statement is treated like a failure, even when the return code is OK. In that
@@ -226,8 +226,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_FinancialStatements_BalanceSheetReport_Click(object sender, EventArgs e)
         {
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                     (ushort)enPermissions.FinanceReports,
-                     (ushort)enPermissions.FinancialStatements) != enReturnCode.OK)
+                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK,
+                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(
                     CLocale.GetTextByName(enReturnCode.RC_NO_RIGHTS.ToString(),
@@ -271,7 +271,7 @@ namespace ElteRio.LinkedPOS
                     retCode = CClientContext.Current.LinkedPOS.PrepareFinancialStatements(
                         currentPeriodStartingFrom, currentPeriodEndingAt,
                         previousPeriodStartingFrom, previousPeriodEndingAt,
-                        out financialStatement);
+                        ref financialStatement);
                 });
 
             if (retCode == enReturnCode.OK && financialStatement != null)
@@ -302,8 +302,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_FinancialStatements_CashFlowStatementReport_Click(object sender, EventArgs e)
         {
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                    (ushort)enPermissions.FinanceReports,
-                    (ushort)enPermissions.FinancialStatements) != enReturnCode.OK)
+                    (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK,
+                    (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(
                     CLocale.GetTextByName(enReturnCode.RC_NO_RIGHTS.ToString(),
@@ -360,7 +360,7 @@ namespace ElteRio.LinkedPOS
                     retCode = CClientContext.Current.LinkedPOS.PrepareFinancialStatements(
                         currentPeriodStartingFrom, currentPeriodEndingTo,
                         previousPeriodStartingFrom, previousPeriodEndingAt,
-                        out financialStatement);
+                        ref financialStatement);
                 });
 
             if (retCode == enReturnCode.OK && financialStatement != null)
@@ -393,8 +393,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_FinancialStatements_DayCashFlowStatementReport_Click(object sender, EventArgs e)
         {
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                    (ushort)enPermissions.FinanceReports,
-                    (ushort)enPermissions.FinancialStatements) != enReturnCode.OK)
+                    (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK,
+                    (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNT_REPORT.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(
                     CLocale.GetTextByName(enReturnCode.RC_NO_RIGHTS.ToString(),
@@ -438,7 +438,7 @@ namespace ElteRio.LinkedPOS
                     retCode = CClientContext.Current.LinkedPOS.PrepareFinancialStatements(
                         currentPeriodStartingFrom, currentPeriodEndingAt,
                         previousPeriodStartingFrom, previousPeriodEndingAt,
-                        out financialStatement);
+                        ref financialStatement);
                 });
 
             if (retCode == enReturnCode.OK && financialStatement != null)

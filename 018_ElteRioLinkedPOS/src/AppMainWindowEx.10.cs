@@ -61,7 +61,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(System.DateTime).ToString(),
                 ColumnName = "CreatedDate",
-                ContentType = enGridColumnContentType.DateWithTime,
+                ContentType = enGridColumnContentType.DateTime,
                 Operator = "Between"
             };
             // Between takes two values in order: the lower bound first, then the upper bound.
@@ -76,7 +76,7 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = "OrderTypeIdFK",
-                    ContentType = enGridColumnContentType.NumericInteger,
+                    ContentType = enGridColumnContentType.Number,
                     Operator = "EqualTo"
                 };
                 filter.Values.Add(orderTypes.ToString());
@@ -89,7 +89,7 @@ namespace ElteRio.LinkedPOS
             {
                 // The fetch runs inside the wait dialog's delegate, and the table is only read
                 // after ShowWaitDialog returns.
-                CClientContext.Current.LinkedPOS.GetBranchRestuSalesData(selectedOffices, filtersList?.Transform(), out dtBranchSalesData);
+                CClientContext.Current.LinkedPOS.GetBranchRestuSalesData(selectedOffices, filtersList?.Transform(), ref dtBranchSalesData);
             });
 
             string reportName = "";
@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
                         ObjectName = "RestuOrders",
                         CLRDataType = typeof(System.DateTime).ToString(),
                         ColumnName = "CreatedDate",
-                        ContentType = enGridColumnContentType.DateWithTime,
+                        ContentType = enGridColumnContentType.DateTime,
                         Operator = "Between"
                     };
                     filter.Values.Add(fromDate);
@@ -184,7 +184,7 @@ namespace ElteRio.LinkedPOS
                     //Get the data rows
                     WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate ()
                     {
-                        CClientContext.Current.LinkedPOS.GetBranchRestuSaleDayWiseData(selectedOffices, filtersList?.Transform(), out dtBranchSalesList);
+                        CClientContext.Current.LinkedPOS.GetBranchRestuSaleDayWiseData(selectedOffices, filtersList?.Transform(), ref dtBranchSalesList);
                     });
                     string reportName = "";
                     ToolStripMenuItem miClicked = sender as ToolStripMenuItem;
@@ -332,7 +332,7 @@ namespace ElteRio.LinkedPOS
                         ObjectName = "RestuOrders",
                         CLRDataType = typeof(System.DateTime).ToString(),
                         ColumnName = "CreatedDate",
-                        ContentType = enGridColumnContentType.DateWithTime,
+                        ContentType = enGridColumnContentType.DateTime,
                         Operator = "Between"
                     };
                     filter.Values.Add(fromDate);
@@ -343,7 +343,7 @@ namespace ElteRio.LinkedPOS
                     //Get the data rows
                     WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate ()
                     {
-                        CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemWiseData(selectedOffices, filtersList?.Transform(), out dtBranchSalesItemWiseData);
+                        CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemWiseData(selectedOffices, filtersList?.Transform(), ref dtBranchSalesItemWiseData);
                     });
                     string reportName = "";
                     ToolStripMenuItem miClicked = sender as ToolStripMenuItem;

@@ -78,7 +78,7 @@ namespace ElteRio.LinkedPOS
 
         {
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(CPermission.Reports, CPermission.Restaurant_Reports) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.OK)
 
             {
 
@@ -194,7 +194,7 @@ namespace ElteRio.LinkedPOS
 
                             ColumnName="CreatedDate",
 
-                            ContentType=enGridColumnContentType.TEXTBOX,
+                            ContentType=enGridColumnContentType.Text,
 
                             Operator="Between",
 
@@ -224,7 +224,7 @@ namespace ElteRio.LinkedPOS
 
                             // The out table is filled inside the delegate handed to the wait
                             // dialog, and it is read only after ShowWaitDialog returns.
-                            CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemCategoryWiseData(new List<int> { selectedOffice.OfficeIdPK }, selectedOfficeIdList, filtersList.Transform(), out dtBranchSalesItemCategoryWiseData);
+                            CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemCategoryWiseData(new List<int> { selectedOffice.OfficeIdPK }, selectedOfficeIdList, filtersList.Transform(), ref dtBranchSalesItemCategoryWiseData);
 
                         }
 
@@ -527,7 +527,7 @@ namespace ElteRio.LinkedPOS
 
         {
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(CPermission.Reports, CPermission.Restaurant_Reports) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.OK)
 
             {
 
@@ -575,7 +575,7 @@ namespace ElteRio.LinkedPOS
 
                         ColumnName="CreatedDate",
 
-                        ContentType=enGridColumnContentType.TEXTBOX,
+                        ContentType=enGridColumnContentType.Text,
 
                         Operator="Between",
 
@@ -605,7 +605,7 @@ namespace ElteRio.LinkedPOS
 
                             // The summary table is passed to the report as returned. Nothing in
                             // this handler replaces a null result.
-                            CClientContext.Current.LinkedPOS.GetBranchRestuSaleOrdersSummary(filtersList.Transform(), out dtSaleAndReturnSummaryData);
+                            CClientContext.Current.LinkedPOS.GetBranchRestuSaleOrdersSummary(filtersList.Transform(), ref dtSaleAndReturnSummaryData);
 
                         }
 
@@ -671,7 +671,7 @@ namespace ElteRio.LinkedPOS
 
         {
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(CPermission.Reports, CPermission.Restaurant_Reports) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.OK)
 
             {
 
@@ -787,7 +787,7 @@ namespace ElteRio.LinkedPOS
 
                         ColumnName="CreatedDate",
 
-                        ContentType=enGridColumnContentType.TEXTBOX,
+                        ContentType=enGridColumnContentType.Text,
 
                         Operator="Between",
 
@@ -815,7 +815,7 @@ namespace ElteRio.LinkedPOS
 
                         {
 
-                            CClientContext.Current.LinkedPOS.GetBranchRestuSaleAndReturnsDayWiseData(selectedOfficeIdList, filtersList.Transform(), out dtPurchaseOrderList);
+                            CClientContext.Current.LinkedPOS.GetBranchRestuSaleAndReturnsDayWiseData(selectedOfficeIdList, filtersList.Transform(), ref dtPurchaseOrderList);
 
                         }
 
@@ -885,7 +885,7 @@ namespace ElteRio.LinkedPOS
 
             // This report is allowed by the Item_Sales_Report_View permission rather than
             // Restaurant_Reports.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(CPermission.Reports, CPermission.Item_Sales_Report_View) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.OK)
 
             {
 
@@ -975,7 +975,7 @@ namespace ElteRio.LinkedPOS
 
                     // The two null arguments are passed unchanged, and the office list holds only
                     // the chosen branch.
-                    CClientContext.Current.LinkedPOS.RestuItemsSalesReportData(new List<int> { selectedOffice.OfficeIdPK }, fromDate, toDate, null, itemSalesReportType, null, out dtItemsSalesReportData);
+                    CClientContext.Current.LinkedPOS.RestuItemsSalesReportData(new List<int> { selectedOffice.OfficeIdPK }, fromDate, toDate, null, itemSalesReportType, null, ref dtItemsSalesReportData);
 
                 }
 

@@ -36,7 +36,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // Null as the second argument means no extra filter beyond the offices picked
                     // in the main window.
-                    CClientContext.Current.LinkedPOS.GetItemsStockReportData(this.GetSelectedOffices(), null, out dtItemListReportData);
+                    CClientContext.Current.LinkedPOS.GetItemsStockReportData(this.GetSelectedOffices(), null, ref dtItemListReportData);
 
                 }
             );
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS
             WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."),
                 CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
                 {
-                    CClientContext.Current.LinkedPOS.GetItemsUnderStockReportData(this.GetSelectedOffices(), null, out dtItemsUnderStockData);
+                    CClientContext.Current.LinkedPOS.GetItemsUnderStockReportData(this.GetSelectedOffices(), null, ref dtItemsUnderStockData);
 
                 }
             );
@@ -130,7 +130,7 @@ namespace ElteRio.LinkedPOS
             WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."),
                 CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
                 {
-                    CClientContext.Current.LinkedPOS.GetItemsExpiryReportData(this.GetSelectedOffices(), null, out dtItemsExpiryData);
+                    CClientContext.Current.LinkedPOS.GetItemsExpiryReportData(this.GetSelectedOffices(), null, ref dtItemsExpiryData);
 
                 }
             );
@@ -185,7 +185,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The chosen date is passed as the cutoff. Offices still come from the main
                     // window selection.
-                    CClientContext.Current.LinkedPOS.GetItemsExpiryReportData(this.GetSelectedOffices(), expiryOnOrBeforeDate, null, out dtItemsExpiryData);
+                    CClientContext.Current.LinkedPOS.GetItemsExpiryReportData(this.GetSelectedOffices(), expiryOnOrBeforeDate, null, ref dtItemsExpiryData);
 
                 }
             );
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The range goes to the data call as chosen in the dialog. No start-of-day or
                     // end-of-day adjustment happens here.
-                    CClientContext.Current.LinkedPOS.GetItemsMovementReportData(this.GetSelectedOffices(), StartDate, EndDate, null, out dtItemsMovementData);
+                    CClientContext.Current.LinkedPOS.GetItemsMovementReportData(this.GetSelectedOffices(), StartDate, EndDate, null, ref dtItemsMovementData);
                 }
             );
 
@@ -309,7 +309,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The order type, range and offices are all passed to the data call, which
                     // decides how -1 or other type values filter.
-                    CClientContext.Current.LinkedPOS.PurchaseOrderListReportData(this.GetSelectedOffices(), orderType, fromDate, toDate, out DtPurchaseOrderList);
+                    CClientContext.Current.LinkedPOS.PurchaseOrderListReportData(this.GetSelectedOffices(), orderType, fromDate, toDate, ref DtPurchaseOrderList);
 
                 });
 
@@ -374,7 +374,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The filter uses only the supplier id. The name is kept for the printed
                     // header.
-                    CClientContext.Current.LinkedPOS.SupplierPurchaseOrder(this.GetSelectedOffices(), supplierId, fromDate, toDate, out dtSupplierPurchaseOrder);
+                    CClientContext.Current.LinkedPOS.SupplierPurchaseOrder(this.GetSelectedOffices(), supplierId, fromDate, toDate, ref dtSupplierPurchaseOrder);
 
                 });
 
@@ -435,7 +435,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The return code and the order are assigned inside the delegate. They are
                     // read after the wait dialog returns.
-                    retCode = CClientContext.Current.LinkedPOS.GetOfflinePurchaseOrder(out purchaseOrder, null, purchaseOrderNum);
+                    retCode = CClientContext.Current.LinkedPOS.GetOfflinePurchaseOrder(ref purchaseOrder, null, purchaseOrderNum);
                 });
             // Both a success code and a non-null order are needed. Otherwise the method ends with
             // no message, no audit entry and no print.
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS
                 List<VMPurchaseOrderItemsPurchased> PurchaseOrderItems = new List<VMPurchaseOrderItemsPurchased>();
                 // The line items are fetched outside the wait dialog, on the UI thread, without a
                 // progress display.
-                retCode = CClientContext.Current.LinkedPOS.GetPuchaseOrderItems(purchaseOrder.PurchaseOrderIdPK, out PurchaseOrderItems);
+                retCode = CClientContext.Current.LinkedPOS.GetPuchaseOrderItems(purchaseOrder.PurchaseOrderIdPK, ref PurchaseOrderItems);
                 // On failure, OrderItems is left as it was on the fetched order, and the order
                 // still prints.
                 if (retCode == enReturnCode.ERR_SUCCESS)
@@ -497,7 +497,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The returned-orders data is fetched for the selected offices over the chosen
                     // range.
-                    CClientContext.Current.LinkedPOS.PurchaseOrdersReturnedListReportData(this.GetSelectedOffices(), fromDate, toDate, out DtPurchaseOrderList);
+                    CClientContext.Current.LinkedPOS.PurchaseOrdersReturnedListReportData(this.GetSelectedOffices(), fromDate, toDate, ref DtPurchaseOrderList);
 
                 });
 

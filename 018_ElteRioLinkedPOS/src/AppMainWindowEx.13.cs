@@ -58,7 +58,7 @@ namespace ElteRio.LinkedPOS
 			{
 				// The selected offices are read inside the delegate, at fetch time, not when the
 				// menu item is clicked.
-				CClientContext.Current.LinkedPOS.SaleOrdersReturnedListReportData(GetSelectedOffices(), fromDate, toDate, out dtPurchaseOrderList);
+				CClientContext.Current.LinkedPOS.SaleOrdersReturnedListReportData(GetSelectedOffices(), fromDate, toDate, ref dtPurchaseOrderList);
 			});
 
 			// When the sender is not a ToolStripMenuItem, the audit text starts with an empty
@@ -79,8 +79,8 @@ namespace ElteRio.LinkedPOS
 				OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
 				SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
 				ActionByUser = CClientContext.Current.LinkedPOS.CurrentUser.LoginId,
-				AuditEntity = CAuditEntity.BACKOFFICE,
-				Actions = CAuditActions.REPORT_PRINTED,
+				AuditEntity = CAuditConstants.AUDIT_ENTITY_BACKOFFICE,
+				Actions = CAuditConstants.AUDIT_ACTION_REPORT_PRINTED,
 				Description = string.Format("{0} - ({1} TO {2})", strAuditActionTaken, fromDate.ToString(CLocale.DateFormat), toDate.ToString(CLocale.DateFormat)),
 			});
 
@@ -142,7 +142,7 @@ namespace ElteRio.LinkedPOS
 			{
 				// The order type from the dialog is passed along with the selected offices and the
 				// date range.
-				CClientContext.Current.LinkedPOS.SalesAndSaleOrdersReturnedListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, out dtSaleOrdersList);
+				CClientContext.Current.LinkedPOS.SalesAndSaleOrdersReturnedListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, ref dtSaleOrdersList);
 			});
 
 			string strAuditActionTaken = "";
@@ -158,8 +158,8 @@ namespace ElteRio.LinkedPOS
 				OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
 				SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
 				ActionByUser = CClientContext.Current.LinkedPOS.CurrentUser.LoginId,
-				AuditEntity = CAuditEntity.BACKOFFICE,
-				Actions = CAuditActions.REPORT_PRINTED,
+				AuditEntity = CAuditConstants.AUDIT_ENTITY_BACKOFFICE,
+				Actions = CAuditConstants.AUDIT_ACTION_REPORT_PRINTED,
 				Description = string.Format("{0} - ({1} TO {2})", strAuditActionTaken, fromDate.ToString(CLocale.DateFormat), toDate.ToString(CLocale.DateFormat)),
 			});
 
@@ -214,7 +214,7 @@ namespace ElteRio.LinkedPOS
 
 			WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
 			{
-				CClientContext.Current.LinkedPOS.SalesAndSaleOrdersReturnedListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, out dtSaleOrdersList);
+				CClientContext.Current.LinkedPOS.SalesAndSaleOrdersReturnedListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, ref dtSaleOrdersList);
 			});
 
 			string strAuditActionTaken = "";
@@ -230,8 +230,8 @@ namespace ElteRio.LinkedPOS
 				OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
 				SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
 				ActionByUser = CClientContext.Current.LinkedPOS.CurrentUser.LoginId,
-				AuditEntity = CAuditEntity.BACKOFFICE,
-				Actions = CAuditActions.REPORT_PRINTED,
+				AuditEntity = CAuditConstants.AUDIT_ENTITY_BACKOFFICE,
+				Actions = CAuditConstants.AUDIT_ACTION_REPORT_PRINTED,
 				Description = string.Format("{0} - ({1} TO {2})", strAuditActionTaken, fromDate.ToString(CLocale.DateFormat), toDate.ToString(CLocale.DateFormat)),
 			});
 
@@ -277,7 +277,7 @@ namespace ElteRio.LinkedPOS
 			{
 				// Both nulls go to the fetch together with the level from the dialog, so no extra
 				// filter is set from this screen.
-				CClientContext.Current.LinkedPOS.ItemsSalesSummaryReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, out dtItemsSalesReportData);
+				CClientContext.Current.LinkedPOS.ItemsSalesSummaryReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, ref dtItemsSalesReportData);
 			});
 
 			string strAuditActionTaken = "";
@@ -293,8 +293,8 @@ namespace ElteRio.LinkedPOS
 				OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
 				SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
 				ActionByUser = CClientContext.Current.LinkedPOS.CurrentUser.LoginId,
-				AuditEntity = CAuditEntity.BACKOFFICE,
-				Actions = CAuditActions.REPORT_PRINTED,
+				AuditEntity = CAuditConstants.AUDIT_ENTITY_BACKOFFICE,
+				Actions = CAuditConstants.AUDIT_ACTION_REPORT_PRINTED,
 				Description = string.Format("{0} - ({1} TO {2})", strAuditActionTaken, fromDate.ToString(CLocale.DateFormat), toDate.ToString(CLocale.DateFormat)),
 			});
 
@@ -350,7 +350,7 @@ namespace ElteRio.LinkedPOS
 
 			WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
 			{
-				CClientContext.Current.LinkedPOS.ItemsSalesAndReturnsReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, out dtItemsSalesReportData);
+				CClientContext.Current.LinkedPOS.ItemsSalesAndReturnsReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, ref dtItemsSalesReportData);
 			});
 
 			string strAuditActionTaken = "";
@@ -366,8 +366,8 @@ namespace ElteRio.LinkedPOS
 				OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
 				SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
 				ActionByUser = CClientContext.Current.LinkedPOS.CurrentUser.LoginId,
-				AuditEntity = CAuditEntity.BACKOFFICE,
-				Actions = CAuditActions.REPORT_PRINTED,
+				AuditEntity = CAuditConstants.AUDIT_ENTITY_BACKOFFICE,
+				Actions = CAuditConstants.AUDIT_ACTION_REPORT_PRINTED,
 				Description = string.Format("{0} - ({1} TO {2})", strAuditActionTaken, fromDate.ToString(CLocale.DateFormat), toDate.ToString(CLocale.DateFormat)),
 			});
 
@@ -424,7 +424,7 @@ namespace ElteRio.LinkedPOS
 			{
 				// Fetches with the order type chosen in the dialog and the currently selected
 				// offices.
-				CClientContext.Current.LinkedPOS.SaleOrdersListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, out dtBranchSalesList);
+				CClientContext.Current.LinkedPOS.SaleOrdersListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, ref dtBranchSalesList);
 			});
 
 			string strAuditActionTaken = "";
@@ -440,8 +440,8 @@ namespace ElteRio.LinkedPOS
 				OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
 				SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
 				ActionByUser = CClientContext.Current.LinkedPOS.CurrentUser.LoginId,
-				AuditEntity = CAuditEntity.BACKOFFICE,
-				Actions = CAuditActions.REPORT_PRINTED,
+				AuditEntity = CAuditConstants.AUDIT_ENTITY_BACKOFFICE,
+				Actions = CAuditConstants.AUDIT_ACTION_REPORT_PRINTED,
 				Description = string.Format("{0} - ({1} TO {2})", strAuditActionTaken, fromDate.ToString(CLocale.DateFormat), toDate.ToString(CLocale.DateFormat)),
 			});
 

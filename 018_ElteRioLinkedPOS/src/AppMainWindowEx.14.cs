@@ -33,8 +33,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_RestuSaleOrderReports_SaleOrderListReport_Click(object sender, EventArgs e)
         {
             //To check manage permissions
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enUserPermissions.CREATE_VIEW_EDIT_MANAGE_ORDERS,
-                                                                     (ushort)enUserPermissions.RESTURANT_TAKEAWAY_RETURNS) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK) !=
                                                                      enReturnCode.Success)
             {
                 // A failed permission check always reports ResourceAccessFailedMsg, whatever code
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS
                                           // Both -1 arguments are passed as they stand. The
                                           // offices come from the shell's current selection when
                                           // the delegate runs.
-                                          CClientContext.Current.LinkedPOS.RestuSaleOrdersListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, out dtPurchaseOrderList);
+                                          CClientContext.Current.LinkedPOS.RestuSaleOrdersListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, ref dtPurchaseOrderList);
                                       });
 
             //Add audit entry
@@ -133,8 +133,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_RestuSaleOrderReports_CustomerSaleOrderListReport_Click(object sender, EventArgs e)
         {
             //To check manage permissions
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enUserPermissions.CREATE_VIEW_EDIT_MANAGE_ORDERS,
-                                                                     (ushort)enUserPermissions.RESTURANT_TAKEAWAY_RETURNS) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK) !=
                                                                      enReturnCode.Success)
             {
                 enReturnCode returnCode = enReturnCode.ResourceAccessFailedMsg;
@@ -172,7 +172,7 @@ namespace ElteRio.LinkedPOS
                                       {
                                           // The customer id is passed unchanged. How an empty id
                                           // is treated depends on the data layer.
-                                          CClientContext.Current.LinkedPOS.RestuCustomerSaleOrdersReport(GetSelectedOffices(), customerId, fromDate, toDate, out dtCustomerSalesSummary);
+                                          CClientContext.Current.LinkedPOS.RestuCustomerSaleOrdersReport(GetSelectedOffices(), customerId, fromDate, toDate, ref dtCustomerSalesSummary);
                                       });
 
             //Add audit entry
@@ -220,8 +220,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_RestuSaleOrderReports_SingleSaleOrderReport_Click(object sender, EventArgs e)
         {
             //To check manage permissions
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enUserPermissions.CREATE_VIEW_EDIT_MANAGE_ORDERS,
-                                                                     (ushort)enUserPermissions.RESTURANT_TAKEAWAY_RETURNS) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK) !=
                                                                      enReturnCode.Success)
             {
                 enReturnCode returnCode = enReturnCode.ResourceAccessFailedMsg;
@@ -299,8 +299,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_RestuSaleOrderReports_ItemsSalesReport_Click(object sender, EventArgs e)
         {
             //To check manage permissions
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enUserPermissions.CREATE_VIEW_EDIT_MANAGE_ORDERS,
-                                                                     (ushort)enUserPermissions.RESTURANT_TAKEAWAY_RETURNS) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK) !=
                                                                      enReturnCode.Success)
             {
                 enReturnCode returnCode = enReturnCode.ResourceAccessFailedMsg;
@@ -335,7 +335,7 @@ namespace ElteRio.LinkedPOS
                                           // The two null arguments are passed as no filter values.
                                           // Only the offices, the dates and the report type narrow
                                           // the data.
-                                          CClientContext.Current.LinkedPOS.RestuItemsSalesReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, out dtItemsSalesReportData);
+                                          CClientContext.Current.LinkedPOS.RestuItemsSalesReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, ref dtItemsSalesReportData);
                                       });
 
             //Add audit entry
@@ -388,8 +388,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_RestuSaleOrderReports_ItemsSalesAndReturnsReport_Click(object sender, EventArgs e)
         {
             //To check manage permissions
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enUserPermissions.CREATE_VIEW_EDIT_MANAGE_ORDERS,
-                                                                     (ushort)enUserPermissions.RESTURANT_TAKEAWAY_RETURNS) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK) !=
                                                                      enReturnCode.Success)
             {
                 enReturnCode returnCode = enReturnCode.ResourceAccessFailedMsg;
@@ -419,7 +419,7 @@ namespace ElteRio.LinkedPOS
                                       CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
                                       delegate
                                       {
-                                          CClientContext.Current.LinkedPOS.RestuItemsSalesAndReturnsReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, out dtRestuItemsSalesAndReturnsReportData);
+                                          CClientContext.Current.LinkedPOS.RestuItemsSalesAndReturnsReportData(GetSelectedOffices(), fromDate, toDate, null, itemSalesReportType, null, ref dtRestuItemsSalesAndReturnsReportData);
                                       });
 
             //Add audit entry
@@ -470,8 +470,8 @@ namespace ElteRio.LinkedPOS
         private void mnuReports_CustomerReprots_CustomerStatement_Report_Click(object sender, EventArgs e)
         {
             // For check Manage permissions
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enUserPermissions.CREATE_VIEW_EDIT_MANAGE_ORDERS,
-                                                                     (ushort)enUserPermissions.CREATE_VIEW_EDIT_MANAGE_CUSTOMER_INFO) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_CUSTOMER_PROFILE.PermissionIdPK) != enReturnCode.Success)
             {
                 // On a failed check this shows the same access-denied message as the order
                 // reports.
@@ -505,7 +505,7 @@ namespace ElteRio.LinkedPOS
                                       {
                                           // This builds the statement for the selected offices and
                                           // the dialog's customer and date range.
-                                          CClientContext.Current.LinkedPOS.CustomerStatementReport(GetSelectedOffices(), CustomerId, fromDate, toDate, out dtCustomerStatement);
+                                          CClientContext.Current.LinkedPOS.CustomerStatementReport(GetSelectedOffices(), CustomerId, fromDate, toDate, ref dtCustomerStatement);
                                       });
 
             string sAuditDescription = "";

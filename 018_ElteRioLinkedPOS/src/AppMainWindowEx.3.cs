@@ -34,8 +34,8 @@ namespace ElteRio.LinkedPOS
             // not only Access_Denied, is refused. The array mixes a permission set with permission
             // codes; changing which codes a screen needs means editing only this array.
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Accounting});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -66,8 +66,8 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_ACCOUNTING_PROPERTIES_AND_EQUIPMENT_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Accounting});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -88,8 +88,8 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_ACCOUNTING_TAX_PAID_ON_PURCHASES_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Accounting});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -110,8 +110,8 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_ACCOUNTING_TAX_COLLECTED_SALES_TAX_VAT_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Accounting});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -132,8 +132,8 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_ACCOUNTING_TAX_COLLECTED_SALARIES_AND_WAGES_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Accounting});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -156,9 +156,9 @@ namespace ElteRio.LinkedPOS
             // Expenses lists three entries, one more than most screens. Removing an entry changes
             // who can open the screen.
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Revd_Access_Expenses_And_Supplier_Payments
-                        , (ushort)enPermissionCode.Access_Expenses_And_Payments});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MAKE_PAYMENT_TO_SUPPPLIER.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_EXPENSES.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -183,9 +183,9 @@ namespace ElteRio.LinkedPOS
             // Staff payments shares Access_Expenses_And_Payments with the expenses screen but adds
             // its own code, so the two screens can be granted separately.
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Staff_Payments
-                        , (ushort)enPermissionCode.Access_Expenses_And_Payments});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_EXPENSES.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_EXPENSES.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -209,8 +209,8 @@ namespace ElteRio.LinkedPOS
             // Start of day, end of day and their history all use the same three entries. Changing
             // one usually means changing all three to keep them consistent.
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                    new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Start_EOD, (ushort)enPermissionCode.Access_StartEndOfDay});
+                    new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_START_OF_DAY_SUMMARY.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_END_OF_DAY_SUMMARY.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -231,8 +231,8 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_ACCOUNTING_END_OF_DAY_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                    new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Start_EOD, (ushort)enPermissionCode.Access_StartEndOfDay});
+                    new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_START_OF_DAY_SUMMARY.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_END_OF_DAY_SUMMARY.PermissionIdPK});
             if (returnCode != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.Access_Denied.ToString(),
@@ -269,8 +269,8 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_ACCOUNTING_START_END_OF_DAY_HISTORY_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Start_EOD, (ushort)enPermissionCode.Access_StartEndOfDay});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_START_OF_DAY_SUMMARY.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_END_OF_DAY_SUMMARY.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -300,8 +300,8 @@ namespace ElteRio.LinkedPOS
             // Accounting options is gated by Access_Configuration, not Access_Accounting, so
             // accounting users without configuration rights cannot open it.
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Configuration});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SYSTEM_SETTINGS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -322,9 +322,9 @@ namespace ElteRio.LinkedPOS
             // All master list screens need the same three entries. A new list screen should use
             // the same array to match.
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -346,9 +346,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_DEPARTMENTS_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -369,9 +369,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_SECTIONS_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -392,9 +392,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_CATEGORIES_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -415,9 +415,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_SUB_CATEGORIES_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -456,9 +456,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_BRANDS_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -479,9 +479,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_MANUFACTURERS_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -502,9 +502,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_PROPERTIES_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -525,9 +525,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_IDENTITY_TYPES_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -548,9 +548,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_BANKS_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -571,9 +571,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_CREDIT_CARDS_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {
@@ -594,9 +594,9 @@ namespace ElteRio.LinkedPOS
         private void mainMenu_LIST_DEBIT_CARDS_Click(object sender, EventArgs e)
         {
             enReturnCode returnCode = (enReturnCode)CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                new ushort[] { (ushort)enPermissionSet.OB_POS_Station_Based
-                        , (ushort)enPermissionCode.Access_Lists
-                        , (ushort)enPermissionCode.Modify_Lists});
+                new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_LOOKUP_LISTS.PermissionIdPK
+                        , (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_LOOKUP_LISTS.PermissionIdPK});
 
             if (returnCode != enReturnCode.OK)
             {

@@ -21,7 +21,7 @@ namespace ElteRio.LinkedPOS
 		private void mainMenu_LIST_MOBILE_MONEY_PROVIDERS_Click(object sender, EventArgs e)
 		{
 			// CHECK MOBILE MONEY PERMISSION.
-			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermission.FULL_ACCESS, enPermission.MOBILE_MONEY_LIST, enPermission.MOBILE_MONEY_EDIT) != enReturnCode.SUCCESSFUL)
+			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ACCOUNTS.PermissionIdPK) != enReturnCode.SUCCESSFUL)
 			{
 				// The denied text is looked up by the return code's name and receives the current
 				// language's mapped message as a second argument.
@@ -49,7 +49,7 @@ namespace ElteRio.LinkedPOS
 		private void mainMenu_LIST_EFT_SOURCES_Click(object sender, EventArgs e)
 		{
 			// CHECK PERMISSION.
-			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermission.FULL_ACCESS, enPermission.MOBILE_MONEY_LIST, enPermission.MOBILE_MONEY_EDIT) != enReturnCode.SUCCESSFUL)
+			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ACCOUNTS.PermissionIdPK) != enReturnCode.SUCCESSFUL)
 			{
 				Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_PERMISSION_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_PERMISSION_DENIED]), null);
 				return;
@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS
 		private void mainMenu_LIST_IMPORT_ITEMS_Click(object sender, EventArgs e)
 		{
 			// CHECK IMPORT ITEMS PERMISSION.
-			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermission.FULL_ACCESS, enPermission.ITEM_IMPORT) != enReturnCode.SUCCESSFUL)
+			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_ITEM.PermissionIdPK) != enReturnCode.SUCCESSFUL)
 			{
 				Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_PERMISSION_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_PERMISSION_DENIED]), null);
 				return;

@@ -36,7 +36,7 @@ namespace ElteRio.LinkedPOS
             // FullPermission is listed in every handler, so a full-permission user passes every
             // check here. The check runs before the control is created, so a refused user never
             // causes one to be built.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.BackOffice) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode._Ok)
             {
                 // A refused check shows the localized text for _ServerErr, resolved through MsgMap
                 // for the current language. It then returns with the panel unchanged.
@@ -63,7 +63,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_DD_BTN_ACCOUNTS_MOBILE_MONEY_ACCOUNTS_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.BackOffice) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -81,7 +81,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_PURCHASES_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.FinanceControl) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PURCHASE_ORDERS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS
         private void mainToolbar_BTN_INVENTORY_TRANSFERS_Click(object sender, EventArgs e)
         {
             // Any single inventory right is enough to open transfers, including read-only access.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.InventoryWrite, Right.InventoryRead, Right.InventoryReceive, Right.InventoryShipment) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_STOCK_TRANSFER.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_STOCK_TRANSFERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_APPROVE_STOCK_TRANSFER.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VERIFY_STOCK_TRANSFER.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
         private void mainToolbar_BTN_INVENTORY_RETURNS_Click(object sender, EventArgs e)
         {
             // Returns open for users with returns management or either price-change right.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.ReturnsManagement, Right.PriceChange, Right.PriceChangeManage) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_STOCK_RETURNS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_STOCK_RETURN.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_APPROVE_STOCK_RETURN.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -137,7 +137,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_INVENTORY_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.StockManagement) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_INVENTORY.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_PURCHASERETURNS_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.FinanceControl) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PURCHASE_ORDERS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_AUTO_ORDER_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.FinanceControl) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PURCHASE_ORDERS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -193,7 +193,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_INVENTORY_AUDIT_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.InventoryAudit) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_INVENTORY_AUDIT.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -211,7 +211,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_SALES_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.SalesHistoryRead) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -244,7 +244,7 @@ namespace ElteRio.LinkedPOS
         private void mainToolbar_DD_BTN_BRANCHES_INVENTORY_Click(object sender, EventArgs e)
         {
             // Branch screens accept either branch management or plain stock management.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.BranchManagement, Right.StockManagement) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_OFFICE_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_INVENTORY.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -264,7 +264,7 @@ namespace ElteRio.LinkedPOS
         {
             // Branch purchases use the same branch or stock rule as branch inventory, not
             // FinanceControl like head-office purchases.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.BranchManagement, Right.StockManagement) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_OFFICE_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_INVENTORY.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -286,7 +286,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_DD_BTN_BRANCHES_SALES_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.SalesHistoryRead) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -304,7 +304,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_DD_BTN_BRANCHES_ITEMS_SALES_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.SalesHistoryRead) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS
         {
             // The permission is passed as the literal 29 rather than a named Right. Keep it as it
             // is unless its meaning is confirmed.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, 29) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, 29) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -342,7 +342,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_DD_BTN_BRANCHES_RESTAURENT_SALES_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.SalesHistoryRead) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -361,7 +361,7 @@ namespace ElteRio.LinkedPOS
         private void mainToolbar_DD_BTN_BRANCHES_RESTAURENT_SALES_RETURNS_Click(object sender, EventArgs e)
         {
             // This uses the same literal 29 permission as the branch sale returns handler.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, 29) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, 29) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -379,7 +379,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_ITEMS_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.ProductsManagement) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ITEMS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -399,7 +399,7 @@ namespace ElteRio.LinkedPOS
         {
             // Products and deposit items are gated by TillManagement, while items and non-stock
             // items need ProductsManagement.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.TillManagement) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PRODUCTS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -417,7 +417,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_ITEMS_DEPOSIT_ITEMS_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.TillManagement) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PRODUCTS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -435,7 +435,7 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_ITEMS_NON_STOCK_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.ProductsManagement) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ITEMS.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 
@@ -454,7 +454,7 @@ namespace ElteRio.LinkedPOS
         private void mainToolbar_BTN_RESTAURANT_MENU_DESIGNER_Click(object sender, EventArgs e)
         {
             // Either table-plan right is enough, alongside full permission.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(Right.FullPermission, Right.TablePlanRelatedFeatures, Right.RestuTablesSection) != enReturnCode._Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_MENU_DESIGNER.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK) != enReturnCode._Ok)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
 

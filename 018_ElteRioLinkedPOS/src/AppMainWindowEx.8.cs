@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
 							// can be used to look up the open record. If the lookup fails, or
 							// returns a record that is null, has no id, or already has EndedOn
 							// set, exit goes ahead without asking.
-							if (IntegrationKit.CClientContext.Current.LinkedPOS.GetRegisterStartOfDayEntry(endOfDay.StartEndOfDayId, out record) == 
+							if (IntegrationKit.CClientContext.Current.LinkedPOS.GetRegisterStartOfDayEntry(endOfDay.StartEndOfDayId, ref record) == 
 								Exceptions.enReturnCode.Success && record != null)
 							{
 								if (!string.IsNullOrWhiteSpace(record.StartEndOfDayId) && !record.EndedOn.HasValue)
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS
 			{
 				CLRDataType = typeof(DateTime).ToString(),
 				ColumnName = "CreatedDate",
-				ContentType = Windows.enGridColumnContentType.DATE_TIME,
+				ContentType = Windows.enGridColumnContentType.DateTime,
 				Operator = "Between"
 			};
 
@@ -258,7 +258,7 @@ namespace ElteRio.LinkedPOS
 				{
 					CLRDataType = typeof(int).ToString(),
 					ColumnName = "OrderTypeIdFK",
-					ContentType = Windows.enGridColumnContentType.INTEGER,
+					ContentType = Windows.enGridColumnContentType.Number,
 					Operator = "EqualTo"
 				};
 
@@ -274,7 +274,7 @@ namespace ElteRio.LinkedPOS
 				() => {
 					// The fetch runs inside the wait dialog. dtBranchSalesData stays null if the
 					// call fails to fill it, and that null reaches the report window.
-					CClientContext.Current.LinkedPOS.GetBranchRetailSalesData(selectedOffices, filtersList?.Transform(), out dtBranchSalesData);
+					CClientContext.Current.LinkedPOS.GetBranchRetailSalesData(selectedOffices, filtersList?.Transform(), ref dtBranchSalesData);
 				});
 
 
@@ -375,7 +375,7 @@ namespace ElteRio.LinkedPOS
 						ObjectName = "SaleOrders",
 						CLRDataType = typeof(DateTime).ToString(),
 						ColumnName = "CreatedDate",
-						ContentType = Windows.enGridColumnContentType.DATE_TIME,
+						ContentType = Windows.enGridColumnContentType.DateTime,
 						Operator = "Between"
 					};
 
@@ -393,7 +393,7 @@ namespace ElteRio.LinkedPOS
 							ObjectName = "SaleOrders",
 							CLRDataType = typeof(int).ToString(),
 							ColumnName = "OrderTypeIdFK",
-							ContentType = Windows.enGridColumnContentType.INTEGER,
+							ContentType = Windows.enGridColumnContentType.Number,
 							Operator = "EqualTo"
 						};
 
@@ -406,7 +406,7 @@ namespace ElteRio.LinkedPOS
 
 					Windows.WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 						() => {
-							CClientContext.Current.LinkedPOS.GetBranchSaleDayWiseData(new List<int>() { selectedOffice.OfficeIdPK }, filtersList?.Transform(), out dtBranchSalesList);
+							CClientContext.Current.LinkedPOS.GetBranchSaleDayWiseData(new List<int>() { selectedOffice.OfficeIdPK }, filtersList?.Transform(), ref dtBranchSalesList);
 						});
 
 
@@ -599,7 +599,7 @@ namespace ElteRio.LinkedPOS
 						ObjectName = "SaleOrders",
 						CLRDataType = typeof(DateTime).ToString(),
 						ColumnName = "CreatedDate",
-						ContentType = Windows.enGridColumnContentType.DATE_TIME,
+						ContentType = Windows.enGridColumnContentType.DateTime,
 						Operator = "Between"
 					};
 
@@ -615,7 +615,7 @@ namespace ElteRio.LinkedPOS
 							ObjectName = "SaleOrders",
 							CLRDataType = typeof(int).ToString(),
 							ColumnName = "OrderTypeIdFK",
-							ContentType = Windows.enGridColumnContentType.INTEGER,
+							ContentType = Windows.enGridColumnContentType.Number,
 							Operator = "EqualTo"
 						};
 
@@ -628,7 +628,7 @@ namespace ElteRio.LinkedPOS
 
 					Windows.WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 						() => {
-							CClientContext.Current.LinkedPOS.GetBranchSaleItemWiseData(new List<int>() { selectedOffice.OfficeIdPK },filtersList?.Transform(), out dtBranchSalesItemWiseData);
+							CClientContext.Current.LinkedPOS.GetBranchSaleItemWiseData(new List<int>() { selectedOffice.OfficeIdPK },filtersList?.Transform(), ref dtBranchSalesItemWiseData);
 						});
 
 					//--Audit

@@ -42,7 +42,7 @@ namespace ElteRio.LinkedPOS
         {
             // CheckAnyPermissions passes if either permission is held; anything other than SUCCESS
             // stops the report before any dialog opens.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enUserPermissions.FULL_CONTROL, enUserPermissions.BRANCH_INVENTORY_REPORTS_SALES_DAY_WISE) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS]));
                 return;
@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS
                                 ObjectName = "SaleOrders",
                                 CLRDataType = typeof (int).ToString(),
                                 ColumnName = "OrderTypeIdFK",
-                                ContentType = enGridColumnContentType.Lookup,
+                                ContentType = enGridColumnContentType.ComboBox,
                                 Operator = "EqualTo"
                             };
                         // The order type value is added as a string, while the date values are
@@ -143,7 +143,7 @@ namespace ElteRio.LinkedPOS
                                                   // before the delegate completes.
                                                   CClientContext.Current.LinkedPOS.GetBranchSaleItemCategoryWiseData(
                                                       new List<int>() { _selectedOffice.OfficeIdPK }, selectedOfficeIdList, 
-                                                      filtersList.Transform(), out dtBranchSalesItemCategoryWiseData); 
+                                                      filtersList.Transform(), ref dtBranchSalesItemCategoryWiseData); 
                                               }
                                  );
                     // A null result becomes an empty table, so the pivot below runs on zero rows.
@@ -317,7 +317,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void mnuReports_BRANCHES_SALES_AND_RETURNS_DAY_WISE_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enUserPermissions.FULL_CONTROL, enUserPermissions.BRANCH_INVENTORY_REPORTS_SALES_DAY_WISE) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS]));
                 return;
@@ -388,7 +388,7 @@ namespace ElteRio.LinkedPOS
                             ObjectName = "SaleOrders",
                             CLRDataType = typeof(int).ToString(),
                             ColumnName = "OrderTypeIdFK",
-                            ContentType = enGridColumnContentType.Lookup,
+                            ContentType = enGridColumnContentType.ComboBox,
                             Operator = "EqualTo"
                         };
                         filter.Values.Add(
@@ -406,7 +406,7 @@ namespace ElteRio.LinkedPOS
                                                   // manager receives whatever the fetch leaves in it.
                                                   CClientContext.Current.LinkedPOS
                                                       .GetBranchSaleAndReturnsDayWiseData(
-                                                          new List<int>() { _selectedOffice.OfficeIdPK }, filtersList.Transform(), out dtPurchaseOrderList);
+                                                          new List<int>() { _selectedOffice.OfficeIdPK }, filtersList.Transform(), ref dtPurchaseOrderList);
                                               }
                                  );
 
@@ -450,7 +450,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void mnuReports_BRANCHES_SALES_ITEMS_SALES_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enUserPermissions.FULL_CONTROL, enUserPermissions.BRANCH_INVENTORY_REPORTS_ITEM_SALE_REPORT) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS]));
                 return;
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
                                               // range goes in as DateTime values rather than as
                                               // CFilter objects.
                                               CClientContext.Current.LinkedPOS.ItemsSalesSummaryReportData(new List<int>() { _selectedOffice.OfficeIdPK }, 
-                                                  fromDate, toDate, null, itemSalesReportType, null, out dtItemsSalesReportData);
+                                                  fromDate, toDate, null, itemSalesReportType, null, ref dtItemsSalesReportData);
                                           }
                          );
 
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void mnuReports_BRANCHES_SALES_ITEMS_SALES_AND_RETURNS_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enUserPermissions.FULL_CONTROL, enUserPermissions.BRANCH_INVENTORY_REPORTS_ITEM_SALE_REPORT) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_NO_ENOUGH_PERMISSIONS]));
                 return;
@@ -594,7 +594,7 @@ namespace ElteRio.LinkedPOS
                                               // ItemsSalesSummaryReportData, so the two reports
                                               // differ only in the data call and the print layout.
                                               CClientContext.Current.LinkedPOS.ItemsSalesAndReturnsReportData(new List<int>() { _selectedOffice.OfficeIdPK }, 
-                                                  fromDate, toDate, null, itemSalesReportType, null, out dtItemsSalesReportData); 
+                                                  fromDate, toDate, null, itemSalesReportType, null, ref dtItemsSalesReportData); 
                                           }
                          );
         

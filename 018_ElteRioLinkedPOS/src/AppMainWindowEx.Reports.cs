@@ -63,7 +63,7 @@ namespace ElteRio.LinkedPOS
                                             CClientContext.Current.LinkedPOS.ItemsPurchasesSummaryReportData(GetSelectedOffices(),
                                                                                                             fromDate, toDate, null,
                                                                                                             itemSalesReportType, null,
-                                                                                                            out dtItemsPurchasesReportData);
+                                                                                                            ref dtItemsPurchasesReportData);
                                         }
                                     );
 
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS
                                             // unchanged to the preview window.
                                             CClientContext.Current.LinkedPOS.SupplierStatementReport(GetSelectedOffices(), supplierId,
                                                                                                      fromDate, toDate,
-                                                                                                     out dtSupplierStatement);
+                                                                                                     ref dtSupplierStatement);
                                         }
                                     );
 
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS
                                             // Both out tables are filled by one call, so master
                                             // and detail come from the same fetch.
                                             CClientContext.Current.LinkedPOS.SupplierDetailedStatementReport(GetSelectedOffices(), supplierId,fromDate, toDate,
-                                                                                                     out dtSupplierMasterStatement, out dtSupplierDetailStatement);
+                                                                                                     ref dtSupplierMasterStatement, ref dtSupplierDetailStatement);
                                         }
                                     );
 
@@ -283,7 +283,7 @@ namespace ElteRio.LinkedPOS
                                         CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
                                         delegate
                                         {
-                                            retCode = CClientContext.Current.LinkedPOS.SuppliersCreditReport(GetSelectedOffices(), out dtSuppliersCreditReportData);
+                                            retCode = CClientContext.Current.LinkedPOS.SuppliersCreditReport(GetSelectedOffices(), ref dtSuppliersCreditReportData);
                                         }
                                     );
 
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS
                                             // The two -1 arguments are passed as fixed values.
                                             // Only the order type and the dates come from the
                                             // dialog.
-                                            CClientContext.Current.LinkedPOS.SaleOrdersListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, out dtBranchSalesList);
+                                            CClientContext.Current.LinkedPOS.SaleOrdersListReportData(GetSelectedOffices(), orderType, -1, -1, fromDate, toDate, ref dtBranchSalesList);
                                         }
                                     );
 
@@ -417,7 +417,7 @@ namespace ElteRio.LinkedPOS
                                             // The fetch is keyed by customer id, and the name is
                                             // used only for the audit text.
                                             CClientContext.Current.LinkedPOS.CustomerSaleOrdersReport(GetSelectedOffices(), customerId, fromDate, toDate,
-                                                                                                      out dtCustomerSalesSummary);
+                                                                                                      ref dtCustomerSalesSummary);
                                         }
                                     );
 
@@ -494,7 +494,7 @@ namespace ElteRio.LinkedPOS
                                         {
                                             // The order is fetched by number with a null first
                                             // key. saleOrder stays null until the call sets it.
-                                            CClientContext.Current.LinkedPOS.GetSaleOrder(out saleOrder,null,saleOrderNo);
+                                            CClientContext.Current.LinkedPOS.GetSaleOrder(ref saleOrder,null,saleOrderNo);
                                         }
                                     );
 

@@ -395,7 +395,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryOrderNum._ValueForeColor = SystemColors.ControlText;
             this.fldDeliveryOrderNum._ValueMaxLength = 100;
             this.fldDeliveryOrderNum._ValueMinLength = 0;
-            this.fldDeliveryOrderNum._ValueType = enTextBoxContentType.AnyText;
+            this.fldDeliveryOrderNum._ValueType = enTextBoxContentType.Text;
             this.fldDeliveryOrderNum.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldDeliveryOrderNum.Dock = DockStyle.Top;
             this.fldDeliveryOrderNum.IsInputTranslateable = true;
@@ -429,7 +429,7 @@ namespace ElteRio.LinkedPOS
             this.fldSupplier._ValueForeColor = SystemColors.ControlText;
             this.fldSupplier._ValueMaxLength = 100;
             this.fldSupplier._ValueMinLength = 1;
-            this.fldSupplier._ValueType = enTextBoxContentType.AnyText;
+            this.fldSupplier._ValueType = enTextBoxContentType.Text;
             this.fldSupplier.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldSupplier.Dock = DockStyle.Top;
             this.fldSupplier.IsInputTranslateable = true;
@@ -463,7 +463,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 100;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = enTextBoxContentType.AnyText;
+            this.fldReferenceNumber._ValueType = enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = DockStyle.Top;
             this.fldReferenceNumber.IsInputTranslateable = true;
@@ -497,7 +497,7 @@ namespace ElteRio.LinkedPOS
             this.fldPurchaseOrderNumber._ValueForeColor = SystemColors.ControlText;
             this.fldPurchaseOrderNumber._ValueMaxLength = 100;
             this.fldPurchaseOrderNumber._ValueMinLength = 1;
-            this.fldPurchaseOrderNumber._ValueType = enTextBoxContentType.AnyText;
+            this.fldPurchaseOrderNumber._ValueType = enTextBoxContentType.Text;
             this.fldPurchaseOrderNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldPurchaseOrderNumber.Dock = DockStyle.Top;
             this.fldPurchaseOrderNumber.IsInputTranslateable = true;
@@ -543,7 +543,7 @@ namespace ElteRio.LinkedPOS
             this.fldTotal._Mandatory = false;
             this.fldTotal._MaximumValue = new decimal(new int[] { -1, -1, -1, 0 });
             this.fldTotal._MinimumValue = new decimal(new int[] { -1, -1, -1, -2147483648 });
-            this.fldTotal._NumericContentType = enDecimalContentType.Currency;
+            this.fldTotal._NumericContentType = enDecimalContentType.Amount;
             this.fldTotal._ReadOnly = true;
             this.fldTotal._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldTotal._ValueForeColor = SystemColors.ControlText;
@@ -574,7 +574,7 @@ namespace ElteRio.LinkedPOS
             this.fldSubTotal._Mandatory = false;
             this.fldSubTotal._MaximumValue = new decimal(new int[] { -1, -1, -1, 0 });
             this.fldSubTotal._MinimumValue = new decimal(new int[] { -1, -1, -1, -2147483648 });
-            this.fldSubTotal._NumericContentType = enDecimalContentType.Currency;
+            this.fldSubTotal._NumericContentType = enDecimalContentType.Amount;
             this.fldSubTotal._ReadOnly = true;
             this.fldSubTotal._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldSubTotal._ValueForeColor = SystemColors.ControlText;
@@ -605,7 +605,7 @@ namespace ElteRio.LinkedPOS
             this.fldExpenses._Mandatory = false;
             this.fldExpenses._MaximumValue = new decimal(new int[] { -1, -1, -1, 0 });
             this.fldExpenses._MinimumValue = new decimal(new int[] { -1, -1, -1, -2147483648 });
-            this.fldExpenses._NumericContentType = enDecimalContentType.Currency;
+            this.fldExpenses._NumericContentType = enDecimalContentType.Amount;
             this.fldExpenses._ReadOnly = true;
             this.fldExpenses._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldExpenses._ValueForeColor = SystemColors.ControlText;
@@ -761,7 +761,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn3.ContentType = enGridColumnContentType.Integer;
+            cGridColumn3.ContentType = enGridColumnContentType.Number;
             cGridColumn3.DataPropertyName = "DemandedQuantity";
             cGridColumn3.DisplayFormat = "0";
             cGridColumn3.DisplayName = "DEMANDED_QUANTITY";
@@ -778,7 +778,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn4.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "PricePerUnit";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "PRICE";
@@ -794,7 +794,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn5.ContentType = enGridColumnContentType.Integer;
+            cGridColumn5.ContentType = enGridColumnContentType.Number;
             cGridColumn5.DataPropertyName = "DeliveredReceivedQuantity";
             cGridColumn5.DisplayFormat = "0";
             cGridColumn5.DisplayName = "RECEIVED_QUANTITY";
@@ -811,7 +811,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn6.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "ItemGrandTotal";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "ITEM_TOTAL";
@@ -827,7 +827,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn7.ContentType = enGridColumnContentType.Integer;
+            cGridColumn7.ContentType = enGridColumnContentType.Number;
             cGridColumn7.DataPropertyName = "AcceptedQuantity";
             cGridColumn7.DisplayFormat = "0";
             cGridColumn7.DisplayName = "ACCEPTED_QUANTITY";
@@ -844,7 +844,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn8.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn8.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn8.DataPropertyName = "AcceptedTotal";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "ACCEPTED_TOTAL";
@@ -860,7 +860,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn9.ContentType = enGridColumnContentType.Integer;
+            cGridColumn9.ContentType = enGridColumnContentType.Number;
             cGridColumn9.DataPropertyName = "RejectedQuantity";
             cGridColumn9.DisplayFormat = "0";
             cGridColumn9.DisplayName = "REJECTED_QUANTITY";
@@ -877,7 +877,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn10.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn10.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn10.DataPropertyName = "RejectedTotal";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "REJECTED_TOTAL";
@@ -998,7 +998,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.AllowFilter = true;
             cGridColumn13.AllowSorting = true;
             cGridColumn13.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn13.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn13.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn13.DataPropertyName = "ExpenseAmount";
             cGridColumn13.DisplayFormat = "0.00";
             cGridColumn13.DisplayName = "AMOUNT";
@@ -1081,7 +1081,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 100;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = enTextBoxContentType.AnyText;
+            this.fldComments._ValueType = enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = DockStyle.Top;
             this.fldComments.Location = new Point(6, 6);

@@ -147,7 +147,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 255;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = enTextBoxContentType.Generic;
+            this.fldComments._ValueType = enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldComments.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -186,7 +186,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = enTextBoxContentType.Generic;
+            this.fldCity._ValueType = enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = enTextBoxContentType.Generic;
+            this.fldAddress._ValueType = enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -266,7 +266,7 @@ namespace ElteRio.LinkedPOS
             this.fldBranchName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldBranchName._ValueMaxLength = 100;
             this.fldBranchName._ValueMinLength = 0;
-            this.fldBranchName._ValueType = enTextBoxContentType.Generic;
+            this.fldBranchName._ValueType = enTextBoxContentType.Text;
             this.fldBranchName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldBranchName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldBranchName.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -306,7 +306,7 @@ namespace ElteRio.LinkedPOS
             this.fldBankName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldBankName._ValueMaxLength = 100;
             this.fldBankName._ValueMinLength = 0;
-            this.fldBankName._ValueType = enTextBoxContentType.Generic;
+            this.fldBankName._ValueType = enTextBoxContentType.Text;
             this.fldBankName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldBankName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldBankName.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -346,7 +346,7 @@ namespace ElteRio.LinkedPOS
             this.fldAccountTitle._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountTitle._ValueMaxLength = 100;
             this.fldAccountTitle._ValueMinLength = 0;
-            this.fldAccountTitle._ValueType = enTextBoxContentType.Generic;
+            this.fldAccountTitle._ValueType = enTextBoxContentType.Text;
             this.fldAccountTitle.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -386,7 +386,7 @@ namespace ElteRio.LinkedPOS
             this.fldIBAN._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldIBAN._ValueMaxLength = 100;
             this.fldIBAN._ValueMinLength = 0;
-            this.fldIBAN._ValueType = enTextBoxContentType.Generic;
+            this.fldIBAN._ValueType = enTextBoxContentType.Text;
             this.fldIBAN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldIBAN.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldIBAN.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -426,7 +426,7 @@ namespace ElteRio.LinkedPOS
             this.fldAccountNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountNumber._ValueMaxLength = 100;
             this.fldAccountNumber._ValueMinLength = 0;
-            this.fldAccountNumber._ValueType = enTextBoxContentType.Generic;
+            this.fldAccountNumber._ValueType = enTextBoxContentType.Text;
             this.fldAccountNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -488,7 +488,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldAmount._NumericContentType = enDecimalContentType.DecimalPositive;
+            this.fldAmount._NumericContentType = enDecimalContentType.Default;
             this.fldAmount._Value = new decimal(new int[] {
             0,
             0,

@@ -328,7 +328,7 @@ namespace ElteRio.LinkedPOS
             this.fldEmail._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldEmail._ValueMaxLength = 100;
             this.fldEmail._ValueMinLength = 0;
-            this.fldEmail._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldEmail._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldEmail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldEmail.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldEmail.IsInputTranslateable = true;
@@ -366,7 +366,7 @@ namespace ElteRio.LinkedPOS
             this.fldSWIFTCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSWIFTCode._ValueMaxLength = 100;
             this.fldSWIFTCode._ValueMinLength = 0;
-            this.fldSWIFTCode._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldSWIFTCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSWIFTCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSWIFTCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSWIFTCode.IsInputTranslateable = true;
@@ -404,7 +404,7 @@ namespace ElteRio.LinkedPOS
             this.fldBranchName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldBranchName._ValueMaxLength = 100;
             this.fldBranchName._ValueMinLength = 1;
-            this.fldBranchName._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldBranchName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldBranchName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldBranchName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldBranchName.IsInputTranslateable = true;
@@ -442,7 +442,7 @@ namespace ElteRio.LinkedPOS
             this.fldBranchCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldBranchCode._ValueMaxLength = 100;
             this.fldBranchCode._ValueMinLength = 0;
-            this.fldBranchCode._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldBranchCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldBranchCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldBranchCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldBranchCode.IsInputTranslateable = true;
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
             this.fldBankName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldBankName._ValueMaxLength = 100;
             this.fldBankName._ValueMinLength = 1;
-            this.fldBankName._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldBankName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldBankName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldBankName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldBankName.IsInputTranslateable = true;
@@ -534,7 +534,7 @@ namespace ElteRio.LinkedPOS
             this.fldAccountTitle._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountTitle._ValueMaxLength = 100;
             this.fldAccountTitle._ValueMinLength = 1;
-            this.fldAccountTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAccountTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAccountTitle.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountTitle.IsInputTranslateable = true;
@@ -572,7 +572,7 @@ namespace ElteRio.LinkedPOS
             this.fldIBAN._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldIBAN._ValueMaxLength = 100;
             this.fldIBAN._ValueMinLength = 1;
-            this.fldIBAN._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldIBAN._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldIBAN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldIBAN.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldIBAN.IsInputTranslateable = true;
@@ -610,7 +610,7 @@ namespace ElteRio.LinkedPOS
             this.fldAccountNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountNumber._ValueMaxLength = 100;
             this.fldAccountNumber._ValueMinLength = 1;
-            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAccountNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountNumber.IsInputTranslateable = true;
@@ -687,7 +687,7 @@ namespace ElteRio.LinkedPOS
             this.fldStateOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStateOrProvince._ValueMaxLength = 100;
             this.fldStateOrProvince._ValueMinLength = 0;
-            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStateOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStateOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStateOrProvince.IsInputTranslateable = true;
@@ -725,7 +725,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 1;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.IsInputTranslateable = true;
@@ -763,7 +763,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 255;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Location = new System.Drawing.Point(6, 96);
@@ -801,7 +801,7 @@ namespace ElteRio.LinkedPOS
             this.fldFax._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldFax._ValueMaxLength = 100;
             this.fldFax._ValueMinLength = 0;
-            this.fldFax._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldFax._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldFax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldFax.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldFax.IsInputTranslateable = true;
@@ -839,7 +839,7 @@ namespace ElteRio.LinkedPOS
             this.fldPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPhone._ValueMaxLength = 100;
             this.fldPhone._ValueMinLength = 1;
-            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPhone.IsInputTranslateable = true;

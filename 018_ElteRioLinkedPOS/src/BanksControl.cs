@@ -232,7 +232,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 400;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -260,7 +260,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 100;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridBanks._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2};

@@ -66,6 +66,28 @@ namespace ElteRio.LinkedPOS
 
         public bool IsDirty { get; set; }
 
+        /// <summary>
+        /// Outcome of the loyalty work after the order was saved; the order itself stays saved.
+        /// </summary>
+        public int RetCode { get; set; }
+
+        public string RetMsg { get; set; }
+
+        /// <summary>
+        /// True while the loyalty settings reward spending, i.e. the order earns points.
+        /// </summary>
+        public bool LoyaltyPointsEarningProcessRequired
+        {
+            get { return CRuntimeSettings.RewardLoyaltyPoints > 0.0M && CRuntimeSettings.ForEveryAmountSpent > 0.0M; }
+        }
+
+        /// <summary>
+        /// 1 when the order is paid in part with LoyaltyPointsRedeemed points.
+        /// </summary>
+        public int HasUsedLoyaltyPoints { get; set; }
+
+        public decimal LoyaltyPointsRedeemed { get; set; }
+
         public VMSaleOrderEx()
         {
             m_PaymentEntryCollection = new CPamentEntryCollection();

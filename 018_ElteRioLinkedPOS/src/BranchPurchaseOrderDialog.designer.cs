@@ -460,7 +460,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-      this.fldTotalQuantity._NumericContentType = Windows.enDecimalContentType.Positive;
+      this.fldTotalQuantity._NumericContentType = Windows.enDecimalContentType.Default;
       this.fldTotalQuantity._ReadOnly = true;
       this.fldTotalQuantity._Value = new decimal(new int[] {
             0,
@@ -508,7 +508,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-      this.fldGrandTotal._NumericContentType = Windows.enDecimalContentType.Positive;
+      this.fldGrandTotal._NumericContentType = Windows.enDecimalContentType.Default;
       this.fldGrandTotal._ReadOnly = true;
       this.fldGrandTotal._Value = new decimal(new int[] {
             0,
@@ -556,7 +556,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-      this.fldSubTotal._NumericContentType = Windows.enDecimalContentType.Positive;
+      this.fldSubTotal._NumericContentType = Windows.enDecimalContentType.Default;
       this.fldSubTotal._ReadOnly = true;
       this.fldSubTotal._Value = new decimal(new int[] {
             0,
@@ -604,7 +604,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-      this.fldTaxOrTax._NumericContentType = Windows.enDecimalContentType.Positive;
+      this.fldTaxOrTax._NumericContentType = Windows.enDecimalContentType.Default;
       this.fldTaxOrTax._ReadOnly = true;
       this.fldTaxOrTax._Value = new decimal(new int[] {
             0,
@@ -664,7 +664,7 @@ namespace ElteRio.LinkedPOS
       colDef15.AllowFilter = true;
       colDef15.AllowSorting = true;
       colDef15.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colDef15.ContentType =Windows.enGridColumnContentType.String;
+      colDef15.ContentType =Windows.enGridColumnContentType.Text;
       colDef15.DataPropertyName = "ReferenceNumber";
       colDef15.DisplayFormat = "";
       colDef15.DisplayName = "REFERENCE_NUMBER";
@@ -673,7 +673,7 @@ namespace ElteRio.LinkedPOS
       colDef15.ReadOnly = true;
       colDef15.Visible = true;
       colDef15.Width = 200;
-      colDef15.WidthStyle =Windows.enColumnWidthStyle.FillRemaining;
+      colDef15.WidthStyle =Windows.enColumnWidthStyle.Resizable;
       colDef16._Increment = new decimal(new int[] {
             1,
             0,
@@ -692,7 +692,7 @@ namespace ElteRio.LinkedPOS
       colDef16.AllowFilter = true;
       colDef16.AllowSorting = true;
       colDef16.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      colDef16.ContentType =Windows.enGridColumnContentType.Integer;
+      colDef16.ContentType =Windows.enGridColumnContentType.Number;
       colDef16.DataPropertyName = "PurchasedQuantity";
       colDef16.DisplayFormat = "0";
       colDef16.DisplayName = "TOTAL_QUANTITY";
@@ -701,7 +701,7 @@ namespace ElteRio.LinkedPOS
       colDef16.ReadOnly = true;
       colDef16.Visible = true;
       colDef16.Width = 100;
-      colDef16.WidthStyle =Windows.enColumnWidthStyle.FillRemaining;
+      colDef16.WidthStyle =Windows.enColumnWidthStyle.Resizable;
       colDef17._DecimalPlaces = 2;
       colDef17._Increment = new decimal(new int[] {
             5,
@@ -721,7 +721,7 @@ namespace ElteRio.LinkedPOS
       colDef17.AllowFilter = true;
       colDef17.AllowSorting = true;
       colDef17.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      colDef17.ContentType =Windows.enGridColumnContentType.Money;
+      colDef17.ContentType =Windows.enGridColumnContentType.Amount;
       colDef17.DataPropertyName = "GrandSubTotal";
       colDef17.DisplayFormat = "0.00";
       colDef17.DisplayName = "SUB_TOTAL";
@@ -730,7 +730,7 @@ namespace ElteRio.LinkedPOS
       colDef17.ReadOnly = true;
       colDef17.Visible = true;
       colDef17.Width = 100;
-      colDef17.WidthStyle =Windows.enColumnWidthStyle.FillRemaining;
+      colDef17.WidthStyle =Windows.enColumnWidthStyle.Resizable;
       colDef18._DecimalPlaces = 2;
       colDef18._Increment = new decimal(new int[] {
             5,
@@ -750,7 +750,7 @@ namespace ElteRio.LinkedPOS
       colDef18.AllowFilter = true;
       colDef18.AllowSorting = true;
       colDef18.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      colDef18.ContentType =Windows.enGridColumnContentType.Money;
+      colDef18.ContentType =Windows.enGridColumnContentType.Amount;
       colDef18.DataPropertyName = "GrandTaxAmount";
       colDef18.DisplayFormat = "0.00";
       colDef18.DisplayName = "TAX_VAT";
@@ -759,7 +759,7 @@ namespace ElteRio.LinkedPOS
       colDef18.ReadOnly = true;
       colDef18.Visible = true;
       colDef18.Width = 100;
-      colDef18.WidthStyle =Windows.enColumnWidthStyle.FillRemaining;
+      colDef18.WidthStyle =Windows.enColumnWidthStyle.Resizable;
       colDef19._DecimalPlaces = 2;
       colDef19._Increment = new decimal(new int[] {
             5,
@@ -779,7 +779,7 @@ namespace ElteRio.LinkedPOS
       colDef19.AllowFilter = true;
       colDef19.AllowSorting = true;
       colDef19.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      colDef19.ContentType =Windows.enGridColumnContentType.Money;
+      colDef19.ContentType =Windows.enGridColumnContentType.Amount;
       colDef19.DataPropertyName = "GrandTotal";
       colDef19.DisplayFormat = "0.00";
       colDef19.DisplayName = "GRAND_TOTAL";
@@ -788,7 +788,7 @@ namespace ElteRio.LinkedPOS
       colDef19.ReadOnly = true;
       colDef19.Visible = true;
       colDef19.Width = 100;
-      colDef19.WidthStyle =Windows.enColumnWidthStyle.FillRemaining;
+      colDef19.WidthStyle =Windows.enColumnWidthStyle.Resizable;
       colDef20._Increment = new decimal(new int[] {
             1,
             0,
@@ -816,7 +816,7 @@ namespace ElteRio.LinkedPOS
       colDef20.ReadOnly = true;
       colDef20.Visible = true;
       colDef20.Width = 150;
-      colDef20.WidthStyle = Windows.enColumnWidthStyle.FillRemaining;
+      colDef20.WidthStyle = Windows.enColumnWidthStyle.Resizable;
       colDef21._Increment = new decimal(new int[] {
             1,
             0,
@@ -835,7 +835,7 @@ namespace ElteRio.LinkedPOS
       colDef21.AllowFilter = true;
       colDef21.AllowSorting = true;
       colDef21.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colDef21.ContentType = Windows.enGridColumnContentType.String;
+      colDef21.ContentType = Windows.enGridColumnContentType.Text;
       colDef21.DataPropertyName = "CreatedByUserName";
       colDef21.DisplayFormat = "";
       colDef21.DisplayName = "CREATED_BY";
@@ -844,7 +844,7 @@ namespace ElteRio.LinkedPOS
       colDef21.ReadOnly = true;
       colDef21.Visible = true;
       colDef21.Width = 150;
-      colDef21.WidthStyle = Windows.enColumnWidthStyle.FillRemaining;
+      colDef21.WidthStyle = Windows.enColumnWidthStyle.Resizable;
       colDef22._Increment = new decimal(new int[] {
             1,
             0,
@@ -863,7 +863,7 @@ namespace ElteRio.LinkedPOS
       colDef22.AllowFilter = true;
       colDef22.AllowSorting = true;
       colDef22.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colDef22.ContentType = Windows.enGridColumnContentType.String;
+      colDef22.ContentType = Windows.enGridColumnContentType.Text;
       colDef22.DataPropertyName = "CompletedOnDateTime";
       colDef22.DisplayFormat = "";
       colDef22.DisplayName = "COMPLETED_DATE";
@@ -872,7 +872,7 @@ namespace ElteRio.LinkedPOS
       colDef22.ReadOnly = true;
       colDef22.Visible = true;
       colDef22.Width = 150;
-      colDef22.WidthStyle = Windows.enColumnWidthStyle.FillRemaining;
+      colDef22.WidthStyle = Windows.enColumnWidthStyle.Resizable;
       colDef23._Increment = new decimal(new int[] {
             1,
             0,
@@ -891,7 +891,7 @@ namespace ElteRio.LinkedPOS
       colDef23.AllowFilter = true;
       colDef23.AllowSorting = true;
       colDef23.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colDef23.ContentType =Windows.enGridColumnContentType.String;
+      colDef23.ContentType =Windows.enGridColumnContentType.Text;
       colDef23.DataPropertyName = "CompletedByUserName";
       colDef23.DisplayFormat = "";
       colDef23.DisplayName = "COMPLETED_BY";
@@ -900,7 +900,7 @@ namespace ElteRio.LinkedPOS
       colDef23.ReadOnly = true;
       colDef23.Visible = true;
       colDef23.Width = 150;
-      colDef23.WidthStyle =Windows.enColumnWidthStyle.FillRemaining;
+      colDef23.WidthStyle =Windows.enColumnWidthStyle.Resizable;
       colDef24._Increment = new decimal(new int[] {
             1,
             0,
@@ -919,7 +919,7 @@ namespace ElteRio.LinkedPOS
       colDef24.AllowFilter = true;
       colDef24.AllowSorting = true;
       colDef24.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colDef24.ContentType =Windows.enGridColumnContentType.String;
+      colDef24.ContentType =Windows.enGridColumnContentType.Text;
       colDef24.DataPropertyName = "PurchaseOrderStatusName";
       colDef24.DisplayFormat = "";
       colDef24.DisplayName = "STATUS";
@@ -928,7 +928,7 @@ namespace ElteRio.LinkedPOS
       colDef24.ReadOnly = true;
       colDef24.Visible = true;
       colDef24.Width = 100;
-      colDef24.WidthStyle =Windows.enColumnWidthStyle.FillRemaining;
+      colDef24.WidthStyle =Windows.enColumnWidthStyle.Resizable;
       this.GridGRN._Columns = new ElteRio.Windows.CGridColumn[] {
         colDef15,
         colDef16,

@@ -144,7 +144,7 @@ namespace ElteRio.LinkedPOS
                     if (m_Zapper == null)
                     {
                         VMAddOnsAndIntegrations addOn = null;
-                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_PAYMENTS, PAYMENTS_ZAPPER, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, out addOn) == enReturnCode.NoError)
+                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_PAYMENTS, PAYMENTS_ZAPPER, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, ref addOn) == enReturnCode.NoError)
                         {
                             if (addOn != null)
                                 m_Zapper = new CZapper(addOn);
@@ -160,7 +160,7 @@ namespace ElteRio.LinkedPOS
                     if (m_Shopify == null)
                     {
                         VMAddOnsAndIntegrations addOn = null;
-                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_E_COMMERCE, E_COMMERCE_SHOPIFY, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, out addOn) == enReturnCode.NoError)
+                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_E_COMMERCE, E_COMMERCE_SHOPIFY, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, ref addOn) == enReturnCode.NoError)
                         {
                             if (addOn != null)
                                 m_Shopify = new CShopify(addOn);
@@ -175,7 +175,7 @@ namespace ElteRio.LinkedPOS
                     if (m_Daraz == null)
                     {
                         VMAddOnsAndIntegrations addOn = null;
-                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_E_COMMERCE, E_COMMERCE_DARAZ, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, out addOn) == enReturnCode.NoError)
+                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_E_COMMERCE, E_COMMERCE_DARAZ, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, ref addOn) == enReturnCode.NoError)
                         {
                             if (addOn != null)
                                 m_Daraz = new CDaraz(addOn);
@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS
                     if (m_PRAL == null)
                     {
                         VMAddOnsAndIntegrations addOn = null;
-                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_TAX_AND_REVENUE, TAX_AND_REVENUE_PRAL, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, out addOn) == enReturnCode.NoError)
+                        if (CClientContext.Current.LinkedPOS.GetIntegration(CATEGORY_TAX_AND_REVENUE, TAX_AND_REVENUE_PRAL, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, ref addOn) == enReturnCode.NoError)
                         {
                             if (addOn != null)
                                 m_PRAL = new CPRAL.CPRAL(addOn);

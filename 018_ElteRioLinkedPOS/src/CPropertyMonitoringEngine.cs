@@ -107,7 +107,7 @@ namespace ElteRio.LinkedPOS
                 // or tomorrow.
                 filter = new CFilter {
                     ColumnName = "PropertyReservationStatusIdFK",
-                    ContentType = enGridColumnContentType.Enumeration,
+                    ContentType = enGridColumnContentType.ComboBox,
                     CLRDataType = typeof(int).ToString(),
                     Operator = "EqualTo"
                 };
@@ -115,7 +115,7 @@ namespace ElteRio.LinkedPOS
                 filters.Add(filter);
                 filter = new CFilter {
                     ColumnName = "ReserveTo",
-                    ContentType = enGridColumnContentType.CustomDate,
+                    ContentType = enGridColumnContentType.Date,
                     CLRDataType = typeof(DateTime).ToString(),
                     Operator = "Between"
                 };
@@ -140,7 +140,7 @@ namespace ElteRio.LinkedPOS
                 // the same two-day range.
                 filter = new CFilter {
                     ColumnName = "PropertyReservationStatusIdFK",
-                    ContentType = enGridColumnContentType.Enumeration,
+                    ContentType = enGridColumnContentType.ComboBox,
                     CLRDataType = typeof(int).ToString(),
                     Operator = "EqualTo"
                 };
@@ -148,7 +148,7 @@ namespace ElteRio.LinkedPOS
                 filters.Add(filter);
                 filter = new CFilter {
                     ColumnName = "ReserveFrom",
-                    ContentType = enGridColumnContentType.CustomDate,
+                    ContentType = enGridColumnContentType.Date,
                     CLRDataType = typeof(DateTime).ToString(),
                     Operator = "Between"
                 };

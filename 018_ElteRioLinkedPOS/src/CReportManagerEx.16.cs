@@ -141,7 +141,7 @@ namespace ElteRio.LinkedPOS
                 var paymentModeIdKey = 0;
                 // The id is assigned inside the condition, so the lookups in each branch use the
                 // mode being tested.
-                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)KnownPaymentModes.Cash))
+                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)ElteRio.LinkedPOS.Common.enPaymentMode.CASH))
                 {
                     report.SetParameterValue( "valPaymentModeCash", dictPaymentModeNamesById[ paymentModeIdKey]);
                     report.SetParameterValue( "valPaymentModeCashTotalDue", dictTotalsByPaymentMode[ paymentModeIdKey]["GrandTotal"]);
@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS
                     report.SetParameterValue( "valPaymentModeCashTotalPaid", 0);
                     report.SetParameterValue( "valPaymentModeCashTotalUnpaid", 0);
                 }
-                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)KnownPaymentModes.DebitCard))
+                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)ElteRio.LinkedPOS.Common.enPaymentMode.DEBITCARD))
                 {
                     report.SetParameterValue( "valPaymentModeDebitCard", dictPaymentModeNamesById[ paymentModeIdKey]);
                     report.SetParameterValue( "valPaymentModeDebitCardTotalDue", dictTotalsByPaymentMode[ paymentModeIdKey]["GrandTotal"]);
@@ -169,7 +169,7 @@ namespace ElteRio.LinkedPOS
                     report.SetParameterValue( "valPaymentModeDebitCardTotalPaid", 0);
                     report.SetParameterValue( "valPaymentModeDebitCardTotalUnpaid", 0);
                 }
-                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)KnownPaymentModes.CreditCard))
+                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)ElteRio.LinkedPOS.Common.enPaymentMode.CREDITCARD))
                 {
                     report.SetParameterValue( "valPaymentModeCreditCard", dictPaymentModeNamesById[ paymentModeIdKey]);
                     report.SetParameterValue( "valPaymentModeCreditCardTotalDue", dictTotalsByPaymentMode[ paymentModeIdKey]["GrandTotal"]);
@@ -183,7 +183,7 @@ namespace ElteRio.LinkedPOS
                     report.SetParameterValue( "valPaymentModeCreditCardTotalPaid", 0);
                     report.SetParameterValue( "valPaymentModeCreditCardTotalUnpaid", 0);
                 }
-                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)KnownPaymentModes.MobileMoney))
+                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)ElteRio.LinkedPOS.Common.enPaymentMode.MOBILEMONEY))
                 {
                     report.SetParameterValue( "valPaymentModeMobileMoney", dictPaymentModeNamesById[ paymentModeIdKey]);
                     report.SetParameterValue( "valPaymentModeMobileMoneyTotalDue", dictTotalsByPaymentMode[ paymentModeIdKey]["GrandTotal"]);
@@ -197,7 +197,7 @@ namespace ElteRio.LinkedPOS
                     report.SetParameterValue( "valPaymentModeMobileMoneyTotalPaid", 0);
                     report.SetParameterValue( "valPaymentModeMobileMoneyTotalUnpaid", 0);
                 }
-                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)KnownPaymentModes.Partial))
+                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)ElteRio.LinkedPOS.Common.enPaymentMode.PARTIAL))
                 {
                     report.SetParameterValue( "valPaymentModePartial", dictPaymentModeNamesById[ paymentModeIdKey]);
                     report.SetParameterValue( "valPaymentModePartialTotalDue", dictTotalsByPaymentMode[ paymentModeIdKey]["GrandTotal"]);
@@ -211,7 +211,7 @@ namespace ElteRio.LinkedPOS
                     report.SetParameterValue( "valPaymentModePartialTotalPaid", 0);
                     report.SetParameterValue( "valPaymentModePartialTotalUnpaid", 0);
                 }
-                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)KnownPaymentModes.Multiple))
+                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)ElteRio.LinkedPOS.Common.enPaymentMode.MULTIPLE))
                 {
                     report.SetParameterValue( "valPaymentModeMultiple", dictPaymentModeNamesById[ paymentModeIdKey]);
                     report.SetParameterValue( "valPaymentModeMultipleTotalDue", dictTotalsByPaymentMode[ paymentModeIdKey]["GrandTotal"]);
@@ -227,7 +227,7 @@ namespace ElteRio.LinkedPOS
                 }
                 // Rows without a payment mode id fell into id 0 above, and whether they appear
                 // here depends on the numeric value of KnownPaymentModes.None.
-                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)KnownPaymentModes.None))
+                if ( dictPaymentModeNamesById.ContainsKey( paymentModeIdKey = (int)ElteRio.LinkedPOS.Common.enPaymentMode.NONE))
                 {
                     report.SetParameterValue( "valPaymentModeNone", dictPaymentModeNamesById[ paymentModeIdKey]);
                     report.SetParameterValue( "valPaymentModeNoneTotalDue", dictTotalsByPaymentMode[ paymentModeIdKey]["GrandTotal"]);
@@ -423,7 +423,7 @@ namespace ElteRio.LinkedPOS
                     // Rows without an item name are dropped, because the name is the grouping key.
                     if ( !String.IsNullOrWhiteSpace( itemName))
                     {
-                        if( orderType == (int)OrderTypes.Order)
+                        if( orderType == (int)1)
                         {
                             // In the first row for a name, the values are taken as they are.
                             if ( !dictSales.ContainsKey( itemName))
@@ -445,7 +445,7 @@ namespace ElteRio.LinkedPOS
                                     itemTotal + dictSales[ itemName].Item7);
                             }
                         }
-                        else if( orderType == (int)OrderTypes.Return)
+                        else if( orderType == (int)-1)
                         {
                             // Returns are kept apart from sales, so an item that was both sold and
                             // returned appears on two lines.

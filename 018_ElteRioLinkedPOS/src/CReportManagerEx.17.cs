@@ -282,11 +282,11 @@ namespace ElteRio.LinkedPOS
                             report.SetParameterValue("lblHeading", lblHeading);
                             // Dine-in covers both regular dining and OTHER; every remaining order
                             // type prints as take-away.
-                            if (_OrderSourceType == (int)enSaleInvoiceType.REGULAR_DELIVERY)
+                            if (_OrderSourceType == (int)enRestuOrderSourceType.Delivery)
                             {
                                 report.SetParameterValue("lblOrderType", "DELIVERY".GetTextByName("Delivery"));
                             }
-                            else if (_OrderSourceType == (int)enSaleInvoiceType.REGULAR_DINING || _OrderSourceType == (int)enSaleInvoiceType.OTHER)
+                            else if (_OrderSourceType == (int)enRestuOrderSourceType.TableService || _OrderSourceType == (int)enRestuOrderSourceType.RoomService)
                             {
                                 report.SetParameterValue("lblOrderType", "DINE_IN".GetTextByName("Dine-In"));
                             }

@@ -55,7 +55,7 @@ namespace ElteRio.LinkedPOS
                 if (_PurchaseAutoOrder.SupplierAccount == null && !string.IsNullOrWhiteSpace(_PurchaseAutoOrder.SupplierAccountIdPK))
                 {
                     VMAccounts _Account = null;
-                    CClientContext.Current.LinkedPOS.GetAccount(_PurchaseAutoOrder.SupplierAccountIdPK, out _Account);
+                    CClientContext.Current.LinkedPOS.GetAccount(_PurchaseAutoOrder.SupplierAccountIdPK, ref _Account);
                     _PurchaseAutoOrder.SupplierAccount = _Account;
                 }
 

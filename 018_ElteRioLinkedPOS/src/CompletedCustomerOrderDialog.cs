@@ -493,7 +493,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         fldTotal._Mandatory = false;
         fldTotal._MaximumValue = decimal.MaxValue;
         fldTotal._MinimumValue = decimal.MinValue;
-        fldTotal._NumericContentType = enDecimalContentType.Currency;
+        fldTotal._NumericContentType = enDecimalContentType.Amount;
         fldTotal._ReadOnly = true;
         fldTotal._Value = 0m;
         fldTotal._ValueForeColor = SystemColors.ControlText;
@@ -524,7 +524,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         fldSubTotal._Mandatory = false;
         fldSubTotal._MaximumValue = decimal.MaxValue;
         fldSubTotal._MinimumValue = decimal.MinValue;
-        fldSubTotal._NumericContentType = enDecimalContentType.Currency;
+        fldSubTotal._NumericContentType = enDecimalContentType.Amount;
         fldSubTotal._ReadOnly = true;
         fldSubTotal._Value = 0m;
         fldSubTotal._ValueForeColor = SystemColors.ControlText;
@@ -555,7 +555,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         fldExpenses._Mandatory = false;
         fldExpenses._MaximumValue = decimal.MaxValue;
         fldExpenses._MinimumValue = decimal.MinValue;
-        fldExpenses._NumericContentType = enDecimalContentType.Currency;
+        fldExpenses._NumericContentType = enDecimalContentType.Amount;
         fldExpenses._ReadOnly = true;
         fldExpenses._Value = 0m;
         fldExpenses._ValueForeColor = SystemColors.ControlText;
@@ -693,7 +693,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colDemandedQuantity.AllowFilter = true;
         colDemandedQuantity.AllowSorting = true;
         colDemandedQuantity.ContentAlign = HorizontalAlignment.Right;
-        colDemandedQuantity.ContentType = enGridColumnContentType.Integer;
+        colDemandedQuantity.ContentType = enGridColumnContentType.Number;
         colDemandedQuantity.DataPropertyName = "DemandedQuantity";
         colDemandedQuantity.DisplayFormat = "0";
         colDemandedQuantity.DisplayName = "DEMANDED_QUANTITY";
@@ -710,7 +710,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colPricePerUnit.AllowFilter = true;
         colPricePerUnit.AllowSorting = true;
         colPricePerUnit.ContentAlign = HorizontalAlignment.Right;
-        colPricePerUnit.ContentType = enGridColumnContentType.Decimal;
+        colPricePerUnit.ContentType = enGridColumnContentType.NumberWithDecimal;
         colPricePerUnit.DataPropertyName = "PricePerUnit";
         colPricePerUnit.DisplayFormat = "0.00";
         colPricePerUnit.DisplayName = "UNIT_PRICE";
@@ -727,7 +727,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colPriceDiscountAmount.AllowFilter = true;
         colPriceDiscountAmount.AllowSorting = true;
         colPriceDiscountAmount.ContentAlign = HorizontalAlignment.Right;
-        colPriceDiscountAmount.ContentType = enGridColumnContentType.Decimal;
+        colPriceDiscountAmount.ContentType = enGridColumnContentType.NumberWithDecimal;
         colPriceDiscountAmount.DataPropertyName = "PriceDiscountAmount";
         colPriceDiscountAmount.DisplayFormat = "0.00";
         colPriceDiscountAmount.DisplayName = "DISCOUNT";
@@ -744,7 +744,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colPriceTaxAmount.AllowFilter = true;
         colPriceTaxAmount.AllowSorting = true;
         colPriceTaxAmount.ContentAlign = HorizontalAlignment.Right;
-        colPriceTaxAmount.ContentType = enGridColumnContentType.Decimal;
+        colPriceTaxAmount.ContentType = enGridColumnContentType.NumberWithDecimal;
         colPriceTaxAmount.DataPropertyName = "PriceTaxAmount";
         colPriceTaxAmount.DisplayFormat = "0.00";
         colPriceTaxAmount.DisplayName = "UNIT_TAX";
@@ -761,7 +761,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colPriceNetPerUnit.AllowFilter = true;
         colPriceNetPerUnit.AllowSorting = true;
         colPriceNetPerUnit.ContentAlign = HorizontalAlignment.Right;
-        colPriceNetPerUnit.ContentType = enGridColumnContentType.Decimal;
+        colPriceNetPerUnit.ContentType = enGridColumnContentType.NumberWithDecimal;
         colPriceNetPerUnit.DataPropertyName = "PriceNetPerUnit";
         colPriceNetPerUnit.DisplayFormat = "0.00";
         colPriceNetPerUnit.DisplayName = "UNIT_NET_PRICE";
@@ -777,7 +777,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colDeliveredReceivedQuantity.AllowFilter = true;
         colDeliveredReceivedQuantity.AllowSorting = true;
         colDeliveredReceivedQuantity.ContentAlign = HorizontalAlignment.Right;
-        colDeliveredReceivedQuantity.ContentType = enGridColumnContentType.Integer;
+        colDeliveredReceivedQuantity.ContentType = enGridColumnContentType.Number;
         colDeliveredReceivedQuantity.DataPropertyName = "DeliveredReceivedQuantity";
         colDeliveredReceivedQuantity.DisplayFormat = "0";
         colDeliveredReceivedQuantity.DisplayName = "RECEIVED_QUANTITY";
@@ -794,7 +794,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colItemSubTotal.AllowFilter = true;
         colItemSubTotal.AllowSorting = true;
         colItemSubTotal.ContentAlign = HorizontalAlignment.Right;
-        colItemSubTotal.ContentType = enGridColumnContentType.Decimal;
+        colItemSubTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
         colItemSubTotal.DataPropertyName = "ItemSubTotal";
         colItemSubTotal.DisplayFormat = "0.00";
         colItemSubTotal.DisplayName = "SUB_TOTAL";
@@ -811,7 +811,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colItemTotalDiscount.AllowFilter = true;
         colItemTotalDiscount.AllowSorting = true;
         colItemTotalDiscount.ContentAlign = HorizontalAlignment.Right;
-        colItemTotalDiscount.ContentType = enGridColumnContentType.Decimal;
+        colItemTotalDiscount.ContentType = enGridColumnContentType.NumberWithDecimal;
         colItemTotalDiscount.DataPropertyName = "ItemTotalDiscount";
         colItemTotalDiscount.DisplayFormat = "0.00";
         colItemTotalDiscount.DisplayName = "DISCOUNT";
@@ -828,7 +828,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colItemTaxableSubTotal.AllowFilter = true;
         colItemTaxableSubTotal.AllowSorting = true;
         colItemTaxableSubTotal.ContentAlign = HorizontalAlignment.Right;
-        colItemTaxableSubTotal.ContentType = enGridColumnContentType.Decimal;
+        colItemTaxableSubTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
         colItemTaxableSubTotal.DataPropertyName = "ItemTaxableSubTotal";
         colItemTaxableSubTotal.DisplayFormat = "0.00";
         colItemTaxableSubTotal.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -845,7 +845,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colItemTotalTax.AllowFilter = true;
         colItemTotalTax.AllowSorting = true;
         colItemTotalTax.ContentAlign = HorizontalAlignment.Right;
-        colItemTotalTax.ContentType = enGridColumnContentType.Decimal;
+        colItemTotalTax.ContentType = enGridColumnContentType.NumberWithDecimal;
         colItemTotalTax.DataPropertyName = "ItemTotalTax";
         colItemTotalTax.DisplayFormat = "0.00";
         colItemTotalTax.DisplayName = "TAX";
@@ -862,7 +862,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
         colItemTotal.AllowFilter = true;
         colItemTotal.AllowSorting = true;
         colItemTotal.ContentAlign = HorizontalAlignment.Right;
-        colItemTotal.ContentType = enGridColumnContentType.Decimal;
+        colItemTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
         colItemTotal.DataPropertyName = "ItemTotal";
         colItemTotal.DisplayFormat = "0.00";
         colItemTotal.DisplayName = "ITEM_TOTAL";

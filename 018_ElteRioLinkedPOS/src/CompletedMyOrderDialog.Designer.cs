@@ -164,7 +164,7 @@ namespace ElteRio.LinkedPOS
       this.fldDeliveryOrderNum._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldDeliveryOrderNum._ValueMaxLength = 100;
       this.fldDeliveryOrderNum._ValueMinLength = 0;
-      this.fldDeliveryOrderNum._ValueType = ElteRio.Windows.enTextBoxContentType.String;
+      this.fldDeliveryOrderNum._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldDeliveryOrderNum.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldDeliveryOrderNum.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldDeliveryOrderNum.IsInputTranslateable = true;
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS
       this.fldSupplier._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldSupplier._ValueMaxLength = 100;
       this.fldSupplier._ValueMinLength = 1;
-      this.fldSupplier._ValueType = ElteRio.Windows.enTextBoxContentType.String;
+      this.fldSupplier._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldSupplier.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldSupplier.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldSupplier.IsInputTranslateable = true;
@@ -232,7 +232,7 @@ namespace ElteRio.LinkedPOS
       this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldReferenceNumber._ValueMaxLength = 100;
       this.fldReferenceNumber._ValueMinLength = 0;
-      this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.String;
+      this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldReferenceNumber.IsInputTranslateable = true;
@@ -266,7 +266,7 @@ namespace ElteRio.LinkedPOS
       this.fldPurchaseOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldPurchaseOrderNumber._ValueMaxLength = 100;
       this.fldPurchaseOrderNumber._ValueMinLength = 1;
-      this.fldPurchaseOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.String;
+      this.fldPurchaseOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldPurchaseOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldPurchaseOrderNumber.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldPurchaseOrderNumber.IsInputTranslateable = true;
@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-      this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+      this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
       this.fldTotal._ReadOnly = true;
       this.fldTotal._Value = new decimal(new int[] {
             0,
@@ -372,7 +372,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-      this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+      this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
       this.fldSubTotal._ReadOnly = true;
       this.fldSubTotal._Value = new decimal(new int[] {
             0,
@@ -420,7 +420,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-      this.fldExpenses._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+      this.fldExpenses._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
       this.fldExpenses._ReadOnly = true;
       this.fldExpenses._Value = new decimal(new int[] {
             0,
@@ -543,7 +543,7 @@ namespace ElteRio.LinkedPOS
       gridColumn1.AllowFilter = true;
       gridColumn1.AllowSorting = true;
       gridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      gridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      gridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       gridColumn1.DataPropertyName = "ItemCode";
       gridColumn1.DisplayFormat = "";
       gridColumn1.DisplayName = "CODE";
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS
       gridColumn1.ReadOnly = true;
       gridColumn1.Visible = true;
       gridColumn1.Width = 125;
-      gridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -571,7 +571,7 @@ namespace ElteRio.LinkedPOS
       gridColumn2.AllowFilter = true;
       gridColumn2.AllowSorting = true;
       gridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      gridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      gridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       gridColumn2.DataPropertyName = "ItemName";
       gridColumn2.DisplayFormat = "";
       gridColumn2.DisplayName = "ITEM_NAME";
@@ -580,7 +580,7 @@ namespace ElteRio.LinkedPOS
       gridColumn2.ReadOnly = true;
       gridColumn2.Visible = true;
       gridColumn2.Width = 200;
-      gridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -599,7 +599,7 @@ namespace ElteRio.LinkedPOS
       gridColumn3.AllowFilter = true;
       gridColumn3.AllowSorting = true;
       gridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      gridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+      gridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
       gridColumn3.DataPropertyName = "DemandedQuantity";
       gridColumn3.DisplayFormat = "0";
       gridColumn3.DisplayName = "DEMANDED_QUANTITY";
@@ -608,7 +608,7 @@ namespace ElteRio.LinkedPOS
       gridColumn3.ReadOnly = true;
       gridColumn3.Visible = true;
       gridColumn3.Width = 150;
-      gridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn4._DecimalPlaces = 2;
       gridColumn4._Increment = new decimal(new int[] {
             5,
@@ -628,7 +628,7 @@ namespace ElteRio.LinkedPOS
       gridColumn4.AllowFilter = true;
       gridColumn4.AllowSorting = true;
       gridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      gridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Money;
+      gridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
       gridColumn4.DataPropertyName = "PricePerUnit";
       gridColumn4.DisplayFormat = "0.00";
       gridColumn4.DisplayName = "UNIT_PRICE";
@@ -637,7 +637,7 @@ namespace ElteRio.LinkedPOS
       gridColumn4.ReadOnly = true;
       gridColumn4.Visible = true;
       gridColumn4.Width = 80;
-      gridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn5._DecimalPlaces = 2;
       gridColumn5._Increment = new decimal(new int[] {
             5,
@@ -657,7 +657,7 @@ namespace ElteRio.LinkedPOS
       gridColumn5.AllowFilter = true;
       gridColumn5.AllowSorting = true;
       gridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      gridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Money;
+      gridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
       gridColumn5.DataPropertyName = "PriceDiscountAmount";
       gridColumn5.DisplayFormat = "0.00";
       gridColumn5.DisplayName = "DISCOUNT";
@@ -666,7 +666,7 @@ namespace ElteRio.LinkedPOS
       gridColumn5.ReadOnly = true;
       gridColumn5.Visible = true;
       gridColumn5.Width = 100;
-      gridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn6._DecimalPlaces = 2;
       gridColumn6._Increment = new decimal(new int[] {
             5,
@@ -686,7 +686,7 @@ namespace ElteRio.LinkedPOS
       gridColumn6.AllowFilter = true;
       gridColumn6.AllowSorting = true;
       gridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      gridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Money;
+      gridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
       gridColumn6.DataPropertyName = "PriceTaxAmount";
       gridColumn6.DisplayFormat = "0.00";
       gridColumn6.DisplayName = "UNIT_TAX";
@@ -695,7 +695,7 @@ namespace ElteRio.LinkedPOS
       gridColumn6.ReadOnly = true;
       gridColumn6.Visible = true;
       gridColumn6.Width = 100;
-      gridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn7._DecimalPlaces = 2;
       gridColumn7._Increment = new decimal(new int[] {
             5,
@@ -715,7 +715,7 @@ namespace ElteRio.LinkedPOS
       gridColumn7.AllowFilter = true;
       gridColumn7.AllowSorting = true;
       gridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      gridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Money;
+      gridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
       gridColumn7.DataPropertyName = "PriceNetPerUnit";
       gridColumn7.DisplayFormat = "0.00";
       gridColumn7.DisplayName = "UNIT_NET_PRICE";
@@ -724,7 +724,7 @@ namespace ElteRio.LinkedPOS
       gridColumn7.ReadOnly = true;
       gridColumn7.Visible = true;
       gridColumn7.Width = 100;
-      gridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -743,7 +743,7 @@ namespace ElteRio.LinkedPOS
       gridColumn8.AllowFilter = true;
       gridColumn8.AllowSorting = true;
       gridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      gridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+      gridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
       gridColumn8.DataPropertyName = "DeliveredReceivedQuantity";
       gridColumn8.DisplayFormat = "0";
       gridColumn8.DisplayName = "RECEIVED_QUANTITY";
@@ -752,7 +752,7 @@ namespace ElteRio.LinkedPOS
       gridColumn8.ReadOnly = true;
       gridColumn8.Visible = true;
       gridColumn8.Width = 150;
-      gridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn9._DecimalPlaces = 2;
       gridColumn9._Increment = new decimal(new int[] {
             5,
@@ -772,7 +772,7 @@ namespace ElteRio.LinkedPOS
       gridColumn9.AllowFilter = true;
       gridColumn9.AllowSorting = true;
       gridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      gridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Money;
+      gridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
       gridColumn9.DataPropertyName = "ItemGrandTotal";
       gridColumn9.DisplayFormat = "0.00";
       gridColumn9.DisplayName = "ITEM_TOTAL";
@@ -781,7 +781,7 @@ namespace ElteRio.LinkedPOS
       gridColumn9.ReadOnly = true;
       gridColumn9.Visible = true;
       gridColumn9.Width = 100;
-      gridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       this.DGVDeliveredItems._Columns = new ElteRio.Windows.CGridColumn[] {
         gridColumn1,
         gridColumn2,
@@ -870,7 +870,7 @@ namespace ElteRio.LinkedPOS
       gridColumn10.AllowFilter = true;
       gridColumn10.AllowSorting = true;
       gridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      gridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      gridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       gridColumn10.DataPropertyName = "CommentByUserName";
       gridColumn10.DisplayFormat = "";
       gridColumn10.DisplayName = "COMMENTED_BY";
@@ -879,7 +879,7 @@ namespace ElteRio.LinkedPOS
       gridColumn10.ReadOnly = true;
       gridColumn10.Visible = true;
       gridColumn10.Width = 200;
-      gridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       gridColumn11._Increment = new decimal(new int[] {
             1,
             0,
@@ -898,7 +898,7 @@ namespace ElteRio.LinkedPOS
       gridColumn11.AllowFilter = true;
       gridColumn11.AllowSorting = true;
       gridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      gridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      gridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       gridColumn11.DataPropertyName = "CommentsText";
       gridColumn11.DisplayFormat = "";
       gridColumn11.DisplayName = "COMMENTS";
@@ -907,7 +907,7 @@ namespace ElteRio.LinkedPOS
       gridColumn11.ReadOnly = true;
       gridColumn11.Visible = true;
       gridColumn11.Width = 600;
-      gridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Normal;
+      gridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       this.DGVComments._Columns = new ElteRio.Windows.CGridColumn[] {
         gridColumn10,
         gridColumn11};

@@ -429,7 +429,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryOrderNum._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryOrderNum._ValueMaxLength = 100;
             this.fldDeliveryOrderNum._ValueMinLength = 0;
-            this.fldDeliveryOrderNum._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldDeliveryOrderNum._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDeliveryOrderNum.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryOrderNum.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDeliveryOrderNum.IsInputTranslateable = true;
@@ -463,7 +463,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerReferenceNumber._ValueMaxLength = 100;
             this.fldCustomerReferenceNumber._ValueMinLength = 0;
-            this.fldCustomerReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCustomerReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerReferenceNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerReferenceNumber.IsInputTranslateable = true;
@@ -497,7 +497,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerOrderNumber._ValueMaxLength = 100;
             this.fldCustomerOrderNumber._ValueMinLength = 1;
-            this.fldCustomerOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCustomerOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerOrderNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerOrderNumber.IsInputTranslateable = true;
@@ -531,7 +531,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomer._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomer._ValueMaxLength = 100;
             this.fldCustomer._ValueMinLength = 0;
-            this.fldCustomer._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCustomer._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomer.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomer.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomer.IsInputTranslateable = true;
@@ -577,7 +577,7 @@ namespace ElteRio.LinkedPOS
             this.fldTotal._Mandatory = false;
             this.fldTotal._MaximumValue = new decimal(new int[] { -1, -1, -1, 0 });
             this.fldTotal._MinimumValue = new decimal(new int[] { -1, -1, -1, -2147483648 });
-            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldTotal._ReadOnly = true;
             this.fldTotal._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -608,7 +608,7 @@ namespace ElteRio.LinkedPOS
             this.fldSubTotal._Mandatory = false;
             this.fldSubTotal._MaximumValue = new decimal(new int[] { -1, -1, -1, 0 });
             this.fldSubTotal._MinimumValue = new decimal(new int[] { -1, -1, -1, -2147483648 });
-            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldSubTotal._ReadOnly = true;
             this.fldSubTotal._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldSubTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -639,7 +639,7 @@ namespace ElteRio.LinkedPOS
             this.fldExpenses._Mandatory = false;
             this.fldExpenses._MaximumValue = new decimal(new int[] { -1, -1, -1, 0 });
             this.fldExpenses._MinimumValue = new decimal(new int[] { -1, -1, -1, -2147483648 });
-            this.fldExpenses._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldExpenses._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldExpenses._ReadOnly = true;
             this.fldExpenses._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldExpenses._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -795,7 +795,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn3.DataPropertyName = "DemandedQuantity";
             cGridColumn3.DisplayFormat = "0.00";
             cGridColumn3.DisplayName = "DEMANDED_QUANTITY";
@@ -812,7 +812,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             cGridColumn4.DataPropertyName = "PricePerUnit";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "PRICE";
@@ -828,7 +828,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn5.DataPropertyName = "DeliveredReceivedQuantity";
             cGridColumn5.DisplayFormat = "0";
             cGridColumn5.DisplayName = "RECEIVED_QUANTITY";
@@ -845,7 +845,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             cGridColumn6.DataPropertyName = "ItemGrandTotal";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "ITEM_TOTAL";
@@ -861,7 +861,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn7.DataPropertyName = "AcceptedQuantity";
             cGridColumn7.DisplayFormat = "0";
             cGridColumn7.DisplayName = "ACCEPTED_QUANTITY";
@@ -878,7 +878,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             cGridColumn8.DataPropertyName = "AcceptedTotal";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "ACCEPTED_TOTAL";
@@ -894,7 +894,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn9.DataPropertyName = "RejectedQuantity";
             cGridColumn9.DisplayFormat = "0";
             cGridColumn9.DisplayName = "REJECTED_QUANTITY";
@@ -911,7 +911,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             cGridColumn10.DataPropertyName = "RejectedTotal";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "REJECTED_TOTAL";
@@ -1032,7 +1032,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.AllowFilter = true;
             cGridColumn13.AllowSorting = true;
             cGridColumn13.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             cGridColumn13.DataPropertyName = "ExpenseAmount";
             cGridColumn13.DisplayFormat = "0.00";
             cGridColumn13.DisplayName = "AMOUNT";
@@ -1115,7 +1115,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 100;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldComments.Location = new System.Drawing.Point(6, 6);

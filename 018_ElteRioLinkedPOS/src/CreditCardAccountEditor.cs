@@ -351,7 +351,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderFax._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderFax._ValueMaxLength = 100;
             this.fldProviderFax._ValueMinLength = 0;
-            this.fldProviderFax._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldProviderFax._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldProviderFax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderFax.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderFax.IsInputTranslateable = true;
@@ -389,7 +389,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderPhone._ValueMaxLength = 100;
             this.fldProviderPhone._ValueMinLength = 1;
-            this.fldProviderPhone._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldProviderPhone._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldProviderPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderPhone.IsInputTranslateable = true;
@@ -427,7 +427,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderEmail._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderEmail._ValueMaxLength = 100;
             this.fldProviderEmail._ValueMinLength = 0;
-            this.fldProviderEmail._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldProviderEmail._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldProviderEmail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderEmail.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderEmail.IsInputTranslateable = true;
@@ -465,7 +465,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderName._ValueMaxLength = 100;
             this.fldProviderName._ValueMinLength = 1;
-            this.fldProviderName._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldProviderName._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldProviderName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderName.IsInputTranslateable = true;
@@ -503,7 +503,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCardName._ValueMaxLength = 100;
             this.fldCardName._ValueMinLength = 1;
-            this.fldCardName._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldCardName._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldCardName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCardName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCardName.IsInputTranslateable = true;
@@ -541,7 +541,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCardNumber._ValueMaxLength = 100;
             this.fldCardNumber._ValueMinLength = 1;
-            this.fldCardNumber._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldCardNumber._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldCardNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCardNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCardNumber.IsInputTranslateable = true;
@@ -614,7 +614,7 @@ namespace ElteRio.LinkedPOS
             this.fldStateOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStateOrProvince._ValueMaxLength = 100;
             this.fldStateOrProvince._ValueMinLength = 0;
-            this.fldStateOrProvince._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldStateOrProvince._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldStateOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStateOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStateOrProvince.IsInputTranslateable = true;
@@ -652,7 +652,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 1;
-            this.fldCity._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldCity._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.IsInputTranslateable = true;
@@ -690,7 +690,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderAddress._ValueMaxLength = 255;
             this.fldProviderAddress._ValueMinLength = 0;
-            this.fldProviderAddress._ValueType = enTextBoxContentType.Alphanumeric;
+            this.fldProviderAddress._ValueType = enTextBoxContentType.AlphaNumeric;
             this.fldProviderAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderAddress.Location = new System.Drawing.Point(6, 10);

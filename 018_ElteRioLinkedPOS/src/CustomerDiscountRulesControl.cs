@@ -54,7 +54,7 @@ namespace ElteRio.LinkedPOS
         private void GridCustomerDiscountDefinitions__OnGridViewFilter(System.Collections.Generic.List<CFilter> filtersList, bool includeImages, ref System.Data.DataTable dataSource)
         {
             // On denial, dataSource is returned unchanged and no rules are fetched.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enLPOSPermissions.Administrator, enLPOSPermissions.Discount__Read) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_DISCOUNT_RULES.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ERROR_YOU_DO_NOT_HAVE_PERMISSION.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ERROR_YOU_DO_NOT_HAVE_PERMISSION]), null);
 
@@ -76,7 +76,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridCustomerDiscountDefinitions__OnNewButtonClicked(ref System.Data.DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enLPOSPermissions.Administrator, enLPOSPermissions.Discount__Write) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_DISCOUNT_RULE.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ERROR_YOU_DO_NOT_HAVE_PERMISSION.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ERROR_YOU_DO_NOT_HAVE_PERMISSION]), null);
 
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS
             // the client context edition.
             if (ElteRio.LinkedPOS.Common.CLicenseInfo.INSTANCE.Edition == ElteRio.Common.enEdition.Enterprise)
             {
-                using (CustomerDiscountRuleEditorEx _editor = new CustomerDiscountRuleEditorEx { Title = CLocale.GetTextByName("DISCOUNT", "Discount"), ObjectMode = enObjectMode.NEW, EntityState = enEntityState.None, Table = enDBTable.AppDiscountDefinitions })
+                using (CustomerDiscountRuleEditorEx _editor = new CustomerDiscountRuleEditorEx { Title = CLocale.GetTextByName("DISCOUNT", "Discount"), ObjectMode = enObjectMode.NEW, EntityState = enEntityState.None, Table = 7 })
                 {
                     if (_editor.ShowDialog(this.FindForm()) == DialogResult.OK)
                     {
@@ -99,7 +99,7 @@ namespace ElteRio.LinkedPOS
             }
             else
             {
-                using (CustomerDiscountRuleEditor _editor = new CustomerDiscountRuleEditor { Title = CLocale.GetTextByName("DISCOUNT", "Discount"), ObjectMode = enObjectMode.NEW, EntityState = enEntityState.None, Table = enDBTable.AppDiscountDefinitions })
+                using (CustomerDiscountRuleEditor _editor = new CustomerDiscountRuleEditor { Title = CLocale.GetTextByName("DISCOUNT", "Discount"), ObjectMode = enObjectMode.NEW, EntityState = enEntityState.None, Table = 7 })
                 {
                     if (_editor.ShowDialog(this.FindForm()) == DialogResult.OK)
                     {
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS
             // grid refresh.
             _ShouldRefreshGrid = false;
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enLPOSPermissions.Administrator, enLPOSPermissions.Discount__Update) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_DISCOUNT_RULE.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode._ERROR_YOU_DO_NOT_HAVE_PERMISSION.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ERROR_YOU_DO_NOT_HAVE_PERMISSION]), null);
 

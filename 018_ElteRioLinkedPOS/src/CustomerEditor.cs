@@ -228,7 +228,7 @@ namespace ElteRio.LinkedPOS
                     {
 						int iCounter = 0;
 
-                        if (CClientContext.Current.LinkedPOS.GetMaxCounter(enCounterType.ACCOUNT_NUMBER, out iCounter) == enReturnCode.SUCCESS)
+                        if (CClientContext.Current.LinkedPOS.GetMaxCounter((int)ElteRio.LinkedPOS.AppContext.enCounter.AccountRegistrationNo, out iCounter) == enReturnCode.SUCCESS)
                         {
 							iCounter++;
 							// The next counter is padded to 8 digits, so a max of 41 gives
@@ -250,7 +250,7 @@ namespace ElteRio.LinkedPOS
 
                 // This replaces m_CustomerAccount with the stored record. CustomersAccount must
                 // already be set with its AccountIdPK, or this line throws.
-                CClientContext.Current.LinkedPOS.GetAccount(m_CustomerAccount.AccountIdPK, out m_CustomerAccount);
+                CClientContext.Current.LinkedPOS.GetAccount(m_CustomerAccount.AccountIdPK, ref m_CustomerAccount);
 
                 if (m_CustomerAccount != null)
                 {
@@ -294,7 +294,7 @@ namespace ElteRio.LinkedPOS
             }
             
             // Without either permission the ledger stays disabled, even in modify mode.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enLinkedPOSModules.IU_CUSTOMER, enLinkedPOSModules.IU_EDIT_CUSTOM_LEDGER) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_CUSTOMER_PROFILE.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_CUSTOMER_LEDGER.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 btnLedger.Enabled = false;
             }
@@ -306,7 +306,7 @@ namespace ElteRio.LinkedPOS
         {
 			// Permissions are checked again at click time because the button state is set only
 			// once, at load.
-			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enLinkedPOSModules.IU_CUSTOMER, enLinkedPOSModules.IU_EDIT_CUSTOM_LEDGER)
+			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_CUSTOMER_PROFILE.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_CUSTOMER_LEDGER.PermissionIdPK)
 					!= enReturnCode.SUCCESS)
 			{
 				Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_ACCESS_DENIED]));
@@ -659,7 +659,7 @@ namespace ElteRio.LinkedPOS
             this.fldComment._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldComment._ValueMaxLength = 255;
             this.fldComment._ValueMinLength = 0;
-            this.fldComment._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldComment._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldComment.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldComment.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldComment.Location = new System.Drawing.Point(3, 3);
@@ -681,7 +681,7 @@ namespace ElteRio.LinkedPOS
             this.fldZipCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldZipCode._ValueMaxLength = 50;
             this.fldZipCode._ValueMinLength = 0;
-            this.fldZipCode._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldZipCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldZipCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldZipCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldZipCode.IsInputTranslateable = true;
@@ -722,7 +722,7 @@ namespace ElteRio.LinkedPOS
             this.fldStatesOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStatesOrProvince._ValueMaxLength = 255;
             this.fldStatesOrProvince._ValueMinLength = 0;
-            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStatesOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStatesOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStatesOrProvince.IsInputTranslateable = true;
@@ -764,7 +764,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100255;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.IsInputTranslateable = true;
@@ -786,7 +786,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 255;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Location = new System.Drawing.Point(6, 6);
@@ -808,7 +808,7 @@ namespace ElteRio.LinkedPOS
             this.fldIdentityDocumentnNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldIdentityDocumentnNumber._ValueMaxLength = 50;
             this.fldIdentityDocumentnNumber._ValueMinLength = 0;
-            this.fldIdentityDocumentnNumber._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldIdentityDocumentnNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldIdentityDocumentnNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldIdentityDocumentnNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldIdentityDocumentnNumber.Font = new System.Drawing.Font("Segoe UI", 10F);
@@ -941,7 +941,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerName._ValueMaxLength = 255;
             this.fldCustomerName._ValueMinLength = 1;
-            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerName.Font = new System.Drawing.Font("Segoe UI", 10F);
@@ -964,7 +964,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerAccountNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerAccountNumber._ValueMaxLength = 50;
             this.fldCustomerAccountNumber._ValueMinLength = 1;
-            this.fldCustomerAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldCustomerAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerAccountNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerAccountNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerAccountNumber.Font = new System.Drawing.Font("Segoe UI", 10F);
@@ -1286,7 +1286,7 @@ namespace ElteRio.LinkedPOS
             this.fldCreditLimit._Mandatory = false;
             this.fldCreditLimit._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldCreditLimit._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldCreditLimit._NumericContentType = ElteRio.Windows.enDecimalContentType.DECIMAL;
+            this.fldCreditLimit._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldCreditLimit._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldCreditLimit._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCreditLimit.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -1325,7 +1325,7 @@ namespace ElteRio.LinkedPOS
             this.fldEmail._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldEmail._ValueMaxLength = 255;
             this.fldEmail._ValueMinLength = 1;
-            this.fldEmail._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldEmail._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldEmail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldEmail.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldEmail.IsInputTranslateable = true;
@@ -1363,7 +1363,7 @@ namespace ElteRio.LinkedPOS
             this.fldMobile._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMobile._ValueMaxLength = 100;
             this.fldMobile._ValueMinLength = 1;
-            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMobile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMobile.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMobile.IsInputTranslateable = true;
@@ -1401,7 +1401,7 @@ namespace ElteRio.LinkedPOS
             this.fldPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPhone._ValueMaxLength = 255;
             this.fldPhone._ValueMinLength = 0;
-            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPhone.IsInputTranslateable = true;
@@ -1434,7 +1434,7 @@ namespace ElteRio.LinkedPOS
             this.fldRewardAmount._Mandatory = false;
             this.fldRewardAmount._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldRewardAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldRewardAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.DECIMAL;
+            this.fldRewardAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldRewardAmount._ReadOnly = true;
             this.fldRewardAmount._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldRewardAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -1470,7 +1470,7 @@ namespace ElteRio.LinkedPOS
             this.fldRewardPoints._Mandatory = false;
             this.fldRewardPoints._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldRewardPoints._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldRewardPoints._NumericContentType = ElteRio.Windows.enDecimalContentType.INTEGER;
+            this.fldRewardPoints._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldRewardPoints._ReadOnly = true;
             this.fldRewardPoints._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldRewardPoints._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -1511,7 +1511,7 @@ namespace ElteRio.LinkedPOS
             this.fldSTRN._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSTRN._ValueMaxLength = 50;
             this.fldSTRN._ValueMinLength = 0;
-            this.fldSTRN._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldSTRN._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSTRN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSTRN.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSTRN.IsInputTranslateable = true;
@@ -1549,7 +1549,7 @@ namespace ElteRio.LinkedPOS
             this.fldNTN._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldNTN._ValueMaxLength = 50;
             this.fldNTN._ValueMinLength = 0;
-            this.fldNTN._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldNTN._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldNTN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldNTN.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldNTN.IsInputTranslateable = true;

@@ -196,7 +196,7 @@ namespace ElteRio.LinkedPOS
             }
 
             //Add the items (selection of items in invoice to which the discount will be applied)
-            var optionItem = CClientContext.Current.LinkedPOS.Cache.AppliesToItems.FirstOrDefault(ca => ca.Val == (int)enAppliesToItems.CUSTOMER);
+            var optionItem = CClientContext.Current.LinkedPOS.Cache.AppliesToItems.FirstOrDefault(ca => ca.Val == (int)enAppliesTo.ALL);
             // Each option is added only if the cache holds it. The combo is unsorted, so the order
             // CUSTOMER, ITEMS, CATEGORIES is kept.
             if (optionItem != null)
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
                     Tag = optionItem
                 });
             }
-            optionItem = CClientContext.Current.LinkedPOS.Cache.AppliesToItems.FirstOrDefault(ca => ca.Val == (int)enAppliesToItems.ITEMS);
+            optionItem = CClientContext.Current.LinkedPOS.Cache.AppliesToItems.FirstOrDefault(ca => ca.Val == (int)enAppliesTo.SELECTED);
             if (optionItem != null)
             {
                 cboItemsCondition.AddItem(new CListBoxInt32Item()
@@ -218,7 +218,7 @@ namespace ElteRio.LinkedPOS
                     Tag = optionItem
                 });
             }
-            optionItem = CClientContext.Current.LinkedPOS.Cache.AppliesToItems.FirstOrDefault(ca => ca.Val == (int)enAppliesToItems.CATEGORIES);
+            optionItem = CClientContext.Current.LinkedPOS.Cache.AppliesToItems.FirstOrDefault(ca => ca.Val == (int)enAppliesTo.ADVANCED);
             if (optionItem != null)
             {
                 cboItemsCondition.AddItem(new CListBoxInt32Item()
@@ -237,9 +237,9 @@ namespace ElteRio.LinkedPOS
                 this.lblHeading.Text = CLocale.GetTextByName("NEW_CUSTOMER_DISCOUNT_RULE");
 
                 cboDiscountType._SelectedValue = (int)enDiscountType.PERCENTAGE;
-                cboAppliedTo._SelectedValue = (int)enAppliesToInvoice.ITEM;
+                cboAppliedTo._SelectedValue = (int)enAppliesTo.ALL;
                 cboDiscountCondition._SelectedValue = (int)enDiscountCondition.ALL_CUSTOMERS;
-                cboItemsCondition._SelectedValue = (int)enAppliesToItems.CUSTOMER;
+                cboItemsCondition._SelectedValue = (int)enAppliesTo.ALL;
 
                 // The default period runs from today to 30 days later; a rule made on day 0 ends
                 // on day 30.
@@ -277,14 +277,14 @@ namespace ElteRio.LinkedPOS
                 // otherwise CATEGORIES if the advanced options are valid, otherwise CUSTOMER.
                 if (m_DiscountEntitiesExisting?.Count > 0)
                 {
-                    cboItemsCondition._SelectedValue = (int)enAppliesToItems.ITEMS;
+                    cboItemsCondition._SelectedValue = (int)enAppliesTo.SELECTED;
                 }
                 else if (m_DiscountAdvancedOptions?.IsValid == true)
                 {
-                    cboItemsCondition._SelectedValue = (int)enAppliesToItems.CATEGORIES;
+                    cboItemsCondition._SelectedValue = (int)enAppliesTo.ADVANCED;
                 }
                 else
-                    cboItemsCondition._SelectedValue = (int)enAppliesToItems.CUSTOMER;
+                    cboItemsCondition._SelectedValue = (int)enAppliesTo.ALL;
 
 
                 fldDiscountAmountOrPercent._Value = m_DiscountDefinition.DiscountAmountOrPercent;
@@ -343,13 +343,13 @@ namespace ElteRio.LinkedPOS
             // The applies-to choice drives the customer condition. ADJUSTED forces ALL_CUSTOMERS
             // and shows the condition row. ITEM forces LIMITED_CUSTOMERS and hides it. Any other
             // value leaves both as they are.
-            if (cboAppliedTo._SelectedValue == (int)enAppliesToInvoice.ADJUSTED)
+            if (cboAppliedTo._SelectedValue == (int)enAppliesTo.CONDITIONAL)
             {
                 cboDiscountCondition._SelectedValue = (int)enDiscountCondition.ALL_CUSTOMERS;
                 sepCondition.Visible= true;
                 tblConditionLimitWrapper.Visible = true;
             }
-            else if (cboAppliedTo._SelectedValue == (int)enAppliesToInvoice.ITEM)
+            else if (cboAppliedTo._SelectedValue == (int)enAppliesTo.ALL)
             {
                 cboDiscountCondition._SelectedValue = (int)enDiscountCondition.LIMITED_CUSTOMERS;
                 sepCondition.Visible = false;
@@ -358,7 +358,7 @@ namespace ElteRio.LinkedPOS
         }
         private void cboItemsCondition__OnSelectedItemChanged(ComboBoxField _Field, object _Item)
         {
-            if (cboItemsCondition._SelectedValue == (int)enAppliesToItems.ITEMS)
+            if (cboItemsCondition._SelectedValue == (int)enAppliesTo.SELECTED)
             {
                 // Stored entities are reloaded every time ITEMS is picked, so the dialog never
                 // starts from earlier unsaved picks. In ADD mode there is no definition and the
@@ -384,7 +384,7 @@ namespace ElteRio.LinkedPOS
                 }
             }
             else 
-                if (cboItemsCondition._SelectedValue == (int)enAppliesToItems.CATEGORIES)
+                if (cboItemsCondition._SelectedValue == (int)enAppliesTo.ADVANCED)
                 {
                     var dlg = new DiscountAdvancedOptionsDialog();
                     dlg.AllowDiscountEntities = false;
@@ -491,7 +491,7 @@ namespace ElteRio.LinkedPOS
             m_DiscountDefinition.ConditionIdFK2 = cboItemsCondition._SelectedValue;
             // Rules saved here always have a zero limit and the CUSTOMER entity type.
             m_DiscountDefinition.MaxLimit = 0.0m;
-            m_DiscountDefinition.DiscountEntityType = (int)enDiscountEntityType.CUSTOMER;
+            m_DiscountDefinition.DiscountEntityType = 8;
             m_DiscountDefinition.OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice;
             m_DiscountDefinition.StartedAt = fldStartedAt._Value.Value;
             // ToEndOfDay is applied to the end date only. The start date is saved exactly as
@@ -859,7 +859,7 @@ namespace ElteRio.LinkedPOS
             this.fldDiscountAmountOrPercent._Mandatory = true;
             this.fldDiscountAmountOrPercent._MaximumValue = 2147483647m;
             this.fldDiscountAmountOrPercent._MinimumValue = 0m;
-            this.fldDiscountAmountOrPercent._NumericContentType = ElteRio.Windows.enDecimalContentType.AMOUNT;
+            this.fldDiscountAmountOrPercent._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldDiscountAmountOrPercent._Value = 0m;
             this.fldDiscountAmountOrPercent._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDiscountAmountOrPercent.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -918,7 +918,7 @@ namespace ElteRio.LinkedPOS
             this.fldName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldName._ValueMaxLength = 50;
             this.fldName._ValueMinLength = 1;
-            this.fldName._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldName.IsInputTranslateable = true;

@@ -57,7 +57,7 @@ namespace ElteRio.LinkedPOS
         private void GridCustomerDiscountDefinitions__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
             var ret = enReturnCode.OK;
-            CLinkedPOSContext lcontext = CClientContext.Current.LinkedPOS;
+            ILinkedPOS lcontext = CClientContext.Current.LinkedPOS;
            
             // Either permission code is enough. On denial, dataSource is returned as it was passed
             // in.
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS
         private void GridCustomerDiscountDefinitions__OnNewButtonClicked(ref DataRow _DataRow)
         {
             var ret = enReturnCode.OK;
-            CLinkedPOSContext lcontext = CClientContext.Current.LinkedPOS;
+            ILinkedPOS lcontext = CClientContext.Current.LinkedPOS;
             
             if ((ret = lcontext.CheckAnyPermissions(new ushort[] { 0, 38 })) !=  enReturnCode.OK)
             {
@@ -117,7 +117,7 @@ namespace ElteRio.LinkedPOS
             _ShouldRefreshGrid = false;
 
             var ret = enReturnCode.OK;
-            CLinkedPOSContext lcontext = CClientContext.Current.LinkedPOS;
+            ILinkedPOS lcontext = CClientContext.Current.LinkedPOS;
             
             if ((ret = lcontext.CheckAnyPermissions(new ushort[] { 0, 39 })) != enReturnCode.OK)
             {

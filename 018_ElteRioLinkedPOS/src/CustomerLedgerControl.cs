@@ -474,14 +474,14 @@ namespace ElteRio.LinkedPOS
       VMLedgerGeneral ledgerGeneral = new VMLedgerGeneral().InjectFrom<VMLedgerGeneral>(_RowData);
       // Only POS and restaurant source types open a detail dialog. Any other source type does
       // nothing.
-      if (ledgerGeneral.LedgerGeneralSourceTypeIdFK == (int)enLedgerEntrySourceType.BackofficePOS)
+      if (ledgerGeneral.LedgerGeneralSourceTypeIdFK == (int)enLedgerGeneralSourceType.SALE_ORDER)
       {
         using (CustomerSaleOrderDetailsDialog frmSaleOrderDetailsDialog = new CustomerSaleOrderDetailsDialog(ledgerGeneral.LedgerGeneralSourceSourceIdFK))
         {
           frmSaleOrderDetailsDialog.ShowDialog(this.FindForm());
         }
       }
-      else if (ledgerGeneral.LedgerGeneralSourceTypeIdFK == (int)enLedgerEntrySourceType.BackofficeRestaurant)
+      else if (ledgerGeneral.LedgerGeneralSourceTypeIdFK == (int)enLedgerGeneralSourceType.RESTAURANT_SALE_ORDER)
       {
         using (CustomerRestuOrderDetailsDialog frmRestuOrderDetailsDialog = new CustomerRestuOrderDetailsDialog(ledgerGeneral.LedgerGeneralSourceSourceIdFK))
         {

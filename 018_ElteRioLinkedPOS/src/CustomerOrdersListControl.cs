@@ -140,7 +140,7 @@
 
                     // The decision together with status id 5 picks the dialog. Any other
                     // combination opens the completed view, whose result is ignored.
-                    if (m_Order.OrderDecisionId == (int)enCustomerOrderDecisions.PROCESSING && m_Order.OrderStatusId == 5)
+                    if (m_Order.OrderDecisionId == (int)ElteRio.Common.enOrderDecision.Processing && m_Order.OrderStatusId == 5)
                     {
                         using (ProcessingCustomerOrderDialog dialog = new ProcessingCustomerOrderDialog())
                         {
@@ -154,7 +154,7 @@
                             }
                         }
                     }
-                    else if (m_Order.OrderDecisionId == (int)enCustomerOrderDecisions.NOT_CONFIRMED && m_Order.OrderStatusId == 5)
+                    else if (m_Order.OrderDecisionId == (int)ElteRio.Common.enOrderDecision.SUBMITTED && m_Order.OrderStatusId == 5)
                     {
                         using (ConfirmCustomerOrderDialog dialog = new ConfirmCustomerOrderDialog())
                         {
@@ -243,7 +243,7 @@
                 cGridColumn1.AllowFilter = true;
                 cGridColumn1.AllowSorting = true;
                 cGridColumn1.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn1.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn1.ContentType = enGridColumnContentType.Text;
                 cGridColumn1.DataPropertyName = "DeliveryOrderNumber";
                 cGridColumn1.DisplayFormat = "";
                 cGridColumn1.DisplayName = "DELIVERY_ORDER#";
@@ -252,14 +252,14 @@
                 cGridColumn1.ReadOnly = true;
                 cGridColumn1.Visible = true;
                 cGridColumn1.Width = 150;
-                cGridColumn1.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn1.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn2._Increment = new decimal(new int[] { 1, 0, 0, 0 });
                 cGridColumn2._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
                 cGridColumn2._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
                 cGridColumn2.AllowFilter = true;
                 cGridColumn2.AllowSorting = true;
                 cGridColumn2.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn2.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn2.ContentType = enGridColumnContentType.Text;
                 cGridColumn2.DataPropertyName = "OrderNumber";
                 cGridColumn2.DisplayFormat = "";
                 cGridColumn2.DisplayName = "CUSTOMER_ORDER#";
@@ -268,14 +268,14 @@
                 cGridColumn2.ReadOnly = true;
                 cGridColumn2.Visible = true;
                 cGridColumn2.Width = 125;
-                cGridColumn2.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn2.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn3._Increment = new decimal(new int[] { 1, 0, 0, 0 });
                 cGridColumn3._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
                 cGridColumn3._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
                 cGridColumn3.AllowFilter = true;
                 cGridColumn3.AllowSorting = true;
                 cGridColumn3.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn3.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn3.ContentType = enGridColumnContentType.Text;
                 cGridColumn3.DataPropertyName = "ReferenceNumber";
                 cGridColumn3.DisplayFormat = "";
                 cGridColumn3.DisplayName = "CUSTOMER_REFERENCE#";
@@ -284,14 +284,14 @@
                 cGridColumn3.ReadOnly = true;
                 cGridColumn3.Visible = true;
                 cGridColumn3.Width = 125;
-                cGridColumn3.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn3.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn4._Increment = new decimal(new int[] { 1, 0, 0, 0 });
                 cGridColumn4._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
                 cGridColumn4._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
                 cGridColumn4.AllowFilter = true;
                 cGridColumn4.AllowSorting = true;
                 cGridColumn4.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn4.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn4.ContentType = enGridColumnContentType.Text;
                 cGridColumn4.DataPropertyName = "OrderByBusinessName";
                 cGridColumn4.DisplayFormat = "";
                 cGridColumn4.DisplayName = "CUSTOMER_NAME";
@@ -300,14 +300,14 @@
                 cGridColumn4.ReadOnly = true;
                 cGridColumn4.Visible = true;
                 cGridColumn4.Width = 200;
-                cGridColumn4.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn4.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn5._Increment = new decimal(new int[] { 1, 0, 0, 0 });
                 cGridColumn5._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
                 cGridColumn5._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
                 cGridColumn5.AllowFilter = true;
                 cGridColumn5.AllowSorting = true;
                 cGridColumn5.ContentAlign = HorizontalAlignment.Right;
-                cGridColumn5.ContentType = enGridColumnContentType.DATETIME;
+                cGridColumn5.ContentType = enGridColumnContentType.DateTime;
                 cGridColumn5.DataPropertyName = "OrderCreatedOnDateTime";
                 cGridColumn5.DisplayFormat = "";
                 cGridColumn5.DisplayName = "CREATED_DATE";
@@ -316,14 +316,14 @@
                 cGridColumn5.ReadOnly = true;
                 cGridColumn5.Visible = true;
                 cGridColumn5.Width = 125;
-                cGridColumn5.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn5.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn6._Increment = new decimal(new int[] { 1, 0, 0, 0 });
                 cGridColumn6._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
                 cGridColumn6._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
                 cGridColumn6.AllowFilter = true;
                 cGridColumn6.AllowSorting = true;
                 cGridColumn6.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn6.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn6.ContentType = enGridColumnContentType.Text;
                 cGridColumn6.DataPropertyName = "OrderDecisionName";
                 cGridColumn6.DisplayFormat = "";
                 cGridColumn6.DisplayName = "DECISION";
@@ -332,14 +332,14 @@
                 cGridColumn6.ReadOnly = true;
                 cGridColumn6.Visible = true;
                 cGridColumn6.Width = 135;
-                cGridColumn6.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn6.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn7._Increment = new decimal(new int[] { 1, 0, 0, 0 });
                 cGridColumn7._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
                 cGridColumn7._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
                 cGridColumn7.AllowFilter = true;
                 cGridColumn7.AllowSorting = true;
                 cGridColumn7.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn7.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn7.ContentType = enGridColumnContentType.Text;
                 cGridColumn7.DataPropertyName = "OrderStatusName";
                 cGridColumn7.DisplayFormat = "";
                 cGridColumn7.DisplayName = "STATUS";
@@ -348,7 +348,7 @@
                 cGridColumn7.ReadOnly = true;
                 cGridColumn7.Visible = true;
                 cGridColumn7.Width = 100;
-                cGridColumn7.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn7.WidthStyle = enColumnWidthStyle.Fixed;
                 this.CustomerOrdersGrid._Columns = new CGridColumn[] {
                     cGridColumn1,
                     cGridColumn2,

@@ -219,7 +219,7 @@ namespace ElteRio.LinkedPOS
         private void ViewCustomerProfile_Click(object sender, MouseEventArgs e)
         {
             // Check privileges
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)enPrivileges.ACCOUNT_ACCOUNTS_BROWSE, (ushort)enPrivileges.ACCOUNT_CUSTOMERS_BROWSE })
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_CUSTOMER_PROFILES.PermissionIdPK })
                 != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_DENIED]));
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
         private void ViewCustomerLedger_Click(object sender, MouseEventArgs e)
         {
             // Check privileges
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)enPrivileges.ACCOUNT_ACCOUNTS_BROWSE, (ushort)enPrivileges.ACCOUNT_CUSTOMERS_BROWSE_LEDGER })
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_CUSTOMER_LEDGER.PermissionIdPK })
                 != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_DENIED]));

@@ -162,7 +162,7 @@ namespace ElteRio.LinkedPOS
             // btnConsumeLoyaltyAmount
             // 
             this.btnConsumeLoyaltyAmount._BorderRadius = 10;
-            this.btnConsumeLoyaltyAmount._ButtonType = global::ElteRio.Windows.enButtonType.FlatFocusReversed;
+            this.btnConsumeLoyaltyAmount._ButtonType = global::ElteRio.Windows.enButtonType.Default;
             this.btnConsumeLoyaltyAmount._DisplayText = "";
             this.btnConsumeLoyaltyAmount._WrapText = false;
             this.btnConsumeLoyaltyAmount.Dock = System.Windows.Forms.DockStyle.Top;
@@ -205,7 +205,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.nudConsumeAmount._NumericContentType = global::ElteRio.Windows.enDecimalContentType.Numeric;
+            this.nudConsumeAmount._NumericContentType = global::ElteRio.Windows.enDecimalContentType.Default;
             this.nudConsumeAmount._Value = new decimal(new int[] {
             0,
             0,

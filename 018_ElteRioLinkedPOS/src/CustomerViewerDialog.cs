@@ -67,7 +67,7 @@ namespace ElteRio.LinkedPOS
             
 
             // When no account comes back, every field keeps its designer default.
-            CClientContext.Current.LinkedPOS.GetAccount(this.m_AccountPK, out this.m_Customer);
+            CClientContext.Current.LinkedPOS.GetAccount(this.m_AccountPK, ref this.m_Customer);
             if (null != this.m_Customer)
             {
                 this.fldAccountNumber._Value = this.m_Customer.AccountNumber;

@@ -62,7 +62,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Right,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "AccountNumber",
             DisplayFormat = "0",
             DisplayName = "ACCOUNT_NO",
@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -92,7 +92,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "AccountName",
             DisplayFormat = "",
             DisplayName = "NAME",
@@ -101,7 +101,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 200,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "Phone",
             DisplayFormat = "",
             DisplayName = "PHONE",
@@ -131,7 +131,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "Mobile",
             DisplayFormat = "",
             DisplayName = "MOBILE",
@@ -161,7 +161,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -182,7 +182,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "Email",
             DisplayFormat = "",
             DisplayName = "EMAIL",
@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -212,7 +212,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "IdentityTypeName",
             DisplayFormat = "",
             DisplayName = "IDENTITY_TYPE",
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -242,7 +242,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "IdentityNumber",
             DisplayFormat = "",
             DisplayName = "IDENTITY_NUMBER",
@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -272,7 +272,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Right,
-            ContentType = ElteRio.Windows.enGridColumnContentType._Int,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Number,
             DataPropertyName = "BalanceLoyaltyPoints",
             DisplayFormat = "0",
             DisplayName = "LOYALTY_POINTS",
@@ -281,7 +281,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _DecimalPlaces = 2,
@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Right,
-            ContentType = ElteRio.Windows.enGridColumnContentType._Decimal,
+            ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal,
             DataPropertyName = "BalanceLoyaltyAmount",
             DisplayFormat = "0.00",
             DisplayName = "LOYALTY_AMOUNT",
@@ -312,7 +312,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -333,7 +333,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "City",
             DisplayFormat = "",
             DisplayName = "CITY",
@@ -342,7 +342,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -363,7 +363,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "CountryName",
             DisplayFormat = "",
             DisplayName = "COUNTRY",
@@ -372,7 +372,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -393,7 +393,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "OfficeName",
             DisplayFormat = "",
             DisplayName = "OFFICE",
@@ -402,7 +402,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         },
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
@@ -423,7 +423,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType._String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "AccountStatusName",
             DisplayFormat = "",
             DisplayName = "STATUS",
@@ -432,7 +432,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed,
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
         }};
             this.GridCustomers._HeadingText = "CUSTOMERS";
             this.GridCustomers._SelectedFilter = null;

@@ -181,7 +181,7 @@ namespace ElteRio.LinkedPOS
             colOrderTotal.AllowFilter = true;
             colOrderTotal.AllowSorting = true;
             colOrderTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colOrderTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colOrderTotal.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colOrderTotal.DataPropertyName = "CurrentTotalPrice";
             colOrderTotal.DisplayFormat = "0.00";
             colOrderTotal.DisplayName = "TOTAL";
@@ -664,7 +664,7 @@ namespace ElteRio.LinkedPOS
             colInventoryPrice.AllowFilter = true;
             colInventoryPrice.AllowSorting = true;
             colInventoryPrice.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colInventoryPrice.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colInventoryPrice.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colInventoryPrice.DataPropertyName = "Price";
             colInventoryPrice.DisplayFormat = "0.00";
             colInventoryPrice.DisplayName = "PRICE";
@@ -728,7 +728,7 @@ namespace ElteRio.LinkedPOS
             colInventoryStockAvailable.AllowFilter = true;
             colInventoryStockAvailable.AllowSorting = true;
             colInventoryStockAvailable.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colInventoryStockAvailable.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            colInventoryStockAvailable.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             colInventoryStockAvailable.DataPropertyName = "StockAvailable";
             colInventoryStockAvailable.DisplayFormat = "0";
             colInventoryStockAvailable.DisplayName = "COL_STOCK_AVAILABLE";

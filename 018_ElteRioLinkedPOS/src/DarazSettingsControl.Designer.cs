@@ -90,7 +90,7 @@ namespace ElteRio.LinkedPOS
             this.fldUserID._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldUserID._ValueMaxLength = 100;
             this.fldUserID._ValueMinLength = 0;
-            this.fldUserID._ValueType = ElteRio.Windows.enTextBoxContentType.General;
+            this.fldUserID._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldUserID.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldUserID.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldUserID.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS
             this.fldAPIKey._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAPIKey._ValueMaxLength = 100;
             this.fldAPIKey._ValueMinLength = 0;
-            this.fldAPIKey._ValueType = ElteRio.Windows.enTextBoxContentType.General;
+            this.fldAPIKey._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAPIKey.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAPIKey.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAPIKey.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -168,7 +168,7 @@ namespace ElteRio.LinkedPOS
             this.fldEndPoint._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldEndPoint._ValueMaxLength = 100;
             this.fldEndPoint._ValueMinLength = 0;
-            this.fldEndPoint._ValueType = ElteRio.Windows.enTextBoxContentType.General;
+            this.fldEndPoint._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldEndPoint.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldEndPoint.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldEndPoint.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
             this.fldAPIVersion._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAPIVersion._ValueMaxLength = 100;
             this.fldAPIVersion._ValueMinLength = 0;
-            this.fldAPIVersion._ValueType = ElteRio.Windows.enTextBoxContentType.General;
+            this.fldAPIVersion._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAPIVersion.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAPIVersion.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAPIVersion.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

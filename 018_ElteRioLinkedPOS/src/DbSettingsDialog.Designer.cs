@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS
             this.fldHeadOfficeWebsite._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldHeadOfficeWebsite._ValueMaxLength = 100;
             this.fldHeadOfficeWebsite._ValueMinLength = 0;
-            this.fldHeadOfficeWebsite._ValueType = ElteRio.Windows.enTextBoxContentType.Url;
+            this.fldHeadOfficeWebsite._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldHeadOfficeWebsite.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldHeadOfficeWebsite.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldHeadOfficeWebsite.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -327,7 +327,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderFax._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderFax._ValueMaxLength = 100;
             this.fldProviderFax._ValueMinLength = 0;
-            this.fldProviderFax._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldProviderFax._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderFax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderFax.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderFax.IsInputTranslateable = true;
@@ -365,7 +365,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderPhone._ValueMaxLength = 100;
             this.fldProviderPhone._ValueMinLength = 1;
-            this.fldProviderPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldProviderPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderPhone.IsInputTranslateable = true;
@@ -403,7 +403,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderEmail._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderEmail._ValueMaxLength = 100;
             this.fldProviderEmail._ValueMinLength = 0;
-            this.fldProviderEmail._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldProviderEmail._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderEmail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderEmail.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderEmail.IsInputTranslateable = true;
@@ -441,7 +441,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderName._ValueMaxLength = 100;
             this.fldProviderName._ValueMinLength = 1;
-            this.fldProviderName._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldProviderName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderName.IsInputTranslateable = true;
@@ -479,7 +479,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCardName._ValueMaxLength = 100;
             this.fldCardName._ValueMinLength = 1;
-            this.fldCardName._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCardName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCardName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCardName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCardName.IsInputTranslateable = true;
@@ -517,7 +517,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCardNumber._ValueMaxLength = 100;
             this.fldCardNumber._ValueMinLength = 1;
-            this.fldCardNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCardNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCardNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCardNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCardNumber.IsInputTranslateable = true;
@@ -590,7 +590,7 @@ namespace ElteRio.LinkedPOS
             this.fldStateOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStateOrProvince._ValueMaxLength = 100;
             this.fldStateOrProvince._ValueMinLength = 0;
-            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStateOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStateOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStateOrProvince.IsInputTranslateable = true;
@@ -628,7 +628,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 1;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.IsInputTranslateable = true;
@@ -666,7 +666,7 @@ namespace ElteRio.LinkedPOS
             this.fldProviderAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderAddress._ValueMaxLength = 255;
             this.fldProviderAddress._ValueMinLength = 0;
-            this.fldProviderAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldProviderAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderAddress.Location = new System.Drawing.Point(6, 10);

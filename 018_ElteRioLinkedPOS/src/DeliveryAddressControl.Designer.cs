@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS
             this.fldFlatOrHouse._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldFlatOrHouse._ValueMaxLength = 100;
             this.fldFlatOrHouse._ValueMinLength = 0;
-            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldFlatOrHouse.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldFlatOrHouse.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldFlatOrHouse.IsInputTranslateable = true;
@@ -185,7 +185,7 @@ namespace ElteRio.LinkedPOS
             this.fldPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPhone._ValueMaxLength = 100;
             this.fldPhone._ValueMinLength = 0;
-            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPhone.IsInputTranslateable = true;
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
             this.fldAreaOrBlock._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAreaOrBlock._ValueMaxLength = 100;
             this.fldAreaOrBlock._ValueMinLength = 0;
-            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAreaOrBlock.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAreaOrBlock.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAreaOrBlock.IsInputTranslateable = true;
@@ -260,7 +260,7 @@ namespace ElteRio.LinkedPOS
             this.fldMobile._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMobile._ValueMaxLength = 100;
             this.fldMobile._ValueMinLength = 0;
-            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMobile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMobile.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMobile.IsInputTranslateable = true;
@@ -330,7 +330,7 @@ namespace ElteRio.LinkedPOS
             this.fldZipOrPostalCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldZipOrPostalCode._ValueMaxLength = 100;
             this.fldZipOrPostalCode._ValueMinLength = 0;
-            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldZipOrPostalCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldZipOrPostalCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldZipOrPostalCode.IsInputTranslateable = true;
@@ -369,7 +369,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.IsInputTranslateable = true;
@@ -405,7 +405,7 @@ namespace ElteRio.LinkedPOS
             this.fldCountry._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCountry._ValueMaxLength = 100;
             this.fldCountry._ValueMinLength = 0;
-            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCountry.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCountry.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCountry.IsInputTranslateable = true;
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS
             this.fldStatesOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStatesOrProvince._ValueMaxLength = 100;
             this.fldStatesOrProvince._ValueMinLength = 0;
-            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStatesOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStatesOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStatesOrProvince.IsInputTranslateable = true;
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Location = new System.Drawing.Point(3, 6);

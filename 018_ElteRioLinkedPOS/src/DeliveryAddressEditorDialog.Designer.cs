@@ -184,7 +184,7 @@ namespace ElteRio.LinkedPOS
             this.fldFlatOrHouse._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldFlatOrHouse._ValueMaxLength = 100;
             this.fldFlatOrHouse._ValueMinLength = 0;
-            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldFlatOrHouse.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldFlatOrHouse.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldFlatOrHouse.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -223,7 +223,7 @@ namespace ElteRio.LinkedPOS
             this.fldPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPhone._ValueMaxLength = 100;
             this.fldPhone._ValueMinLength = 0;
-            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPhone.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -262,7 +262,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerName._ValueMaxLength = 100;
             this.fldCustomerName._ValueMinLength = 0;
-            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerName.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -301,7 +301,7 @@ namespace ElteRio.LinkedPOS
             this.fldAreaOrBlock._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAreaOrBlock._ValueMaxLength = 100;
             this.fldAreaOrBlock._ValueMinLength = 0;
-            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAreaOrBlock.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAreaOrBlock.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAreaOrBlock.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -340,7 +340,7 @@ namespace ElteRio.LinkedPOS
             this.fldMobile._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMobile._ValueMaxLength = 100;
             this.fldMobile._ValueMinLength = 0;
-            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMobile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMobile.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMobile.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -379,7 +379,7 @@ namespace ElteRio.LinkedPOS
             this.fldAccountNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountNumber._ValueMaxLength = 100;
             this.fldAccountNumber._ValueMinLength = 0;
-            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAccountNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -450,7 +450,7 @@ namespace ElteRio.LinkedPOS
             this.fldZipOrPostalCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldZipOrPostalCode._ValueMaxLength = 100;
             this.fldZipOrPostalCode._ValueMinLength = 0;
-            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldZipOrPostalCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldZipOrPostalCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldZipOrPostalCode.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -489,7 +489,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -561,7 +561,7 @@ namespace ElteRio.LinkedPOS
             this.fldStatesOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStatesOrProvince._ValueMaxLength = 100;
             this.fldStatesOrProvince._ValueMinLength = 0;
-            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStatesOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStatesOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStatesOrProvince.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -613,7 +613,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 1;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.TEXT_DEFAULT;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -269,7 +269,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryOrderNumber._ValueMaxLength = 100;
             this.fldDeliveryOrderNumber._ValueMinLength = 0;
-            this.fldDeliveryOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldDeliveryOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDeliveryOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryOrderNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldDeliveryOrderNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryNote._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryNote._ValueMaxLength = 1000;
             this.fldDeliveryNote._ValueMinLength = 0;
-            this.fldDeliveryNote._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldDeliveryNote._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDeliveryNote.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryNote.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDeliveryNote.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -419,7 +419,7 @@ namespace ElteRio.LinkedPOS
             this.fldZipOrPostalCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldZipOrPostalCode._ValueMaxLength = 100;
             this.fldZipOrPostalCode._ValueMinLength = 0;
-            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldZipOrPostalCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldZipOrPostalCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldZipOrPostalCode.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -459,7 +459,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
             this.fldCountry._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCountry._ValueMaxLength = 100;
             this.fldCountry._ValueMinLength = 0;
-            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCountry.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCountry.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCountry.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -536,7 +536,7 @@ namespace ElteRio.LinkedPOS
             this.fldStatesOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStatesOrProvince._ValueMaxLength = 100;
             this.fldStatesOrProvince._ValueMinLength = 0;
-            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStatesOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStatesOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStatesOrProvince.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -576,7 +576,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -663,7 +663,7 @@ namespace ElteRio.LinkedPOS
             this.fldFlatOrHouse._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldFlatOrHouse._ValueMaxLength = 100;
             this.fldFlatOrHouse._ValueMinLength = 0;
-            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldFlatOrHouse.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldFlatOrHouse.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldFlatOrHouse.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -703,7 +703,7 @@ namespace ElteRio.LinkedPOS
             this.fldPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPhone._ValueMaxLength = 100;
             this.fldPhone._ValueMinLength = 0;
-            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPhone.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -740,7 +740,7 @@ namespace ElteRio.LinkedPOS
             this.fldAreaOrBlock._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAreaOrBlock._ValueMaxLength = 100;
             this.fldAreaOrBlock._ValueMinLength = 0;
-            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAreaOrBlock.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAreaOrBlock.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAreaOrBlock.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
@@ -780,7 +780,7 @@ namespace ElteRio.LinkedPOS
             this.fldMobile._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMobile._ValueMaxLength = 100;
             this.fldMobile._ValueMinLength = 0;
-            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMobile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMobile.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMobile.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);

@@ -59,7 +59,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.HorizontalAlignment_MiddleLeft;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "EmplymentNo";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "EMPLOYEE_NO";
@@ -68,7 +68,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 125;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Static;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.HorizontalAlignment_MiddleLeft;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "FullName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "NAME";
@@ -96,7 +96,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 200;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Static;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -115,7 +115,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.HorizontalAlignment_MiddleLeft;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "Mobile";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "MOBILE";
@@ -124,7 +124,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 100;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Static;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn4._Increment = new decimal(new int[] {
             1,
             0,
@@ -143,7 +143,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.HorizontalAlignment_MiddleLeft;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "Email";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "EMAIL";
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 150;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Static;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -171,7 +171,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.HorizontalAlignment_MiddleLeft;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn5.DataPropertyName = "Phone";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "PHONE";
@@ -180,7 +180,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Static;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -199,7 +199,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.HorizontalAlignment_MiddleLeft;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn6.DataPropertyName = "UserStatusName";
             cGridColumn6.DisplayFormat = "";
             cGridColumn6.DisplayName = "STATUS";
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 90;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Static;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.PGUserProfiles._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

@@ -92,7 +92,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber.AllowFilter = true;
             pgc_SerialNumber.AllowSorting = true;
             pgc_SerialNumber.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            pgc_SerialNumber.ContentType = ElteRio.Windows.enGridColumnContentType._Number;
+            pgc_SerialNumber.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             pgc_SerialNumber.DataPropertyName = "SequenceNumber";
             pgc_SerialNumber.DisplayFormat = "0";
             pgc_SerialNumber.DisplayName = "COL_SEQ_NO";
@@ -101,7 +101,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber.ReadOnly = true;
             pgc_SerialNumber.Visible = true;
             pgc_SerialNumber.Width = 100;
-            pgc_SerialNumber.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SerialNumber.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_ItemCode._Increment = new decimal(new int[] {
             1,
             0,
@@ -120,7 +120,7 @@ namespace ElteRio.LinkedPOS
             pgc_ItemCode.AllowFilter = true;
             pgc_ItemCode.AllowSorting = true;
             pgc_ItemCode.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_ItemCode.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_ItemCode.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_ItemCode.DataPropertyName = "ItemCode";
             pgc_ItemCode.DisplayFormat = "";
             pgc_ItemCode.DisplayName = "COL_ITEM_CODE";
@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS
             pgc_ItemCode.ReadOnly = true;
             pgc_ItemCode.Visible = true;
             pgc_ItemCode.Width = 100;
-            pgc_ItemCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_ItemCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_InternalItemCode._Increment = new decimal(new int[] {
             1,
             0,
@@ -148,7 +148,7 @@ namespace ElteRio.LinkedPOS
             pgc_InternalItemCode.AllowFilter = true;
             pgc_InternalItemCode.AllowSorting = true;
             pgc_InternalItemCode.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_InternalItemCode.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_InternalItemCode.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_InternalItemCode.DataPropertyName = "InternalItemCode";
             pgc_InternalItemCode.DisplayFormat = "";
             pgc_InternalItemCode.DisplayName = "COL_INT_ITEM_CODE";
@@ -157,7 +157,7 @@ namespace ElteRio.LinkedPOS
             pgc_InternalItemCode.ReadOnly = true;
             pgc_InternalItemCode.Visible = true;
             pgc_InternalItemCode.Width = 100;
-            pgc_InternalItemCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_InternalItemCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_International_Code._Increment = new decimal(new int[] {
             1,
             0,
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS
             pgc_International_Code.AllowFilter = true;
             pgc_International_Code.AllowSorting = true;
             pgc_International_Code.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_International_Code.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_International_Code.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_International_Code.DataPropertyName = "InternationalItemCode";
             pgc_International_Code.DisplayFormat = "";
             pgc_International_Code.DisplayName = "COL_INTL_ITEM_CODE";
@@ -185,7 +185,7 @@ namespace ElteRio.LinkedPOS
             pgc_International_Code.ReadOnly = true;
             pgc_International_Code.Visible = true;
             pgc_International_Code.Width = 100;
-            pgc_International_Code.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_International_Code.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_ExternalItemCode._Increment = new decimal(new int[] {
             1,
             0,
@@ -204,7 +204,7 @@ namespace ElteRio.LinkedPOS
             pgc_ExternalItemCode.AllowFilter = true;
             pgc_ExternalItemCode.AllowSorting = true;
             pgc_ExternalItemCode.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_ExternalItemCode.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_ExternalItemCode.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_ExternalItemCode.DataPropertyName = "ExternalItemCode";
             pgc_ExternalItemCode.DisplayFormat = "";
             pgc_ExternalItemCode.DisplayName = "COL_EXTERNAL_CODE";
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS
             pgc_ExternalItemCode.ReadOnly = false;
             pgc_ExternalItemCode.Visible = true;
             pgc_ExternalItemCode.Width = 100;
-            pgc_ExternalItemCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_ExternalItemCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SKU._Increment = new decimal(new int[] {
             1,
             0,
@@ -232,7 +232,7 @@ namespace ElteRio.LinkedPOS
             pgc_SKU.AllowFilter = true;
             pgc_SKU.AllowSorting = true;
             pgc_SKU.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SKU.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SKU.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SKU.DataPropertyName = "SKU";
             pgc_SKU.DisplayFormat = "";
             pgc_SKU.DisplayName = "COL_SKU";
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS
             pgc_SKU.ReadOnly = false;
             pgc_SKU.Visible = false;
             pgc_SKU.Width = 100;
-            pgc_SKU.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SKU.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_ItemName._Increment = new decimal(new int[] {
             1,
             0,
@@ -260,7 +260,7 @@ namespace ElteRio.LinkedPOS
             pgc_ItemName.AllowFilter = true;
             pgc_ItemName.AllowSorting = true;
             pgc_ItemName.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_ItemName.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_ItemName.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_ItemName.DataPropertyName = "ItemName";
             pgc_ItemName.DisplayFormat = "";
             pgc_ItemName.DisplayName = "COL_NAME";
@@ -269,7 +269,7 @@ namespace ElteRio.LinkedPOS
             pgc_ItemName.ReadOnly = true;
             pgc_ItemName.Visible = true;
             pgc_ItemName.Width = 200;
-            pgc_ItemName.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_ItemName.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_ItemDescription._Increment = new decimal(new int[] {
             1,
             0,
@@ -288,7 +288,7 @@ namespace ElteRio.LinkedPOS
             pgc_ItemDescription.AllowFilter = true;
             pgc_ItemDescription.AllowSorting = true;
             pgc_ItemDescription.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_ItemDescription.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_ItemDescription.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_ItemDescription.DataPropertyName = "ItemDescription";
             pgc_ItemDescription.DisplayFormat = "";
             pgc_ItemDescription.DisplayName = "COL_DESCRIPTION";
@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS
             pgc_ItemDescription.ReadOnly = false;
             pgc_ItemDescription.Visible = false;
             pgc_ItemDescription.Width = 100;
-            pgc_ItemDescription.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_ItemDescription.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_UnitOfMeasureName._Increment = new decimal(new int[] {
             1,
             0,
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS
             pgc_UnitOfMeasureName.AllowFilter = true;
             pgc_UnitOfMeasureName.AllowSorting = true;
             pgc_UnitOfMeasureName.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_UnitOfMeasureName.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_UnitOfMeasureName.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_UnitOfMeasureName.DataPropertyName = "UnitOfMeasureName";
             pgc_UnitOfMeasureName.DisplayFormat = "";
             pgc_UnitOfMeasureName.DisplayName = "COL_UOM";
@@ -325,7 +325,7 @@ namespace ElteRio.LinkedPOS
             pgc_UnitOfMeasureName.ReadOnly = true;
             pgc_UnitOfMeasureName.Visible = false;
             pgc_UnitOfMeasureName.Width = 100;
-            pgc_UnitOfMeasureName.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_UnitOfMeasureName.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SellingPricePerUnit._DecimalPlaces = 2;
             pgc_SellingPricePerUnit._Increment = new decimal(new int[] {
             5,
@@ -345,7 +345,7 @@ namespace ElteRio.LinkedPOS
             pgc_SellingPricePerUnit.AllowFilter = true;
             pgc_SellingPricePerUnit.AllowSorting = true;
             pgc_SellingPricePerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            pgc_SellingPricePerUnit.ContentType = ElteRio.Windows.enGridColumnContentType._Decimal;
+            pgc_SellingPricePerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             pgc_SellingPricePerUnit.DataPropertyName = "SellingPricePerUnit";
             pgc_SellingPricePerUnit.DisplayFormat = "0.00";
             pgc_SellingPricePerUnit.DisplayName = "COL_SELL_PRICE";
@@ -354,7 +354,7 @@ namespace ElteRio.LinkedPOS
             pgc_SellingPricePerUnit.ReadOnly = true;
             pgc_SellingPricePerUnit.Visible = true;
             pgc_SellingPricePerUnit.Width = 200;
-            pgc_SellingPricePerUnit.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SellingPricePerUnit.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_IsPriceInclusiveSaleTaxes._Increment = new decimal(new int[] {
             1,
             0,
@@ -373,7 +373,7 @@ namespace ElteRio.LinkedPOS
             pgc_IsPriceInclusiveSaleTaxes.AllowFilter = true;
             pgc_IsPriceInclusiveSaleTaxes.AllowSorting = true;
             pgc_IsPriceInclusiveSaleTaxes.ContentAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            pgc_IsPriceInclusiveSaleTaxes.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_IsPriceInclusiveSaleTaxes.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_IsPriceInclusiveSaleTaxes.DataPropertyName = "IsPriceInclusiveSaleTaxes";
             pgc_IsPriceInclusiveSaleTaxes.DisplayFormat = "";
             pgc_IsPriceInclusiveSaleTaxes.DisplayName = "COL_PRICE_INC_SALE_TAX";
@@ -382,7 +382,7 @@ namespace ElteRio.LinkedPOS
             pgc_IsPriceInclusiveSaleTaxes.ReadOnly = true;
             pgc_IsPriceInclusiveSaleTaxes.Visible = true;
             pgc_IsPriceInclusiveSaleTaxes.Width = 150;
-            pgc_IsPriceInclusiveSaleTaxes.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_IsPriceInclusiveSaleTaxes.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_IsPriceInclusivePurchaseTaxes._Increment = new decimal(new int[] {
             1,
             0,
@@ -401,7 +401,7 @@ namespace ElteRio.LinkedPOS
             pgc_IsPriceInclusivePurchaseTaxes.AllowFilter = true;
             pgc_IsPriceInclusivePurchaseTaxes.AllowSorting = true;
             pgc_IsPriceInclusivePurchaseTaxes.ContentAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            pgc_IsPriceInclusivePurchaseTaxes.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_IsPriceInclusivePurchaseTaxes.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_IsPriceInclusivePurchaseTaxes.DataPropertyName = "IsPriceInclusivePurchaseTaxes";
             pgc_IsPriceInclusivePurchaseTaxes.DisplayFormat = "";
             pgc_IsPriceInclusivePurchaseTaxes.DisplayName = "COL_PRICE_INC_PURCH_TAX";
@@ -410,7 +410,7 @@ namespace ElteRio.LinkedPOS
             pgc_IsPriceInclusivePurchaseTaxes.ReadOnly = true;
             pgc_IsPriceInclusivePurchaseTaxes.Visible = true;
             pgc_IsPriceInclusivePurchaseTaxes.Width = 150;
-            pgc_IsPriceInclusivePurchaseTaxes.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_IsPriceInclusivePurchaseTaxes.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Department._Increment = new decimal(new int[] {
             1,
             0,
@@ -429,7 +429,7 @@ namespace ElteRio.LinkedPOS
             pgc_Department.AllowFilter = true;
             pgc_Department.AllowSorting = true;
             pgc_Department.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Department.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Department.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Department.DataPropertyName = "DepartmentName";
             pgc_Department.DisplayFormat = "";
             pgc_Department.DisplayName = "COL_DEPARTMENT";
@@ -438,7 +438,7 @@ namespace ElteRio.LinkedPOS
             pgc_Department.ReadOnly = true;
             pgc_Department.Visible = true;
             pgc_Department.Width = 100;
-            pgc_Department.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Department.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Section._Increment = new decimal(new int[] {
             1,
             0,
@@ -457,7 +457,7 @@ namespace ElteRio.LinkedPOS
             pgc_Section.AllowFilter = true;
             pgc_Section.AllowSorting = true;
             pgc_Section.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Section.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Section.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Section.DataPropertyName = "SectionName";
             pgc_Section.DisplayFormat = "";
             pgc_Section.DisplayName = "COL_SECTION";
@@ -466,7 +466,7 @@ namespace ElteRio.LinkedPOS
             pgc_Section.ReadOnly = true;
             pgc_Section.Visible = true;
             pgc_Section.Width = 100;
-            pgc_Section.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Section.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Category._Increment = new decimal(new int[] {
             1,
             0,
@@ -485,7 +485,7 @@ namespace ElteRio.LinkedPOS
             pgc_Category.AllowFilter = true;
             pgc_Category.AllowSorting = true;
             pgc_Category.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Category.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Category.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Category.DataPropertyName = "CategoryName";
             pgc_Category.DisplayFormat = "";
             pgc_Category.DisplayName = "COL_CATEGORY";
@@ -494,7 +494,7 @@ namespace ElteRio.LinkedPOS
             pgc_Category.ReadOnly = true;
             pgc_Category.Visible = true;
             pgc_Category.Width = 100;
-            pgc_Category.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Category.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SubCategory._Increment = new decimal(new int[] {
             1,
             0,
@@ -513,7 +513,7 @@ namespace ElteRio.LinkedPOS
             pgc_SubCategory.AllowFilter = true;
             pgc_SubCategory.AllowSorting = true;
             pgc_SubCategory.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SubCategory.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SubCategory.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SubCategory.DataPropertyName = "SubCategoryName";
             pgc_SubCategory.DisplayFormat = "";
             pgc_SubCategory.DisplayName = "COL_SUBCATEGORY";
@@ -522,7 +522,7 @@ namespace ElteRio.LinkedPOS
             pgc_SubCategory.ReadOnly = true;
             pgc_SubCategory.Visible = true;
             pgc_SubCategory.Width = 100;
-            pgc_SubCategory.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SubCategory.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Brand._Increment = new decimal(new int[] {
             1,
             0,
@@ -541,7 +541,7 @@ namespace ElteRio.LinkedPOS
             pgc_Brand.AllowFilter = true;
             pgc_Brand.AllowSorting = true;
             pgc_Brand.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Brand.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Brand.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Brand.DataPropertyName = "BrandName";
             pgc_Brand.DisplayFormat = "";
             pgc_Brand.DisplayName = "COL_BRAND";
@@ -550,7 +550,7 @@ namespace ElteRio.LinkedPOS
             pgc_Brand.ReadOnly = true;
             pgc_Brand.Visible = true;
             pgc_Brand.Width = 100;
-            pgc_Brand.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Brand.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Manufacturer._Increment = new decimal(new int[] {
             1,
             0,
@@ -569,7 +569,7 @@ namespace ElteRio.LinkedPOS
             pgc_Manufacturer.AllowFilter = true;
             pgc_Manufacturer.AllowSorting = true;
             pgc_Manufacturer.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Manufacturer.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Manufacturer.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Manufacturer.DataPropertyName = "ManufacturerName";
             pgc_Manufacturer.DisplayFormat = "";
             pgc_Manufacturer.DisplayName = "COL_MANUFACTURER";
@@ -578,7 +578,7 @@ namespace ElteRio.LinkedPOS
             pgc_Manufacturer.ReadOnly = true;
             pgc_Manufacturer.Visible = true;
             pgc_Manufacturer.Width = 150;
-            pgc_Manufacturer.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Manufacturer.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Color._Increment = new decimal(new int[] {
             1,
             0,
@@ -597,7 +597,7 @@ namespace ElteRio.LinkedPOS
             pgc_Color.AllowFilter = true;
             pgc_Color.AllowSorting = true;
             pgc_Color.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Color.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Color.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Color.DataPropertyName = "ItemColor";
             pgc_Color.DisplayFormat = "";
             pgc_Color.DisplayName = "COL_COLOR";
@@ -606,7 +606,7 @@ namespace ElteRio.LinkedPOS
             pgc_Color.ReadOnly = false;
             pgc_Color.Visible = false;
             pgc_Color.Width = 100;
-            pgc_Color.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Color.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Size._Increment = new decimal(new int[] {
             1,
             0,
@@ -625,7 +625,7 @@ namespace ElteRio.LinkedPOS
             pgc_Size.AllowFilter = true;
             pgc_Size.AllowSorting = true;
             pgc_Size.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Size.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Size.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Size.DataPropertyName = "ItemSize";
             pgc_Size.DisplayFormat = "";
             pgc_Size.DisplayName = "COL_SIZE";
@@ -634,7 +634,7 @@ namespace ElteRio.LinkedPOS
             pgc_Size.ReadOnly = false;
             pgc_Size.Visible = false;
             pgc_Size.Width = 100;
-            pgc_Size.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Size.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_ForGenderGroup._Increment = new decimal(new int[] {
             1,
             0,
@@ -653,7 +653,7 @@ namespace ElteRio.LinkedPOS
             pgc_ForGenderGroup.AllowFilter = true;
             pgc_ForGenderGroup.AllowSorting = true;
             pgc_ForGenderGroup.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_ForGenderGroup.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_ForGenderGroup.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_ForGenderGroup.DataPropertyName = "ForGenderGroup";
             pgc_ForGenderGroup.DisplayFormat = "";
             pgc_ForGenderGroup.DisplayName = "COL_FOR_GNDR_GP";
@@ -662,7 +662,7 @@ namespace ElteRio.LinkedPOS
             pgc_ForGenderGroup.ReadOnly = false;
             pgc_ForGenderGroup.Visible = false;
             pgc_ForGenderGroup.Width = 100;
-            pgc_ForGenderGroup.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_ForGenderGroup.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_ForAgeGroup._Increment = new decimal(new int[] {
             1,
             0,
@@ -681,7 +681,7 @@ namespace ElteRio.LinkedPOS
             pgc_ForAgeGroup.AllowFilter = true;
             pgc_ForAgeGroup.AllowSorting = true;
             pgc_ForAgeGroup.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_ForAgeGroup.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_ForAgeGroup.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_ForAgeGroup.DataPropertyName = "ForAgeGroup";
             pgc_ForAgeGroup.DisplayFormat = "";
             pgc_ForAgeGroup.DisplayName = "COL_FOR_AGE_GP";
@@ -690,7 +690,7 @@ namespace ElteRio.LinkedPOS
             pgc_ForAgeGroup.ReadOnly = false;
             pgc_ForAgeGroup.Visible = false;
             pgc_ForAgeGroup.Width = 100;
-            pgc_ForAgeGroup.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_ForAgeGroup.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_ForSeason._Increment = new decimal(new int[] {
             1,
             0,
@@ -709,7 +709,7 @@ namespace ElteRio.LinkedPOS
             pgc_ForSeason.AllowFilter = true;
             pgc_ForSeason.AllowSorting = true;
             pgc_ForSeason.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_ForSeason.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_ForSeason.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_ForSeason.DataPropertyName = "ForSeason";
             pgc_ForSeason.DisplayFormat = "";
             pgc_ForSeason.DisplayName = "COL_FOR_SEASON";
@@ -718,7 +718,7 @@ namespace ElteRio.LinkedPOS
             pgc_ForSeason.ReadOnly = false;
             pgc_ForSeason.Visible = false;
             pgc_ForSeason.Width = 100;
-            pgc_ForSeason.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_ForSeason.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Formula._Increment = new decimal(new int[] {
             1,
             0,
@@ -737,7 +737,7 @@ namespace ElteRio.LinkedPOS
             pgc_Formula.AllowFilter = true;
             pgc_Formula.AllowSorting = true;
             pgc_Formula.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Formula.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Formula.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Formula.DataPropertyName = "ItemFormula";
             pgc_Formula.DisplayFormat = "";
             pgc_Formula.DisplayName = "COL_FORMULA";
@@ -746,7 +746,7 @@ namespace ElteRio.LinkedPOS
             pgc_Formula.ReadOnly = false;
             pgc_Formula.Visible = false;
             pgc_Formula.Width = 100;
-            pgc_Formula.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Formula.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Ingredients._Increment = new decimal(new int[] {
             1,
             0,
@@ -765,7 +765,7 @@ namespace ElteRio.LinkedPOS
             pgc_Ingredients.AllowFilter = true;
             pgc_Ingredients.AllowSorting = true;
             pgc_Ingredients.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Ingredients.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Ingredients.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Ingredients.DataPropertyName = "ItemIngredients";
             pgc_Ingredients.DisplayFormat = "";
             pgc_Ingredients.DisplayName = "COL_INGREDIENTS";
@@ -774,7 +774,7 @@ namespace ElteRio.LinkedPOS
             pgc_Ingredients.ReadOnly = false;
             pgc_Ingredients.Visible = false;
             pgc_Ingredients.Width = 100;
-            pgc_Ingredients.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Ingredients.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_QualityGroup._Increment = new decimal(new int[] {
             1,
             0,
@@ -793,7 +793,7 @@ namespace ElteRio.LinkedPOS
             pgc_QualityGroup.AllowFilter = true;
             pgc_QualityGroup.AllowSorting = true;
             pgc_QualityGroup.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_QualityGroup.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_QualityGroup.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_QualityGroup.DataPropertyName = "QualityGroup";
             pgc_QualityGroup.DisplayFormat = "";
             pgc_QualityGroup.DisplayName = "COL_QUALITY_GP";
@@ -802,7 +802,7 @@ namespace ElteRio.LinkedPOS
             pgc_QualityGroup.ReadOnly = false;
             pgc_QualityGroup.Visible = false;
             pgc_QualityGroup.Width = 100;
-            pgc_QualityGroup.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_QualityGroup.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Rack._Increment = new decimal(new int[] {
             1,
             0,
@@ -821,7 +821,7 @@ namespace ElteRio.LinkedPOS
             pgc_Rack.AllowFilter = true;
             pgc_Rack.AllowSorting = true;
             pgc_Rack.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Rack.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Rack.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Rack.DataPropertyName = "ItemRack";
             pgc_Rack.DisplayFormat = "";
             pgc_Rack.DisplayName = "COL_RACK";
@@ -830,7 +830,7 @@ namespace ElteRio.LinkedPOS
             pgc_Rack.ReadOnly = false;
             pgc_Rack.Visible = true;
             pgc_Rack.Width = 100;
-            pgc_Rack.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Rack.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SerialNumber1._Increment = new decimal(new int[] {
             1,
             0,
@@ -849,7 +849,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber1.AllowFilter = true;
             pgc_SerialNumber1.AllowSorting = true;
             pgc_SerialNumber1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SerialNumber1.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SerialNumber1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SerialNumber1.DataPropertyName = "SerialNumber1";
             pgc_SerialNumber1.DisplayFormat = "";
             pgc_SerialNumber1.DisplayName = "COL_SER_NO1";
@@ -858,7 +858,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber1.ReadOnly = false;
             pgc_SerialNumber1.Visible = false;
             pgc_SerialNumber1.Width = 100;
-            pgc_SerialNumber1.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SerialNumber1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SerialNumber2._Increment = new decimal(new int[] {
             1,
             0,
@@ -877,7 +877,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber2.AllowFilter = true;
             pgc_SerialNumber2.AllowSorting = true;
             pgc_SerialNumber2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SerialNumber2.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SerialNumber2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SerialNumber2.DataPropertyName = "SerialNumber2";
             pgc_SerialNumber2.DisplayFormat = "";
             pgc_SerialNumber2.DisplayName = "COL_SER_NO2";
@@ -886,7 +886,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber2.ReadOnly = false;
             pgc_SerialNumber2.Visible = false;
             pgc_SerialNumber2.Width = 100;
-            pgc_SerialNumber2.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SerialNumber2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SerialNumber3._Increment = new decimal(new int[] {
             1,
             0,
@@ -905,7 +905,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber3.AllowFilter = true;
             pgc_SerialNumber3.AllowSorting = true;
             pgc_SerialNumber3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SerialNumber3.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SerialNumber3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SerialNumber3.DataPropertyName = "SerialNumber3";
             pgc_SerialNumber3.DisplayFormat = "";
             pgc_SerialNumber3.DisplayName = "COL_SER_NO3";
@@ -914,7 +914,7 @@ namespace ElteRio.LinkedPOS
             pgc_SerialNumber3.ReadOnly = false;
             pgc_SerialNumber3.Visible = false;
             pgc_SerialNumber3.Width = 100;
-            pgc_SerialNumber3.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SerialNumber3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Property1._Increment = new decimal(new int[] {
             1,
             0,
@@ -933,7 +933,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property1.AllowFilter = true;
             pgc_Property1.AllowSorting = true;
             pgc_Property1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Property1.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Property1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Property1.DataPropertyName = "Property1";
             pgc_Property1.DisplayFormat = "";
             pgc_Property1.DisplayName = "COL_PROPERTY1";
@@ -942,7 +942,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property1.ReadOnly = false;
             pgc_Property1.Visible = false;
             pgc_Property1.Width = 100;
-            pgc_Property1.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Property1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Property2._Increment = new decimal(new int[] {
             1,
             0,
@@ -961,7 +961,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property2.AllowFilter = true;
             pgc_Property2.AllowSorting = true;
             pgc_Property2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Property2.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Property2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Property2.DataPropertyName = "Property2";
             pgc_Property2.DisplayFormat = "";
             pgc_Property2.DisplayName = "COL_PROPERTY2";
@@ -970,7 +970,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property2.ReadOnly = false;
             pgc_Property2.Visible = false;
             pgc_Property2.Width = 100;
-            pgc_Property2.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Property2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Property3._Increment = new decimal(new int[] {
             1,
             0,
@@ -989,7 +989,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property3.AllowFilter = true;
             pgc_Property3.AllowSorting = true;
             pgc_Property3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Property3.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Property3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Property3.DataPropertyName = "Property3";
             pgc_Property3.DisplayFormat = "";
             pgc_Property3.DisplayName = "COL_PROPERTY3";
@@ -998,7 +998,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property3.ReadOnly = false;
             pgc_Property3.Visible = false;
             pgc_Property3.Width = 100;
-            pgc_Property3.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Property3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Property4._Increment = new decimal(new int[] {
             1,
             0,
@@ -1017,7 +1017,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property4.AllowFilter = true;
             pgc_Property4.AllowSorting = true;
             pgc_Property4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Property4.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Property4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Property4.DataPropertyName = "Property4";
             pgc_Property4.DisplayFormat = "";
             pgc_Property4.DisplayName = "COL_PROPERTY4";
@@ -1026,7 +1026,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property4.ReadOnly = false;
             pgc_Property4.Visible = false;
             pgc_Property4.Width = 100;
-            pgc_Property4.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Property4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Property5._Increment = new decimal(new int[] {
             1,
             0,
@@ -1045,7 +1045,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property5.AllowFilter = true;
             pgc_Property5.AllowSorting = true;
             pgc_Property5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Property5.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Property5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Property5.DataPropertyName = "Property5";
             pgc_Property5.DisplayFormat = "";
             pgc_Property5.DisplayName = "COL_PROPERTY5";
@@ -1054,7 +1054,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property5.ReadOnly = false;
             pgc_Property5.Visible = false;
             pgc_Property5.Width = 100;
-            pgc_Property5.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Property5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Property6._Increment = new decimal(new int[] {
             1,
             0,
@@ -1073,7 +1073,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property6.AllowFilter = true;
             pgc_Property6.AllowSorting = true;
             pgc_Property6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Property6.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Property6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Property6.DataPropertyName = "Property6";
             pgc_Property6.DisplayFormat = "";
             pgc_Property6.DisplayName = "COL_PROPERTY6";
@@ -1082,7 +1082,7 @@ namespace ElteRio.LinkedPOS
             pgc_Property6.ReadOnly = false;
             pgc_Property6.Visible = false;
             pgc_Property6.Width = 100;
-            pgc_Property6.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Property6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SearchTags._Increment = new decimal(new int[] {
             1,
             0,
@@ -1101,7 +1101,7 @@ namespace ElteRio.LinkedPOS
             pgc_SearchTags.AllowFilter = true;
             pgc_SearchTags.AllowSorting = true;
             pgc_SearchTags.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SearchTags.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SearchTags.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SearchTags.DataPropertyName = "ItemTags";
             pgc_SearchTags.DisplayFormat = "";
             pgc_SearchTags.DisplayName = "COL_SEARCH_TAGS";
@@ -1110,7 +1110,7 @@ namespace ElteRio.LinkedPOS
             pgc_SearchTags.ReadOnly = false;
             pgc_SearchTags.Visible = true;
             pgc_SearchTags.Width = 150;
-            pgc_SearchTags.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SearchTags.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_Status1._Increment = new decimal(new int[] {
             1,
             0,
@@ -1129,7 +1129,7 @@ namespace ElteRio.LinkedPOS
             pgc_Status1.AllowFilter = true;
             pgc_Status1.AllowSorting = true;
             pgc_Status1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_Status1.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_Status1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_Status1.DataPropertyName = "StatusName";
             pgc_Status1.DisplayFormat = "";
             pgc_Status1.DisplayName = "COL_STATUS";
@@ -1138,7 +1138,7 @@ namespace ElteRio.LinkedPOS
             pgc_Status1.ReadOnly = true;
             pgc_Status1.Visible = true;
             pgc_Status1.Width = 100;
-            pgc_Status1.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_Status1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SupplierAccountNo._Increment = new decimal(new int[] {
             1,
             0,
@@ -1157,7 +1157,7 @@ namespace ElteRio.LinkedPOS
             pgc_SupplierAccountNo.AllowFilter = true;
             pgc_SupplierAccountNo.AllowSorting = true;
             pgc_SupplierAccountNo.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SupplierAccountNo.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SupplierAccountNo.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SupplierAccountNo.DataPropertyName = "DefaultSupplierAccountNumber";
             pgc_SupplierAccountNo.DisplayFormat = "";
             pgc_SupplierAccountNo.DisplayName = "SUPPLIER_ACCOUNT_NO";
@@ -1166,7 +1166,7 @@ namespace ElteRio.LinkedPOS
             pgc_SupplierAccountNo.ReadOnly = true;
             pgc_SupplierAccountNo.Visible = true;
             pgc_SupplierAccountNo.Width = 100;
-            pgc_SupplierAccountNo.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SupplierAccountNo.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             pgc_SupplierName._Increment = new decimal(new int[] {
             1,
             0,
@@ -1185,7 +1185,7 @@ namespace ElteRio.LinkedPOS
             pgc_SupplierName.AllowFilter = true;
             pgc_SupplierName.AllowSorting = true;
             pgc_SupplierName.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            pgc_SupplierName.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            pgc_SupplierName.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             pgc_SupplierName.DataPropertyName = "DefaultSupplierAccountName";
             pgc_SupplierName.DisplayFormat = "";
             pgc_SupplierName.DisplayName = "SUPPLIER_NAME";
@@ -1194,7 +1194,7 @@ namespace ElteRio.LinkedPOS
             pgc_SupplierName.ReadOnly = true;
             pgc_SupplierName.Visible = true;
             pgc_SupplierName.Width = 100;
-            pgc_SupplierName.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Static;
+            pgc_SupplierName.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridItems._Columns = new ElteRio.Windows.CGridColumn[] {
         pgc_SerialNumber,
         pgc_ItemCode,

@@ -79,7 +79,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn1.AllowFilter = true;
             CGridColumn1.AllowSorting = true;
             CGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Datetime;
+            CGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.DateTime;
             CGridColumn1.DataPropertyName = "CreatedDateTime";
             CGridColumn1.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             CGridColumn1.DisplayName = "DATE";
@@ -88,7 +88,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn1.ReadOnly = true;
             CGridColumn1.Visible = true;
             CGridColumn1.Width = 160;
-            CGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -107,7 +107,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn2.AllowFilter = true;
             CGridColumn2.AllowSorting = true;
             CGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            CGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            CGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn2.DataPropertyName = "CreatedByOfficeCode";
             CGridColumn2.DisplayFormat = "";
             CGridColumn2.DisplayName = "OFFICE_CODE";
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn2.ReadOnly = true;
             CGridColumn2.Visible = true;
             CGridColumn2.Width = 300;
-            CGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn3._Increment = new decimal(new int[] {
             5,
             0,
@@ -135,7 +135,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn3.AllowFilter = true;
             CGridColumn3.AllowSorting = true;
             CGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            CGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn3.DataPropertyName = "CreatedByOfficeName";
             CGridColumn3.DisplayFormat = "0.00";
             CGridColumn3.DisplayName = "OFFICE_NAME";
@@ -144,7 +144,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn3.ReadOnly = true;
             CGridColumn3.Visible = true;
             CGridColumn3.Width = 125;
-            CGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn4._DecimalPlaces = 2;
             CGridColumn4._Increment = new decimal(new int[] {
             5,
@@ -164,7 +164,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn4.AllowFilter = true;
             CGridColumn4.AllowSorting = true;
             CGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            CGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CGridColumn4.DataPropertyName = "PaymentModeName";
             CGridColumn4.DisplayFormat = "0.00";
             CGridColumn4.DisplayName = "MODE";
@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn4.ReadOnly = true;
             CGridColumn4.Visible = true;
             CGridColumn4.Width = 125;
-            CGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -192,7 +192,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn5.AllowFilter = true;
             CGridColumn5.AllowSorting = true;
             CGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            CGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            CGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn5.DataPropertyName = "TransactionAmount";
             CGridColumn5.DisplayFormat = "";
             CGridColumn5.DisplayName = "AMOUNT";
@@ -201,7 +201,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn5.ReadOnly = true;
             CGridColumn5.Visible = true;
             CGridColumn5.Width = 100;
-            CGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -220,7 +220,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn6.AllowFilter = true;
             CGridColumn6.AllowSorting = true;
             CGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            CGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            CGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn6.DataPropertyName = "BankName";
             CGridColumn6.DisplayFormat = "";
             CGridColumn6.DisplayName = "BANK_NAME";
@@ -229,7 +229,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn6.ReadOnly = true;
             CGridColumn6.Visible = true;
             CGridColumn6.Width = 100;
-            CGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn7._Increment = new decimal(new int[] {
             1,
             0,
@@ -248,7 +248,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn7.AllowFilter = true;
             CGridColumn7.AllowSorting = true;
             CGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            CGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            CGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn7.DataPropertyName = "BranchName";
             CGridColumn7.DisplayFormat = "";
             CGridColumn7.DisplayName = "BRANCH";
@@ -257,7 +257,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn7.ReadOnly = true;
             CGridColumn7.Visible = true;
             CGridColumn7.Width = 100;
-            CGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -276,7 +276,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn8.AllowFilter = true;
             CGridColumn8.AllowSorting = true;
             CGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            CGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            CGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn8.DataPropertyName = "City";
             CGridColumn8.DisplayFormat = "";
             CGridColumn8.DisplayName = "CITY";
@@ -285,7 +285,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn8.ReadOnly = true;
             CGridColumn8.Visible = true;
             CGridColumn8.Width = 100;
-            CGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn9._Increment = new decimal(new int[] {
             1,
             0,
@@ -304,7 +304,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn9.AllowFilter = true;
             CGridColumn9.AllowSorting = true;
             CGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            CGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            CGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn9.DataPropertyName = "TransactionStatusName";
             CGridColumn9.DisplayFormat = "";
             CGridColumn9.DisplayName = "STATUS";
@@ -313,7 +313,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn9.ReadOnly = true;
             CGridColumn9.Visible = true;
             CGridColumn9.Width = 100;
-            CGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridDepositsByBranches._Columns = new ElteRio.Windows.CGridColumn[] {
         CGridColumn1,
         CGridColumn2,

@@ -1078,7 +1078,7 @@ namespace ElteRio.LinkedPOS
                         this.m_DiscountEntities.Add(new VMDiscountEntity
                         {
                             DiscountDefinitionIdFK = this.DiscountDefinitionIdPK,
-                            DiscountEntityType = EnDiscountEntityType.ITEM,
+                            DiscountEntityType = 3,
                             DiscountEntityIdFK = strItemIdPK,
                             ItemIdPK = strItemIdPK,
                             ItemCode = strItemCode,
@@ -1394,7 +1394,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "CategoryName";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "NAME";
@@ -1403,7 +1403,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 550;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridCategory._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn1 };
             this.GridCategory._HeadingText = "COL_CATEGORY";
             this.GridCategory._SelectedFilter = null;
@@ -1460,7 +1460,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "SubCategoryName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "NAME";
@@ -1469,7 +1469,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 550;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridSubCategory._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn2 };
             this.GridSubCategory._HeadingText = "COL_SUBCATEGORY";
             this.GridSubCategory._SelectedFilter = null;
@@ -1526,7 +1526,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "BrandName";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "NAME";
@@ -1535,7 +1535,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 550;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridBrands._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn3 };
             this.GridBrands._HeadingText = "COL_BRAND";
             this.GridBrands._SelectedFilter = null;
@@ -1592,7 +1592,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "ManufacturerName";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "NAME";
@@ -1601,7 +1601,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 550;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridManufacturers._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn4 };
             this.GridManufacturers._HeadingText = "COL_MANUFACTURER";
             this.GridManufacturers._SelectedFilter = null;
@@ -1658,7 +1658,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn5.DataPropertyName = "PropertyValue";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "PROPERTY";
@@ -1667,7 +1667,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 550;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridForGenderGroup._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn5 };
             this.GridForGenderGroup._HeadingText = "COL_FOR_GNDR_GP";
             this.GridForGenderGroup._SelectedFilter = null;
@@ -1724,7 +1724,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn6.DataPropertyName = "PropertyValue";
             cGridColumn6.DisplayFormat = "";
             cGridColumn6.DisplayName = "PROPERTY";
@@ -1733,7 +1733,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 550;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridForAgeGroup._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn6 };
             this.GridForAgeGroup._HeadingText = "COL_FOR_AGE_GP";
             this.GridForAgeGroup._SelectedFilter = null;
@@ -1790,7 +1790,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn7.DataPropertyName = "PropertyValue";
             cGridColumn7.DisplayFormat = "";
             cGridColumn7.DisplayName = "PROPERTY";
@@ -1799,7 +1799,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 550;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridForSeason._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn7 };
             this.GridForSeason._HeadingText = "COL_FOR_SEASON";
             this.GridForSeason._SelectedFilter = null;
@@ -1856,7 +1856,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn8.DataPropertyName = "PropertyValue";
             cGridColumn8.DisplayFormat = "";
             cGridColumn8.DisplayName = "PROPERTY";
@@ -1865,7 +1865,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 550;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridQualityGroup._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn8 };
             this.GridQualityGroup._HeadingText = "COL_QUALITY_GP";
             this.GridQualityGroup._SelectedFilter = null;
@@ -1922,7 +1922,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn9.DataPropertyName = "PropertyValue";
             cGridColumn9.DisplayFormat = "";
             cGridColumn9.DisplayName = "PROPERTY";
@@ -1931,7 +1931,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.ReadOnly = true;
             cGridColumn9.Visible = true;
             cGridColumn9.Width = 550;
-            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridSizes._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn9 };
             this.GridSizes._HeadingText = "COL_SIZE";
             this.GridSizes._SelectedFilter = null;
@@ -1988,7 +1988,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn10.DataPropertyName = "PropertyValue";
             cGridColumn10.DisplayFormat = "";
             cGridColumn10.DisplayName = "PROPERTY";
@@ -1997,7 +1997,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.ReadOnly = true;
             cGridColumn10.Visible = true;
             cGridColumn10.Width = 550;
-            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridColors._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn10 };
             this.GridColors._HeadingText = "COL_COLOR";
             this.GridColors._SelectedFilter = null;
@@ -2090,7 +2090,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn11.DataPropertyName = "PropertyValue";
             cGridColumn11.DisplayFormat = "";
             cGridColumn11.DisplayName = "PROPERTY";
@@ -2099,7 +2099,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.ReadOnly = true;
             cGridColumn11.Visible = true;
             cGridColumn11.Width = 550;
-            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridRack._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn11 };
             this.GridRack._HeadingText = "COL_RACK";
             this.GridRack._SelectedFilter = null;
@@ -2156,7 +2156,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.AllowFilter = true;
             cGridColumn12.AllowSorting = true;
             cGridColumn12.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn12.DataPropertyName = "PropertyValue";
             cGridColumn12.DisplayFormat = "";
             cGridColumn12.DisplayName = "PROPERTY";
@@ -2165,7 +2165,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.ReadOnly = true;
             cGridColumn12.Visible = true;
             cGridColumn12.Width = 550;
-            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridProperty1._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn12 };
             this.GridProperty1._HeadingText = "COL_PROPERTY1";
             this.GridProperty1._SelectedFilter = null;
@@ -2222,7 +2222,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.AllowFilter = true;
             cGridColumn13.AllowSorting = true;
             cGridColumn13.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn13.DataPropertyName = "PropertyValue";
             cGridColumn13.DisplayFormat = "";
             cGridColumn13.DisplayName = "PROPERTY";
@@ -2231,7 +2231,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.ReadOnly = true;
             cGridColumn13.Visible = true;
             cGridColumn13.Width = 550;
-            cGridColumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridProperty2._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn13 };
             this.GridProperty2._HeadingText = "COL_PROPERTY2";
             this.GridProperty2._SelectedFilter = null;
@@ -2288,7 +2288,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn14.AllowFilter = true;
             cGridColumn14.AllowSorting = true;
             cGridColumn14.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn14.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn14.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn14.DataPropertyName = "PropertyValue";
             cGridColumn14.DisplayFormat = "";
             cGridColumn14.DisplayName = "PROPERTY";
@@ -2297,7 +2297,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn14.ReadOnly = true;
             cGridColumn14.Visible = true;
             cGridColumn14.Width = 550;
-            cGridColumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridProperty3._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn14 };
             this.GridProperty3._HeadingText = "COL_PROPERTY3";
             this.GridProperty3._SelectedFilter = null;
@@ -2353,7 +2353,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn15.AllowFilter = true;
             cGridColumn15.AllowSorting = true;
             cGridColumn15.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn15.DataPropertyName = "ItemName";
             cGridColumn15.DisplayFormat = "";
             cGridColumn15.DisplayName = "NAME";
@@ -2362,14 +2362,14 @@ namespace ElteRio.LinkedPOS
             cGridColumn15.ReadOnly = true;
             cGridColumn15.Visible = true;
             cGridColumn15.Width = 330;
-            cGridColumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn16._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn16._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn16._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             cGridColumn16.AllowFilter = true;
             cGridColumn16.AllowSorting = true;
             cGridColumn16.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn16.ContentType = ElteRio.Windows.enGridColumnContentType.TEXT;
+            cGridColumn16.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn16.DataPropertyName = "ItemCode";
             cGridColumn16.DisplayFormat = "";
             cGridColumn16.DisplayName = "CODE";
@@ -2378,7 +2378,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn16.ReadOnly = true;
             cGridColumn16.Visible = true;
             cGridColumn16.Width = 200;
-            cGridColumn16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.FIXED;
+            cGridColumn16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridSelectedItems._Columns = new ElteRio.Windows.CGridColumn[] { cGridColumn15, cGridColumn16 };
             this.GridSelectedItems._HeadingText = "SELECTED_ITEMS";
             this.GridSelectedItems._SelectedFilter = null;

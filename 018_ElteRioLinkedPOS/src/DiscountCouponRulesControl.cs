@@ -54,8 +54,8 @@ namespace ElteRio.LinkedPOS
         private void GridDiscountCoupons__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                CConstants.enPermitTables.allPermissions,
-                CConstants.enPermitTables.viewDiscountCoupon) != enReturnCode.Success)
+                (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK,
+                (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_DISCOUNT_COUPON_RULES.PermissionIdPK) != enReturnCode.Success)
             {
                 ElteRio.Windows.Msg.Err(
                     CLocale.GetTextByName(
@@ -75,8 +75,8 @@ namespace ElteRio.LinkedPOS
         private void GridDiscountCoupons__OnNewButtonClicked(ref DataRow _DataRow)
         {
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                CConstants.enPermitTables.allPermissions,
-                CConstants.enPermitTables.addDiscountCoupon) != enReturnCode.Success)
+                (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK,
+                (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_DISCOUNT_COUPON_RULE.PermissionIdPK) != enReturnCode.Success)
             {
                 ElteRio.Windows.Msg.Err(
                     CLocale.GetTextByName(
@@ -101,8 +101,8 @@ namespace ElteRio.LinkedPOS
             // grid refresh.
             _ShouldRefreshGrid = false;
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(
-                CConstants.enPermitTables.allPermissions,
-                CConstants.enPermitTables.editDiscountCoupon) != enReturnCode.Success)
+                (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK,
+                (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_DISCOUNT_COUPON_RULE.PermissionIdPK) != enReturnCode.Success)
             {
                 ElteRio.Windows.Msg.Err(
                     CLocale.GetTextByName(

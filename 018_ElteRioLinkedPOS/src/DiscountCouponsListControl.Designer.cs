@@ -56,7 +56,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 100;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn2._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn2._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn2._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 100;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn3._DecimalPlaces = 2;
             cGridColumn3._Increment = new decimal(new int[] { 5, 0, 0, 131072 });
             cGridColumn3._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
@@ -80,7 +80,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn3.DataPropertyName = "DiscountCouponAmount";
             cGridColumn3.DisplayFormat = "0.00";
             cGridColumn3.DisplayName = "AMOUNT";
@@ -89,7 +89,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 100;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn4._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn4._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn4._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -105,7 +105,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 100;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn5._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn5._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn5._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn6._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn6._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn6._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -137,7 +137,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 100;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn7._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn7._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn7._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -153,7 +153,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 100;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn8._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn8._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn8._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -169,7 +169,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 100;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridDiscountCouponsIssued._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

@@ -222,7 +222,7 @@ namespace ElteRio.LinkedPOS
                 {
                     newDiscountEntity = new VMDiscountEntity
                     {
-                        DiscountEntityType = enDiscountEntityType.ITEM,
+                        DiscountEntityType = 3,
                         DiscountEntityIdFK = Convert.ToString(selectedRow[colNameItemId]),
                         ItemIdPK = Convert.ToString(selectedRow[colNameItemId]),
                         ItemCode = Convert.ToString(selectedRow[colNameItemCode]),

@@ -59,7 +59,7 @@ namespace ElteRio.LinkedPOS {
 
       this.btnPrint = new ButtonFlat();
       this.btnPrint._BorderRadius = 10;
-      this.btnPrint._ButtonType = enButtonType.PrimaryRounded;
+      this.btnPrint._ButtonType = enButtonType.Info;
       this.btnPrint._DisplayText = string.Empty;
       this.btnPrint._WrapText = false;
       this.btnPrint.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS {
       }
 
       // The last argument is true only for online orders.
-      CReportManagerEx.PrintRestuOrderReceipt(_ReceiptOrder, "", this.FindForm(), false, _ReceiptOrder.OrderSourceTypeIdFK == (int)enOrderSourceType.Online);
+      CReportManagerEx.PrintRestuOrderReceipt(_ReceiptOrder, "", this.FindForm(), false, _ReceiptOrder.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.E_Commerce);
     }
 
     private void btnPay_Click(object sender, EventArgs e) {
@@ -343,7 +343,7 @@ namespace ElteRio.LinkedPOS {
 
       SplitPayment.GuestName = txtGuestName.Text;
       SplitPayment.PaymentModeIdFK = _PaymentType;
-      SplitPayment.PaymentSplitType = (int)enOrderSplitType.Payment;
+      SplitPayment.PaymentSplitType = (int)enSplitPaymentType.EqualSplit;
       // SplitTotal is overwritten with the settled amount first, so the change is received minus
       // settled. For example, due 25.00 and received 30.00 give change 5.00.
       SplitPayment.SplitTotal = _SettledAmount;

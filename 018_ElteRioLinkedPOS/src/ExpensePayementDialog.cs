@@ -542,7 +542,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 255;
             this.fldComments._ValueMinLength = 1;
-            this.fldComments._ValueType = enTextBoxContentType.Any;
+            this.fldComments._ValueType = enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = DockStyle.Top;
             this.fldComments.Location = new Point(6, 317);
@@ -572,7 +572,7 @@ namespace ElteRio.LinkedPOS
             // 
             this.fldApprovalDateTime._AutoSetToday = false;
             this.fldApprovalDateTime._CustomFormat = "dd/MM/yyyy";
-            this.fldApprovalDateTime._DisplayFormat = enDateTimeDisplayFormat.Date;
+            this.fldApprovalDateTime._DisplayFormat = enDateTimeDisplayFormat.System;
             this.fldApprovalDateTime._LabelText = "APPROVAL_DATE";
             this.fldApprovalDateTime._ReadOnly = false;
             this.fldApprovalDateTime._Value = new DateTime(2017, 1, 6, 6, 35, 52, 886);
@@ -613,7 +613,7 @@ namespace ElteRio.LinkedPOS
             this.fldApprovalNumber._ValueForeColor = SystemColors.ControlText;
             this.fldApprovalNumber._ValueMaxLength = 100;
             this.fldApprovalNumber._ValueMinLength = 0;
-            this.fldApprovalNumber._ValueType = enTextBoxContentType.Any;
+            this.fldApprovalNumber._ValueType = enTextBoxContentType.Text;
             this.fldApprovalNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldApprovalNumber.Dock = DockStyle.Top;
             this.fldApprovalNumber.IsInputTranslateable = true;
@@ -651,7 +651,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardOrChequeOrVoucherNo._ValueForeColor = SystemColors.ControlText;
             this.fldCardOrChequeOrVoucherNo._ValueMaxLength = 100;
             this.fldCardOrChequeOrVoucherNo._ValueMinLength = 0;
-            this.fldCardOrChequeOrVoucherNo._ValueType = enTextBoxContentType.Any;
+            this.fldCardOrChequeOrVoucherNo._ValueType = enTextBoxContentType.Text;
             this.fldCardOrChequeOrVoucherNo.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldCardOrChequeOrVoucherNo.Dock = DockStyle.Top;
             this.fldCardOrChequeOrVoucherNo.IsInputTranslateable = true;
@@ -720,7 +720,7 @@ namespace ElteRio.LinkedPOS
             this.fldAmount._Mandatory = false;
             this.fldAmount._MaximumValue = 2147483647m;
             this.fldAmount._MinimumValue = 0m;
-            this.fldAmount._NumericContentType = enDecimalContentType.Currency;
+            this.fldAmount._NumericContentType = enDecimalContentType.Amount;
             this.fldAmount._Value = 0m;
             this.fldAmount._ValueForeColor = SystemColors.ControlText;
             this.fldAmount.AutoSizeMode = AutoSizeMode.GrowAndShrink;

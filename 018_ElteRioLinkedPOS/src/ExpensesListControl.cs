@@ -73,8 +73,8 @@ namespace ElteRio.LinkedPOS
         {
             int drCr = -1;
             // On denial, dataSource and totalPages are returned unchanged.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermission.ViewFullAccount,
-                                                                     enPermission.ViewExpenses) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_EXPENSES.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.UserAccessDenied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.UserAccessDenied]));
                 return;
@@ -109,7 +109,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridExpenses__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermission.ViewFullAccount, enPermission.SaveExpense) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_EXPENSES.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.UserAccessDenied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.UserAccessDenied]));
                 return;
@@ -128,8 +128,8 @@ namespace ElteRio.LinkedPOS
 
         private void GridExpenses__ButtonReverseWrongEntryClicked(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermission.ViewFullAccount,
-                                                                     enPermission.SaveExpense) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_EXPENSES.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.UserAccessDenied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.UserAccessDenied]));
                 return;

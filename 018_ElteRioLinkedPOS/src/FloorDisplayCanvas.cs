@@ -259,22 +259,22 @@ namespace ElteRio.LinkedPOS
                 sf = new CFilter() { 
                     CLRDataType = typeof(System.Int32).ToString(), 
                     ColumnName = "OrderSourceTypeIdFK", 
-                    ContentType = enGridColumnContentType.Discrete, 
-                    Operator = enFilterComparisonOperatorType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Text, 
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
 
                 // Each filter value is added twice, most likely because the filter expects a value
                 // pair. The same pattern is used for the other two filters.
-                sf.Values.Add(((int)enRestaurantOrderSourceType.InStore).ToString());
-                sf.Values.Add(((int)enRestaurantOrderSourceType.InStore).ToString());
+                sf.Values.Add(((int)enRestuOrderSourceType.TableService).ToString());
+                sf.Values.Add(((int)enRestuOrderSourceType.TableService).ToString());
 
                 searchFilters.Add(sf);
 
                 sf = new CFilter() {
                     CLRDataType = typeof(System.Int32).ToString(),
                     ColumnName = "FloorId",
-                    ContentType = enGridColumnContentType.Discrete,
-                    Operator = enFilterComparisonOperatorType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Text,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
 
                 sf.Values.Add(OrderId.ToString());
@@ -285,12 +285,12 @@ namespace ElteRio.LinkedPOS
                 sf = new CFilter() {
                     CLRDataType = typeof(System.Int32).ToString(),
                     ColumnName = "RestuOrderStatusIdFK",
-                    ContentType = enGridColumnContentType.Discrete,
-                    Operator = enFilterComparisonOperatorType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Text,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
 
-                sf.Values.Add(((int)enRestuOrderStatusType.New).ToString());
-                sf.Values.Add(((int)enRestuOrderStatusType.New).ToString());
+                sf.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
+                sf.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
 
                 searchFilters.Add(sf);
 

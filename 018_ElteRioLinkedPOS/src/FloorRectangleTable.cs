@@ -23,12 +23,12 @@ namespace ElteRio.LinkedPOS
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int m_BorderRadius = 10;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private enButtonType m_ButtonType = enButtonType.SolidLight;
+        private enButtonType m_ButtonType = enButtonType.DefaultLight;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string m_DisplayText = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool m_TranslationEnabled = true;
-        private enButtonState enmState = enButtonState.enNormal;
+        private enButtonState enmState = enButtonState.Normal;
         private Color _TextColor = ColorTranslator.FromHtml("#FFFFFF");
         private Color _BorderColor = ColorTranslator.FromHtml("#986929");
         private Color _BackgroundGradientTopColor = ColorTranslator.FromHtml("#D5A667");
@@ -298,7 +298,7 @@ namespace ElteRio.LinkedPOS
                     }
                 }
 
-                if (enmState != enButtonState.enNormal)
+                if (enmState != enButtonState.Normal)
                 {
                     using (SolidBrush brush = new SolidBrush(_TextColor))
                     {
@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS
             // == 2) does not re-enter the pressed state.
             if ((mevent.Button == MouseButtons.Left) & (mevent.Clicks == 1))
             {
-                enmState = enButtonState.enPressed;
+                enmState = enButtonState.Pressed;
 
                 // Both points start at the same screen position, so the first move measures its
                 // offset from the press. Screen coordinates are used because the control moves
@@ -388,7 +388,7 @@ namespace ElteRio.LinkedPOS
             base.OnMouseUp(mevent);
 
             // Releasing any button ends the pressed state, and with it the drag.
-            enmState = enButtonState.enNormal;
+            enmState = enButtonState.Normal;
 
             this.Invalidate();
         }
@@ -402,7 +402,7 @@ namespace ElteRio.LinkedPOS
 
             switch (enmState)
             {
-                case enButtonState.enNormal:
+                case enButtonState.Normal:
                     // The default look is used only when the control is both focused and
                     // IsDefault.
                     if (this.Focused & this.IsDefault)
@@ -414,7 +414,7 @@ namespace ElteRio.LinkedPOS
                         OnDrawNormal(pevent.Graphics);
                     }
                     break;
-                case enButtonState.enPressed:
+                case enButtonState.Pressed:
                     OnDrawPressed(pevent.Graphics);
                     break;
             }
@@ -445,7 +445,7 @@ namespace ElteRio.LinkedPOS
             base.OnMouseMove(mevent);
 
             // Relocate Table..
-            if (this.enmState == enButtonState.enPressed)
+            if (this.enmState == enButtonState.Pressed)
             {
                 m_MouseDragPoint = this.PointToScreen(mevent.Location);
 

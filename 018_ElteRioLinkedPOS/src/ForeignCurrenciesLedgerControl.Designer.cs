@@ -130,7 +130,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "Debit";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "DEBIT";
@@ -147,7 +147,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn7.DataPropertyName = "Credit";
             cGridColumn7.DisplayFormat = "0.00";
             cGridColumn7.DisplayName = "CREDIT";
@@ -164,7 +164,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn8.DataPropertyName = "ExchangeRate";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "EXCHANGE_RATE";

@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
             _GiftVouchersSold_Col_Amnt.AllowFilter = true;
             _GiftVouchersSold_Col_Amnt.AllowSorting = true;
             _GiftVouchersSold_Col_Amnt.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _GiftVouchersSold_Col_Amnt.ContentType = ElteRio.Windows.enGridColumnContentType.Double;
+            _GiftVouchersSold_Col_Amnt.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             _GiftVouchersSold_Col_Amnt.DataPropertyName = "Amnt";
             _GiftVouchersSold_Col_Amnt.DisplayFormat = "0.00";
             _GiftVouchersSold_Col_Amnt.DisplayName = "AMOUNT";

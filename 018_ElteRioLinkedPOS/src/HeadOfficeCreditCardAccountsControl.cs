@@ -59,7 +59,7 @@ namespace ElteRio.LinkedPOS
         {
             // The check runs on every load and filter. On refusal, dataSource is left as the grid
             // passed it, and the error box appears each time.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enModuleCode.HeadOfficeBackOffice, (ushort)enActionCode.HeadOffice_ViewCreditCardAccounts) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ClientRequestNotAllowed.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ClientRequestNotAllowed]));
 
@@ -80,7 +80,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void GridAccounts__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enModuleCode.HeadOfficeBackOffice, (ushort)enActionCode.HeadOffice_CreateCreditCardAccounts) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_CREATE_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ClientRequestNotAllowed.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ClientRequestNotAllowed]));
 
@@ -98,7 +98,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridAccounts__OnEditButtonClicked(int _RowIndex, DataRow _RowData, ref bool _ShouldRefreshGrid)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enModuleCode.HeadOfficeBackOffice, (ushort)enActionCode.HeadOffice_UpdateCreditCardAccounts) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ClientRequestNotAllowed.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ClientRequestNotAllowed]));
 

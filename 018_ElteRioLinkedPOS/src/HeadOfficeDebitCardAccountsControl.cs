@@ -54,7 +54,7 @@ namespace ElteRio.LinkedPOS
         private void GridAccounts__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
             // On denial dataSource is not reassigned, so the grid keeps whatever it already held.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(ePermissionType.ClassType_DCTL, ePermissionType.Permission_GetDebitCardAccountsList) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.AccessDenied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.AccessDenied]), null);
                 return;
@@ -69,7 +69,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridAccounts__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(ePermissionType.ClassType_DCTL, ePermissionType.Permission_AddDebitCardAccount) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_CREATE_ACCOUNTS.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.AccessDenied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.AccessDenied]), null);
                 return;
@@ -88,7 +88,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridAccounts__OnEditButtonClicked(int _RowIndex, DataRow _RowData, ref bool _ShouldRefreshGrid)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(ePermissionType.ClassType_DCTL, ePermissionType.Permission_EditDebitCardAccount) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ACCOUNTS.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.AccessDenied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.AccessDenied]), null);
                 return;

@@ -65,7 +65,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn.ReadOnly = true;
             CGridColumn.Visible = true;
             CGridColumn.Width = 150;
-            CGridColumn.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -93,7 +93,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn2.ReadOnly = true;
             CGridColumn2.Visible = true;
             CGridColumn2.Width = 250;
-            CGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn3.ReadOnly = true;
             CGridColumn3.Visible = true;
             CGridColumn3.Width = 250;
-            CGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             CGridColumn4._Increment = new decimal(new int[] {
             1,
             0,
@@ -149,7 +149,7 @@ namespace ElteRio.LinkedPOS
             CGridColumn4.ReadOnly = true;
             CGridColumn4.Visible = true;
             CGridColumn4.Width = 100;
-            CGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            CGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridAccounts._Columns = new ElteRio.Windows.CGridColumn[] {
         CGridColumn,
         CGridColumn2,

@@ -57,7 +57,7 @@ namespace ElteRio.LinkedPOS
         {
             // The check repeats on every load and filter. When refused, the grid keeps the
             // dataSource it passed in, and the message shows again.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enModuleCode.HeadOfficeBackOffice, (ushort)enActionCode.HeadOffice_ViewCreditCardAccounts) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ClientRequestNotAllowed.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ClientRequestNotAllowed]));
 
@@ -78,7 +78,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void GridAccounts__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enModuleCode.HeadOfficeBackOffice, (ushort)enActionCode.HeadOffice_CreateCreditCardAccounts) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_CREATE_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ClientRequestNotAllowed.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ClientRequestNotAllowed]));
 
@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void GridAccounts__OnEditButtonClicked(int _RowIndex, DataRow _RowData, ref bool _ShouldRefreshGrid)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enModuleCode.HeadOfficeBackOffice, (ushort)enActionCode.HeadOffice_UpdateCreditCardAccounts) != enReturnCode.OK)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ACCOUNTS.PermissionIdPK) != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ClientRequestNotAllowed.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ClientRequestNotAllowed]));
 

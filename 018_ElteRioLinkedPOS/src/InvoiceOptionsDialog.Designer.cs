@@ -228,7 +228,7 @@ namespace ElteRio.LinkedPOS
             this.fldQRCodeValue._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldQRCodeValue._ValueMaxLength = 100;
             this.fldQRCodeValue._ValueMinLength = 0;
-            this.fldQRCodeValue._ValueType = ElteRio.Windows.enTextBoxContentType.CB_STD_ALL;
+            this.fldQRCodeValue._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldQRCodeValue.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldQRCodeValue.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.fldQRCodeValue.IsInputTranslateable = true;
@@ -763,7 +763,7 @@ namespace ElteRio.LinkedPOS
             this.fldAdditionalInformation._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAdditionalInformation._ValueMaxLength = 100;
             this.fldAdditionalInformation._ValueMinLength = 0;
-            this.fldAdditionalInformation._ValueType = ElteRio.Windows.enTextBoxContentType.CB_STD_ALL;
+            this.fldAdditionalInformation._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAdditionalInformation.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAdditionalInformation.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.fldAdditionalInformation.IsInputTranslateable = true;
@@ -829,7 +829,7 @@ namespace ElteRio.LinkedPOS
             this.fldDisplayTaxInformation._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDisplayTaxInformation._ValueMaxLength = 100;
             this.fldDisplayTaxInformation._ValueMinLength = 0;
-            this.fldDisplayTaxInformation._ValueType = ElteRio.Windows.enTextBoxContentType.CB_STD_ALL;
+            this.fldDisplayTaxInformation._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDisplayTaxInformation.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDisplayTaxInformation.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.fldDisplayTaxInformation.IsInputTranslateable = true;

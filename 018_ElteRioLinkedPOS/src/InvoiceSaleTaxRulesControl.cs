@@ -54,7 +54,7 @@ namespace ElteRio.LinkedPOS
         private void GridInvoiceTaxRules__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
             // Passing either permission is enough. When denied, dataSource is returned untouched.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissionBitMap.DATA_READ, (ushort)enPermissionBitMap.DATA_READ_TAXES) != enReturnCode.Acceptable)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_TAX_RULES.PermissionIdPK) != enReturnCode.Acceptable)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.CLIENT_PERMISSION_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.CLIENT_PERMISSION_DENIED]));
                 return;
@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridInvoiceTaxRules__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissionBitMap.DATA_READ, (ushort)enPermissionBitMap.DATA_CREATE_TAXES) != enReturnCode.Acceptable)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_TAX_RULE.PermissionIdPK) != enReturnCode.Acceptable)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.CLIENT_PERMISSION_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.CLIENT_PERMISSION_DENIED]));
                 return;
@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
             // Cleared before the permission check so that a denied edit returns without refreshing
             // the grid.
             _ShouldRefreshGrid = false;
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissionBitMap.DATA_READ, (ushort)enPermissionBitMap.DATA_UPDATE_TAXES) != enReturnCode.Acceptable)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_TAX_RULE.PermissionIdPK) != enReturnCode.Acceptable)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.CLIENT_PERMISSION_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.CLIENT_PERMISSION_DENIED]));
                 return;
@@ -204,7 +204,7 @@ namespace ElteRio.LinkedPOS
             columnName.AllowFilter = true;
             columnName.AllowSorting = true;
             columnName.ContentAlign = HorizontalAlignment.Left;
-            columnName.ContentType = enGridColumnContentType.TEXT;
+            columnName.ContentType = enGridColumnContentType.Text;
             columnName.DataPropertyName = "TaxDefinitionName";
             columnName.DisplayFormat = "";
             columnName.DisplayName = "NAME";
@@ -213,14 +213,14 @@ namespace ElteRio.LinkedPOS
             columnName.ReadOnly = true;
             columnName.Visible = true;
             columnName.Width = 200;
-            columnName.WidthStyle = enColumnWidthStyle.FIXED;
+            columnName.WidthStyle = enColumnWidthStyle.Fixed;
             columnType._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnType._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnType._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnType.AllowFilter = true;
             columnType.AllowSorting = true;
             columnType.ContentAlign = HorizontalAlignment.Left;
-            columnType.ContentType = enGridColumnContentType.TEXT;
+            columnType.ContentType = enGridColumnContentType.Text;
             columnType.DataPropertyName = "TaxTypeName";
             columnType.DisplayFormat = "";
             columnType.DisplayName = "TYPE";
@@ -229,14 +229,14 @@ namespace ElteRio.LinkedPOS
             columnType.ReadOnly = true;
             columnType.Visible = true;
             columnType.Width = 100;
-            columnType.WidthStyle = enColumnWidthStyle.FIXED;
+            columnType.WidthStyle = enColumnWidthStyle.Fixed;
             columnAmount._Increment = new decimal(new int[] { 5, 0, 0, 131072 });
             columnAmount._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnAmount.AllowFilter = true;
             columnAmount.AllowSorting = true;
             columnAmount.ContentAlign = HorizontalAlignment.Right;
-            columnAmount.ContentType = enGridColumnContentType.TEXT;
+            columnAmount.ContentType = enGridColumnContentType.Text;
             columnAmount.DataPropertyName = "TaxAmountText";
             columnAmount.DisplayFormat = "";
             columnAmount.DisplayName = "AMOUNT";
@@ -245,14 +245,14 @@ namespace ElteRio.LinkedPOS
             columnAmount.ReadOnly = true;
             columnAmount.Visible = true;
             columnAmount.Width = 100;
-            columnAmount.WidthStyle = enColumnWidthStyle.FIXED;
+            columnAmount.WidthStyle = enColumnWidthStyle.Fixed;
             columnPercent._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnPercent._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnPercent._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnPercent.AllowFilter = true;
             columnPercent.AllowSorting = true;
             columnPercent.ContentAlign = HorizontalAlignment.Left;
-            columnPercent.ContentType = enGridColumnContentType.TEXT;
+            columnPercent.ContentType = enGridColumnContentType.Text;
             columnPercent.DataPropertyName = "TaxPercentText";
             columnPercent.DisplayFormat = "";
             columnPercent.DisplayName = "PERCENT";
@@ -261,14 +261,14 @@ namespace ElteRio.LinkedPOS
             columnPercent.ReadOnly = true;
             columnPercent.Visible = true;
             columnPercent.Width = 100;
-            columnPercent.WidthStyle = enColumnWidthStyle.FIXED;
+            columnPercent.WidthStyle = enColumnWidthStyle.Fixed;
             columnAppliesTo._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnAppliesTo._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnAppliesTo._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnAppliesTo.AllowFilter = true;
             columnAppliesTo.AllowSorting = true;
             columnAppliesTo.ContentAlign = HorizontalAlignment.Left;
-            columnAppliesTo.ContentType = enGridColumnContentType.TEXT;
+            columnAppliesTo.ContentType = enGridColumnContentType.Text;
             columnAppliesTo.DataPropertyName = "AppliesToText";
             columnAppliesTo.DisplayFormat = "";
             columnAppliesTo.DisplayName = "APPLIES_TO";
@@ -277,14 +277,14 @@ namespace ElteRio.LinkedPOS
             columnAppliesTo.ReadOnly = true;
             columnAppliesTo.Visible = true;
             columnAppliesTo.Width = 100;
-            columnAppliesTo.WidthStyle = enColumnWidthStyle.FIXED;
+            columnAppliesTo.WidthStyle = enColumnWidthStyle.Fixed;
             columnCondition._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnCondition._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnCondition._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnCondition.AllowFilter = true;
             columnCondition.AllowSorting = true;
             columnCondition.ContentAlign = HorizontalAlignment.Left;
-            columnCondition.ContentType = enGridColumnContentType.TEXT;
+            columnCondition.ContentType = enGridColumnContentType.Text;
             columnCondition.DataPropertyName = "ConditionText";
             columnCondition.DisplayFormat = "";
             columnCondition.DisplayName = "CONDITION";
@@ -293,14 +293,14 @@ namespace ElteRio.LinkedPOS
             columnCondition.ReadOnly = true;
             columnCondition.Visible = true;
             columnCondition.Width = 100;
-            columnCondition.WidthStyle = enColumnWidthStyle.FIXED;
+            columnCondition.WidthStyle = enColumnWidthStyle.Fixed;
             columnLimit._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnLimit._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnLimit._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnLimit.AllowFilter = true;
             columnLimit.AllowSorting = true;
             columnLimit.ContentAlign = HorizontalAlignment.Left;
-            columnLimit.ContentType = enGridColumnContentType.TEXT;
+            columnLimit.ContentType = enGridColumnContentType.Text;
             columnLimit.DataPropertyName = "MaxLimitText";
             columnLimit.DisplayFormat = "";
             columnLimit.DisplayName = "LIMIT";
@@ -309,14 +309,14 @@ namespace ElteRio.LinkedPOS
             columnLimit.ReadOnly = true;
             columnLimit.Visible = true;
             columnLimit.Width = 100;
-            columnLimit.WidthStyle = enColumnWidthStyle.FIXED;
+            columnLimit.WidthStyle = enColumnWidthStyle.Fixed;
             columnStartedAt._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnStartedAt._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnStartedAt._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnStartedAt.AllowFilter = true;
             columnStartedAt.AllowSorting = true;
             columnStartedAt.ContentAlign = HorizontalAlignment.Right;
-            columnStartedAt.ContentType = enGridColumnContentType.DATE;
+            columnStartedAt.ContentType = enGridColumnContentType.Date;
             columnStartedAt.DataPropertyName = "StartedAt";
             columnStartedAt.DisplayFormat = "M/d/yyyy";
             columnStartedAt.DisplayName = "STARTED_AT";
@@ -325,14 +325,14 @@ namespace ElteRio.LinkedPOS
             columnStartedAt.ReadOnly = true;
             columnStartedAt.Visible = true;
             columnStartedAt.Width = 100;
-            columnStartedAt.WidthStyle = enColumnWidthStyle.FIXED;
+            columnStartedAt.WidthStyle = enColumnWidthStyle.Fixed;
             columnEndedAt._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnEndedAt._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnEndedAt._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnEndedAt.AllowFilter = true;
             columnEndedAt.AllowSorting = true;
             columnEndedAt.ContentAlign = HorizontalAlignment.Right;
-            columnEndedAt.ContentType = enGridColumnContentType.DATE;
+            columnEndedAt.ContentType = enGridColumnContentType.Date;
             columnEndedAt.DataPropertyName = "EndedAt";
             columnEndedAt.DisplayFormat = "M/d/yyyy";
             columnEndedAt.DisplayName = "ENDED_AT";
@@ -341,14 +341,14 @@ namespace ElteRio.LinkedPOS
             columnEndedAt.ReadOnly = true;
             columnEndedAt.Visible = true;
             columnEndedAt.Width = 100;
-            columnEndedAt.WidthStyle = enColumnWidthStyle.FIXED;
+            columnEndedAt.WidthStyle = enColumnWidthStyle.Fixed;
             columnStatus._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             columnStatus._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             columnStatus._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             columnStatus.AllowFilter = true;
             columnStatus.AllowSorting = true;
             columnStatus.ContentAlign = HorizontalAlignment.Left;
-            columnStatus.ContentType = enGridColumnContentType.TEXT;
+            columnStatus.ContentType = enGridColumnContentType.Text;
             columnStatus.DataPropertyName = "StatusName";
             columnStatus.DisplayFormat = "";
             columnStatus.DisplayName = "STATUS";
@@ -357,7 +357,7 @@ namespace ElteRio.LinkedPOS
             columnStatus.ReadOnly = true;
             columnStatus.Visible = true;
             columnStatus.Width = 100;
-            columnStatus.WidthStyle = enColumnWidthStyle.FIXED;
+            columnStatus.WidthStyle = enColumnWidthStyle.Fixed;
             this.GridInvoiceTaxRules._Columns = new CGridColumn[] {
                 columnName,
                 columnType,

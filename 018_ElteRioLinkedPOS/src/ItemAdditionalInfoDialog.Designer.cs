@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS
 			this.fldAdditionalInformation._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldAdditionalInformation._ValueMaxLength = 1000;
 			this.fldAdditionalInformation._ValueMinLength = 1;
-			this.fldAdditionalInformation._ValueType = ElteRio.Windows.enTextBoxContentType.ALPHA_NUMERIC_ALL_SYMBOLS;
+			this.fldAdditionalInformation._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldAdditionalInformation.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldAdditionalInformation.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.fldAdditionalInformation.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -62,7 +62,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "DiscountDefinitionName";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "NAME";
@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 200;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -90,7 +90,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "DiscountTypeName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "TYPE";
@@ -99,7 +99,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 100;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn3._Increment = new decimal(new int[] {
             5,
             0,
@@ -118,7 +118,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "DiscAmountText";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "AMOUNT";
@@ -127,7 +127,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 100;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn4._Increment = new decimal(new int[] {
             5,
             0,
@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "DiscPercenttText";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "PERCENT";
@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 100;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -174,7 +174,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn5.DataPropertyName = "AppliesToText";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "APPLIES_TO";
@@ -183,7 +183,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -202,7 +202,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn6.DataPropertyName = "ConditionText";
             cGridColumn6.DisplayFormat = "";
             cGridColumn6.DisplayName = "CONDITION";
@@ -211,7 +211,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 150;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn7._Increment = new decimal(new int[] {
             1,
             0,
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn7.DataPropertyName = "MaxLimitText";
             cGridColumn7.DisplayFormat = "";
             cGridColumn7.DisplayName = "LIMIT";
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 100;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -258,7 +258,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.DateLong;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Date;
             cGridColumn8.DataPropertyName = "StartedAt";
             cGridColumn8.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             cGridColumn8.DisplayName = "START_DATE";
@@ -267,7 +267,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 100;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn9._Increment = new decimal(new int[] {
             1,
             0,
@@ -286,7 +286,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.DateLong;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Date;
             cGridColumn9.DataPropertyName = "EndedAt";
             cGridColumn9.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             cGridColumn9.DisplayName = "END_DATE";
@@ -295,7 +295,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.ReadOnly = true;
             cGridColumn9.Visible = true;
             cGridColumn9.Width = 100;
-            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn10._Increment = new decimal(new int[] {
             1,
             0,
@@ -314,7 +314,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn10.DataPropertyName = "StatusName";
             cGridColumn10.DisplayFormat = "";
             cGridColumn10.DisplayName = "STATUS";
@@ -323,7 +323,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.ReadOnly = true;
             cGridColumn10.Visible = true;
             cGridColumn10.Width = 100;
-            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoByHeaderOnly;
+            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridtemDiscountDefinitions._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

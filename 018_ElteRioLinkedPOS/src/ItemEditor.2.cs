@@ -244,7 +244,7 @@ namespace ElteRio.LinkedPOS
 
                 // This comes after the copy block, so a new item always starts as Active, whatever
                 // status the source item had.
-                cboStatus._SelectedValue = (int)enItemStatuses.Active;
+                cboStatus._SelectedValue = (int)ElteRio.Common.enStatus.Active;
 
                 return;
             }

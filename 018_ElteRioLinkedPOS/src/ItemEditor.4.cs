@@ -107,24 +107,24 @@ namespace ElteRio.LinkedPOS
                         {
                             m_Item.PriceInclusiveTaxes = 1;
                         }
-                        else if ((m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTax.NetPrice) 
-                            != (int)enPriceInclusiveTax.NetPrice)
+                        else if ((m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.None) 
+                            != (int)enPriceInclusiveTaxes.None)
                         {
                             // Editing keeps any other bits already stored and only adds NetPrice.
                             // An item with no flags at all gets the plain value 1 instead.
                             m_Item.PriceInclusiveTaxes = 
-                                (byte)(m_Item.PriceInclusiveTaxes | (int)enPriceInclusiveTax.NetPrice);
+                                (byte)(m_Item.PriceInclusiveTaxes | (int)enPriceInclusiveTaxes.None);
                         }
                     }
-                    else if ((m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTax.NetPrice) 
-                        == (int)enPriceInclusiveTax.NetPrice)
+                    else if ((m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.None) 
+                        == (int)enPriceInclusiveTaxes.None)
                     {
                         // Unticking removes NetPrice. If every Both bit was set, the value
                         // collapses to exactly Both. Otherwise all flags are cleared.
-                        if ((m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTax.Both) 
-                            == (int)enPriceInclusiveTax.Both)
+                        if ((m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.PurchaseAndSales) 
+                            == (int)enPriceInclusiveTaxes.PurchaseAndSales)
                         {
-                            m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTax.Both;
+                            m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.PurchaseAndSales;
                         }
                         else
                         {

@@ -877,7 +877,7 @@ namespace ElteRio.LinkedPOS
             fldPurchasePriceAfterDiscount._Mandatory = false;
             fldPurchasePriceAfterDiscount._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchasePriceAfterDiscount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchasePriceAfterDiscount._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchasePriceAfterDiscount._NumericContentType = enDecimalContentType.Default;
             fldPurchasePriceAfterDiscount._ReadOnly = true;
             fldPurchasePriceAfterDiscount._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchasePriceAfterDiscount._ValueForeColor = SystemColors.ControlText;
@@ -914,7 +914,7 @@ namespace ElteRio.LinkedPOS
             fldPurchaseDiscountAmount._Mandatory = false;
             fldPurchaseDiscountAmount._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchaseDiscountAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchaseDiscountAmount._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchaseDiscountAmount._NumericContentType = enDecimalContentType.Default;
             fldPurchaseDiscountAmount._ReadOnly = true;
             fldPurchaseDiscountAmount._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchaseDiscountAmount._ValueForeColor = SystemColors.ControlText;
@@ -951,7 +951,7 @@ namespace ElteRio.LinkedPOS
             fldPurchaseDiscountPercent._Mandatory = false;
             fldPurchaseDiscountPercent._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchaseDiscountPercent._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchaseDiscountPercent._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchaseDiscountPercent._NumericContentType = enDecimalContentType.Default;
             fldPurchaseDiscountPercent._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchaseDiscountPercent._ValueForeColor = SystemColors.ControlText;
             fldPurchaseDiscountPercent.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -987,7 +987,7 @@ namespace ElteRio.LinkedPOS
             fldPurchasePricePerUnit._Mandatory = false;
             fldPurchasePricePerUnit._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchasePricePerUnit._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchasePricePerUnit._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchasePricePerUnit._NumericContentType = enDecimalContentType.Default;
             fldPurchasePricePerUnit._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchasePricePerUnit._ValueForeColor = SystemColors.ControlText;
             fldPurchasePricePerUnit.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1022,7 +1022,7 @@ namespace ElteRio.LinkedPOS
             fldPurchaseQuantitySize._Mandatory = false;
             fldPurchaseQuantitySize._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchaseQuantitySize._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchaseQuantitySize._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchaseQuantitySize._NumericContentType = enDecimalContentType.Default;
             fldPurchaseQuantitySize._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchaseQuantitySize._ValueForeColor = SystemColors.ControlText;
             fldPurchaseQuantitySize.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1057,7 +1057,7 @@ namespace ElteRio.LinkedPOS
             fldPurchasePricePerUnitAfterTax._Mandatory = false;
             fldPurchasePricePerUnitAfterTax._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchasePricePerUnitAfterTax._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchasePricePerUnitAfterTax._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchasePricePerUnitAfterTax._NumericContentType = enDecimalContentType.Default;
             fldPurchasePricePerUnitAfterTax._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchasePricePerUnitAfterTax._ValueForeColor = SystemColors.ControlText;
             fldPurchasePricePerUnitAfterTax.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1093,7 +1093,7 @@ namespace ElteRio.LinkedPOS
             fldPurchaseTaxAmount._Mandatory = false;
             fldPurchaseTaxAmount._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchaseTaxAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchaseTaxAmount._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchaseTaxAmount._NumericContentType = enDecimalContentType.Default;
             fldPurchaseTaxAmount._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchaseTaxAmount._ValueForeColor = SystemColors.ControlText;
             fldPurchaseTaxAmount.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1129,7 +1129,7 @@ namespace ElteRio.LinkedPOS
             fldPurchaseTaxPercent._Mandatory = false;
             fldPurchaseTaxPercent._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldPurchaseTaxPercent._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldPurchaseTaxPercent._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldPurchaseTaxPercent._NumericContentType = enDecimalContentType.Default;
             fldPurchaseTaxPercent._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldPurchaseTaxPercent._ValueForeColor = SystemColors.ControlText;
             fldPurchaseTaxPercent.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1199,7 +1199,7 @@ namespace ElteRio.LinkedPOS
             fldMargin._Mandatory = false;
             fldMargin._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldMargin._MinimumValue = new decimal(new int[] { int.MaxValue, 0, 0, int.MinValue });
-            fldMargin._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldMargin._NumericContentType = enDecimalContentType.Default;
             fldMargin._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldMargin._ValueForeColor = SystemColors.ControlText;
             fldMargin.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1257,7 +1257,7 @@ namespace ElteRio.LinkedPOS
             fldSellingPricePerUnit._Mandatory = true;
             fldSellingPricePerUnit._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldSellingPricePerUnit._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldSellingPricePerUnit._NumericContentType = enDecimalContentType.PositiveValuesWithDecimal;
+            fldSellingPricePerUnit._NumericContentType = enDecimalContentType.Default;
             fldSellingPricePerUnit._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldSellingPricePerUnit._ValueForeColor = SystemColors.ControlText;
             fldSellingPricePerUnit.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1318,7 +1318,7 @@ namespace ElteRio.LinkedPOS
             fldReOrderLevel._Mandatory = false;
             fldReOrderLevel._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldReOrderLevel._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldReOrderLevel._NumericContentType = enDecimalContentType.PositiveValuesWithoutDecimal;
+            fldReOrderLevel._NumericContentType = enDecimalContentType.Default;
             fldReOrderLevel._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldReOrderLevel._ValueForeColor = SystemColors.ControlText;
             fldReOrderLevel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1352,7 +1352,7 @@ namespace ElteRio.LinkedPOS
             fldSellingQuantitySize._Mandatory = false;
             fldSellingQuantitySize._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldSellingQuantitySize._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldSellingQuantitySize._NumericContentType = enDecimalContentType.PositiveValuesWithoutDecimal;
+            fldSellingQuantitySize._NumericContentType = enDecimalContentType.Default;
             fldSellingQuantitySize._Value = new decimal(new int[] { 1, 0, 0, 0 });
             fldSellingQuantitySize._ValueForeColor = SystemColors.ControlText;
             fldSellingQuantitySize.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1386,7 +1386,7 @@ namespace ElteRio.LinkedPOS
             fldMaximumSellingQuantity._Mandatory = false;
             fldMaximumSellingQuantity._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldMaximumSellingQuantity._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldMaximumSellingQuantity._NumericContentType = enDecimalContentType.PositiveValuesWithoutDecimal;
+            fldMaximumSellingQuantity._NumericContentType = enDecimalContentType.Default;
             fldMaximumSellingQuantity._Value = new decimal(new int[] { 100, 0, 0, 0 });
             fldMaximumSellingQuantity._ValueForeColor = SystemColors.ControlText;
             fldMaximumSellingQuantity.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1420,7 +1420,7 @@ namespace ElteRio.LinkedPOS
             fldMinimumSellingQuantity._Mandatory = false;
             fldMinimumSellingQuantity._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldMinimumSellingQuantity._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldMinimumSellingQuantity._NumericContentType = enDecimalContentType.PositiveValuesWithoutDecimal;
+            fldMinimumSellingQuantity._NumericContentType = enDecimalContentType.Default;
             fldMinimumSellingQuantity._Value = new decimal(new int[] { 1, 0, 0, 0 });
             fldMinimumSellingQuantity._ValueForeColor = SystemColors.ControlText;
             fldMinimumSellingQuantity.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -1627,7 +1627,7 @@ namespace ElteRio.LinkedPOS
             // 
             // fldExpiryCheckDays
             // 
-            fldExpiryCheckDays._DecimalPlacesMode = enDecimalPlacesMode.Fixed;
+            fldExpiryCheckDays._DecimalPlacesMode = enDecimalPlacesMode.Custom;
             fldExpiryCheckDays._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             fldExpiryCheckDays._LabelText = "WARNING_DAYS_BEFORE_EXPIRY";
             fldExpiryCheckDays._Mandatory = false;
@@ -1682,7 +1682,7 @@ namespace ElteRio.LinkedPOS
             GridSuppliers_AccountNumberColumn.ReadOnly = true;
             GridSuppliers_AccountNumberColumn.Visible = true;
             GridSuppliers_AccountNumberColumn.Width = 200;
-            GridSuppliers_AccountNumberColumn.WidthStyle = enColumnWidthStyle.Percent;
+            GridSuppliers_AccountNumberColumn.WidthStyle = enColumnWidthStyle.Resizable;
             GridSuppliers_AccountNameColumn._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             GridSuppliers_AccountNameColumn._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             GridSuppliers_AccountNameColumn._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -1698,7 +1698,7 @@ namespace ElteRio.LinkedPOS
             GridSuppliers_AccountNameColumn.ReadOnly = true;
             GridSuppliers_AccountNameColumn.Visible = true;
             GridSuppliers_AccountNameColumn.Width = 500;
-            GridSuppliers_AccountNameColumn.WidthStyle = enColumnWidthStyle.Percent;
+            GridSuppliers_AccountNameColumn.WidthStyle = enColumnWidthStyle.Resizable;
             GridSuppliers._Columns = new CGridColumn[] { GridSuppliers_AccountNumberColumn, GridSuppliers_AccountNameColumn };
             GridSuppliers._SelectedFilter = null;
             GridSuppliers._ShowDefaultImageButton = false;
@@ -1761,7 +1761,7 @@ namespace ElteRio.LinkedPOS
             GridItemCodes_ItemCodeColumn.ReadOnly = true;
             GridItemCodes_ItemCodeColumn.Visible = true;
             GridItemCodes_ItemCodeColumn.Width = 300;
-            GridItemCodes_ItemCodeColumn.WidthStyle = enColumnWidthStyle.Percent;
+            GridItemCodes_ItemCodeColumn.WidthStyle = enColumnWidthStyle.Resizable;
             GridItemCodes._Columns = new CGridColumn[] { GridItemCodes_ItemCodeColumn };
             GridItemCodes._SelectedFilter = null;
             GridItemCodes._ShowDefaultImageButton = false;
@@ -1830,7 +1830,7 @@ namespace ElteRio.LinkedPOS
             fldBaseItemQuantity._Mandatory = false;
             fldBaseItemQuantity._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             fldBaseItemQuantity._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            fldBaseItemQuantity._NumericContentType = enDecimalContentType.PositiveValuesWithoutDecimal;
+            fldBaseItemQuantity._NumericContentType = enDecimalContentType.Default;
             fldBaseItemQuantity._Value = new decimal(new int[] { 0, 0, 0, 0 });
             fldBaseItemQuantity._ValueForeColor = SystemColors.ControlText;
             fldBaseItemQuantity.AutoSizeMode = AutoSizeMode.GrowAndShrink;

@@ -68,7 +68,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = enGridColumnContentType.Label;
+            cGridColumn3.ContentType = enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "ByngPrcUnt";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "BUYING PRICE";
@@ -84,7 +84,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn4.ContentType = enGridColumnContentType.Label;
+            cGridColumn4.ContentType = enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "SellPrcUnt";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "SELLING PRICE";
@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = enGridColumnContentType.Label;
+            cGridColumn5.ContentType = enGridColumnContentType.Text;
             cGridColumn5.DataPropertyName = "StatusName";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "STATUS";
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn6.ContentType = enGridColumnContentType.Label;
+            cGridColumn6.ContentType = enGridColumnContentType.Text;
             cGridColumn6.DataPropertyName = "OfficeName";
             cGridColumn6.DisplayFormat = "";
             cGridColumn6.DisplayName = "OFFICE";

@@ -51,7 +51,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.INTEGER_NUMBER, DataPropertyName = "SequenceNumber", DisplayFormat = "0", DisplayName = "COL_SEQ_NO", DisplayOrder = 0, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.Number, DataPropertyName = "SequenceNumber", DisplayFormat = "0", DisplayName = "COL_SEQ_NO", DisplayOrder = 0, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -64,7 +64,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemCode", DisplayFormat = "", DisplayName = "COL_ITEM_CODE", DisplayOrder = 1, Expression = "", ReadOnly = true, Visible = true, Width = 150, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemCode", DisplayFormat = "", DisplayName = "COL_ITEM_CODE", DisplayOrder = 1, Expression = "", ReadOnly = true, Visible = true, Width = 150, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "InternalItemCode", DisplayFormat = "", DisplayName = "COL_INT_ITEM_CODE", DisplayOrder = 2, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "InternalItemCode", DisplayFormat = "", DisplayName = "COL_INT_ITEM_CODE", DisplayOrder = 2, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -90,7 +90,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "InternationalItemCode", DisplayFormat = "", DisplayName = "COL_INTL_ITEM_CODE", DisplayOrder = 3, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "InternationalItemCode", DisplayFormat = "", DisplayName = "COL_INTL_ITEM_CODE", DisplayOrder = 3, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ExternalItemCode", DisplayFormat = "", DisplayName = "COL_EXTERNAL_CODE", DisplayOrder = 4, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ExternalItemCode", DisplayFormat = "", DisplayName = "COL_EXTERNAL_CODE", DisplayOrder = 4, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "SKU", DisplayFormat = "", DisplayName = "COL_SKU", DisplayOrder = 5, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "SKU", DisplayFormat = "", DisplayName = "COL_SKU", DisplayOrder = 5, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemName", DisplayFormat = "", DisplayName = "COL_NAME", DisplayOrder = 6, Expression = "", ReadOnly = true, Visible = true, Width = 200, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemName", DisplayFormat = "", DisplayName = "COL_NAME", DisplayOrder = 6, Expression = "", ReadOnly = true, Visible = true, Width = 200, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -142,7 +142,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemDescription", DisplayFormat = "", DisplayName = "COL_DESCRIPTION", DisplayOrder = 7, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemDescription", DisplayFormat = "", DisplayName = "COL_DESCRIPTION", DisplayOrder = 7, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "UnitOfMeasureName", DisplayFormat = "", DisplayName = "COL_UOM", DisplayOrder = 8, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "UnitOfMeasureName", DisplayFormat = "", DisplayName = "COL_UOM", DisplayOrder = 8, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _DecimalPlaces = 2, _Increment = new decimal(new int[] {
                     5,
                     0,
@@ -168,7 +168,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.FLOAT_NUMBER, DataPropertyName = "PurchasePricePerUnit", DisplayFormat = "0.00", DisplayName = "COL_PURCHASE_PRICE", DisplayOrder = 9, Expression = "", ReadOnly = true, Visible = false, Width = 150, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal, DataPropertyName = "PurchasePricePerUnit", DisplayFormat = "0.00", DisplayName = "COL_PURCHASE_PRICE", DisplayOrder = 9, Expression = "", ReadOnly = true, Visible = false, Width = 150, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _DecimalPlaces = 2, _Increment = new decimal(new int[] {
                     5,
                     0,
@@ -181,7 +181,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.FLOAT_NUMBER, DataPropertyName = "SellingPricePerUnit", DisplayFormat = "0.00", DisplayName = "COL_SELL_PRICE", DisplayOrder = 10, Expression = "", ReadOnly = true, Visible = true, Width = 150, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal, DataPropertyName = "SellingPricePerUnit", DisplayFormat = "0.00", DisplayName = "COL_SELL_PRICE", DisplayOrder = 10, Expression = "", ReadOnly = true, Visible = true, Width = 150, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -194,7 +194,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "IsPriceInclusiveSaleTaxes", DisplayFormat = "", DisplayName = "COL_PRICE_INC_SALE_TAX", DisplayOrder = 11, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "IsPriceInclusiveSaleTaxes", DisplayFormat = "", DisplayName = "COL_PRICE_INC_SALE_TAX", DisplayOrder = 11, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -207,7 +207,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "CategoryName", DisplayFormat = "", DisplayName = "COL_CATEGORY", DisplayOrder = 12, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "CategoryName", DisplayFormat = "", DisplayName = "COL_CATEGORY", DisplayOrder = 12, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -220,7 +220,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "SubCategoryName", DisplayFormat = "", DisplayName = "COL_SUBCATEGORY", DisplayOrder = 13, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "SubCategoryName", DisplayFormat = "", DisplayName = "COL_SUBCATEGORY", DisplayOrder = 13, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -233,7 +233,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "BrandName", DisplayFormat = "", DisplayName = "COL_BRAND", DisplayOrder = 14, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "BrandName", DisplayFormat = "", DisplayName = "COL_BRAND", DisplayOrder = 14, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ManufacturerName", DisplayFormat = "", DisplayName = "COL_MANUFACTURER", DisplayOrder = 15, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ManufacturerName", DisplayFormat = "", DisplayName = "COL_MANUFACTURER", DisplayOrder = 15, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -259,7 +259,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemColor", DisplayFormat = "", DisplayName = "COL_COLOR", DisplayOrder = 16, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemColor", DisplayFormat = "", DisplayName = "COL_COLOR", DisplayOrder = 16, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -272,7 +272,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemSize", DisplayFormat = "", DisplayName = "COL_SIZE", DisplayOrder = 17, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemSize", DisplayFormat = "", DisplayName = "COL_SIZE", DisplayOrder = 17, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -285,7 +285,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ForGenderGroup", DisplayFormat = "", DisplayName = "COL_FOR_GNDR_GP", DisplayOrder = 18, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ForGenderGroup", DisplayFormat = "", DisplayName = "COL_FOR_GNDR_GP", DisplayOrder = 18, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -298,7 +298,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ForAgeGroup", DisplayFormat = "", DisplayName = "COL_FOR_AGE_GP", DisplayOrder = 19, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ForAgeGroup", DisplayFormat = "", DisplayName = "COL_FOR_AGE_GP", DisplayOrder = 19, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -311,7 +311,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ForSeason", DisplayFormat = "", DisplayName = "COL_FOR_SEASON", DisplayOrder = 20, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ForSeason", DisplayFormat = "", DisplayName = "COL_FOR_SEASON", DisplayOrder = 20, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemFormula", DisplayFormat = "", DisplayName = "COL_FORMULA", DisplayOrder = 21, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemFormula", DisplayFormat = "", DisplayName = "COL_FORMULA", DisplayOrder = 21, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -337,7 +337,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemIngredients", DisplayFormat = "", DisplayName = "COL_INGREDIENTS", DisplayOrder = 22, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemIngredients", DisplayFormat = "", DisplayName = "COL_INGREDIENTS", DisplayOrder = 22, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -350,7 +350,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "QualityGroup", DisplayFormat = "", DisplayName = "COL_QUALITY_GP", DisplayOrder = 23, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "QualityGroup", DisplayFormat = "", DisplayName = "COL_QUALITY_GP", DisplayOrder = 23, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -363,7 +363,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemRack", DisplayFormat = "", DisplayName = "COL_RACK", DisplayOrder = 24, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemRack", DisplayFormat = "", DisplayName = "COL_RACK", DisplayOrder = 24, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -376,7 +376,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "SerialNumber1", DisplayFormat = "", DisplayName = "COL_SER_NO1", DisplayOrder = 25, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "SerialNumber1", DisplayFormat = "", DisplayName = "COL_SER_NO1", DisplayOrder = 25, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -389,7 +389,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "SerialNumber2", DisplayFormat = "", DisplayName = "COL_SER_NO2", DisplayOrder = 26, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "SerialNumber2", DisplayFormat = "", DisplayName = "COL_SER_NO2", DisplayOrder = 26, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -402,7 +402,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "SerialNumber3", DisplayFormat = "", DisplayName = "COL_SER_NO3", DisplayOrder = 27, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "SerialNumber3", DisplayFormat = "", DisplayName = "COL_SER_NO3", DisplayOrder = 27, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -415,7 +415,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "ItemTags", DisplayFormat = "", DisplayName = "COL_SEARCH_TAGS", DisplayOrder = 28, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "ItemTags", DisplayFormat = "", DisplayName = "COL_SEARCH_TAGS", DisplayOrder = 28, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -428,7 +428,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "Property1", DisplayFormat = "", DisplayName = "COL_PROPERTY1", DisplayOrder = 29, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "Property1", DisplayFormat = "", DisplayName = "COL_PROPERTY1", DisplayOrder = 29, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -441,7 +441,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "Property2", DisplayFormat = "", DisplayName = "COL_PROPERTY2", DisplayOrder = 30, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "Property2", DisplayFormat = "", DisplayName = "COL_PROPERTY2", DisplayOrder = 30, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -454,7 +454,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "Property3", DisplayFormat = "", DisplayName = "COL_PROPERTY3", DisplayOrder = 31, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "Property3", DisplayFormat = "", DisplayName = "COL_PROPERTY3", DisplayOrder = 31, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -467,7 +467,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "Property4", DisplayFormat = "", DisplayName = "COL_PROPERTY4", DisplayOrder = 32, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "Property4", DisplayFormat = "", DisplayName = "COL_PROPERTY4", DisplayOrder = 32, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -480,7 +480,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "Property5", DisplayFormat = "", DisplayName = "COL_PROPERTY5", DisplayOrder = 33, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "Property5", DisplayFormat = "", DisplayName = "COL_PROPERTY5", DisplayOrder = 33, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     1,
                     0,
@@ -493,7 +493,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "Property6", DisplayFormat = "", DisplayName = "COL_PROPERTY6", DisplayOrder = 34, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE},
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "Property6", DisplayFormat = "", DisplayName = "COL_PROPERTY6", DisplayOrder = 34, Expression = "", ReadOnly = true, Visible = false, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                     5,
                     0,
@@ -506,7 +506,7 @@ namespace ElteRio.LinkedPOS
                     0,
                     0,
                     0,
-                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.SHORT_TEXT, DataPropertyName = "StatusName", DisplayFormat = "0.00", DisplayName = "COL_STATUS", DisplayOrder = 35, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.ABSOLUTE}};
+                    0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.Text, DataPropertyName = "StatusName", DisplayFormat = "0.00", DisplayName = "COL_STATUS", DisplayOrder = 35, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed}};
             this.DGVItems._HeadingText = "ITEMS";
             this.DGVItems._SelectedFilter = null;
             this.DGVItems._SettingsFileName = "ItemLookupDialog";

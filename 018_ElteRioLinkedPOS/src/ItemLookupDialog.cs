@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
                 CFilter itemTypeFilter = new CFilter();
                 itemTypeFilter.CLRDataType = typeof(int).ToString();
                 itemTypeFilter.ColumnName = "ItemType";
-                itemTypeFilter.ContentType = enGridColumnContentType.INTEGER_NUMBER;
+                itemTypeFilter.ContentType = enGridColumnContentType.Number;
                 itemTypeFilter.Operator = "EqualTo";
                 itemTypeFilter.Values.Add(((int)m_ItemType).ToString());
                 itemTypeFilter.Values.Add(((int)m_ItemType).ToString());

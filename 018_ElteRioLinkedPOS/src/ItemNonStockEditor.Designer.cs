@@ -225,7 +225,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldSellingPricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+            this.fldSellingPricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldSellingPricePerUnit._Value = new decimal(new int[] {
             0,
             0,
@@ -286,7 +286,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldPurchasePricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+            this.fldPurchasePricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldPurchasePricePerUnit._Value = new decimal(new int[] {
             0,
             0,
@@ -504,7 +504,7 @@ namespace ElteRio.LinkedPOS
             this.fldItemName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldItemName._ValueMaxLength = 100;
             this.fldItemName._ValueMinLength = 1;
-            this.fldItemName._ValueType = ElteRio.Windows.enTextBoxContentType.Unicode;
+            this.fldItemName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldItemName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldItemName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldItemName.IsInputTranslateable = true;
@@ -542,7 +542,7 @@ namespace ElteRio.LinkedPOS
             this.fldItemCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldItemCode._ValueMaxLength = 100;
             this.fldItemCode._ValueMinLength = 0;
-            this.fldItemCode._ValueType = ElteRio.Windows.enTextBoxContentType.Unicode;
+            this.fldItemCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldItemCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldItemCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldItemCode.IsInputTranslateable = true;
@@ -607,7 +607,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldMinimumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Integer;
+            this.fldMinimumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldMinimumSellingQuantity._Value = new decimal(new int[] {
             1,
             0,
@@ -641,7 +641,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldMaximumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Integer;
+            this.fldMaximumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldMaximumSellingQuantity._Value = new decimal(new int[] {
             100,
             0,
@@ -684,7 +684,7 @@ namespace ElteRio.LinkedPOS
             this.fldDiscription._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDiscription._ValueMaxLength = 255;
             this.fldDiscription._ValueMinLength = 0;
-            this.fldDiscription._ValueType = ElteRio.Windows.enTextBoxContentType.Unicode;
+            this.fldDiscription._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDiscription.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDiscription.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDiscription.Location = new System.Drawing.Point(6, 317);
@@ -722,7 +722,7 @@ namespace ElteRio.LinkedPOS
             this.fldItemTags._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldItemTags._ValueMaxLength = 100;
             this.fldItemTags._ValueMinLength = 0;
-            this.fldItemTags._ValueType = ElteRio.Windows.enTextBoxContentType.Unicode;
+            this.fldItemTags._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldItemTags.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldItemTags.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldItemTags.IsInputTranslateable = true;

@@ -97,7 +97,7 @@ namespace ElteRio.LinkedPOS
                 m_Item.Action = enAction.Add;
                 // A new item starts as Active, so the status check on save passes unless the user
                 // clears it.
-                cboStatus._SelectedValue = (long)enItemStatus.Active;
+                cboStatus._SelectedValue = (long)ElteRio.Common.enStatus.Active;
             }
             else
             {
@@ -144,8 +144,8 @@ namespace ElteRio.LinkedPOS
 
                 // PriceInclusiveTaxes is a bit mask, and each check box reads back only its own
                 // bit.
-                cbPriceInclusivePurchaseTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enItemPriceInclusiveTax.PurchaseTax) == (int)enItemPriceInclusiveTax.PurchaseTax;
-                cbPriceInclusiveTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enItemPriceInclusiveTax.Tax) == (int)enItemPriceInclusiveTax.Tax;
+                cbPriceInclusivePurchaseTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.PurchaseTax) == (int)enPriceInclusiveTaxes.PurchaseTax;
+                cbPriceInclusiveTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == (int)enPriceInclusiveTaxes.SaleTax;
 
                 cboStatus._SelectedValue = m_Item.StatusIdFK;
 
@@ -211,13 +211,13 @@ namespace ElteRio.LinkedPOS
         {
             if (string.IsNullOrWhiteSpace(fldItemName._Value) || fldItemName._Value.Length < 1)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)ReturnCodes.NameMinimumLength).ToString(), string.Format("[{0}] must contain more than {1} characters.", fldItemName._LabelText, 1)));
+                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_MIN_LENGTH).ToString(), string.Format("[{0}] must contain more than {1} characters.", fldItemName._LabelText, 1)));
                 fldItemName.Focus();
                 return;
             }
             else if (fldItemName._Value.Length > 100)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)ReturnCodes.NameMaximumLength).ToString(), string.Format("[{0}] must contain less than {1} characters.", fldItemName._LabelText, 100)));
+                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_MAX_LENGTH).ToString(), string.Format("[{0}] must contain less than {1} characters.", fldItemName._LabelText, 100)));
                 fldItemName.Focus();
                 return;
             }
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS
             // negative value here means no status was chosen.
             if (cboStatus._SelectedValue < 0)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)ReturnCodes.InvalidStatusId).ToString(), string.Format("[{0}] is invalid.", cboStatus._LabelText)));
+                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.INVLD_ITEM_STATUS).ToString(), string.Format("[{0}] is invalid.", cboStatus._LabelText)));
                 cboStatus.Focus();
                 return;
             }
@@ -242,13 +242,13 @@ namespace ElteRio.LinkedPOS
             }
             else if (fldSellingPricePerUnit._Value < 0)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)ReturnCodes.GreaterThan).ToString(), string.Format("[{0}] value must be greater than {1}.", fldSellingPricePerUnit._LabelText, 0)));
+                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_GREATER_THAN).ToString(), string.Format("[{0}] value must be greater than {1}.", fldSellingPricePerUnit._LabelText, 0)));
                 fldSellingPricePerUnit.Focus();
                 return;
             }
             else if (fldSellingPricePerUnit._Value > 2147483647.999999M)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)ReturnCodes.LessThan).ToString(), string.Format("[{0}] must contain less than {1} characters.", fldSellingPricePerUnit._LabelText, 2147483647.999999)));
+                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_LESS_THAN).ToString(), string.Format("[{0}] must contain less than {1} characters.", fldSellingPricePerUnit._LabelText, 2147483647.999999)));
                 fldSellingPricePerUnit.Focus();
                 return;
             }
@@ -285,13 +285,13 @@ namespace ElteRio.LinkedPOS
                     // separately by mask. This chain is the same in Add and Update. In any other
                     // mode the loaded value is kept.
                     if (cbPriceInclusivePurchaseTax.Checked == true && cbPriceInclusiveTax.Checked == true)
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.PurchaseTax + (int)enItemPriceInclusiveTax.Tax;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.PurchaseTax + (int)enPriceInclusiveTaxes.SaleTax;
                     else if (cbPriceInclusivePurchaseTax.Checked == true && cbPriceInclusiveTax.Checked == false)
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.PurchaseTax;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.PurchaseTax;
                     else if (cbPriceInclusivePurchaseTax.Checked == false && cbPriceInclusiveTax.Checked == true)
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.Tax;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.SaleTax;
                     else
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.None;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.None;
 
                     #endregion
 
@@ -301,13 +301,13 @@ namespace ElteRio.LinkedPOS
                     #region Set Tax Fields
 
                     if (cbPriceInclusivePurchaseTax.Checked == true && cbPriceInclusiveTax.Checked == true)
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.PurchaseTax + (int)enItemPriceInclusiveTax.Tax;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.PurchaseTax + (int)enPriceInclusiveTaxes.SaleTax;
                     else if (cbPriceInclusivePurchaseTax.Checked == true && cbPriceInclusiveTax.Checked == false)
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.PurchaseTax;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.PurchaseTax;
                     else if (cbPriceInclusivePurchaseTax.Checked == false && cbPriceInclusiveTax.Checked == true)
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.Tax;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.SaleTax;
                     else
-                        m_Item.PriceInclusiveTaxes = (int)enItemPriceInclusiveTax.None;
+                        m_Item.PriceInclusiveTaxes = (int)enPriceInclusiveTaxes.None;
 
                     #endregion
 

@@ -154,7 +154,7 @@ namespace ElteRio.LinkedPOS
             colPurchasePrice.AllowFilter = true;
             colPurchasePrice.AllowSorting = true;
             colPurchasePrice.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPurchasePrice.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colPurchasePrice.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colPurchasePrice.DataPropertyName = "PurchasePricePerUnit";
             colPurchasePrice.DisplayFormat = "0.00";
             colPurchasePrice.DisplayName = "COL_PURCHASE_PRICE";
@@ -171,7 +171,7 @@ namespace ElteRio.LinkedPOS
             colSellingPrice.AllowFilter = true;
             colSellingPrice.AllowSorting = true;
             colSellingPrice.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colSellingPrice.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colSellingPrice.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colSellingPrice.DataPropertyName = "SellingPricePerUnit";
             colSellingPrice.DisplayFormat = "0.00";
             colSellingPrice.DisplayName = "COL_SELL_PRICE";

@@ -190,7 +190,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             cGridColumn3.DataPropertyName = "PriceNetPerUnit";
             cGridColumn3.DisplayFormat = "0";
             cGridColumn3.DisplayName = "PRICE";
@@ -223,7 +223,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             cGridColumn5.DataPropertyName = "AcceptedTotal";
             cGridColumn5.DisplayFormat = "0";
             cGridColumn5.DisplayName = "TOTAL";

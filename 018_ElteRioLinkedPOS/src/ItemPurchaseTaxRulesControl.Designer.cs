@@ -73,7 +73,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 200;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -101,7 +101,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 100;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn3._Increment = new decimal(new int[] {
             5,
             0,
@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 100;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn4._Increment = new decimal(new int[] {
             1,
             0,
@@ -157,7 +157,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 100;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -185,7 +185,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 100;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn7._Increment = new decimal(new int[] {
             1,
             0,
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 100;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -269,7 +269,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 100;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn9._Increment = new decimal(new int[] {
             1,
             0,
@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.ReadOnly = true;
             cGridColumn9.Visible = true;
             cGridColumn9.Width = 100;
-            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn10._Increment = new decimal(new int[] {
             1,
             0,
@@ -325,7 +325,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.ReadOnly = true;
             cGridColumn10.Visible = true;
             cGridColumn10.Width = 100;
-            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.None;
+            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.dgvItemPurchaseTaxRules._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

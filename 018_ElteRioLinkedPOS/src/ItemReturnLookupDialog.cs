@@ -141,8 +141,8 @@ namespace ElteRio.LinkedPOS {
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Default,
-            ContentType = ElteRio.Windows.enGridColumnContentType.String},
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text},
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
                     1,
@@ -170,8 +170,8 @@ namespace ElteRio.LinkedPOS {
             ReadOnly = true,
             Visible = true,
             Width = 150,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Default,
-            ContentType = ElteRio.Windows.enGridColumnContentType.String},
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text},
         new ElteRio.Windows.CGridColumn() {
             _DecimalPlaces = 2,
             _Increment = new decimal(new int[] {
@@ -200,8 +200,8 @@ namespace ElteRio.LinkedPOS {
             ReadOnly = true,
             Visible = true,
             Width = 75,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Default,
-            ContentType = ElteRio.Windows.enGridColumnContentType.Double},
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
+            ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal},
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
                     1,
@@ -229,8 +229,8 @@ namespace ElteRio.LinkedPOS {
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Default,
-            ContentType = ElteRio.Windows.enGridColumnContentType.Integer},
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Number},
         new ElteRio.Windows.CGridColumn() {
             _DecimalPlaces = 2,
             _Increment = new decimal(new int[] {
@@ -259,8 +259,8 @@ namespace ElteRio.LinkedPOS {
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Default,
-            ContentType = ElteRio.Windows.enGridColumnContentType.Double},
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
+            ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal},
         new ElteRio.Windows.CGridColumn() {
             _DecimalPlaces = 2,
             _Increment = new decimal(new int[] {
@@ -289,8 +289,8 @@ namespace ElteRio.LinkedPOS {
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Default,
-            ContentType = ElteRio.Windows.enGridColumnContentType.Double},
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
+            ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal},
         new ElteRio.Windows.CGridColumn() {
             _DecimalPlaces = 2,
             _Increment = new decimal(new int[] {
@@ -319,8 +319,8 @@ namespace ElteRio.LinkedPOS {
             ReadOnly = true,
             Visible = true,
             Width = 75,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Default,
-            ContentType = ElteRio.Windows.enGridColumnContentType.Double}};
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed,
+            ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal}};
 			this.DGVSaleOrderItems._HeadingText = "SALE_ITEMS";
 			this.DGVSaleOrderItems._ShowDeleteButton = false;
 			this.DGVSaleOrderItems._ShowEditButton = false;

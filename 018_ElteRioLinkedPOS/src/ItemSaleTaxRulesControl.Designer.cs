@@ -50,7 +50,7 @@ namespace ElteRio.LinkedPOS
       colTaxDefinitionName.AllowFilter = true;
       colTaxDefinitionName.AllowSorting = true;
       colTaxDefinitionName.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colTaxDefinitionName.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colTaxDefinitionName.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colTaxDefinitionName.DataPropertyName = "TaxDefinitionName";
       colTaxDefinitionName.DisplayFormat = "";
       colTaxDefinitionName.DisplayName = "NAME";
@@ -66,7 +66,7 @@ namespace ElteRio.LinkedPOS
       colTaxTypeName.AllowFilter = true;
       colTaxTypeName.AllowSorting = true;
       colTaxTypeName.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colTaxTypeName.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colTaxTypeName.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colTaxTypeName.DataPropertyName = "TaxTypeName";
       colTaxTypeName.DisplayFormat = "";
       colTaxTypeName.DisplayName = "TYPE";
@@ -82,7 +82,7 @@ namespace ElteRio.LinkedPOS
       colTaxAmountText.AllowFilter = true;
       colTaxAmountText.AllowSorting = true;
       colTaxAmountText.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      colTaxAmountText.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colTaxAmountText.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colTaxAmountText.DataPropertyName = "TaxAmountText";
       colTaxAmountText.DisplayFormat = "";
       colTaxAmountText.DisplayName = "AMOUNT";
@@ -98,7 +98,7 @@ namespace ElteRio.LinkedPOS
       colTaxPercentText.AllowFilter = true;
       colTaxPercentText.AllowSorting = true;
       colTaxPercentText.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      colTaxPercentText.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colTaxPercentText.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colTaxPercentText.DataPropertyName = "TaxPercentText";
       colTaxPercentText.DisplayFormat = "";
       colTaxPercentText.DisplayName = "PERCENT";
@@ -114,7 +114,7 @@ namespace ElteRio.LinkedPOS
       colAppliesToText.AllowFilter = true;
       colAppliesToText.AllowSorting = true;
       colAppliesToText.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colAppliesToText.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colAppliesToText.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colAppliesToText.DataPropertyName = "AppliesToText";
       colAppliesToText.DisplayFormat = "";
       colAppliesToText.DisplayName = "APPLIES_TO";
@@ -130,7 +130,7 @@ namespace ElteRio.LinkedPOS
       colConditionText.AllowFilter = true;
       colConditionText.AllowSorting = true;
       colConditionText.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colConditionText.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colConditionText.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colConditionText.DataPropertyName = "ConditionText";
       colConditionText.DisplayFormat = "";
       colConditionText.DisplayName = "CONDITION";
@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS
       colMaxLimitText.AllowFilter = true;
       colMaxLimitText.AllowSorting = true;
       colMaxLimitText.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colMaxLimitText.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colMaxLimitText.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colMaxLimitText.DataPropertyName = "MaxLimitText";
       colMaxLimitText.DisplayFormat = "";
       colMaxLimitText.DisplayName = "LIMIT";
@@ -194,7 +194,7 @@ namespace ElteRio.LinkedPOS
       colStatusName.AllowFilter = true;
       colStatusName.AllowSorting = true;
       colStatusName.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      colStatusName.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+      colStatusName.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       colStatusName.DataPropertyName = "StatusName";
       colStatusName.DisplayFormat = "";
       colStatusName.DisplayName = "STATUS";

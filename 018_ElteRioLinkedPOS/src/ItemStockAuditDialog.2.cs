@@ -266,7 +266,7 @@ namespace ElteRio.LinkedPOS
 
                     // 2. Get item stock audit details.
                     List<VMItemsStockAuditDetails> itemStockAuditDetailsList = null;
-                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, out itemStockAuditDetailsList);
+                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, ref itemStockAuditDetailsList);
                     // If the existing details cannot be loaded the worker returns early; the
                     // success flag stays false, so no success message is shown.
                     if (retCode != enReturnCode.Success)
@@ -325,7 +325,7 @@ namespace ElteRio.LinkedPOS
                                 {
                                     // Add new item to list.
                                     List<VMItemsStockAuditDetails> exStkAudDtlsList = null;
-                                    CClientContext.Current.LinkedPOS.AddItemToItemsStockAudit(m_ItemsStockAudit.ItemStockAuditPK, itemDetail.ItemIdPK, out exStkAudDtlsList);
+                                    CClientContext.Current.LinkedPOS.AddItemToItemsStockAudit(m_ItemsStockAudit.ItemStockAuditPK, itemDetail.ItemIdPK, ref exStkAudDtlsList);
 
                                     // The split for a newly added item uses the list returned by
                                     // AddItemToItemsStockAudit, not the merged list.

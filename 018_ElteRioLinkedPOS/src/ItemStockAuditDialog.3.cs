@@ -64,7 +64,7 @@ namespace ElteRio.LinkedPOS
                     List<VMItemsStockAuditDetails> isudList = null;
                     // A non-success return code or an empty audit ends the task without a message.
                     // The finally block still closes the file and hides the wait dialog.
-                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, out isudList);
+                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, ref isudList);
                     if (retCode != enReturnCode.NoError)
                     {
                         return;
@@ -317,7 +317,7 @@ namespace ElteRio.LinkedPOS
                         // Details are fetched once for the whole import. A missing list becomes
                         // empty, so matching by code then falls through to the sellable-item
                         // lookup.
-                        retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, out isadList);
+                        retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, ref isadList);
                         if (retCode != enReturnCode.NoError)
                         {
                             return;
@@ -382,7 +382,7 @@ namespace ElteRio.LinkedPOS
                                         // Adds the item to the current audit. The split runs only
                                         // on the rows returned for it, using the id and code from
                                         // the cache item.
-                                        CClientContext.Current.LinkedPOS.AddItemToItemsStockAudit(m_ItemsStockAudit.ItemStockAuditPK, item.ItemIdPK, out isadAddedList);
+                                        CClientContext.Current.LinkedPOS.AddItemToItemsStockAudit(m_ItemsStockAudit.ItemStockAuditPK, item.ItemIdPK, ref isadAddedList);
                                         if (isadAddedList?.Count > 0)
                                         {
                                             try

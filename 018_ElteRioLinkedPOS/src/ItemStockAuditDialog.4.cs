@@ -61,7 +61,7 @@ namespace ElteRio.LinkedPOS {
           List<VMItemsStockAuditDetails> itemsStockAuditDetails = null;
           retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(
             ItemsStockAudit.ItemStockAuditPK,
-            out itemsStockAuditDetails
+            ref itemsStockAuditDetails
           );
           // A failed fetch, or an empty result below, ends the task without any message. The flag
           // stays false, so no success message appears either.

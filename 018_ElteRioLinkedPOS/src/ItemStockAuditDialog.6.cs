@@ -74,7 +74,7 @@ namespace ElteRio.LinkedPOS
                     // A failed fetch or an audit with no lines returns without writing anything
                     // and without an error message. The success flag stays false, so no success
                     // message is shown either.
-                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails( ItemsStockAudit.ItemStockAuditPK, out list );
+                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails( ItemsStockAudit.ItemStockAuditPK, ref list );
                     if ( retCode != enReturnCode.Success )
                     {
                         return;
@@ -283,7 +283,7 @@ namespace ElteRio.LinkedPOS
                     List<VMItemsStockAuditDetails> list = null;
                     // The audit lines are fetched here only to confirm that the audit has lines.
                     // Matching uses per-row lookups below.
-                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails( ItemsStockAudit.ItemStockAuditPK, out list );
+                    retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails( ItemsStockAudit.ItemStockAuditPK, ref list );
                     if ( retCode != enReturnCode.Success )
                     {
                         return;
@@ -332,7 +332,7 @@ namespace ElteRio.LinkedPOS
                                     {
                                         CClientContext.Current.LinkedPOS.GetItemStockAuditDetails( ItemsStockAudit.ItemStockAuditPK,
                                             fileRead.ItemsStockAuditDetailPK,
-                                            out listMatched );
+                                            ref listMatched );
 
                                         // A row matched by key is rejected when its item code is
                                         // present and differs, ignoring case. A blank item code
@@ -351,7 +351,7 @@ namespace ElteRio.LinkedPOS
                                     {
                                         CClientContext.Current.LinkedPOS.GetItemStockAuditDetails( ItemsStockAudit.ItemStockAuditPK,
                                             fileRead.ItemStockAuditSerialNumber,
-                                            out listMatched );
+                                            ref listMatched );
 
                                         // This applies the same item-code check as the key match.
                                         // Rejected rows are listed separately so the user can tell

@@ -201,7 +201,7 @@ namespace ElteRio.LinkedPOS
             // btnCancelAudit
             // 
             this.btnCancelAudit._BorderRadius = 10;
-            this.btnCancelAudit._ButtonType = ElteRio.Windows.enButtonType.Cancel;
+            this.btnCancelAudit._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnCancelAudit._DisplayText = "";
             this.btnCancelAudit._WrapText = false;
             this.btnCancelAudit.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -253,7 +253,7 @@ namespace ElteRio.LinkedPOS
             this.fldSerial._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSerial._ValueMaxLength = 100;
             this.fldSerial._ValueMinLength = 0;
-            this.fldSerial._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericWithSpace;
+            this.fldSerial._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSerial.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSerial.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldSerial.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -286,7 +286,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 100;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericWithSpace;
+            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldReferenceNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -318,7 +318,7 @@ namespace ElteRio.LinkedPOS
             this.fldAuditDescription._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAuditDescription._ValueMaxLength = 100;
             this.fldAuditDescription._ValueMinLength = 0;
-            this.fldAuditDescription._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericWithSpace;
+            this.fldAuditDescription._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAuditDescription.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAuditDescription.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldAuditDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -731,7 +731,7 @@ namespace ElteRio.LinkedPOS
             this.fldCreatedByComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCreatedByComments._ValueMaxLength = 100;
             this.fldCreatedByComments._ValueMinLength = 0;
-            this.fldCreatedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericWithSpace;
+            this.fldCreatedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCreatedByComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCreatedByComments.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldCreatedByComments.Location = new System.Drawing.Point(6, 6);
@@ -773,7 +773,7 @@ namespace ElteRio.LinkedPOS
             this.fldCompletedByComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCompletedByComments._ValueMaxLength = 100;
             this.fldCompletedByComments._ValueMinLength = 0;
-            this.fldCompletedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericWithSpace;
+            this.fldCompletedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCompletedByComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCompletedByComments.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldCompletedByComments.Location = new System.Drawing.Point(6, 6);
@@ -815,7 +815,7 @@ namespace ElteRio.LinkedPOS
             this.fldVerifiedByComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldVerifiedByComments._ValueMaxLength = 100;
             this.fldVerifiedByComments._ValueMinLength = 0;
-            this.fldVerifiedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericWithSpace;
+            this.fldVerifiedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldVerifiedByComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldVerifiedByComments.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldVerifiedByComments.Location = new System.Drawing.Point(6, 6);
@@ -857,7 +857,7 @@ namespace ElteRio.LinkedPOS
             this.fldApprovedByComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldApprovedByComments._ValueMaxLength = 100;
             this.fldApprovedByComments._ValueMinLength = 0;
-            this.fldApprovedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericWithSpace;
+            this.fldApprovedByComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldApprovedByComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldApprovedByComments.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldApprovedByComments.Location = new System.Drawing.Point(6, 6);

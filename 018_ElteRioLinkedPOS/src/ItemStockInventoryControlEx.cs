@@ -584,7 +584,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.AllowFilter = true;
             cGridColumn12.AllowSorting = true;
             cGridColumn12.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn12.ContentType = enGridColumnContentType.Currency;
+            cGridColumn12.ContentType = enGridColumnContentType.Amount;
             cGridColumn12.DataPropertyName = "SellingPricePerUnit";
             cGridColumn12.DisplayFormat = "0.00";
             cGridColumn12.DisplayName = "COL_SELL_PRICE";

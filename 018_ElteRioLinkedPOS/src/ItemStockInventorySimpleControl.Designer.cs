@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS
             _ColumnSellingPricePerUnit.AllowFilter = true;
             _ColumnSellingPricePerUnit.AllowSorting = true;
             _ColumnSellingPricePerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ColumnSellingPricePerUnit.ContentType = global::ElteRio.Windows.enGridColumnContentType.Numeric;
+            _ColumnSellingPricePerUnit.ContentType = global::ElteRio.Windows.enGridColumnContentType.Number;
             _ColumnSellingPricePerUnit.DataPropertyName = "SellingPricePerUnit";
             _ColumnSellingPricePerUnit.DisplayFormat = "0.00";
             _ColumnSellingPricePerUnit.DisplayName = "SELLING_PRICE";
@@ -144,7 +144,7 @@ namespace ElteRio.LinkedPOS
             _ColumnStockAvailable.AllowFilter = true;
             _ColumnStockAvailable.AllowSorting = true;
             _ColumnStockAvailable.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ColumnStockAvailable.ContentType = global::ElteRio.Windows.enGridColumnContentType.Integer;
+            _ColumnStockAvailable.ContentType = global::ElteRio.Windows.enGridColumnContentType.Number;
             _ColumnStockAvailable.DataPropertyName = "StockAvailable";
             _ColumnStockAvailable.DisplayFormat = "0";
             _ColumnStockAvailable.DisplayName = "STOCK_AVAILABLE";
@@ -172,7 +172,7 @@ namespace ElteRio.LinkedPOS
             _ColumnStockInShop.AllowFilter = true;
             _ColumnStockInShop.AllowSorting = true;
             _ColumnStockInShop.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ColumnStockInShop.ContentType = global::ElteRio.Windows.enGridColumnContentType.Integer;
+            _ColumnStockInShop.ContentType = global::ElteRio.Windows.enGridColumnContentType.Number;
             _ColumnStockInShop.DataPropertyName = "StockInShop";
             _ColumnStockInShop.DisplayFormat = "0";
             _ColumnStockInShop.DisplayName = "IN_SHOP";
@@ -200,7 +200,7 @@ namespace ElteRio.LinkedPOS
             _ColumnStockInStoreroom.AllowFilter = true;
             _ColumnStockInStoreroom.AllowSorting = true;
             _ColumnStockInStoreroom.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ColumnStockInStoreroom.ContentType = global::ElteRio.Windows.enGridColumnContentType.Integer;
+            _ColumnStockInStoreroom.ContentType = global::ElteRio.Windows.enGridColumnContentType.Number;
             _ColumnStockInStoreroom.DataPropertyName = "StockInStoreroom";
             _ColumnStockInStoreroom.DisplayFormat = "0";
             _ColumnStockInStoreroom.DisplayName = "IN_STOREROOM";

@@ -253,7 +253,7 @@ namespace ElteRio.LinkedPOS {
             this.fldStockInStoreRoom._Mandatory = false;
             this.fldStockInStoreRoom._MaximumValue = new decimal(new int[] { 0x7fffffff, 0, 0, 0 });
             this.fldStockInStoreRoom._MinimumValue = new decimal(new int[4]);
-            this.fldStockInStoreRoom._NumericContentType = enDecimalContentType.PositiveDecimalNumber;
+            this.fldStockInStoreRoom._NumericContentType = enDecimalContentType.Default;
             this.fldStockInStoreRoom._ReadOnly = true;
             this.fldStockInStoreRoom._Value = new decimal(new int[4]);
             this.fldStockInStoreRoom._ValueForeColor = SystemColors.ControlText;
@@ -283,7 +283,7 @@ namespace ElteRio.LinkedPOS {
             this.fldStockInShop._Mandatory = false;
             this.fldStockInShop._MaximumValue = new decimal(new int[] { 0x7fffffff, 0, 0, 0 });
             this.fldStockInShop._MinimumValue = new decimal(new int[4]);
-            this.fldStockInShop._NumericContentType = enDecimalContentType.PositiveDecimalNumber;
+            this.fldStockInShop._NumericContentType = enDecimalContentType.Default;
             this.fldStockInShop._Value = new decimal(new int[4]);
             this.fldStockInShop._ValueForeColor = SystemColors.ControlText;
             this.fldStockInShop.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -312,7 +312,7 @@ namespace ElteRio.LinkedPOS {
             this.fldStockAvailable._Mandatory = false;
             this.fldStockAvailable._MaximumValue = new decimal(new int[] { 0x7fffffff, 0, 0, 0 });
             this.fldStockAvailable._MinimumValue = new decimal(new int[4]);
-            this.fldStockAvailable._NumericContentType = enDecimalContentType.PositiveDecimalNumber;
+            this.fldStockAvailable._NumericContentType = enDecimalContentType.Default;
             this.fldStockAvailable._ReadOnly = true;
             this.fldStockAvailable._Value = new decimal(new int[4]);
             this.fldStockAvailable._ValueForeColor = SystemColors.ControlText;
@@ -342,7 +342,7 @@ namespace ElteRio.LinkedPOS {
             this.fldPurchasedQuantity._Mandatory = false;
             this.fldPurchasedQuantity._MaximumValue = new decimal(new int[] { 0x7fffffff, 0, 0, 0 });
             this.fldPurchasedQuantity._MinimumValue = new decimal(new int[4]);
-            this.fldPurchasedQuantity._NumericContentType = enDecimalContentType.PositiveDecimalNumber;
+            this.fldPurchasedQuantity._NumericContentType = enDecimalContentType.Default;
             this.fldPurchasedQuantity._ReadOnly = true;
             this.fldPurchasedQuantity._Value = new decimal(new int[4]);
             this.fldPurchasedQuantity._ValueForeColor = SystemColors.ControlText;
@@ -369,7 +369,7 @@ namespace ElteRio.LinkedPOS {
             this.separator4.TabStop = false;
             this.fldExpiryDate._AutoSetToday = true;
             this.fldExpiryDate._CustomFormat = "dd/MM/yyyy";
-            this.fldExpiryDate._DisplayFormat = enDateTimeDisplayFormat.Date;
+            this.fldExpiryDate._DisplayFormat = enDateTimeDisplayFormat.System;
             this.fldExpiryDate._LabelText = "EXPIRY_DATE";
             this.fldExpiryDate._ReadOnly = true;
             this.fldExpiryDate._Value = new DateTime?(new DateTime(0x7e5, 9, 0x1d, 0, 0, 0, 0));
@@ -397,7 +397,7 @@ namespace ElteRio.LinkedPOS {
             this.separator3.TabStop = false;
             this.fldPurchaseDate._AutoSetToday = true;
             this.fldPurchaseDate._CustomFormat = "dd/MM/yyyy";
-            this.fldPurchaseDate._DisplayFormat = enDateTimeDisplayFormat.Date;
+            this.fldPurchaseDate._DisplayFormat = enDateTimeDisplayFormat.System;
             this.fldPurchaseDate._LabelText = "PURCHASE_DATE";
             this.fldPurchaseDate._ReadOnly = true;
             this.fldPurchaseDate._Value = new DateTime?(new DateTime(0x7e5, 9, 0x1d, 0, 0, 0, 0));
@@ -433,7 +433,7 @@ namespace ElteRio.LinkedPOS {
             this.fldItemName._ValueForeColor = SystemColors.ControlText;
             this.fldItemName._ValueMaxLength = 100;
             this.fldItemName._ValueMinLength = 0;
-            this.fldItemName._ValueType = enTextBoxContentType.Text_FirstCharCapital;
+            this.fldItemName._ValueType = enTextBoxContentType.Text;
             this.fldItemName.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldItemName.Dock = DockStyle.Top;
             this.fldItemName.IsInputTranslateable = true;
@@ -466,7 +466,7 @@ namespace ElteRio.LinkedPOS {
             this.fldItemCode._ValueForeColor = SystemColors.ControlText;
             this.fldItemCode._ValueMaxLength = 100;
             this.fldItemCode._ValueMinLength = 0;
-            this.fldItemCode._ValueType = enTextBoxContentType.Text_FirstCharCapital;
+            this.fldItemCode._ValueType = enTextBoxContentType.Text;
             this.fldItemCode.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldItemCode.Dock = DockStyle.Top;
             this.fldItemCode.IsInputTranslateable = true;

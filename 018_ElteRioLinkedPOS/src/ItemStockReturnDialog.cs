@@ -215,8 +215,8 @@ namespace ElteRio.LinkedPOS
 
             #region LOAD SUPPLIER AND INVOICE
 
-            CClientContext.Current.LinkedPOS.GetOffice(-1, out m_ReturnFromOffice);
-            CClientContext.Current.LinkedPOS.GetOffice(-1, out m_ReturnToOffice);
+            CClientContext.Current.LinkedPOS.GetOffice(-1, ref m_ReturnFromOffice);
+            CClientContext.Current.LinkedPOS.GetOffice(-1, ref m_ReturnToOffice);
 
             //-----
 
@@ -271,7 +271,7 @@ namespace ElteRio.LinkedPOS
             else
             {
                 //Get stock transfer from DB.
-                CClientContext.Current.LinkedPOS.GetStockReturn(m_ItemStockReturn.ItemStockReturnIdPK, out m_ItemStockReturn);
+                CClientContext.Current.LinkedPOS.GetStockReturn(m_ItemStockReturn.ItemStockReturnIdPK, ref m_ItemStockReturn);
 
                 #region INTITALIZE GRID DATA
 
@@ -435,7 +435,7 @@ namespace ElteRio.LinkedPOS
 
                         List<VMItemStock> _ItemsStockBatchesList = null;
 
-                        CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_Item.ItemIdPK, null, out _ItemsStockBatchesList);
+                        CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_Item.ItemIdPK, null, ref _ItemsStockBatchesList);
 
                         if (_ItemsStockBatchesList?.Count > 0)
                         {
@@ -930,7 +930,7 @@ namespace ElteRio.LinkedPOS
             decimal _ItemStockSum = 0.00M;
 
             List<VMItemStock> _ItemsStockBatchesList = null;
-            CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_sIsd.ItemIdFK, null, out _ItemsStockBatchesList);
+            CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_sIsd.ItemIdFK, null, ref _ItemsStockBatchesList);
 
             if (_ItemsStockBatchesList?.Count > 0)
             {
@@ -1167,7 +1167,7 @@ namespace ElteRio.LinkedPOS
                 _ReturnQty = _Item.Quantity;
                 _ItemsStockBatchesList = null;
 
-                CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_Item.ItemIdPK, null, out _ItemsStockBatchesList);
+                CClientContext.Current.LinkedPOS.GetItemStockBatchesList(_Item.ItemIdPK, null, ref _ItemsStockBatchesList);
 
                 // With no batches, or a null list, the whole requested quantity stays unallocated,
                 // and the item is reported as short below.

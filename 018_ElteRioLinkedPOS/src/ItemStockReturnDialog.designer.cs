@@ -446,7 +446,7 @@ namespace ElteRio.LinkedPOS
             this.fldTransferFrom._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTransferFrom._ValueMaxLength = 50;
             this.fldTransferFrom._ValueMinLength = 0;
-            this.fldTransferFrom._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericExtended;
+            this.fldTransferFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldTransferFrom.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTransferFrom.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldTransferFrom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -481,7 +481,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 50;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericExtended;
+            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldReferenceNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -732,7 +732,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     cgridColumn1.AllowFilter = true;
     cgridColumn1.AllowSorting = true;
     cgridColumn1.ContentAlign = HorizontalAlignment.Right;
-    cgridColumn1.ContentType = enGridColumnContentType.Integer;
+    cgridColumn1.ContentType = enGridColumnContentType.Number;
     cgridColumn1.DataPropertyName = "SerialNumber";
     cgridColumn1.DisplayFormat = "0";
     cgridColumn1.DisplayName = "COL_SER_NO";
@@ -760,7 +760,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     cgridColumn2.AllowFilter = true;
     cgridColumn2.AllowSorting = true;
     cgridColumn2.ContentAlign = HorizontalAlignment.Left;
-    cgridColumn2.ContentType = enGridColumnContentType.AlphaNumeric;
+    cgridColumn2.ContentType = enGridColumnContentType.Text;
     cgridColumn2.DataPropertyName = "ItemCode";
     cgridColumn2.DisplayFormat = "";
     cgridColumn2.DisplayName = "COL_CODE";
@@ -788,7 +788,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     cgridColumn3.AllowFilter = true;
     cgridColumn3.AllowSorting = true;
     cgridColumn3.ContentAlign = HorizontalAlignment.Left;
-    cgridColumn3.ContentType = enGridColumnContentType.AlphaNumeric;
+    cgridColumn3.ContentType = enGridColumnContentType.Text;
     cgridColumn3.DataPropertyName = "ItemName";
     cgridColumn3.DisplayFormat = "";
     cgridColumn3.DisplayName = "COL_NAME";
@@ -817,7 +817,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     cgridColumn4.AllowFilter = true;
     cgridColumn4.AllowSorting = true;
     cgridColumn4.ContentAlign = HorizontalAlignment.Right;
-    cgridColumn4.ContentType = enGridColumnContentType.Price;
+    cgridColumn4.ContentType = enGridColumnContentType.Amount;
     cgridColumn4.DataPropertyName = "PriceNetPerUnit";
     cgridColumn4.DisplayFormat = "0.00";
     cgridColumn4.DisplayName = "UNIT_NET_PRICE";
@@ -875,7 +875,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     cgridColumn6.AllowFilter = true;
     cgridColumn6.AllowSorting = true;
     cgridColumn6.ContentAlign = HorizontalAlignment.Right;
-    cgridColumn6.ContentType = enGridColumnContentType.Price;
+    cgridColumn6.ContentType = enGridColumnContentType.Amount;
     cgridColumn6.DataPropertyName = "ItemSubTotal";
     cgridColumn6.DisplayFormat = "0.00";
     cgridColumn6.DisplayName = "COL_SUB_TOTAL";
@@ -904,7 +904,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     cgridColumn7.AllowFilter = true;
     cgridColumn7.AllowSorting = true;
     cgridColumn7.ContentAlign = HorizontalAlignment.Right;
-    cgridColumn7.ContentType = enGridColumnContentType.Price;
+    cgridColumn7.ContentType = enGridColumnContentType.Amount;
     cgridColumn7.DataPropertyName = "ItemTotalTax";
     cgridColumn7.DisplayFormat = "0.00";
     cgridColumn7.DisplayName = "COL_TAX_VAT";
@@ -933,7 +933,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     cgridColumn8.AllowFilter = true;
     cgridColumn8.AllowSorting = true;
     cgridColumn8.ContentAlign = HorizontalAlignment.Right;
-    cgridColumn8.ContentType = enGridColumnContentType.Price;
+    cgridColumn8.ContentType = enGridColumnContentType.Amount;
     cgridColumn8.DataPropertyName = "ItemTotal";
     cgridColumn8.DisplayFormat = "0.00";
     cgridColumn8.DisplayName = "COL_ITEM_TOTAL";
@@ -1018,7 +1018,7 @@ public class ItemStockReturnDialogEx : ThemedForm
       0
     });
     this.fldGrandTotal._MinimumValue = new Decimal(new int[4]);
-    this.fldGrandTotal._NumericContentType = enDecimalContentType.GeneralNumeric;
+    this.fldGrandTotal._NumericContentType = enDecimalContentType.Default;
     this.fldGrandTotal._ReadOnly = true;
     this.fldGrandTotal._Value = new Decimal(new int[4]);
     this.fldGrandTotal._ValueForeColor = SystemColors.ControlText;
@@ -1055,7 +1055,7 @@ public class ItemStockReturnDialogEx : ThemedForm
       0
     });
     this.fldSubTotal._MinimumValue = new Decimal(new int[4]);
-    this.fldSubTotal._NumericContentType = enDecimalContentType.GeneralNumeric;
+    this.fldSubTotal._NumericContentType = enDecimalContentType.Default;
     this.fldSubTotal._ReadOnly = true;
     this.fldSubTotal._Value = new Decimal(new int[4]);
     this.fldSubTotal._ValueForeColor = SystemColors.ControlText;
@@ -1093,7 +1093,7 @@ public class ItemStockReturnDialogEx : ThemedForm
       0
     });
     this.fldVatOrTax._MinimumValue = new Decimal(new int[4]);
-    this.fldVatOrTax._NumericContentType = enDecimalContentType.GeneralNumeric;
+    this.fldVatOrTax._NumericContentType = enDecimalContentType.Default;
     this.fldVatOrTax._ReadOnly = true;
     this.fldVatOrTax._Value = new Decimal(new int[4]);
     this.fldVatOrTax._ValueForeColor = SystemColors.ControlText;

@@ -163,7 +163,7 @@ namespace ElteRio.LinkedPOS
             // The transfer stays editable only for a new transfer or for UnVerified and Verified
             // ones. This has to be decided before the columns are added, because the delete column
             // and the StockTransferred column's ReadOnly both depend on it.
-            if ((this.ItemStockTransfer == null) || (this.ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.UnVerified) || (this.ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Verified)){
+            if ((this.ItemStockTransfer == null) || (this.ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.NEW) || (this.ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.VERIFIED)){
                 this.m_IsReadOnly = false;
                 // Added first so that it sits at index 0, which is CELL_INDEX_DEL, and so that it
                 // matches image 0 in the ImageList set up in the constructor.
@@ -290,7 +290,7 @@ namespace ElteRio.LinkedPOS
                 // A new transfer gets a fresh GUID id, starts as UnVerified and SentForTransfer,
                 // and is sent from the user's current office. It is stored only when a save path
                 // runs.
-                this.m_ItemStockTransfer = new VMItemStockTransfers { Action = enAction.None, ItemStockTransferIdPK = Guid.NewGuid().ToString(), TransferSerialNumber = nextSerialNumber, TransferReferenceNumber = this.fldReferenceNumber._Value, TransferFromOfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, TransferFromOfficeCode = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeCode, TransferFromOfficeName =  CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeName, CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, CreatedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, CreatedDate = CUtility.GetCurrentDateTime(), ModifiedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, ModifiedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, ModifiedDate = CUtility.GetCurrentDateTime(), ItemStockTransferStatusIdFK = (int)enStockTransferStatuses.UnVerified, BranchStockTransferStatusIdFK = (int)enBranchStockTransferStatuses.SentForTransfer };
+                this.m_ItemStockTransfer = new VMItemStockTransfers { Action = enAction.None, ItemStockTransferIdPK = Guid.NewGuid().ToString(), TransferSerialNumber = nextSerialNumber, TransferReferenceNumber = this.fldReferenceNumber._Value, TransferFromOfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, TransferFromOfficeCode = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeCode, TransferFromOfficeName =  CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeName, CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, CreatedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, CreatedDate = CUtility.GetCurrentDateTime(), ModifiedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, ModifiedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, ModifiedDate = CUtility.GetCurrentDateTime(), ItemStockTransferStatusIdFK = (int)enItemStockTransferStatus.NEW, BranchStockTransferStatusIdFK = (int)enBranchStockTransferStatuses.SentForTransfer };
 
                 this.fldTransferSerialNumber._Value = this.m_ItemStockTransfer.TransferSerialNumber;
                 this.fldCreateDate._Value = CFormatHelper.FormDateTime(this.ItemStockTransfer.CreatedDate, CLocale.DateTimeFormat);
@@ -1043,11 +1043,11 @@ namespace ElteRio.LinkedPOS
             // In the UnVerified state, Verify needs either permission and at least one detail
             // line. Without the permission, the button keeps its earlier state, which Load sets to
             // disabled.
-            if (this.m_ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.UnVerified)
+            if (this.m_ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.NEW)
             {
                 this.fldReferenceNumber._ReadOnly = false;
 
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)ePermission.AllowStockTransferDetails, (ushort)ePermission.AllowStockTransferVerification }) == enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_STOCK_TRANSFERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VERIFY_STOCK_TRANSFER.PermissionIdPK }) == enReturnCode.OK)
                 {
                     this.btnVerifyStockTransfer.Enabled = (this.m_ItemStockTransfer.ItemStockTransferDetails.Count > 0);
                 }
@@ -1060,7 +1060,7 @@ namespace ElteRio.LinkedPOS
                 ddImportExportSummary.Enabled = true;
                 btnImportItemsSummary.Enabled = true;
             }
-            else if (this.m_ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Verified)
+            else if (this.m_ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.VERIFIED)
             {
                 // In the Verified state, the transfer can be edited, dispatched, or approved by a
                 // user with either permission once it has detail lines.
@@ -1069,7 +1069,7 @@ namespace ElteRio.LinkedPOS
                 this.btnVerifyStockTransfer.Enabled = false;
                 btnDispatchStockTransfer.Enabled = true;
 
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)ePermission.AllowStockTransferDetails, (ushort)ePermission.AllowStockTransferApproval }) == enReturnCode.OK)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_STOCK_TRANSFERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_APPROVE_STOCK_TRANSFER.PermissionIdPK }) == enReturnCode.OK)
                 {
                     this.btnApprovedStockTransfer.Enabled = (this.m_ItemStockTransfer.ItemStockTransferDetails.Count > 0);
                 }
@@ -1080,7 +1080,7 @@ namespace ElteRio.LinkedPOS
                 ddImportExportSummary.Enabled = true;
                 btnImportItemsSummary.Enabled = true;
             }
-            else if (this.m_ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Approved)
+            else if (this.m_ItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.APPROVED)
             {
                 // From Approved onward, the transfer can no longer be edited, and only Dispatch
                 // stays available.
@@ -1409,25 +1409,25 @@ namespace ElteRio.LinkedPOS
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Verified)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.VERIFIED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_VERIFIED", "Stock Transfer already verified."));
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Approved)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.APPROVED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_APPROVED", "Stock Transfer already approved."));
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Dispatched)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.DISPATCHED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_DISPATCHED", "Stock Transfer already dispatched."));
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Cancelled)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.CANCELLED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_CANCELLED", "Stock Transfer already cancelled."));
                     return;
@@ -1503,19 +1503,19 @@ namespace ElteRio.LinkedPOS
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Approved)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.APPROVED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_APPROVED", "Stock Transfer already approved."));
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Dispatched)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.DISPATCHED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_DISPATCHED", "Stock Transfer already dispatched."));
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Cancelled)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.CANCELLED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_CANCELLED", "Stock Transfer already cancelled."));
                     return;
@@ -1601,13 +1601,13 @@ namespace ElteRio.LinkedPOS
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Dispatched)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.DISPATCHED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_DISPATCHED", "Stock Transfer already dispatched."));
                     return;
                 }
 
-                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enStockTransferStatuses.Cancelled)
+                if (tempItemStockTransfer.ItemStockTransferStatusIdFK == (int)enItemStockTransferStatus.CANCELLED)
                 {
                     Msg.Err(CLocale.GetTextByName("STOCK_TRANSFER_ALREADY_CANCELLED", "Stock Transfer already cancelled."));
                     return;

@@ -161,7 +161,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 150,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             },
             new CGridColumn {
                 _Increment = new decimal(new int[] {
@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 150,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             },
             new CGridColumn {
                 _Increment = new decimal(new int[] {
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 150,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             },
             new CGridColumn {
                 _Increment = new decimal(new int[] {
@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 125,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             },
             new CGridColumn {
                 _Increment = new decimal(new int[] {
@@ -281,7 +281,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 150,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             },
             new CGridColumn {
                 _Increment = new decimal(new int[] {
@@ -311,7 +311,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 125,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             },
             new CGridColumn {
                 _Increment = new decimal(new int[] {
@@ -341,7 +341,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 150,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             },
             new CGridColumn {
                 _Increment = new decimal(new int[] {
@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS
                 ReadOnly = true,
                 Visible = true,
                 Width = 100,
-                WidthStyle = enColumnWidthStyle.Auto
+                WidthStyle = enColumnWidthStyle.Resizable
             }};
             this.GridStockTransfers._HeadingText = "STOCK_TRANSFERS";
             this.GridStockTransfers._ShowDefaultImageButton = false;

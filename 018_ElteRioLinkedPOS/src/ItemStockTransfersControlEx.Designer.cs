@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS
                                                                         0,
                                                                         0,
                                                                         0,
-                                                                        0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.Integer, DataPropertyName = "TotalQuantity", DisplayFormat = "0", DisplayName = "TRANSFER_QUANTITY", DisplayOrder = 5, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
+                                                                        0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.Number, DataPropertyName = "TotalQuantity", DisplayFormat = "0", DisplayName = "TRANSFER_QUANTITY", DisplayOrder = 5, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _DecimalPlaces = 2, _Increment = new decimal(new int[] {
                                                                   5,
                                                                   0,
@@ -126,7 +126,7 @@ namespace ElteRio.LinkedPOS
                                                                         0,
                                                                         0,
                                                                         0,
-                                                                        0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.Decimal, DataPropertyName = "TotalSellingValue", DisplayFormat = "0.00", DisplayName = "TRANSFER_VALUE", DisplayOrder = 6, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
+                                                                        0}), AllowFilter = true, AllowSorting = true, ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal, DataPropertyName = "TotalSellingValue", DisplayFormat = "0.00", DisplayName = "TRANSFER_VALUE", DisplayOrder = 6, Expression = "", ReadOnly = true, Visible = true, Width = 100, WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() { _Increment = new decimal(new int[] {
                                                                   1,
                                                                   0,

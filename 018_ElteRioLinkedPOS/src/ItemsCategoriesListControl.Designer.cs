@@ -46,7 +46,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "CategoryCode";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "CODE";
@@ -55,14 +55,14 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 100;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn2._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn2._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "CategoryName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "NAME";
@@ -71,14 +71,14 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 250;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn3._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn3._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn3._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "SectionName";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "SECTION";
@@ -87,14 +87,14 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 200;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn4._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn4._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn4._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "DepartmentName";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "DEPARTMENT";
@@ -103,14 +103,14 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 200;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn5._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             cGridColumn5._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             cGridColumn5._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType._Text;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn5.DataPropertyName = "StatusName";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "STATUS";
@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle._Fixed;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridItemCategories._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

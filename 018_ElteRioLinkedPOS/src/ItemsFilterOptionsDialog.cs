@@ -583,7 +583,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // Lookup filters compare an int foreign-key column with EqualTo, unlike the
                     // text filters below, which use Contains on strings.
-                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "UnitOfMeasureIdFK", ContentType = enGridColumnContentType.Lookup, Operator = "EqualTo" };
+                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "UnitOfMeasureIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo" };
                     m_FiltersList.Add(aFilter);
                     aFilter.Values.Add(this.cboUnitOfMeasure._SelectedValue.ToString());
                     aFilter.Values.Add($"{this.cboUnitOfMeasure._SelectedValue}");
@@ -591,7 +591,7 @@ namespace ElteRio.LinkedPOS
                 }
                 if (this.cboItemCategory._SelectedIndex >= 0 && this.cboItemCategory._SelectedValue >= 0)
                 {
-                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "CategoryIdFK", ContentType = enGridColumnContentType.Lookup, Operator = "EqualTo" };
+                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "CategoryIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo" };
                     m_FiltersList.Add(aFilter);
                     aFilter.Values.Add(this.cboItemCategory._SelectedValue.ToString());
                     aFilter.Values.Add($"{this.cboItemCategory._SelectedValue}");
@@ -599,7 +599,7 @@ namespace ElteRio.LinkedPOS
                 }
                 if (this.cboItemSubCategory._SelectedIndex >= 0 && this.cboItemSubCategory._SelectedValue >= 0)
                 {
-                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "SubCategoryIdFK", ContentType = enGridColumnContentType.Lookup, Operator = "EqualTo" };
+                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "SubCategoryIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo" };
                     m_FiltersList.Add(aFilter);
                     aFilter.Values.Add(this.cboItemSubCategory._SelectedValue.ToString());
                     aFilter.Values.Add($"{this.cboItemSubCategory._SelectedValue}");
@@ -607,7 +607,7 @@ namespace ElteRio.LinkedPOS
                 }
                 if (this.cboItemBrand._SelectedIndex >= 0 && this.cboItemBrand._SelectedValue >= 0)
                 {
-                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "BrandIdFK", ContentType = enGridColumnContentType.Lookup, Operator = "EqualTo" };
+                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "BrandIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo" };
                     m_FiltersList.Add(aFilter);
                     aFilter.Values.Add(this.cboItemBrand._SelectedValue.ToString());
                     aFilter.Values.Add($"{this.cboItemBrand._SelectedValue}");
@@ -615,7 +615,7 @@ namespace ElteRio.LinkedPOS
                 }
                 if (this.cboManufacturer._SelectedIndex >= 0 && this.cboManufacturer._SelectedValue >= 0)
                 {
-                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "ManufacturerIdFK", ContentType = enGridColumnContentType.Lookup, Operator = "EqualTo" };
+                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "ManufacturerIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo" };
                     m_FiltersList.Add(aFilter);
                     aFilter.Values.Add(this.cboManufacturer._SelectedValue.ToString());
                     aFilter.Values.Add($"{this.cboManufacturer._SelectedValue}");
@@ -623,7 +623,7 @@ namespace ElteRio.LinkedPOS
                 }
                 if (this.cboStatus._SelectedIndex >= 0 && this.cboStatus._SelectedValue >= 0)
                 {
-                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "StatusIdFK", ContentType = enGridColumnContentType.Lookup, Operator = "EqualTo" };
+                    CFilter aFilter = new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "StatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo" };
                     m_FiltersList.Add(aFilter);
                     aFilter.Values.Add(this.cboStatus._SelectedValue.ToString());
                     aFilter.Values.Add($"{this.cboStatus._SelectedValue}");

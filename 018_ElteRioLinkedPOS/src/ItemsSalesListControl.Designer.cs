@@ -53,7 +53,7 @@ namespace ElteRio.LinkedPOS
             _InvoiceNumber.ReadOnly = true;
             _InvoiceNumber.Visible = true;
             _InvoiceNumber.Width = 125;
-            _InvoiceNumber.WidthStyle = enColumnWidthStyle.Percentage;
+            _InvoiceNumber.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _CreatedDate = new CGridColumn();
             _CreatedDate._Increment = new decimal(new int[] {1, 0, 0, 0});
             _CreatedDate._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -70,7 +70,7 @@ namespace ElteRio.LinkedPOS
             _CreatedDate.ReadOnly = true;
             _CreatedDate.Visible = true;
             _CreatedDate.Width = 125;
-            _CreatedDate.WidthStyle = enColumnWidthStyle.Percentage;
+            _CreatedDate.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemCode = new CGridColumn();
             _ItemCode._Increment = new decimal(new int[] {1, 0, 0, 0});
             _ItemCode._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS
             _ItemCode.ReadOnly = true;
             _ItemCode.Visible = true;
             _ItemCode.Width = 125;
-            _ItemCode.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemCode.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemName = new CGridColumn();
             _ItemName._Increment = new decimal(new int[] {1, 0, 0, 0});
             _ItemName._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -104,7 +104,7 @@ namespace ElteRio.LinkedPOS
             _ItemName.ReadOnly = true;
             _ItemName.Visible = true;
             _ItemName.Width = 150;
-            _ItemName.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemName.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemColor = new CGridColumn();
             _ItemColor._Increment = new decimal(new int[] {1, 0, 0, 0});
             _ItemColor._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS
             _ItemColor.ReadOnly = true;
             _ItemColor.Visible = true;
             _ItemColor.Width = 100;
-            _ItemColor.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemColor.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemSize = new CGridColumn();
             _ItemSize._Increment = new decimal(new int[] {1, 0, 0, 0});
             _ItemSize._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -138,7 +138,7 @@ namespace ElteRio.LinkedPOS
             _ItemSize.ReadOnly = true;
             _ItemSize.Visible = true;
             _ItemSize.Width = 100;
-            _ItemSize.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemSize.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _CategoryName = new CGridColumn();
             _CategoryName._Increment = new decimal(new int[] {1, 0, 0, 0});
             _CategoryName._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS
             _CategoryName.ReadOnly = true;
             _CategoryName.Visible = true;
             _CategoryName.Width = 125;
-            _CategoryName.WidthStyle = enColumnWidthStyle.Percentage;
+            _CategoryName.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _SubCategoryName = new CGridColumn();
             _SubCategoryName._Increment = new decimal(new int[] {1, 0, 0, 0});
             _SubCategoryName._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -172,7 +172,7 @@ namespace ElteRio.LinkedPOS
             _SubCategoryName.ReadOnly = true;
             _SubCategoryName.Visible = true;
             _SubCategoryName.Width = 125;
-            _SubCategoryName.WidthStyle = enColumnWidthStyle.Percentage;
+            _SubCategoryName.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _BrandName = new CGridColumn();
             _BrandName._Increment = new decimal(new int[] {1, 0, 0, 0});
             _BrandName._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -189,7 +189,7 @@ namespace ElteRio.LinkedPOS
             _BrandName.ReadOnly = true;
             _BrandName.Visible = true;
             _BrandName.Width = 100;
-            _BrandName.WidthStyle = enColumnWidthStyle.Percentage;
+            _BrandName.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ManufacturerName = new CGridColumn();
             _ManufacturerName._Increment = new decimal(new int[] {1, 0, 0, 0});
             _ManufacturerName._MaximumValue = new decimal(new int[] {2147483647, 0, 0, 0});
@@ -206,7 +206,7 @@ namespace ElteRio.LinkedPOS
             _ManufacturerName.ReadOnly = true;
             _ManufacturerName.Visible = true;
             _ManufacturerName.Width = 100;
-            _ManufacturerName.WidthStyle = enColumnWidthStyle.Percentage;
+            _ManufacturerName.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _PricePerUnit = new CGridColumn();
             _PricePerUnit._AggregateType = enAggregateType.Sum;
             _PricePerUnit._DecimalPlaces = ((byte)(2));
@@ -216,7 +216,7 @@ namespace ElteRio.LinkedPOS
             _PricePerUnit.AllowFilter = true;
             _PricePerUnit.AllowSorting = true;
             _PricePerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _PricePerUnit.ContentType = enGridColumnContentType.Decimal;
+            _PricePerUnit.ContentType = enGridColumnContentType.NumberWithDecimal;
             _PricePerUnit.DataPropertyName = "PricePerUnit";
             _PricePerUnit.DisplayFormat = "0.00";
             _PricePerUnit.DisplayName = "COL_UNIT_PRICE";
@@ -225,7 +225,7 @@ namespace ElteRio.LinkedPOS
             _PricePerUnit.ReadOnly = true;
             _PricePerUnit.Visible = true;
             _PricePerUnit.Width = 100;
-            _PricePerUnit.WidthStyle = enColumnWidthStyle.Percentage;
+            _PricePerUnit.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _PriceDiscountAmount = new CGridColumn();
             _PriceDiscountAmount._AggregateType = enAggregateType.Sum;
             _PriceDiscountAmount._DecimalPlaces = ((byte)(2));
@@ -235,7 +235,7 @@ namespace ElteRio.LinkedPOS
             _PriceDiscountAmount.AllowFilter = true;
             _PriceDiscountAmount.AllowSorting = true;
             _PriceDiscountAmount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _PriceDiscountAmount.ContentType = enGridColumnContentType.Decimal;
+            _PriceDiscountAmount.ContentType = enGridColumnContentType.NumberWithDecimal;
             _PriceDiscountAmount.DataPropertyName = "PriceDiscountAmount";
             _PriceDiscountAmount.DisplayFormat = "0.00";
             _PriceDiscountAmount.DisplayName = "COL_UNIT_DISCOUNT";
@@ -244,7 +244,7 @@ namespace ElteRio.LinkedPOS
             _PriceDiscountAmount.ReadOnly = true;
             _PriceDiscountAmount.Visible = true;
             _PriceDiscountAmount.Width = 100;
-            _PriceDiscountAmount.WidthStyle = enColumnWidthStyle.Percentage;
+            _PriceDiscountAmount.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _PriceTaxAmount = new CGridColumn();
             _PriceTaxAmount._AggregateType = enAggregateType.Sum;
             _PriceTaxAmount._DecimalPlaces = ((byte)(2));
@@ -254,7 +254,7 @@ namespace ElteRio.LinkedPOS
             _PriceTaxAmount.AllowFilter = true;
             _PriceTaxAmount.AllowSorting = true;
             _PriceTaxAmount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _PriceTaxAmount.ContentType = enGridColumnContentType.Decimal;
+            _PriceTaxAmount.ContentType = enGridColumnContentType.NumberWithDecimal;
             _PriceTaxAmount.DataPropertyName = "PriceTaxAmount";
             _PriceTaxAmount.DisplayFormat = "0.00";
             _PriceTaxAmount.DisplayName = "COL_UNIT_TAX";
@@ -263,7 +263,7 @@ namespace ElteRio.LinkedPOS
             _PriceTaxAmount.ReadOnly = true;
             _PriceTaxAmount.Visible = true;
             _PriceTaxAmount.Width = 100;
-            _PriceTaxAmount.WidthStyle = enColumnWidthStyle.Percentage;
+            _PriceTaxAmount.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _PriceNetPerUnit = new CGridColumn();
             _PriceNetPerUnit._AggregateType = enAggregateType.Sum;
             _PriceNetPerUnit._DecimalPlaces = ((byte)(2));
@@ -273,7 +273,7 @@ namespace ElteRio.LinkedPOS
             _PriceNetPerUnit.AllowFilter = true;
             _PriceNetPerUnit.AllowSorting = true;
             _PriceNetPerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _PriceNetPerUnit.ContentType = enGridColumnContentType.Decimal;
+            _PriceNetPerUnit.ContentType = enGridColumnContentType.NumberWithDecimal;
             _PriceNetPerUnit.DataPropertyName = "PriceNetPerUnit";
             _PriceNetPerUnit.DisplayFormat = "0.00";
             _PriceNetPerUnit.DisplayName = "UNIT_NET_PRICE";
@@ -282,7 +282,7 @@ namespace ElteRio.LinkedPOS
             _PriceNetPerUnit.ReadOnly = true;
             _PriceNetPerUnit.Visible = true;
             _PriceNetPerUnit.Width = 100;
-            _PriceNetPerUnit.WidthStyle = enColumnWidthStyle.Percentage;
+            _PriceNetPerUnit.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _QuantitySold = new CGridColumn();
             _QuantitySold._AggregateType = enAggregateType.Sum;
             _QuantitySold._Increment = new decimal(new int[] {1, 0, 0, 0});
@@ -291,7 +291,7 @@ namespace ElteRio.LinkedPOS
             _QuantitySold.AllowFilter = true;
             _QuantitySold.AllowSorting = true;
             _QuantitySold.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _QuantitySold.ContentType = enGridColumnContentType.Integer;
+            _QuantitySold.ContentType = enGridColumnContentType.Number;
             _QuantitySold.DataPropertyName = "QuantitySold";
             _QuantitySold.DisplayFormat = "0";
             _QuantitySold.DisplayName = "COL_QUANTITY_SOLD";
@@ -300,7 +300,7 @@ namespace ElteRio.LinkedPOS
             _QuantitySold.ReadOnly = true;
             _QuantitySold.Visible = true;
             _QuantitySold.Width = 100;
-            _QuantitySold.WidthStyle = enColumnWidthStyle.Percentage;
+            _QuantitySold.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemSubTotal = new CGridColumn();
             _ItemSubTotal._AggregateType = enAggregateType.Sum;
             _ItemSubTotal._DecimalPlaces = ((byte)(2));
@@ -310,7 +310,7 @@ namespace ElteRio.LinkedPOS
             _ItemSubTotal.AllowFilter = true;
             _ItemSubTotal.AllowSorting = true;
             _ItemSubTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ItemSubTotal.ContentType = enGridColumnContentType.Decimal;
+            _ItemSubTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
             _ItemSubTotal.DataPropertyName = "ItemSubTotal";
             _ItemSubTotal.DisplayFormat = "0.00";
             _ItemSubTotal.DisplayName = "COL_SUB_TOTAL";
@@ -319,7 +319,7 @@ namespace ElteRio.LinkedPOS
             _ItemSubTotal.ReadOnly = true;
             _ItemSubTotal.Visible = true;
             _ItemSubTotal.Width = 100;
-            _ItemSubTotal.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemSubTotal.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemTotalDiscount = new CGridColumn();
             _ItemTotalDiscount._AggregateType = enAggregateType.Sum;
             _ItemTotalDiscount._DecimalPlaces = ((byte)(2));
@@ -329,7 +329,7 @@ namespace ElteRio.LinkedPOS
             _ItemTotalDiscount.AllowFilter = true;
             _ItemTotalDiscount.AllowSorting = true;
             _ItemTotalDiscount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ItemTotalDiscount.ContentType = enGridColumnContentType.Decimal;
+            _ItemTotalDiscount.ContentType = enGridColumnContentType.NumberWithDecimal;
             _ItemTotalDiscount.DataPropertyName = "ItemTotalDiscount";
             _ItemTotalDiscount.DisplayFormat = "0.00";
             _ItemTotalDiscount.DisplayName = "COL_DISCOUNT";
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS
             _ItemTotalDiscount.ReadOnly = true;
             _ItemTotalDiscount.Visible = true;
             _ItemTotalDiscount.Width = 100;
-            _ItemTotalDiscount.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemTotalDiscount.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemTotalTax = new CGridColumn();
             _ItemTotalTax._AggregateType = enAggregateType.Sum;
             _ItemTotalTax._DecimalPlaces = ((byte)(2));
@@ -348,7 +348,7 @@ namespace ElteRio.LinkedPOS
             _ItemTotalTax.AllowFilter = true;
             _ItemTotalTax.AllowSorting = true;
             _ItemTotalTax.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ItemTotalTax.ContentType = enGridColumnContentType.Decimal;
+            _ItemTotalTax.ContentType = enGridColumnContentType.NumberWithDecimal;
             _ItemTotalTax.DataPropertyName = "ItemTotalTax";
             _ItemTotalTax.DisplayFormat = "0.00";
             _ItemTotalTax.DisplayName = "COL_TAX_VAT";
@@ -357,7 +357,7 @@ namespace ElteRio.LinkedPOS
             _ItemTotalTax.ReadOnly = true;
             _ItemTotalTax.Visible = true;
             _ItemTotalTax.Width = 100;
-            _ItemTotalTax.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemTotalTax.WidthStyle = enColumnWidthStyle.Resizable;
             CGridColumn _ItemTotal = new CGridColumn();
             _ItemTotal._AggregateType = enAggregateType.Sum;
             _ItemTotal._DecimalPlaces = ((byte)(2));
@@ -367,7 +367,7 @@ namespace ElteRio.LinkedPOS
             _ItemTotal.AllowFilter = true;
             _ItemTotal.AllowSorting = true;
             _ItemTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _ItemTotal.ContentType = enGridColumnContentType.Decimal;
+            _ItemTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
             _ItemTotal.DataPropertyName = "ItemTotal";
             _ItemTotal.DisplayFormat = "0.00";
             _ItemTotal.DisplayName = "COL_TOTAL";
@@ -376,7 +376,7 @@ namespace ElteRio.LinkedPOS
             _ItemTotal.ReadOnly = true;
             _ItemTotal.Visible = true;
             _ItemTotal.Width = 100;
-            _ItemTotal.WidthStyle = enColumnWidthStyle.Percentage;
+            _ItemTotal.WidthStyle = enColumnWidthStyle.Resizable;
             this.GridItemsSale._Columns = new CGridColumn[] {
         _InvoiceNumber,
         _CreatedDate,

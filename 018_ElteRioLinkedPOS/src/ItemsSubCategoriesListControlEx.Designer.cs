@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 100;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 200;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -128,7 +128,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 100;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn4._Increment = new decimal(new int[] {
             1,
             0,
@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 150;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -184,7 +184,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -212,7 +212,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 150;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn7._Increment = new decimal(new int[] {
             1,
             0,
@@ -240,7 +240,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 100;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 150;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn9._Increment = new decimal(new int[] {
             1,
             0,
@@ -296,7 +296,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.ReadOnly = true;
             cGridColumn9.Visible = true;
             cGridColumn9.Width = 100;
-            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridItemCategories._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

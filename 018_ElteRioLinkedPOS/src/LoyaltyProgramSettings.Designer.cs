@@ -135,7 +135,7 @@ namespace ElteRio.LinkedPOS
             this.nudConvertToAmount._Increment = 1m;
             this.nudConvertToAmount._MaximumValue = int.MaxValue;
             this.nudConvertToAmount._MinimumValue = 0m;
-            this.nudConvertToAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+            this.nudConvertToAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.nudConvertToAmount._Value = 0m;
             this.nudConvertToAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.nudConvertToAmount.BackColor = System.Drawing.SystemColors.Window;
@@ -167,7 +167,7 @@ namespace ElteRio.LinkedPOS
             this.nudConvertRewardPoints._Increment = 1m;
             this.nudConvertRewardPoints._MaximumValue = int.MaxValue;
             this.nudConvertRewardPoints._MinimumValue = 0m;
-            this.nudConvertRewardPoints._NumericContentType = ElteRio.Windows.enDecimalContentType.Integer;
+            this.nudConvertRewardPoints._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.nudConvertRewardPoints._Value = 0m;
             this.nudConvertRewardPoints._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.nudConvertRewardPoints.BackColor = System.Drawing.SystemColors.Window;
@@ -279,7 +279,7 @@ namespace ElteRio.LinkedPOS
             this.nudForEveryAmountSpent._Increment = 1m;
             this.nudForEveryAmountSpent._MaximumValue = int.MaxValue;
             this.nudForEveryAmountSpent._MinimumValue = 0m;
-            this.nudForEveryAmountSpent._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+            this.nudForEveryAmountSpent._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.nudForEveryAmountSpent._Value = 1.00m;
             this.nudForEveryAmountSpent._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.nudForEveryAmountSpent.BackColor = System.Drawing.SystemColors.Window;
@@ -312,7 +312,7 @@ namespace ElteRio.LinkedPOS
             this.nudRewardLoyaltyPoints._Increment = 1m;
             this.nudRewardLoyaltyPoints._MaximumValue = int.MaxValue;
             this.nudRewardLoyaltyPoints._MinimumValue = 0m;
-            this.nudRewardLoyaltyPoints._NumericContentType = ElteRio.Windows.enDecimalContentType.Integer;
+            this.nudRewardLoyaltyPoints._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.nudRewardLoyaltyPoints._Value = 0m;
             this.nudRewardLoyaltyPoints._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.nudRewardLoyaltyPoints.BackColor = System.Drawing.SystemColors.Window;

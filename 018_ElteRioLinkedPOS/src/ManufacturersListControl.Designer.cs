@@ -49,7 +49,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType.String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "ManufacturerName",
             DisplayFormat = "",
             DisplayName = "NAME",
@@ -58,7 +58,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 400,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Weighted},
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable},
         new ElteRio.Windows.CGridColumn() {
             _Increment = new decimal(new int[] {
                     1,
@@ -78,7 +78,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType.String,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "StatusName",
             DisplayFormat = "",
             DisplayName = "STATUS",
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 100,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Weighted}};
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable}};
             this.GridManufacturers._HeadingText = "MANUFACTURERS";
             this.GridManufacturers._SelectedFilter = null;
             this.GridManufacturers._ShowDefaultImageButton = false;

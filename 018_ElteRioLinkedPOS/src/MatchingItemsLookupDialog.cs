@@ -127,7 +127,7 @@
                 cGridColumn1.AllowFilter = true;
                 cGridColumn1.AllowSorting = true;
                 cGridColumn1.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn1.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn1.ContentType = enGridColumnContentType.Text;
                 cGridColumn1.DataPropertyName = "ItemCode";
                 cGridColumn1.DisplayFormat = "";
                 cGridColumn1.DisplayName = "CODE";
@@ -136,14 +136,14 @@
                 cGridColumn1.ReadOnly = true;
                 cGridColumn1.Visible = true;
                 cGridColumn1.Width = 150;
-                cGridColumn1.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn1.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn2._Increment = new decimal(new int[] { 1, 0, 0, 0 });
                 cGridColumn2._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
                 cGridColumn2._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
                 cGridColumn2.AllowFilter = true;
                 cGridColumn2.AllowSorting = true;
                 cGridColumn2.ContentAlign = HorizontalAlignment.Left;
-                cGridColumn2.ContentType = enGridColumnContentType.TEXT;
+                cGridColumn2.ContentType = enGridColumnContentType.Text;
                 cGridColumn2.DataPropertyName = "ItemName";
                 cGridColumn2.DisplayFormat = "";
                 cGridColumn2.DisplayName = "ITEM_NAME";
@@ -152,7 +152,7 @@
                 cGridColumn2.ReadOnly = true;
                 cGridColumn2.Visible = true;
                 cGridColumn2.Width = 350;
-                cGridColumn2.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn2.WidthStyle = enColumnWidthStyle.Fixed;
                 cGridColumn3._DecimalPlaces = 2;
                 cGridColumn3._Increment = new decimal(new int[] { 5, 0, 0, 131072 });
                 cGridColumn3._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
@@ -160,7 +160,7 @@
                 cGridColumn3.AllowFilter = true;
                 cGridColumn3.AllowSorting = true;
                 cGridColumn3.ContentAlign = HorizontalAlignment.Right;
-                cGridColumn3.ContentType = enGridColumnContentType.DECIMAL;
+                cGridColumn3.ContentType = enGridColumnContentType.NumberWithDecimal;
                 cGridColumn3.DataPropertyName = "SellingPricePerUnit";
                 cGridColumn3.DisplayFormat = "0.00";
                 cGridColumn3.DisplayName = "PRICE";
@@ -169,7 +169,7 @@
                 cGridColumn3.ReadOnly = true;
                 cGridColumn3.Visible = true;
                 cGridColumn3.Width = 150;
-                cGridColumn3.WidthStyle = enColumnWidthStyle.FIXED;
+                cGridColumn3.WidthStyle = enColumnWidthStyle.Fixed;
                 this.DGVItems._Columns = new CGridColumn[] {
                     cGridColumn1,
                     cGridColumn2,

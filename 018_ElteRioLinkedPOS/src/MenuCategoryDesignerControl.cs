@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 namespace ElteRio.LinkedPOS
 {
-    using enPermissions = CClientContext;//TMPDRV
 
     public partial class MenuCategoryDesignerControl : UserControl
     {
@@ -93,8 +92,8 @@ namespace ElteRio.LinkedPOS
 
             // Applied before loading so buttons start locked. The same check is repeated wherever
             // a handler enables buttons again.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissions.MANAGE_MENU_DIRECTORY,
-                                                               enPermissions.MANAGE_MENU_ITEMS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK,
+                                                               (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK)
                     != enReturnCode.OK)
             {
                 btnAddMenuItem.Enabled = false;
@@ -127,7 +126,7 @@ namespace ElteRio.LinkedPOS
                         var btn = new ButtonFlat
                         {
                             Size = new Size(125, 100),
-                            _ButtonType = enButtonType.NORMAL,
+                            _ButtonType = enButtonType.Default,
                             _TranslationEnabled = false,
                             Text = menu.ItemName,
                             _WrapText = true,
@@ -194,7 +193,7 @@ namespace ElteRio.LinkedPOS
                                 var btn = new ButtonFlat
                                 {
                                     Size = new Size(125, 100),
-                                    _ButtonType = enButtonType.NORMAL,
+                                    _ButtonType = enButtonType.Default,
                                     _TranslationEnabled = false,
                                     Text = menu.ItemName,
                                     _WrapText = true,
@@ -230,8 +229,8 @@ namespace ElteRio.LinkedPOS
 
             // The sub-category loop enables add and delete for every tab it loads, so the
             // permission lock is applied again here; the earlier check alone would be undone.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissions.MANAGE_MENU_DIRECTORY,
-                                                               enPermissions.MANAGE_MENU_ITEMS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK,
+                                                               (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK)
                     != enReturnCode.OK)
             {
                 btnAddMenuItem.Enabled = false;
@@ -288,8 +287,8 @@ namespace ElteRio.LinkedPOS
 
             // Adding a tab enables add and delete, so the lock is applied again for users without
             // menu permissions.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissions.MANAGE_MENU_DIRECTORY,
-                                                               enPermissions.MANAGE_MENU_ITEMS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK,
+                                                               (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK)
                     != enReturnCode.OK)
             {
                 btnAddMenuItem.Enabled = false;
@@ -367,7 +366,7 @@ namespace ElteRio.LinkedPOS
                                         var btn = new ButtonFlat
                                         {
                                             Size = new Size(125, 100),
-                                            _ButtonType = enButtonType.NORMAL,
+                                            _ButtonType = enButtonType.Default,
                                             _TranslationEnabled = false,
                                             Text = item.ItemName,
                                             _WrapText = true,
@@ -518,14 +517,14 @@ namespace ElteRio.LinkedPOS
             // one is marked.
             if (m_SelctedButton != null)
             {
-                m_SelctedButton._ButtonType = enButtonType.NORMAL;
+                m_SelctedButton._ButtonType = enButtonType.Default;
             }
 
             m_SelctedButton = btn;
 
             if (m_SelctedButton != null)
             {
-                m_SelctedButton._ButtonType = enButtonType.ACTIVE;
+                m_SelctedButton._ButtonType = enButtonType.Info;
             }
 
             btnDeleteMenuItem.Enabled = true;
@@ -533,8 +532,8 @@ namespace ElteRio.LinkedPOS
 
             // Delete and Properties were just enabled, so the lock is applied again for users
             // without menu permissions.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissions.MANAGE_MENU_DIRECTORY,
-                                                                   enPermissions.MANAGE_MENU_ITEMS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK,
+                                                                   (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK)
                         != enReturnCode.OK)
             {
                 btnAddMenuItem.Enabled = false;
@@ -552,7 +551,7 @@ namespace ElteRio.LinkedPOS
 
             if (m_SelctedButton != null)
             {
-                m_SelctedButton._ButtonType = enButtonType.NORMAL;
+                m_SelctedButton._ButtonType = enButtonType.Default;
             }
 
             ButtonFlat btn = sender as ButtonFlat;
@@ -564,7 +563,7 @@ namespace ElteRio.LinkedPOS
 
             if (m_SelctedButton != null)
             {
-                m_SelctedButton._ButtonType = enButtonType.ACTIVE;
+                m_SelctedButton._ButtonType = enButtonType.Info;
                 btnDeleteMenuItem.Enabled = true;
             }
 
@@ -586,8 +585,8 @@ namespace ElteRio.LinkedPOS
                 }
             }
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermissions.MANAGE_MENU_DIRECTORY,
-                                                                    enPermissions.MANAGE_MENU_ITEMS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK,
+                                                                    (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK)
                         != enReturnCode.OK)
             {
                 btnAddMenuItem.Enabled = false;

@@ -51,7 +51,7 @@ namespace ElteRio.LinkedPOS
             if (this.IsDesignMode())
                 return;
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissionControls.RESTAURANT_MENU_ADMIN, (ushort)enPermissionControls.RESTAURANT_MENU_ADMIN_UG2) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_MENU_DESIGNER.PermissionIdPK) != enReturnCode.Success)
             {
                 btnSaveMenuCategories.Enabled = false;
                 btnNewMenuCategory.Enabled = false;

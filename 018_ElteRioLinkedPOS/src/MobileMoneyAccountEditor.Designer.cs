@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS {
             this.fldProviderFax._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderFax._ValueMaxLength = 100;
             this.fldProviderFax._ValueMinLength = 0;
-            this.fldProviderFax._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldProviderFax._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderFax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderFax.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderFax.IsInputTranslateable = true;
@@ -167,7 +167,7 @@ namespace ElteRio.LinkedPOS {
             this.fldProviderPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderPhone._ValueMaxLength = 100;
             this.fldProviderPhone._ValueMinLength = 1;
-            this.fldProviderPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldProviderPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderPhone.IsInputTranslateable = true;
@@ -205,7 +205,7 @@ namespace ElteRio.LinkedPOS {
             this.fldProviderEmail._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderEmail._ValueMaxLength = 100;
             this.fldProviderEmail._ValueMinLength = 0;
-            this.fldProviderEmail._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldProviderEmail._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderEmail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderEmail.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderEmail.IsInputTranslateable = true;
@@ -243,7 +243,7 @@ namespace ElteRio.LinkedPOS {
             this.fldProviderName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderName._ValueMaxLength = 100;
             this.fldProviderName._ValueMinLength = 1;
-            this.fldProviderName._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldProviderName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderName.IsInputTranslateable = true;
@@ -281,7 +281,7 @@ namespace ElteRio.LinkedPOS {
             this.fldAccountTitle._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountTitle._ValueMaxLength = 100;
             this.fldAccountTitle._ValueMinLength = 1;
-            this.fldAccountTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldAccountTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAccountTitle.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountTitle.IsInputTranslateable = true;
@@ -319,7 +319,7 @@ namespace ElteRio.LinkedPOS {
             this.fldAccountNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountNumber._ValueMaxLength = 100;
             this.fldAccountNumber._ValueMinLength = 1;
-            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAccountNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountNumber.IsInputTranslateable = true;
@@ -392,7 +392,7 @@ namespace ElteRio.LinkedPOS {
             this.fldStateOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStateOrProvince._ValueMaxLength = 100;
             this.fldStateOrProvince._ValueMinLength = 0;
-            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStateOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStateOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStateOrProvince.IsInputTranslateable = true;
@@ -430,7 +430,7 @@ namespace ElteRio.LinkedPOS {
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 1;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.IsInputTranslateable = true;
@@ -468,7 +468,7 @@ namespace ElteRio.LinkedPOS {
             this.fldProviderAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProviderAddress._ValueMaxLength = 255;
             this.fldProviderAddress._ValueMinLength = 0;
-            this.fldProviderAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Unrestricted;
+            this.fldProviderAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProviderAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProviderAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProviderAddress.Location = new System.Drawing.Point(6, 10);

@@ -55,7 +55,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn1.AllowFilter = true;
 			cGridColumn1.AllowSorting = true;
 			cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-			cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+			cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
 			cGridColumn1.DataPropertyName = "MobileMoneyProviderName";
 			cGridColumn1.DisplayFormat = "";
 			cGridColumn1.DisplayName = "NAME";
@@ -83,7 +83,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn2.AllowFilter = true;
 			cGridColumn2.AllowSorting = true;
 			cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-			cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+			cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
 			cGridColumn2.DataPropertyName = "StatusName";
 			cGridColumn2.DisplayFormat = "";
 			cGridColumn2.DisplayName = "STATUS";

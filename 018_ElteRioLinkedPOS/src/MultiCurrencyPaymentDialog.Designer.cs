@@ -102,7 +102,7 @@ namespace ElteRio.LinkedPOS
             // btnFxCancelNormal
             // 
             this.btnFxCancelNormal._BorderRadius = 10;
-            this.btnFxCancelNormal._ButtonType = ElteRio.Windows.enButtonType.Flat_Danger;
+            this.btnFxCancelNormal._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnFxCancelNormal._DisplayText = "";
             this.btnFxCancelNormal._WrapText = false;
             this.btnFxCancelNormal.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -120,7 +120,7 @@ namespace ElteRio.LinkedPOS
             // btnFxClearNormal
             // 
             this.btnFxClearNormal._BorderRadius = 10;
-            this.btnFxClearNormal._ButtonType = ElteRio.Windows.enButtonType.Flat_Warning;
+            this.btnFxClearNormal._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnFxClearNormal._DisplayText = "";
             this.btnFxClearNormal._WrapText = false;
             this.btnFxClearNormal.BackColor = System.Drawing.Color.Transparent;
@@ -139,7 +139,7 @@ namespace ElteRio.LinkedPOS
             // btnFxCompleteNormal
             // 
             this.btnFxCompleteNormal._BorderRadius = 10;
-            this.btnFxCompleteNormal._ButtonType = ElteRio.Windows.enButtonType.Flat_Success;
+            this.btnFxCompleteNormal._ButtonType = ElteRio.Windows.enButtonType.Success;
             this.btnFxCompleteNormal._DisplayText = "";
             this.btnFxCompleteNormal._WrapText = false;
             this.btnFxCompleteNormal.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -306,7 +306,7 @@ namespace ElteRio.LinkedPOS
             // btnFx7
             // 
             this.btnFx7._BorderRadius = 10;
-            this.btnFx7._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx7._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx7._DisplayText = "";
             this.btnFx7._WrapText = false;
             this.btnFx7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -325,7 +325,7 @@ namespace ElteRio.LinkedPOS
             // btnFx4
             // 
             this.btnFx4._BorderRadius = 10;
-            this.btnFx4._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx4._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx4._DisplayText = "";
             this.btnFx4._WrapText = false;
             this.btnFx4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -344,7 +344,7 @@ namespace ElteRio.LinkedPOS
             // btnFx1
             // 
             this.btnFx1._BorderRadius = 10;
-            this.btnFx1._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx1._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx1._DisplayText = "";
             this.btnFx1._WrapText = false;
             this.btnFx1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -363,7 +363,7 @@ namespace ElteRio.LinkedPOS
             // btnFx9
             // 
             this.btnFx9._BorderRadius = 10;
-            this.btnFx9._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx9._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx9._DisplayText = "";
             this.btnFx9._WrapText = false;
             this.btnFx9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -382,7 +382,7 @@ namespace ElteRio.LinkedPOS
             // btnFx8
             // 
             this.btnFx8._BorderRadius = 10;
-            this.btnFx8._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx8._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx8._DisplayText = "";
             this.btnFx8._WrapText = false;
             this.btnFx8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -401,7 +401,7 @@ namespace ElteRio.LinkedPOS
             // btnFx6
             // 
             this.btnFx6._BorderRadius = 10;
-            this.btnFx6._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx6._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx6._DisplayText = "";
             this.btnFx6._WrapText = false;
             this.btnFx6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -420,7 +420,7 @@ namespace ElteRio.LinkedPOS
             // btnFx5
             // 
             this.btnFx5._BorderRadius = 10;
-            this.btnFx5._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx5._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx5._DisplayText = "";
             this.btnFx5._WrapText = false;
             this.btnFx5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -439,7 +439,7 @@ namespace ElteRio.LinkedPOS
             // btnFx3
             // 
             this.btnFx3._BorderRadius = 10;
-            this.btnFx3._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx3._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx3._DisplayText = "";
             this.btnFx3._WrapText = false;
             this.btnFx3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -458,7 +458,7 @@ namespace ElteRio.LinkedPOS
             // btnFx2
             // 
             this.btnFx2._BorderRadius = 10;
-            this.btnFx2._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx2._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx2._DisplayText = "";
             this.btnFx2._WrapText = false;
             this.btnFx2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -477,7 +477,7 @@ namespace ElteRio.LinkedPOS
             // btnFx00
             // 
             this.btnFx00._BorderRadius = 10;
-            this.btnFx00._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx00._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx00._DisplayText = "";
             this.btnFx00._WrapText = false;
             this.btnFx00.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
             // btnFxDot
             // 
             this.btnFxDot._BorderRadius = 10;
-            this.btnFxDot._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFxDot._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFxDot._DisplayText = "";
             this.btnFxDot._WrapText = false;
             this.btnFxDot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -516,7 +516,7 @@ namespace ElteRio.LinkedPOS
             // btnFx0
             // 
             this.btnFx0._BorderRadius = 10;
-            this.btnFx0._ButtonType = ElteRio.Windows.enButtonType.Flat_Keypad;
+            this.btnFx0._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx0._DisplayText = "";
             this.btnFx0._WrapText = false;
             this.btnFx0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -783,7 +783,7 @@ namespace ElteRio.LinkedPOS
             // btnLocalCurrency
             // 
             this.btnLocalCurrency._BorderRadius = 0;
-            this.btnLocalCurrency._ButtonType = ElteRio.Windows.enButtonType.Flat_Success;
+            this.btnLocalCurrency._ButtonType = ElteRio.Windows.enButtonType.Success;
             this.btnLocalCurrency._DisplayText = "";
             this.btnLocalCurrency._WrapText = false;
             this.btnLocalCurrency.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS
                 {
                     tblFxPaymentMethods.Controls.Add(CurrencyBtn = new ButtonFlat
                     {
-                        _ButtonType = enButtonType.Flat_WithoutHoverColors,
+                        _ButtonType = enButtonType.Default,
                         _BorderRadius = 0,
                         Padding = new Padding(0),
                         Margin = new Padding(0),

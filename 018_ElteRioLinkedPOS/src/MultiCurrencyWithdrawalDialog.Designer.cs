@@ -167,7 +167,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldExchangedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.TwoDecimalPlaces;
+            this.fldExchangedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldExchangedAmount._ReadOnly = true;
             this.fldExchangedAmount._Value = new decimal(new int[] {
             0,
@@ -220,7 +220,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldExchangeRate._NumericContentType = ElteRio.Windows.enDecimalContentType.TwoDecimalPlaces;
+            this.fldExchangeRate._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldExchangeRate._Value = new decimal(new int[] {
             0,
             0,
@@ -272,7 +272,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.TwoDecimalPlaces;
+            this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldAmount._Value = new decimal(new int[] {
             0,
             0,
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS
             this.fldCurrencyName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCurrencyName._ValueMaxLength = 100;
             this.fldCurrencyName._ValueMinLength = 0;
-            this.fldCurrencyName._ValueType = ElteRio.Windows.enTextBoxContentType.General;
+            this.fldCurrencyName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCurrencyName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCurrencyName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCurrencyName.IsInputTranslateable = true;
@@ -355,7 +355,7 @@ namespace ElteRio.LinkedPOS
             this.fldCurrencyCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCurrencyCode._ValueMaxLength = 100;
             this.fldCurrencyCode._ValueMinLength = 0;
-            this.fldCurrencyCode._ValueType = ElteRio.Windows.enTextBoxContentType.General;
+            this.fldCurrencyCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCurrencyCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCurrencyCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCurrencyCode.IsInputTranslateable = true;

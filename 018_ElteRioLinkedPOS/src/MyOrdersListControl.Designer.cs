@@ -61,7 +61,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric_Only;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn1.DataPropertyName = "OrderNumber";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "MY_ORDER#";
@@ -70,7 +70,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 125;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.NotDefined;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -89,7 +89,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric_Only;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn2.DataPropertyName = "ReferenceNumber";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "REFERENCE_NUMBER";
@@ -98,7 +98,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 150;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.NotDefined;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -117,7 +117,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric_Only;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn3.DataPropertyName = "OrderForBusinessName";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "SUPPLIER";
@@ -126,7 +126,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 200;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.NotDefined;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn4._Increment = new decimal(new int[] {
             1,
             0,
@@ -145,7 +145,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Date_Time_Only;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.DateTime;
             cGridColumn4.DataPropertyName = "OrderCreatedOnDateTime";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "CREATED_DATE";
@@ -154,7 +154,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 125;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.NotDefined;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric_Only;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn5.DataPropertyName = "OrderDecisionName";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "DECISION";
@@ -182,7 +182,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 135;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.NotDefined;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -201,7 +201,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Numeric_Only;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn6.DataPropertyName = "OrderStatusName";
             cGridColumn6.DisplayFormat = "";
             cGridColumn6.DisplayName = "STATUS";
@@ -210,7 +210,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 100;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.NotDefined;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.MyOrdersGrid._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

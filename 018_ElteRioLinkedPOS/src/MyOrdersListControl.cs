@@ -91,7 +91,7 @@ namespace ElteRio.LinkedPOS
         private void MyOrdersGrid__OnNewButtonClicked(ref DataRow _DataRow) {
             // Holding either the group or the specific permission is enough; any result other than
             // OK is refused.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new UInt16[] { (UInt16)enPermissionGroup.ETL, (UInt16)enPermission.NEW_MY_ORDER }) != enReturnCode.OK) {
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new UInt16[] { (UInt16)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (UInt16)POSConstants.DEFAULT_USER_PERMISSION_ADD_SALE_ORDER.PermissionIdPK }) != enReturnCode.OK) {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_FORBIDDEN.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_FORBIDDEN]), null);
                 return;
             }
@@ -118,7 +118,7 @@ namespace ElteRio.LinkedPOS
             // Defaults to no refresh, so every early return leaves the grid as it is.
             _ShouldRefreshGrid = false;
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new UInt16[] { (UInt16)enPermissionGroup.ETL, (UInt16)enPermission.EDIT_MY_ORDER }) != enReturnCode.OK) {
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new UInt16[] { (UInt16)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (UInt16)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK }) != enReturnCode.OK) {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_FORBIDDEN.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_FORBIDDEN]), null);
                 return;
             }

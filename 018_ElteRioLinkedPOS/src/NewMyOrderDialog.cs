@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
             {
                 // A non-zero return code means the order could not be loaded. An error is shown
                 // and the dialog stays open.
-                if (CClientContext.Current.LinkedPOS.GetMyOrder(OrderGlobalUniqueId, out m_Order) != 0)
+                if (CClientContext.Current.LinkedPOS.GetMyOrder(OrderGlobalUniqueId, ref m_Order) != 0)
                 {
                     Msg.Err(string.Format(CLocale.GetTextByName("ERR_LOADING_RECORD_FROM_DB", "Failed to load {0} from database."), CLocale.GetTextByName("ORDER", "Order")), null);
                 }
@@ -133,7 +133,7 @@ namespace ElteRio.LinkedPOS
                 // The number shown for a new order is provisional. SaveMyOrder rejects it if
                 // another order already holds it.
                 int next = -1;
-                CClientContext.Current.LinkedPOS.GetTemporaryNextPurchaseOrderId(out next);
+                CClientContext.Current.LinkedPOS.GetTemporaryNextPurchaseOrderId(ref next);
                 m_Order.OrderNumber = next.ToString();
                 btnSave.Enabled = false;
             }
@@ -167,7 +167,7 @@ namespace ElteRio.LinkedPOS
             // Items are loaded by the dialog's order id. When none are returned, the data source
             // is left as it was.
             List<VMOrderItems> list = null;
-            CClientContext.Current.LinkedPOS.GetMyOrderItems(OrderGlobalUniqueId, out list);
+            CClientContext.Current.LinkedPOS.GetMyOrderItems(OrderGlobalUniqueId, ref list);
             if (list?.Count > 0)
             {
                 foreach (VMOrderItems item in list)
@@ -214,7 +214,7 @@ namespace ElteRio.LinkedPOS
                             continue;
                         }
                         VMItemImages vMItemImages = null;
-                        CClientContext.Current.LinkedPOS.GetImage(text, out vMItemImages);
+                        CClientContext.Current.LinkedPOS.GetImage(text, ref vMItemImages);
                         // Only image data longer than 4 bytes is used. Shorter data leaves the
                         // cell empty.
                         if (vMItemImages?.ItemImage?.Length > 4)
@@ -300,7 +300,7 @@ namespace ElteRio.LinkedPOS
                         // stored, matching the column the load handler adds.
                         dataRow.Table.Columns.Add("DefaultImage", typeof(byte[]));
                         VMItemImages vMItemImages = null;
-                        CClientContext.Current.LinkedPOS.GetImage(item.ItemIdPK, out vMItemImages);
+                        CClientContext.Current.LinkedPOS.GetImage(item.ItemIdPK, ref vMItemImages);
                         if (vMItemImages?.ItemImage != null)
                         {
                             dataRow["DefaultImage"] = vMItemImages.ItemImage;
@@ -330,7 +330,7 @@ namespace ElteRio.LinkedPOS
             if (!string.IsNullOrWhiteSpace(fldOrderNumber._Value))
             {
                 List<VMOrders> orders = null;
-                CClientContext.Current.LinkedPOS.GetOrdersByOrderNumber(fldOrderNumber._Value, out orders);
+                CClientContext.Current.LinkedPOS.GetOrdersByOrderNumber(fldOrderNumber._Value, ref orders);
                 // A matching order number only counts as a clash when it belongs to a different
                 // global id, so re-saving this order does not collide with its own stored number.
                 if (orders != null && orders.Count > 0 && orders.Exists((VMOrders ordr) => string.Compare(ordr.OrderGlobalUniqueId, m_Order.OrderGlobalUniqueId, ignoreCase: true) != 0))
@@ -346,7 +346,7 @@ namespace ElteRio.LinkedPOS
             m_Order.OrderForLicenseId = (fldSupplier._ValueId as string);
             m_Order.OrderForAccountId = (fldSupplier._ValueId as string);
             VMAccounts vMAccounts = null;
-            CClientContext.Current.LinkedPOS.GetAccount(fldSupplier._ValueId as string, out vMAccounts);
+            CClientContext.Current.LinkedPOS.GetAccount(fldSupplier._ValueId as string, ref vMAccounts);
             if (!string.IsNullOrWhiteSpace(vMAccounts?.AccountIdPK))
             {
                 m_Order.OrderForLicenseId = vMAccounts.AccountIdPK;
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS
             {
                 // After a successful save, the order is reloaded from the store so later saves
                 // start from the stored copy.
-                CClientContext.Current.LinkedPOS.GetMyOrder(OrderGlobalUniqueId, out m_Order);
+                CClientContext.Current.LinkedPOS.GetMyOrder(OrderGlobalUniqueId, ref m_Order);
             }
             else
             {
@@ -815,7 +815,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn.AllowFilter = true;
             cGridColumn.AllowSorting = true;
             cGridColumn.ContentAlign = HorizontalAlignment.Left;
-            cGridColumn.ContentType = enGridColumnContentType.String;
+            cGridColumn.ContentType = enGridColumnContentType.Text;
             cGridColumn.DataPropertyName = "ItemCode";
             cGridColumn.DisplayFormat = "";
             cGridColumn.DisplayName = "CODE";
@@ -843,7 +843,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = HorizontalAlignment.Left;
-            cGridColumn2.ContentType = enGridColumnContentType.String;
+            cGridColumn2.ContentType = enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "ItemName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "ITEM_NAME";
@@ -871,7 +871,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn3.ContentType = enGridColumnContentType.Integer;
+            cGridColumn3.ContentType = enGridColumnContentType.Number;
             cGridColumn3.DataPropertyName = "DemandedQuantity";
             cGridColumn3.DisplayFormat = "0";
             cGridColumn3.DisplayName = "DEMANDED_QUANTITY";
@@ -900,7 +900,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = HorizontalAlignment.Left;
-            cGridColumn4.ContentType = enGridColumnContentType.String;
+            cGridColumn4.ContentType = enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "SearchAsType";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "SEARCH";

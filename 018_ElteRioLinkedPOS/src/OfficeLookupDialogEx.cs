@@ -86,7 +86,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridOffices__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
-            var rc = CClientContext.Current.LinkedPOS.CheckAnyPermissions(enumSysPagesPermissions.ReportsView, enumSysPagesPermissions.ReportsRun);
+            var rc = CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_OFFICE_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_OFFICE_PROFILES.PermissionIdPK);
             if (rc != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.Error_Unauthorized.ToString(), 

@@ -107,7 +107,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 300;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -135,7 +135,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 100;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridUnitOfMeasure._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2};

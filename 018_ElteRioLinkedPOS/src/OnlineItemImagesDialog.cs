@@ -277,7 +277,7 @@ namespace ElteRio.LinkedPOS
             AllowFilter = true,
             AllowSorting = true,
             ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-            ContentType = ElteRio.Windows.enGridColumnContentType.CHARACTER,
+            ContentType = ElteRio.Windows.enGridColumnContentType.Text,
             DataPropertyName = "ItemName",
             DisplayFormat = "",
             DisplayName = "NAME",
@@ -286,7 +286,7 @@ namespace ElteRio.LinkedPOS
             ReadOnly = true,
             Visible = true,
             Width = 500,
-            WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidthStyle}};
+            WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed}};
             this.dgvOnlineItems._HeadingText = "ONLINE_IMAGES";
             this.dgvOnlineItems._ImagesView = true;
             this.dgvOnlineItems._ShowDefaultImageButton = false;

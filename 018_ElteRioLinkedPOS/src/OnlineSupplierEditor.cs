@@ -504,7 +504,7 @@ namespace ElteRio.LinkedPOS
       fldCity._ValueForeColor = SystemColors.ControlText;
       fldCity._ValueMaxLength = 255;
       fldCity._ValueMinLength = 0;
-      fldCity._ValueType = enTextBoxContentType.Any;
+      fldCity._ValueType = enTextBoxContentType.Text;
       fldCity.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       fldCity.Dock = DockStyle.Top;
       fldCity.IsInputTranslateable = true;
@@ -543,7 +543,7 @@ namespace ElteRio.LinkedPOS
       fldStateOrProvince._ValueForeColor = SystemColors.ControlText;
       fldStateOrProvince._ValueMaxLength = 255;
       fldStateOrProvince._ValueMinLength = 0;
-      fldStateOrProvince._ValueType = enTextBoxContentType.Any;
+      fldStateOrProvince._ValueType = enTextBoxContentType.Text;
       fldStateOrProvince.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       fldStateOrProvince.Dock = DockStyle.Top;
       fldStateOrProvince.IsInputTranslateable = true;
@@ -582,7 +582,7 @@ namespace ElteRio.LinkedPOS
       fldAddress._ValueForeColor = SystemColors.ControlText;
       fldAddress._ValueMaxLength = 255;
       fldAddress._ValueMinLength = 0;
-      fldAddress._ValueType = enTextBoxContentType.Any;
+      fldAddress._ValueType = enTextBoxContentType.Text;
       fldAddress.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       fldAddress.Dock = DockStyle.Top;
       fldAddress.Location = new Point(6, 138);
@@ -621,7 +621,7 @@ namespace ElteRio.LinkedPOS
       fldEmailAddress._ValueForeColor = SystemColors.ControlText;
       fldEmailAddress._ValueMaxLength = 255;
       fldEmailAddress._ValueMinLength = 0;
-      fldEmailAddress._ValueType = enTextBoxContentType.Any;
+      fldEmailAddress._ValueType = enTextBoxContentType.Text;
       fldEmailAddress.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       fldEmailAddress.Dock = DockStyle.Top;
       fldEmailAddress.IsInputTranslateable = true;
@@ -660,7 +660,7 @@ namespace ElteRio.LinkedPOS
       fldPhoneNumber._ValueForeColor = SystemColors.ControlText;
       fldPhoneNumber._ValueMaxLength = 255;
       fldPhoneNumber._ValueMinLength = 0;
-      fldPhoneNumber._ValueType = enTextBoxContentType.Any;
+      fldPhoneNumber._ValueType = enTextBoxContentType.Text;
       fldPhoneNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       fldPhoneNumber.Dock = DockStyle.Top;
       fldPhoneNumber.IsInputTranslateable = true;
@@ -699,7 +699,7 @@ namespace ElteRio.LinkedPOS
       fldSupplierName._ValueForeColor = SystemColors.ControlText;
       fldSupplierName._ValueMaxLength = 100;
       fldSupplierName._ValueMinLength = 1;
-      fldSupplierName._ValueType = enTextBoxContentType.Any;
+      fldSupplierName._ValueType = enTextBoxContentType.Text;
       fldSupplierName.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       fldSupplierName.Dock = DockStyle.Top;
       fldSupplierName.IsInputTranslateable = true;
@@ -746,7 +746,7 @@ namespace ElteRio.LinkedPOS
       fldComments._ValueForeColor = SystemColors.ControlText;
       fldComments._ValueMaxLength = 255;
       fldComments._ValueMinLength = 0;
-      fldComments._ValueType = enTextBoxContentType.Any;
+      fldComments._ValueType = enTextBoxContentType.Text;
       fldComments.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       fldComments.Location = new Point(0, 190);
       fldComments.Margin = new Padding(0);

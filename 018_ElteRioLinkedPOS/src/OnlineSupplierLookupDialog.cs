@@ -217,7 +217,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = HorizontalAlignment.Left;
-            cGridColumn4.ContentType = enGridColumnContentType.Label;
+            cGridColumn4.ContentType = enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "CountryName";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "COUNTRY";

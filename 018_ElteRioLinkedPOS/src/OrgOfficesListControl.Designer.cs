@@ -46,7 +46,7 @@ namespace ElteRio.LinkedPOS
             colOfficeCode.ReadOnly = true;
             colOfficeCode.Visible = true;
             colOfficeCode.Width = 100;
-            colOfficeCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colOfficeCode.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colOfficeName
             // 
@@ -65,7 +65,7 @@ namespace ElteRio.LinkedPOS
             colOfficeName.ReadOnly = true;
             colOfficeName.Visible = true;
             colOfficeName.Width = 100;
-            colOfficeName.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colOfficeName.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colInchargeName
             // 
@@ -84,7 +84,7 @@ namespace ElteRio.LinkedPOS
             colInchargeName.ReadOnly = true;
             colInchargeName.Visible = true;
             colInchargeName.Width = 100;
-            colInchargeName.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colInchargeName.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colPhone
             // 
@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS
             colPhone.ReadOnly = true;
             colPhone.Visible = true;
             colPhone.Width = 100;
-            colPhone.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colPhone.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colEmail
             // 
@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS
             colEmail.ReadOnly = true;
             colEmail.Visible = true;
             colEmail.Width = 100;
-            colEmail.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colEmail.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colCity
             // 
@@ -141,7 +141,7 @@ namespace ElteRio.LinkedPOS
             colCity.ReadOnly = true;
             colCity.Visible = true;
             colCity.Width = 100;
-            colCity.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colCity.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colProvince
             // 
@@ -160,7 +160,7 @@ namespace ElteRio.LinkedPOS
             colProvince.ReadOnly = true;
             colProvince.Visible = true;
             colProvince.Width = 100;
-            colProvince.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colProvince.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colCountry
             // 
@@ -179,7 +179,7 @@ namespace ElteRio.LinkedPOS
             colCountry.ReadOnly = true;
             colCountry.Visible = true;
             colCountry.Width = 100;
-            colCountry.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colCountry.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // colStatus
             // 
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS
             colStatus.ReadOnly = true;
             colStatus.Visible = true;
             colStatus.Width = 100;
-            colStatus.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fill;
+            colStatus.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             // 
             // GridOffices
             // 

@@ -55,7 +55,7 @@ namespace ElteRio.LinkedPOS
         private void GridOffices__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
             // Either permission is enough.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(CLPOSPermission.ORGANIZATION_VIEW_OFFICE, CLPOSPermission.SYSTEM_MANAGEMENT) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_OFFICE_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.MSG_NO_RIGHTS_ACCESS.ToString(),
                                         MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.MSG_NO_RIGHTS_ACCESS]));
@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS
         }
         private void GridOffices__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(CLPOSPermission.ORGANIZATION_CREATE_OFFICE, CLPOSPermission.SYSTEM_MANAGEMENT) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_OFFICE_PROFILE.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale. GetTextByName(enReturnCode.MSG_NO_RIGHTS_ACCESS.ToString(),
                                         MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.MSG_NO_RIGHTS_ACCESS]));
@@ -90,7 +90,7 @@ namespace ElteRio.LinkedPOS
             // Cleared first so every early return below (no permission, wrong edition or mode)
             // leaves the grid unrefreshed.
             _ShouldRefreshGrid = false;
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(CLPOSPermission.ORGANIZATION_EDIT_OFFICE, CLPOSPermission.SYSTEM_MANAGEMENT) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_OFFICE_PROFILE.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.MSG_NO_RIGHTS_ACCESS.ToString(),
                                         MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.MSG_NO_RIGHTS_ACCESS]));

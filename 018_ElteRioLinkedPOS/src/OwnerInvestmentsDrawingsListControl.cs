@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn3.DataPropertyName = "Credit";
             cGridColumn3.DisplayFormat = "0.00";
             cGridColumn3.DisplayName = "INVESTMENT";
@@ -364,7 +364,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "Debit";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "WITHDRAWAL";

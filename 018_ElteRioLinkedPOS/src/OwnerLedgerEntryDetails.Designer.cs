@@ -166,7 +166,7 @@ namespace ElteRio.LinkedPOS
 			this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldComments._ValueMaxLength = 255;
 			this.fldComments._ValueMinLength = 1;
-			this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.AnyChar;
+			this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldComments.Dock = System.Windows.Forms.DockStyle.Top;
 			this.fldComments.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-			this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+			this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
 			this.fldAmount._ReadOnly = true;
 			this.fldAmount._Value = new decimal(new int[] {
             0,
@@ -293,7 +293,7 @@ namespace ElteRio.LinkedPOS
 			this.fldDescription._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldDescription._ValueMaxLength = 100;
 			this.fldDescription._ValueMinLength = 0;
-			this.fldDescription._ValueType = ElteRio.Windows.enTextBoxContentType.AnyChar;
+			this.fldDescription._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldDescription.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldDescription.Dock = System.Windows.Forms.DockStyle.Top;
 			this.fldDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -333,7 +333,7 @@ namespace ElteRio.LinkedPOS
 			this.fldEntrySourceType._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldEntrySourceType._ValueMaxLength = 100;
 			this.fldEntrySourceType._ValueMinLength = 0;
-			this.fldEntrySourceType._ValueType = ElteRio.Windows.enTextBoxContentType.AnyChar;
+			this.fldEntrySourceType._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldEntrySourceType.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldEntrySourceType.Dock = System.Windows.Forms.DockStyle.Top;
 			this.fldEntrySourceType.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -373,7 +373,7 @@ namespace ElteRio.LinkedPOS
 			this.fldCustomer._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldCustomer._ValueMaxLength = 100;
 			this.fldCustomer._ValueMinLength = 0;
-			this.fldCustomer._ValueType = ElteRio.Windows.enTextBoxContentType.AnyChar;
+			this.fldCustomer._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldCustomer.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldCustomer.Dock = System.Windows.Forms.DockStyle.Top;
 			this.fldCustomer.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -243,7 +243,7 @@ namespace ElteRio.LinkedPOS
 
                             // The card account id is resolved to the general account whose
                             // AccountIdPK is saved on OK.
-                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.CardAccountIdPK, out m_SelectedAccount);
+                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.CardAccountIdPK, ref m_SelectedAccount);
 
                             this.fldCardOrBankOrVoucherName._Value = selectedAccount.CardName;
                             this.fldCardOrChequeOrVoucherNo._Value = selectedAccount.CardNumber;
@@ -274,7 +274,7 @@ namespace ElteRio.LinkedPOS
                         {
                             VMCardAccounts selectedAccount = dialog.SelectedCreditCardAccount;
 
-                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.CardAccountIdPK, out m_SelectedAccount);
+                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.CardAccountIdPK, ref m_SelectedAccount);
 
                             this.fldCardOrBankOrVoucherName._Value = selectedAccount.CardName;
                             this.fldCardOrChequeOrVoucherNo._Value = selectedAccount.CardNumber;
@@ -314,7 +314,7 @@ namespace ElteRio.LinkedPOS
                         {
                             VMBankAccounts selectedAccount = dialog.SelectedBankAccount;
 
-                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.BankAccountIdPK, out m_SelectedAccount);
+                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.BankAccountIdPK, ref m_SelectedAccount);
 
                             this.fldCardOrBankOrVoucherName._Value = selectedAccount.AccountTitle;
                             this.fldCardOrChequeOrVoucherNo._Value = selectedAccount.AccountNumber;
@@ -351,7 +351,7 @@ namespace ElteRio.LinkedPOS
                         {
                             VMBankAccounts selectedAccount = dialog.SelectedBankAccount;
 
-                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.BankAccountIdPK, out m_SelectedAccount);
+                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.BankAccountIdPK, ref m_SelectedAccount);
 
                             this.fldCardOrBankOrVoucherName._Value = selectedAccount.AccountTitle;
                             this.fldCardOrChequeOrVoucherNo._Value = selectedAccount.AccountNumber;
@@ -432,7 +432,7 @@ namespace ElteRio.LinkedPOS
                         {
                             VMMobileMoneyAccounts selectedAccount = dialog.SelectedMobileMoneyAccount;
 
-                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.MobileMoneyAccountIdPK, out m_SelectedAccount);
+                            IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.MobileMoneyAccountIdPK, ref m_SelectedAccount);
 
                             this.fldCardOrBankOrVoucherName._Value = selectedAccount.AccountNumber;
                             this.fldCardOrChequeOrVoucherNo._Value = selectedAccount.AccountTitle;
@@ -824,7 +824,7 @@ namespace ElteRio.LinkedPOS
             this.fldApprovalNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldApprovalNumber._ValueMaxLength = 100;
             this.fldApprovalNumber._ValueMinLength = 0;
-            this.fldApprovalNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldApprovalNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldApprovalNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldApprovalNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldApprovalNumber.IsInputTranslateable = true;
@@ -862,7 +862,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardOrChequeOrVoucherNo._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCardOrChequeOrVoucherNo._ValueMaxLength = 100;
             this.fldCardOrChequeOrVoucherNo._ValueMinLength = 0;
-            this.fldCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCardOrChequeOrVoucherNo.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCardOrChequeOrVoucherNo.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCardOrChequeOrVoucherNo.IsInputTranslateable = true;
@@ -900,7 +900,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardOrBankOrVoucherName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCardOrBankOrVoucherName._ValueMaxLength = 100;
             this.fldCardOrBankOrVoucherName._ValueMinLength = 0;
-            this.fldCardOrBankOrVoucherName._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCardOrBankOrVoucherName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCardOrBankOrVoucherName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCardOrBankOrVoucherName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCardOrBankOrVoucherName.IsInputTranslateable = true;
@@ -970,7 +970,7 @@ namespace ElteRio.LinkedPOS
             this.fldBalanceAmount._Mandatory = false;
             this.fldBalanceAmount._MaximumValue = 2147483647m;
             this.fldBalanceAmount._MinimumValue = 0m;
-            this.fldBalanceAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldBalanceAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldBalanceAmount._ReadOnly = true;
             this.fldBalanceAmount._Value = 0m;
             this.fldBalanceAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -1007,7 +1007,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaidAmount._Mandatory = false;
             this.fldPaidAmount._MaximumValue = 2147483647m;
             this.fldPaidAmount._MinimumValue = 0m;
-            this.fldPaidAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldPaidAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldPaidAmount._Value = 0m;
             this.fldPaidAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaidAmount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -1043,7 +1043,7 @@ namespace ElteRio.LinkedPOS
             this.fldDueAmount._Mandatory = false;
             this.fldDueAmount._MaximumValue = 2147483647m;
             this.fldDueAmount._MinimumValue = 0m;
-            this.fldDueAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldDueAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldDueAmount._ReadOnly = true;
             this.fldDueAmount._Value = 0m;
             this.fldDueAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -1085,7 +1085,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaidToFrom._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaidToFrom._ValueMaxLength = 100;
             this.fldPaidToFrom._ValueMinLength = 0;
-            this.fldPaidToFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPaidToFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPaidToFrom.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaidToFrom.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaidToFrom.IsInputTranslateable = true;

@@ -195,7 +195,7 @@ namespace ElteRio.LinkedPOS
             this.fldApprovalNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldApprovalNumber._ValueMaxLength = 100;
             this.fldApprovalNumber._ValueMinLength = 0;
-            this.fldApprovalNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldApprovalNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldApprovalNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldApprovalNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldApprovalNumber.IsInputTranslateable = true;
@@ -233,7 +233,7 @@ namespace ElteRio.LinkedPOS
             this.fldCardOrChequeOrVoucherNo._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCardOrChequeOrVoucherNo._ValueMaxLength = 100;
             this.fldCardOrChequeOrVoucherNo._ValueMinLength = 0;
-            this.fldCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCardOrChequeOrVoucherNo.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCardOrChequeOrVoucherNo.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCardOrChequeOrVoucherNo.IsInputTranslateable = true;
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS
             this.fldBalanceAmount._Mandatory = false;
             this.fldBalanceAmount._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldBalanceAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldBalanceAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldBalanceAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldBalanceAmount._ReadOnly = true;
             this.fldBalanceAmount._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldBalanceAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -375,7 +375,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaidOrReceivedAmount._Mandatory = false;
             this.fldPaidOrReceivedAmount._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldPaidOrReceivedAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldPaidOrReceivedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldPaidOrReceivedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldPaidOrReceivedAmount._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldPaidOrReceivedAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaidOrReceivedAmount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -411,7 +411,7 @@ namespace ElteRio.LinkedPOS
             this.fldDueAmount._Mandatory = false;
             this.fldDueAmount._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldDueAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldDueAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldDueAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldDueAmount._ReadOnly = true;
             this.fldDueAmount._Value = new decimal(new int[] { 0, 0, 0, 0 });
             this.fldDueAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -453,7 +453,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaidToOrReceivedFrom._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaidToOrReceivedFrom._ValueMaxLength = 100;
             this.fldPaidToOrReceivedFrom._ValueMinLength = 0;
-            this.fldPaidToOrReceivedFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPaidToOrReceivedFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPaidToOrReceivedFrom.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaidToOrReceivedFrom.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaidToOrReceivedFrom.IsInputTranslateable = true;

@@ -724,7 +724,7 @@ namespace ElteRio.LinkedPOS
       // 
       this.fldApprovalDateTime._AutoSetToday = true;
       this.fldApprovalDateTime._CustomFormat = "dd/MM/yyyy";
-      this.fldApprovalDateTime._DisplayFormat = ElteRio.Windows.enDateTimeDisplayFormat.e_Date;
+      this.fldApprovalDateTime._DisplayFormat = ElteRio.Windows.enDateTimeDisplayFormat.System;
       this.fldApprovalDateTime._LabelText = "APPROVAL_DATE";
       this.fldApprovalDateTime._ReadOnly = false;
       this.fldApprovalDateTime._Value = new System.DateTime?(new System.DateTime(2020, 9, 19, 0, 0, 0, 0));
@@ -765,7 +765,7 @@ namespace ElteRio.LinkedPOS
       this.fldApprovalNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldApprovalNumber._ValueMaxLength = 100;
       this.fldApprovalNumber._ValueMinLength = 0;
-      this.fldApprovalNumber._ValueType = ElteRio.Windows.enTextBoxContentType.e_AllCharactersExceptTempCharacters;
+      this.fldApprovalNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldApprovalNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldApprovalNumber.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldApprovalNumber.IsInputTranslateable = true;
@@ -803,7 +803,7 @@ namespace ElteRio.LinkedPOS
       this.fldCardOrChequeOrVoucherNo._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldCardOrChequeOrVoucherNo._ValueMaxLength = 100;
       this.fldCardOrChequeOrVoucherNo._ValueMinLength = 0;
-      this.fldCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.e_AllCharactersExceptTempCharacters;
+      this.fldCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldCardOrChequeOrVoucherNo.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldCardOrChequeOrVoucherNo.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldCardOrChequeOrVoucherNo.IsInputTranslateable = true;
@@ -920,7 +920,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-      this.fldPaidOrReceivedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.e_PositiveDecimalNumbers;
+      this.fldPaidOrReceivedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
       this.fldPaidOrReceivedAmount._Value = new decimal(new int[] {
             0,
             0,
@@ -964,7 +964,7 @@ namespace ElteRio.LinkedPOS
       this.fldPaidToOrReceivedFrom._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldPaidToOrReceivedFrom._ValueMaxLength = 100;
       this.fldPaidToOrReceivedFrom._ValueMinLength = 0;
-      this.fldPaidToOrReceivedFrom._ValueType = ElteRio.Windows.enTextBoxContentType.e_AllCharactersExceptTempCharacters;
+      this.fldPaidToOrReceivedFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldPaidToOrReceivedFrom.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldPaidToOrReceivedFrom.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldPaidToOrReceivedFrom.IsInputTranslateable = true;

@@ -217,7 +217,7 @@ namespace ElteRio.LinkedPOS
             // btnEqualSplitClear
             // 
             this.btnEqualSplitClear._BorderRadius = 10;
-            this.btnEqualSplitClear._ButtonType = ElteRio.Windows.enButtonType.CLEAR;
+            this.btnEqualSplitClear._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnEqualSplitClear._DisplayText = "";
             this.btnEqualSplitClear._WrapText = false;
             this.btnEqualSplitClear.BackColor = System.Drawing.Color.Transparent;
@@ -236,7 +236,7 @@ namespace ElteRio.LinkedPOS
             // btnEqualSplitClose
             // 
             this.btnEqualSplitClose._BorderRadius = 10;
-            this.btnEqualSplitClose._ButtonType = ElteRio.Windows.enButtonType.CLOSE;
+            this.btnEqualSplitClose._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnEqualSplitClose._DisplayText = "";
             this.btnEqualSplitClose._WrapText = false;
             this.btnEqualSplitClose.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -254,7 +254,7 @@ namespace ElteRio.LinkedPOS
             // btnEqualSplitComplete
             // 
             this.btnEqualSplitComplete._BorderRadius = 10;
-            this.btnEqualSplitComplete._ButtonType = ElteRio.Windows.enButtonType.COMPLETE;
+            this.btnEqualSplitComplete._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnEqualSplitComplete._DisplayText = "";
             this.btnEqualSplitComplete._WrapText = false;
             this.btnEqualSplitComplete.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -406,7 +406,7 @@ namespace ElteRio.LinkedPOS
             // btnItemsSplitClear
             // 
             this.btnItemsSplitClear._BorderRadius = 10;
-            this.btnItemsSplitClear._ButtonType = ElteRio.Windows.enButtonType.CLEAR;
+            this.btnItemsSplitClear._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnItemsSplitClear._DisplayText = "";
             this.btnItemsSplitClear._WrapText = false;
             this.btnItemsSplitClear.BackColor = System.Drawing.Color.Transparent;
@@ -425,7 +425,7 @@ namespace ElteRio.LinkedPOS
             // btnItemsSplitClose
             // 
             this.btnItemsSplitClose._BorderRadius = 10;
-            this.btnItemsSplitClose._ButtonType = ElteRio.Windows.enButtonType.CLOSE;
+            this.btnItemsSplitClose._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnItemsSplitClose._DisplayText = "";
             this.btnItemsSplitClose._WrapText = false;
             this.btnItemsSplitClose.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -443,7 +443,7 @@ namespace ElteRio.LinkedPOS
             // btnItemsSplitComplete
             // 
             this.btnItemsSplitComplete._BorderRadius = 10;
-            this.btnItemsSplitComplete._ButtonType = ElteRio.Windows.enButtonType.COMPLETE;
+            this.btnItemsSplitComplete._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnItemsSplitComplete._DisplayText = "";
             this.btnItemsSplitComplete._WrapText = false;
             this.btnItemsSplitComplete.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -293,7 +293,7 @@ namespace ElteRio.LinkedPOS
             // The order is fetched again by id, so any value assigned to _RestuOrder beforehand is
             // replaced. The new-split branch below divides this order's totals, so it needs the
             // fetch to return an order.
-            CClientContext.Current.LinkedPOS.GetRestuOrder(this._RestuOrderId, null, out this.m_RestuOrder);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(this._RestuOrderId, null, ref this.m_RestuOrder);
             int splitCount = 2;
             if (this.OrderPaymentSplitList?.Count > 0)
             {
@@ -1810,7 +1810,7 @@ namespace ElteRio.LinkedPOS
             }
             // Moves changed the in-memory sold items (zeroed or reduced them), so the order is
             // fetched again to restore the original quantities before the grid reloads.
-            CClientContext.Current.LinkedPOS.GetRestuOrder(this._RestuOrderId, null, out this.m_RestuOrder);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(this._RestuOrderId, null, ref this.m_RestuOrder);
 
             this.LoadSoldItems();
 

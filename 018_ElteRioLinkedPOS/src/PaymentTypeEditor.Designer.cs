@@ -167,7 +167,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaymentTypeName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaymentTypeName._ValueMaxLength = 100;
             this.fldPaymentTypeName._ValueMinLength = 0;
-            this.fldPaymentTypeName._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            this.fldPaymentTypeName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPaymentTypeName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaymentTypeName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaymentTypeName.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -271,7 +271,7 @@ namespace ElteRio.LinkedPOS
             // btnEnter
             // 
             this.btnEnter._BorderRadius = 10;
-            this.btnEnter._ButtonType = ElteRio.Windows.enButtonType.Enter;
+            this.btnEnter._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnEnter._DisplayText = "";
             this.btnEnter._WrapText = false;
             this.btnEnter.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -288,7 +288,7 @@ namespace ElteRio.LinkedPOS
             // btnClear
             // 
             this.btnClear._BorderRadius = 10;
-            this.btnClear._ButtonType = ElteRio.Windows.enButtonType.Clear;
+            this.btnClear._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnClear._DisplayText = "";
             this.btnClear._WrapText = false;
             this.btnClear.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -109,7 +109,7 @@ namespace ElteRio.LinkedPOS
             this.fldPreparationInstructions._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPreparationInstructions._ValueMaxLength = 1000;
             this.fldPreparationInstructions._ValueMinLength = 1;
-            this.fldPreparationInstructions._ValueType = ElteRio.Windows.enTextBoxContentType.StringWithAllChars;
+            this.fldPreparationInstructions._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPreparationInstructions.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPreparationInstructions.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldPreparationInstructions.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

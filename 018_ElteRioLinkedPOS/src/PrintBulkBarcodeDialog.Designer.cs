@@ -108,7 +108,7 @@ namespace ElteRio.LinkedPOS {
             colPricePerUnit.AllowFilter = true;
             colPricePerUnit.AllowSorting = true;
             colPricePerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPricePerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colPricePerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colPricePerUnit.DataPropertyName = COL_NAME_PricePerUnit;
             colPricePerUnit.DisplayFormat = "0.00";
             colPricePerUnit.DisplayName = "COL_UNIT_PRICE";
@@ -125,7 +125,7 @@ namespace ElteRio.LinkedPOS {
             colPriceDiscountAmount.AllowFilter = true;
             colPriceDiscountAmount.AllowSorting = true;
             colPriceDiscountAmount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPriceDiscountAmount.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colPriceDiscountAmount.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colPriceDiscountAmount.DataPropertyName = COL_NAME_PriceDiscountAmount;
             colPriceDiscountAmount.DisplayFormat = "0.00";
             colPriceDiscountAmount.DisplayName = "COL_UNIT_DISCOUNT";
@@ -142,7 +142,7 @@ namespace ElteRio.LinkedPOS {
             colPriceTaxAmount.AllowFilter = true;
             colPriceTaxAmount.AllowSorting = true;
             colPriceTaxAmount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPriceTaxAmount.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colPriceTaxAmount.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colPriceTaxAmount.DataPropertyName = COL_NAME_PriceTaxAmount;
             colPriceTaxAmount.DisplayFormat = "0.00";
             colPriceTaxAmount.DisplayName = "COL_UNIT_TAX";
@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS {
             colPriceNetPerUnit.AllowFilter = true;
             colPriceNetPerUnit.AllowSorting = true;
             colPriceNetPerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPriceNetPerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colPriceNetPerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colPriceNetPerUnit.DataPropertyName = COL_NAME_PriceNetPerUnit;
             colPriceNetPerUnit.DisplayFormat = "0.00";
             colPriceNetPerUnit.DisplayName = "COL_UNIT_NET_PRICE";
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS {
             colPrintQuantity.AllowFilter = false;
             colPrintQuantity.AllowSorting = false;
             colPrintQuantity.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPrintQuantity.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            colPrintQuantity.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             colPrintQuantity.DataPropertyName = COL_NAME_PrintQuantity;
             colPrintQuantity.DisplayFormat = "0";
             colPrintQuantity.DisplayName = "PRINT_QUANTITY";

@@ -973,7 +973,7 @@ namespace ElteRio.LinkedPOS
 
                     paymentDialog.PaymentInfo.SettledAmount = fldTotal._Value;
                     paymentDialog.PaymentInfo.BalAmount = 0.0M;
-                    paymentDialog.PaymentInfo.PaymentMode = (int)enPayModeType.Cash;
+                    paymentDialog.PaymentInfo.PaymentMode = (int)ElteRio.LinkedPOS.Common.enPaymentMode.CASH;
 
                     if (paymentDialog.ShowDialog(this) != DialogResult.OK)
                     {
@@ -1400,7 +1400,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryOrderNumber._ValueMaxLength = 100;
             this.fldDeliveryOrderNumber._ValueMinLength = 1;
-            this.fldDeliveryOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.VariantText;
+            this.fldDeliveryOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDeliveryOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryOrderNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDeliveryOrderNumber.IsInputTranslateable = true;
@@ -1433,7 +1433,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerReferenceNumber._ValueMaxLength = 100;
             this.fldCustomerReferenceNumber._ValueMinLength = 0;
-            this.fldCustomerReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.VariantText;
+            this.fldCustomerReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerReferenceNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerReferenceNumber.IsInputTranslateable = true;
@@ -1467,7 +1467,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerOrderNumber._ValueMaxLength = 100;
             this.fldCustomerOrderNumber._ValueMinLength = 0;
-            this.fldCustomerOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.VariantText;
+            this.fldCustomerOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerOrderNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerOrderNumber.IsInputTranslateable = true;
@@ -1501,7 +1501,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomer._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomer._ValueMaxLength = 100;
             this.fldCustomer._ValueMinLength = 0;
-            this.fldCustomer._ValueType = ElteRio.Windows.enTextBoxContentType.VariantText;
+            this.fldCustomer._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomer.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomer.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomer.IsInputTranslateable = true;
@@ -1563,7 +1563,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldTaxOrVat._NumericContentType = ElteRio.Windows.enDecimalContentType.NonNegetive;
+            this.fldTaxOrVat._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldTaxOrVat._ReadOnly = true;
             this.fldTaxOrVat._Value = new decimal(new int[] {
             0,
@@ -1610,7 +1610,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.NonNegetive;
+            this.fldTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldTotal._ReadOnly = true;
             this.fldTotal._Value = new decimal(new int[] {
             0,
@@ -1657,7 +1657,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.NonNegetive;
+            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldSubTotal._ReadOnly = true;
             this.fldSubTotal._Value = new decimal(new int[] {
             0,
@@ -1704,7 +1704,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.NonNegetive;
+            this.fldDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldDiscount._ReadOnly = true;
             this.fldDiscount._Value = new decimal(new int[] {
             0,
@@ -1751,7 +1751,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldTaxableSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.NonNegetive;
+            this.fldTaxableSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldTaxableSubTotal._ReadOnly = true;
             this.fldTaxableSubTotal._Value = new decimal(new int[] {
             0,
@@ -1993,7 +1993,7 @@ namespace ElteRio.LinkedPOS
             colPricePerUnit.AllowFilter = true;
             colPricePerUnit.AllowSorting = true;
             colPricePerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPricePerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colPricePerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colPricePerUnit.DataPropertyName = "PricePerUnit";
             colPricePerUnit.DisplayFormat = "0.00";
             colPricePerUnit.DisplayName = "UNIT_PRICE";
@@ -2010,7 +2010,7 @@ namespace ElteRio.LinkedPOS
             colPriceDiscountAmount.AllowFilter = true;
             colPriceDiscountAmount.AllowSorting = true;
             colPriceDiscountAmount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPriceDiscountAmount.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colPriceDiscountAmount.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colPriceDiscountAmount.DataPropertyName = "PriceDiscountAmount";
             colPriceDiscountAmount.DisplayFormat = "0.00";
             colPriceDiscountAmount.DisplayName = "DISCOUNT";
@@ -2027,7 +2027,7 @@ namespace ElteRio.LinkedPOS
             colPriceTaxAmount.AllowFilter = true;
             colPriceTaxAmount.AllowSorting = true;
             colPriceTaxAmount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPriceTaxAmount.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colPriceTaxAmount.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colPriceTaxAmount.DataPropertyName = "PriceTaxAmount";
             colPriceTaxAmount.DisplayFormat = "0.00";
             colPriceTaxAmount.DisplayName = "UNIT_TAX";
@@ -2044,7 +2044,7 @@ namespace ElteRio.LinkedPOS
             colPriceNetPerUnit.AllowFilter = true;
             colPriceNetPerUnit.AllowSorting = true;
             colPriceNetPerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPriceNetPerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colPriceNetPerUnit.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colPriceNetPerUnit.DataPropertyName = "PriceNetPerUnit";
             colPriceNetPerUnit.DisplayFormat = "0.00";
             colPriceNetPerUnit.DisplayName = "UNIT_NET_PRICE";
@@ -2077,7 +2077,7 @@ namespace ElteRio.LinkedPOS
             colItemSubTotal.AllowFilter = true;
             colItemSubTotal.AllowSorting = true;
             colItemSubTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colItemSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colItemSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colItemSubTotal.DataPropertyName = "ItemSubTotal";
             colItemSubTotal.DisplayFormat = "0.00";
             colItemSubTotal.DisplayName = "SUB_TOTAL";
@@ -2094,7 +2094,7 @@ namespace ElteRio.LinkedPOS
             colItemTotalDiscount.AllowFilter = true;
             colItemTotalDiscount.AllowSorting = true;
             colItemTotalDiscount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colItemTotalDiscount.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colItemTotalDiscount.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colItemTotalDiscount.DataPropertyName = "ItemTotalDiscount";
             colItemTotalDiscount.DisplayFormat = "0.00";
             colItemTotalDiscount.DisplayName = "DISCOUNT";
@@ -2111,7 +2111,7 @@ namespace ElteRio.LinkedPOS
             colItemTaxableSubTotal.AllowFilter = true;
             colItemTaxableSubTotal.AllowSorting = true;
             colItemTaxableSubTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colItemTaxableSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colItemTaxableSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colItemTaxableSubTotal.DataPropertyName = "ItemTaxableSubTotal";
             colItemTaxableSubTotal.DisplayFormat = "0.00";
             colItemTaxableSubTotal.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -2128,7 +2128,7 @@ namespace ElteRio.LinkedPOS
             colItemTotalTax.AllowFilter = true;
             colItemTotalTax.AllowSorting = true;
             colItemTotalTax.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colItemTotalTax.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colItemTotalTax.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colItemTotalTax.DataPropertyName = "ItemTotalTax";
             colItemTotalTax.DisplayFormat = "0.00";
             colItemTotalTax.DisplayName = "TAX";
@@ -2145,7 +2145,7 @@ namespace ElteRio.LinkedPOS
             colItemTotal.AllowFilter = true;
             colItemTotal.AllowSorting = true;
             colItemTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colItemTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Currency;
+            colItemTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Amount;
             colItemTotal.DataPropertyName = "ItemTotal";
             colItemTotal.DisplayFormat = "0.00";
             colItemTotal.DisplayName = "ITEM_TOTAL";
@@ -2235,7 +2235,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 100;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.VariantText;
+            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldComments.Location = new System.Drawing.Point(0, 167);

@@ -853,7 +853,7 @@ namespace ElteRio.LinkedPOS
             _Col0.AllowFilter = true;
             _Col0.AllowSorting = true;
             _Col0.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            _Col0.ContentType = enGridColumnContentType.STRING;
+            _Col0.ContentType = enGridColumnContentType.Text;
             _Col0.DataPropertyName = "ItemCode";
             _Col0.DisplayFormat = "";
             _Col0.DisplayName = "CODE";
@@ -862,7 +862,7 @@ namespace ElteRio.LinkedPOS
             _Col0.ReadOnly = true;
             _Col0.Visible = true;
             _Col0.Width = 115;
-            _Col0.WidthStyle = enColumnWidthStyle.Percentage;
+            _Col0.WidthStyle = enColumnWidthStyle.Resizable;
 
             _Col1._Increment = 1;
             _Col1._MaximumValue = 2147483647;
@@ -870,7 +870,7 @@ namespace ElteRio.LinkedPOS
             _Col1.AllowFilter = true;
             _Col1.AllowSorting = true;
             _Col1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            _Col1.ContentType = enGridColumnContentType.STRING;
+            _Col1.ContentType = enGridColumnContentType.Text;
             _Col1.DataPropertyName = "ItemName";
             _Col1.DisplayFormat = "";
             _Col1.DisplayName = "ITEM_NAME";
@@ -879,16 +879,16 @@ namespace ElteRio.LinkedPOS
             _Col1.ReadOnly = true;
             _Col1.Visible = true;
             _Col1.Width = 200;
-            _Col1.WidthStyle = enColumnWidthStyle.Percentage;
+            _Col1.WidthStyle = enColumnWidthStyle.Resizable;
 
-            _Col2._AggregateType = enAggregateType.SUM;
+            _Col2._AggregateType = enAggregateType.Sum;
             _Col2._Increment = 1;
             _Col2._MaximumValue = 2147483647;
             _Col2._MinimumValue = 0;
             _Col2.AllowFilter = true;
             _Col2.AllowSorting = true;
             _Col2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _Col2.ContentType = enGridColumnContentType.QUANTITY;
+            _Col2.ContentType = enGridColumnContentType.Quantity;
             _Col2.DataPropertyName = "ItemQuantity";
             _Col2.DisplayFormat = "0";
             _Col2.DisplayName = "QUANTITY";
@@ -897,9 +897,9 @@ namespace ElteRio.LinkedPOS
             _Col2.ReadOnly = false;
             _Col2.Visible = true;
             _Col2.Width = 90;
-            _Col2.WidthStyle = enColumnWidthStyle.Percentage;
+            _Col2.WidthStyle = enColumnWidthStyle.Resizable;
 
-            _Col3._AggregateType = enAggregateType.SUM;
+            _Col3._AggregateType = enAggregateType.Sum;
             _Col3._DecimalPlaces = 2;
             _Col3._Increment = 0.05m;
             _Col3._MaximumValue = 2147483647;
@@ -907,7 +907,7 @@ namespace ElteRio.LinkedPOS
             _Col3.AllowFilter = true;
             _Col3.AllowSorting = true;
             _Col3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _Col3.ContentType = enGridColumnContentType.PURE_DECIMAL_NUMBER;
+            _Col3.ContentType = enGridColumnContentType.NumberWithDecimal;
             _Col3.DataPropertyName = "PurchasePrice";
             _Col3.DisplayFormat = "0.00";
             _Col3.DisplayName = "PURCHASE_PRICE";
@@ -916,11 +916,11 @@ namespace ElteRio.LinkedPOS
             _Col3.ReadOnly = true;
             _Col3.Visible = true;
             _Col3.Width = 125;
-            _Col3.WidthStyle = enColumnWidthStyle.Percentage;
+            _Col3.WidthStyle = enColumnWidthStyle.Resizable;
 
 
 
-            _Col4._AggregateType = enAggregateType.SUM;
+            _Col4._AggregateType = enAggregateType.Sum;
             _Col4._DecimalPlaces = 2;
             _Col4._Increment = 0.05m;
             _Col4._MaximumValue = 2147483647;
@@ -928,7 +928,7 @@ namespace ElteRio.LinkedPOS
             _Col4.AllowFilter = true;
             _Col4.AllowSorting = true;
             _Col4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            _Col4.ContentType = enGridColumnContentType.PURE_DECIMAL_NUMBER;
+            _Col4.ContentType = enGridColumnContentType.NumberWithDecimal;
             _Col4.DataPropertyName = "SellingPrice";
             _Col4.DisplayFormat = "0.00";
             _Col4.DisplayName = "SELLING_PRICE";
@@ -937,7 +937,7 @@ namespace ElteRio.LinkedPOS
             _Col4.ReadOnly = true;
             _Col4.Visible = true;
             _Col4.Width = 125;
-            _Col4.WidthStyle = enColumnWidthStyle.Percentage;
+            _Col4.WidthStyle = enColumnWidthStyle.Resizable;
 
             GridProductItems._Columns = new CGridColumn[] { _Col0,_Col1, _Col2, _Col3, _Col4};
             GridProductItems._SelectedFilter = null;
@@ -1097,7 +1097,7 @@ namespace ElteRio.LinkedPOS
             this.fldMaximumSellingQuantity._Mandatory = false;
             this.fldMaximumSellingQuantity._MaximumValue = 2147483647;
             this.fldMaximumSellingQuantity._MinimumValue = 0;
-            this.fldMaximumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.DISCOUNT;
+            this.fldMaximumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldMaximumSellingQuantity._Value = new decimal(new int[] {
             100,
             0,
@@ -1135,7 +1135,7 @@ namespace ElteRio.LinkedPOS
             this.fldMinimumSellingQuantity._Mandatory = false;
             this.fldMinimumSellingQuantity._MaximumValue = 2147483647;
             this.fldMinimumSellingQuantity._MinimumValue = 1;
-            this.fldMinimumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.DISCOUNT;
+            this.fldMinimumSellingQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldMinimumSellingQuantity._Value = new decimal(new int[] {
             1,
             0,
@@ -1240,7 +1240,7 @@ namespace ElteRio.LinkedPOS
             this.fldItemTags._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldItemTags._ValueMaxLength = 100;
             this.fldItemTags._ValueMinLength = 0;
-            this.fldItemTags._ValueType = ElteRio.Windows.enTextBoxContentType.Default;
+            this.fldItemTags._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldItemTags.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldItemTags.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldItemTags.IsInputTranslateable = true;
@@ -1284,7 +1284,7 @@ namespace ElteRio.LinkedPOS
             this.fldSellingPricePerUnit._Mandatory = true;
             this.fldSellingPricePerUnit._MaximumValue = 2147483647;
             this.fldSellingPricePerUnit._MinimumValue = 0;
-            this.fldSellingPricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.VALUE;
+            this.fldSellingPricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldSellingPricePerUnit._Value = new decimal(new int[] {
             0,
             0,
@@ -1467,7 +1467,7 @@ namespace ElteRio.LinkedPOS
             this.fldProductName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProductName._ValueMaxLength = 100;
             this.fldProductName._ValueMinLength = 1;
-            this.fldProductName._ValueType = ElteRio.Windows.enTextBoxContentType.Default;
+            this.fldProductName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProductName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProductName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProductName.IsInputTranslateable = true;
@@ -1505,7 +1505,7 @@ namespace ElteRio.LinkedPOS
             this.fldProductCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProductCode._ValueMaxLength = 100;
             this.fldProductCode._ValueMinLength = 0;
-            this.fldProductCode._ValueType = ElteRio.Windows.enTextBoxContentType.Default;
+            this.fldProductCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProductCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProductCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProductCode.IsInputTranslateable = true;

@@ -97,7 +97,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn1.ReadOnly = true;
             cgridcolumn1.Visible = true;
             cgridcolumn1.Width = 100;
-            cgridcolumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -125,7 +125,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn2.ReadOnly = false;
             cgridcolumn2.Visible = true;
             cgridcolumn2.Width = 100;
-            cgridcolumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -153,7 +153,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn3.ReadOnly = false;
             cgridcolumn3.Visible = false;
             cgridcolumn3.Width = 100;
-            cgridcolumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn4._Increment = new decimal(new int[] {
             1,
             0,
@@ -181,7 +181,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn4.ReadOnly = true;
             cgridcolumn4.Visible = true;
             cgridcolumn4.Width = 200;
-            cgridcolumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -209,7 +209,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn5.ReadOnly = false;
             cgridcolumn5.Visible = false;
             cgridcolumn5.Width = 100;
-            cgridcolumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -237,7 +237,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn6.ReadOnly = true;
             cgridcolumn6.Visible = false;
             cgridcolumn6.Width = 100;
-            cgridcolumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn7._DecimalPlaces = 2;
             cgridcolumn7._Increment = new decimal(new int[] {
             5,
@@ -257,7 +257,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn7.AllowFilter = true;
             cgridcolumn7.AllowSorting = true;
             cgridcolumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cgridcolumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cgridcolumn7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cgridcolumn7.DataPropertyName = "SellingPricePerUnit";
             cgridcolumn7.DisplayFormat = "0.00";
             cgridcolumn7.DisplayName = "COL_SELL_PRICE";
@@ -266,7 +266,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn7.ReadOnly = true;
             cgridcolumn7.Visible = true;
             cgridcolumn7.Width = 200;
-            cgridcolumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -294,7 +294,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn8.ReadOnly = true;
             cgridcolumn8.Visible = true;
             cgridcolumn8.Width = 140;
-            cgridcolumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn9._Increment = new decimal(new int[] {
             1,
             0,
@@ -322,7 +322,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn9.ReadOnly = true;
             cgridcolumn9.Visible = true;
             cgridcolumn9.Width = 100;
-            cgridcolumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn10._Increment = new decimal(new int[] {
             1,
             0,
@@ -350,7 +350,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn10.ReadOnly = true;
             cgridcolumn10.Visible = true;
             cgridcolumn10.Width = 100;
-            cgridcolumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn11._Increment = new decimal(new int[] {
             1,
             0,
@@ -378,7 +378,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn11.ReadOnly = true;
             cgridcolumn11.Visible = true;
             cgridcolumn11.Width = 100;
-            cgridcolumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn12._Increment = new decimal(new int[] {
             1,
             0,
@@ -406,7 +406,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn12.ReadOnly = true;
             cgridcolumn12.Visible = true;
             cgridcolumn12.Width = 150;
-            cgridcolumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn13._Increment = new decimal(new int[] {
             1,
             0,
@@ -434,7 +434,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn13.ReadOnly = false;
             cgridcolumn13.Visible = false;
             cgridcolumn13.Width = 100;
-            cgridcolumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn14._Increment = new decimal(new int[] {
             1,
             0,
@@ -462,7 +462,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn14.ReadOnly = false;
             cgridcolumn14.Visible = false;
             cgridcolumn14.Width = 100;
-            cgridcolumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn15._Increment = new decimal(new int[] {
             1,
             0,
@@ -490,7 +490,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn15.ReadOnly = false;
             cgridcolumn15.Visible = false;
             cgridcolumn15.Width = 100;
-            cgridcolumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn16._Increment = new decimal(new int[] {
             1,
             0,
@@ -518,7 +518,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn16.ReadOnly = false;
             cgridcolumn16.Visible = false;
             cgridcolumn16.Width = 100;
-            cgridcolumn16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn17._Increment = new decimal(new int[] {
             1,
             0,
@@ -546,7 +546,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn17.ReadOnly = false;
             cgridcolumn17.Visible = false;
             cgridcolumn17.Width = 100;
-            cgridcolumn17.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn17.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn18._Increment = new decimal(new int[] {
             1,
             0,
@@ -574,7 +574,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn18.ReadOnly = false;
             cgridcolumn18.Visible = false;
             cgridcolumn18.Width = 100;
-            cgridcolumn18.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn18.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn19._Increment = new decimal(new int[] {
             1,
             0,
@@ -602,7 +602,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn19.ReadOnly = false;
             cgridcolumn19.Visible = false;
             cgridcolumn19.Width = 100;
-            cgridcolumn19.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn19.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn20._Increment = new decimal(new int[] {
             1,
             0,
@@ -630,7 +630,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn20.ReadOnly = false;
             cgridcolumn20.Visible = false;
             cgridcolumn20.Width = 100;
-            cgridcolumn20.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn20.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn21._Increment = new decimal(new int[] {
             1,
             0,
@@ -658,7 +658,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn21.ReadOnly = false;
             cgridcolumn21.Visible = true;
             cgridcolumn21.Width = 100;
-            cgridcolumn21.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn21.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn22._Increment = new decimal(new int[] {
             1,
             0,
@@ -686,7 +686,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn22.ReadOnly = false;
             cgridcolumn22.Visible = false;
             cgridcolumn22.Width = 100;
-            cgridcolumn22.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn22.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn23._Increment = new decimal(new int[] {
             1,
             0,
@@ -714,7 +714,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn23.ReadOnly = false;
             cgridcolumn23.Visible = false;
             cgridcolumn23.Width = 100;
-            cgridcolumn23.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn23.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn24._Increment = new decimal(new int[] {
             1,
             0,
@@ -742,7 +742,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn24.ReadOnly = false;
             cgridcolumn24.Visible = false;
             cgridcolumn24.Width = 100;
-            cgridcolumn24.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn24.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn25._Increment = new decimal(new int[] {
             1,
             0,
@@ -770,7 +770,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn25.ReadOnly = false;
             cgridcolumn25.Visible = true;
             cgridcolumn25.Width = 150;
-            cgridcolumn25.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn25.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn26._Increment = new decimal(new int[] {
             1,
             0,
@@ -798,7 +798,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn26.ReadOnly = false;
             cgridcolumn26.Visible = false;
             cgridcolumn26.Width = 100;
-            cgridcolumn26.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn26.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn27._Increment = new decimal(new int[] {
             1,
             0,
@@ -826,7 +826,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn27.ReadOnly = false;
             cgridcolumn27.Visible = false;
             cgridcolumn27.Width = 100;
-            cgridcolumn27.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn27.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn28._Increment = new decimal(new int[] {
             1,
             0,
@@ -854,7 +854,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn28.ReadOnly = false;
             cgridcolumn28.Visible = false;
             cgridcolumn28.Width = 100;
-            cgridcolumn28.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn28.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn29._Increment = new decimal(new int[] {
             1,
             0,
@@ -882,7 +882,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn29.ReadOnly = false;
             cgridcolumn29.Visible = false;
             cgridcolumn29.Width = 100;
-            cgridcolumn29.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn29.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn30._Increment = new decimal(new int[] {
             1,
             0,
@@ -910,7 +910,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn30.ReadOnly = false;
             cgridcolumn30.Visible = false;
             cgridcolumn30.Width = 100;
-            cgridcolumn30.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn30.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cgridcolumn31._Increment = new decimal(new int[] {
             1,
             0,
@@ -938,7 +938,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn31.ReadOnly = false;
             cgridcolumn31.Visible = false;
             cgridcolumn31.Width = 100;
-            cgridcolumn31.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn31.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             ElteRio.Windows.CGridColumn cgridcolumn32 = new ElteRio.Windows.CGridColumn();
             cgridcolumn32._Increment = new decimal(new int[] {
             1,
@@ -967,7 +967,7 @@ namespace ElteRio.LinkedPOS
             cgridcolumn32.ReadOnly = true;
             cgridcolumn32.Visible = true;
             cgridcolumn32.Width = 100;
-            cgridcolumn32.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoFit;
+            cgridcolumn32.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridProducts._Columns = new ElteRio.Windows.CGridColumn[] {
         cgridcolumn1,
         cgridcolumn2,

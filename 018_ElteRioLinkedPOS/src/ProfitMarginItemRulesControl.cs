@@ -41,7 +41,7 @@ namespace ElteRio.LinkedPOS
         {
             // Denied users get an error message and an unchanged data source. The same check
             // guards create and edit.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)enPrivilege.POS_BO_View_Profit_Margin_Definitions }) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_ITEMS.PermissionIdPK }) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.EndUserInsufficientPrivileges.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.EndUserInsufficientPrivileges]));
                 return;
@@ -60,7 +60,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridProfitMarginDefinitions__OnNewButtonClicked(ref System.Data.DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)enPrivilege.POS_BO_Create_Profit_Margin_Definitio }) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_ITEM.PermissionIdPK }) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.EndUserInsufficientPrivileges.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.EndUserInsufficientPrivileges]));
                 return;
@@ -82,7 +82,7 @@ namespace ElteRio.LinkedPOS
             // This is cleared before the permission check so a denied edit does not trigger a grid
             // refresh. Refreshing is done explicitly below, only after OK.
             _ShouldRefreshGrid = false;
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)enPrivilege.POS_BO_Update_Profit_Margin_Definitions }) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ITEM.PermissionIdPK }) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.EndUserInsufficientPrivileges.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.EndUserInsufficientPrivileges]));
                 return;

@@ -543,7 +543,7 @@ namespace ElteRio.LinkedPOS
         0,
         0
       });
-      this.fldDiscountAmountOrPercent._NumericContentType = enDecimalContentType.Decimal;
+      this.fldDiscountAmountOrPercent._NumericContentType = enDecimalContentType.Default;
       this.fldDiscountAmountOrPercent._Value = new Decimal(new int[4]
       {
         0,
@@ -599,7 +599,7 @@ namespace ElteRio.LinkedPOS
       this.fldName._ValueForeColor = SystemColors.ControlText;
       this.fldName._ValueMaxLength = 50;
       this.fldName._ValueMinLength = 1;
-      this.fldName._ValueType = enTextBoxContentType.ASCIIOnly;
+      this.fldName._ValueType = enTextBoxContentType.Text;
       this.fldName.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       this.fldName.Dock = DockStyle.Top;
       this.fldName.IsInputTranslateable = true;

@@ -174,7 +174,7 @@ namespace ElteRio.LinkedPOS
       // A demo licence with no client mode blocks copying by disabling every move button and OK.
       // Cancel stays enabled so the dialog can still close.
       if (ObjectMode == enObjectMode.COPY && CLicenseInfo.INSTANCE.Edition == enEdition.DEMO &&
-          CLicenseInfo.INSTANCE.ClientMode == enLicenseProduct.NotSpecified)
+          CLicenseInfo.INSTANCE.ClientMode == enClientMode.Undefined)
       {
         btnMoveAvailableToSelected.Enabled = false;
         btnMoveAllAvailableToSelected.Enabled = false;
@@ -417,7 +417,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn1.AllowFilter = true;
       cGridColumn1.AllowSorting = true;
       cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.CT_UNICODE_TEXT;
+      cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       cGridColumn1.DataPropertyName = "ItemName";
       cGridColumn1.DisplayFormat = "";
       cGridColumn1.DisplayName = "NAME";
@@ -426,7 +426,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn1.ReadOnly = true;
       cGridColumn1.Visible = true;
       cGridColumn1.Width = 200;
-      cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.CWS_STATIC;
+      cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -445,7 +445,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn2.AllowFilter = true;
       cGridColumn2.AllowSorting = true;
       cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.CT_UNICODE_TEXT;
+      cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       cGridColumn2.DataPropertyName = "ItemCode";
       cGridColumn2.DisplayFormat = "";
       cGridColumn2.DisplayName = "CODE";
@@ -454,7 +454,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn2.ReadOnly = true;
       cGridColumn2.Visible = true;
       cGridColumn2.Width = 140;
-      cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.CWS_STATIC;
+      cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -474,7 +474,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn3.AllowFilter = true;
       cGridColumn3.AllowSorting = true;
       cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.CT_UNICODE_TEXT;
+      cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       cGridColumn3.DataPropertyName = "SearchAsType";
       cGridColumn3.DisplayFormat = "";
       cGridColumn3.DisplayName = "SEARCH";
@@ -483,7 +483,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn3.ReadOnly = true;
       cGridColumn3.Visible = true;
       cGridColumn3.Width = 0;
-      cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.CWS_STATIC;
+      cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       this.GridAvailableItems._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,
@@ -543,7 +543,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn4.AllowFilter = true;
       cGridColumn4.AllowSorting = true;
       cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.CT_UNICODE_TEXT;
+      cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       cGridColumn4.DataPropertyName = "ItemName";
       cGridColumn4.DisplayFormat = "";
       cGridColumn4.DisplayName = "NAME";
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn4.ReadOnly = true;
       cGridColumn4.Visible = true;
       cGridColumn4.Width = 200;
-      cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.CWS_STATIC;
+      cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       cGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -571,7 +571,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn5.AllowFilter = true;
       cGridColumn5.AllowSorting = true;
       cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.CT_UNICODE_TEXT;
+      cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       cGridColumn5.DataPropertyName = "ItemCode";
       cGridColumn5.DisplayFormat = "";
       cGridColumn5.DisplayName = "CODE";
@@ -580,7 +580,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn5.ReadOnly = true;
       cGridColumn5.Visible = true;
       cGridColumn5.Width = 140;
-      cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.CWS_STATIC;
+      cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       cGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -600,7 +600,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn6.AllowFilter = true;
       cGridColumn6.AllowSorting = true;
       cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-      cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.CT_UNICODE_TEXT;
+      cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
       cGridColumn6.DataPropertyName = "SearchAsType";
       cGridColumn6.DisplayFormat = "";
       cGridColumn6.DisplayName = "SEARCH";
@@ -609,7 +609,7 @@ namespace ElteRio.LinkedPOS
       cGridColumn6.ReadOnly = true;
       cGridColumn6.Visible = true;
       cGridColumn6.Width = 0;
-      cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.CWS_STATIC;
+      cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
       this.GridSelectedItems._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn4,
         cGridColumn5,

@@ -94,7 +94,7 @@ namespace ElteRio.LinkedPOS
         {
             // Purchase needs either Unrestricted or AccessPropertiesAndEquipment. Any other return
             // code shows the error and stops before the dialog opens.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enPermission.Unrestricted, enPermission.AccessPropertiesAndEquipment) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PROPERTY_DESIGNER.PermissionIdPK) != enReturnCode.Success)
             {
                 // The localized text is looked up by the return code's name. The MsgMap entry for
                 // the current language is the fallback.
@@ -237,7 +237,7 @@ namespace ElteRio.LinkedPOS
             colPurchasePrice.AllowFilter = true;
             colPurchasePrice.AllowSorting = true;
             colPurchasePrice.ContentAlign = HorizontalAlignment.Right;
-            colPurchasePrice.ContentType = enGridColumnContentType.Decimal;
+            colPurchasePrice.ContentType = enGridColumnContentType.NumberWithDecimal;
             colPurchasePrice.DataPropertyName = "PurchasePrice";
             colPurchasePrice.DisplayFormat = "0.00";
             colPurchasePrice.DisplayName = "PURCHASE_PRICE";
@@ -270,7 +270,7 @@ namespace ElteRio.LinkedPOS
             colSalePrice.AllowFilter = true;
             colSalePrice.AllowSorting = true;
             colSalePrice.ContentAlign = HorizontalAlignment.Right;
-            colSalePrice.ContentType = enGridColumnContentType.Decimal;
+            colSalePrice.ContentType = enGridColumnContentType.NumberWithDecimal;
             colSalePrice.DataPropertyName = "SalePrice";
             colSalePrice.DisplayFormat = "0.00";
             colSalePrice.DisplayName = "SALE_PRICE";

@@ -180,7 +180,7 @@ namespace ElteRio.LinkedPOS
             // btnCancelNormal
             // 
             this.btnCancelNormal._BorderRadius = 10;
-            this.btnCancelNormal._ButtonType = ElteRio.Windows.enButtonType.Cancel;
+            this.btnCancelNormal._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnCancelNormal._DisplayText = "";
             this.btnCancelNormal._WrapText = false;
             this.btnCancelNormal.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS
             // btnClearNormal
             // 
             this.btnClearNormal._BorderRadius = 10;
-            this.btnClearNormal._ButtonType = ElteRio.Windows.enButtonType.Clear;
+            this.btnClearNormal._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnClearNormal._DisplayText = "";
             this.btnClearNormal._WrapText = false;
             this.btnClearNormal.BackColor = System.Drawing.Color.Transparent;
@@ -453,7 +453,7 @@ namespace ElteRio.LinkedPOS
             // btn10
             // 
             this.btn10._BorderRadius = 10;
-            this.btn10._ButtonType = ElteRio.Windows.enButtonType.Grey;
+            this.btn10._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btn10._DisplayText = "";
             this.btn10._WrapText = false;
             this.btn10.BackColor = System.Drawing.SystemColors.ControlDark;
@@ -471,7 +471,7 @@ namespace ElteRio.LinkedPOS
             // btn20
             // 
             this.btn20._BorderRadius = 10;
-            this.btn20._ButtonType = ElteRio.Windows.enButtonType.Grey;
+            this.btn20._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btn20._DisplayText = "";
             this.btn20._WrapText = false;
             this.btn20.BackColor = System.Drawing.SystemColors.ControlDark;
@@ -489,7 +489,7 @@ namespace ElteRio.LinkedPOS
             // btn50
             // 
             this.btn50._BorderRadius = 10;
-            this.btn50._ButtonType = ElteRio.Windows.enButtonType.Grey;
+            this.btn50._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btn50._DisplayText = "";
             this.btn50._WrapText = false;
             this.btn50.BackColor = System.Drawing.SystemColors.ControlDark;
@@ -507,7 +507,7 @@ namespace ElteRio.LinkedPOS
             // btn100
             // 
             this.btn100._BorderRadius = 10;
-            this.btn100._ButtonType = ElteRio.Windows.enButtonType.Grey;
+            this.btn100._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btn100._DisplayText = "";
             this.btn100._WrapText = false;
             this.btn100.BackColor = System.Drawing.SystemColors.ControlDark;
@@ -525,7 +525,7 @@ namespace ElteRio.LinkedPOS
             // btn500
             // 
             this.btn500._BorderRadius = 10;
-            this.btn500._ButtonType = ElteRio.Windows.enButtonType.Grey;
+            this.btn500._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btn500._DisplayText = "";
             this.btn500._WrapText = false;
             this.btn500.BackColor = System.Drawing.SystemColors.ControlDark;
@@ -543,7 +543,7 @@ namespace ElteRio.LinkedPOS
             // btn1000
             // 
             this.btn1000._BorderRadius = 10;
-            this.btn1000._ButtonType = ElteRio.Windows.enButtonType.Grey;
+            this.btn1000._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btn1000._DisplayText = "";
             this.btn1000._WrapText = false;
             this.btn1000.BackColor = System.Drawing.SystemColors.ControlDark;
@@ -561,7 +561,7 @@ namespace ElteRio.LinkedPOS
             // btn5000
             // 
             this.btn5000._BorderRadius = 10;
-            this.btn5000._ButtonType = ElteRio.Windows.enButtonType.Grey;
+            this.btn5000._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btn5000._DisplayText = "";
             this.btn5000._WrapText = false;
             this.btn5000.BackColor = System.Drawing.SystemColors.ControlDark;
@@ -598,7 +598,7 @@ namespace ElteRio.LinkedPOS
             // btn7
             // 
             this.btn7._BorderRadius = 10;
-            this.btn7._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn7._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn7._DisplayText = "";
             this.btn7._WrapText = false;
             this.btn7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -617,7 +617,7 @@ namespace ElteRio.LinkedPOS
             // btn4
             // 
             this.btn4._BorderRadius = 10;
-            this.btn4._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn4._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn4._DisplayText = "";
             this.btn4._WrapText = false;
             this.btn4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -636,7 +636,7 @@ namespace ElteRio.LinkedPOS
             // btn1
             // 
             this.btn1._BorderRadius = 10;
-            this.btn1._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn1._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn1._DisplayText = "";
             this.btn1._WrapText = false;
             this.btn1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -655,7 +655,7 @@ namespace ElteRio.LinkedPOS
             // btn9
             // 
             this.btn9._BorderRadius = 10;
-            this.btn9._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn9._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn9._DisplayText = "";
             this.btn9._WrapText = false;
             this.btn9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -674,7 +674,7 @@ namespace ElteRio.LinkedPOS
             // btn8
             // 
             this.btn8._BorderRadius = 10;
-            this.btn8._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn8._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn8._DisplayText = "";
             this.btn8._WrapText = false;
             this.btn8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -693,7 +693,7 @@ namespace ElteRio.LinkedPOS
             // btn6
             // 
             this.btn6._BorderRadius = 10;
-            this.btn6._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn6._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn6._DisplayText = "";
             this.btn6._WrapText = false;
             this.btn6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -712,7 +712,7 @@ namespace ElteRio.LinkedPOS
             // btn5
             // 
             this.btn5._BorderRadius = 10;
-            this.btn5._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn5._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn5._DisplayText = "";
             this.btn5._WrapText = false;
             this.btn5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -731,7 +731,7 @@ namespace ElteRio.LinkedPOS
             // btn3
             // 
             this.btn3._BorderRadius = 10;
-            this.btn3._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn3._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn3._DisplayText = "";
             this.btn3._WrapText = false;
             this.btn3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -750,7 +750,7 @@ namespace ElteRio.LinkedPOS
             // btn2
             // 
             this.btn2._BorderRadius = 10;
-            this.btn2._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn2._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn2._DisplayText = "";
             this.btn2._WrapText = false;
             this.btn2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -769,7 +769,7 @@ namespace ElteRio.LinkedPOS
             // btn00
             // 
             this.btn00._BorderRadius = 10;
-            this.btn00._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn00._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn00._DisplayText = "";
             this.btn00._WrapText = false;
             this.btn00.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -788,7 +788,7 @@ namespace ElteRio.LinkedPOS
             // btnDot
             // 
             this.btnDot._BorderRadius = 10;
-            this.btnDot._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnDot._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnDot._DisplayText = "";
             this.btnDot._WrapText = false;
             this.btnDot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -808,7 +808,7 @@ namespace ElteRio.LinkedPOS
             // btn0
             // 
             this.btn0._BorderRadius = 10;
-            this.btn0._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btn0._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btn0._DisplayText = "";
             this.btn0._WrapText = false;
             this.btn0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1237,7 +1237,7 @@ namespace ElteRio.LinkedPOS
             // btnFxCancelNormal
             // 
             this.btnFxCancelNormal._BorderRadius = 10;
-            this.btnFxCancelNormal._ButtonType = ElteRio.Windows.enButtonType.Cancel;
+            this.btnFxCancelNormal._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnFxCancelNormal._DisplayText = "";
             this.btnFxCancelNormal._WrapText = false;
             this.btnFxCancelNormal.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1255,7 +1255,7 @@ namespace ElteRio.LinkedPOS
             // btnFxClearNormal
             // 
             this.btnFxClearNormal._BorderRadius = 10;
-            this.btnFxClearNormal._ButtonType = ElteRio.Windows.enButtonType.Clear;
+            this.btnFxClearNormal._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnFxClearNormal._DisplayText = "";
             this.btnFxClearNormal._WrapText = false;
             this.btnFxClearNormal.BackColor = System.Drawing.Color.Transparent;
@@ -1389,7 +1389,7 @@ namespace ElteRio.LinkedPOS
             // btnFx7
             // 
             this.btnFx7._BorderRadius = 10;
-            this.btnFx7._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx7._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx7._DisplayText = "";
             this.btnFx7._WrapText = false;
             this.btnFx7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1408,7 +1408,7 @@ namespace ElteRio.LinkedPOS
             // btnFx4
             // 
             this.btnFx4._BorderRadius = 10;
-            this.btnFx4._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx4._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx4._DisplayText = "";
             this.btnFx4._WrapText = false;
             this.btnFx4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1427,7 +1427,7 @@ namespace ElteRio.LinkedPOS
             // btnFx1
             // 
             this.btnFx1._BorderRadius = 10;
-            this.btnFx1._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx1._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx1._DisplayText = "";
             this.btnFx1._WrapText = false;
             this.btnFx1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1446,7 +1446,7 @@ namespace ElteRio.LinkedPOS
             // btnFx9
             // 
             this.btnFx9._BorderRadius = 10;
-            this.btnFx9._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx9._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx9._DisplayText = "";
             this.btnFx9._WrapText = false;
             this.btnFx9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1465,7 +1465,7 @@ namespace ElteRio.LinkedPOS
             // btnFx8
             // 
             this.btnFx8._BorderRadius = 10;
-            this.btnFx8._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx8._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx8._DisplayText = "";
             this.btnFx8._WrapText = false;
             this.btnFx8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1484,7 +1484,7 @@ namespace ElteRio.LinkedPOS
             // btnFx6
             // 
             this.btnFx6._BorderRadius = 10;
-            this.btnFx6._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx6._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx6._DisplayText = "";
             this.btnFx6._WrapText = false;
             this.btnFx6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1503,7 +1503,7 @@ namespace ElteRio.LinkedPOS
             // btnFx5
             // 
             this.btnFx5._BorderRadius = 10;
-            this.btnFx5._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx5._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx5._DisplayText = "";
             this.btnFx5._WrapText = false;
             this.btnFx5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1522,7 +1522,7 @@ namespace ElteRio.LinkedPOS
             // btnFx3
             // 
             this.btnFx3._BorderRadius = 10;
-            this.btnFx3._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx3._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx3._DisplayText = "";
             this.btnFx3._WrapText = false;
             this.btnFx3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1541,7 +1541,7 @@ namespace ElteRio.LinkedPOS
             // btnFx2
             // 
             this.btnFx2._BorderRadius = 10;
-            this.btnFx2._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx2._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx2._DisplayText = "";
             this.btnFx2._WrapText = false;
             this.btnFx2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1560,7 +1560,7 @@ namespace ElteRio.LinkedPOS
             // btnFx00
             // 
             this.btnFx00._BorderRadius = 10;
-            this.btnFx00._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx00._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx00._DisplayText = "";
             this.btnFx00._WrapText = false;
             this.btnFx00.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1579,7 +1579,7 @@ namespace ElteRio.LinkedPOS
             // btnFxDot
             // 
             this.btnFxDot._BorderRadius = 10;
-            this.btnFxDot._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFxDot._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFxDot._DisplayText = "";
             this.btnFxDot._WrapText = false;
             this.btnFxDot.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));
@@ -1599,7 +1599,7 @@ namespace ElteRio.LinkedPOS
             // btnFx0
             // 
             this.btnFx0._BorderRadius = 10;
-            this.btnFx0._ButtonType = ElteRio.Windows.enButtonType.Normal;
+            this.btnFx0._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnFx0._DisplayText = "";
             this.btnFx0._WrapText = false;
             this.btnFx0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(141)))), ((int)(((byte)(213)))));

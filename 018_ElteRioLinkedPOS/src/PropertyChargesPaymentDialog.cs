@@ -575,7 +575,7 @@ namespace ElteRio.LinkedPOS
                     TableLayoutControlCollection tblCtrls = tblFxPaymentMethods.Controls;
                     tblCtrls.Add(btnFxCurrency = new ButtonFlat()
                     {
-                        _ButtonType = enButtonType.Custom,
+                        _ButtonType = enButtonType.Default,
                         _BorderRadius = 0,
                         Padding = new Padding(0),
                         Margin = new Padding(0),

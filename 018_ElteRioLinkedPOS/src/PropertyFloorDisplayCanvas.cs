@@ -200,7 +200,7 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = "PropertyReservationStatusIdFK",
-                    ContentType = enGridColumnContentType.DropDown,
+                    ContentType = enGridColumnContentType.ComboBox,
                     Operator = "In"
                 };
                 foreach (var _filter in _PropertyReservationStatus)
@@ -212,7 +212,7 @@ namespace ElteRio.LinkedPOS
                 List<VMPropertyReservations> _VMPropertyReservations = null;
                 // Reservations are fetched for all floors; the loops below keep only rows whose
                 // PropertyFloorId equals this floor.
-                CClientContext.Current.LinkedPOS.GetPropertyReservations(_Filters.Transform(), false, out _VMPropertyReservations);
+                CClientContext.Current.LinkedPOS.GetPropertyReservations(_Filters.Transform(), false, ref _VMPropertyReservations);
                 if (_VMPropertyReservations?.Count > 0)
                 {
                     _Filters = new List<CFilter>();
@@ -221,18 +221,18 @@ namespace ElteRio.LinkedPOS
                     {
                         CLRDataType = typeof(int).ToString(),
                         ColumnName = "OrderSourceTypeIdFK",
-                        ContentType = enGridColumnContentType.DropDown,
+                        ContentType = enGridColumnContentType.ComboBox,
                         Operator = "EqualTo"
                     };
-                    filter_OrderSourceTypeIdFK.Values.Add(((int)CDBConstant.OrderSourceType.FloorPlanner).ToString());
-                    filter_OrderSourceTypeIdFK.Values.Add(((int)CDBConstant.OrderSourceType.FloorPlanner).ToString());
+                    filter_OrderSourceTypeIdFK.Values.Add(((int)enRestuOrderSourceType.Property).ToString());
+                    filter_OrderSourceTypeIdFK.Values.Add(((int)enRestuOrderSourceType.Property).ToString());
                     _Filters.Add(filter_OrderSourceTypeIdFK);
 
                     var filter_FloorId = new CFilter()
                     {
                         CLRDataType = typeof(int).ToString(),
                         ColumnName = "FloorId",
-                        ContentType = enGridColumnContentType.DropDown,
+                        ContentType = enGridColumnContentType.ComboBox,
                         Operator = "EqualTo"
                     };
                     filter_FloorId.Values.Add(this.PropertyFloorId.ToString());
@@ -243,17 +243,17 @@ namespace ElteRio.LinkedPOS
                     {
                         CLRDataType = typeof(int).ToString(),
                         ColumnName = "RestuOrderStatusIdFK",
-                        ContentType = enGridColumnContentType.DropDown,
+                        ContentType = enGridColumnContentType.ComboBox,
                         Operator = "EqualTo"
                     };
-                    filter_RestuOrderStatusIdFK.Values.Add(((int)CDBConstant.OrderStatus.Pending).ToString());
-                    filter_RestuOrderStatusIdFK.Values.Add(((int)CDBConstant.OrderStatus.Pending).ToString());
+                    filter_RestuOrderStatusIdFK.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
+                    filter_RestuOrderStatusIdFK.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
                     _Filters.Add(filter_RestuOrderStatusIdFK);
 
                     List<VMRestuOrder> _RestuOrders = null;
                     // Pending orders from the floor planner on this floor; each seated room is
                     // matched to its order by TableOrRoomId equal to PropertyUnitId.
-                    CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _RestuOrders, _Filters.Transform());
+                    CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref _RestuOrders, _Filters.Transform());
 
                     // Records units already marked occupied so the reserved pass below cannot
                     // overwrite them.

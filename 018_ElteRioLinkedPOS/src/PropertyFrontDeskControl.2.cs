@@ -109,7 +109,7 @@ namespace ElteRio.LinkedPOS
 			}
 
 			List<VMLSTPropertyServices> vmpslist = new List<VMLSTPropertyServices>();
-			if (CClientContext.Current.LinkedPOS.GetPropertyServicesList(out vmpslist) == enReturnCode.OK)
+			if (CClientContext.Current.LinkedPOS.GetPropertyServicesList(ref vmpslist) == enReturnCode.OK)
 			{
 				// Service buttons are shown in alphabetical order of service name. Each button
 				// keeps its service item in Tag for the click handler.
@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS
 					ButtonFlat btnService = new ButtonFlat
 					{
 						Size = new System.Drawing.Size(115, 85),
-						_ButtonType = enButtonType.HighlightMedium,
+						_ButtonType = enButtonType.Info,
 						_TranslationEnabled = false,
 						Text = vmpsitem.PropertyServiceName,
 						_WrapText = true,
@@ -234,7 +234,7 @@ namespace ElteRio.LinkedPOS
 			_filter = new CFilter
 			{
 				ColumnName = "PropertyReservationStatusIdFK",
-				ContentType = enGridColumnContentType.List,
+				ContentType = enGridColumnContentType.ComboBox,
 				CLRDataType = typeof(Int32).ToString(),
 				Operator = CFilterOperator.EqualTo
 			};
@@ -244,7 +244,7 @@ namespace ElteRio.LinkedPOS
 			_filter = new CFilter
 			{
 				ColumnName = "ReserveTo",
-				ContentType = enGridColumnContentType.DateAndTime,
+				ContentType = enGridColumnContentType.DateTime,
 				CLRDataType = typeof(DateTime).ToString(),
 				Operator = CFilterOperator.Between
 			};
@@ -255,7 +255,7 @@ namespace ElteRio.LinkedPOS
 			_filterList.Add(_filter);
 
 			DataTable dtblOverdueReservations = null;
-			CClientContext.Current.LinkedPOS.GetPropertyReservations(_filterList == null ? null : _filterList.Transform(), false, out dtblOverdueReservations);
+			CClientContext.Current.LinkedPOS.GetPropertyReservations(_filterList == null ? null : _filterList.Transform(), false, ref dtblOverdueReservations);
 
 			if (dtblOverdueReservations != null &&
 				dtblOverdueReservations.Rows.Count > 0)
@@ -288,7 +288,7 @@ namespace ElteRio.LinkedPOS
 			_filter = new CFilter
 			{
 				ColumnName = "PropertyReservationStatusIdFK",
-				ContentType = enGridColumnContentType.List,
+				ContentType = enGridColumnContentType.ComboBox,
 				CLRDataType = typeof(Int32).ToString(),
 				Operator = CFilterOperator.EqualTo
 			};
@@ -298,7 +298,7 @@ namespace ElteRio.LinkedPOS
 			_filter = new CFilter
 			{
 				ColumnName = "ReserveFrom",
-				ContentType = enGridColumnContentType.DateAndTime,
+				ContentType = enGridColumnContentType.DateTime,
 				CLRDataType = typeof(DateTime).ToString(),
 				Operator = CFilterOperator.Between
 			};
@@ -308,7 +308,7 @@ namespace ElteRio.LinkedPOS
 			_filterList.Add(_filter);
 
 			dtblOverdueReservations = null;
-			CClientContext.Current.LinkedPOS.GetPropertyReservations(_filterList == null ? null : _filterList.Transform(), false, out dtblOverdueReservations);
+			CClientContext.Current.LinkedPOS.GetPropertyReservations(_filterList == null ? null : _filterList.Transform(), false, ref dtblOverdueReservations);
 
 			if (dtblOverdueReservations != null &&
 				dtblOverdueReservations.Rows.Count > 0)
@@ -493,7 +493,7 @@ namespace ElteRio.LinkedPOS
 			{
 				CLRDataType = typeof(Int32).ToString(),
 				ColumnName = "PropertyReservationStatusIdFK",
-				ContentType = enGridColumnContentType.List,
+				ContentType = enGridColumnContentType.ComboBox,
 				Operator = CFilterOperator.In
 			};
 			_resrvationStatus.Values.Add(((int)enPropertyReservationStatus.CheckIn).ToString());
@@ -502,7 +502,7 @@ namespace ElteRio.LinkedPOS
 			_filterList.Add(_resrvationStatus);
 
 			List<VMPropertyReservations> vmlist = null;
-			CClientContext.Current.LinkedPOS.GetPropertyReservations(_filterList == null ? null : _filterList.Transform(), false, out vmlist);
+			CClientContext.Current.LinkedPOS.GetPropertyReservations(_filterList == null ? null : _filterList.Transform(), false, ref vmlist);
 
 			if (vmlist?.Count > 0)
 			{

@@ -585,7 +585,7 @@ namespace ElteRio.LinkedPOS
             filtersList.Add(new CFilter()
             {
                 ColumnName = "PropertyReservationStatusIdFK",
-                ContentType = enGridColumnContentType.Static,
+                ContentType = enGridColumnContentType.Text,
                 CLRDataType = typeof(int).ToString(),
                 Operator = "In",
                 Values =

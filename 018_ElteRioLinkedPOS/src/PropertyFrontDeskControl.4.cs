@@ -45,7 +45,7 @@ namespace ElteRio.LinkedPOS
                         {
                             CLRDataType = typeof(int).ToString(),
                             ColumnName = "PropertyReservationStatusIdFK",
-                            ContentType = enGridColumnContentType.Integer,
+                            ContentType = enGridColumnContentType.Number,
                             Operator = "In"
                         };
             // Reservation status ids that block a unit
@@ -61,7 +61,7 @@ namespace ElteRio.LinkedPOS
             // Only reservations whose PropertyReservationStatusIdFK is 1 or 2 are fetched, so
             // reservations in any other status never block a unit. The out list may come back
             // null, which the null-conditional FindAll below allows for.
-            CClientContext.Current.LinkedPOS.GetPropertyReservations(filters?.Transform(), false, out existingReservations);
+            CClientContext.Current.LinkedPOS.GetPropertyReservations(filters?.Transform(), false, ref existingReservations);
 
             VMPropertyReservations existingReservation = null;
 
@@ -545,7 +545,7 @@ namespace ElteRio.LinkedPOS
             this.GridPropertyCharges.Rows.Clear();
             this.GridGuestPayments.Rows.Clear();
 
-            CClientContext.Current.LinkedPOS.GetPropertyReservation(_PropertyReservationId, out m_PropertyReservation);
+            CClientContext.Current.LinkedPOS.GetPropertyReservation(_PropertyReservationId, ref m_PropertyReservation);
             if (m_PropertyReservation == null)
             {
                 return;
@@ -566,7 +566,7 @@ namespace ElteRio.LinkedPOS
 
             // Guest is replaced only when the account lookup succeeds and returns an account. The
             // customer label always uses AccountName from the reservation.
-            if (CClientContext.Current.LinkedPOS.GetAccount(m_PropertyReservation.AccountIdFK, out m_Account) == enReturnCode.ER_OK && m_Account != null)
+            if (CClientContext.Current.LinkedPOS.GetAccount(m_PropertyReservation.AccountIdFK, ref m_Account) == enReturnCode.ER_OK && m_Account != null)
             {
                 m_PropertyReservation.Guest = m_Account;
             }

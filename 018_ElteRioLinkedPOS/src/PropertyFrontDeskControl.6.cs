@@ -38,10 +38,10 @@ namespace ElteRio.LinkedPOS
                 FieldName = "OrderSourceTypeIdFK",
                 ContentType = enContentType.Key,
                 CLRDataType = typeof(int).ToString(),
-                Operator = enSearchOperators.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
-            filterOrderSrc.Values.Add(((int)enOrderSourceType.PropertyManagement).ToString());
-            filterOrderSrc.Values.Add(((int)enOrderSourceType.PropertyManagement).ToString());
+            filterOrderSrc.Values.Add(((int)enRestuOrderSourceType.Property).ToString());
+            filterOrderSrc.Values.Add(((int)enRestuOrderSourceType.Property).ToString());
             filters.Add(filterOrderSrc);
 
             CDFilter filterFloor = new CDFilter()
@@ -49,7 +49,7 @@ namespace ElteRio.LinkedPOS
                 FieldName = "FloorId",
                 ContentType = enContentType.Key,
                 CLRDataType = typeof(int).ToString(),
-                Operator = enSearchOperators.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filterFloor.Values.Add(this.m_PropertyReservation.PropertyFloorId.ToString());
             filterFloor.Values.Add(this.m_PropertyReservation.PropertyFloorId.ToString());
@@ -60,7 +60,7 @@ namespace ElteRio.LinkedPOS
                 FieldName = "TableOrRoomId",
                 ContentType = enContentType.Key,
                 CLRDataType = typeof(int).ToString(),
-                Operator = enSearchOperators.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filterUnit.Values.Add(this.m_PropertyReservation.PropertyUnitId.ToString());
             filterUnit.Values.Add(this.m_PropertyReservation.PropertyUnitId.ToString());
@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS
                 FieldName = "RestuOrderStatusIdFK",
                 ContentType = enContentType.Key,
                 CLRDataType = typeof(int).ToString(),
-                Operator = enSearchOperators.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filterStatus.Values.Add(((int)enRestuOrderStatus.Open).ToString());
             filterStatus.Values.Add(((int)enRestuOrderStatus.Open).ToString());
@@ -174,7 +174,7 @@ namespace ElteRio.LinkedPOS
             // before leaving.
             if (m_PropertyReservation.PaidSettled < m_PropertyReservation.GrandTotal)
             {
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissions.BorrowInvoice, (ushort)enPermissions.InvoiceCreation) != enReturnCode.Success)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_SALE_ORDER.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_SALE_ORDER.PermissionIdPK) != enReturnCode.Success)
                 {
                     Msg.Err(CLocale.GetTextByName("ERR_BORROW_INVOICE_ACCESS_DENIED", "You do not have permissions to create borrow Invoice."));
                     if (m_PropertyReservation.AppliedLoyaltyDiscountRuleList.Count > 0)
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS
                     if (!string.IsNullOrWhiteSpace(m_PropertyReservation.AccountIdFK) && string.Compare(m_PropertyReservation.AccountIdFK, POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, true) != 0)
                     {
                         string[] accountList = new string[] { m_PropertyReservation.AccountIdFK };
-                        CClientContext.Current.LinkedPOS.GetAccountStatement(accountList, out accountStatement);
+                        CClientContext.Current.LinkedPOS.GetAccountStatement(accountList, ref accountStatement);
                     }
                 }
 
@@ -242,7 +242,7 @@ namespace ElteRio.LinkedPOS
                     decimal availableCredit = accountStatement.Credits - accountStatement.Debits - m_PropertyReservation.UnpaidUnsettled;
 
                     VMAccounts account = null;
-                    CClientContext.Current.LinkedPOS.GetAccount(m_PropertyReservation.AccountIdFK, out account);
+                    CClientContext.Current.LinkedPOS.GetAccount(m_PropertyReservation.AccountIdFK, ref account);
                     // The limit is enforced only when the account is found and has a credit limit
                     // above zero. A null or zero limit never blocks check-out.
                     if (account != null)

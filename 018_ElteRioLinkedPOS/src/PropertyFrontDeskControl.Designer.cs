@@ -1271,7 +1271,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn57.AllowFilter = true;
             cGridColumn57.AllowSorting = true;
             cGridColumn57.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn57.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn57.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn57.DataPropertyName = "ReservationNumber";
             cGridColumn57.DisplayFormat = "0";
             cGridColumn57.DisplayName = "SER#";

@@ -182,6 +182,22 @@ namespace ElteRio.LinkedPOS
                 return;
             }
 
+            // The unit must be free for the chosen nights: no other checked-in or reserved stay
+            // on it may overlap them.
+            List<VMPropertyReservations> stays = new List<VMPropertyReservations>();
+            CClientContext.Current.LinkedPOS.GetPropertyReservationOnly(PropertyFloorId, PropertyUnitId,
+                new enPropertyReservationStatus[] { enPropertyReservationStatus.CheckedIn, enPropertyReservationStatus.Reserved }, ref stays, "ReservationNumber");
+            VMPropertyReservations clash = stays?.FirstOrDefault(r =>
+                string.Compare(r.PropertyReservationIdPK, PropertyReservation?.PropertyReservationIdPK, true) != 0
+                && r.ReserveFrom.Date < fldReserveTo._Value.Value.Date
+                && r.ReserveTo.Date > fldReserveFrom._Value.Value.Date);
+            if (clash != null)
+            {
+                Msg.Err(string.Format(CLocale.GetTextByName("ERR_UNIT_NOT_AVAILABLE", "The unit is taken from {0} to {1} (reservation {2})."),
+                    CFormatHelper.FormDateTime(clash.ReserveFrom, CLocale.DateFormat), CFormatHelper.FormDateTime(clash.ReserveTo, CLocale.DateFormat), clash.ReservationNumber), this);
+                return;
+            }
+
             DateTime now = CUtility.GetCurrentDateTime();
             bool isNew = PropertyReservation == null || PropertyReservation.Action == enAction.Add;
             VMPropertyReservations reservation = PropertyReservation ?? new VMPropertyReservations();

@@ -257,7 +257,7 @@ namespace ElteRio.LinkedPOS
 			this.fldOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldOrderNumber._ValueMaxLength = 50;
 			this.fldOrderNumber._ValueMinLength = 0;
-			this.fldOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+			this.fldOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldOrderNumber.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.fldOrderNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -322,7 +322,7 @@ namespace ElteRio.LinkedPOS
 			this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldReferenceNumber._ValueMaxLength = 50;
 			this.fldReferenceNumber._ValueMinLength = 0;
-			this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+			this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.fldReferenceNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -525,7 +525,7 @@ namespace ElteRio.LinkedPOS
 			0,
 			0,
 			0});
-			this.fldTotalQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+			this.fldTotalQuantity._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
 			this.fldTotalQuantity._ReadOnly = true;
 			this.fldTotalQuantity._Value = new decimal(new int[] {
 			0,
@@ -587,7 +587,7 @@ namespace ElteRio.LinkedPOS
 			0,
 			0,
 			0});
-			this.fldGrandTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+			this.fldGrandTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
 			this.fldGrandTotal._ReadOnly = true;
 			this.fldGrandTotal._Value = new decimal(new int[] {
 			0,
@@ -635,7 +635,7 @@ namespace ElteRio.LinkedPOS
 			0,
 			0,
 			0});
-			this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+			this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
 			this.fldSubTotal._ReadOnly = true;
 			this.fldSubTotal._Value = new decimal(new int[] {
 			0,
@@ -684,7 +684,7 @@ namespace ElteRio.LinkedPOS
 			0,
 			0,
 			0});
-			this.fldTaxOrTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+			this.fldTaxOrTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
 			this.fldTaxOrTax._ReadOnly = true;
 			this.fldTaxOrTax._Value = new decimal(new int[] {
 			0,

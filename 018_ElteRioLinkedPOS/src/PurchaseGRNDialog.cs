@@ -165,7 +165,7 @@ namespace ElteRio.LinkedPOS
 			GridGRNItems.AddColumn(new iGridEx.iGridColDef() { HeaderText = CLocale.GetTextByName("COL_ITEM_TOTAL"), Key = "ItemTotal", DataPropertyName = "ItemTotal", Width = 100, TextAlignment = iGContentAlignment.MiddleRight, ReadOnly = true,
 				DataFormat = "0." + "".PadLeft(CLocale.DigitsAfterDecimalInAmount, '0') });
 
-			GridGRNItems.AddColumn(new iGridEx.iGridColDef() { HeaderText = CLocale.GetTextByName("COL_EXPIRY_DATE"), Key = "ExpiryDate", DataPropertyName = "ExpiryDate", Width = 100, TextAlignment = iGContentAlignment.MiddleRight, ReadOnly = m_IsReadOnly, ContentType = enGridColumnContentType.DateTimePicker_WithCheckBox });
+			GridGRNItems.AddColumn(new iGridEx.iGridColDef() { HeaderText = CLocale.GetTextByName("COL_EXPIRY_DATE"), Key = "ExpiryDate", DataPropertyName = "ExpiryDate", Width = 100, TextAlignment = iGContentAlignment.MiddleRight, ReadOnly = m_IsReadOnly, ContentType = enGridColumnContentType.DateTime });
 
 			GridGRNItems.AddColumn(new iGridEx.iGridColDef() { HeaderText = CLocale.GetTextByName("COL_RACK"), Key = "ItemRack", DataPropertyName = "ItemRack", Width = 100, TextAlignment = iGContentAlignment.MiddleLeft, ReadOnly = true });
 

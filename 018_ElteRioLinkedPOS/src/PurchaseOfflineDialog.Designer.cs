@@ -252,7 +252,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOrderNumber._ValueMaxLength = 50;
             this.fldOrderNumber._ValueMinLength = 0;
-            this.fldOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            this.fldOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldOrderNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldOrderNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 50;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldReferenceNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -431,7 +431,7 @@ namespace ElteRio.LinkedPOS
                 this.m_PurchaseOrder = new VMPurchaseOrders()
                 {
                     Action = enAction.Insert,
-					PurchaseOrderStatusIdFK = (int)PO_ORDER_STATUS.Open,
+					PurchaseOrderStatusIdFK = (int)enPurchaseOrderStatus.NEW,
                     PurchaseOrderIdPK = Guid.NewGuid().ToString(),
                     PurchaseOrderNumber = this.fldOrderNumber._Value
                 };
@@ -487,7 +487,7 @@ namespace ElteRio.LinkedPOS
 
                 // For returned orders the button becomes the purchase-return action. Its enabled
                 // state then depends only on the order type, overriding the state set just above.
-                if (m_PurchaseOrder.PurchaseOrderStatusIdFK.Value == (int)PO_ORDER_STATUS.Return)
+                if (m_PurchaseOrder.PurchaseOrderStatusIdFK.Value == (int)enPurchaseOrderStatus.RETURNED)
                 {
                     btnMarkAsCompleted.Text = "PURCHASE_RETURN";
                     btnMarkAsCompleted.Enabled = m_PurchaseOrder.OrderTypeIdFK == (int)enOrderType.Purchase;
@@ -600,8 +600,8 @@ namespace ElteRio.LinkedPOS
                 btnPrint.Visible = false;
                 btnSave.Visible = false;
                 // New and Edit on the GRN grid are offered only while the order is open.
-                btnNew.Visible = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)PO_ORDER_STATUS.Open;
-                btnEdit.Visible = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)PO_ORDER_STATUS.Open;
+                btnNew.Visible = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)enPurchaseOrderStatus.NEW;
+                btnEdit.Visible = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)enPurchaseOrderStatus.NEW;
                 GridGRN.RefreshCurrentPage(false);
             }
             else
@@ -609,7 +609,7 @@ namespace ElteRio.LinkedPOS
                 btnMarkAsCompleted.Visible = true;
                 // Here the button depends only on status. CalculateTotal additionally requires a
                 // subtotal above zero.
-                btnMarkAsCompleted.Enabled = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)PO_ORDER_STATUS.Open;
+                btnMarkAsCompleted.Enabled = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)enPurchaseOrderStatus.NEW;
                 btnPrint.Visible = true;
                 btnSave.Visible = true;
             }
@@ -1028,7 +1028,7 @@ namespace ElteRio.LinkedPOS
                 fldSubTotal._Value = m_PurchaseOrder.GrandSubTotal;
                 fldTaxOrTax._Value = m_PurchaseOrder.GrandTaxAmount;
                 fldGrandTotal._Value = m_PurchaseOrder.GrandTotal;
-                btnMarkAsCompleted.Enabled = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)PO_ORDER_STATUS.Open && fldSubTotal._Value > 0.0M;
+                btnMarkAsCompleted.Enabled = m_PurchaseOrder.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)enPurchaseOrderStatus.NEW && fldSubTotal._Value > 0.0M;
             });
 
             // Any recalculation counts as an unsaved change, which blocks printing of open orders
@@ -1141,7 +1141,7 @@ namespace ElteRio.LinkedPOS
                     return;
                 }
 
-                if (grnList.Exists(grn => grn.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)PO_ORDER_STATUS.Open)
+                if (grnList.Exists(grn => grn.PurchaseOrderStatusIdFK.GetValueOrDefault() == (int)enPurchaseOrderStatus.NEW)
                     )
                 {
                     Msg.Err(CLocale.GetTextByName("ERR_ONE_OR_MORE_GRN_OPEN",
@@ -1153,7 +1153,7 @@ namespace ElteRio.LinkedPOS
             // These values are set on the in-memory order before the call and are not reverted if
             // the call fails.
             m_PurchaseOrder.OrderTypeIdFK = (int)(enOrderType.Purchase);
-            m_PurchaseOrder.PurchaseOrderStatusIdFK = (int)(PO_ORDER_STATUS.Final);
+            m_PurchaseOrder.PurchaseOrderStatusIdFK = (int)(enPurchaseOrderStatus.COMPLETED);
             m_PurchaseOrder.CompletedByUserProfileId = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
             m_PurchaseOrder.CompletedByUserId = CClientContext.Current.LinkedPOS.CurrentUser.UserUUID;
             m_PurchaseOrder.CompletedOnDateTime = CDT.GetCurrentDateTime();
@@ -1265,7 +1265,7 @@ namespace ElteRio.LinkedPOS
 
 
             // Orders that are no longer open can be printed without saving.
-            if (m_IsDirty && m_PurchaseOrder.PurchaseOrderStatusIdFK == (int)PO_ORDER_STATUS.Open)
+            if (m_IsDirty && m_PurchaseOrder.PurchaseOrderStatusIdFK == (int)enPurchaseOrderStatus.NEW)
             {
                 Msg.Warn(CLocale.GetTextByName("WARN_SAVE_BEFORE_PRINT", "Please save changes and then try to print."));
                 return;
@@ -1492,7 +1492,7 @@ namespace ElteRio.LinkedPOS
                 // successfully.
                 if (PurchaseAutoOrder != null)
                 {
-                    PurchaseAutoOrder.PurchaseAutoOrderStatusIdFK = ((int)(POAutomationStat.Complete));
+                    PurchaseAutoOrder.PurchaseAutoOrderStatusIdFK = ((int)(enPurchaseAutoOrderStatus.COMPLETED));
                     PurchaseAutoOrder.ModifiedByUserId = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
                     PurchaseAutoOrder.ModifiedByUserName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
                     PurchaseAutoOrder.ModifiedOnDateTime = CUtility.GetCurrentDateTime();
@@ -1869,7 +1869,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOrderNumber._ValueMaxLength = 50;
             this.fldOrderNumber._ValueMinLength = 0;
-            this.fldOrderNumber._ValueType = enTextBoxContentType.Any;
+            this.fldOrderNumber._ValueType = enTextBoxContentType.Text;
             this.fldOrderNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldOrderNumber.Dock = DockStyle.Fill;
             this.fldOrderNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1933,7 +1933,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 50;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = enTextBoxContentType.Any;
+            this.fldReferenceNumber._ValueType = enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = DockStyle.Fill;
             this.fldReferenceNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2281,7 +2281,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn2.ContentType = enGridColumnContentType.Integer;
+            cGridColumn2.ContentType = enGridColumnContentType.Number;
             cGridColumn2.DataPropertyName = "TotalQuantity";
             cGridColumn2.DisplayFormat = "0";
             cGridColumn2.DisplayName = "TOTAL_QUANTITY";
@@ -2298,7 +2298,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn3.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn3.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn3.DataPropertyName = "GrandSubTotal";
             cGridColumn3.DisplayFormat = "0.00";
             cGridColumn3.DisplayName = "SUB_TOTAL";
@@ -2315,7 +2315,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn4.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "GrandTaxAmount";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "TAX_VAT";
@@ -2332,7 +2332,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn5.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn5.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn5.DataPropertyName = "GrandTotal";
             cGridColumn5.DisplayFormat = "0.00";
             cGridColumn5.DisplayName = "GRAND_TOTAL";

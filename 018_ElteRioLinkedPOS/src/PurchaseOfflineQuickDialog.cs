@@ -533,7 +533,7 @@ namespace ElteRio.LinkedPOS
                     this.m_PurchaseOrder.Action = enAction.Create;
 
                     this.m_PurchaseOrder.PurchaseOrderIdPK = Guid.NewGuid().ToString();
-                    this.m_PurchaseOrder.OrderTypeIdFK = (int)enPurchaseOrderType.Normal;
+                    this.m_PurchaseOrder.OrderTypeIdFK = (int)enOrderType.OFFLINE;
                     this.m_PurchaseOrder.PurchaseOrderNumber = this.fldOrderNumber._Value.ToString();
                     this.m_PurchaseOrder.ReferenceNumber = this.fldReferenceNumber._Value;
                     this.m_PurchaseOrder.OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice;
@@ -1216,7 +1216,7 @@ namespace ElteRio.LinkedPOS
             this.fldItemName._ValueForeColor = SystemColors.ControlText;
             this.fldItemName._ValueMaxLength = 100;
             this.fldItemName._ValueMinLength = 1;
-            this.fldItemName._ValueType = enTextBoxContentType.Any;
+            this.fldItemName._ValueType = enTextBoxContentType.Text;
             this.fldItemName.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldItemName.Dock = DockStyle.Top;
             this.fldItemName.IsInputTranslateable = true;
@@ -1255,7 +1255,7 @@ namespace ElteRio.LinkedPOS
             this.fldItemCode._ValueForeColor = SystemColors.ControlText;
             this.fldItemCode._ValueMaxLength = 100;
             this.fldItemCode._ValueMinLength = 0;
-            this.fldItemCode._ValueType = enTextBoxContentType.Any;
+            this.fldItemCode._ValueType = enTextBoxContentType.Text;
             this.fldItemCode.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldItemCode.Dock = DockStyle.Top;
             this.fldItemCode.IsInputTranslateable = true;
@@ -1401,7 +1401,7 @@ namespace ElteRio.LinkedPOS
             // 
             this.fldBatchExpiry._AutoSetToday = true;
             this.fldBatchExpiry._CustomFormat = "dd/MM/yyyy";
-            this.fldBatchExpiry._DisplayFormat = enDateTimeDisplayFormat.Date;
+            this.fldBatchExpiry._DisplayFormat = enDateTimeDisplayFormat.System;
             this.fldBatchExpiry._LabelText = "EXPIRY_DATE";
             this.fldBatchExpiry._ReadOnly = false;
             this.fldBatchExpiry._Value = new DateTime(2020, 10, 24, 0, 0, 0, 0);
@@ -1475,7 +1475,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 100;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = enTextBoxContentType.Any;
+            this.fldReferenceNumber._ValueType = enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = DockStyle.Top;
             this.fldReferenceNumber.IsInputTranslateable = true;
@@ -1513,7 +1513,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderNumber._ValueForeColor = SystemColors.ControlText;
             this.fldOrderNumber._ValueMaxLength = 100;
             this.fldOrderNumber._ValueMinLength = 0;
-            this.fldOrderNumber._ValueType = enTextBoxContentType.Any;
+            this.fldOrderNumber._ValueType = enTextBoxContentType.Text;
             this.fldOrderNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.fldOrderNumber.Dock = DockStyle.Top;
             this.fldOrderNumber.IsInputTranslateable = true;

@@ -1408,7 +1408,7 @@ namespace ElteRio.LinkedPOS
                 m_PurchaseOrder.PurchaseOrderNumber = fldOrderNumber._Value;
                 m_PurchaseOrder.ReferenceNumber = fldReferenceNumber._Value;
                 // Saved orders are stored with the quotation order type.
-                m_PurchaseOrder.OrderTypeIdFK = (int)enSaleOrderType._Quotation;
+                m_PurchaseOrder.OrderTypeIdFK = (int)enOrderType.OFFLINE;
 
                 // The office id is taken as it is here, without the fallback to 1 used when
                 // approving.

@@ -340,7 +340,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn1.DataPropertyName = "SerialNumber";
             cGridColumn1.DisplayFormat = "0";
             cGridColumn1.DisplayName = "SER_NO";
@@ -349,7 +349,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 50;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -377,7 +377,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 100;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -405,7 +405,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 150;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn4._DecimalPlaces = 2;
             cGridColumn4._Increment = new decimal(new int[] {
             5,
@@ -425,7 +425,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "PricePerUnit";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "UNIT_PRICE";
@@ -434,7 +434,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 85;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn5._DecimalPlaces = 2;
             cGridColumn5._Increment = new decimal(new int[] {
             5,
@@ -454,7 +454,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn5.DataPropertyName = "PriceTaxAmount";
             cGridColumn5.DisplayFormat = "0.00";
             cGridColumn5.DisplayName = "UNIT_TAX";
@@ -463,7 +463,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 80;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn6._DecimalPlaces = 2;
             cGridColumn6._Increment = new decimal(new int[] {
             5,
@@ -483,7 +483,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "PriceNetPerUnit";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "UNIT_NET_PRICE";
@@ -492,7 +492,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 100;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn7._Increment = new decimal(new int[] {
             1,
             0,
@@ -520,7 +520,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 150;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn8._DecimalPlaces = 2;
             cGridColumn8._Increment = new decimal(new int[] {
             5,
@@ -540,7 +540,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn8.DataPropertyName = "ItemSubTotal";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "SUB_TOTAL";
@@ -549,7 +549,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 100;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn9._DecimalPlaces = 2;
             cGridColumn9._Increment = new decimal(new int[] {
             5,
@@ -569,7 +569,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn9.DataPropertyName = "ItemTaxableSubTotal";
             cGridColumn9.DisplayFormat = "0.00";
             cGridColumn9.DisplayName = "ITEM_TAXABLE_SUBTOTAL";
@@ -578,7 +578,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.ReadOnly = true;
             cGridColumn9.Visible = false;
             cGridColumn9.Width = 100;
-            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn10._DecimalPlaces = 2;
             cGridColumn10._Increment = new decimal(new int[] {
             5,
@@ -598,7 +598,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn10.DataPropertyName = "ItemTotalTax";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "TAX_VAT";
@@ -607,7 +607,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.ReadOnly = true;
             cGridColumn10.Visible = true;
             cGridColumn10.Width = 100;
-            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn11._DecimalPlaces = 2;
             cGridColumn11._Increment = new decimal(new int[] {
             5,
@@ -627,7 +627,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn11.DataPropertyName = "ItemTotal";
             cGridColumn11.DisplayFormat = "0.00";
             cGridColumn11.DisplayName = "ITEM_TOTAL";
@@ -636,7 +636,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.ReadOnly = true;
             cGridColumn11.Visible = true;
             cGridColumn11.Width = 100;
-            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             cGridColumn12._Increment = new decimal(new int[] {
             1,
             0,
@@ -664,7 +664,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.ReadOnly = true;
             cGridColumn12.Visible = true;
             cGridColumn12.Width = 125;
-            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Explicit;
+            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridPurchaseOrderItems._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,
@@ -745,7 +745,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldGrandTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldGrandTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldGrandTotal._ReadOnly = true;
             this.fldGrandTotal._Value = new decimal(new int[] {
             0,
@@ -792,7 +792,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldSubTotal._ReadOnly = true;
             this.fldSubTotal._Value = new decimal(new int[] {
             0,
@@ -841,7 +841,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldTaxOrTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldTaxOrTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldTaxOrTax._ReadOnly = true;
             this.fldTaxOrTax._Value = new decimal(new int[] {
             0,

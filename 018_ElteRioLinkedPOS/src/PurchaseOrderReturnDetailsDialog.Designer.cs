@@ -174,7 +174,7 @@ namespace ElteRio.LinkedPOS
             this.fldSaleOrderNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSaleOrderNumber._ValueMaxLength = 100;
             this.fldSaleOrderNumber._ValueMinLength = 1;
-            this.fldSaleOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            this.fldSaleOrderNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSaleOrderNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSaleOrderNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSaleOrderNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
             this.fldSupplier._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSupplier._ValueMaxLength = 100;
             this.fldSupplier._ValueMinLength = 1;
-            this.fldSupplier._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            this.fldSupplier._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSupplier.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSupplier.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSupplier.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
@@ -336,7 +336,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "PricePerUnit";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "PRICE";
@@ -365,7 +365,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn5.DataPropertyName = "PriceTaxAmount";
             cGridColumn5.DisplayFormat = "0.00";
             cGridColumn5.DisplayName = "UNIT_TAX";
@@ -394,7 +394,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "PriceNetPerUnit";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "UNIT_NET_PRICE";
@@ -422,7 +422,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn7.DataPropertyName = "PurchasedQuantity";
             cGridColumn7.DisplayFormat = "0";
             cGridColumn7.DisplayName = "RECEIVED";
@@ -450,7 +450,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn8.DataPropertyName = "ReturnedQuantity";
             cGridColumn8.DisplayFormat = "0";
             cGridColumn8.DisplayName = "RETURN";
@@ -479,7 +479,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn9.DataPropertyName = "ReturnedItemSubTotal";
             cGridColumn9.DisplayFormat = "0.00";
             cGridColumn9.DisplayName = "SUB_TOTAL";
@@ -508,7 +508,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn10.DataPropertyName = "ReturnedItemTotalTax";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "TAX_VAT";
@@ -537,7 +537,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn11.DataPropertyName = "ReturnedItemTotal";
             cGridColumn11.DisplayFormat = "0.00";
             cGridColumn11.DisplayName = "ITEM_TOTAL";
@@ -640,7 +640,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldGrandTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldGrandTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldGrandTotal._ReadOnly = true;
             this.fldGrandTotal._Value = new decimal(new int[] {
             0,
@@ -688,7 +688,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldSubTotal._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldSubTotal._ReadOnly = true;
             this.fldSubTotal._Value = new decimal(new int[] {
             0,
@@ -736,7 +736,7 @@ namespace ElteRio.LinkedPOS
             -1,
             -1,
             -2147483648});
-            this.fldTaxOrVAT._NumericContentType = ElteRio.Windows.enDecimalContentType.Currency;
+            this.fldTaxOrVAT._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldTaxOrVAT._ReadOnly = true;
             this.fldTaxOrVAT._Value = new decimal(new int[] {
             0,
@@ -776,7 +776,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 100;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldComments.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);

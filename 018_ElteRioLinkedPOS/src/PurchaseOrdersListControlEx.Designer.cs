@@ -50,7 +50,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.LocalizationString, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.Translated, 
 		DataPropertyName = "PurchaseOrderNumber", 
 		DisplayFormat = "", 
 		DisplayName = "ORDER_NUMBER", 
@@ -59,7 +59,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 125, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_Increment = new decimal(new int[] {
@@ -80,7 +80,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.LocalizationString, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.Translated, 
 		DataPropertyName = "ReferenceNumber", 
 		DisplayFormat = "", 
 		DisplayName = "REFERENCE_NUMBER", 
@@ -89,7 +89,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 125, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_Increment = new decimal(new int[] {
@@ -110,7 +110,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.LocalizationString, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.Translated, 
 		DataPropertyName = "PurchasedFromAccountName", 
 		DisplayFormat = "", 
 		DisplayName = "SUPPLIER", 
@@ -119,7 +119,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 200, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_Increment = new decimal(new int[] {
@@ -140,7 +140,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.NUMBER, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.Number, 
 		DataPropertyName = "TotalQuantity", 
 		DisplayFormat = "0", 
 		DisplayName = "TOTAL_QUANTITY", 
@@ -149,7 +149,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 100, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_Increment = new decimal(new int[] {
@@ -179,7 +179,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 125, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_DecimalPlaces = 2, 
@@ -201,7 +201,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.DECIMAL, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal, 
 		DataPropertyName = "GrandSubTotal", 
 		DisplayFormat = "0.00", 
 		DisplayName = "SUB_TOTAL", 
@@ -210,7 +210,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 100, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_DecimalPlaces = 2, 
@@ -232,7 +232,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.DECIMAL, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal, 
 		DataPropertyName = "GrandTaxAmount", 
 		DisplayFormat = "0.00", 
 		DisplayName = "TAX_VAT", 
@@ -241,7 +241,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 100, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_DecimalPlaces = 2, 
@@ -263,7 +263,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Right, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.DECIMAL, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal, 
 		DataPropertyName = "GrandTotal", 
 		DisplayFormat = "0.00", 
 		DisplayName = "TOTAL", 
@@ -272,7 +272,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 100, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_Increment = new decimal(new int[] {
@@ -293,7 +293,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.LocalizationString, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.Translated, 
 		DataPropertyName = "PurchaseOrderStatusName", 
 		DisplayFormat = "", 
 		DisplayName = "STATUS", 
@@ -302,7 +302,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 100, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}, 
 		new ElteRio.Windows.CGridColumn() { 
 		_Increment = new decimal(new int[] {
@@ -323,7 +323,7 @@ partial class PurchaseOrdersListControlEx {
 		AllowFilter = true, 
 		AllowSorting = true, 
 		ContentAlign = System.Windows.Forms.HorizontalAlignment.Left, 
-		ContentType = ElteRio.Windows.enGridColumnContentType.LocalizationString, 
+		ContentType = ElteRio.Windows.enGridColumnContentType.Translated, 
 		DataPropertyName = "OrderTypeName", 
 		DisplayFormat = "", 
 		DisplayName = "TYPE", 
@@ -332,7 +332,7 @@ partial class PurchaseOrdersListControlEx {
 		ReadOnly = true, 
 		Visible = true, 
 		Width = 100, 
-		WidthStyle = ElteRio.Windows.enColumnWidthStyle.AbsoluteWidth
+		WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed
 		}
 		};
 		this.GridPurchases._HeadingText = "PURCHASES";

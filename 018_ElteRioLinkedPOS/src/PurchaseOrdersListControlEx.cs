@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS {
 		{
             // The user is refused before the row is examined whenever the permission check does
             // not return OK.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { enPermission.LINKEDPOS_BRPO_BRANCHES, enPermission.LINKEDPOS_BRPO_EDITOR }) != enReturnCode.OK) {
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PURCHASE_ORDERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_PURCHASE_ORDER.PermissionIdPK }) != enReturnCode.OK) {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.BizActionDenied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.BizActionDenied]), null);
                 return;
             }
@@ -190,7 +190,7 @@ namespace ElteRio.LinkedPOS {
 
 		private void GridPurchases__OnPrintData( List<CFilter> filtersList )
 		{
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { enPermission.LINKEDPOS_BRPO_BRANCHES, enPermission.LINKEDPOS_BRPO_EDITOR }) != enReturnCode.OK) {
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PURCHASE_ORDERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_PURCHASE_ORDER.PermissionIdPK }) != enReturnCode.OK) {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.BizActionDenied.ToString(), ElteRio.LinkedPOS.Exceptions.MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.BizActionDenied]), null);
                 return;
             }

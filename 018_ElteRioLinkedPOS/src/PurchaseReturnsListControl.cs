@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn4.ContentType = enGridColumnContentType.Integer;
+            cGridColumn4.ContentType = enGridColumnContentType.Number;
             cGridColumn4.DataPropertyName = "TotalQuantity";
             cGridColumn4.DisplayFormat = "0";
             cGridColumn4.DisplayName = "TOTAL_QUANTITY";
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn5.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn5.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn5.DataPropertyName = "GrandSubTotal";
             cGridColumn5.DisplayFormat = "0.00";
             cGridColumn5.DisplayName = "SUB_TOTAL";
@@ -193,7 +193,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn6.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "GrandTaxAmount";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "TAX_VAT";
@@ -210,7 +210,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = HorizontalAlignment.Right;
-            cGridColumn7.ContentType = enGridColumnContentType.Decimal;
+            cGridColumn7.ContentType = enGridColumnContentType.NumberWithDecimal;
             cGridColumn7.DataPropertyName = "GrandTotal";
             cGridColumn7.DisplayFormat = "0.00";
             cGridColumn7.DisplayName = "TOTAL";

@@ -481,7 +481,7 @@ namespace ElteRio.LinkedPOS
                 this.QuotationItemsGrid.ObjectMode = enObjectMode.Edit;
                 this.QuotationItemsGrid.Quotation = this.m_Quotation;
                 VMAccounts cust = null;
-                CClientContext.Current.LinkedPOS.GetAccount(this.m_Quotation.AccountIdFK, out cust);
+                CClientContext.Current.LinkedPOS.GetAccount(this.m_Quotation.AccountIdFK, ref cust);
                 fldCustomerSelection.Customer.AccountIdPK = this.m_Quotation.AccountIdFK;
                 fldCustomerSelection.Customer.AccountName = this.m_Quotation.AccountName;
                 fldCustomerSelection.lblCustomerName.Text = this.m_Quotation.AccountName;
@@ -1100,7 +1100,7 @@ namespace ElteRio.LinkedPOS
                     {
                         try
                         {
-                            retCode = CClientContext.Current.LinkedPOS.ConvertQuotationToSaleOrder(this.m_Quotation, out _SaleOrder);
+                            retCode = CClientContext.Current.LinkedPOS.ConvertQuotationToSaleOrder(this.m_Quotation, ref _SaleOrder);
                         }
                         catch (Exception exp) { CLoggingHelper.INSTANCE.Write(exp); Msg.Err(exp.Message); }
                         finally { WaitDialog.HideWaitDialog(); }
@@ -2070,7 +2070,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderReference._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOrderReference._ValueMaxLength = 100;
             this.fldOrderReference._ValueMinLength = 0;
-            this.fldOrderReference._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldOrderReference._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldOrderReference.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldOrderReference.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldOrderReference.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

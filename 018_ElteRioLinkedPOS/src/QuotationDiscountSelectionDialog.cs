@@ -586,7 +586,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn3.DataPropertyName = "TotDisAmntCalc";
             // The amount column is always formatted with 2 decimals, whatever the locale's amount
             // digits.

@@ -224,7 +224,7 @@ namespace ElteRio.LinkedPOS
             fldTermsAndConditions._ValueForeColor = SystemColors.ControlText;
             fldTermsAndConditions._ValueMaxLength = 2000;
             fldTermsAndConditions._ValueMinLength = 0;
-            fldTermsAndConditions._ValueType = enTextBoxContentType.Multiline;
+            fldTermsAndConditions._ValueType = enTextBoxContentType.Text;
             fldTermsAndConditions.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldTermsAndConditions.Dock = DockStyle.Top;
             fldTermsAndConditions.Location = new Point(6, 50);

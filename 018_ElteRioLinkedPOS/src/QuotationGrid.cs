@@ -228,7 +228,7 @@ namespace ElteRio.LinkedPOS
         {
             if (_Item != null) {
                 // Only an Edit-mode quotation whose status is not Open refuses new items.
-                if(this.ObjectMode == enObjectMode.Edit && this.m_Quotation.QuotationStatusIdFK != (byte)enQuotationStatus.Open) {
+                if(this.ObjectMode == enObjectMode.Edit && this.m_Quotation.QuotationStatusIdFK != (byte)enQutationStatus.Open) {
                     Msg.Warn(CLocale.GetTextByName("WARN_QUOTATION_NOT_OPEN_ITEM_NOT_MODIFIED", "Item cannot be modified because Quotation is not Open."));
                     return;
                 }
@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS
                 SOIT.PriceTaxAmount = 0.0m;
                 SOIT.PriceDiscountAmount = 0.0m;
 
-                if ((_Item.PriceInclusiveTaxes & (int)enTriState.Yes) == (int)enTriState.Yes) {
+                if ((_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == (int)enPriceInclusiveTaxes.SaleTax) {
                     CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(SOIT, applyForUnitPrice: false, applyForItemSubTotal : true);
                 }
 
@@ -467,7 +467,7 @@ namespace ElteRio.LinkedPOS
                     if (quotationItem.HasCustomizedOrderTaxRules != 1) {
                         quotationItem.AppliedTaxRuleList.Clear();
                     }
-                    if ((quotationItem.Item.PriceInclusiveTaxes & (int)enTriState.Yes) == (int)enTriState.Yes) {
+                    if ((quotationItem.Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == (int)enPriceInclusiveTaxes.SaleTax) {
                         CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(quotationItem, applyForUnitPrice: false, applyForItemSubTotal: true);
                     }
                     else {
@@ -767,7 +767,7 @@ namespace ElteRio.LinkedPOS
             if ((columnIndex == (int)CELL_INDEX_PRCE || columnIndex == (int)CELL_INDEX_DISC) && rowIndex >= 0) {
                 // Changing the price or discount by double-click requires the Administrator or
                 // LineItemDiscount role.
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)enUserRole.Administrator, (ushort)enUserRole.LineItemDiscount }) != enReturnCode.Success) {
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_GRANT_CUSTOM_DISCOUNTS.PermissionIdPK }) != enReturnCode.Success) {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_USER_IS_NOT_AUTHORIZED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_USER_IS_NOT_AUTHORIZED]));
                     return;
                 }
@@ -802,12 +802,12 @@ namespace ElteRio.LinkedPOS
 
             // Editing a unit price requires the Administrator or UnitPrice role. The edit is
             // cancelled before the editor can change the value.
-            if (cell.ColumnIndex == (int)CELL_INDEX_PRCE &&  CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)enUserRole.Administrator, (ushort)enUserRole.UnitPrice }) != enReturnCode.Success) {
+            if (cell.ColumnIndex == (int)CELL_INDEX_PRCE &&  CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { (ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_PRICE_IN_SALES_ORDER.PermissionIdPK }) != enReturnCode.Success) {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_USER_IS_NOT_AUTHORIZED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_USER_IS_NOT_AUTHORIZED]));
                 GridQuotationItems.CancelEdit();
                 return;
             }
-            else if(this.ObjectMode == enObjectMode.Edit  && m_Quotation.QuotationStatusIdFK != (byte)enQuotationStatus.Open) {
+            else if(this.ObjectMode == enObjectMode.Edit  && m_Quotation.QuotationStatusIdFK != (byte)enQutationStatus.Open) {
                 Msg.Warn(CLocale.GetTextByName("WARN_QUOTATION_NOT_OPEN_ITEM_NOT_ADDED", "Item cannot be edited because Quotation is not Open."));
                 return;
             }
@@ -1031,7 +1031,7 @@ namespace ElteRio.LinkedPOS
             }
             // When the Yes bit of PriceInclusiveTaxes is set, only the price-inclusive path runs.
             // Otherwise only the ordinary tax rules run, so the two never both apply to one line.
-            if ((quotationItem.Item.PriceInclusiveTaxes & (int)enTriState.Yes) == (int)enTriState.Yes) {
+            if ((quotationItem.Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == (int)enPriceInclusiveTaxes.SaleTax) {
                 CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(quotationItem, applyForUnitPrice: false, applyForItemSubTotal: true);
             }
             else {

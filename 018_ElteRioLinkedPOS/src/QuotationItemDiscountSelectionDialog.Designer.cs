@@ -187,7 +187,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn3.DataPropertyName = "TotDisAmntCalc";
             cGridColumn3.DisplayFormat = "0.00";
             cGridColumn3.DisplayName = "AMOUNT";
@@ -249,7 +249,7 @@ namespace ElteRio.LinkedPOS
             this.fldPercentDiscount._Mandatory = false;
             this.fldPercentDiscount._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldPercentDiscount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldPercentDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            this.fldPercentDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldPercentDiscount._ShowOnScreenNumPad = true;
             this.fldPercentDiscount._Value = new decimal(new int[] { 0, 0, 0, 131072 });
             this.fldPercentDiscount._ValueForeColor = System.Drawing.SystemColors.ControlText;
@@ -339,7 +339,7 @@ namespace ElteRio.LinkedPOS
             this.fldFixedDiscount._Mandatory = false;
             this.fldFixedDiscount._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.fldFixedDiscount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldFixedDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Positive;
+            this.fldFixedDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldFixedDiscount._ShowOnScreenNumPad = true;
             this.fldFixedDiscount._Value = new decimal(new int[] { 0, 0, 0, 131072 });
             this.fldFixedDiscount._ValueForeColor = System.Drawing.SystemColors.ControlText;

@@ -68,12 +68,12 @@ namespace ElteRio.LinkedPOS
 
             fldPercentDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
             fldPercentDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
-            fldPercentDiscount._NumericContentType = enDecimalContentType.Positive;
+            fldPercentDiscount._NumericContentType = enDecimalContentType.Default;
             fldPercentDiscount.Enabled = false;
 
             fldFixedDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
             fldFixedDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
-            fldFixedDiscount._NumericContentType = enDecimalContentType.Positive;
+            fldFixedDiscount._NumericContentType = enDecimalContentType.Default;
             fldFixedDiscount.Enabled = false;
 
             // The step of the up and down buttons follows the locale's amount decimals. For

@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS
             subTotalColumn.AllowFilter = true;
             subTotalColumn.AllowSorting = true;
             subTotalColumn.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            subTotalColumn.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            subTotalColumn.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             subTotalColumn.DataPropertyName = "GrandSubTotal";
             subTotalColumn.DisplayFormat = "0.00";
             subTotalColumn.DisplayName = "SUB_TOTAL";
@@ -89,7 +89,7 @@ namespace ElteRio.LinkedPOS
             discountColumn.AllowFilter = true;
             discountColumn.AllowSorting = true;
             discountColumn.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            discountColumn.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            discountColumn.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             discountColumn.DataPropertyName = "GrandDiscountAmount";
             discountColumn.DisplayFormat = "0.00";
             discountColumn.DisplayName = "DISCOUNT";
@@ -106,7 +106,7 @@ namespace ElteRio.LinkedPOS
             taxColumn.AllowFilter = true;
             taxColumn.AllowSorting = true;
             taxColumn.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            taxColumn.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            taxColumn.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             taxColumn.DataPropertyName = "GrandTaxAmount";
             taxColumn.DisplayFormat = "0.00";
             taxColumn.DisplayName = "TAX";
@@ -123,7 +123,7 @@ namespace ElteRio.LinkedPOS
             totalColumn.AllowFilter = true;
             totalColumn.AllowSorting = true;
             totalColumn.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            totalColumn.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            totalColumn.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             totalColumn.DataPropertyName = "GrandTotal";
             totalColumn.DisplayFormat = "0.00";
             totalColumn.DisplayName = "TOTAL";

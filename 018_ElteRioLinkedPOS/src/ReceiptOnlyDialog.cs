@@ -1049,7 +1049,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldBalanceAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Money;
+            this.fldBalanceAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldBalanceAmount._ReadOnly = true;
             this.fldBalanceAmount._Value = new decimal(new int[] {
             0,
@@ -1102,7 +1102,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldReceivedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Money;
+            this.fldReceivedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldReceivedAmount._Value = new decimal(new int[] {
             0,
             0,
@@ -1154,7 +1154,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldDueAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Money;
+            this.fldDueAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Amount;
             this.fldDueAmount._ReadOnly = true;
             this.fldDueAmount._Value = new decimal(new int[] {
             0,

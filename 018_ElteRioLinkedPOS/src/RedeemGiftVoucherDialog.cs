@@ -77,21 +77,21 @@ namespace ElteRio.LinkedPOS
 
             // A voucher counts as expired by either its date or its status. The comparison
             // includes the time of day.
-            if (m_GiftVoucher.GiftVoucherSoldExpiryDate < CDT.GetCurrentDateTime() || m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherStatus.Expired)
+            if (m_GiftVoucher.GiftVoucherSoldExpiryDate < CDT.GetCurrentDateTime() || m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.Expired)
             {
                 fldCanBeRedeemed._Value = CLocale.GetTextByName("NO", "No");
                 Msg.Err(CLocale.GetTextByName("ERR_GIFT_VOUCHER_EXPIRED", "Gift Voucher has expired."));
                 return;
             }
 
-            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherStatus.Redeemed)
+            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.Redeemed)
             {
                 fldCanBeRedeemed._Value = CLocale.GetTextByName("NO", "No");
                 Msg.Err(CLocale.GetTextByName("ERR_GIFT_VOUCHER_ALREADY_REDEEMED", "Gift Voucher has already been redeemed."));
                 return;
             }
 
-            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherStatus.Cancelled)
+            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.Cancelled)
             {
                 fldCanBeRedeemed._Value = CLocale.GetTextByName("NO", "No");
                 Msg.Err(CLocale.GetTextByName("ERR_GIFT_VOUCHER_CANCELLED", "Gift Voucher has been cancelled."));

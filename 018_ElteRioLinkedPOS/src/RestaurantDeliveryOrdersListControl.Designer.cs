@@ -62,7 +62,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 125,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -91,7 +91,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 200,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -120,7 +120,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 100,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -149,7 +149,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 100,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -178,7 +178,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 150,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -207,7 +207,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 175,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -236,7 +236,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 100,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -265,7 +265,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 175,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -294,7 +294,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 100,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -323,7 +323,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 100,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn() {
         AllowFilter = true,
         AllowSorting = true,
@@ -352,7 +352,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 100,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels}};
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed}};
             this.dgvOrdersList._HeadingText = "DELIVERY";
             this.dgvOrdersList._SelectedFilter = null;
             this.dgvOrdersList._ShowDefaultImageButton = false;

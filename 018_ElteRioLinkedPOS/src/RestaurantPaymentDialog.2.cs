@@ -67,7 +67,7 @@ namespace ElteRio.LinkedPOS
             ctrlItemsSplitSummary.PaidAmount = 0.0M;
             ctrlItemsSplitSummary.BalanceAmount = m_DueAmount;
 
-            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrderId, null, out m_RestuOrder);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrderId, null, ref m_RestuOrder);
             CalculateTotal();
 
             btn0.Focus();
@@ -219,7 +219,7 @@ namespace ElteRio.LinkedPOS
             // reused as is.
             if (vmMultiCurrencies == null || vmMultiCurrencies.Count == 0)
             {
-                CClientContext.Current.LinkedPOS.GetForeignCurrencies(out vmMultiCurrencies);
+                CClientContext.Current.LinkedPOS.GetForeignCurrencies(ref vmMultiCurrencies);
             }
 
             // Rows 0 to 2 of the foreign currency table are not used for currency buttons.
@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS
                 {
                     btnFxPayment = new ButtonFlat
                     {
-                        _ButtonType = enButtonType.PrimaryButton,
+                        _ButtonType = enButtonType.Info,
                         _BorderRadius = 0,
                         Padding = new Padding(0),
                         Margin = new Padding(0),

@@ -270,7 +270,7 @@ namespace ElteRio.LinkedPOS
             // btnClearNormal
             // 
             this.btnClearNormal._BorderRadius = 10;
-            this.btnClearNormal._ButtonType = ElteRio.Windows.enButtonType.Information;
+            this.btnClearNormal._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnClearNormal._DisplayText = "";
             this.btnClearNormal._WrapText = false;
             this.btnClearNormal.BackColor = System.Drawing.Color.Transparent;
@@ -672,7 +672,7 @@ namespace ElteRio.LinkedPOS
             // btn7
             // 
             this.btn7._BorderRadius = 10;
-            this.btn7._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn7._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn7._DisplayText = "";
             this.btn7._WrapText = false;
             this.btn7.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -691,7 +691,7 @@ namespace ElteRio.LinkedPOS
             // btn4
             // 
             this.btn4._BorderRadius = 10;
-            this.btn4._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn4._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn4._DisplayText = "";
             this.btn4._WrapText = false;
             this.btn4.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -710,7 +710,7 @@ namespace ElteRio.LinkedPOS
             // btn1
             // 
             this.btn1._BorderRadius = 10;
-            this.btn1._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn1._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn1._DisplayText = "";
             this.btn1._WrapText = false;
             this.btn1.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -729,7 +729,7 @@ namespace ElteRio.LinkedPOS
             // btn9
             // 
             this.btn9._BorderRadius = 10;
-            this.btn9._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn9._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn9._DisplayText = "";
             this.btn9._WrapText = false;
             this.btn9.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -748,7 +748,7 @@ namespace ElteRio.LinkedPOS
             // btn8
             // 
             this.btn8._BorderRadius = 10;
-            this.btn8._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn8._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn8._DisplayText = "";
             this.btn8._WrapText = false;
             this.btn8.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -767,7 +767,7 @@ namespace ElteRio.LinkedPOS
             // btn6
             // 
             this.btn6._BorderRadius = 10;
-            this.btn6._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn6._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn6._DisplayText = "";
             this.btn6._WrapText = false;
             this.btn6.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -786,7 +786,7 @@ namespace ElteRio.LinkedPOS
             // btn5
             // 
             this.btn5._BorderRadius = 10;
-            this.btn5._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn5._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn5._DisplayText = "";
             this.btn5._WrapText = false;
             this.btn5.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -805,7 +805,7 @@ namespace ElteRio.LinkedPOS
             // btn3
             // 
             this.btn3._BorderRadius = 10;
-            this.btn3._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn3._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn3._DisplayText = "";
             this.btn3._WrapText = false;
             this.btn3.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -824,7 +824,7 @@ namespace ElteRio.LinkedPOS
             // btn2
             // 
             this.btn2._BorderRadius = 10;
-            this.btn2._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn2._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn2._DisplayText = "";
             this.btn2._WrapText = false;
             this.btn2.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -843,7 +843,7 @@ namespace ElteRio.LinkedPOS
             // btn00
             // 
             this.btn00._BorderRadius = 10;
-            this.btn00._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn00._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn00._DisplayText = "";
             this.btn00._WrapText = false;
             this.btn00.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -862,7 +862,7 @@ namespace ElteRio.LinkedPOS
             // btnDot
             // 
             this.btnDot._BorderRadius = 10;
-            this.btnDot._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnDot._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnDot._DisplayText = "";
             this.btnDot._WrapText = false;
             this.btnDot.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -882,7 +882,7 @@ namespace ElteRio.LinkedPOS
             // btn0
             // 
             this.btn0._BorderRadius = 10;
-            this.btn0._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btn0._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btn0._DisplayText = "";
             this.btn0._WrapText = false;
             this.btn0.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -1333,7 +1333,7 @@ namespace ElteRio.LinkedPOS
             // btnEqualSplitClear
             // 
             this.btnEqualSplitClear._BorderRadius = 10;
-            this.btnEqualSplitClear._ButtonType = ElteRio.Windows.enButtonType.Information;
+            this.btnEqualSplitClear._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnEqualSplitClear._DisplayText = "";
             this.btnEqualSplitClear._WrapText = false;
             this.btnEqualSplitClear.BackColor = System.Drawing.Color.Transparent;
@@ -1546,7 +1546,7 @@ namespace ElteRio.LinkedPOS
             // btnItemsSplitClear
             // 
             this.btnItemsSplitClear._BorderRadius = 10;
-            this.btnItemsSplitClear._ButtonType = ElteRio.Windows.enButtonType.Information;
+            this.btnItemsSplitClear._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnItemsSplitClear._DisplayText = "";
             this.btnItemsSplitClear._WrapText = false;
             this.btnItemsSplitClear.BackColor = System.Drawing.Color.Transparent;
@@ -2071,7 +2071,7 @@ namespace ElteRio.LinkedPOS
             // btnFxClearNormal
             // 
             this.btnFxClearNormal._BorderRadius = 10;
-            this.btnFxClearNormal._ButtonType = ElteRio.Windows.enButtonType.Information;
+            this.btnFxClearNormal._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFxClearNormal._DisplayText = "";
             this.btnFxClearNormal._WrapText = false;
             this.btnFxClearNormal.BackColor = System.Drawing.Color.Transparent;
@@ -2205,7 +2205,7 @@ namespace ElteRio.LinkedPOS
             // btnFx7
             // 
             this.btnFx7._BorderRadius = 10;
-            this.btnFx7._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx7._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx7._DisplayText = "";
             this.btnFx7._WrapText = false;
             this.btnFx7.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2224,7 +2224,7 @@ namespace ElteRio.LinkedPOS
             // btnFx4
             // 
             this.btnFx4._BorderRadius = 10;
-            this.btnFx4._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx4._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx4._DisplayText = "";
             this.btnFx4._WrapText = false;
             this.btnFx4.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2243,7 +2243,7 @@ namespace ElteRio.LinkedPOS
             // btnFx1
             // 
             this.btnFx1._BorderRadius = 10;
-            this.btnFx1._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx1._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx1._DisplayText = "";
             this.btnFx1._WrapText = false;
             this.btnFx1.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2262,7 +2262,7 @@ namespace ElteRio.LinkedPOS
             // btnFx9
             // 
             this.btnFx9._BorderRadius = 10;
-            this.btnFx9._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx9._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx9._DisplayText = "";
             this.btnFx9._WrapText = false;
             this.btnFx9.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2281,7 +2281,7 @@ namespace ElteRio.LinkedPOS
             // btnFx8
             // 
             this.btnFx8._BorderRadius = 10;
-            this.btnFx8._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx8._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx8._DisplayText = "";
             this.btnFx8._WrapText = false;
             this.btnFx8.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2300,7 +2300,7 @@ namespace ElteRio.LinkedPOS
             // btnFx6
             // 
             this.btnFx6._BorderRadius = 10;
-            this.btnFx6._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx6._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx6._DisplayText = "";
             this.btnFx6._WrapText = false;
             this.btnFx6.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2319,7 +2319,7 @@ namespace ElteRio.LinkedPOS
             // btnFx5
             // 
             this.btnFx5._BorderRadius = 10;
-            this.btnFx5._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx5._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx5._DisplayText = "";
             this.btnFx5._WrapText = false;
             this.btnFx5.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2338,7 +2338,7 @@ namespace ElteRio.LinkedPOS
             // btnFx3
             // 
             this.btnFx3._BorderRadius = 10;
-            this.btnFx3._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx3._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx3._DisplayText = "";
             this.btnFx3._WrapText = false;
             this.btnFx3.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2357,7 +2357,7 @@ namespace ElteRio.LinkedPOS
             // btnFx2
             // 
             this.btnFx2._BorderRadius = 10;
-            this.btnFx2._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx2._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx2._DisplayText = "";
             this.btnFx2._WrapText = false;
             this.btnFx2.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2376,7 +2376,7 @@ namespace ElteRio.LinkedPOS
             // btnFx00
             // 
             this.btnFx00._BorderRadius = 10;
-            this.btnFx00._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx00._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx00._DisplayText = "";
             this.btnFx00._WrapText = false;
             this.btnFx00.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2395,7 +2395,7 @@ namespace ElteRio.LinkedPOS
             // btnFxDot
             // 
             this.btnFxDot._BorderRadius = 10;
-            this.btnFxDot._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFxDot._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFxDot._DisplayText = "";
             this.btnFxDot._WrapText = false;
             this.btnFxDot.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);
@@ -2415,7 +2415,7 @@ namespace ElteRio.LinkedPOS
             // btnFx0
             // 
             this.btnFx0._BorderRadius = 10;
-            this.btnFx0._ButtonType = ElteRio.Windows.enButtonType.Primary;
+            this.btnFx0._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnFx0._DisplayText = "";
             this.btnFx0._WrapText = false;
             this.btnFx0.BackColor = System.Drawing.Color.FromArgb(21, 141, 213);

@@ -516,7 +516,7 @@ namespace ElteRio.LinkedPOS
                                 ButtonFlat buttonFlat = new ButtonFlat
                                 {
                                     Size = new Size(115, 85),
-                                    _ButtonType = enButtonType.SalePlaceHolder,
+                                    _ButtonType = enButtonType.Default,
                                     _TranslationEnabled = false,
                                     Text = allSellableItemsAndProductsById.ItemName,
                                     _WrapText = true,
@@ -562,7 +562,7 @@ namespace ElteRio.LinkedPOS
                                 ButtonFlat buttonFlat2 = new ButtonFlat
                                 {
                                     Size = new Size(115, 85),
-                                    _ButtonType = enButtonType.SalePlaceHolder,
+                                    _ButtonType = enButtonType.Default,
                                     _TranslationEnabled = false,
                                     Text = allSellableItemsAndProductsById2.ItemName,
                                     _WrapText = true,
@@ -603,7 +603,7 @@ namespace ElteRio.LinkedPOS
                                         ButtonFlat buttonFlat3 = new ButtonFlat
                                         {
                                             Size = new Size(115, 85),
-                                            _ButtonType = enButtonType.SalePlaceHolder,
+                                            _ButtonType = enButtonType.Default,
                                             _TranslationEnabled = false,
                                             Text = allSellableItemsAndProductsById3.ItemName,
                                             _WrapText = true,

@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
             // btnLIGHT
             // 
             this.btnLIGHT._BorderRadius = 10;
-            this.btnLIGHT._ButtonType = ElteRio.Windows.enButtonType.Light;
+            this.btnLIGHT._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnLIGHT._DisplayText = "";
             this.btnLIGHT._WrapText = false;
             this.btnLIGHT.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -190,7 +190,7 @@ namespace ElteRio.LinkedPOS
             // btnADD
             // 
             this.btnADD._BorderRadius = 10;
-            this.btnADD._ButtonType = ElteRio.Windows.enButtonType.Add;
+            this.btnADD._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnADD._DisplayText = "";
             this.btnADD._WrapText = false;
             this.btnADD.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -207,7 +207,7 @@ namespace ElteRio.LinkedPOS
             // btnEXTRA
             // 
             this.btnEXTRA._BorderRadius = 10;
-            this.btnEXTRA._ButtonType = ElteRio.Windows.enButtonType.Extra;
+            this.btnEXTRA._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnEXTRA._DisplayText = "";
             this.btnEXTRA._WrapText = false;
             this.btnEXTRA.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -224,7 +224,7 @@ namespace ElteRio.LinkedPOS
             // btnNO
             // 
             this.btnNO._BorderRadius = 10;
-            this.btnNO._ButtonType = ElteRio.Windows.enButtonType.No;
+            this.btnNO._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnNO._DisplayText = "";
             this.btnNO._WrapText = false;
             this.btnNO.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS
             // btnFREE
             // 
             this.btnFREE._BorderRadius = 10;
-            this.btnFREE._ButtonType = ElteRio.Windows.enButtonType.Free;
+            this.btnFREE._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnFREE._DisplayText = "";
             this.btnFREE._WrapText = false;
             this.btnFREE.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -396,7 +396,7 @@ namespace ElteRio.LinkedPOS
                                 // This is the creation size. SetViewSize replaces it with the
                                 // layout size, but only for buttons that exist when it runs.
                                 btnMenu.Size = new Size(115, 85);
-                                btnMenu._ButtonType = enButtonType.ItemMenu;
+                                btnMenu._ButtonType = enButtonType.Default;
                                 // Item names are shown as stored, without translation.
                                 btnMenu._TranslationEnabled = false;
                                 btnMenu.Text = item.ItemName;
@@ -460,7 +460,7 @@ namespace ElteRio.LinkedPOS
                                 {
                                     var btnMenu = new ButtonFlat();
                                     btnMenu.Size = new Size(115, 85);
-                                    btnMenu._ButtonType = enButtonType.ItemMenu;
+                                    btnMenu._ButtonType = enButtonType.Default;
                                     btnMenu._TranslationEnabled = false;
                                     btnMenu.Text = item.ItemName;
                                     btnMenu._WrapText = true;
@@ -511,7 +511,7 @@ namespace ElteRio.LinkedPOS
                                 {
                                     var btnMenu = new ButtonFlat();
                                     btnMenu.Size = new Size(115, 85);
-                                    btnMenu._ButtonType = enButtonType.ItemMenu;
+                                    btnMenu._ButtonType = enButtonType.Default;
                                     btnMenu._TranslationEnabled = false;
                                     btnMenu.Text = item.ItemName;
                                     btnMenu._WrapText = true;

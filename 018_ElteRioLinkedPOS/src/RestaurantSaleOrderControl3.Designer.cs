@@ -229,7 +229,7 @@ namespace ElteRio.LinkedPOS
             // btnFREE
             // 
             this.btnFREE._BorderRadius = 10;
-            this.btnFREE._ButtonType = ElteRio.Windows.enButtonType.Extra;
+            this.btnFREE._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnFREE._DisplayText = "";
             this.btnFREE._WrapText = false;
             this.btnFREE.Dock = System.Windows.Forms.DockStyle.Top;
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
             // btnNO
             // 
             this.btnNO._BorderRadius = 10;
-            this.btnNO._ButtonType = ElteRio.Windows.enButtonType.REMOVE;
+            this.btnNO._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnNO._DisplayText = "";
             this.btnNO._WrapText = false;
             this.btnNO.Dock = System.Windows.Forms.DockStyle.Top;
@@ -263,7 +263,7 @@ namespace ElteRio.LinkedPOS
             // btnEXTRA
             // 
             this.btnEXTRA._BorderRadius = 10;
-            this.btnEXTRA._ButtonType = ElteRio.Windows.enButtonType.AddOn;
+            this.btnEXTRA._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnEXTRA._DisplayText = "";
             this.btnEXTRA._WrapText = false;
             this.btnEXTRA.Dock = System.Windows.Forms.DockStyle.Top;
@@ -280,7 +280,7 @@ namespace ElteRio.LinkedPOS
             // btnADD
             // 
             this.btnADD._BorderRadius = 10;
-            this.btnADD._ButtonType = ElteRio.Windows.enButtonType.ADD;
+            this.btnADD._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnADD._DisplayText = "";
             this.btnADD._WrapText = false;
             this.btnADD.Dock = System.Windows.Forms.DockStyle.Top;
@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS
             // btnLIGHT
             // 
             this.btnLIGHT._BorderRadius = 10;
-            this.btnLIGHT._ButtonType = ElteRio.Windows.enButtonType.Modifier;
+            this.btnLIGHT._ButtonType = ElteRio.Windows.enButtonType.Secondary;
             this.btnLIGHT._DisplayText = "";
             this.btnLIGHT._WrapText = false;
             this.btnLIGHT.Dock = System.Windows.Forms.DockStyle.Top;

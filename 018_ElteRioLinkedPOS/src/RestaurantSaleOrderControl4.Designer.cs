@@ -188,7 +188,7 @@ namespace ElteRio.LinkedPOS
             // btnLIGHT
             // 
             this.btnLIGHT._BorderRadius = 10;
-            this.btnLIGHT._ButtonType = ElteRio.Windows.enButtonType.RED;
+            this.btnLIGHT._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnLIGHT._DisplayText = "";
             this.btnLIGHT._WrapText = false;
             this.btnLIGHT.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -205,7 +205,7 @@ namespace ElteRio.LinkedPOS
             // btnADD
             // 
             this.btnADD._BorderRadius = 10;
-            this.btnADD._ButtonType = ElteRio.Windows.enButtonType.BLUE;
+            this.btnADD._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnADD._DisplayText = "";
             this.btnADD._WrapText = false;
             this.btnADD.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -222,7 +222,7 @@ namespace ElteRio.LinkedPOS
             // btnEXTRA
             // 
             this.btnEXTRA._BorderRadius = 10;
-            this.btnEXTRA._ButtonType = ElteRio.Windows.enButtonType.YELLOW;
+            this.btnEXTRA._ButtonType = ElteRio.Windows.enButtonType.Warning;
             this.btnEXTRA._DisplayText = "";
             this.btnEXTRA._WrapText = false;
             this.btnEXTRA.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS
             // btnNO
             // 
             this.btnNO._BorderRadius = 10;
-            this.btnNO._ButtonType = ElteRio.Windows.enButtonType.CANCEL;
+            this.btnNO._ButtonType = ElteRio.Windows.enButtonType.Danger;
             this.btnNO._DisplayText = "";
             this.btnNO._WrapText = false;
             this.btnNO.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -256,7 +256,7 @@ namespace ElteRio.LinkedPOS
             // btnFREE
             // 
             this.btnFREE._BorderRadius = 10;
-            this.btnFREE._ButtonType = ElteRio.Windows.enButtonType.GRAY;
+            this.btnFREE._ButtonType = ElteRio.Windows.enButtonType.DefaultLight;
             this.btnFREE._DisplayText = "";
             this.btnFREE._WrapText = false;
             this.btnFREE.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -178,7 +178,7 @@ namespace ElteRio.LinkedPOS
                         Text = menuCategory.Value.MenuCategoryName,
                         Dock = DockStyle.Left,
                         Size = new Size(125, 60),
-                        _ButtonType = enButtonType.enButtonType_Secondary,
+                        _ButtonType = enButtonType.Secondary,
                         _TranslationEnabled = false,
                         _WrapText = true,
                         Tag = tabPage
@@ -195,10 +195,10 @@ namespace ElteRio.LinkedPOS
                             if (m_SelectedTabButton != null)
                             {
                                 if (_button != m_SelectedTabButton)
-                                    m_SelectedTabButton._ButtonType = enButtonType.enButtonType_Secondary;
+                                    m_SelectedTabButton._ButtonType = enButtonType.Secondary;
                             }
 
-                            _button._ButtonType = enButtonType.enButtonType_Primary;
+                            _button._ButtonType = enButtonType.Info;
                             m_SelectedTabButton = _button;
 
                             TabPage tab = _button.Tag as TabPage;
@@ -219,7 +219,7 @@ namespace ElteRio.LinkedPOS
                     // first page by default.
                     if (m_TabButtonsList.Count == 0)
                     {
-                        button._ButtonType = enButtonType.enButtonType_Primary;
+                        button._ButtonType = enButtonType.Info;
                         m_SelectedTabButton = button;
                     }
 
@@ -335,7 +335,7 @@ namespace ElteRio.LinkedPOS
                                     ButtonFlat btnmenuitem = new ButtonFlat()
                                     {
                                         Size = new Size(115, 85),
-                                        _ButtonType = enButtonType.enButtonType_Accent4,
+                                        _ButtonType = enButtonType.Secondary,
                                         _TranslationEnabled = false,
                                         Text = item.ItemName,
                                         _WrapText = true,
@@ -351,7 +351,7 @@ namespace ElteRio.LinkedPOS
                                 {
                                     Text = subCategory.Value.MenuSubCategoryName,
                                     Size = new Size(115, 85),
-                                    _ButtonType = enButtonType.enButtonType_Secondary,
+                                    _ButtonType = enButtonType.Secondary,
                                     _TranslationEnabled = false,
                                     _WrapText = true,
                                     Tag = tabPage1
@@ -385,7 +385,7 @@ namespace ElteRio.LinkedPOS
                         ButtonFlat btnmenuitem = new ButtonFlat()
                         {
                             Size = new Size(115, 85),
-                            _ButtonType = enButtonType.enButtonType_Accent4,
+                            _ButtonType = enButtonType.Secondary,
                             _TranslationEnabled = false,
                             Text = item.ItemName,
                             _WrapText = true,

@@ -180,7 +180,7 @@ namespace ElteRio.LinkedPOS
                         Text = menCatObj.Value.MenuCategoryName,
                         Dock = DockStyle.Top,
                         Size = new Size(125, 65),
-                        _ButtonType = enButtonType.NavigationButton,
+                        _ButtonType = enButtonType.Default,
                         _TranslationEnabled = false,
                         _WrapText = true,
                         Tag = menuCatTab
@@ -198,10 +198,10 @@ namespace ElteRio.LinkedPOS
                             {
                                 if (selectedBtn != m_SelectedTabButton)
                                 {
-                                    m_SelectedTabButton._ButtonType = enButtonType.NavigationButton;
+                                    m_SelectedTabButton._ButtonType = enButtonType.Default;
                                 }
                             }
-                            selectedBtn._ButtonType = enButtonType.Modifier;
+                            selectedBtn._ButtonType = enButtonType.Secondary;
                             m_SelectedTabButton = selectedBtn;
 
                             var curTabPage = selectedBtn.Tag as TabPage;
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
                     // first page, which is selected by default.
                     if (m_TabButtonsList.Count == 0)
                     {
-                        btnMenCat._ButtonType = enButtonType.Modifier;
+                        btnMenCat._ButtonType = enButtonType.Secondary;
                         m_SelectedTabButton = btnMenCat;
                     }
                     m_TabButtonsList.Insert(0, btnMenCat);
@@ -313,12 +313,12 @@ namespace ElteRio.LinkedPOS
                                     var item = CAppExtensionMethods.GetAllSellableItemsAndProductsById(CClientContext.Current.LinkedPOS.Cache, menCatSubItmes.Value.ItemIdFK);//Getting Item From Cache
                                     // Items missing from the cache or not active are left out
                                     // without notice.
-                                    if (item != null && item.StatusIdFK == (int)enStatus.Active)
+                                    if (item != null && item.StatusIdFK == (int)ElteRio.Common.enStatus.Active)
                                     {
                                         ButtonFlat btnMenuItemChild = new ButtonFlat()
                                         {
                                             Size = new Size(115, 85),
-                                            _ButtonType = enButtonType.Item,
+                                            _ButtonType = enButtonType.Default,
                                             _TranslationEnabled = false,
                                             Text = item.ItemName,
                                             _WrapText = true,
@@ -334,7 +334,7 @@ namespace ElteRio.LinkedPOS
                                 {
                                     Text = menSubCat.Value.MenuSubCategoryName,
                                     Size = new Size(115, 85),
-                                    _ButtonType = enButtonType.NavigationButton,
+                                    _ButtonType = enButtonType.Default,
                                     _TranslationEnabled = false,
                                     _WrapText = true,
                                     Tag = menuSubCatTab
@@ -360,12 +360,12 @@ namespace ElteRio.LinkedPOS
                     foreach (var menItmes in menuItmes)
                     {
                         var item = CAppExtensionMethods.GetAllSellableItemsAndProductsById(CClientContext.Current.LinkedPOS.Cache, menItmes.Value.ItemIdFK);//Getting Item From Cache
-                        if (item != null && item.StatusIdFK == (int)enStatus.Active)
+                        if (item != null && item.StatusIdFK == (int)ElteRio.Common.enStatus.Active)
                         {
                             ButtonFlat btnMenuChildItem = new ButtonFlat()
                             {
                                 Size = new Size(115, 85),
-                                _ButtonType = enButtonType.Item,
+                                _ButtonType = enButtonType.Default,
                                 _TranslationEnabled = false,
                                 Text = item.ItemName,
                                 _WrapText = true,

@@ -26,7 +26,7 @@ namespace ElteRio.LinkedPOS
             {
                 // When the order is not found, _RosResult and _Customer stay null and are still
                 // passed to the sale screen. The tab switches anyway.
-                CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, out _RosResult);
+                CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, ref _RosResult);
                 if (_RosResult != null)
                 {
                     _RosResult.Action = enAction.Edit;
@@ -48,11 +48,11 @@ namespace ElteRio.LinkedPOS
             // The user's filters are extended, not replaced, so the grid's own criteria still
             // apply. The filter list is created when the grid passes null, so these fixed
             // conditions are always sent.
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "3" } });
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "1" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "3" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "1" } });
             // Status "0" is applied to every order list in this file, alongside the source-type
             // and stage filters.
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "0" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
             // dataSource is only replaced when the service returns a list. On a null result the
             // grid keeps its previous rows.
@@ -70,7 +70,7 @@ namespace ElteRio.LinkedPOS
             VMAccounts _Customer = null;
             VMRestuOrder _RosResult = null;
             {
-                CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, out _RosResult);
+                CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, ref _RosResult);
                 if (_RosResult != null)
                 {
                     _RosResult.Action = enAction.Edit;
@@ -87,9 +87,9 @@ namespace ElteRio.LinkedPOS
         {
             List<VMRestuOrder> _List = null;
             if (filtersList == null) { filtersList = new List<CFilter>(); }
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "3" } });
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "4" } });
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "0" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "3" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "4" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
             CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
             if (_List != null)
@@ -105,7 +105,7 @@ namespace ElteRio.LinkedPOS
             VMAccounts _Customer = null;
             VMRestuOrder _RosResult = null;
             {
-                CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, out _RosResult);
+                CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, ref _RosResult);
                 if (_RosResult != null)
                 {
                     _RosResult.Action = enAction.Edit;
@@ -142,7 +142,7 @@ namespace ElteRio.LinkedPOS
             List<VMOrderDeliveryAddress> _AddressList = null;
             // _Customer is dereferenced without a check, so this handler expects a non-null
             // customer.
-            CClientContext.Current.LinkedPOS.GetOrderDeliveryAddressesList(_Customer.AccountIdPK, out _AddressList);
+            CClientContext.Current.LinkedPOS.GetOrderDeliveryAddressesList(_Customer.AccountIdPK, ref _AddressList);
 
             // An address is only created automatically when the customer has none on file. It is
             // only created when at least one of phone, mobile or postal address is filled in.
@@ -209,8 +209,8 @@ namespace ElteRio.LinkedPOS
             // The delivery list filters on the enum value, while the room-service lists use the
             // literal "3". This list has no stage filter, so it spans all stages of delivery
             // orders.
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { ((int)enRestuOrderSourceType.DeliveryService).ToString() } });
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "0" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { ((int)enRestuOrderSourceType.DeliveryService).ToString() } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
             CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
             if (_List != null)
@@ -228,18 +228,18 @@ namespace ElteRio.LinkedPOS
             VMOrderDeliveryDetails _OrderDeliveryDetails = null;
             VMOrderDeliveryAddress _OrderDeliveryAddress = null;
 
-            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, out _RosResult);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, ref _RosResult);
             if (_RosResult != null)
             {
                 _RosResult.Action = enAction.Edit;
                 // The customer and the delivery details are looked up independently. The address
                 // lookup happens only when delivery details exist, since the address key comes
                 // from them.
-                CClientContext.Current.LinkedPOS.GetAccount(_RestuOrder.AccountIdFK, out _Customer);
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, _RestuOrder.RestuOrderIdPK, out _OrderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetAccount(_RestuOrder.AccountIdFK, ref _Customer);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, _RestuOrder.RestuOrderIdPK, ref _OrderDeliveryDetails);
                 if (_OrderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(_OrderDeliveryDetails.OrderDeliveryAddressIdFK, out _OrderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(_OrderDeliveryDetails.OrderDeliveryAddressIdFK, ref _OrderDeliveryAddress);
                 }
                 // A missing customer still shows the rider and address, with blank account name
                 // and number.
@@ -263,9 +263,9 @@ namespace ElteRio.LinkedPOS
         {
             List<VMRestuOrder> _List = null;
             if (filtersList == null) { filtersList = new List<CFilter>(); }
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { ((int)enRestuOrderSourceType.DeliveryService).ToString() } });
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "1" } });
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "0" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { ((int)enRestuOrderSourceType.DeliveryService).ToString() } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "1" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
             CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
             if (_List != null)
@@ -283,15 +283,15 @@ namespace ElteRio.LinkedPOS
             VMOrderDeliveryDetails _OrderDeliveryDetails = null;
             VMOrderDeliveryAddress _OrderDeliveryAddress = null;
 
-            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, out _RosResult);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, ref _RosResult);
             if (_RosResult != null)
             {
                 _RosResult.Action = enAction.Edit;
-                CClientContext.Current.LinkedPOS.GetAccount(_RestuOrder.AccountIdFK, out _Customer);
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, _RestuOrder.RestuOrderIdPK, out _OrderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetAccount(_RestuOrder.AccountIdFK, ref _Customer);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, _RestuOrder.RestuOrderIdPK, ref _OrderDeliveryDetails);
                 if (_OrderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(_OrderDeliveryDetails.OrderDeliveryAddressIdFK, out _OrderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(_OrderDeliveryDetails.OrderDeliveryAddressIdFK, ref _OrderDeliveryAddress);
                 }
                 if (_Customer != null)
                 {
@@ -312,11 +312,11 @@ namespace ElteRio.LinkedPOS
         {
             List<VMRestuOrder> _List = null;
             if (filtersList == null) { filtersList = new List<CFilter>(); }
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { ((int)enRestuOrderSourceType.DeliveryService).ToString() } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { ((int)enRestuOrderSourceType.DeliveryService).ToString() } });
             // Stage "3" is used for the delivery-in-progress tab. Room service uses stage "4" for
             // served orders, and both use "1" for the kitchen tab.
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "3" } });
-            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.Combo, Operator = "EqualTo", Values = { "0" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "3" } });
+            filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
             CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
             if (_List != null)
@@ -334,15 +334,15 @@ namespace ElteRio.LinkedPOS
             VMOrderDeliveryDetails _OrderDeliveryDetails = null;
             VMOrderDeliveryAddress _OrderDeliveryAddress = null;
 
-            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, out _RosResult);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(_RestuOrder.RestuOrderIdPK, null, ref _RosResult);
             if (_RosResult != null)
             {
                 _RosResult.Action = enAction.Edit;
-                CClientContext.Current.LinkedPOS.GetAccount(_RestuOrder.AccountIdFK, out _Customer);
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, _RestuOrder.RestuOrderIdPK, out _OrderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetAccount(_RestuOrder.AccountIdFK, ref _Customer);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, _RestuOrder.RestuOrderIdPK, ref _OrderDeliveryDetails);
                 if (_OrderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(_OrderDeliveryDetails.OrderDeliveryAddressIdFK, out _OrderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(_OrderDeliveryDetails.OrderDeliveryAddressIdFK, ref _OrderDeliveryAddress);
                 }
                 if (_Customer != null)
                 {

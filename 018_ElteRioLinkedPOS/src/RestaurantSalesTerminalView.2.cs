@@ -36,8 +36,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.OrderSourceTypeIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)(enRestuOrderSourceType.TakeAway)).ToString());
                 filter.Values.Add(((int)(enRestuOrderSourceType.TakeAway)).ToString());
@@ -50,11 +50,11 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStageIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
-                filter.Values.Add(((int)enOrderStage.Pickup).ToString());
-                filter.Values.Add(((int)enOrderStage.Pickup).ToString());
+                filter.Values.Add(((int)enRestuOrderStage.PICKUP).ToString());
+                filter.Values.Add(((int)enRestuOrderStage.PICKUP).ToString());
                 filtersList.Add(filter);
             }
 
@@ -64,8 +64,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStatusIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
@@ -262,7 +262,7 @@ namespace ElteRio.LinkedPOS
                     TableOrRoomName = tableOrRoomName,
                     OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
                     SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
-                    RestuOrderStageIdFK = (int)enOrderStage.None,
+                    RestuOrderStageIdFK = (int)enRestuOrderStage.ORDER,
                     RestuOrderStatusIdFK = (int)enOrderStatus.NotComplete,
                     CreatedDate = CUtility.GetCurrentDateTime(),
                     CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId,
@@ -346,8 +346,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.OrderSourceTypeIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)(enRestuOrderSourceType.DineIn)).ToString());
                 filter.Values.Add(((int)(enRestuOrderSourceType.DineIn)).ToString());
@@ -359,8 +359,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStatusIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
@@ -443,8 +443,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.OrderSourceTypeIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)(enRestuOrderSourceType.DineIn)).ToString());
                 filter.Values.Add(((int)(enRestuOrderSourceType.DineIn)).ToString());
@@ -456,11 +456,11 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStageIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
-                filter.Values.Add(((int)enOrderStage.InKitchen).ToString());
-                filter.Values.Add(((int)enOrderStage.InKitchen).ToString());
+                filter.Values.Add(((int)enRestuOrderStage.PREPARING).ToString());
+                filter.Values.Add(((int)enRestuOrderStage.PREPARING).ToString());
                 filtersList.Add(filter);
             }
 
@@ -469,8 +469,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStatusIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
@@ -541,8 +541,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.OrderSourceTypeIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)(enRestuOrderSourceType.DineIn)).ToString());
                 filter.Values.Add(((int)(enRestuOrderSourceType.DineIn)).ToString());
@@ -554,11 +554,11 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStageIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
-                filter.Values.Add(((int)enOrderStage.Served).ToString());
-                filter.Values.Add(((int)enOrderStage.Served).ToString());
+                filter.Values.Add(((int)enRestuOrderStage.SERVED).ToString());
+                filter.Values.Add(((int)enRestuOrderStage.SERVED).ToString());
                 filtersList.Add(filter);
             }
 
@@ -567,8 +567,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStatusIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
@@ -749,7 +749,7 @@ namespace ElteRio.LinkedPOS
                     TableOrRoomName = tableOrRoomName,
                     OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
                     SalesDeskIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk,
-                    RestuOrderStageIdFK = (int)enOrderStage.None,
+                    RestuOrderStageIdFK = (int)enRestuOrderStage.ORDER,
                     RestuOrderStatusIdFK = (int)enOrderStatus.NotComplete,
                     CreatedDate = CUtility.GetCurrentDateTime(),
                     CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId,
@@ -786,8 +786,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.OrderSourceTypeIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)(enRestuOrderSourceType.RoomService)).ToString());
                 filter.Values.Add(((int)(enRestuOrderSourceType.RoomService)).ToString());
@@ -799,8 +799,8 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = nameof(RestuOrderEx.RestuOrderStatusIdFK),
-                    ContentType = enGridColumnContentType.Integer,
-                    Operator = enColumnFilterOpType.EqualTo.ToString()
+                    ContentType = enGridColumnContentType.Number,
+                    Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
                 };
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());
                 filter.Values.Add(((int)enOrderStatus.NotComplete).ToString());

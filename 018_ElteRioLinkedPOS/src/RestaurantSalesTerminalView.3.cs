@@ -56,14 +56,14 @@ namespace ElteRio.LinkedPOS
             VMAccounts account = null;
 
             VMRestuOrder restuOrder = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(eData.RestuOrderIdPK, null, out restuOrder);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(eData.RestuOrderIdPK, null, ref restuOrder);
             if (restuOrder != null)
             {
                 // A voided sale opens with its action reset to none.
                 if (restuOrder.RestuOrderStatusIdFK == enRestuOrderStatus.VoidSale) restuOrder.Action = enAction.None;
                 // The account is looked up only when the order was found. Otherwise the sale
                 // screen receives a null order and a null account.
-                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), out account);
+                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), ref account);
             }
 
             // An order with any other source type changes no tab.
@@ -80,10 +80,10 @@ namespace ElteRio.LinkedPOS
 
                 VMOrderDeliveryDetails dDetails = null;
                 VMOrderDeliveryAddress deliveryAdd = null;
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, eData.RestuOrderIdPK, out dDetails);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, eData.RestuOrderIdPK, ref dDetails);
                 if (dDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(dDetails.OrderDeliveryAddressIdFK, out deliveryAdd);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(dDetails.OrderDeliveryAddressIdFK, ref deliveryAdd);
                 }
                 // A missing account or missing delivery details shows empty strings instead of
                 // failing.

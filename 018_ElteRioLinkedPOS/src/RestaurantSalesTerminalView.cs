@@ -523,7 +523,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.NUMERIC,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             // The order source filter restricts rows to take-away orders. The same id is added as
@@ -536,12 +536,12 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.NUMERIC,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             // Only orders with the Live status are listed.
-            filter.Values.Add(((int)enRestuOrderStatusType.Live).ToString());
-            filter.Values.Add(((int)enRestuOrderStatusType.Live).ToString());
+            filter.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
+            filter.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
             filtersList.Add(filter);
             CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref orders, filtersList.Transform(), false, -1);
             // When the service returns no list, dataSource is left as the caller passed it.
@@ -592,7 +592,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.NUMERIC,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             filter.Values.Add(((int)enRestuOrderSourceType.TakeAway).ToString());
@@ -604,21 +604,21 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.NUMERIC,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
-            filter.Values.Add(((int)enRestuOrderStageType.InKitchen).ToString());
-            filter.Values.Add(((int)enRestuOrderStageType.InKitchen).ToString());
+            filter.Values.Add(((int)enRestuOrderStage.PREPARING).ToString());
+            filter.Values.Add(((int)enRestuOrderStage.PREPARING).ToString());
             filtersList.Add(filter);
             filter = new CFilter
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.NUMERIC,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
-            filter.Values.Add(((int)enRestuOrderStatusType.Live).ToString());
-            filter.Values.Add(((int)enRestuOrderStatusType.Live).ToString());
+            filter.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
+            filter.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
             filtersList.Add(filter);
 
             CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref orders, filtersList != null ? filtersList.Transform() : null, false, -1);

@@ -31,7 +31,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "OrderSourceTypeIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("0".ToString());
@@ -44,7 +44,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStageIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("2".ToString());
@@ -57,7 +57,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStatusIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("0".ToString());
@@ -85,12 +85,12 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       VMRestuOrder order = CValueIjector.InjectFrom( new RestuOrderEx( enRestuOrderSourceType.TakeAway ), _RowData );
       VMAccounts account = null;
       VMRestuOrder updatedOrder = null;
-      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, out updatedOrder);
+      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, ref updatedOrder);
       if( updatedOrder != null )
       {
         updatedOrder.Action = enAction.Edit;
         // The account id is read from the grid row. A missing value becomes an empty string.
-        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), out account);
+        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), ref account);
       }
       // SetRestuOrder is still called when the fetch returns nothing, with a null order and a null
       // account.
@@ -174,18 +174,18 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       {
         // An order already attached to the table object is fetched again by its id. Without one,
         // the order is looked up by source, floor and table.
-        CClientContext.Current.LinkedPOS.GetRestuOrder(referenceOrder.RestuOrderIdPK, null, out updatedOrder);
+        CClientContext.Current.LinkedPOS.GetRestuOrder(referenceOrder.RestuOrderIdPK, null, ref updatedOrder);
       }
       else
       {
-        CClientContext.Current.LinkedPOS.GetRestuOrder(enRestuOrderSourceType.DineIn, selectedTabIndex, orderId, out updatedOrder);
+        CClientContext.Current.LinkedPOS.GetRestuOrder(enRestuOrderSourceType.DineIn, selectedTabIndex, orderId, ref updatedOrder);
       }
       // An existing order is reused only while it is Open. If the order is missing or closed, a
       // fresh order with a new id is built for the same table, so that table can take a new order.
       if( updatedOrder != null && updatedOrder.RestuOrderStatusIdFK == (int)enRestuOrderStatus.Open )
       {
         updatedOrder.Action = enAction.Edit;
-        CClientContext.Current.LinkedPOS.GetAccount(updatedOrder.AccountIdFK, out account);
+        CClientContext.Current.LinkedPOS.GetAccount(updatedOrder.AccountIdFK, ref account);
         // Marks the table as occupied right away, without waiting for a floor refresh.
         _FloorObject.IsOccupied = true;
       }
@@ -196,7 +196,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
           Action = enAction.Add,
           RestuOrderIdPK = Guid.NewGuid().ToString(),
           OrderSourceTypeIdFK = (int) enRestuOrderSourceType.DineIn,
-          OrderTypeIdFK = (int)enRestuOrderType.DineIn,
+          OrderTypeIdFK = (int)enOrderType.DineIn,
           FloorId = selectedTabIndex,
           FloorName = selectedTabText,
           TableOrRoomId = orderId,
@@ -264,7 +264,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "OrderSourceTypeIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("2".ToString());
@@ -276,7 +276,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStatusIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("0".ToString());
@@ -310,11 +310,11 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       VMRestuOrder order = CValueIjector.InjectFrom( new RestuOrderEx( enRestuOrderSourceType.DineIn ), _RowData );
       VMAccounts account = null;
       VMRestuOrder updatedOrder = null;
-      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, out updatedOrder);
+      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, ref updatedOrder);
       if( updatedOrder != null )
       {
         updatedOrder.Action = enAction.Edit;
-        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), out account);
+        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), ref account);
       }
       ctrlSaleScreenDineIn.SetRestuOrder(updatedOrder, account, null, null );
       ctrlTabDineIn.SelectedTab = tabDineInOrderScreen;
@@ -332,7 +332,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "OrderSourceTypeIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("2".ToString());
@@ -344,7 +344,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStageIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("1".ToString());
@@ -356,7 +356,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStatusIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("0".ToString());
@@ -381,11 +381,11 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       VMRestuOrder order = CValueIjector.InjectFrom( new RestuOrderEx( enRestuOrderSourceType.DineIn ), _RowData );
       VMAccounts account = null;
       VMRestuOrder updatedOrder = null;
-      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, out updatedOrder);
+      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, ref updatedOrder);
       if( updatedOrder != null )
       {
         updatedOrder.Action = enAction.Edit;
-        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), out account);
+        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), ref account);
       }
       ctrlSaleScreenDineIn.SetRestuOrder(updatedOrder, account, null, null );
       ctrlTabDineIn.SelectedTab = tabDineInOrderScreen;
@@ -403,7 +403,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "OrderSourceTypeIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("2".ToString());
@@ -415,7 +415,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStageIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("4".ToString());
@@ -427,7 +427,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStatusIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("0".ToString());
@@ -452,11 +452,11 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       VMRestuOrder order = CValueIjector.InjectFrom( new RestuOrderEx( enRestuOrderSourceType.DineIn ), _RowData );
       VMAccounts account = null;
       VMRestuOrder updatedOrder = null;
-      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, out updatedOrder);
+      CClientContext.Current.LinkedPOS.GetRestuOrder(order.RestuOrderIdPK, null, ref updatedOrder);
       if( updatedOrder != null )
       {
         updatedOrder.Action = enAction.Edit;
-        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), out account);
+        CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), ref account);
       }
       ctrlSaleScreenDineIn.SetRestuOrder(updatedOrder, account, null, null );
       ctrlTabDineIn.SelectedTab = tabDineInOrderScreen;
@@ -514,7 +514,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       string roomName = _FloorObject.FloorObject.Text;
       VMPropertyReservations reservation = null;
       List<VMPropertyReservations> reservations = null;
-      if (CClientContext.Current.LinkedPOS.GetPropertyReservationOnly(floorId, roomId, new enPropertyReservationStatus[] { enPropertyReservationStatus.CheckedIn }, out reservations, "ReservationNumber") == enReturnCode.Success)
+      if (CClientContext.Current.LinkedPOS.GetPropertyReservationOnly(floorId, roomId, new enPropertyReservationStatus[] { enPropertyReservationStatus.CheckedIn }, ref reservations, "ReservationNumber") == enReturnCode.Success)
       {
         // Only a room with exactly one checked-in reservation can take an order. With none, or
         // with several, reservation stays null and the method returns below without changing any
@@ -538,11 +538,11 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       VMRestuOrder updatedOrder = null;
       // There is at most one order per room, looked up by source, floor and room. An Open order is
       // edited; anything else gets a new order.
-      CClientContext.Current.LinkedPOS.GetRestuOrder(enRestuOrderSourceType.RoomService, floorId, roomId, out updatedOrder);
+      CClientContext.Current.LinkedPOS.GetRestuOrder(enRestuOrderSourceType.RoomService, floorId, roomId, ref updatedOrder);
       if( updatedOrder != null && updatedOrder.RestuOrderStatusIdFK == (int)enRestuOrderStatus.Open )
       {
         updatedOrder.Action = enAction.Edit;
-        CClientContext.Current.LinkedPOS.GetAccount(updatedOrder.AccountIdFK, out account);
+        CClientContext.Current.LinkedPOS.GetAccount(updatedOrder.AccountIdFK, ref account);
       }
       else
       {
@@ -553,7 +553,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
           RestuOrderIdPK = Guid.NewGuid().ToString(),
           OrderSourceTypeIdFK = (int)enRestuOrderSourceType.RoomService,
           PropertyReservationIdFK = reservation.PropertyReservationIdPK,
-          OrderTypeIdFK = (int)enRestuOrderType.DineIn,
+          OrderTypeIdFK = (int)enOrderType.DineIn,
           FloorId = floorId,
           FloorName = floorName,
           TableOrRoomId = roomId,
@@ -586,7 +586,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "OrderSourceTypeIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("3".ToString());
@@ -598,7 +598,7 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
         {
           CLRDataType = typeof(int).ToString(),
           ColumnName = "RestuOrderStatusIdFK",
-          ContentType = enGridColumnContentType.Number_Integral,
+          ContentType = enGridColumnContentType.Number,
           Operator = "EqualTo",
         };
         filter.Values.Add("0".ToString());

@@ -33,7 +33,7 @@ namespace ElteRio.LinkedPOS
             VMRestuOrder restuOrder1 = null;
             // If the order cannot be loaded, restuOrder1 and customer stay null and are still
             // passed to the sale screen below.
-            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, out restuOrder1);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, ref restuOrder1);
             if (restuOrder1 != null)
             {
                 // Marks the loaded order as Edit so that a later save updates it instead of adding
@@ -42,7 +42,7 @@ namespace ElteRio.LinkedPOS
 
                 // The customer id is read straight from the row's AccountIdFK column. A DB null
                 // becomes an empty string through CTypeHelper.
-                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), out customer);
+                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), ref customer);
             }
 
             // Room-service orders carry no delivery details or address, so both are passed as
@@ -66,7 +66,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(3.ToString());
@@ -78,7 +78,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(1.ToString());
@@ -90,7 +90,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(0.ToString());
@@ -99,7 +99,7 @@ namespace ElteRio.LinkedPOS
 
             // The data source is replaced only when the server returns a list. On a null result
             // the grid keeps what it already had.
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out list, filtersList.Transform(), false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref list, filtersList.Transform(), false);
             if (list != null)
                 dataSource = list.ToDataTable(true);
         }
@@ -112,12 +112,12 @@ namespace ElteRio.LinkedPOS
             VMAccounts customer = null;
 
             VMRestuOrder restuOrder1 = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, out restuOrder1);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, ref restuOrder1);
             if (restuOrder1 != null)
             {
                 restuOrder1.Action = enAction.Edit;
 
-                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), out customer);
+                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), ref customer);
             }
 
             ctrlSaleScreenRoomService.SetRestuOrder(restuOrder1, customer, null, null);
@@ -137,7 +137,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(3.ToString());
@@ -149,7 +149,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(4.ToString());
@@ -161,14 +161,14 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(0.ToString());
             filter.Values.Add(0.ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out list, filtersList.Transform(), false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref list, filtersList.Transform(), false);
             if (list != null)
                 dataSource = list.ToDataTable(true);
         }
@@ -181,12 +181,12 @@ namespace ElteRio.LinkedPOS
             VMAccounts customer = null;
 
             VMRestuOrder restuOrder1 = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, out restuOrder1);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, ref restuOrder1);
             if (restuOrder1 != null)
             {
                 restuOrder1.Action = enAction.Edit;
 
-                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), out customer);
+                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), ref customer);
             }
 
             ctrlSaleScreenRoomService.SetRestuOrder(restuOrder1, customer, null, null);
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
             ctrlSaleScreenDelivery.Customer = _Customer;
 
             List<VMOrderDeliveryAddress> orderDeliveryAddressesList = null;
-            CClientContext.Current.LinkedPOS.GetOrderDeliveryAddressesList(_Customer.AccountIdPK, out orderDeliveryAddressesList);
+            CClientContext.Current.LinkedPOS.GetOrderDeliveryAddressesList(_Customer.AccountIdPK, ref orderDeliveryAddressesList);
 
             if (orderDeliveryAddressesList == null || orderDeliveryAddressesList.Count == 0)
             {
@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(1.ToString());
@@ -309,14 +309,14 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(0.ToString());
             filter.Values.Add(0.ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out list, filtersList.Transform(), false );
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref list, filtersList.Transform(), false );
             if (list != null)
                 dataSource = list.ToDataTable(true);
         }
@@ -335,19 +335,19 @@ namespace ElteRio.LinkedPOS
             VMOrderDeliveryDetails orderDeliveryDetails = null;
             VMOrderDeliveryAddress orderDeliveryAddress = null;
 
-            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, out restuOrder1);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, ref restuOrder1);
             if (restuOrder1 != null)
             {
                 restuOrder1.Action = enAction.Edit;
 
-                CClientContext.Current.LinkedPOS.GetAccount(restuOrder.AccountIdFK, out customer);
+                CClientContext.Current.LinkedPOS.GetAccount(restuOrder.AccountIdFK, ref customer);
 
                 // Delivery details are looked up by order id. The address is fetched only when
                 // details exist, because its key comes from them.
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, restuOrder.RestuOrderIdPK, out orderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, restuOrder.RestuOrderIdPK, ref orderDeliveryDetails);
                 if (orderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, out orderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, ref orderDeliveryAddress);
                 }
                 // When no customer is found, the account fields are blanked, but the address and
                 // rider are still shown if present.
@@ -376,7 +376,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(1.ToString());
@@ -388,7 +388,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(1.ToString());
@@ -400,14 +400,14 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(0.ToString());
             filter.Values.Add(0.ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out list, filtersList.Transform(), false );
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref list, filtersList.Transform(), false );
             if (list != null)
                 dataSource = list.ToDataTable(true);
         }
@@ -422,17 +422,17 @@ namespace ElteRio.LinkedPOS
             VMOrderDeliveryDetails orderDeliveryDetails = null;
             VMOrderDeliveryAddress orderDeliveryAddress = null;
 
-            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, out restuOrder1);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, ref restuOrder1);
             if (restuOrder1 != null)
             {
                 restuOrder1.Action = enAction.Edit;
 
-                CClientContext.Current.LinkedPOS.GetAccount(restuOrder.AccountIdFK, out customer);
+                CClientContext.Current.LinkedPOS.GetAccount(restuOrder.AccountIdFK, ref customer);
 
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, restuOrder.RestuOrderIdPK, out orderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, restuOrder.RestuOrderIdPK, ref orderDeliveryDetails);
                 if (orderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, out orderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, ref orderDeliveryAddress);
                 }
                 if (customer != null)
                     SetOrderDeliveryAddress(customer.AccountName, customer.AccountNumber, orderDeliveryDetails?.DeliveredByFullName ?? "", orderDeliveryAddress);
@@ -457,7 +457,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(1.ToString());
@@ -468,7 +468,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(3.ToString());
@@ -480,14 +480,14 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.TextBox,
+                ContentType = enGridColumnContentType.Text,
                 Operator = "EqualTo"
             };
             filter.Values.Add(0.ToString());
             filter.Values.Add(0.ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out list, filtersList.Transform(), false );
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref list, filtersList.Transform(), false );
             if (list != null)
                 dataSource = list.ToDataTable(true);
         }
@@ -502,17 +502,17 @@ namespace ElteRio.LinkedPOS
             VMOrderDeliveryDetails orderDeliveryDetails = null;
             VMOrderDeliveryAddress orderDeliveryAddress = null;
 
-            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, out restuOrder1);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(restuOrder.RestuOrderIdPK, null, ref restuOrder1);
             if (restuOrder1 != null)
             {
                 restuOrder1.Action = enAction.Edit;
 
-                CClientContext.Current.LinkedPOS.GetAccount(restuOrder.AccountIdFK, out customer);
+                CClientContext.Current.LinkedPOS.GetAccount(restuOrder.AccountIdFK, ref customer);
 
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, restuOrder.RestuOrderIdPK, out orderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, restuOrder.RestuOrderIdPK, ref orderDeliveryDetails);
                 if (orderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, out orderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, ref orderDeliveryAddress);
                 }
                 if (customer != null)
                     SetOrderDeliveryAddress(customer.AccountName, customer.AccountNumber, orderDeliveryDetails?.DeliveredByFullName ?? "", orderDeliveryAddress);

@@ -34,7 +34,7 @@ namespace ElteRio.LinkedPOS
                 CFilter dateFilter = new CFilter();
                 dateFilter.CLRDataType = typeof(DateTime).ToString();
                 dateFilter.ColumnName = "CreatedDate";
-                dateFilter.ContentType = enGridColumnContentType.contentType_Date;
+                dateFilter.ContentType = enGridColumnContentType.Date;
                 dateFilter.Operator = "Between";
 
                 // The range runs from the start to the end of today, so the grid shows only

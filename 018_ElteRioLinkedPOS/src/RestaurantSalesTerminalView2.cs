@@ -499,7 +499,7 @@ namespace ElteRio.LinkedPOS
             CFilter Filter = new CFilter();
             Filter.CLRDataType = typeof(int).ToString();
             Filter.ColumnName = "OrderSourceTypeIdFK";
-            Filter.ContentType = enGridColumnContentType.Integer;
+            Filter.ContentType = enGridColumnContentType.Number;
             Filter.Operator = "EqualTo";
             Filter.Values.Add(((int)enRestuOrderSourceType.TakeAway).ToString());
             // A filter value is added twice here, as in every filter built in this file; the
@@ -511,7 +511,7 @@ namespace ElteRio.LinkedPOS
             Filter = new CFilter();
             Filter.CLRDataType = typeof(int).ToString();
             Filter.ColumnName = "RestuOrderStatusIdFK";
-            Filter.ContentType = enGridColumnContentType.Integer;
+            Filter.ContentType = enGridColumnContentType.Number;
             Filter.Operator = "EqualTo";
             Filter.Values.Add(((int)enRestuOrderStatus.Pending).ToString());
             Filter.Values.Add(((int)enRestuOrderStatus.Pending).ToString());
@@ -583,7 +583,7 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = "OrderSourceTypeIdFK",
-                    ContentType = enGridColumnContentType.Integer,
+                    ContentType = enGridColumnContentType.Number,
                     Operator = "EqualTo"
                 };
             
@@ -595,7 +595,7 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = "RestuOrderStageIdFK",
-                    ContentType = enGridColumnContentType.Integer,
+                    ContentType = enGridColumnContentType.Number,
                     Operator = "EqualTo"
                 };
             Filter.Values.Add(((int)enRestuOrderStage.KitchenStage).ToString());
@@ -606,7 +606,7 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof(int).ToString(),
                     ColumnName = "RestuOrderStatusIdFK",
-                    ContentType = enGridColumnContentType.Integer,
+                    ContentType = enGridColumnContentType.Number,
                     Operator = "EqualTo"
                 };
             Filter.Values.Add(((int)enRestuOrderStatus.Pending).ToString());

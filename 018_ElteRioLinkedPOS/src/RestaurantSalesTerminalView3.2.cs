@@ -35,7 +35,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderSourceType.CallServer).ToString());
@@ -46,7 +46,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderStage.Serve).ToString());
@@ -57,7 +57,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderStatus.Open).ToString());
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS
                     Action = enAction.Insert,
                     RestuOrderIdPK = Guid.NewGuid().ToString(),
                     OrderSourceTypeIdFK = (int)enRestuOrderSourceType.DineIn,
-                    OrderTypeIdFK = (int)enRestuOrderType.DineIn,
+                    OrderTypeIdFK = (int)enOrderType.DineIn,
                     FloorId = _FloorId,
                     FloorName = _FloorName,
                     TableOrRoomId = _TableOrRoomId,
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderSourceType.DineIn).ToString());
@@ -327,7 +327,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderStatus.Open).ToString());
@@ -406,7 +406,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderSourceType.DineIn).ToString());
@@ -417,7 +417,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             // The kitchen tab shows orders in the Prepare stage only.
@@ -429,7 +429,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderStatus.Open).ToString());
@@ -494,7 +494,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderSourceType.DineIn).ToString());
@@ -505,7 +505,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             // The served tab shows orders in the Served stage only.
@@ -517,7 +517,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderStatus.Open).ToString());
@@ -692,7 +692,7 @@ namespace ElteRio.LinkedPOS
                     RestuOrderIdPK = Guid.NewGuid().ToString(),
                     OrderSourceTypeIdFK = (int)enRestuOrderSourceType.RoomService,
                     PropertyReservationIdFK = _PropertyReservation.PropertyReservationIdPK,//set reservation link
-                    OrderTypeIdFK = (int)enRestuOrderType.RoomService,
+                    OrderTypeIdFK = (int)enOrderType.DineIn,
                     FloorId = _FloorId,
                     FloorName = _FloorName,
                     TableOrRoomId = _TableOrRoomId,
@@ -728,7 +728,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             // The room-service list takes every open room-service order, whatever its stage.
@@ -740,7 +740,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Integer,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             _Filter.Values.Add(((int)enRestuOrderStatus.Open).ToString());

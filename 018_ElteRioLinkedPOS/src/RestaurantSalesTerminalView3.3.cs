@@ -28,13 +28,13 @@ namespace ElteRio.LinkedPOS
             VMRestuOrder order = null;
             // If the order can no longer be loaded, order and account both stay null and are still
             // passed to the editor below, and the tab still switches.
-            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, out order);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, ref order);
             if (order != null)
             {
                 order.Action = enAction.Modified;
                 // The account id comes straight from the grid row's AccountIdFK column. ToStr
                 // turns a DBNull or missing value into an empty string, not null.
-                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), out account);
+                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), ref account);
             }
 
             // Room-service orders carry no delivery details or address, so both delivery arguments
@@ -62,7 +62,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderSourceType.RoomService.AsInt().ToString());
             filter.Values.Add(enRestuOrderSourceType.RoomService.AsInt().ToString());
@@ -73,7 +73,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStage.OnKitchen.AsInt().ToString());
             filter.Values.Add(enRestuOrderStage.OnKitchen.AsInt().ToString());
@@ -84,7 +84,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
@@ -92,7 +92,7 @@ namespace ElteRio.LinkedPOS
 
             // A null result leaves dataSource as the grid supplied it, so a failed fetch keeps the
             // previous rows instead of clearing the grid.
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out dataSourceList2, filtersList != null ? filtersList.Transform() : null);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref dataSourceList2, filtersList != null ? filtersList.Transform() : null);
             if (dataSourceList2 != null)
             {
                 // The true flag is passed through to the conversion unchanged. The includeImages
@@ -111,11 +111,11 @@ namespace ElteRio.LinkedPOS
             VMRestuOrder orderTemp = CValueIjector.InjectFrom<RestuOrderEx>(new RestuOrderEx(enRestuOrderSourceType.TakeAway), _RowData) as VMRestuOrder;
             VMAccounts account = null;
             VMRestuOrder order = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, out order);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, ref order);
             if (order != null)
             {
                 order.Action = enAction.Modified;
-                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), out account);
+                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), ref account);
             }
 
             ctrlSaleScreenRoomService.SetRestuOrder(order, account, null, null);
@@ -138,7 +138,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderSourceType.RoomService.AsInt().ToString());
             filter.Values.Add(enRestuOrderSourceType.RoomService.AsInt().ToString());
@@ -149,7 +149,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStage.Completed.AsInt().ToString());
             filter.Values.Add(enRestuOrderStage.Completed.AsInt().ToString());
@@ -160,13 +160,13 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out dataSourceList2, filtersList != null ? filtersList.Transform() : null);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref dataSourceList2, filtersList != null ? filtersList.Transform() : null);
             if (dataSourceList2 != null)
             {
                 dataSource = CTypeHelper.ToDataTable(dataSourceList2, true);
@@ -183,11 +183,11 @@ namespace ElteRio.LinkedPOS
             VMRestuOrder orderTemp = CValueIjector.InjectFrom<RestuOrderEx>(new RestuOrderEx(enRestuOrderSourceType.TakeAway), _RowData) as VMRestuOrder;
             VMAccounts account = null;
             VMRestuOrder order = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, out order);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, ref order);
             if (order != null)
             {
                 order.Action = enAction.Modified;
-                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), out account);
+                CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], string.Empty), ref account);
             }
 
             ctrlSaleScreenRoomService.SetRestuOrder(order, account, null, null);
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS
             // The customer's saved delivery addresses are fetched first. Only an empty or missing
             // list triggers the seeding step below, so an account that already has addresses is
             // never given another copy of its postal details.
-            CClientContext.Current.LinkedPOS.GetOrderDeliveryAddressesList(_Customer.AccountIdPK, out orderDeliveryAddressesList);
+            CClientContext.Current.LinkedPOS.GetOrderDeliveryAddressesList(_Customer.AccountIdPK, ref orderDeliveryAddressesList);
             if (orderDeliveryAddressesList == null || orderDeliveryAddressesList.Count == 0)
             {
                 // An address is only seeded from the account when at least one of phone, mobile or
@@ -306,7 +306,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderSourceType.Delivery.AsInt().ToString());
             filter.Values.Add(enRestuOrderSourceType.Delivery.AsInt().ToString());
@@ -317,13 +317,13 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out dataSourceList2, filtersList != null ? filtersList.Transform() : null);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref dataSourceList2, filtersList != null ? filtersList.Transform() : null);
             if (dataSourceList2 != null)
             {
                 dataSource = CTypeHelper.ToDataTable(dataSourceList2, true);
@@ -342,20 +342,20 @@ namespace ElteRio.LinkedPOS
             VMRestuOrder orderTemp = CValueIjector.InjectFrom<RestuOrderEx>(new RestuOrderEx(enRestuOrderSourceType.Delivery), _RowData) as VMRestuOrder;
             VMAccounts account = null;
             VMRestuOrder order = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, out order);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, ref order);
             VMOrderDeliveryDetails orderDeliveryDetails = null;
             VMOrderDeliveryAddress orderDeliveryAddress = null;
             if (order != null)
             {
                 order.Action = enAction.Modified;
-                CClientContext.Current.LinkedPOS.GetAccount(orderTemp.AccountIdFK, out account);
+                CClientContext.Current.LinkedPOS.GetAccount(orderTemp.AccountIdFK, ref account);
                 // Delivery details are looked up by order id only, with null for the details id.
                 // The address is then fetched through the details' OrderDeliveryAddressIdFK, so an
                 // order without details never shows an address.
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, orderTemp.RestuOrderIdPK, out orderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, orderTemp.RestuOrderIdPK, ref orderDeliveryDetails);
                 if (orderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, out orderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, ref orderDeliveryAddress);
                 }
 
                 // Without an account, the panel still shows the address and rider with a blank
@@ -393,7 +393,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderSourceType.Delivery.AsInt().ToString());
             filter.Values.Add(enRestuOrderSourceType.Delivery.AsInt().ToString());
@@ -404,7 +404,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStage.OnKitchen.AsInt().ToString());
             filter.Values.Add(enRestuOrderStage.OnKitchen.AsInt().ToString());
@@ -415,13 +415,13 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out dataSourceList2, filtersList != null ? filtersList.Transform() : null);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref dataSourceList2, filtersList != null ? filtersList.Transform() : null);
             if (dataSourceList2 != null)
             {
                 dataSource = CTypeHelper.ToDataTable(dataSourceList2, true);
@@ -438,17 +438,17 @@ namespace ElteRio.LinkedPOS
             VMRestuOrder orderTemp = CValueIjector.InjectFrom<RestuOrderEx>(new RestuOrderEx(enRestuOrderSourceType.Delivery), _RowData) as VMRestuOrder;
             VMAccounts account = null;
             VMRestuOrder order = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, out order);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, ref order);
             VMOrderDeliveryDetails orderDeliveryDetails = null;
             VMOrderDeliveryAddress orderDeliveryAddress = null;
             if (order != null)
             {
                 order.Action = enAction.Modified;
-                CClientContext.Current.LinkedPOS.GetAccount(orderTemp.AccountIdFK, out account);
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, orderTemp.RestuOrderIdPK, out orderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetAccount(orderTemp.AccountIdFK, ref account);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, orderTemp.RestuOrderIdPK, ref orderDeliveryDetails);
                 if (orderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, out orderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, ref orderDeliveryAddress);
                 }
 
                 if (account != null)
@@ -482,7 +482,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderSourceType.Delivery.AsInt().ToString());
             filter.Values.Add(enRestuOrderSourceType.Delivery.AsInt().ToString());
@@ -493,7 +493,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStage.Dispatched.AsInt().ToString());
             filter.Values.Add(enRestuOrderStage.Dispatched.AsInt().ToString());
@@ -504,13 +504,13 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(int).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
                 ContentType = enGridColumnContentType.Number,
-                Operator = CFilter.enOperator.EqualTo.ToString()
+                Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString()
             };
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filter.Values.Add(enRestuOrderStatus.Pending.AsInt().ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out dataSourceList2, filtersList != null ? filtersList.Transform() : null);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref dataSourceList2, filtersList != null ? filtersList.Transform() : null);
             if (dataSourceList2 != null)
             {
                 dataSource = CTypeHelper.ToDataTable(dataSourceList2, true);
@@ -527,17 +527,17 @@ namespace ElteRio.LinkedPOS
             VMRestuOrder orderTemp = CValueIjector.InjectFrom<RestuOrderEx>(new RestuOrderEx(enRestuOrderSourceType.Delivery), _RowData) as VMRestuOrder;
             VMAccounts account = null;
             VMRestuOrder order = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, out order);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(orderTemp.RestuOrderIdPK, null, ref order);
             VMOrderDeliveryDetails orderDeliveryDetails = null;
             VMOrderDeliveryAddress orderDeliveryAddress = null;
             if (order != null)
             {
                 order.Action = enAction.Modified;
-                CClientContext.Current.LinkedPOS.GetAccount(orderTemp.AccountIdFK, out account);
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, orderTemp.RestuOrderIdPK, out orderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetAccount(orderTemp.AccountIdFK, ref account);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, orderTemp.RestuOrderIdPK, ref orderDeliveryDetails);
                 if (orderDeliveryDetails != null)
                 {
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, out orderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(orderDeliveryDetails.OrderDeliveryAddressIdFK, ref orderDeliveryAddress);
                 }
 
                 if (account != null)

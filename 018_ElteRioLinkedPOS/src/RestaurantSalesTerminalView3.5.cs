@@ -1116,7 +1116,7 @@ namespace ElteRio.LinkedPOS
             fldDeliveryRider._ValueForeColor = SystemColors.ControlText;
             fldDeliveryRider._ValueMaxLength = 100;
             fldDeliveryRider._ValueMinLength = 0;
-            fldDeliveryRider._ValueType = enTextBoxContentType.AnyText;
+            fldDeliveryRider._ValueType = enTextBoxContentType.Text;
             fldDeliveryRider.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldDeliveryRider.Dock = DockStyle.Top;
             fldDeliveryRider.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -1156,7 +1156,7 @@ namespace ElteRio.LinkedPOS
             fldAccountNumber._ValueForeColor = SystemColors.ControlText;
             fldAccountNumber._ValueMaxLength = 100;
             fldAccountNumber._ValueMinLength = 0;
-            fldAccountNumber._ValueType = enTextBoxContentType.AnyText;
+            fldAccountNumber._ValueType = enTextBoxContentType.Text;
             fldAccountNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldAccountNumber.Dock = DockStyle.Top;
             fldAccountNumber.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -1193,7 +1193,7 @@ namespace ElteRio.LinkedPOS
             fldMobileNumber._ValueForeColor = SystemColors.ControlText;
             fldMobileNumber._ValueMaxLength = 100;
             fldMobileNumber._ValueMinLength = 0;
-            fldMobileNumber._ValueType = enTextBoxContentType.AnyText;
+            fldMobileNumber._ValueType = enTextBoxContentType.Text;
             fldMobileNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldMobileNumber.Dock = DockStyle.Top;
             fldMobileNumber.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -1233,7 +1233,7 @@ namespace ElteRio.LinkedPOS
             fldPhoneNumber._ValueForeColor = SystemColors.ControlText;
             fldPhoneNumber._ValueMaxLength = 100;
             fldPhoneNumber._ValueMinLength = 0;
-            fldPhoneNumber._ValueType = enTextBoxContentType.AnyText;
+            fldPhoneNumber._ValueType = enTextBoxContentType.Text;
             fldPhoneNumber.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldPhoneNumber.Dock = DockStyle.Top;
             fldPhoneNumber.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -1257,7 +1257,7 @@ namespace ElteRio.LinkedPOS
             fldAddress._ValueForeColor = SystemColors.ControlText;
             fldAddress._ValueMaxLength = 100;
             fldAddress._ValueMinLength = 0;
-            fldAddress._ValueType = enTextBoxContentType.AnyText;
+            fldAddress._ValueType = enTextBoxContentType.Text;
             fldAddress.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             fldAddress.Dock = DockStyle.Fill;
             fldAddress.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

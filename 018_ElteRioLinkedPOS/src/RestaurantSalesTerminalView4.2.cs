@@ -30,7 +30,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderSourceType.Takeaway).ToString());
@@ -40,7 +40,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStage._Ready).ToString());
@@ -51,7 +51,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStatus.InProcess).ToString());
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
                     Action = enAction.Add,
                     RestuOrderIdPK = Guid.NewGuid().ToString(),
                     OrderSourceTypeIdFK = (int)enRestuOrderSourceType.Restaurant,
-                    OrderTypeIdFK = (int)enRestuOrderType.DineIn,
+                    OrderTypeIdFK = (int)enOrderType.DineIn,
                     FloorId = floorId,
                     FloorName = floorName,
                     TableOrRoomId = tableOrRoomId,
@@ -279,7 +279,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderSourceType.Restaurant).ToString());
@@ -290,7 +290,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStatus.InProcess).ToString());
@@ -344,7 +344,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderSourceType.Restaurant).ToString());
@@ -354,7 +354,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStage._SentToKitchen).ToString());
@@ -364,7 +364,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStatus.InProcess).ToString());
@@ -410,7 +410,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderSourceType.Restaurant).ToString());
@@ -420,7 +420,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStageIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStage._Served).ToString());
@@ -431,7 +431,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStatus.InProcess).ToString());
@@ -575,7 +575,7 @@ namespace ElteRio.LinkedPOS
                     RestuOrderIdPK = Guid.NewGuid().ToString(),
                     OrderSourceTypeIdFK = (int)enRestuOrderSourceType.Property,
                     PropertyReservationIdFK = propertyReservation.PropertyReservationIdPK,
-                    OrderTypeIdFK = (int)enRestuOrderType.DineIn,
+                    OrderTypeIdFK = (int)enOrderType.DineIn,
                     FloorId = floorId,
                     FloorName = floorName,
                     TableOrRoomId = tableOrRoomId,
@@ -607,7 +607,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "OrderSourceTypeIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderSourceType.Property).ToString());
@@ -618,7 +618,7 @@ namespace ElteRio.LinkedPOS
             {
                 CLRDataType = typeof(Int32).ToString(),
                 ColumnName = "RestuOrderStatusIdFK",
-                ContentType = enGridColumnContentType.Numeric,
+                ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
             cFil.Values.Add(((int)enRestuOrderStatus.InProcess).ToString());

@@ -80,13 +80,13 @@ namespace ElteRio.LinkedPOS
                 CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(string.Empty), ref account);
             }
             // A source type matching none of these tabs leaves every tab unchanged.
-            if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestaurantTab.TakeAway)
+            if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestuOrderSourceType.TakeAway)
             {
                 ctrlTabMain.SelectedTab = tabTakeAway;
                 ctrlSaleScreenTakeAway.SetRestuOrder(prevRestuOrder, account, null, null);
                 ctrlTabTakeAway.SelectedTab = tabTakeAwayOrderScreen;
             }
-            else if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestaurantTab.Delivery)
+            else if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestuOrderSourceType.Delivery)
             {
                 ctrlTabMain.SelectedTab = tabDelivery;
 
@@ -109,13 +109,13 @@ namespace ElteRio.LinkedPOS
 
                 ctrlTabDelivery.SelectedTab = tabDeliveryOrderScreen;
             }
-            else if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestaurantTab.DineIn)
+            else if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestuOrderSourceType.TableService)
             {
                 ctrlTabMain.SelectedTab = tabDineIn;
                 ctrlSaleScreenDineIn.SetRestuOrder(prevRestuOrder, account, null, null);
                 ctrlTabDineIn.SelectedTab = tabDineInOrderScreen;
             }
-            else if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestaurantTab.RoomService)
+            else if (restuOrderData.OrderSourceTypeIdFK == (byte)enRestuOrderSourceType.RoomService)
             {
                 ctrlTabMain.SelectedTab = tabRoomService;
                 ctrlSaleScreenRoomService.SetRestuOrder(prevRestuOrder, account, null, null);

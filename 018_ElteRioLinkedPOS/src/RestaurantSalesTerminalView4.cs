@@ -385,7 +385,7 @@ namespace ElteRio.LinkedPOS
             if (filtersList == null) { filtersList = new List<CFilter>(); }
 
             // Take Away Orders
-            CFilter lFilterRestuOrderType = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.NUMERIC_INTEGER, Operator = enFilterCondition.EqualTo.ToString() };
+            CFilter lFilterRestuOrderType = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.Number, Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString() };
             // The same value is added twice, filling both slots of the filter for an equal-to
             // test.
             lFilterRestuOrderType.Values.Add(((int)enRestuOrderSourceType.TAKE_AWAY).ToString());
@@ -393,7 +393,7 @@ namespace ElteRio.LinkedPOS
             filtersList.Add(lFilterRestuOrderType);
 
             // Only new and non paid orders are allowed to be seen by the customers.
-            CFilter lFilterStatus = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.NUMERIC_INTEGER, Operator = enFilterCondition.EqualTo.ToString() };
+            CFilter lFilterStatus = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.Number, Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString() };
             // Only orders in the NEW status are listed here.
             lFilterStatus.Values.Add(((int)enRestuOrderStatus.NEW).ToString());
             lFilterStatus.Values.Add(((int)enRestuOrderStatus.NEW).ToString());
@@ -446,19 +446,19 @@ namespace ElteRio.LinkedPOS
             if (filtersList == null) { filtersList = new List<CFilter>(); }
 
             // Take Away Orders
-            CFilter lFilterRestuOrderType = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.NUMERIC_INTEGER, Operator = enFilterCondition.EqualTo.ToString() };
+            CFilter lFilterRestuOrderType = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.Number, Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString() };
             lFilterRestuOrderType.Values.Add(((int)enRestuOrderSourceType.TAKE_AWAY).ToString());
             lFilterRestuOrderType.Values.Add(((int)enRestuOrderSourceType.TAKE_AWAY).ToString());
             filtersList.Add(lFilterRestuOrderType);
 
             // Only new and non paid orders are allowed to be seen by the customers.
-            CFilter lFilterOrderStage = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.NUMERIC_INTEGER, Operator = enFilterCondition.EqualTo.ToString() };
+            CFilter lFilterOrderStage = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.Number, Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString() };
             // Both slots hold KITCHEN so the equal-to filter matches only that stage.
             lFilterOrderStage.Values.Add(((int)enRestuOrderStage.KITCHEN).ToString());
             lFilterOrderStage.Values.Add(((int)enRestuOrderStage.KITCHEN).ToString());
             filtersList.Add(lFilterOrderStage);
 
-            CFilter lFilterStatus = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.NUMERIC_INTEGER, Operator = enFilterCondition.EqualTo.ToString() };
+            CFilter lFilterStatus = new CFilter() { CLRDataType = typeof(Int32).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.Number, Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString() };
             lFilterStatus.Values.Add(((int)enRestuOrderStatus.NEW).ToString());
             lFilterStatus.Values.Add(((int)enRestuOrderStatus.NEW).ToString());
             filtersList.Add(lFilterStatus);

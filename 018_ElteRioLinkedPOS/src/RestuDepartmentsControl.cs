@@ -45,7 +45,7 @@ namespace ElteRio.LinkedPOS
             }
 
             SortedList<int, VMRestuDepartments> rList = null;
-            enReturnCode _RC = CClientContext.Current.LinkedPOS.GetRestuDepartments(CClientContext.Current.LinkedPOS.CurrentUser.Offices, out rList);
+            enReturnCode _RC = CClientContext.Current.LinkedPOS.GetRestuDepartments(CClientContext.Current.LinkedPOS.CurrentUser.Offices, ref rList);
             if (_RC == enReturnCode.Success && rList?.Count > 0)
             {
                 foreach (var item in rList)
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS
             List<VMItem> gList = null;
             // The filters are converted only when present, and a table is built only from a
             // non-empty list.
-            if (CClientContext.Current.LinkedPOS.GetRestuDepartmentItems(vmDepartment.RestuDepartmentIdPK, includeImages, filtersList != null ? CAppExtensionMethods.Transform(filtersList) : null, out gList) == enReturnCode.Success && gList?.Count > 0)
+            if (CClientContext.Current.LinkedPOS.GetRestuDepartmentItems(vmDepartment.RestuDepartmentIdPK, includeImages, filtersList != null ? CAppExtensionMethods.Transform(filtersList) : null, ref gList) == enReturnCode.Success && gList?.Count > 0)
             {
                 dataSource = CTypeHelper.ToDataTable(gList, true);
             }

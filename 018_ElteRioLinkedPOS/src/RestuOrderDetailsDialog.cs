@@ -240,19 +240,19 @@ namespace ElteRio.LinkedPOS
 
             // When no order comes back, the whole body is skipped and the dialog shows empty
             // fields.
-            CClientContext.Current.LinkedPOS.GetRestuOrder(RestuOrderIdPK, null, out this.m_RestuOrder);
+            CClientContext.Current.LinkedPOS.GetRestuOrder(RestuOrderIdPK, null, ref this.m_RestuOrder);
             if(RestuOrder != null)
             {
                 // Return is offered only for completed orders. The button starts disabled, so it
                 // stays off when the order is not found.
                 this.btnReturnSale.Enabled = RestuOrder.RestuOrderStatusIdFK == (int)enRestuOrderStatus.Completed;
-                CClientContext.Current.LinkedPOS.GetAccount(RestuOrder.AccountIdFK, out this.m_Account);
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, RestuOrder.RestuOrderIdPK,out this.m_OrderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetAccount(RestuOrder.AccountIdFK, ref this.m_Account);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, RestuOrder.RestuOrderIdPK,ref this.m_OrderDeliveryDetails);
                 if (this.OrderDeliveryDetails != null)
                 {
                     // The address is looked up only when delivery details exist, so
                     // OrderDeliveryAddress stays null otherwise.
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(this.OrderDeliveryDetails.OrderDeliveryAddressIdFK, out this.m_OrderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(this.OrderDeliveryDetails.OrderDeliveryAddressIdFK, ref this.m_OrderDeliveryAddress);
                 }
 
                 // Text and _DisplayText are both set to the same heading; keep them together when
@@ -262,12 +262,12 @@ namespace ElteRio.LinkedPOS
 
                 // Any source type other than take-away or delivery falls through to the dine-in
                 // branch. Only delivery orders keep the delivery tab.
-                if (RestuOrder.OrderSourceTypeIdFK == (int)enOrderSourceType.TakeAway)
+                if (RestuOrder.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.TakeAway)
                 {
                     this.fldOrderType._Value = CLocale.GetTextByName("TAKE_AWAY", "Take Away");
                     this.ctrlTab.TabPages.Remove(this.tabDelivery);
                 }
-                else  if(RestuOrder.OrderSourceTypeIdFK == (int)enOrderSourceType.Delivery)
+                else  if(RestuOrder.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.Delivery)
                 {
                     this.fldOrderType._Value = CLocale.GetTextByName("DELIVERY", "Delivery");
                     this.fldDeliveryCharges._Value = CFormatHelper.FormatNumber(RestuOrder.DeliveryCharges, CLocale.DigitsAfterDecimalInAmount);
@@ -487,7 +487,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void btnReturnSale_Click(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)Permissions.SalesInvoiceReturning,(ushort)Permissions.RestuSalesInvoiceReturning) != enReturnCode.Ok)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK,(ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK) != enReturnCode.Ok)
             {
                 // The message looks up a locale key, with the mapped text for the current language
                 // as fallback.
@@ -509,7 +509,7 @@ namespace ElteRio.LinkedPOS
                 RestuOrder.PaymentModeName = CLocale.GetTextByName(((enPaymentMode)m_RestuOrder.PaymentModeIdFK).ToString());
                 // The account is fetched again if Load did not find one.
                 if (m_Account == null)
-                    CClientContext.Current.LinkedPOS.GetAccount(m_RestuOrder.AccountIdFK, out this.m_Account);
+                    CClientContext.Current.LinkedPOS.GetAccount(m_RestuOrder.AccountIdFK, ref this.m_Account);
                 if (this.m_Account != null)
                     RestuOrder.AccountName = m_Account.AccountName;
 

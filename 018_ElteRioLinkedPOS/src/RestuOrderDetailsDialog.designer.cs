@@ -307,7 +307,7 @@ namespace ElteRio.LinkedPOS
             this.fldTax._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTax._ValueMaxLength = 100;
             this.fldTax._ValueMinLength = 0;
-            this.fldTax._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldTax._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldTax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTax.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldTax.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS
             this.fldDiscount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDiscount._ValueMaxLength = 100;
             this.fldDiscount._ValueMinLength = 0;
-            this.fldDiscount._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldDiscount._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldDiscount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDiscount.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDiscount.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS
             this.fldSubTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSubTotal._ValueMaxLength = 100;
             this.fldSubTotal._ValueMinLength = 0;
-            this.fldSubTotal._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldSubTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldSubTotal.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSubTotal.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSubTotal.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -427,7 +427,7 @@ namespace ElteRio.LinkedPOS
             this.fldCreatedDate._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCreatedDate._ValueMaxLength = 100;
             this.fldCreatedDate._ValueMinLength = 0;
-            this.fldCreatedDate._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldCreatedDate._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldCreatedDate.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCreatedDate.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCreatedDate.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -467,7 +467,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerName._ValueMaxLength = 100;
             this.fldCustomerName._ValueMinLength = 0;
-            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldCustomerName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerName.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -507,7 +507,7 @@ namespace ElteRio.LinkedPOS
             this.fldAccountNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountNumber._ValueMaxLength = 100;
             this.fldAccountNumber._ValueMinLength = 0;
-            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldAccountNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountNumber.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -547,7 +547,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderType._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOrderType._ValueMaxLength = 100;
             this.fldOrderType._ValueMinLength = 0;
-            this.fldOrderType._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldOrderType._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldOrderType.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldOrderType.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldOrderType.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -584,7 +584,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaymentMode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaymentMode._ValueMaxLength = 100;
             this.fldPaymentMode._ValueMinLength = 0;
-            this.fldPaymentMode._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldPaymentMode._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldPaymentMode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaymentMode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaymentMode.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -624,7 +624,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaid._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaid._ValueMaxLength = 100;
             this.fldPaid._ValueMinLength = 0;
-            this.fldPaid._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldPaid._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldPaid.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaid.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaid.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -664,7 +664,7 @@ namespace ElteRio.LinkedPOS
             this.fldTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTotal._ValueMaxLength = 100;
             this.fldTotal._ValueMinLength = 0;
-            this.fldTotal._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldTotal.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTotal.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldTotal.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -871,7 +871,7 @@ namespace ElteRio.LinkedPOS
             this.fldFlatOrHouse._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldFlatOrHouse._ValueMaxLength = 100;
             this.fldFlatOrHouse._ValueMinLength = 0;
-            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldFlatOrHouse.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldFlatOrHouse.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldFlatOrHouse.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -911,7 +911,7 @@ namespace ElteRio.LinkedPOS
             this.fldPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPhone._ValueMaxLength = 100;
             this.fldPhone._ValueMinLength = 0;
-            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPhone.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -966,7 +966,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryCharges._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryCharges._ValueMaxLength = 100;
             this.fldDeliveryCharges._ValueMinLength = 0;
-            this.fldDeliveryCharges._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldDeliveryCharges._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldDeliveryCharges.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryCharges.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDeliveryCharges.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1004,7 +1004,7 @@ namespace ElteRio.LinkedPOS
             this.fldAreaOrBlock._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAreaOrBlock._ValueMaxLength = 100;
             this.fldAreaOrBlock._ValueMinLength = 0;
-            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldAreaOrBlock.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAreaOrBlock.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAreaOrBlock.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1044,7 +1044,7 @@ namespace ElteRio.LinkedPOS
             this.fldMobile._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMobile._ValueMaxLength = 100;
             this.fldMobile._ValueMinLength = 0;
-            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldMobile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMobile.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMobile.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1084,7 +1084,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryRider._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryRider._ValueMaxLength = 100;
             this.fldDeliveryRider._ValueMinLength = 0;
-            this.fldDeliveryRider._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldDeliveryRider._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldDeliveryRider.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryRider.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDeliveryRider.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1118,7 +1118,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldAddress.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1170,7 +1170,7 @@ namespace ElteRio.LinkedPOS
             this.fldZipOrPostalCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldZipOrPostalCode._ValueMaxLength = 100;
             this.fldZipOrPostalCode._ValueMinLength = 0;
-            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldZipOrPostalCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldZipOrPostalCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldZipOrPostalCode.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1210,7 +1210,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1246,7 +1246,7 @@ namespace ElteRio.LinkedPOS
             this.fldCountry._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCountry._ValueMaxLength = 100;
             this.fldCountry._ValueMinLength = 0;
-            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldCountry.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCountry.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCountry.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1286,7 +1286,7 @@ namespace ElteRio.LinkedPOS
             this.fldStatesOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStatesOrProvince._ValueMaxLength = 100;
             this.fldStatesOrProvince._ValueMinLength = 0;
-            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.CurrencyAmount;
+            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldStatesOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStatesOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStatesOrProvince.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

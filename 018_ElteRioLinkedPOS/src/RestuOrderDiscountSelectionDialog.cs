@@ -167,11 +167,11 @@ namespace ElteRio.LinkedPOS
 
                     // A saved type other than PERCENT or FIXED leaves the radio buttons as they
                     // are; the designer checks Percent.
-                    if (specialDiscountDefinition.DiscountTypeIdFK == (int)CConstant.enDiscountType.PERCENT)
+                    if (specialDiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                     {
                         rbDiscountPercent.Checked = true;
                     }
-                    else if (specialDiscountDefinition.DiscountTypeIdFK == (int)CConstant.enDiscountType.FIXED)
+                    else if (specialDiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                     {
                         rbDiscountFixed.Checked = true;
                     }
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS
             // The list is rebuilt from the grid selection. The order is flagged as customised even
             // when nothing is selected.
             RestuOrder.AppliedInvoiceDiscountRuleList.Clear();
-            RestuOrder.HasCustomizedDiscountRules = (int)CConstant.ENBool.TRUE;
+            RestuOrder.HasCustomizedDiscountRules = (int)1;
 
             if (_SelectedRows?.Count > 0)
             {
@@ -504,7 +504,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.PERCENTAGE;
+            this.fldPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldPercentOrFixedAmount._ShowOnScreenNumPad = true;
             this.fldPercentOrFixedAmount._Value = new decimal(new int[] {
             0,
@@ -647,7 +647,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.STRING;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "DiscountDefinitionName";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "NAME";
@@ -656,7 +656,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 250;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.REQUESTED;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -675,7 +675,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.STRING;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "DiscountAmountOrPercentText";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "TYPE";
@@ -684,7 +684,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 175;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.REQUESTED;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn3._DecimalPlaces = 2;
             cGridColumn3._Increment = new decimal(new int[] {
             5,
@@ -704,7 +704,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.DECIMAL;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn3.DataPropertyName = "TotDisAmntCalc";
             cGridColumn3.DisplayFormat = "0.00";
             cGridColumn3.DisplayName = "AMOUNT";
@@ -713,7 +713,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 135;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.REQUESTED;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             GridInvoiceDiscountRules._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,

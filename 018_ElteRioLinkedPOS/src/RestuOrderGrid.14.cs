@@ -121,11 +121,11 @@ namespace ElteRio.LinkedPOS
                 // its action. False is returned even when the reload fails.
                 Msg.Warn(CLocale.GetTextByName("WARN_ORDER_MODIFIED", "Order has been modified. Updated order will be loaded now."), null);
                 VMRestuOrder _Result = null;
-                if (CClientContext.Current.LinkedPOS.GetRestuOrder(RestuOrder.RestuOrderIdPK, null, out _Result) == enReturnCode.NoError && _Result != null)
+                if (CClientContext.Current.LinkedPOS.GetRestuOrder(RestuOrder.RestuOrderIdPK, null, ref _Result) == enReturnCode.NoError && _Result != null)
                 {
                     _Result.Action = enAction.Edit;
                     VMAccounts _Customer = null;
-                    CClientContext.Current.LinkedPOS.GetAccount(_Result.AccountIdFK, out _Customer);
+                    CClientContext.Current.LinkedPOS.GetAccount(_Result.AccountIdFK, ref _Customer);
                     // Only the order and customer are replaced. The current delivery details and
                     // address are kept. _Customer stays null if GetAccount finds nothing, since
                     // its return code is not checked.
@@ -139,7 +139,7 @@ namespace ElteRio.LinkedPOS
         private void FetchAndSetTimestamp(VMRestuOrder _RestuOrder)
         {
             byte[] _Timestamp = null;
-            CClientContext.Current.LinkedPOS.GetRestuOrderTimestamp(_RestuOrder.RestuOrderIdPK, out _Timestamp);
+            CClientContext.Current.LinkedPOS.GetRestuOrderTimestamp(_RestuOrder.RestuOrderIdPK, ref _Timestamp);
             if (_Timestamp != null && _Timestamp.Length != 0)
             {
                 _RestuOrder.Ora_Rowscn = _Timestamp;
@@ -154,7 +154,7 @@ namespace ElteRio.LinkedPOS
             {
                 result = false;
                 VMRestuOrder _Result = null;
-                enReturnCode rc = CClientContext.Current.LinkedPOS.GetRestuOrderOnly(RestuOrder.RestuOrderIdPK, null, out _Result);
+                enReturnCode rc = CClientContext.Current.LinkedPOS.GetRestuOrderOnly(RestuOrder.RestuOrderIdPK, null, ref _Result);
                 switch (rc)
                 {
                     default:
@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS
             {
                 result = false;
                 VMRestuOrder _Result = null;
-                enReturnCode rc = CClientContext.Current.LinkedPOS.GetRestuOrderOnly(RestuOrder.RestuOrderIdPK, null, out _Result);
+                enReturnCode rc = CClientContext.Current.LinkedPOS.GetRestuOrderOnly(RestuOrder.RestuOrderIdPK, null, ref _Result);
                 switch (rc)
                 {
                     default:
@@ -250,7 +250,7 @@ namespace ElteRio.LinkedPOS
                 else
                 {
                     VMAccountStatement _Result = null;
-                    CClientContext.Current.LinkedPOS.GetAccountStatement(new string[1] { m_Customer.AccountIdPK }, out _Result);
+                    CClientContext.Current.LinkedPOS.GetAccountStatement(new string[1] { m_Customer.AccountIdPK }, ref _Result);
                     // If no statement comes back, the label keeps its previous text and colour.
                     if (_Result != null)
                     {

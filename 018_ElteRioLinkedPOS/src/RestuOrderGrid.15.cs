@@ -443,7 +443,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldTipOrDeliveryCharges._NumericContentType = ElteRio.Windows.enDecimalContentType.OnlyNumber;
+            this.fldTipOrDeliveryCharges._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldTipOrDeliveryCharges._ReadOnly = true;
             this.fldTipOrDeliveryCharges._ShowOnScreenNumPad = true;
             this.fldTipOrDeliveryCharges._Value = new decimal(new int[] {
@@ -570,7 +570,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldServiceChargesPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.OnlyNumber;
+            this.fldServiceChargesPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldServiceChargesPercentOrFixedAmount._ReadOnly = true;
             this.fldServiceChargesPercentOrFixedAmount._ShowOnScreenNumPad = true;
             this.fldServiceChargesPercentOrFixedAmount._Value = new decimal(new int[] {
@@ -901,7 +901,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderReference._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOrderReference._ValueMaxLength = 100;
             this.fldOrderReference._ValueMinLength = 0;
-            this.fldOrderReference._ValueType = ElteRio.Windows.enTextBoxContentType.TextAndNumber;
+            this.fldOrderReference._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldOrderReference.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldOrderReference.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldOrderReference.Location = new System.Drawing.Point(4, 3);

@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS
                         // limit of 200 rejects the order and a limit of 250 lets it through.
                         decimal existingBal = accountStatment.Credits - accountStatment.Debits - RestuOrder.UnpaidUnsettled;
                         VMAccounts oAccount = null;
-                        CClientContext.Current.LinkedPOS.GetAccount(RestuOrder.AccountIdFK, out oAccount);
+                        CClientContext.Current.LinkedPOS.GetAccount(RestuOrder.AccountIdFK, ref oAccount);
                         if (oAccount != null)
                         {
                             // A null or zero credit limit means no check, so such accounts are

@@ -19,7 +19,7 @@ namespace ElteRio.LinkedPOS
         {
 
             // Either ADMINISTRATOR or REPORTS is enough to open the ledger.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enSecuredEntity.ADMINISTRATOR, (ushort)enSecuredEntity.REPORTS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK)
                             != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION).ToString(),
@@ -42,7 +42,7 @@ namespace ElteRio.LinkedPOS
         private void lblShortCutCtrlCCustProfile_Click(object sender, EventArgs e)
         {
             // Either ADMINISTRATOR or ACCOUNTSEDIT is enough to open the profile.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enSecuredEntity.ADMINISTRATOR, (ushort)enSecuredEntity.ACCOUNTSEDIT)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ACCOUNTS.PermissionIdPK)
                             != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION).ToString(),                     MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION]), null);
@@ -69,15 +69,15 @@ namespace ElteRio.LinkedPOS
                 // is New, AcceptedToCook, Cooking or Cooked, or its temporary bill has been
                 // printed. In any other stage, or with no RestuOrder, the row is removed without
                 // either check.
-                if (RestuOrder.RestuOrderStageIdFK == (byte)enOrderStage.New
-                    || RestuOrder.RestuOrderStageIdFK == (byte)enOrderStage.AcceptedToCook
-                     || RestuOrder.RestuOrderStageIdFK == (byte)enOrderStage.Cooking
-                      || RestuOrder.RestuOrderStageIdFK == (byte)enOrderStage.Cooked
-                      || (RestuOrder.IsTempBillPrinted == (byte)enBool.True)
+                if (RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.ORDER
+                    || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARING
+                     || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARING
+                      || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARED
+                      || (RestuOrder.IsTempBillPrinted == (byte)1)
                     )
                 {
 
-                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enSecuredEntity.ADMINISTRATOR, (ushort)enSecuredEntity.ORDERREMOVELINES)
+                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_CANCEL_SALE_ORDER_ITEM.PermissionIdPK)
                                    != enReturnCode.OK)
                     {
                         var errCode = enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION;

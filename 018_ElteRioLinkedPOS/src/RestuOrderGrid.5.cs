@@ -196,7 +196,7 @@ namespace ElteRio.LinkedPOS
                     {
                         // Only active items can be sold. An inactive match is reported as not
                         // found.
-                        if ((l_Item != null) && (l_Item.StatusIdFK == (byte)enStatuses.Active))
+                        if ((l_Item != null) && (l_Item.StatusIdFK == (byte)ElteRio.Common.enStatus.Active))
                         {
                             // A zero or negative selling price needs the user's confirmation.
                             // Declining marks the keystroke as handled so KeyPress also swallows
@@ -555,11 +555,11 @@ namespace ElteRio.LinkedPOS
             // changes, the order ends up consistent.
             if (rbServiceChargesFixed.Checked)
             {
-                RestuOrder.ServiceChargesType = (byte)enRestuOrderServiceChargesType.Amount;
+                RestuOrder.ServiceChargesType = (byte)enServiceChargesType.FIXED;
             }
             else
             {
-                RestuOrder.ServiceChargesType = (byte)enRestuOrderServiceChargesType.Percentage;
+                RestuOrder.ServiceChargesType = (byte)enServiceChargesType.PERCENT;
             }
             RestuOrder.ServiceCharges = fldServiceChargesPercentOrFixedAmount._Value;
             CalcaulteTotal();
@@ -573,11 +573,11 @@ namespace ElteRio.LinkedPOS
             }
             if (rbServiceChargesFixed.Checked)
             {
-                RestuOrder.ServiceChargesType = (byte)enRestuOrderServiceChargesType.Amount;
+                RestuOrder.ServiceChargesType = (byte)enServiceChargesType.FIXED;
             }
             else
             {
-                RestuOrder.ServiceChargesType = (byte)enRestuOrderServiceChargesType.Percentage;
+                RestuOrder.ServiceChargesType = (byte)enServiceChargesType.PERCENT;
             }
             RestuOrder.ServiceCharges = fldServiceChargesPercentOrFixedAmount._Value;
 
@@ -592,11 +592,11 @@ namespace ElteRio.LinkedPOS
             }
             if (rbServiceChargesFixed.Checked)
             {
-                RestuOrder.ServiceChargesType = (byte)enRestuOrderServiceChargesType.Amount;
+                RestuOrder.ServiceChargesType = (byte)enServiceChargesType.FIXED;
             }
             else
             {
-                RestuOrder.ServiceChargesType = (byte)enRestuOrderServiceChargesType.Percentage;
+                RestuOrder.ServiceChargesType = (byte)enServiceChargesType.PERCENT;
             }
             RestuOrder.ServiceCharges = fldServiceChargesPercentOrFixedAmount._Value;
 

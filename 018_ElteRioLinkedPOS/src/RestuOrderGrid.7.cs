@@ -48,8 +48,8 @@ namespace ElteRio.LinkedPOS
                 RestuOrder.Action = enAction.Add;
                 RestuOrder.RestuOrderIdPK = Guid.NewGuid().ToString();
                 RestuOrder.OrderSourceTypeIdFK = (int)this.OrderSourceType;
-                RestuOrder.OrderTypeIdFK = (int?)enRestuOrderType.SellGoods;
-                RestuOrder.PaymentModeIdFK = ((int)enRestuOrderPaymentMode.Cash);
+                RestuOrder.OrderTypeIdFK = (int?)enOrderType.OFFLINE;
+                RestuOrder.PaymentModeIdFK = ((int)ElteRio.LinkedPOS.Common.enPaymentMode.CASH);
                 RestuOrder.FloorId = m_FloorId;
                 RestuOrder.FloorName = m_FloorName;
                 RestuOrder.TableOrRoomId = m_TableOrRoomId;

@@ -94,7 +94,7 @@ namespace ElteRio.LinkedPOS
                         m_OrderDeliveryDetails.OrderDeliveryIdPK = System.Guid.NewGuid().ToString();
                         m_OrderDeliveryDetails.OrderIdFK = RestuOrder.RestuOrderIdPK;
                         m_OrderDeliveryDetails.OrderDeliveryAddressIdFK = OrderDeliveryAddress.OrderDeliveryAddressIdPK;
-                        m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enRestuOrderDeliveryStatusType.Created;
+                        m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.Created;
                         m_OrderDeliveryDetails.CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
                         m_OrderDeliveryDetails.CreatedByFullName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
                         m_OrderDeliveryDetails.CreatedAtDateTime = CUtility.GetCurrentDateTime();
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
 
             // Stage, notes and reference are set again because the save above may have returned
             // early without copying them.
-            RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStageType.Preparing;
+            RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStage.PREPARING;
             RestuOrder.Comments = this.txtInvoiceNotes.Text;
             RestuOrder.OrderReference = this.fldOrderReference._Value;
 
@@ -382,7 +382,7 @@ namespace ElteRio.LinkedPOS
             if (OrderSourceType == enRestuOrderSourceType.FoodCart)
             {
                 this.btnPickOrDeliverOrServe.Enabled = true;
-                RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStageType.PaymentDone;
+                RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStage.COMPLETED;
 
                 returnCode = CClientContext.Current.LinkedPOS.UpdateRestuOrderStatus(RestuOrder);
 
@@ -395,7 +395,7 @@ namespace ElteRio.LinkedPOS
             else if (OrderSourceType == enRestuOrderSourceType.DineIn || OrderSourceType == enRestuOrderSourceType.TakeAway)
             {
                 this.btnPickOrDeliverOrServe.Enabled = true;
-                RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStageType.Picking;
+                RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStage.PICKUP;
 
                 returnCode = CClientContext.Current.LinkedPOS.UpdateRestuOrderStatus(RestuOrder);
 
@@ -410,7 +410,7 @@ namespace ElteRio.LinkedPOS
                 this.btnPickOrDeliverOrServe.Enabled = true;
                 // The stage is set before the address and rider checks, so a return from either
                 // check leaves the in-memory order marked Delivering without it being saved.
-                RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStageType.Delivering;
+                RestuOrder.RestuOrderStageIdFK = (int)enRestuOrderStage.DELIVERY;
 
                 if (OrderDeliveryAddress == null)
                 {
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS
                             m_OrderDeliveryDetails.DeliveredBy = dlg.UserProfile.ProfileIdPK;
                             m_OrderDeliveryDetails.DeliveredByFullName = dlg.UserProfile.FullName;
                             m_OrderDeliveryDetails.AssignedAtDateTime = CUtility.GetCurrentDateTime();
-                            m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enRestuOrderDeliveryStatusType.Assigned;
+                            m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.Assigned;
                             m_OrderDeliveryDetails.CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
                             m_OrderDeliveryDetails.CreatedByFullName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
                             m_OrderDeliveryDetails.CreatedAtDateTime = CUtility.GetCurrentDateTime();
@@ -461,7 +461,7 @@ namespace ElteRio.LinkedPOS
                             OrderDeliveryDetails.DeliveredBy = dlg.UserProfile.ProfileIdPK;
                             OrderDeliveryDetails.DeliveredByFullName = dlg.UserProfile.FullName;
                             OrderDeliveryDetails.AssignedAtDateTime = CUtility.GetCurrentDateTime();
-                            OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enRestuOrderDeliveryStatusType.Assigned;
+                            OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.Assigned;
                         }
 
                         RestuOrder.OrderDeliveryDetails = OrderDeliveryDetails;
@@ -582,7 +582,7 @@ namespace ElteRio.LinkedPOS
                     {
                         return;
                     }
-                    if (RestuOrder.RestuOrderStatusIdFK == (int)enRestuOrderStatusType.OrderCreated)
+                    if (RestuOrder.RestuOrderStatusIdFK == (int)enRestuOrderStatus.OPEN)
                     {
                         btnSave_Click(sender, e);
                     }

@@ -285,7 +285,7 @@ namespace ElteRio.LinkedPOS
                      // txAmount null the balance label keeps whatever text and colour it showed
                      // for the previous customer.
                      CClientContext.Current.LinkedPOS.GetAccountStatement(
-                        new string[] { m_Customer.AccountIdPK }, out txAmount);
+                        new string[] { m_Customer.AccountIdPK }, ref txAmount);
 
                      if (txAmount != null)
                      {

@@ -185,7 +185,7 @@ namespace ElteRio.LinkedPOS
         AllowFilter = true,
         AllowSorting = true,
         ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-        ContentType = ElteRio.Windows.enGridColumnContentType.LabelHyperlink,
+        ContentType = ElteRio.Windows.enGridColumnContentType.Text,
         DataPropertyName = "DiscountDefinitionName",
         DisplayFormat = "",
         DisplayName = "NAME",
@@ -194,7 +194,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 250,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn()
         {
         _Increment = new decimal(new int[] {
@@ -215,7 +215,7 @@ namespace ElteRio.LinkedPOS
         AllowFilter = true,
         AllowSorting = true,
         ContentAlign = System.Windows.Forms.HorizontalAlignment.Left,
-        ContentType = ElteRio.Windows.enGridColumnContentType.LabelHyperlink,
+        ContentType = ElteRio.Windows.enGridColumnContentType.Text,
         DataPropertyName = "DiscountAmountOrPercentText",
         DisplayFormat = "",
         DisplayName = "TYPE",
@@ -224,7 +224,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 175,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute},
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed},
         new ElteRio.Windows.CGridColumn()
         {
         _DecimalPlaces = 2,
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
         AllowFilter = true,
         AllowSorting = true,
         ContentAlign = System.Windows.Forms.HorizontalAlignment.Right,
-        ContentType = ElteRio.Windows.enGridColumnContentType.DecimalNumeric,
+        ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal,
         DataPropertyName = "TotDisAmntCalc",
         DisplayFormat = "0.00",
         DisplayName = "AMOUNT",
@@ -255,7 +255,7 @@ namespace ElteRio.LinkedPOS
         ReadOnly = true,
         Visible = true,
         Width = 135,
-        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Absolute}};
+        WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed}};
             this.GridInvoiceDiscountRules._HeadingText = "ITEM_DISCOUNT_RULES";
             this.GridInvoiceDiscountRules._ShowDefaultImageButton = false;
             this.GridInvoiceDiscountRules._ShowDeleteButton = false;
@@ -386,7 +386,7 @@ namespace ElteRio.LinkedPOS
         0,
         0,
         0});
-            this.fldPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.DecimalNumeric;
+            this.fldPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldPercentOrFixedAmount._Value = new decimal(new int[] {
         0,
         0,

@@ -167,11 +167,11 @@ namespace ElteRio.LinkedPOS
             {
                 if (specialDiscountDefinition != null)
                 {
-                    if (specialDiscountDefinition.DiscountTypeIdFK == (int)CVMDiscountType.Percent)
+                    if (specialDiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
                     {
                         this.rbDiscountPercent.Checked = true;
                     }
-                    else if (specialDiscountDefinition.DiscountTypeIdFK == (int)CVMDiscountType.Fixed)
+                    else if (specialDiscountDefinition.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                     {
                         this.rbDiscountFixed.Checked = true;
                     }
@@ -200,7 +200,7 @@ namespace ElteRio.LinkedPOS
         {
             this.SoldItem.AppliedDiscountRuleList.Clear();
 
-            this.SoldItem.HasCustomizedDiscountRules = (int)CVMBoolean.True;
+            this.SoldItem.HasCustomizedDiscountRules = (int)1;
 
             if (_SelectedRows?.Count > 0)
             {
@@ -247,22 +247,22 @@ namespace ElteRio.LinkedPOS
                 specialDiscount.EndedAt = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 00, 00, 00).AddDays(1).AddSeconds(-1);
                 specialDiscount.DiscountEntityType = 3;
                 specialDiscount.OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice;
-                specialDiscount.AutoApplyRetailOrders = (int)CVMBoolean.True;
-                specialDiscount.AutoApplyRestuTakeAwayOrders = (int)CVMBoolean.False;
-                specialDiscount.AutoApplyRestuDineInOrders = (int)CVMBoolean.False;
-                specialDiscount.AutoApplyRestuDeliveryOrders = (int)CVMBoolean.False;
+                specialDiscount.AutoApplyRetailOrders = (int)1;
+                specialDiscount.AutoApplyRestuTakeAwayOrders = (int)0;
+                specialDiscount.AutoApplyRestuDineInOrders = (int)0;
+                specialDiscount.AutoApplyRestuDeliveryOrders = (int)0;
 
                 // If neither radio button is checked, the type fields keep whatever they held
                 // before.
                 if (this.rbDiscountPercent.Checked)
                 {
-                    specialDiscount.DiscountTypeIdFK = (int)CVMDiscountType.Percent;
+                    specialDiscount.DiscountTypeIdFK = (int)enDiscountType.PERCENT;
                     specialDiscount.DiscountTypeName = CLocale.GetTextByName("PERCENT", "Percent");
                 }
                 else
                 if (this.rbDiscountFixed.Checked)
                 {
-                    specialDiscount.DiscountTypeIdFK = (int)CVMDiscountType.Fixed;
+                    specialDiscount.DiscountTypeIdFK = (int)enDiscountType.FIXED;
                     specialDiscount.DiscountTypeName = CLocale.GetTextByName("FIXED", "Fixed");
                 }
 

@@ -628,7 +628,7 @@ namespace ElteRio.LinkedPOS
             this.fldTax._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTax._ValueMaxLength = 100;
             this.fldTax._ValueMinLength = 0;
-            this.fldTax._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldTax._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldTax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTax.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldTax.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -668,7 +668,7 @@ namespace ElteRio.LinkedPOS
             this.fldDiscount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDiscount._ValueMaxLength = 100;
             this.fldDiscount._ValueMinLength = 0;
-            this.fldDiscount._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldDiscount._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDiscount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDiscount.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDiscount.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -708,7 +708,7 @@ namespace ElteRio.LinkedPOS
             this.fldSubTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSubTotal._ValueMaxLength = 100;
             this.fldSubTotal._ValueMinLength = 0;
-            this.fldSubTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldSubTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSubTotal.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSubTotal.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSubTotal.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -748,7 +748,7 @@ namespace ElteRio.LinkedPOS
             this.fldCreatedDate._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCreatedDate._ValueMaxLength = 100;
             this.fldCreatedDate._ValueMinLength = 0;
-            this.fldCreatedDate._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCreatedDate._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCreatedDate.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCreatedDate.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCreatedDate.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -788,7 +788,7 @@ namespace ElteRio.LinkedPOS
             this.fldCustomerName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCustomerName._ValueMaxLength = 100;
             this.fldCustomerName._ValueMinLength = 0;
-            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCustomerName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCustomerName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCustomerName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCustomerName.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -828,7 +828,7 @@ namespace ElteRio.LinkedPOS
             this.fldAccountNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountNumber._ValueMaxLength = 100;
             this.fldAccountNumber._ValueMinLength = 0;
-            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAccountNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAccountNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountNumber.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -868,7 +868,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderType._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOrderType._ValueMaxLength = 100;
             this.fldOrderType._ValueMinLength = 0;
-            this.fldOrderType._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldOrderType._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldOrderType.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldOrderType.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldOrderType.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -905,7 +905,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaymentMode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaymentMode._ValueMaxLength = 100;
             this.fldPaymentMode._ValueMinLength = 0;
-            this.fldPaymentMode._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPaymentMode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPaymentMode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaymentMode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaymentMode.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -945,7 +945,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaid._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaid._ValueMaxLength = 100;
             this.fldPaid._ValueMinLength = 0;
-            this.fldPaid._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPaid._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPaid.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaid.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaid.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -985,7 +985,7 @@ namespace ElteRio.LinkedPOS
             this.fldTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTotal._ValueMaxLength = 100;
             this.fldTotal._ValueMinLength = 0;
-            this.fldTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldTotal.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTotal.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldTotal.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1077,7 +1077,7 @@ namespace ElteRio.LinkedPOS
             this.fldFlatOrHouse._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldFlatOrHouse._ValueMaxLength = 100;
             this.fldFlatOrHouse._ValueMinLength = 0;
-            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldFlatOrHouse._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldFlatOrHouse.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldFlatOrHouse.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldFlatOrHouse.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1117,7 +1117,7 @@ namespace ElteRio.LinkedPOS
             this.fldPhone._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPhone._ValueMaxLength = 100;
             this.fldPhone._ValueMinLength = 0;
-            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPhone._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPhone.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPhone.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1172,7 +1172,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryCharges._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryCharges._ValueMaxLength = 100;
             this.fldDeliveryCharges._ValueMinLength = 0;
-            this.fldDeliveryCharges._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldDeliveryCharges._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDeliveryCharges.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryCharges.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDeliveryCharges.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1210,7 +1210,7 @@ namespace ElteRio.LinkedPOS
             this.fldAreaOrBlock._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAreaOrBlock._ValueMaxLength = 100;
             this.fldAreaOrBlock._ValueMinLength = 0;
-            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAreaOrBlock._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAreaOrBlock.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAreaOrBlock.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAreaOrBlock.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1250,7 +1250,7 @@ namespace ElteRio.LinkedPOS
             this.fldMobile._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMobile._ValueMaxLength = 100;
             this.fldMobile._ValueMinLength = 0;
-            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldMobile._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMobile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMobile.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMobile.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1290,7 +1290,7 @@ namespace ElteRio.LinkedPOS
             this.fldDeliveryRider._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDeliveryRider._ValueMaxLength = 100;
             this.fldDeliveryRider._ValueMinLength = 0;
-            this.fldDeliveryRider._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldDeliveryRider._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDeliveryRider.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDeliveryRider.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDeliveryRider.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1324,7 +1324,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldAddress.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1376,7 +1376,7 @@ namespace ElteRio.LinkedPOS
             this.fldZipOrPostalCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldZipOrPostalCode._ValueMaxLength = 100;
             this.fldZipOrPostalCode._ValueMinLength = 0;
-            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldZipOrPostalCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldZipOrPostalCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldZipOrPostalCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldZipOrPostalCode.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1416,7 +1416,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1452,7 +1452,7 @@ namespace ElteRio.LinkedPOS
             this.fldCountry._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCountry._ValueMaxLength = 100;
             this.fldCountry._ValueMinLength = 0;
-            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldCountry._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCountry.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCountry.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCountry.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1492,7 +1492,7 @@ namespace ElteRio.LinkedPOS
             this.fldStatesOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStatesOrProvince._ValueMaxLength = 100;
             this.fldStatesOrProvince._ValueMinLength = 0;
-            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldStatesOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldStatesOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStatesOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStatesOrProvince.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

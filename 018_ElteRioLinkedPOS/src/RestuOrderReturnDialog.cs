@@ -293,12 +293,12 @@ namespace ElteRio.LinkedPOS
 
                 // Only delivery orders keep the Delivery tab; take-away and all other order types
                 // remove it.
-                if (m_RestuOrder.OrderSourceTypeIdFK == (int)enOrderSourceType.TakeAway)
+                if (m_RestuOrder.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.TakeAway)
                 {
                     fldOrderType._Value = CLocale.GetTextByName("TAKE_AWAY", "Take Away");
                     ctrlTab.TabPages.Remove(tabDelivery);
                 }
-                else if (m_RestuOrder.OrderSourceTypeIdFK == (int)enOrderSourceType.Delivery)
+                else if (m_RestuOrder.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.Delivery)
                 {
                     fldOrderType._Value = CLocale.GetTextByName("DELIVERY", "Delivery");
 

@@ -201,19 +201,19 @@ namespace ElteRio.LinkedPOS
 
             // Everything below runs only when the order was found. Otherwise the dialog keeps the
             // designer's empty values.
-            CClientContext.Current.LinkedPOS.GetRestuOrderReturned(RestuOrderIdPK, out m_RestuOrderReturned);
+            CClientContext.Current.LinkedPOS.GetRestuOrderReturned(RestuOrderIdPK, ref m_RestuOrderReturned);
 
             if (m_RestuOrderReturned != null)
             {
-                CClientContext.Current.LinkedPOS.GetAccount(m_RestuOrderReturned.AccountIdFK, out m_Account);
+                CClientContext.Current.LinkedPOS.GetAccount(m_RestuOrderReturned.AccountIdFK, ref m_Account);
                 // The lookup is by this order's id; the first argument is passed as null.
-                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, m_RestuOrderReturned.RestuOrderIdPK, out m_OrderDeliveryDetails);
+                CClientContext.Current.LinkedPOS.GetOrderDeliveryDetails(null, m_RestuOrderReturned.RestuOrderIdPK, ref m_OrderDeliveryDetails);
 
                 if (m_OrderDeliveryDetails != null)
                 {
                     // The address is fetched only when delivery details exist. Without them, the
                     // address fields stay empty.
-                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(m_OrderDeliveryDetails.OrderDeliveryAddressIdFK, out m_OrderDeliveryAddress);
+                    CClientContext.Current.LinkedPOS.GetOrderDeliveryAddress(m_OrderDeliveryDetails.OrderDeliveryAddressIdFK, ref m_OrderDeliveryAddress);
                 }
 
                 lblHeading.Text = CLocale.GetTextByName("Order#") + " : " + m_RestuOrderReturned.InvoiceNumber;
@@ -222,12 +222,12 @@ namespace ElteRio.LinkedPOS
 
                 // Only Delivery keeps the delivery tab. Take Away and any other source type remove
                 // it, and any other type is shown as Dine-In.
-                if (m_RestuOrderReturned.OrderSourceTypeIdFK == (int)LinkedPOS.Common.enOrderSourceType.TakeAway)
+                if (m_RestuOrderReturned.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.TakeAway)
                 {
                     fldOrderType._Value = CLocale.GetTextByName("TAKE_AWAY", "Take Away");
                     ctrlTab.TabPages.Remove(tabDelivery);
                 }
-                else if (m_RestuOrderReturned.OrderSourceTypeIdFK == (int)LinkedPOS.Common.enOrderSourceType.Delivery)
+                else if (m_RestuOrderReturned.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.Delivery)
                 {
                     fldOrderType._Value = CLocale.GetTextByName("DELIVERY", "Delivery");
                     fldDeliveryCharges._Value = CFormatHelper.FormatNumber(m_RestuOrderReturned.DeliveryCharges, CLocale.DigitsAfterDecimalInAmount);
@@ -472,7 +472,7 @@ namespace ElteRio.LinkedPOS
                 // AccountName is left as it was.
                 if (m_Account == null)
                 {
-                    CClientContext.Current.LinkedPOS.GetAccount(m_RestuOrderReturned.AccountIdFK, out m_Account);
+                    CClientContext.Current.LinkedPOS.GetAccount(m_RestuOrderReturned.AccountIdFK, ref m_Account);
                 }
                 if (m_Account != null)
                 {

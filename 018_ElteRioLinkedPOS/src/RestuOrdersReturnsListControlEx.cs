@@ -124,7 +124,7 @@ namespace ElteRio.LinkedPOS
         {
             // Any one of the three permissions is enough. The check runs before the row is
             // inspected, so a denied user sees the message even for an invalid row.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(((ushort)enPermission.ManageSaleTransaction), ((ushort)enPermission.ManageReturnSaleTransaction), ((ushort)enPermission.ViewReturnedSaleTransaction)) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SALE_ORDER.PermissionIdPK), ((ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK), ((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK)) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NOT_PERMITTED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.NOT_PERMITTED]));
                 return;
@@ -235,7 +235,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "InvoiceNumber";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "INVOICE_NUMBER";
@@ -263,7 +263,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "AccountName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "CUSTOMER";
@@ -320,7 +320,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "GrandSubTotal";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "SUB_TOTAL";
@@ -349,7 +349,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn5.DataPropertyName = "GrandDiscountAmount";
             cGridColumn5.DisplayFormat = "0.00";
             cGridColumn5.DisplayName = "DISCOUNT";
@@ -378,7 +378,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "GrandTaxableSubTotal";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -407,7 +407,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn7.DataPropertyName = "GrandTaxAmount";
             cGridColumn7.DisplayFormat = "0.00";
             cGridColumn7.DisplayName = "TAX";
@@ -436,7 +436,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn8.DataPropertyName = "GrandTotal";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "GRAND_TOTAL";
@@ -465,7 +465,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn9.DataPropertyName = "PaidSettled";
             cGridColumn9.DisplayFormat = "0.00";
             cGridColumn9.DisplayName = "PAID";
@@ -494,7 +494,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn10.DataPropertyName = "UnpaidUnsettled";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "UNPAID";
@@ -522,7 +522,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn11.DataPropertyName = "PaymentModeName";
             cGridColumn11.DisplayFormat = "";
             cGridColumn11.DisplayName = "PAYMENT_MODE";
@@ -550,7 +550,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.AllowFilter = true;
             cGridColumn12.AllowSorting = true;
             cGridColumn12.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn12.DataPropertyName = "SalesDeskName";
             cGridColumn12.DisplayFormat = "";
             cGridColumn12.DisplayName = "SALES_DESK";
@@ -578,7 +578,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.AllowFilter = true;
             cGridColumn13.AllowSorting = true;
             cGridColumn13.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn13.DataPropertyName = "OfficeName";
             cGridColumn13.DisplayFormat = "";
             cGridColumn13.DisplayName = "OFFICE";

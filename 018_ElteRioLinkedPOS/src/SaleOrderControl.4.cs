@@ -417,7 +417,7 @@ namespace ElteRio.LinkedPOS {
             // never returns early.
             bool bContinue = true;
             enReturnCode retCode = enReturnCode.Success;
-            List<vmAccountStatement> accountStatment = null;
+            List<VMAccountStatement> accountStatment = null;
             // The save and loyalty work run off the UI thread. The results reach the UI thread
             // through the captured retCode and accountStatment.
             WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."),
@@ -478,7 +478,7 @@ namespace ElteRio.LinkedPOS {
                                             OfficeIdFK = memberPointsStatus.SaleOrder.OfficeIdFK,
                                             SaleDeskId = memberPointsStatus.SaleOrder.SalesDeskIdFK,
                                             InvoiceId = m_SaleOrder.SaleOrderIdPK,
-                                            InvoiceNumberLabel = memberPointsStatus.SaleOrder.InvoiceNumberLabel,
+                                            InvoiceNumberLabel = memberPointsStatus.SaleOrder.InvoiceNumber,
                                             InvoiceAmount = m_SaleOrder.GrandTotal,
                                             MemberPointsAccountStatus = memberPointsStatus.MemberPointsAccountStatus,
                                             DiscountRuleId = null,
@@ -553,7 +553,7 @@ namespace ElteRio.LinkedPOS {
                                             SaleDeskId = m_SaleOrder.SalesDeskIdFK,
                                             CreditNoteId = null,
                                             InvoiceId = m_SaleOrder.SaleOrderIdPK,
-                                            InvoiceNumberLabel = m_SaleOrder.InvoiceNumberLabel,
+                                            InvoiceNumberLabel = m_SaleOrder.InvoiceNumber,
                                             InvoiceAmount = m_SaleOrder.GrandTotal,
                                             MemberPointsAccountStatus = memberPointsStatus.MemberPointsAccountStatus,
                                             PaymentModeIdFK = memberPointsStatus.SaleOrder.PaymentModeIdFK,
@@ -639,7 +639,7 @@ namespace ElteRio.LinkedPOS {
                                             "Thank you for shopping Sample Outfitters. Your invoice No is {1}. We look forward to welcoming you in store again soon."
                                         ),
                                         fldCustomerSelection.Customer.AccountName,
-                                        SaleOrder.InvoiceNumberLabel
+                                        SaleOrder.InvoiceNumber
                                     )
                                 );
 
@@ -649,7 +649,7 @@ namespace ElteRio.LinkedPOS {
                                         TalkType = CRuntimeSettings.SMSMethod == 0 ? "PUT" : "POST",
                                         TalkObjects = (CRuntimeSettings.SMSMethod == 0) ?
                                             CRuntimeSettings.SMS_Talk_Objects_URI
-                                                .Replace("SALENUMBER", SaleOrder.InvoiceNumberLabel)
+                                                .Replace("SALENUMBER", SaleOrder.InvoiceNumber)
                                                 .Replace("CUSTOMER", fldCustomerSelection.Customer.AccountName)
                                                 .Replace("MOBILENUMBER", fldCustomerSelection.Customer.Mobile) :
                                             CRuntimeSettings.SMS_Talk_Objects,

@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS
             this.fldOrderReference._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOrderReference._ValueMaxLength = 100;
             this.fldOrderReference._ValueMinLength = 0;
-            this.fldOrderReference._ValueType = ElteRio.Windows.enTextBoxContentType.Default;
+            this.fldOrderReference._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldOrderReference.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldOrderReference.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldOrderReference.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -455,7 +455,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldDeliveryCharges._NumericContentType = ElteRio.Windows.enDecimalContentType.NON_Negative;
+            this.fldDeliveryCharges._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldDeliveryCharges._ReadOnly = true;
             this.fldDeliveryCharges._Value = new decimal(new int[] {
             0,

@@ -469,7 +469,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "DiscountDefinitionName";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "NAME";
@@ -485,7 +485,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "DiscountAmountOrPercentText";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "TYPE";
@@ -502,7 +502,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn3.DataPropertyName = "TotDisAmntCalc";
             cGridColumn3.DisplayFormat = "0.00";
             cGridColumn3.DisplayName = "AMOUNT";
@@ -637,7 +637,7 @@ namespace ElteRio.LinkedPOS
             this.fldPercentOrFixedAmount._Mandatory = false;
             this.fldPercentOrFixedAmount._MaximumValue = new decimal(new int[] { int.MaxValue, 0, 0, 0 });
             this.fldPercentOrFixedAmount._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.fldPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Decimal;
+            this.fldPercentOrFixedAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldPercentOrFixedAmount._ShowOnScreenNumPad = true;
             this.fldPercentOrFixedAmount._Value = new decimal(new int[] { 0, 0, 0, 131072 });
             this.fldPercentOrFixedAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;

@@ -658,7 +658,7 @@ namespace ElteRio.LinkedPOS
                 
                 // Full access or the remove-item feature is needed, and a supervisor override must
                 // also succeed, before anything is removed.
-                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enSystemFeatures.FullAccess, (ushort)enSystemFeatures.RemoveItemFromSaleOrder) != enReturnCode.Success)
+                if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_CANCEL_SALE_ORDER_ITEM.PermissionIdPK) != enReturnCode.Success)
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.Permission_Denied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.Permission_Denied]), null);
                     return;
@@ -828,7 +828,7 @@ namespace ElteRio.LinkedPOS
         {
             // Permission is checked before the row, so a denied user sees the message even with no
             // row selected.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enSystemFeatures.FullAccess, (ushort)enSystemFeatures.SaleOrderPriceChange) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_PRICE_IN_SALES_ORDER.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.Permission_Denied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.Permission_Denied]), null);
                 return;
@@ -984,7 +984,7 @@ namespace ElteRio.LinkedPOS
 
                     // Right-click on price or discount opens the discount selection. This needs
                     // the item discount selection permission, not the price change permission.
-                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enSystemFeatures.FullAccess, (ushort)enSystemFeatures.ItemDiscountSelection) != enReturnCode.Success)
+                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_GRANT_CUSTOM_DISCOUNTS.PermissionIdPK) != enReturnCode.Success)
                     {
                         Msg.Err(CLocale.GetTextByName(enReturnCode.Permission_Denied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.Permission_Denied]), null);
                         return;
@@ -1031,7 +1031,7 @@ namespace ElteRio.LinkedPOS
                 else if (colIndex == CELL_INDEX_PRCE)
                 {
                     // Same price edit as btnAdjustPrice_Click, including the permission check.
-                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enSystemFeatures.FullAccess, (ushort)enSystemFeatures.SaleOrderPriceChange) != enReturnCode.Success)
+                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_PRICE_IN_SALES_ORDER.PermissionIdPK) != enReturnCode.Success)
                     {
                         Msg.Err(CLocale.GetTextByName(enReturnCode.Permission_Denied.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.Permission_Denied]), null);
                         return;

@@ -224,7 +224,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn15.AllowFilter = true;
             cGridColumn15.AllowSorting = true;
             cGridColumn15.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.NumericTextBox;
+            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn15.DataPropertyName = "TotDisAmntCalc";
             cGridColumn15.DisplayFormat = "0.00";
             cGridColumn15.DisplayName = "AMOUNT";
@@ -294,7 +294,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldPercentDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.PositiveWithZero;
+            this.fldPercentDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldPercentDiscount._ShowOnScreenNumPad = true;
             this.fldPercentDiscount._Value = new decimal(new int[] {
             0,
@@ -396,7 +396,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldFixedDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.PositiveWithZero;
+            this.fldFixedDiscount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldFixedDiscount._ShowOnScreenNumPad = true;
             this.fldFixedDiscount._Value = new decimal(new int[] {
             0,

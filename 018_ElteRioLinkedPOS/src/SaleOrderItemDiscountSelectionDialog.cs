@@ -56,14 +56,14 @@ namespace ElteRio.LinkedPOS
 
             fldPercentDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
             fldPercentDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
-            fldPercentDiscount._NumericContentType = enDecimalContentType.PositiveWithZero;
+            fldPercentDiscount._NumericContentType = enDecimalContentType.Default;
             // Both inputs start disabled. Only checking Percent or Fixed, or restoring such a
             // saved discount, enables one of them.
             fldPercentDiscount.Enabled = false;
 
             fldFixedDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
             fldFixedDiscount._DecimalPlaces = CLocale.DigitsAfterDecimalInAmount;
-            fldFixedDiscount._NumericContentType = enDecimalContentType.PositiveWithZero;
+            fldFixedDiscount._NumericContentType = enDecimalContentType.Default;
             fldFixedDiscount.Enabled = false;
 
             // The up/down step follows the amount precision. At one digit the step is one unit

@@ -1026,7 +1026,7 @@ namespace ElteRio.LinkedPOS
             this.fldTermsAndContions._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTermsAndContions._ValueMaxLength = 4000;
             this.fldTermsAndContions._ValueMinLength = 0;
-            this.fldTermsAndContions._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldTermsAndContions._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldTermsAndContions.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTermsAndContions.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldTermsAndContions.Location = new System.Drawing.Point(0, 228);
@@ -1086,7 +1086,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 100;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldReferenceNumber.IsInputTranslateable = true;
@@ -1181,7 +1181,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaymentPeriodType._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaymentPeriodType._ValueMaxLength = 100;
             this.fldPaymentPeriodType._ValueMinLength = 0;
-            this.fldPaymentPeriodType._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPaymentPeriodType._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPaymentPeriodType.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaymentPeriodType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldPaymentPeriodType.IsInputTranslateable = true;
@@ -1194,7 +1194,7 @@ namespace ElteRio.LinkedPOS
             // 
             // fldPaymentPeriod
             // 
-            this.fldPaymentPeriod._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.Integer;
+            this.fldPaymentPeriod._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.Custom;
             this.fldPaymentPeriod._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             this.fldPaymentPeriod._LabelText = "PAYMENT_PERIOD";
             this.fldPaymentPeriod._Mandatory = false;
@@ -1340,7 +1340,7 @@ namespace ElteRio.LinkedPOS
             // btnPrint
             // 
             this.btnPrint._BorderRadius = 30;
-            this.btnPrint._ButtonType = ElteRio.Windows.enButtonType.Standard;
+            this.btnPrint._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnPrint._DisplayText = "";
             this.btnPrint._WrapText = false;
             this.btnPrint.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1388,7 +1388,7 @@ namespace ElteRio.LinkedPOS
             // btnSave
             // 
             this.btnSave._BorderRadius = 30;
-            this.btnSave._ButtonType = ElteRio.Windows.enButtonType.Standard;
+            this.btnSave._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnSave._DisplayText = "";
             this.btnSave._WrapText = false;
             this.btnSave.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1404,7 +1404,7 @@ namespace ElteRio.LinkedPOS
             // btnClose
             // 
             this.btnClose._BorderRadius = 30;
-            this.btnClose._ButtonType = ElteRio.Windows.enButtonType.Standard;
+            this.btnClose._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnClose._DisplayText = "";
             this.btnClose._WrapText = false;
             this.btnClose.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -685,7 +685,7 @@ namespace ElteRio.LinkedPOS
             // 
             // fldPaymentPeriod
             // 
-            this.fldPaymentPeriod._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.NoDecimals;
+            this.fldPaymentPeriod._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.Custom;
             this.fldPaymentPeriod._Increment = new decimal(new int[] { 1, 0, 0, 0 });
             this.fldPaymentPeriod._LabelText = "PAYMENT_PERIOD";
             this.fldPaymentPeriod._Mandatory = false;
@@ -876,7 +876,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 100;
             this.fldReferenceNumber._ValueMinLength = 0;
-            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldReferenceNumber.IsInputTranslateable = true;
@@ -1108,7 +1108,7 @@ namespace ElteRio.LinkedPOS
             this.fldTermsAndContions._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTermsAndContions._ValueMaxLength = 4000;
             this.fldTermsAndContions._ValueMinLength = 0;
-            this.fldTermsAndContions._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldTermsAndContions._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldTermsAndContions.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTermsAndContions.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldTermsAndContions.Location = new System.Drawing.Point(2, 2);

@@ -137,7 +137,7 @@ namespace ElteRio.LinkedPOS
             this.fldTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTotal._ValueMaxLength = 100;
             this.fldTotal._ValueMinLength = 0;
-            this.fldTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldTotal.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTotal.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldTotal.IsInputTranslateable = true;
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS
             this.fldTax._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldTax._ValueMaxLength = 100;
             this.fldTax._ValueMinLength = 0;
-            this.fldTax._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldTax._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldTax.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldTax.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldTax.IsInputTranslateable = true;
@@ -215,7 +215,7 @@ namespace ElteRio.LinkedPOS
             this.fldDiscount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDiscount._ValueMaxLength = 100;
             this.fldDiscount._ValueMinLength = 0;
-            this.fldDiscount._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldDiscount._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldDiscount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDiscount.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDiscount.IsInputTranslateable = true;
@@ -254,7 +254,7 @@ namespace ElteRio.LinkedPOS
             this.fldSubTotal._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSubTotal._ValueMaxLength = 100;
             this.fldSubTotal._ValueMinLength = 0;
-            this.fldSubTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldSubTotal._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldSubTotal.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSubTotal.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSubTotal.IsInputTranslateable = true;
@@ -294,7 +294,7 @@ namespace ElteRio.LinkedPOS
             this.fldUnpaid._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldUnpaid._ValueMaxLength = 100;
             this.fldUnpaid._ValueMinLength = 0;
-            this.fldUnpaid._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldUnpaid._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldUnpaid.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldUnpaid.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldUnpaid.IsInputTranslateable = true;
@@ -333,7 +333,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaid._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaid._ValueMaxLength = 100;
             this.fldPaid._ValueMinLength = 0;
-            this.fldPaid._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldPaid._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldPaid.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaid.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaid.IsInputTranslateable = true;
@@ -372,7 +372,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaymentMode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaymentMode._ValueMaxLength = 100;
             this.fldPaymentMode._ValueMinLength = 0;
-            this.fldPaymentMode._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldPaymentMode._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldPaymentMode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaymentMode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPaymentMode.IsInputTranslateable = true;
@@ -411,7 +411,7 @@ namespace ElteRio.LinkedPOS
             this.fldInvoiceDate._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldInvoiceDate._ValueMaxLength = 100;
             this.fldInvoiceDate._ValueMinLength = 0;
-            this.fldInvoiceDate._ValueType = ElteRio.Windows.enTextBoxContentType.Amount;
+            this.fldInvoiceDate._ValueType = ElteRio.Windows.enTextBoxContentType.Decimal;
             this.fldInvoiceDate.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldInvoiceDate.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldInvoiceDate.IsInputTranslateable = true;
@@ -590,7 +590,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn4.DataPropertyName = "PricePerUnit";
             cGridColumn4.DisplayFormat = "0";
             cGridColumn4.DisplayName = "PRICE";
@@ -618,7 +618,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn5.DataPropertyName = "QuantityReturned";
             cGridColumn5.DisplayFormat = "0";
             cGridColumn5.DisplayName = "QUANTITY";
@@ -647,7 +647,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn6.DataPropertyName = "ItemSubTotal";
             cGridColumn6.DisplayFormat = "0.00";
             cGridColumn6.DisplayName = "SUB_TOTAL";
@@ -676,7 +676,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn7.DataPropertyName = "ItemTotalDiscount";
             cGridColumn7.DisplayFormat = "0.00";
             cGridColumn7.DisplayName = "DISCOUNT";
@@ -705,7 +705,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn8.DataPropertyName = "ItemTotalTax";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "TAX";
@@ -734,7 +734,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn9.DataPropertyName = "ItemTotal";
             cGridColumn9.DisplayFormat = "0";
             cGridColumn9.DisplayName = "ITEM_TOTAL";

@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS
 			this.fldTotal._ValueForeColor = SystemColors.ControlText;
 			this.fldTotal._ValueMaxLength = 100;
 			this.fldTotal._ValueMinLength = 0;
-			this.fldTotal._ValueType = enTextBoxContentType.Any;
+			this.fldTotal._ValueType = enTextBoxContentType.Text;
 			this.fldTotal.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldTotal.Dock = DockStyle.Top;
 			this.fldTotal.IsInputTranslateable = true;
@@ -342,7 +342,7 @@ namespace ElteRio.LinkedPOS
 			this.fldTax._ValueForeColor = SystemColors.ControlText;
 			this.fldTax._ValueMaxLength = 100;
 			this.fldTax._ValueMinLength = 0;
-			this.fldTax._ValueType = enTextBoxContentType.Any;
+			this.fldTax._ValueType = enTextBoxContentType.Text;
 			this.fldTax.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldTax.Dock = DockStyle.Top;
 			this.fldTax.IsInputTranslateable = true;
@@ -381,7 +381,7 @@ namespace ElteRio.LinkedPOS
 			this.fldDiscount._ValueForeColor = SystemColors.ControlText;
 			this.fldDiscount._ValueMaxLength = 100;
 			this.fldDiscount._ValueMinLength = 0;
-			this.fldDiscount._ValueType = enTextBoxContentType.Any;
+			this.fldDiscount._ValueType = enTextBoxContentType.Text;
 			this.fldDiscount.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldDiscount.Dock = DockStyle.Top;
 			this.fldDiscount.IsInputTranslateable = true;
@@ -420,7 +420,7 @@ namespace ElteRio.LinkedPOS
 			this.fldSubTotal._ValueForeColor = SystemColors.ControlText;
 			this.fldSubTotal._ValueMaxLength = 100;
 			this.fldSubTotal._ValueMinLength = 0;
-			this.fldSubTotal._ValueType = enTextBoxContentType.Any;
+			this.fldSubTotal._ValueType = enTextBoxContentType.Text;
 			this.fldSubTotal.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldSubTotal.Dock = DockStyle.Top;
 			this.fldSubTotal.IsInputTranslateable = true;
@@ -460,7 +460,7 @@ namespace ElteRio.LinkedPOS
 			this.fldUnpaid._ValueForeColor = SystemColors.ControlText;
 			this.fldUnpaid._ValueMaxLength = 100;
 			this.fldUnpaid._ValueMinLength = 0;
-			this.fldUnpaid._ValueType = enTextBoxContentType.Any;
+			this.fldUnpaid._ValueType = enTextBoxContentType.Text;
 			this.fldUnpaid.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldUnpaid.Dock = DockStyle.Top;
 			this.fldUnpaid.IsInputTranslateable = true;
@@ -499,7 +499,7 @@ namespace ElteRio.LinkedPOS
 			this.fldPaid._ValueForeColor = SystemColors.ControlText;
 			this.fldPaid._ValueMaxLength = 100;
 			this.fldPaid._ValueMinLength = 0;
-			this.fldPaid._ValueType = enTextBoxContentType.Any;
+			this.fldPaid._ValueType = enTextBoxContentType.Text;
 			this.fldPaid.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldPaid.Dock = DockStyle.Top;
 			this.fldPaid.IsInputTranslateable = true;
@@ -538,7 +538,7 @@ namespace ElteRio.LinkedPOS
 			this.fldPaymentMode._ValueForeColor = SystemColors.ControlText;
 			this.fldPaymentMode._ValueMaxLength = 100;
 			this.fldPaymentMode._ValueMinLength = 0;
-			this.fldPaymentMode._ValueType = enTextBoxContentType.Any;
+			this.fldPaymentMode._ValueType = enTextBoxContentType.Text;
 			this.fldPaymentMode.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldPaymentMode.Dock = DockStyle.Top;
 			this.fldPaymentMode.IsInputTranslateable = true;
@@ -577,7 +577,7 @@ namespace ElteRio.LinkedPOS
 			this.fldInvoiceDate._ValueForeColor = SystemColors.ControlText;
 			this.fldInvoiceDate._ValueMaxLength = 100;
 			this.fldInvoiceDate._ValueMinLength = 0;
-			this.fldInvoiceDate._ValueType = enTextBoxContentType.Any;
+			this.fldInvoiceDate._ValueType = enTextBoxContentType.Text;
 			this.fldInvoiceDate.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			this.fldInvoiceDate.Dock = DockStyle.Top;
 			this.fldInvoiceDate.IsInputTranslateable = true;
@@ -708,7 +708,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn4.AllowFilter = true;
 			cGridColumn4.AllowSorting = true;
 			cGridColumn4.ContentAlign = HorizontalAlignment.Right;
-			cGridColumn4.ContentType = enGridColumnContentType.Decimal;
+			cGridColumn4.ContentType = enGridColumnContentType.NumberWithDecimal;
 			cGridColumn4.DataPropertyName = "PricePerUnit";
 			cGridColumn4.DisplayFormat = "0";
 			cGridColumn4.DisplayName = "PRICE";
@@ -741,7 +741,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn6.AllowFilter = true;
 			cGridColumn6.AllowSorting = true;
 			cGridColumn6.ContentAlign = HorizontalAlignment.Right;
-			cGridColumn6.ContentType = enGridColumnContentType.Decimal;
+			cGridColumn6.ContentType = enGridColumnContentType.NumberWithDecimal;
 			cGridColumn6.DataPropertyName = "ItemSubTotal";
 			cGridColumn6.DisplayFormat = "0.00";
 			cGridColumn6.DisplayName = "SUB_TOTAL";
@@ -758,7 +758,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn7.AllowFilter = true;
 			cGridColumn7.AllowSorting = true;
 			cGridColumn7.ContentAlign = HorizontalAlignment.Right;
-			cGridColumn7.ContentType = enGridColumnContentType.Decimal;
+			cGridColumn7.ContentType = enGridColumnContentType.NumberWithDecimal;
 			cGridColumn7.DataPropertyName = "ItemTotalDiscount";
 			cGridColumn7.DisplayFormat = "0.00";
 			cGridColumn7.DisplayName = "DISCOUNT";
@@ -775,7 +775,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn8.AllowFilter = true;
 			cGridColumn8.AllowSorting = true;
 			cGridColumn8.ContentAlign = HorizontalAlignment.Right;
-			cGridColumn8.ContentType = enGridColumnContentType.Decimal;
+			cGridColumn8.ContentType = enGridColumnContentType.NumberWithDecimal;
 			cGridColumn8.DataPropertyName = "ItemTotalTax";
 			cGridColumn8.DisplayFormat = "0.00";
 			cGridColumn8.DisplayName = "TAX";
@@ -792,7 +792,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn9.AllowFilter = true;
 			cGridColumn9.AllowSorting = true;
 			cGridColumn9.ContentAlign = HorizontalAlignment.Right;
-			cGridColumn9.ContentType = enGridColumnContentType.Decimal;
+			cGridColumn9.ContentType = enGridColumnContentType.NumberWithDecimal;
 			cGridColumn9.DataPropertyName = "ItemTotal";
 			cGridColumn9.DisplayFormat = "0";
 			cGridColumn9.DisplayName = "ITEM_TOTAL";

@@ -304,7 +304,7 @@ namespace ElteRio.LinkedPOS
             colGrandSubTotal.AllowFilter = true;
             colGrandSubTotal.AllowSorting = true;
             colGrandSubTotal.ContentAlign = HorizontalAlignment.Right;
-            colGrandSubTotal.ContentType = enGridColumnContentType.Decimal;
+            colGrandSubTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
             colGrandSubTotal.DataPropertyName = "GrandSubTotal";
             colGrandSubTotal.DisplayFormat = "0.00";
             colGrandSubTotal.DisplayName = "SUB_TOTAL";
@@ -321,7 +321,7 @@ namespace ElteRio.LinkedPOS
             colGrandDiscountAmount.AllowFilter = true;
             colGrandDiscountAmount.AllowSorting = true;
             colGrandDiscountAmount.ContentAlign = HorizontalAlignment.Right;
-            colGrandDiscountAmount.ContentType = enGridColumnContentType.Decimal;
+            colGrandDiscountAmount.ContentType = enGridColumnContentType.NumberWithDecimal;
             colGrandDiscountAmount.DataPropertyName = "GrandDiscountAmount";
             colGrandDiscountAmount.DisplayFormat = "0.00";
             colGrandDiscountAmount.DisplayName = "DISCOUNT";
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS
             colGrandTaxableSubTotal.AllowFilter = true;
             colGrandTaxableSubTotal.AllowSorting = true;
             colGrandTaxableSubTotal.ContentAlign = HorizontalAlignment.Right;
-            colGrandTaxableSubTotal.ContentType = enGridColumnContentType.Decimal;
+            colGrandTaxableSubTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
             colGrandTaxableSubTotal.DataPropertyName = "GrandTaxableSubTotal";
             colGrandTaxableSubTotal.DisplayFormat = "0.00";
             colGrandTaxableSubTotal.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -355,7 +355,7 @@ namespace ElteRio.LinkedPOS
             colGrandTaxAmount.AllowFilter = true;
             colGrandTaxAmount.AllowSorting = true;
             colGrandTaxAmount.ContentAlign = HorizontalAlignment.Right;
-            colGrandTaxAmount.ContentType = enGridColumnContentType.Decimal;
+            colGrandTaxAmount.ContentType = enGridColumnContentType.NumberWithDecimal;
             colGrandTaxAmount.DataPropertyName = "GrandTaxAmount";
             colGrandTaxAmount.DisplayFormat = "0.00";
             colGrandTaxAmount.DisplayName = "TAX";
@@ -372,7 +372,7 @@ namespace ElteRio.LinkedPOS
             colGrandTotal.AllowFilter = true;
             colGrandTotal.AllowSorting = true;
             colGrandTotal.ContentAlign = HorizontalAlignment.Right;
-            colGrandTotal.ContentType = enGridColumnContentType.Decimal;
+            colGrandTotal.ContentType = enGridColumnContentType.NumberWithDecimal;
             colGrandTotal.DataPropertyName = "GrandTotal";
             colGrandTotal.DisplayFormat = "0.00";
             colGrandTotal.DisplayName = "GRAND_TOTAL";
@@ -389,7 +389,7 @@ namespace ElteRio.LinkedPOS
             colPaidSettled.AllowFilter = true;
             colPaidSettled.AllowSorting = true;
             colPaidSettled.ContentAlign = HorizontalAlignment.Right;
-            colPaidSettled.ContentType = enGridColumnContentType.Decimal;
+            colPaidSettled.ContentType = enGridColumnContentType.NumberWithDecimal;
             colPaidSettled.DataPropertyName = "PaidSettled";
             colPaidSettled.DisplayFormat = "0.00";
             colPaidSettled.DisplayName = "PAID";
@@ -406,7 +406,7 @@ namespace ElteRio.LinkedPOS
             colUnpaidUnsettled.AllowFilter = true;
             colUnpaidUnsettled.AllowSorting = true;
             colUnpaidUnsettled.ContentAlign = HorizontalAlignment.Right;
-            colUnpaidUnsettled.ContentType = enGridColumnContentType.Decimal;
+            colUnpaidUnsettled.ContentType = enGridColumnContentType.NumberWithDecimal;
             colUnpaidUnsettled.DataPropertyName = "UnpaidUnsettled";
             colUnpaidUnsettled.DisplayFormat = "0.00";
             colUnpaidUnsettled.DisplayName = "UNPAID";

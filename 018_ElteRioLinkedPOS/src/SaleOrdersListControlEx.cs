@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS
             colSubTotal.AllowFilter = true;
             colSubTotal.AllowSorting = true;
             colSubTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colSubTotal.DataPropertyName = "GrandSubTotal";
             colSubTotal.DisplayFormat = "0.00";
             colSubTotal.DisplayName = "SUB_TOTAL";
@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
             colDiscount.AllowFilter = true;
             colDiscount.AllowSorting = true;
             colDiscount.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colDiscount.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colDiscount.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colDiscount.DataPropertyName = "GrandDiscountAmount";
             colDiscount.DisplayFormat = "0.00";
             colDiscount.DisplayName = "DISCOUNT";
@@ -190,7 +190,7 @@ namespace ElteRio.LinkedPOS
             colTaxableSubTotal.AllowFilter = true;
             colTaxableSubTotal.AllowSorting = true;
             colTaxableSubTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colTaxableSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colTaxableSubTotal.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colTaxableSubTotal.DataPropertyName = "GrandTaxableSubTotal";
             colTaxableSubTotal.DisplayFormat = "0.00";
             colTaxableSubTotal.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -207,7 +207,7 @@ namespace ElteRio.LinkedPOS
             colTax.AllowFilter = true;
             colTax.AllowSorting = true;
             colTax.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colTax.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colTax.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colTax.DataPropertyName = "GrandTaxAmount";
             colTax.DisplayFormat = "0.00";
             colTax.DisplayName = "TAX";
@@ -224,7 +224,7 @@ namespace ElteRio.LinkedPOS
             colGrandTotal.AllowFilter = true;
             colGrandTotal.AllowSorting = true;
             colGrandTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colGrandTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colGrandTotal.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colGrandTotal.DataPropertyName = "GrandTotal";
             colGrandTotal.DisplayFormat = "0.00";
             colGrandTotal.DisplayName = "GRAND_TOTAL";
@@ -241,7 +241,7 @@ namespace ElteRio.LinkedPOS
             colPaid.AllowFilter = true;
             colPaid.AllowSorting = true;
             colPaid.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPaid.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colPaid.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colPaid.DataPropertyName = "PaidSettled";
             colPaid.DisplayFormat = "0.00";
             colPaid.DisplayName = "PAID";
@@ -258,7 +258,7 @@ namespace ElteRio.LinkedPOS
             colUnpaid.AllowFilter = true;
             colUnpaid.AllowSorting = true;
             colUnpaid.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colUnpaid.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            colUnpaid.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             colUnpaid.DataPropertyName = "UnpaidUnsettled";
             colUnpaid.DisplayFormat = "0.00";
             colUnpaid.DisplayName = "UNPAID";
@@ -562,13 +562,13 @@ namespace ElteRio.LinkedPOS
                                                                                                     -1,
                                                                                                     fromDate,
                                                                                                     toDate,
-                                                                                                    out orderReportData);
+                                                                                                    ref orderReportData);
                         }
                         else
                         {
                             CClientContext.Current.LinkedPOS.GetBranchSaleOrdersListReportData(new List<int>() { this.m_SelectedBranch.Value },
                                                                                               filtersList == null ? null : filtersList.Transform(),
-                                                                                              out orderReportData);
+                                                                                              ref orderReportData);
                         }
 
                         // The audit entry is written before the report is shown. The first

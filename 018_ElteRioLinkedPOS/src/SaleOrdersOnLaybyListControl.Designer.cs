@@ -94,7 +94,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_NUMBER.AllowFilter = true;
             cGridCol_NUMBER.AllowSorting = true;
             cGridCol_NUMBER.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridCol_NUMBER.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridCol_NUMBER.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridCol_NUMBER.DataPropertyName = "OrderNumber";
             cGridCol_NUMBER.DisplayFormat = "0";
             cGridCol_NUMBER.DisplayName = "ORDER_NUMBER";
@@ -113,7 +113,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_ReferenceNumber.AllowFilter = true;
             cGridCol_ReferenceNumber.AllowSorting = true;
             cGridCol_ReferenceNumber.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridCol_ReferenceNumber.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridCol_ReferenceNumber.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridCol_ReferenceNumber.DataPropertyName = "ReferenceNumber";
             cGridCol_ReferenceNumber.DisplayFormat = "";
             cGridCol_ReferenceNumber.DisplayName = "REFERENCE_NUMBER";
@@ -132,7 +132,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_AccountNumber.AllowFilter = true;
             cGridCol_AccountNumber.AllowSorting = true;
             cGridCol_AccountNumber.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridCol_AccountNumber.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridCol_AccountNumber.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridCol_AccountNumber.DataPropertyName = "AccountNumber";
             cGridCol_AccountNumber.DisplayFormat = "";
             cGridCol_AccountNumber.DisplayName = "ACCOUNT_NUMBER";
@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_AccountName.AllowFilter = true;
             cGridCol_AccountName.AllowSorting = true;
             cGridCol_AccountName.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridCol_AccountName.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridCol_AccountName.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridCol_AccountName.DataPropertyName = "AccountName";
             cGridCol_AccountName.DisplayFormat = "0";
             cGridCol_AccountName.DisplayName = "CUSTOMER";
@@ -171,7 +171,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_TOTAL.AllowFilter = true;
             cGridCol_TOTAL.AllowSorting = true;
             cGridCol_TOTAL.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridCol_TOTAL.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridCol_TOTAL.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridCol_TOTAL.DataPropertyName = "SaleOrderTotal";
             cGridCol_TOTAL.DisplayFormat = "0.00";
             cGridCol_TOTAL.DisplayName = "ORDER_TOTAL";
@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_LaybyFee.AllowFilter = true;
             cGridCol_LaybyFee.AllowSorting = true;
             cGridCol_LaybyFee.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridCol_LaybyFee.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridCol_LaybyFee.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridCol_LaybyFee.DataPropertyName = "LaybyFee";
             cGridCol_LaybyFee.DisplayFormat = "0.00";
             cGridCol_LaybyFee.DisplayName = "LAYBY_FEE";
@@ -211,7 +211,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_LaybyTotal.AllowFilter = true;
             cGridCol_LaybyTotal.AllowSorting = true;
             cGridCol_LaybyTotal.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridCol_LaybyTotal.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridCol_LaybyTotal.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridCol_LaybyTotal.DataPropertyName = "LaybyTotal";
             cGridCol_LaybyTotal.DisplayFormat = "0.00";
             cGridCol_LaybyTotal.DisplayName = "LAYBY_TOTAL";
@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_AMOUNT.AllowFilter = true;
             cGridCol_AMOUNT.AllowSorting = true;
             cGridCol_AMOUNT.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridCol_AMOUNT.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridCol_AMOUNT.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridCol_AMOUNT.DataPropertyName = "Paid";
             cGridCol_AMOUNT.DisplayFormat = "0.00";
             cGridCol_AMOUNT.DisplayName = "PAID";
@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_BALANCE.AllowFilter = true;
             cGridCol_BALANCE.AllowSorting = true;
             cGridCol_BALANCE.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridCol_BALANCE.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridCol_BALANCE.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridCol_BALANCE.DataPropertyName = "Balance";
             cGridCol_BALANCE.DisplayFormat = "0.00";
             cGridCol_BALANCE.DisplayName = "BALANCE";
@@ -289,7 +289,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_CreatedBy.AllowFilter = true;
             cGridCol_CreatedBy.AllowSorting = true;
             cGridCol_CreatedBy.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridCol_CreatedBy.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridCol_CreatedBy.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridCol_CreatedBy.DataPropertyName = "CreatedByName";
             cGridCol_CreatedBy.DisplayFormat = "";
             cGridCol_CreatedBy.DisplayName = "CREATED_BY";
@@ -308,7 +308,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_EXPIRYDATE.AllowFilter = true;
             cGridCol_EXPIRYDATE.AllowSorting = true;
             cGridCol_EXPIRYDATE.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridCol_EXPIRYDATE.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridCol_EXPIRYDATE.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridCol_EXPIRYDATE.DataPropertyName = "LaybyExpiryDate";
             cGridCol_EXPIRYDATE.DisplayFormat = "";
             cGridCol_EXPIRYDATE.DisplayName = "EXPIRY";
@@ -327,7 +327,7 @@ namespace ElteRio.LinkedPOS
             cGridCol_STATUS.AllowFilter = true;
             cGridCol_STATUS.AllowSorting = true;
             cGridCol_STATUS.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridCol_STATUS.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridCol_STATUS.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridCol_STATUS.DataPropertyName = "LaybyStatusName";
             cGridCol_STATUS.DisplayFormat = "";
             cGridCol_STATUS.DisplayName = "STATUS";

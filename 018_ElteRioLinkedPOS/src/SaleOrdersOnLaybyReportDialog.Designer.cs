@@ -133,7 +133,7 @@ namespace ElteRio.LinkedPOS
             // 
             this.fldDateTo._AutoSetToday = true;
             this.fldDateTo._CustomFormat = "dd/MM/yyyy";
-            this.fldDateTo._DisplayMode = ElteRio.Windows.enDateTimeDisplayMode.DateOnly;
+            this.fldDateTo._DisplayMode = ElteRio.Windows.enDateTimeDisplayMode.Date;
             this.fldDateTo._LabelText = "TO_DATE";
             this.fldDateTo._ReadOnly = false;
             this.fldDateTo._Value = new System.DateTime(2024, 5, 17, 0, 0, 0, 0);
@@ -166,7 +166,7 @@ namespace ElteRio.LinkedPOS
             // 
             this.fldDateFrom._AutoSetToday = false;
             this.fldDateFrom._CustomFormat = "dd/MM/yyyy";
-            this.fldDateFrom._DisplayMode = ElteRio.Windows.enDateTimeDisplayMode.DateOnly;
+            this.fldDateFrom._DisplayMode = ElteRio.Windows.enDateTimeDisplayMode.Date;
             this.fldDateFrom._LabelText = "FROM_DATE";
             this.fldDateFrom._ReadOnly = false;
             this.fldDateFrom._Value = new System.DateTime(2017, 12, 29, 0, 0, 0, 0);

@@ -74,7 +74,7 @@ namespace ElteRio.LinkedPOS
             CFilter1.ReadOnly = true;
             CFilter1.Visible = true;
             CFilter1.Width = 100;
-            CFilter1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter2._Increment = new decimal(new int[] {
             1,
             0,
@@ -102,7 +102,7 @@ namespace ElteRio.LinkedPOS
             CFilter2.ReadOnly = true;
             CFilter2.Visible = true;
             CFilter2.Width = 100;
-            CFilter2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter3._Increment = new decimal(new int[] {
             1,
             0,
@@ -130,7 +130,7 @@ namespace ElteRio.LinkedPOS
             CFilter3.ReadOnly = true;
             CFilter3.Visible = true;
             CFilter3.Width = 100;
-            CFilter3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter7._DecimalPlaces = 2;
             CFilter7._Increment = new decimal(new int[] {
             5,
@@ -150,7 +150,7 @@ namespace ElteRio.LinkedPOS
             CFilter7.AllowFilter = true;
             CFilter7.AllowSorting = true;
             CFilter7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CFilter7.ContentType = ElteRio.Windows.enGridColumnContentType.Number_Decimal;
+            CFilter7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CFilter7.DataPropertyName = "GrandSubTotal";
             CFilter7.DisplayFormat = "0.00";
             CFilter7.DisplayName = "SUB_TOTAL";
@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS
             CFilter7.ReadOnly = true;
             CFilter7.Visible = true;
             CFilter7.Width = 100;
-            CFilter7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter8._DecimalPlaces = 2;
             CFilter8._Increment = new decimal(new int[] {
             5,
@@ -179,7 +179,7 @@ namespace ElteRio.LinkedPOS
             CFilter8.AllowFilter = true;
             CFilter8.AllowSorting = true;
             CFilter8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CFilter8.ContentType = ElteRio.Windows.enGridColumnContentType.Number_Decimal;
+            CFilter8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CFilter8.DataPropertyName = "GrandDiscountAmount";
             CFilter8.DisplayFormat = "0.00";
             CFilter8.DisplayName = "DISCOUNT";
@@ -188,7 +188,7 @@ namespace ElteRio.LinkedPOS
             CFilter8.ReadOnly = true;
             CFilter8.Visible = true;
             CFilter8.Width = 85;
-            CFilter8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter9._DecimalPlaces = 2;
             CFilter9._Increment = new decimal(new int[] {
             5,
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
             CFilter9.AllowFilter = true;
             CFilter9.AllowSorting = true;
             CFilter9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CFilter9.ContentType = ElteRio.Windows.enGridColumnContentType.Number_Decimal;
+            CFilter9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CFilter9.DataPropertyName = "GrandTaxableSubTotal";
             CFilter9.DisplayFormat = "0.00";
             CFilter9.DisplayName = "TAXABLE_SUB_TOTAL";
@@ -217,7 +217,7 @@ namespace ElteRio.LinkedPOS
             CFilter9.ReadOnly = true;
             CFilter9.Visible = true;
             CFilter9.Width = 100;
-            CFilter9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter10._DecimalPlaces = 2;
             CFilter10._Increment = new decimal(new int[] {
             5,
@@ -237,7 +237,7 @@ namespace ElteRio.LinkedPOS
             CFilter10.AllowFilter = true;
             CFilter10.AllowSorting = true;
             CFilter10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CFilter10.ContentType = ElteRio.Windows.enGridColumnContentType.Number_Decimal;
+            CFilter10.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CFilter10.DataPropertyName = "GrandTaxAmount";
             CFilter10.DisplayFormat = "0.00";
             CFilter10.DisplayName = "TAX";
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
             CFilter10.ReadOnly = true;
             CFilter10.Visible = true;
             CFilter10.Width = 75;
-            CFilter10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter11._DecimalPlaces = 2;
             CFilter11._Increment = new decimal(new int[] {
             5,
@@ -266,7 +266,7 @@ namespace ElteRio.LinkedPOS
             CFilter11.AllowFilter = true;
             CFilter11.AllowSorting = true;
             CFilter11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CFilter11.ContentType = ElteRio.Windows.enGridColumnContentType.Number_Decimal;
+            CFilter11.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CFilter11.DataPropertyName = "GrandTotal";
             CFilter11.DisplayFormat = "0.00";
             CFilter11.DisplayName = "GRAND_TOTAL";
@@ -275,7 +275,7 @@ namespace ElteRio.LinkedPOS
             CFilter11.ReadOnly = true;
             CFilter11.Visible = true;
             CFilter11.Width = 100;
-            CFilter11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter12._DecimalPlaces = 2;
             CFilter12._Increment = new decimal(new int[] {
             5,
@@ -295,7 +295,7 @@ namespace ElteRio.LinkedPOS
             CFilter12.AllowFilter = true;
             CFilter12.AllowSorting = true;
             CFilter12.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CFilter12.ContentType = ElteRio.Windows.enGridColumnContentType.Number_Decimal;
+            CFilter12.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CFilter12.DataPropertyName = "PaidSettled";
             CFilter12.DisplayFormat = "0.00";
             CFilter12.DisplayName = "PAID";
@@ -304,7 +304,7 @@ namespace ElteRio.LinkedPOS
             CFilter12.ReadOnly = true;
             CFilter12.Visible = true;
             CFilter12.Width = 100;
-            CFilter12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter13._DecimalPlaces = 2;
             CFilter13._Increment = new decimal(new int[] {
             5,
@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS
             CFilter13.AllowFilter = true;
             CFilter13.AllowSorting = true;
             CFilter13.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CFilter13.ContentType = ElteRio.Windows.enGridColumnContentType.Number_Decimal;
+            CFilter13.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             CFilter13.DataPropertyName = "UnpaidUnsettled";
             CFilter13.DisplayFormat = "0.00";
             CFilter13.DisplayName = "UNPAID";
@@ -333,7 +333,7 @@ namespace ElteRio.LinkedPOS
             CFilter13.ReadOnly = true;
             CFilter13.Visible = true;
             CFilter13.Width = 100;
-            CFilter13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter16._Increment = new decimal(new int[] {
             1,
             0,
@@ -361,7 +361,7 @@ namespace ElteRio.LinkedPOS
             CFilter16.ReadOnly = true;
             CFilter16.Visible = true;
             CFilter16.Width = 100;
-            CFilter16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter18._Increment = new decimal(new int[] {
             1,
             0,
@@ -389,7 +389,7 @@ namespace ElteRio.LinkedPOS
             CFilter18.ReadOnly = true;
             CFilter18.Visible = true;
             CFilter18.Width = 100;
-            CFilter18.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter18.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             CFilter19._Increment = new decimal(new int[] {
             1,
             0,
@@ -417,7 +417,7 @@ namespace ElteRio.LinkedPOS
             CFilter19.ReadOnly = true;
             CFilter19.Visible = true;
             CFilter19.Width = 100;
-            CFilter19.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Pixels;
+            CFilter19.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Fixed;
             this.GridSaleReturns._Columns = new ElteRio.Windows.CGridColumn[] {
         CFilter1,
         CFilter2,

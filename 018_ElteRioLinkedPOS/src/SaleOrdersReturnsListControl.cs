@@ -85,7 +85,7 @@ namespace ElteRio.LinkedPOS
         {
             // Any one of these three permissions is enough; without all of them the user gets the
             // access-denied message and no dialog opens.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(enSecurityOperation.Orders_List, enSecurityOperation.SaleOrders_View, enSecurityOperation.Trips_View)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK)
                 != enReturnCode.OK)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.AccessDenied.ToString(),

@@ -141,7 +141,7 @@ namespace ElteRio.LinkedPOS
         {
             // Any one of the three permissions is enough to open details. The check runs before
             // the row is examined.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(EnumUsersPermissions.SO_VIEW, EnumUsersPermissions.SO_DELETE, EnumUsersPermissions.SO_SHOW_ALL) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_CANCEL_SALE_ORDER.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_ACCESS_DENIED]), null);
                 return;

@@ -370,7 +370,7 @@ namespace ElteRio.LinkedPOS
             this.fldIPAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldIPAddress._ValueMaxLength = 100;
             this.fldIPAddress._ValueMinLength = 0;
-            this.fldIPAddress._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldIPAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldIPAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldIPAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldIPAddress.IsInputTranslateable = true;
@@ -408,7 +408,7 @@ namespace ElteRio.LinkedPOS
             this.fldMacAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMacAddress._ValueMaxLength = 100;
             this.fldMacAddress._ValueMinLength = 0;
-            this.fldMacAddress._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldMacAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMacAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMacAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMacAddress.IsInputTranslateable = true;
@@ -446,7 +446,7 @@ namespace ElteRio.LinkedPOS
             this.fldProcessorId._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldProcessorId._ValueMaxLength = 100;
             this.fldProcessorId._ValueMinLength = 0;
-            this.fldProcessorId._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldProcessorId._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldProcessorId.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldProcessorId.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldProcessorId.IsInputTranslateable = true;
@@ -484,7 +484,7 @@ namespace ElteRio.LinkedPOS
             this.fldSystemName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSystemName._ValueMaxLength = 100;
             this.fldSystemName._ValueMinLength = 0;
-            this.fldSystemName._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldSystemName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSystemName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSystemName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSystemName.IsInputTranslateable = true;
@@ -556,7 +556,7 @@ namespace ElteRio.LinkedPOS
             this.fldSalesDeskName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSalesDeskName._ValueMaxLength = 100;
             this.fldSalesDeskName._ValueMinLength = 0;
-            this.fldSalesDeskName._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldSalesDeskName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSalesDeskName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSalesDeskName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSalesDeskName.IsInputTranslateable = true;
@@ -593,7 +593,7 @@ namespace ElteRio.LinkedPOS
             this.fldSalesDeskId._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSalesDeskId._ValueMaxLength = 100;
             this.fldSalesDeskId._ValueMinLength = 0;
-            this.fldSalesDeskId._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldSalesDeskId._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSalesDeskId.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSalesDeskId.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSalesDeskId.IsInputTranslateable = true;

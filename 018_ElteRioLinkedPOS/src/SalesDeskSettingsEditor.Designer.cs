@@ -195,7 +195,7 @@ namespace ElteRio.LinkedPOS
             this.fldOffice._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldOffice._ValueMaxLength = 100;
             this.fldOffice._ValueMinLength = 0;
-            this.fldOffice._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldOffice._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldOffice.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldOffice.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldOffice.IsInputTranslateable = true;

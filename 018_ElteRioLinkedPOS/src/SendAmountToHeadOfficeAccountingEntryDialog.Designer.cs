@@ -112,7 +112,7 @@ namespace ElteRio.LinkedPOS {
             this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 255;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldComments.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS {
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS {
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS {
             this.fldBranchName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldBranchName._ValueMaxLength = 100;
             this.fldBranchName._ValueMinLength = 0;
-            this.fldBranchName._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldBranchName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldBranchName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldBranchName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldBranchName.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
@@ -271,7 +271,7 @@ namespace ElteRio.LinkedPOS {
             this.fldBankName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldBankName._ValueMaxLength = 100;
             this.fldBankName._ValueMinLength = 0;
-            this.fldBankName._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldBankName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldBankName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldBankName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldBankName.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
@@ -311,7 +311,7 @@ namespace ElteRio.LinkedPOS {
             this.fldAccountTitle._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAccountTitle._ValueMaxLength = 100;
             this.fldAccountTitle._ValueMinLength = 0;
-            this.fldAccountTitle._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldAccountTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAccountTitle.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAccountTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAccountTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
@@ -351,7 +351,7 @@ namespace ElteRio.LinkedPOS {
             this.fldIBAN._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldIBAN._ValueMaxLength = 100;
             this.fldIBAN._ValueMinLength = 0;
-            this.fldIBAN._ValueType = ElteRio.Windows.enTextBoxContentType.ANY;
+            this.fldIBAN._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldIBAN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldIBAN.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldIBAN.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
@@ -448,7 +448,7 @@ namespace ElteRio.LinkedPOS {
             0,
             0,
             0});
-            this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.POSITIVE_OR_ZERO;
+            this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldAmount._Value = new decimal(new int[] {
             0,
             0,

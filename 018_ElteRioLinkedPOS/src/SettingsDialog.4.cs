@@ -352,7 +352,7 @@ namespace ElteRio.LinkedPOS
             this.SampleNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.SampleNumber._ValueMaxLength = 100;
             this.SampleNumber._ValueMinLength = 0;
-            this.SampleNumber._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.SampleNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.SampleNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.SampleNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SampleNumber.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -375,7 +375,7 @@ namespace ElteRio.LinkedPOS
             // 
             // fldDigitsAfterDecimalInNumber
             // 
-            this.fldDigitsAfterDecimalInNumber._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.StaticDecimalPlaces;
+            this.fldDigitsAfterDecimalInNumber._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.Custom;
             this.fldDigitsAfterDecimalInNumber._Increment = new decimal(new int[] {
             1,
             0,
@@ -430,7 +430,7 @@ namespace ElteRio.LinkedPOS
             this.sampleQuantity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.sampleQuantity._ValueMaxLength = 100;
             this.sampleQuantity._ValueMinLength = 0;
-            this.sampleQuantity._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.sampleQuantity._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.sampleQuantity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.sampleQuantity.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sampleQuantity.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -453,7 +453,7 @@ namespace ElteRio.LinkedPOS
             // 
             // fldDigitsAfterDecimalInQuantity
             // 
-            this.fldDigitsAfterDecimalInQuantity._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.StaticDecimalPlaces;
+            this.fldDigitsAfterDecimalInQuantity._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.Custom;
             this.fldDigitsAfterDecimalInQuantity._Increment = new decimal(new int[] {
             1,
             0,
@@ -498,7 +498,7 @@ namespace ElteRio.LinkedPOS
             // 
             // fldDigitAfterDecimalInAmount
             // 
-            this.fldDigitAfterDecimalInAmount._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.StaticDecimalPlaces;
+            this.fldDigitAfterDecimalInAmount._DecimalPlacesMode = ElteRio.Windows.enDecimalPlacesMode.Custom;
             this.fldDigitAfterDecimalInAmount._Increment = new decimal(new int[] {
             1,
             0,
@@ -553,7 +553,7 @@ namespace ElteRio.LinkedPOS
             this.SampleAmount._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.SampleAmount._ValueMaxLength = 100;
             this.SampleAmount._ValueMinLength = 0;
-            this.SampleAmount._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.SampleAmount._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.SampleAmount.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.SampleAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SampleAmount.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -616,7 +616,7 @@ namespace ElteRio.LinkedPOS
             this.sampleDateTime._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.sampleDateTime._ValueMaxLength = 100;
             this.sampleDateTime._ValueMinLength = 0;
-            this.sampleDateTime._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.sampleDateTime._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.sampleDateTime.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.sampleDateTime.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sampleDateTime.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -679,7 +679,7 @@ namespace ElteRio.LinkedPOS
             this.sampleDate._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.sampleDate._ValueMaxLength = 100;
             this.sampleDate._ValueMinLength = 0;
-            this.sampleDate._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.sampleDate._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.sampleDate.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.sampleDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sampleDate.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -742,7 +742,7 @@ namespace ElteRio.LinkedPOS
             this.sampleTime._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.sampleTime._ValueMaxLength = 100;
             this.sampleTime._ValueMinLength = 0;
-            this.sampleTime._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.sampleTime._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.sampleTime.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.sampleTime.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sampleTime.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -1249,7 +1249,7 @@ namespace ElteRio.LinkedPOS
             this.fldWeighingScaleBarcodePrefix._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldWeighingScaleBarcodePrefix._ValueMaxLength = 4;
             this.fldWeighingScaleBarcodePrefix._ValueMinLength = 0;
-            this.fldWeighingScaleBarcodePrefix._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldWeighingScaleBarcodePrefix._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldWeighingScaleBarcodePrefix.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldWeighingScaleBarcodePrefix.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldWeighingScaleBarcodePrefix.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1891,7 +1891,7 @@ namespace ElteRio.LinkedPOS
             this.fldMailServerUser._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMailServerUser._ValueMaxLength = 100;
             this.fldMailServerUser._ValueMinLength = 0;
-            this.fldMailServerUser._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldMailServerUser._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMailServerUser.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMailServerUser.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMailServerUser.IsInputTranslateable = true;
@@ -1929,7 +1929,7 @@ namespace ElteRio.LinkedPOS
             this.fldMailFrom._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMailFrom._ValueMaxLength = 100;
             this.fldMailFrom._ValueMinLength = 0;
-            this.fldMailFrom._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldMailFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMailFrom.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMailFrom.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMailFrom.IsInputTranslateable = true;
@@ -2016,7 +2016,7 @@ namespace ElteRio.LinkedPOS
             this.fldMailServer._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMailServer._ValueMaxLength = 100;
             this.fldMailServer._ValueMinLength = 0;
-            this.fldMailServer._ValueType = ElteRio.Windows.enTextBoxContentType.All;
+            this.fldMailServer._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMailServer.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMailServer.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMailServer.IsInputTranslateable = true;

@@ -161,13 +161,13 @@ namespace ElteRio.LinkedPOS
 
             // In UpTo mode with 0 decimal places, the digit-count fields accept whole numbers
             // only.
-            fldDigitAfterDecimalInAmount._DecimalPlacesMode = enDecimalPlacesMode.UpTo;
+            fldDigitAfterDecimalInAmount._DecimalPlacesMode = enDecimalPlacesMode.Custom;
             fldDigitAfterDecimalInAmount._DecimalPlaces = 0;
 
-            fldDigitsAfterDecimalInQuantity._DecimalPlacesMode = enDecimalPlacesMode.UpTo;
+            fldDigitsAfterDecimalInQuantity._DecimalPlacesMode = enDecimalPlacesMode.Custom;
             fldDigitsAfterDecimalInQuantity._DecimalPlaces = 0;
 
-            fldDigitsAfterDecimalInNumber._DecimalPlacesMode = enDecimalPlacesMode.UpTo;
+            fldDigitsAfterDecimalInNumber._DecimalPlacesMode = enDecimalPlacesMode.Custom;
             fldDigitsAfterDecimalInNumber._DecimalPlaces = 0;
 
             // A missing or unparsable setting falls back to 2, and the result is clamped to 0..15.
@@ -288,7 +288,7 @@ namespace ElteRio.LinkedPOS
             // ## LEADER EDITION
             if (
                 CLicenseInfo.INSTANCE.Edition == ElteRio.Common.enEdition.Leader &&
-                CLicenseInfo.INSTANCE.ClientMode == ClientMode.Server)
+                CLicenseInfo.INSTANCE.ClientMode == enClientMode.Server)
             {
                 //show customer balance on sales terminal
                 cbShowCustomerBalanceOnSalesTerminal.Checked = false;

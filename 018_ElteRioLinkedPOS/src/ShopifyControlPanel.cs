@@ -623,7 +623,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "Number";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "SERIAL";
@@ -632,7 +632,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 80;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -651,7 +651,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "OrderNumber";
             cGridColumn2.DisplayFormat = "0";
             cGridColumn2.DisplayName = "ORDER_NUMBER";
@@ -660,7 +660,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 150;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -679,7 +679,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "Name";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "NAME";
@@ -688,7 +688,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 200;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn4._DecimalPlaces = 2;
             cGridColumn4._Increment = new decimal(new int[] {
             5,
@@ -708,7 +708,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.numerictext;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn4.DataPropertyName = "CurrentTotalPrice";
             cGridColumn4.DisplayFormat = "0.00";
             cGridColumn4.DisplayName = "TOTAL";
@@ -717,7 +717,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.ReadOnly = true;
             cGridColumn4.Visible = true;
             cGridColumn4.Width = 100;
-            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn5._Increment = new decimal(new int[] {
             1,
             0,
@@ -736,7 +736,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.datetime;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.DateTime;
             cGridColumn5.DataPropertyName = "CreatedAt";
             cGridColumn5.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             cGridColumn5.DisplayName = "CREATED_DATE";
@@ -745,7 +745,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.ReadOnly = true;
             cGridColumn5.Visible = true;
             cGridColumn5.Width = 100;
-            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn6._Increment = new decimal(new int[] {
             1,
             0,
@@ -764,7 +764,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.datetime;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.DateTime;
             cGridColumn6.DataPropertyName = "UpdatedAt";
             cGridColumn6.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             cGridColumn6.DisplayName = "MODIFIED_DATE";
@@ -773,7 +773,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.ReadOnly = true;
             cGridColumn6.Visible = true;
             cGridColumn6.Width = 100;
-            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn6.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn7._Increment = new decimal(new int[] {
             1,
             0,
@@ -792,7 +792,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn7.DataPropertyName = "CancelledAt";
             cGridColumn7.DisplayFormat = "";
             cGridColumn7.DisplayName = "CANCELLED_DATE";
@@ -801,7 +801,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.ReadOnly = true;
             cGridColumn7.Visible = true;
             cGridColumn7.Width = 100;
-            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn7.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn8._Increment = new decimal(new int[] {
             1,
             0,
@@ -820,7 +820,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn8.DataPropertyName = "FinancialStatus";
             cGridColumn8.DisplayFormat = "";
             cGridColumn8.DisplayName = "FINANCIAL_STATUS";
@@ -829,7 +829,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.ReadOnly = true;
             cGridColumn8.Visible = true;
             cGridColumn8.Width = 100;
-            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn8.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn9._Increment = new decimal(new int[] {
             1,
             0,
@@ -848,7 +848,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn9.DataPropertyName = "FulfillmentStatus";
             cGridColumn9.DisplayFormat = "";
             cGridColumn9.DisplayName = "FULFILLMENT_STATUS";
@@ -857,7 +857,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.ReadOnly = true;
             cGridColumn9.Visible = true;
             cGridColumn9.Width = 100;
-            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn9.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridOrders._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn1,
         cGridColumn2,
@@ -932,7 +932,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn10.DataPropertyName = "FirstName";
             cGridColumn10.DisplayFormat = "";
             cGridColumn10.DisplayName = "FIRST_NAME";
@@ -941,7 +941,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.ReadOnly = true;
             cGridColumn10.Visible = true;
             cGridColumn10.Width = 200;
-            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn10.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn11._Increment = new decimal(new int[] {
             1,
             0,
@@ -960,7 +960,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn11.DataPropertyName = "LastName";
             cGridColumn11.DisplayFormat = "";
             cGridColumn11.DisplayName = "LAST_NAME";
@@ -969,7 +969,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.ReadOnly = true;
             cGridColumn11.Visible = true;
             cGridColumn11.Width = 200;
-            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn11.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn12._Increment = new decimal(new int[] {
             1,
             0,
@@ -988,7 +988,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.AllowFilter = true;
             cGridColumn12.AllowSorting = true;
             cGridColumn12.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn12.DataPropertyName = "Phone";
             cGridColumn12.DisplayFormat = "";
             cGridColumn12.DisplayName = "PHONE";
@@ -997,7 +997,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.ReadOnly = true;
             cGridColumn12.Visible = true;
             cGridColumn12.Width = 100;
-            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn12.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn13._Increment = new decimal(new int[] {
             1,
             0,
@@ -1016,7 +1016,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.AllowFilter = true;
             cGridColumn13.AllowSorting = true;
             cGridColumn13.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn13.DataPropertyName = "Email";
             cGridColumn13.DisplayFormat = "";
             cGridColumn13.DisplayName = "EMAIL";
@@ -1025,7 +1025,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.ReadOnly = true;
             cGridColumn13.Visible = true;
             cGridColumn13.Width = 100;
-            cGridColumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn13.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn14._Increment = new decimal(new int[] {
             1,
             0,
@@ -1044,7 +1044,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn14.AllowFilter = true;
             cGridColumn14.AllowSorting = true;
             cGridColumn14.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn14.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn14.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn14.DataPropertyName = "State";
             cGridColumn14.DisplayFormat = "";
             cGridColumn14.DisplayName = "STATE";
@@ -1053,7 +1053,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn14.ReadOnly = true;
             cGridColumn14.Visible = true;
             cGridColumn14.Width = 100;
-            cGridColumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn14.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridCustomers._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn10,
         cGridColumn11,
@@ -1123,7 +1123,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn15.AllowFilter = true;
             cGridColumn15.AllowSorting = true;
             cGridColumn15.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn15.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn15.DataPropertyName = "Title";
             cGridColumn15.DisplayFormat = "";
             cGridColumn15.DisplayName = "NAME";
@@ -1132,7 +1132,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn15.ReadOnly = true;
             cGridColumn15.Visible = true;
             cGridColumn15.Width = 200;
-            cGridColumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn15.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn16._Increment = new decimal(new int[] {
             1,
             0,
@@ -1151,7 +1151,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn16.AllowFilter = true;
             cGridColumn16.AllowSorting = true;
             cGridColumn16.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn16.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn16.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn16.DataPropertyName = "ProductType";
             cGridColumn16.DisplayFormat = "";
             cGridColumn16.DisplayName = "PRODUCT_TYPE";
@@ -1160,7 +1160,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn16.ReadOnly = true;
             cGridColumn16.Visible = true;
             cGridColumn16.Width = 150;
-            cGridColumn16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn16.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn17._Increment = new decimal(new int[] {
             1,
             0,
@@ -1179,7 +1179,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn17.AllowFilter = true;
             cGridColumn17.AllowSorting = true;
             cGridColumn17.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn17.ContentType = ElteRio.Windows.enGridColumnContentType.datetime;
+            cGridColumn17.ContentType = ElteRio.Windows.enGridColumnContentType.DateTime;
             cGridColumn17.DataPropertyName = "CreatedAt";
             cGridColumn17.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             cGridColumn17.DisplayName = "CREATED_DATE";
@@ -1188,7 +1188,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn17.ReadOnly = true;
             cGridColumn17.Visible = true;
             cGridColumn17.Width = 100;
-            cGridColumn17.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn17.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn18._Increment = new decimal(new int[] {
             1,
             0,
@@ -1207,7 +1207,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn18.AllowFilter = true;
             cGridColumn18.AllowSorting = true;
             cGridColumn18.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn18.ContentType = ElteRio.Windows.enGridColumnContentType.datetime;
+            cGridColumn18.ContentType = ElteRio.Windows.enGridColumnContentType.DateTime;
             cGridColumn18.DataPropertyName = "PublishedAt";
             cGridColumn18.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             cGridColumn18.DisplayName = "PUBLISHED_DATE";
@@ -1216,7 +1216,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn18.ReadOnly = true;
             cGridColumn18.Visible = true;
             cGridColumn18.Width = 100;
-            cGridColumn18.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn18.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn19._Increment = new decimal(new int[] {
             1,
             0,
@@ -1235,7 +1235,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn19.AllowFilter = true;
             cGridColumn19.AllowSorting = true;
             cGridColumn19.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn19.ContentType = ElteRio.Windows.enGridColumnContentType.datetime;
+            cGridColumn19.ContentType = ElteRio.Windows.enGridColumnContentType.DateTime;
             cGridColumn19.DataPropertyName = "ModifiedAt";
             cGridColumn19.DisplayFormat = "dddd, MMMM d, yyyy h:mm:ss tt";
             cGridColumn19.DisplayName = "MODIFIED_DATE";
@@ -1244,7 +1244,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn19.ReadOnly = true;
             cGridColumn19.Visible = true;
             cGridColumn19.Width = 100;
-            cGridColumn19.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn19.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn20._Increment = new decimal(new int[] {
             1,
             0,
@@ -1263,7 +1263,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn20.AllowFilter = true;
             cGridColumn20.AllowSorting = true;
             cGridColumn20.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn20.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn20.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn20.DataPropertyName = "Status";
             cGridColumn20.DisplayFormat = "";
             cGridColumn20.DisplayName = "STATUS";
@@ -1272,7 +1272,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn20.ReadOnly = true;
             cGridColumn20.Visible = true;
             cGridColumn20.Width = 100;
-            cGridColumn20.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn20.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridProducts._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn15,
         cGridColumn16,
@@ -1343,7 +1343,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn21.AllowFilter = true;
             cGridColumn21.AllowSorting = true;
             cGridColumn21.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn21.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn21.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn21.DataPropertyName = "SKU";
             cGridColumn21.DisplayFormat = "";
             cGridColumn21.DisplayName = "SKU";
@@ -1352,7 +1352,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn21.ReadOnly = true;
             cGridColumn21.Visible = true;
             cGridColumn21.Width = 125;
-            cGridColumn21.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn21.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn22._Increment = new decimal(new int[] {
             1,
             0,
@@ -1371,7 +1371,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn22.AllowFilter = true;
             cGridColumn22.AllowSorting = true;
             cGridColumn22.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn22.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn22.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn22.DataPropertyName = "Barcode";
             cGridColumn22.DisplayFormat = "";
             cGridColumn22.DisplayName = "BARCODE";
@@ -1380,7 +1380,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn22.ReadOnly = true;
             cGridColumn22.Visible = true;
             cGridColumn22.Width = 125;
-            cGridColumn22.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn22.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn23._Increment = new decimal(new int[] {
             1,
             0,
@@ -1399,7 +1399,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn23.AllowFilter = true;
             cGridColumn23.AllowSorting = true;
             cGridColumn23.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn23.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn23.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn23.DataPropertyName = "Title";
             cGridColumn23.DisplayFormat = "";
             cGridColumn23.DisplayName = "NAME";
@@ -1408,7 +1408,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn23.ReadOnly = true;
             cGridColumn23.Visible = true;
             cGridColumn23.Width = 200;
-            cGridColumn23.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn23.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn24._DecimalPlaces = 2;
             cGridColumn24._Increment = new decimal(new int[] {
             5,
@@ -1428,7 +1428,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn24.AllowFilter = true;
             cGridColumn24.AllowSorting = true;
             cGridColumn24.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn24.ContentType = ElteRio.Windows.enGridColumnContentType.numerictext;
+            cGridColumn24.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn24.DataPropertyName = "Price";
             cGridColumn24.DisplayFormat = "0.00";
             cGridColumn24.DisplayName = "PRICE";
@@ -1437,7 +1437,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn24.ReadOnly = true;
             cGridColumn24.Visible = true;
             cGridColumn24.Width = 100;
-            cGridColumn24.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn24.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn25._Increment = new decimal(new int[] {
             1,
             0,
@@ -1456,7 +1456,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn25.AllowFilter = true;
             cGridColumn25.AllowSorting = true;
             cGridColumn25.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn25.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn25.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn25.DataPropertyName = "InventoryQuantity";
             cGridColumn25.DisplayFormat = "";
             cGridColumn25.DisplayName = "QUANTITY";
@@ -1465,7 +1465,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn25.ReadOnly = true;
             cGridColumn25.Visible = true;
             cGridColumn25.Width = 100;
-            cGridColumn25.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn25.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn26._Increment = new decimal(new int[] {
             1,
             0,
@@ -1484,7 +1484,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn26.AllowFilter = true;
             cGridColumn26.AllowSorting = true;
             cGridColumn26.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn26.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn26.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn26.DataPropertyName = "ItemCode";
             cGridColumn26.DisplayFormat = "";
             cGridColumn26.DisplayName = "COL_CODE";
@@ -1493,7 +1493,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn26.ReadOnly = true;
             cGridColumn26.Visible = true;
             cGridColumn26.Width = 100;
-            cGridColumn26.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn26.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn27._Increment = new decimal(new int[] {
             1,
             0,
@@ -1512,7 +1512,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn27.AllowFilter = true;
             cGridColumn27.AllowSorting = true;
             cGridColumn27.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn27.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn27.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn27.DataPropertyName = "ItemName";
             cGridColumn27.DisplayFormat = "";
             cGridColumn27.DisplayName = "COL_NAME";
@@ -1521,7 +1521,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn27.ReadOnly = true;
             cGridColumn27.Visible = true;
             cGridColumn27.Width = 100;
-            cGridColumn27.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn27.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn28._Increment = new decimal(new int[] {
             1,
             0,
@@ -1540,7 +1540,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn28.AllowFilter = true;
             cGridColumn28.AllowSorting = true;
             cGridColumn28.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn28.ContentType = ElteRio.Windows.enGridColumnContentType.floatnumber;
+            cGridColumn28.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn28.DataPropertyName = "StockAvailable";
             cGridColumn28.DisplayFormat = "0";
             cGridColumn28.DisplayName = "COL_STOCK_AVAILABLE";
@@ -1549,7 +1549,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn28.ReadOnly = true;
             cGridColumn28.Visible = true;
             cGridColumn28.Width = 100;
-            cGridColumn28.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn28.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridInventory._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn21,
         cGridColumn22,
@@ -1622,7 +1622,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn29.AllowFilter = true;
             cGridColumn29.AllowSorting = true;
             cGridColumn29.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn29.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn29.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn29.DataPropertyName = "Name";
             cGridColumn29.DisplayFormat = "";
             cGridColumn29.DisplayName = "NAME";
@@ -1631,7 +1631,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn29.ReadOnly = true;
             cGridColumn29.Visible = true;
             cGridColumn29.Width = 200;
-            cGridColumn29.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn29.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn30._Increment = new decimal(new int[] {
             1,
             0,
@@ -1650,7 +1650,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn30.AllowFilter = true;
             cGridColumn30.AllowSorting = true;
             cGridColumn30.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn30.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn30.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn30.DataPropertyName = "Phone";
             cGridColumn30.DisplayFormat = "";
             cGridColumn30.DisplayName = "PHONE";
@@ -1659,7 +1659,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn30.ReadOnly = true;
             cGridColumn30.Visible = true;
             cGridColumn30.Width = 100;
-            cGridColumn30.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn30.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn31._Increment = new decimal(new int[] {
             1,
             0,
@@ -1678,7 +1678,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn31.AllowFilter = true;
             cGridColumn31.AllowSorting = true;
             cGridColumn31.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn31.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn31.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn31.DataPropertyName = "City";
             cGridColumn31.DisplayFormat = "";
             cGridColumn31.DisplayName = "CITY";
@@ -1687,7 +1687,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn31.ReadOnly = true;
             cGridColumn31.Visible = true;
             cGridColumn31.Width = 200;
-            cGridColumn31.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn31.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn32._Increment = new decimal(new int[] {
             1,
             0,
@@ -1706,7 +1706,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn32.AllowFilter = true;
             cGridColumn32.AllowSorting = true;
             cGridColumn32.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn32.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn32.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn32.DataPropertyName = "Province";
             cGridColumn32.DisplayFormat = "";
             cGridColumn32.DisplayName = "STATE";
@@ -1715,7 +1715,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn32.ReadOnly = true;
             cGridColumn32.Visible = true;
             cGridColumn32.Width = 200;
-            cGridColumn32.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn32.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn33._Increment = new decimal(new int[] {
             1,
             0,
@@ -1734,7 +1734,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn33.AllowFilter = true;
             cGridColumn33.AllowSorting = true;
             cGridColumn33.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn33.ContentType = ElteRio.Windows.enGridColumnContentType.qwtext;
+            cGridColumn33.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn33.DataPropertyName = "CountryName";
             cGridColumn33.DisplayFormat = "";
             cGridColumn33.DisplayName = "COUNTRY";
@@ -1743,7 +1743,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn33.ReadOnly = true;
             cGridColumn33.Visible = true;
             cGridColumn33.Width = 200;
-            cGridColumn33.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Auto;
+            cGridColumn33.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridLocations._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumn29,
         cGridColumn30,

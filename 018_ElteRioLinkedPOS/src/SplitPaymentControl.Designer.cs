@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS
             btnPrint = new ButtonFlat()
             {
                 _BorderRadius = 10,
-                _ButtonType = enButtonType.Action_Medium,
+                _ButtonType = enButtonType.Default,
                 _DisplayText = "",
                 _WrapText = false,
                 Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0))),
@@ -180,7 +180,7 @@ namespace ElteRio.LinkedPOS
                 {
                     RestuOrderPaymentSplitIdPK = Guid.NewGuid().ToString(),
                     RestuOrderIdFK = _RestuOrder.RestuOrderIdPK,
-                    PaymentSplitType = (int)enRestuOrderPaymentSplitType.Item_Split_Pay,
+                    PaymentSplitType = (int)enSplitPaymentType.ItemSplit,
                     GuestCount = _GuestCount,
                     GuestNumber = _GuestNumer,
                     TotalAmount = _DueAmount
@@ -668,7 +668,7 @@ namespace ElteRio.LinkedPOS
             SplitPayment.GuestNumber = _GuestNumer;
             SplitPayment.GuestName = txtGuestName.Text;
             SplitPayment.PaymentModeIdFK = paymentMode;
-            SplitPayment.PaymentSplitType = (int)enRestuOrderPaymentSplitType.Item_Split_Pay;
+            SplitPayment.PaymentSplitType = (int)enSplitPaymentType.ItemSplit;
             SplitPayment.SplitTotal = settledAmount;
             SplitPayment.TotalAmount = _DueAmount;
             SplitPayment.ChangeReturnedAsCash = receivedAmount - SplitPayment.SplitTotal;
@@ -878,7 +878,7 @@ namespace ElteRio.LinkedPOS
             // btnPay
             // 
             this.btnPay._BorderRadius = 10;
-            this.btnPay._ButtonType = ElteRio.Windows.enButtonType.Action_Small;
+            this.btnPay._ButtonType = ElteRio.Windows.enButtonType.Default;
             this.btnPay._DisplayText = "";
             this.btnPay._WrapText = false;
             this.btnPay.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -70,7 +70,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Integer;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Number;
             cGridColumn2.DataPropertyName = "SalesDeskIdFK";
             cGridColumn2.DisplayFormat = "0";
             cGridColumn2.DisplayName = "SALES_DESK_NO";
@@ -86,7 +86,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "SalesDeskName";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "SALES_DESK_NAME";
@@ -102,7 +102,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "StartedByUserName";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "USER_NAME";
@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn5.DataPropertyName = "StartingCash";
             cGridColumn5.DisplayFormat = "0.00";
             cGridColumn5.DisplayName = "START_OF_DAY_CASH";
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn7.DataPropertyName = "EndingCash";
             cGridColumn7.DisplayFormat = "0.00";
             cGridColumn7.DisplayName = "EOD_CASH";
@@ -169,7 +169,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn8.DataPropertyName = "EndingDebitCard";
             cGridColumn8.DisplayFormat = "0.00";
             cGridColumn8.DisplayName = "EOD_DEBIT_CARD";
@@ -186,7 +186,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn9.AllowFilter = true;
             cGridColumn9.AllowSorting = true;
             cGridColumn9.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn9.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn9.DataPropertyName = "EndingCreditCard";
             cGridColumn9.DisplayFormat = "0.00";
             cGridColumn9.DisplayName = "EOD_CREDIT_CARD";
@@ -203,7 +203,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn10.AllowFilter = true;
             cGridColumn10.AllowSorting = true;
             cGridColumn10.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn10.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn10.DataPropertyName = "EndingMobileMoney";
             cGridColumn10.DisplayFormat = "0.00";
             cGridColumn10.DisplayName = "EOD_MOBILE_MONEY";
@@ -220,7 +220,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn11.DataPropertyName = "CashDifference";
             cGridColumn11.DisplayFormat = "0.00";
             cGridColumn11.DisplayName = "CASH_DIFFERENCE";
@@ -237,7 +237,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn12.AllowFilter = true;
             cGridColumn12.AllowSorting = true;
             cGridColumn12.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.Decimal;
+            cGridColumn12.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumn12.DataPropertyName = "NetDifference";
             cGridColumn12.DisplayFormat = "0.00";
             cGridColumn12.DisplayName = "NET_DIFFERENCE";
@@ -253,7 +253,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn13.AllowFilter = true;
             cGridColumn13.AllowSorting = true;
             cGridColumn13.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn13.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn13.DataPropertyName = "EndingStatus";
             cGridColumn13.DisplayFormat = "";
             cGridColumn13.DisplayName = "STATUS";

@@ -86,7 +86,7 @@ namespace ElteRio.LinkedPOS
                 {
                     CLRDataType = typeof( int ).ToString(),
                     ColumnName = "StartedByUserId",
-                    ContentType = enGridColumnContentType.Integer,
+                    ContentType = enGridColumnContentType.Number,
                     Operator = "EqualTo"
                 };
                 filterByStartedUserId.Values.Add( m_SelectedUser.ProfileIdPK.ToString() );
@@ -115,7 +115,7 @@ namespace ElteRio.LinkedPOS
        
         private void GridStartEndOfDayHistory__OnOnlineButtonClicked( ref DataRow _DataRow )
         {
-            if( CClientContext.Current.LinkedPOS.CheckAnyPermissions( enPermissions.InventoryCreateEdit , enPermissions.PackageManageEdit ) != enReturnCode.Success )
+            if( CClientContext.Current.LinkedPOS.CheckAnyPermissions( (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_START_OF_DAY_SUMMARY.PermissionIdPK , (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_END_OF_DAY_SUMMARY.PermissionIdPK ) != enReturnCode.Success )
             {
                 // The text is looked up by the return code's name, with the MsgMap entry for the
                 // current language as the default.
@@ -129,7 +129,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridStartEndOfDayHistory__OnNewButtonClicked( ref DataRow _DataRow )
         {
-            if( CClientContext.Current.LinkedPOS.CheckAnyPermissions( enPermissions.InventoryCreateEdit , enPermissions.PackageManageEdit ) != enReturnCode.Success )
+            if( CClientContext.Current.LinkedPOS.CheckAnyPermissions( (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_START_OF_DAY_SUMMARY.PermissionIdPK , (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_END_OF_DAY_SUMMARY.PermissionIdPK ) != enReturnCode.Success )
             {
                 Msg.Err( CLocale.GetTextByName( enReturnCode.UserPermissionDenied.ToString(), MsgMap.INST[ CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.UserPermissionDenied ] ) );
                 return;
@@ -143,7 +143,7 @@ namespace ElteRio.LinkedPOS
         {
             // The grid is never asked to reload after this dialog, whatever it returns.
             _ShouldRefreshGrid = false;
-            if( CClientContext.Current.LinkedPOS.CheckAnyPermissions( enPermissions.InventoryCreateEdit , enPermissions.EndOfDayEdit ) != enReturnCode.Success )
+            if( CClientContext.Current.LinkedPOS.CheckAnyPermissions( (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_START_OF_DAY_SUMMARY.PermissionIdPK , (ushort)POSConstants.DEFAULT_USER_PERMISSION_COMPLETE_END_OF_DAY_SUMMARY.PermissionIdPK ) != enReturnCode.Success )
             {
                 Msg.Err( CLocale.GetTextByName( enReturnCode.UserPermissionDenied.ToString(), MsgMap.INST[ CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.UserPermissionDenied ] ) );
                 return;

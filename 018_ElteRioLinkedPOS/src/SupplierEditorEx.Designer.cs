@@ -1830,7 +1830,7 @@ namespace ElteRio.LinkedPOS
             this.fldCreditLimit._Mandatory = false;
             this.fldCreditLimit._MaximumValue = 2147483647M;
             this.fldCreditLimit._MinimumValue = 0M;
-            this.fldCreditLimit._NumericContentType = enDecimalContentType.Currency;
+            this.fldCreditLimit._NumericContentType = enDecimalContentType.Amount;
             this.fldCreditLimit._Value = 0M;
             this.fldCreditLimit._ValueForeColor = SystemColors.ControlText;
             this.fldCreditLimit.AutoSizeMode = AutoSizeMode.GrowAndShrink;

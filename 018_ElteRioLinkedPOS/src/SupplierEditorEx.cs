@@ -154,7 +154,7 @@ namespace ElteRio.LinkedPOS
                 int nLastSupplierAccountNumber = 0;
                 // If the counter cannot be read, the account number stays empty and save stops at
                 // the empty-number check.
-                if (CClientContext.Current.LinkedPOS.GetMaxCounter((int)enCounter.SupplierAccountNo, ref nLastSupplierAccountNumber) == enReturnCode.Success)
+                if (CClientContext.Current.LinkedPOS.GetMaxCounter((int)ElteRio.LinkedPOS.AppContext.enCounter.SupplierAccountRegistrationNumber, ref nLastSupplierAccountNumber) == enReturnCode.Success)
                 {
                     // The next number is the stored maximum plus one, zero-padded to five digits.
                     // For example, 41 becomes "S00042".

@@ -145,7 +145,7 @@ namespace ElteRio.LinkedPOS
             colPurchasePricePerUnit.AllowFilter = true;
             colPurchasePricePerUnit.AllowSorting = true;
             colPurchasePricePerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colPurchasePricePerUnit.ContentType = enGridColumnContentType.Decimal;
+            colPurchasePricePerUnit.ContentType = enGridColumnContentType.NumberWithDecimal;
             colPurchasePricePerUnit.DataPropertyName = "PurchasePricePerUnit";
             colPurchasePricePerUnit.DisplayFormat = "0.00";
             colPurchasePricePerUnit.DisplayName = "COL_PURCHASE_PRICE";
@@ -162,7 +162,7 @@ namespace ElteRio.LinkedPOS
             colSellingPricePerUnit.AllowFilter = true;
             colSellingPricePerUnit.AllowSorting = true;
             colSellingPricePerUnit.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            colSellingPricePerUnit.ContentType = enGridColumnContentType.Decimal;
+            colSellingPricePerUnit.ContentType = enGridColumnContentType.NumberWithDecimal;
             colSellingPricePerUnit.DataPropertyName = "SellingPricePerUnit";
             colSellingPricePerUnit.DisplayFormat = "0.00";
             colSellingPricePerUnit.DisplayName = "COL_SELL_PRICE";

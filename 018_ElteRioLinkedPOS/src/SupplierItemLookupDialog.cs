@@ -111,8 +111,8 @@ namespace ElteRio.LinkedPOS
                 CFilter _Filter = new CFilter();
                 _Filter.CLRDataType = typeof(Int32).ToString();
                 _Filter.ColumnName = "ItemType";
-                _Filter.ContentType = enGridColumnContentType.Numeric;
-                _Filter.Operator = enFilterOP.EqualTo.ToString();
+                _Filter.ContentType = enGridColumnContentType.Number;
+                _Filter.Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString();
 
                 _Filter.Values.Add(((int)m_ItemType).ToString());
                 _Filter.Values.Add(((int)m_ItemType).ToString());

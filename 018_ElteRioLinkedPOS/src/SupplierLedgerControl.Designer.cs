@@ -95,7 +95,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx1.ReadOnly = true;
             cGridColumnEx1.Visible = true;
             cGridColumnEx1.Width = 160;
-            cGridColumnEx1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumnEx1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumnEx2._Increment = new decimal(new int[] {
             1,
             0,
@@ -114,7 +114,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx2.AllowFilter = true;
             cGridColumnEx2.AllowSorting = true;
             cGridColumnEx2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumnEx2.ContentType = ElteRio.Windows.enGridColumnContentType.Paragraph;
+            cGridColumnEx2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumnEx2.DataPropertyName = "EntryDescription";
             cGridColumnEx2.DisplayFormat = "";
             cGridColumnEx2.DisplayName = "DESCRIPTION";
@@ -123,7 +123,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx2.ReadOnly = true;
             cGridColumnEx2.Visible = true;
             cGridColumnEx2.Width = 250;
-            cGridColumnEx2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumnEx2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumnEx3._DecimalPlaces = 2;
             cGridColumnEx3._Increment = new decimal(new int[] {
             5,
@@ -143,7 +143,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx3.AllowFilter = true;
             cGridColumnEx3.AllowSorting = true;
             cGridColumnEx3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumnEx3.ContentType = ElteRio.Windows.enGridColumnContentType.DecimalOrInteger;
+            cGridColumnEx3.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumnEx3.DataPropertyName = "Debit";
             cGridColumnEx3.DisplayFormat = "0.00";
             cGridColumnEx3.DisplayName = "DEBIT";
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx3.ReadOnly = true;
             cGridColumnEx3.Visible = true;
             cGridColumnEx3.Width = 100;
-            cGridColumnEx3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumnEx3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumnEx4._DecimalPlaces = 2;
             cGridColumnEx4._Increment = new decimal(new int[] {
             5,
@@ -172,7 +172,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx4.AllowFilter = true;
             cGridColumnEx4.AllowSorting = true;
             cGridColumnEx4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumnEx4.ContentType = ElteRio.Windows.enGridColumnContentType.DecimalOrInteger;
+            cGridColumnEx4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
             cGridColumnEx4.DataPropertyName = "Credit";
             cGridColumnEx4.DisplayFormat = "0.00";
             cGridColumnEx4.DisplayName = "CREDIT";
@@ -181,7 +181,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx4.ReadOnly = true;
             cGridColumnEx4.Visible = true;
             cGridColumnEx4.Width = 100;
-            cGridColumnEx4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumnEx4.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumnEx5._Increment = new decimal(new int[] {
             1,
             0,
@@ -200,7 +200,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx5.AllowFilter = true;
             cGridColumnEx5.AllowSorting = true;
             cGridColumnEx5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumnEx5.ContentType = ElteRio.Windows.enGridColumnContentType.Paragraph;
+            cGridColumnEx5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumnEx5.DataPropertyName = "Comments";
             cGridColumnEx5.DisplayFormat = "";
             cGridColumnEx5.DisplayName = "COMMENTS";
@@ -209,7 +209,7 @@ namespace ElteRio.LinkedPOS
             cGridColumnEx5.ReadOnly = true;
             cGridColumnEx5.Visible = true;
             cGridColumnEx5.Width = 300;
-            cGridColumnEx5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Percentage;
+            cGridColumnEx5.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.GridSupplierLedger._Columns = new ElteRio.Windows.CGridColumn[] {
         cGridColumnEx1,
         cGridColumnEx2,

@@ -287,7 +287,7 @@ namespace ElteRio.LinkedPOS
 
         private void DGVLedger__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, int neededPageNumber, ref int totalPages, ref DataTable dataSource)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)BackOfficeOperations.ViewSuppliersLedger })
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_LEDGER.PermissionIdPK })
                 != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NotAuthorized.ToString(),
@@ -335,7 +335,7 @@ namespace ElteRio.LinkedPOS
 
         private void btnReceiveFromSupplier__OnClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)BackOfficeOperations.ReceiveFromSupplier })
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_RECIEVE_PAYMENT_FROM_SUPPPLIER.PermissionIdPK })
                 != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NotAuthorized.ToString(),
@@ -409,7 +409,7 @@ namespace ElteRio.LinkedPOS
 
         private void btnPayToSupplier__OnClicked(object sender, EventArgs e)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)BackOfficeOperations.PayToSupplier })
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MAKE_PAYMENT_TO_SUPPPLIER.PermissionIdPK })
                 != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NotAuthorized.ToString(),
@@ -423,7 +423,7 @@ namespace ElteRio.LinkedPOS
             // ChangeReservationAmount. Every other install uses the payment/receipt dialog in
             // Payment mode.
             if (CLicenseInfo.INSTANCE.Edition == enEdition.Trial
-                && CLicenseInfo.INSTANCE.ClientMode == enClientPosMode.Standalone)
+                && CLicenseInfo.INSTANCE.ClientMode == enClientMode.StandAlone)
             {
                 using PaymentOnlyDialog pod = new PaymentOnlyDialog();
 
@@ -534,7 +534,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridSupplierLedger__OnViewButtonClicked(int _RowIndex, DataRow _RowData)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)BackOfficeOperations.ViewSuppliersLedger })
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_LEDGER.PermissionIdPK })
                 != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NotAuthorized.ToString(),
@@ -589,7 +589,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridSupplierLedger__OnEditButtonClicked(int _RowIndex, DataRow _RowData, ref bool _ShouldRefreshGrid)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)BackOfficeOperations.ViewSuppliersLedger })
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_LEDGER.PermissionIdPK })
                 != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NotAuthorized.ToString(),

@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.NumericWithSign;
+            this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldAmount._ReadOnly = true;
             this.fldAmount._Value = new decimal(new int[] {
             0,

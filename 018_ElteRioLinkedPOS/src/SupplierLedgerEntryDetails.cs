@@ -52,9 +52,9 @@ namespace ElteRio.LinkedPOS
             }
 
             // Any one of the add, edit or delete permissions keeps Save enabled.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)PERMISSION.LEDGER_ENTRY_ADD,
-                                                                     (ushort)PERMISSION.LEDGER_ENTRY_EDIT,
-                                                                     (ushort)PERMISSION.LEDGER_ENTRY_DELETE) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_LEDGER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_MAKE_PAYMENT_TO_SUPPPLIER.PermissionIdPK,
+                                                                     (ushort)POSConstants.DEFAULT_USER_PERMISSION_RECIEVE_PAYMENT_FROM_SUPPPLIER.PermissionIdPK) != enReturnCode.Success)
             {
                 btnSave.Enabled = false;
             }            

@@ -82,7 +82,7 @@ namespace ElteRio.LinkedPOS
         {
             // Any result other than SUCCESS stops here with an access-denied message. In that case
             // dataSource is returned unchanged.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)AppPermissions.AccessSuppliers, (ushort)AppPermissions.CanViewSuppliers) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_PROFILES.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_DENIED]));
                 return;
@@ -99,7 +99,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void GridSupplier__OnOnlineButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)AppPermissions.AccessSuppliers, (ushort)AppPermissions.CanAddSuppliers) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_SUPPLIER_PROFILE.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_DENIED]));
                 return;
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridSupplier__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)AppPermissions.AccessSuppliers, (ushort)AppPermissions.CanAddSuppliers) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_SUPPLIER_PROFILE.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_DENIED]));
                 return;
@@ -169,7 +169,7 @@ namespace ElteRio.LinkedPOS
         {
             _ShouldRefreshGrid = false;
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)AppPermissions.AccessSuppliers, (ushort)AppPermissions.CanChangeSuppliers) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_SUPPLIER_PROFILE.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_DENIED]));
                 return;
@@ -247,7 +247,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void GridSupplier__OnImport(ref DataTable dataSource)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)AppPermissions.AccessSuppliers, (ushort)AppPermissions.CanAddSuppliers) != enReturnCode.SUCCESS)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_PROFILES.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_SUPPLIER_PROFILE.PermissionIdPK) != enReturnCode.SUCCESS)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.ACCESS_DENIED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ACCESS_DENIED]));
                 return;

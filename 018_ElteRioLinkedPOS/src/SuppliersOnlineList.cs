@@ -124,7 +124,7 @@ namespace ElteRio.LinkedPOS
             name.ReadOnly = true;
             name.Visible = true;
             name.Width = 200;
-            name.WidthStyle = ElteRio.Windows.enColumnWidthStyle.MatchHeader;
+            name.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn._Increment = new decimal(new int[] {
             1,
             0,
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn.ReadOnly = true;
             cGridColumn.Visible = true;
             cGridColumn.Width = 150;
-            cGridColumn.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoSizeFill;
+            cGridColumn.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn1._Increment = new decimal(new int[] {
             1,
             0,
@@ -180,7 +180,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.ReadOnly = true;
             cGridColumn1.Visible = true;
             cGridColumn1.Width = 150;
-            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoSizeFill;
+            cGridColumn1.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn2._Increment = new decimal(new int[] {
             1,
             0,
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.ReadOnly = true;
             cGridColumn2.Visible = true;
             cGridColumn2.Width = 100;
-            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoSizeFill;
+            cGridColumn2.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             cGridColumn3._Increment = new decimal(new int[] {
             1,
             0,
@@ -236,7 +236,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.ReadOnly = true;
             cGridColumn3.Visible = true;
             cGridColumn3.Width = 100;
-            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.AutoSizeFill;
+            cGridColumn3.WidthStyle = ElteRio.Windows.enColumnWidthStyle.Resizable;
             this.SuppliersGrid._Columns = new ElteRio.Windows.CGridColumn[] {
         name,
         cGridColumn,

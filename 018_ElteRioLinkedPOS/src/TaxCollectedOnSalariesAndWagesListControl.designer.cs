@@ -181,7 +181,7 @@ namespace ElteRio.LinkedPOS {
             gridColumn6.AllowFilter = true;
             gridColumn6.AllowSorting = true;
             gridColumn6.ContentAlign = global::System.Windows.Forms.HorizontalAlignment.Left;
-            gridColumn6.ContentType = global::ElteRio.Windows.enGridColumnContentType.HtmlText;
+            gridColumn6.ContentType = global::ElteRio.Windows.enGridColumnContentType.Text;
             gridColumn6.DataPropertyName = "EntryDescription";
             gridColumn6.DisplayFormat = "";
             gridColumn6.DisplayName = "DESCRIPTION";
@@ -210,7 +210,7 @@ namespace ElteRio.LinkedPOS {
             gridColumn7.AllowFilter = true;
             gridColumn7.AllowSorting = true;
             gridColumn7.ContentAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            gridColumn7.ContentType = global::ElteRio.Windows.enGridColumnContentType.Money;
+            gridColumn7.ContentType = global::ElteRio.Windows.enGridColumnContentType.Amount;
             gridColumn7.DataPropertyName = "Credit";
             gridColumn7.DisplayFormat = "0.00";
             gridColumn7.DisplayName = "COLLETED";
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS {
             gridColumn8.AllowFilter = true;
             gridColumn8.AllowSorting = true;
             gridColumn8.ContentAlign = global::System.Windows.Forms.HorizontalAlignment.Right;
-            gridColumn8.ContentType = global::ElteRio.Windows.enGridColumnContentType.Money;
+            gridColumn8.ContentType = global::ElteRio.Windows.enGridColumnContentType.Amount;
             gridColumn8.DataPropertyName = "Debit";
             gridColumn8.DisplayFormat = "0.00";
             gridColumn8.DisplayName = "WITHDRAWN";

@@ -354,7 +354,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "ItemName";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "NAME";
@@ -370,7 +370,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "ItemCode";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "CODE";
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "SearchAsType";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "SEARCH";
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "ItemName";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "NAME";
@@ -460,7 +460,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn5.DataPropertyName = "ItemCode";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "CODE";
@@ -477,7 +477,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.String;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn6.DataPropertyName = "SearchAsType";
             cGridColumn6.DisplayFormat = "";
             cGridColumn6.DisplayName = "SEARCH";

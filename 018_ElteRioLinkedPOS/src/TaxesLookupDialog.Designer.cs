@@ -53,7 +53,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowFilter = true;
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn1.DataPropertyName = "TaxDefinitionName";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "NAME";
@@ -69,7 +69,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowFilter = true;
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn2.DataPropertyName = "TaxRuleFor";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "RULE_FOR";
@@ -85,7 +85,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowFilter = true;
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn3.DataPropertyName = "TaxTypeName";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "TYPE";
@@ -101,7 +101,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowFilter = true;
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn4.DataPropertyName = "TaxAmountText";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "AMOUNT";
@@ -117,7 +117,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn5.AllowFilter = true;
             cGridColumn5.AllowSorting = true;
             cGridColumn5.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn5.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn5.DataPropertyName = "TaxPercentText";
             cGridColumn5.DisplayFormat = "";
             cGridColumn5.DisplayName = "PERCENT";
@@ -133,7 +133,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn6.AllowFilter = true;
             cGridColumn6.AllowSorting = true;
             cGridColumn6.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn6.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn6.DataPropertyName = "AppliesToText";
             cGridColumn6.DisplayFormat = "";
             cGridColumn6.DisplayName = "APPLIES_TO";
@@ -149,7 +149,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn7.AllowFilter = true;
             cGridColumn7.AllowSorting = true;
             cGridColumn7.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn7.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn7.DataPropertyName = "ConditionText";
             cGridColumn7.DisplayFormat = "";
             cGridColumn7.DisplayName = "CONDITION";
@@ -165,7 +165,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn8.AllowFilter = true;
             cGridColumn8.AllowSorting = true;
             cGridColumn8.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn8.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn8.DataPropertyName = "MaxLimitText";
             cGridColumn8.DisplayFormat = "";
             cGridColumn8.DisplayName = "LIMIT";
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn11.AllowFilter = true;
             cGridColumn11.AllowSorting = true;
             cGridColumn11.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Label;
+            cGridColumn11.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             cGridColumn11.DataPropertyName = "StatusName";
             cGridColumn11.DisplayFormat = "";
             cGridColumn11.DisplayName = "STATUS";

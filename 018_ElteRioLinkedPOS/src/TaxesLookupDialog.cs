@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS
             CClientContext.Current.LinkedPOS.GetTaxDefinitionList(
            new List<int> { CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice },
             filtersList != null ? filtersList.Transform() : null,
-            out m_TaxDefinitionsDataTable);
+            ref m_TaxDefinitionsDataTable);
 
             if (m_TaxDefinitionsDataTable != null
                 && m_TaxDefinitionsDataTable.Rows.Count > 0)

@@ -179,7 +179,7 @@ namespace ElteRio.LinkedPOS
             this.fldMask._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMask._ValueMaxLength = 100;
             this.fldMask._ValueMinLength = 0;
-            this.fldMask._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldMask._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMask.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMask.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMask.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -217,7 +217,7 @@ namespace ElteRio.LinkedPOS
             this.fldPassword._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPassword._ValueMaxLength = 100;
             this.fldPassword._ValueMinLength = 1;
-            this.fldPassword._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPassword._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPassword.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPassword.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPassword.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -256,7 +256,7 @@ namespace ElteRio.LinkedPOS
             this.fldMSISDN._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMSISDN._ValueMaxLength = 100;
             this.fldMSISDN._ValueMinLength = 1;
-            this.fldMSISDN._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldMSISDN._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldMSISDN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMSISDN.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMSISDN.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -295,7 +295,7 @@ namespace ElteRio.LinkedPOS
             this.fldSMSUrl._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSMSUrl._ValueMaxLength = 100;
             this.fldSMSUrl._ValueMinLength = 0;
-            this.fldSMSUrl._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldSMSUrl._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSMSUrl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSMSUrl.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSMSUrl.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -334,7 +334,7 @@ namespace ElteRio.LinkedPOS
             this.fldAuthUrl._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAuthUrl._ValueMaxLength = 100;
             this.fldAuthUrl._ValueMinLength = 1;
-            this.fldAuthUrl._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldAuthUrl._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldAuthUrl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAuthUrl.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAuthUrl.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

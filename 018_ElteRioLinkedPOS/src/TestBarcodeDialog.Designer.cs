@@ -418,7 +418,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldSellingPricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.PositiveDecimals;
+            this.fldSellingPricePerUnit._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldSellingPricePerUnit._ReadOnly = true;
             this.fldSellingPricePerUnit._Value = new decimal(new int[] {
             0,

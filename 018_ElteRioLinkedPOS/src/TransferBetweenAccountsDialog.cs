@@ -524,7 +524,7 @@ namespace ElteRio.LinkedPOS
 			this.fldBankCardOrChequeOrVoucherName._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldBankCardOrChequeOrVoucherName._ValueMaxLength = 100;
 			this.fldBankCardOrChequeOrVoucherName._ValueMinLength = 0;
-			this.fldBankCardOrChequeOrVoucherName._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+			this.fldBankCardOrChequeOrVoucherName._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldBankCardOrChequeOrVoucherName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldBankCardOrChequeOrVoucherName.Dock = System.Windows.Forms.DockStyle.Top;
 			this.fldBankCardOrChequeOrVoucherName.IsInputTranslateable = true;
@@ -563,7 +563,7 @@ namespace ElteRio.LinkedPOS
 			this.fldAccNoOrCardOrChequeOrVoucherNo._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldAccNoOrCardOrChequeOrVoucherNo._ValueMaxLength = 100;
 			this.fldAccNoOrCardOrChequeOrVoucherNo._ValueMinLength = 1;
-			this.fldAccNoOrCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+			this.fldAccNoOrCardOrChequeOrVoucherNo._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldAccNoOrCardOrChequeOrVoucherNo.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldAccNoOrCardOrChequeOrVoucherNo.Dock = System.Windows.Forms.DockStyle.Top;
 			this.fldAccNoOrCardOrChequeOrVoucherNo.IsInputTranslateable = true;
@@ -646,7 +646,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-			this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.NegativeAndPositive;
+			this.fldAmount._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
 			this.fldAmount._Value = new decimal(new int[] {
             0,
             0,
@@ -689,7 +689,7 @@ namespace ElteRio.LinkedPOS
 			this.fldTransferFrom._ValueForeColor = System.Drawing.SystemColors.ControlText;
 			this.fldTransferFrom._ValueMaxLength = 100;
 			this.fldTransferFrom._ValueMinLength = 0;
-			this.fldTransferFrom._ValueType = ElteRio.Windows.enTextBoxContentType.AnyText;
+			this.fldTransferFrom._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
 			this.fldTransferFrom.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.fldTransferFrom.Dock = System.Windows.Forms.DockStyle.Top;
 			this.fldTransferFrom.IsInputTranslateable = true;

@@ -140,17 +140,17 @@ namespace ElteRio.LinkedPOS
             CFilter _Filter = new CFilter();
             _Filter.CLRDataType = typeof(int).ToString();
             _Filter.ColumnName = "OrderSourceTypeIdFK";
-            _Filter.ContentType = enGridColumnContentType.Int;
-            _Filter.Operator = enGridConditionOperator.EqualTo.ToString();
-            _Filter.Values.Add(((int)enOrderSourceType.TABLE_OR_ROOM).ToString());
-            _Filter.Values.Add(((int)enOrderSourceType.TABLE_OR_ROOM).ToString());
+            _Filter.ContentType = enGridColumnContentType.Number;
+            _Filter.Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString();
+            _Filter.Values.Add(((int)enRestuOrderSourceType.TableService).ToString());
+            _Filter.Values.Add(((int)enRestuOrderSourceType.TableService).ToString());
             _FilterList.Add(_Filter);
 
             _Filter = new CFilter();
             _Filter.CLRDataType = typeof(int).ToString();
             _Filter.ColumnName = "FloorId";
-            _Filter.ContentType = enGridColumnContentType.Int;
-            _Filter.Operator = enGridConditionOperator.EqualTo.ToString();
+            _Filter.ContentType = enGridColumnContentType.Number;
+            _Filter.Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString();
             _Filter.Values.Add(this.TargetFloorId.ToString());
             _Filter.Values.Add(this.TargetFloorId.ToString());
             _FilterList.Add(_Filter);
@@ -158,8 +158,8 @@ namespace ElteRio.LinkedPOS
             _Filter = new CFilter();
             _Filter.CLRDataType = typeof(int).ToString();
             _Filter.ColumnName = "TableOrRoomId";
-            _Filter.ContentType = enGridColumnContentType.Int;
-            _Filter.Operator = enGridConditionOperator.EqualTo.ToString();
+            _Filter.ContentType = enGridColumnContentType.Number;
+            _Filter.Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString();
             _Filter.Values.Add(this.TargetTableOrRoomId.ToString());
             _Filter.Values.Add(this.TargetTableOrRoomId.ToString());
             _FilterList.Add(_Filter);
@@ -167,8 +167,8 @@ namespace ElteRio.LinkedPOS
             _Filter = new CFilter();
             _Filter.CLRDataType = typeof(int).ToString();
             _Filter.ColumnName = "RestuOrderStatusIdFK";
-            _Filter.ContentType = enGridColumnContentType.Int;
-            _Filter.Operator = enGridConditionOperator.EqualTo.ToString();
+            _Filter.ContentType = enGridColumnContentType.Number;
+            _Filter.Operator = ElteRio.DbClient.enDbFilterOperator.EqualTo.ToString();
             _Filter.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
             _Filter.Values.Add(((int)enRestuOrderStatus.OPEN).ToString());
             _FilterList.Add(_Filter);

@@ -40,7 +40,7 @@ namespace ElteRio.LinkedPOS
         {
             // Any result other than Success stops here and leaves dataSource as the grid passed
             // it.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissions.PrtUsrDsgn, (ushort)enPermissions.PrtUsrDsgnPg) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_USER_ROLES.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NoPermission.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.NoPermission]));
                 return;
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS
 
         private void GridUserDesignations__OnNewButtonClicked(ref DataRow _DataRow)
         {
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissions.PrtUsrDsgn, (ushort)enPermissions.PrtUsrDsgnEd) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_USER_ROLE.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NoPermission.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.NoPermission]));
                 return;
@@ -183,7 +183,7 @@ namespace ElteRio.LinkedPOS
             // the grid not to refresh.
             _ShouldRefreshGrid = false;
 
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermissions.PrtUsrDsgn, (ushort)enPermissions.PrtUsrDsgnEd) != enReturnCode.Success)
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_USER_ROLE.PermissionIdPK) != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NoPermission.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.NoPermission]));
                 return;

@@ -92,7 +92,7 @@ namespace ElteRio.LinkedPOS
             this.fldComments._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldComments._ValueMaxLength = 100;
             this.fldComments._ValueMinLength = 0;
-            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldComments._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldComments.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldComments.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldComments.Location = new System.Drawing.Point(6, 403);
@@ -229,7 +229,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferenceNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferenceNumber._ValueMaxLength = 100;
             this.fldReferenceNumber._ValueMinLength = 1;
-            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldReferenceNumber._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldReferenceNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldReferenceNumber.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldReferenceNumber.IsInputTranslateable = true;
@@ -252,7 +252,7 @@ namespace ElteRio.LinkedPOS
             this.fldPaymentPeriod._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPaymentPeriod._ValueMaxLength = 100;
             this.fldPaymentPeriod._ValueMinLength = 1;
-            this.fldPaymentPeriod._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPaymentPeriod._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPaymentPeriod.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPaymentPeriod.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldPaymentPeriod.IsInputTranslateable = true;
@@ -291,7 +291,7 @@ namespace ElteRio.LinkedPOS
             this.fldDisbursementTitle._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldDisbursementTitle._ValueMaxLength = 100;
             this.fldDisbursementTitle._ValueMinLength = 1;
-            this.fldDisbursementTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldDisbursementTitle._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldDisbursementTitle.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldDisbursementTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldDisbursementTitle.IsInputTranslateable = true;

@@ -66,7 +66,7 @@ namespace ElteRio.LinkedPOS
             VMUserPaymentDisbursements loRetValue = null;
             // If the server call does not return Normal, the grid gets no rows at all, not even
             // the total row. The dialog still opens with the header fields filled.
-            if (CClientContext.Current.LinkedPOS.GetUserPaymentDisbursement(m_UserPayment.UserPaymentDisbursementIdPK, out loRetValue) == Exceptions.enReturnCode.Normal)
+            if (CClientContext.Current.LinkedPOS.GetUserPaymentDisbursement(m_UserPayment.UserPaymentDisbursementIdPK, ref loRetValue) == Exceptions.enReturnCode.Normal)
             {
                 // The fetched details are appended to the caller's object, so printing later uses
                 // the same detail list the grid shows.

@@ -425,7 +425,7 @@ namespace ElteRio.LinkedPOS
             this.fldFixedLineNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldFixedLineNumber._ValueMaxLength = 100;
             this.fldFixedLineNumber._ValueMinLength = 0;
-            this.fldFixedLineNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldFixedLineNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldFixedLineNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldFixedLineNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldFixedLineNumber.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -464,7 +464,7 @@ namespace ElteRio.LinkedPOS
             this.fldMobileNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMobileNumber._ValueMaxLength = 100;
             this.fldMobileNumber._ValueMinLength = 1;
-            this.fldMobileNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldMobileNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldMobileNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMobileNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMobileNumber.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -503,7 +503,7 @@ namespace ElteRio.LinkedPOS
             this.fldEmail._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldEmail._ValueMaxLength = 100;
             this.fldEmail._ValueMinLength = 1;
-            this.fldEmail._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldEmail._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldEmail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldEmail.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldEmail.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -563,7 +563,7 @@ namespace ElteRio.LinkedPOS
             this.fldPinCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPinCode._ValueMaxLength = 16;
             this.fldPinCode._ValueMinLength = 4;
-            this.fldPinCode._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldPinCode._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldPinCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPinCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPinCode.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -601,7 +601,7 @@ namespace ElteRio.LinkedPOS
             this.fldPassword._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPassword._ValueMaxLength = 100;
             this.fldPassword._ValueMinLength = 1;
-            this.fldPassword._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldPassword._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldPassword.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPassword.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldPassword.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -640,7 +640,7 @@ namespace ElteRio.LinkedPOS
             this.fldSignInID._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSignInID._ValueMaxLength = 100;
             this.fldSignInID._ValueMinLength = 1;
-            this.fldSignInID._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldSignInID._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldSignInID.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSignInID.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldSignInID.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -679,7 +679,7 @@ namespace ElteRio.LinkedPOS
             this.fldName._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldName._ValueMaxLength = 100;
             this.fldName._ValueMinLength = 1;
-            this.fldName._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldName._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldName.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldName.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldName.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -718,7 +718,7 @@ namespace ElteRio.LinkedPOS
             this.fldRegistrationNumber._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldRegistrationNumber._ValueMaxLength = 100;
             this.fldRegistrationNumber._ValueMinLength = 0;
-            this.fldRegistrationNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldRegistrationNumber._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldRegistrationNumber.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldRegistrationNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldRegistrationNumber.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -812,7 +812,7 @@ namespace ElteRio.LinkedPOS
             this.fldReferredBy._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldReferredBy._ValueMaxLength = 100;
             this.fldReferredBy._ValueMinLength = 0;
-            this.fldReferredBy._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldReferredBy._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldReferredBy.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldReferredBy.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldReferredBy.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -851,7 +851,7 @@ namespace ElteRio.LinkedPOS
             this.fldZipCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldZipCode._ValueMaxLength = 100;
             this.fldZipCode._ValueMinLength = 0;
-            this.fldZipCode._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldZipCode._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldZipCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldZipCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldZipCode.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -926,7 +926,7 @@ namespace ElteRio.LinkedPOS
             this.fldStateOrProvince._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldStateOrProvince._ValueMaxLength = 100;
             this.fldStateOrProvince._ValueMinLength = 0;
-            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldStateOrProvince._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldStateOrProvince.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldStateOrProvince.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldStateOrProvince.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -965,7 +965,7 @@ namespace ElteRio.LinkedPOS
             this.fldCity._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldCity._ValueMaxLength = 100;
             this.fldCity._ValueMinLength = 0;
-            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldCity._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldCity.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldCity.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldCity.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -1004,7 +1004,7 @@ namespace ElteRio.LinkedPOS
             this.fldAddress._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldAddress._ValueMaxLength = 100;
             this.fldAddress._ValueMinLength = 0;
-            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldAddress._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldAddress.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldAddress.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldAddress.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -1124,7 +1124,7 @@ namespace ElteRio.LinkedPOS
             this.fldEmployeeID._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldEmployeeID._ValueMaxLength = 100;
             this.fldEmployeeID._ValueMinLength = 1;
-            this.fldEmployeeID._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumericOnly;
+            this.fldEmployeeID._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaNumeric;
             this.fldEmployeeID.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldEmployeeID.Dock = System.Windows.Forms.DockStyle.Left;
             this.fldEmployeeID.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -1218,7 +1218,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldMiscAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldMiscAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldMiscAllowance._Value = new decimal(new int[] {
             0,
             0,
@@ -1271,7 +1271,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldSpecialAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldSpecialAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldSpecialAllowance._Value = new decimal(new int[] {
             0,
             0,
@@ -1324,7 +1324,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldConveyanceAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldConveyanceAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldConveyanceAllowance._Value = new decimal(new int[] {
             0,
             0,
@@ -1377,7 +1377,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldMedicalAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldMedicalAllowance._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldMedicalAllowance._Value = new decimal(new int[] {
             0,
             0,
@@ -1430,7 +1430,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldHouseRent._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldHouseRent._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldHouseRent._Value = new decimal(new int[] {
             0,
             0,
@@ -1483,7 +1483,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldBasicSalary._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldBasicSalary._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldBasicSalary._Value = new decimal(new int[] {
             0,
             0,
@@ -1537,7 +1537,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldOtherTax._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldOtherTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldOtherTax._Value = new decimal(new int[] {
             0,
             0,
@@ -1590,7 +1590,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldNetSalary._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldNetSalary._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldNetSalary._ReadOnly = true;
             this.fldNetSalary._Value = new decimal(new int[] {
             0,
@@ -1639,7 +1639,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldLocalTax._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldLocalTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldLocalTax._Value = new decimal(new int[] {
             0,
             0,
@@ -1692,7 +1692,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldStateTax._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldStateTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldStateTax._Value = new decimal(new int[] {
             0,
             0,
@@ -1745,7 +1745,7 @@ namespace ElteRio.LinkedPOS
             0,
             0,
             0});
-            this.fldFedTax._NumericContentType = ElteRio.Windows.enDecimalContentType.AlphaNumericOnly;
+            this.fldFedTax._NumericContentType = ElteRio.Windows.enDecimalContentType.Default;
             this.fldFedTax._Value = new decimal(new int[] {
             0,
             0,
@@ -2065,7 +2065,7 @@ namespace ElteRio.LinkedPOS
             this.fldMagneticCardInfo._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldMagneticCardInfo._ValueMaxLength = 100;
             this.fldMagneticCardInfo._ValueMinLength = 1;
-            this.fldMagneticCardInfo._ValueType = ElteRio.Windows.enTextBoxContentType.AlphaOnly;
+            this.fldMagneticCardInfo._ValueType = ElteRio.Windows.enTextBoxContentType.Alphabets;
             this.fldMagneticCardInfo.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldMagneticCardInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.fldMagneticCardInfo.Font = new System.Drawing.Font("Arial", 9.75F);

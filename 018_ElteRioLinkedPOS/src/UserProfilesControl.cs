@@ -37,7 +37,7 @@ namespace ElteRio.LinkedPOS
 			List<VMUserProfile> vMUserProfiles = null;
 			// A null filter list is passed on as null rather than transformed, which requests an
 			// unfiltered list.
-			enReturnCode usersList = CClientContext.Current.LinkedPOS.GetUsersList(out vMUserProfiles, (filtersList != null ? filtersList.Transform() : null));
+			enReturnCode usersList = CClientContext.Current.LinkedPOS.GetUsersList(ref vMUserProfiles, (filtersList != null ? filtersList.Transform() : null));
 			if (usersList != enReturnCode.OK)
 			{
 				string item = MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, usersList];
@@ -106,7 +106,7 @@ namespace ElteRio.LinkedPOS
 				// editor opens only when that fetch yields a non-null profile.
 				VMUserProfile vMUserProfile = CValueIjector.InjectFrom<VMUserProfile>(new VMUserProfile(), _RowData);
 				VMUserProfile vMUserProfile1 = null;
-				CClientContext.Current.LinkedPOS.GetUserProfile(vMUserProfile.ProfileIdPK, out vMUserProfile1);
+				CClientContext.Current.LinkedPOS.GetUserProfile(vMUserProfile.ProfileIdPK, ref vMUserProfile1);
 				if (vMUserProfile1 != null)
 				{
 					vMUserProfile1.Action = enAction.Edit;
@@ -166,7 +166,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn.ReadOnly = true;
 			cGridColumn.Visible = true;
 			cGridColumn.Width = 125;
-			cGridColumn.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn.WidthStyle = enColumnWidthStyle.Resizable;
 			cGridColumn1._Increment = new decimal(new int[] { 1, 0, 0, 0 });
 			cGridColumn1._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			cGridColumn1._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -182,7 +182,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn1.ReadOnly = true;
 			cGridColumn1.Visible = true;
 			cGridColumn1.Width = 200;
-			cGridColumn1.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn1.WidthStyle = enColumnWidthStyle.Resizable;
 			cGridColumn2._Increment = new decimal(new int[] { 1, 0, 0, 0 });
 			cGridColumn2._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			cGridColumn2._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn2.ReadOnly = true;
 			cGridColumn2.Visible = true;
 			cGridColumn2.Width = 100;
-			cGridColumn2.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn2.WidthStyle = enColumnWidthStyle.Resizable;
 			cGridColumn3._Increment = new decimal(new int[] { 1, 0, 0, 0 });
 			cGridColumn3._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			cGridColumn3._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -214,7 +214,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn3.ReadOnly = true;
 			cGridColumn3.Visible = true;
 			cGridColumn3.Width = 100;
-			cGridColumn3.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn3.WidthStyle = enColumnWidthStyle.Resizable;
 			cGridColumn4._Increment = new decimal(new int[] { 1, 0, 0, 0 });
 			cGridColumn4._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			cGridColumn4._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn4.ReadOnly = true;
 			cGridColumn4.Visible = true;
 			cGridColumn4.Width = 150;
-			cGridColumn4.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn4.WidthStyle = enColumnWidthStyle.Resizable;
 			cGridColumn5._Increment = new decimal(new int[] { 1, 0, 0, 0 });
 			cGridColumn5._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			cGridColumn5._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn5.ReadOnly = true;
 			cGridColumn5.Visible = true;
 			cGridColumn5.Width = 100;
-			cGridColumn5.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn5.WidthStyle = enColumnWidthStyle.Resizable;
 			cGridColumn6._Increment = new decimal(new int[] { 1, 0, 0, 0 });
 			cGridColumn6._MaximumValue = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			cGridColumn6._MinimumValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -262,7 +262,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn6.ReadOnly = true;
 			cGridColumn6.Visible = true;
 			cGridColumn6.Width = 100;
-			cGridColumn6.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn6.WidthStyle = enColumnWidthStyle.Resizable;
 			this.GridUserProfiles._Columns = new CGridColumn[] { cGridColumn, cGridColumn1, cGridColumn2, cGridColumn3, cGridColumn4, cGridColumn5, cGridColumn6 };
 			this.GridUserProfiles._HeadingText = "USERS";
 			this.GridUserProfiles._SelectedFilter = null;

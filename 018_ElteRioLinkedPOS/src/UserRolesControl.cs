@@ -42,7 +42,7 @@ namespace ElteRio.LinkedPOS
 			{
 				List<VMUserRoles> vMUserRoles = null;
 				// Null filters stay null, which requests an unfiltered list.
-				enReturnCode userRolesList = CClientContext.Current.LinkedPOS.GetUserRolesList(out vMUserRoles, (filtersList != null ? filtersList.Transform() : null));
+				enReturnCode userRolesList = CClientContext.Current.LinkedPOS.GetUserRolesList(ref vMUserRoles, (filtersList != null ? filtersList.Transform() : null));
 				if (userRolesList != enReturnCode.OK)
 				{
 					string item = MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, userRolesList];
@@ -109,7 +109,7 @@ namespace ElteRio.LinkedPOS
 				VMUserRoles vMUserRole = CValueIjector.InjectFrom<VMUserRoles>(new VMUserRoles(), _RowData);
 				// The row supplies only RoleIdPK. The fetch overwrites vMUserRole, and the editor
 				// opens only when it returns OK.
-				if (CClientContext.Current.LinkedPOS.GetUserRole(vMUserRole.RoleIdPK, out vMUserRole) == enReturnCode.OK)
+				if (CClientContext.Current.LinkedPOS.GetUserRole(vMUserRole.RoleIdPK, ref vMUserRole) == enReturnCode.OK)
 				{
 					vMUserRole.Action = enAction.Edit;
 					using (UserRoleEditor userRoleEditor = new UserRoleEditor()
@@ -162,7 +162,7 @@ namespace ElteRio.LinkedPOS
 			cGridColumn.ReadOnly = true;
 			cGridColumn.Visible = true;
 			cGridColumn.Width = 400;
-			cGridColumn.WidthStyle = enColumnWidthStyle.Percent;
+			cGridColumn.WidthStyle = enColumnWidthStyle.Resizable;
 			this.GridUserRoles._Columns = new CGridColumn[] { cGridColumn };
 			this.GridUserRoles._HeadingText = "ROLES";
 			this.GridUserRoles._SelectedFilter = null;

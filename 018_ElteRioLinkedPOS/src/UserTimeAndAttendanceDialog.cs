@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS {
             // btnClockIn
             // 
             this.btnClockIn._BorderRadius = 10;
-            this.btnClockIn._ButtonType = ElteRio.Windows.enButtonType.Active;
+            this.btnClockIn._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnClockIn._DisplayText = "";
             this.btnClockIn._WrapText = false;
             this.btnClockIn.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS {
             // btnClockOut
             // 
             this.btnClockOut._BorderRadius = 10;
-            this.btnClockOut._ButtonType = ElteRio.Windows.enButtonType.Active;
+            this.btnClockOut._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnClockOut._DisplayText = "";
             this.btnClockOut._WrapText = false;
             this.btnClockOut.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -135,7 +135,7 @@ namespace ElteRio.LinkedPOS {
             // btnBreakStart
             // 
             this.btnBreakStart._BorderRadius = 10;
-            this.btnBreakStart._ButtonType = ElteRio.Windows.enButtonType.Active;
+            this.btnBreakStart._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnBreakStart._DisplayText = "";
             this.btnBreakStart._WrapText = false;
             this.btnBreakStart.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS {
             // btnBreakEnd
             // 
             this.btnBreakEnd._BorderRadius = 10;
-            this.btnBreakEnd._ButtonType = ElteRio.Windows.enButtonType.Active;
+            this.btnBreakEnd._ButtonType = ElteRio.Windows.enButtonType.Info;
             this.btnBreakEnd._DisplayText = "";
             this.btnBreakEnd._WrapText = false;
             this.btnBreakEnd.Dock = System.Windows.Forms.DockStyle.Fill;

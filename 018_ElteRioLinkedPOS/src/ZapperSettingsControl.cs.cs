@@ -160,7 +160,7 @@ namespace ElteRio.LinkedPOS {
       this.fldEndPoint._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldEndPoint._ValueMaxLength = 100;
       this.fldEndPoint._ValueMinLength = 0;
-      this.fldEndPoint._ValueType = ElteRio.Windows.enTextBoxContentType.Name;
+      this.fldEndPoint._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldEndPoint.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldEndPoint.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldEndPoint.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -199,7 +199,7 @@ namespace ElteRio.LinkedPOS {
       this.fldMerchantId._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldMerchantId._ValueMaxLength = 100;
       this.fldMerchantId._ValueMinLength = 0;
-      this.fldMerchantId._ValueType = ElteRio.Windows.enTextBoxContentType.Name;
+      this.fldMerchantId._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldMerchantId.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldMerchantId.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldMerchantId.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -238,7 +238,7 @@ namespace ElteRio.LinkedPOS {
       this.fldMerchantAPIKey._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldMerchantAPIKey._ValueMaxLength = 100;
       this.fldMerchantAPIKey._ValueMinLength = 0;
-      this.fldMerchantAPIKey._ValueType = ElteRio.Windows.enTextBoxContentType.Name;
+      this.fldMerchantAPIKey._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldMerchantAPIKey.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldMerchantAPIKey.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldMerchantAPIKey.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -277,7 +277,7 @@ namespace ElteRio.LinkedPOS {
       this.fldSalesTerminalId._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldSalesTerminalId._ValueMaxLength = 100;
       this.fldSalesTerminalId._ValueMinLength = 0;
-      this.fldSalesTerminalId._ValueType = ElteRio.Windows.enTextBoxContentType.Name;
+      this.fldSalesTerminalId._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldSalesTerminalId.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldSalesTerminalId.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldSalesTerminalId.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS {
       this.fldCurrencyCode._ValueForeColor = System.Drawing.SystemColors.ControlText;
       this.fldCurrencyCode._ValueMaxLength = 100;
       this.fldCurrencyCode._ValueMinLength = 0;
-      this.fldCurrencyCode._ValueType = ElteRio.Windows.enTextBoxContentType.Name;
+      this.fldCurrencyCode._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
       this.fldCurrencyCode.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.fldCurrencyCode.Dock = System.Windows.Forms.DockStyle.Top;
       this.fldCurrencyCode.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

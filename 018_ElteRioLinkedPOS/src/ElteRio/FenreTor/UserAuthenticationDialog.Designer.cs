@@ -136,7 +136,7 @@ namespace ElteRio.LinkedPOS
             this.fldSignInId._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldSignInId._ValueMaxLength = 100;
             this.fldSignInId._ValueMinLength = 1;
-            this.fldSignInId._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldSignInId._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldSignInId.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldSignInId.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldSignInId.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -205,7 +205,7 @@ namespace ElteRio.LinkedPOS
             this.fldPassword._ValueForeColor = System.Drawing.SystemColors.ControlText;
             this.fldPassword._ValueMaxLength = 100;
             this.fldPassword._ValueMinLength = 1;
-            this.fldPassword._ValueType = ElteRio.Windows.enTextBoxContentType.Any;
+            this.fldPassword._ValueType = ElteRio.Windows.enTextBoxContentType.Text;
             this.fldPassword.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.fldPassword.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fldPassword.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
