@@ -81,6 +81,33 @@ namespace ElteRio.Devices
 
         #endregion
 
+        /// <summary>
+        /// Lists the video capture devices the system exposes under /sys/class/video4linux: the
+        /// index is N of videoN (the capture index), the name is the driver's device name and the
+        /// path /dev/videoN. Where that folder does not exist the list is empty.
+        /// </summary>
+        public static CVideoDeviceInfoList EnumVideoDevices()
+        {
+            CVideoDeviceInfoList list = new CVideoDeviceInfoList();
+            const string sysFolder = "/sys/class/video4linux";
+            if (System.IO.Directory.Exists(sysFolder))
+            {
+                foreach (string folder in System.IO.Directory.GetDirectories(sysFolder, "video*"))
+                {
+                    string node = System.IO.Path.GetFileName(folder);
+                    int index;
+                    if (int.TryParse(node.Substring(5), out index))
+                    {
+                        string nameFile = System.IO.Path.Combine(folder, "name");
+                        string name = System.IO.File.Exists(nameFile) ? System.IO.File.ReadAllText(nameFile).Trim() : node;
+                        list.Add(new CVideoDeviceInfo(index, name, "/dev/" + node));
+                    }
+                }
+                list.Sort((a, b) => a.DeviceIndex.CompareTo(b.DeviceIndex));
+            }
+            return list;
+        }
+
         #region 属性
 
         public int DeviceIndex

@@ -56,7 +56,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     return eReturnCode;
                 }
             }
-            else if (eReturnCode != enReturnCode.Sch_DocumentNotFound)
+            else if (eReturnCode != enReturnCode.PurchaseOrderNotFound && eReturnCode != enReturnCode.IsPurchaseOrderOpen)
             {
                 return eReturnCode = enReturnCode.Sch_UnableToFetchOrderInfo;
             }

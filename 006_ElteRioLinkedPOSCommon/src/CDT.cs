@@ -11,7 +11,7 @@ namespace ElteRio.LinkedPOS.Common
             return DateTime.Now;
         }
 
-        public static DateTime GetDateTime(DateTime _DateTime)
+        public static DateTime GetDateTime(this DateTime _DateTime)
         {
             var edition = CLicenseInfo.INSTANCE.Edition;
             return _DateTime;

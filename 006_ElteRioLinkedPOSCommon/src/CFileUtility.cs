@@ -96,7 +96,7 @@ namespace ElteRio.LinkedPOS.Common
         /// <summary>
         /// With no target type, the result is an untyped Json.NET value and not a concrete type.
         /// </summary>
-        public static object OpenDynamic(string jsonFilePath)
+        public static dynamic OpenDynamic(string jsonFilePath)
         {
             if (!string.IsNullOrWhiteSpace(jsonFilePath) &&
                 File.Exists(jsonFilePath) &&

@@ -964,5 +964,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         {
             m_IsEndOfDayCompleted = false;
         }
+
+        /// <summary>
+        /// When set, the restaurant terminal asks for a sign-in again after every paid bill.
+        /// </summary>
+        private static bool m_AskBackOfficePasswordEverytimeBillIsPaid = false;
+        public static bool AskBackOfficePasswordEverytimeBillIsPaid { get { return m_AskBackOfficePasswordEverytimeBillIsPaid; } set { m_AskBackOfficePasswordEverytimeBillIsPaid = value; } }
     }
 }

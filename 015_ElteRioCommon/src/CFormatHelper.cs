@@ -82,7 +82,7 @@ namespace ElteRio.Common
         /// Pattern and culture follow DateTime.ToString, so a null or empty pattern yields the
         /// general format and an invalid one throws FormatException.
         /// </summary>
-        public static string FormDateTime(DateTime _DateTime, string _Format)
+        public static string FormDateTime(this DateTime _DateTime, string _Format)
         {
             return _DateTime.ToString(_Format);
         }

@@ -77,7 +77,7 @@ namespace ElteRio.Common
         /// a blank one, for that name, _DefaultText is returned, or _TextName itself when no default
         /// is given.
         /// </summary>
-        public static string GetTextByName(string _TextName, string _DefaultText = null)
+        public static string GetTextByName(this string _TextName, string _DefaultText = null)
         {
             string _Text;
             if (_TextName != null && m_Texts.TryGetValue(_TextName.Trim(), out _Text) && !string.IsNullOrWhiteSpace(_Text))

@@ -305,6 +305,8 @@ namespace ElteRio.Common
             return _DefaultValue;
         }
 
+        public static Int32? ToInt32(this object _Value) { return ToInt32(_Value, 0); }
+
         public static Int32? ToInt32(
               this object _Value
             , Int32? _DefaultValue)
@@ -327,7 +329,7 @@ namespace ElteRio.Common
         }
 
         public static Int32? ToInt32(
-              DataRow dataRow
+              this DataRow dataRow
             , string ColumnName
             , Int32? _DefaultValue)
         {
@@ -525,7 +527,7 @@ namespace ElteRio.Common
         }
 
         public static float? ToFloat(
-              object _Value
+              this object _Value
             , float? _DefaultValue)
         {
             float? _RetValue = _DefaultValue;
@@ -806,7 +808,7 @@ namespace ElteRio.Common
         /// is returned as it is, and other values are parsed as text.
         /// </summary>
         public static DateTime? ToDateTime(
-              object _Value
+              this object _Value
             , DateTime _DefaultValue)
         {
             DateTime? _RetValue = _DefaultValue;
@@ -924,7 +926,7 @@ namespace ElteRio.Common
         }
 
         public static DateTime? ToDateTimeNullable(
-             object _Value
+             this object _Value
                 , string _DateTimeFormat
             ,  DateTime? _DefaultValue = null)
         {
@@ -996,6 +998,8 @@ namespace ElteRio.Common
         /// The time part is set to midnight. DateTimeKind is not copied, so the result is always
         /// Unspecified.
         /// </summary>
+        public static DateTime? ToStartOfDay(this DateTime dateTime) { return ToStartOfDay((DateTime?)dateTime); }
+        public static DateTime? ToEndOfDay(this DateTime dateTime) { return ToEndOfDay((DateTime?)dateTime); }
         public static DateTime? ToStartOfDay(this DateTime? dateTime)
         {
             if (dateTime.HasValue)
@@ -1075,6 +1079,8 @@ namespace ElteRio.Common
             }
             return _DefaultValue;
         }
+        public static string ToStr(this object _Value) { return ToStr(_Value, ""); }
+
         public static string ToStr(
               this object _Value
             , string _DefaultValue)
@@ -1097,9 +1103,9 @@ namespace ElteRio.Common
         }
 
         public static string ToStr(
-              DataRow dataRow
+              this DataRow dataRow
             , string _ColumnName
-            , string _DefaultValue)
+            , string _DefaultValue = "")
         {
             if (dataRow.Table.Columns.Contains(_ColumnName))
             {
@@ -1357,7 +1363,7 @@ namespace ElteRio.Common
                 return Convert.ToChar(NumericValue + 0x37);
         }
 
-        public static Image ToImage(byte[] _ImageData, Image _DefaultImage = null)
+        public static Image ToImage(this byte[] _ImageData, Image _DefaultImage = null)
         {
             Image _RetValue = _DefaultImage;
             if (_ImageData != null && _ImageData.Length > 0)
@@ -1380,7 +1386,7 @@ namespace ElteRio.Common
             return _RetValue;
         }
 
-        public static byte[] FromImage(Image _Image)
+        public static byte[] FromImage(this Image _Image)
         {
             byte[] _RetValue = null;
             if (_Image != null)
