@@ -94,14 +94,14 @@ namespace ElteRio.LinkedPOS {
 					// Accepted quantities stay editable only while the order is Delivered, and are
 					// locked once the delivery is accepted. Other decisions leave the column as
 					// the designer set it.
-					if(m_Order.OrderDecisionId == (int)VMOrders.enDecisionTypes.Delivered) {
+					if(m_Order.OrderDecisionId == (int)ElteRio.Common.enOrderDecision.DELIVERED) {
 						btnAccept.Visible = true;
 
 						var acceptQuantity = this.GridDeliveredItems._Columns.FirstOrDefault(x => string.Compare(x.DataPropertyName, "AcceptedQuantity") == 0);
 						// FirstOrDefault gives null if no column has DataPropertyName
 						// "AcceptedQuantity", so renaming that column makes this line throw.
 						acceptQuantity.ReadOnly = false;
-					} else if(m_Order.OrderDecisionId == (int)VMOrders.enDecisionTypes.AcceptedDelivery) {
+					} else if(m_Order.OrderDecisionId == (int)ElteRio.Common.enOrderDecision.ACCEPTED) {
 						var acceptQuantity = this.GridDeliveredItems._Columns.FirstOrDefault(x => string.Compare(x.DataPropertyName, "AcceptedQuantity") == 0);
 						acceptQuantity.ReadOnly = true;
 					}

@@ -156,9 +156,9 @@ namespace ElteRio.LinkedPOS
 
 
 
-            var fromDate = CDT.GetCurrentDateTime().ToStartOfDay();
+            var fromDate = CDT.GetCurrentDateTime().ToStartOfDay().Value;
 
-            var toDate = CDT.GetCurrentDateTime().ToEndOfDay();
+            var toDate = CDT.GetCurrentDateTime().ToEndOfDay().Value;
 
 
 
@@ -172,9 +172,9 @@ namespace ElteRio.LinkedPOS
 
                 {
 
-                    fromDate = drDialog.StartDate.ToStartOfDay();
+                    fromDate = drDialog.StartDate.ToStartOfDay().Value;
 
-                    toDate = drDialog.EndDate.ToEndOfDay();
+                    toDate = drDialog.EndDate.ToEndOfDay().Value;
 
 
 
@@ -539,9 +539,9 @@ namespace ElteRio.LinkedPOS
 
 
 
-            var FromDate = CDT.GetCurrentDateTime().ToStartOfDay();
+            var FromDate = CDT.GetCurrentDateTime().ToStartOfDay().Value;
 
-            var ToDate = CDT.GetCurrentDateTime().ToEndOfDay();
+            var ToDate = CDT.GetCurrentDateTime().ToEndOfDay().Value;
 
 
 
@@ -715,9 +715,9 @@ namespace ElteRio.LinkedPOS
             // because cancelling that dialog returns.
             int chartType = 1;
 
-            DateTime fromDate = CDT.GetCurrentDateTime().ToStartOfDay();
+            DateTime fromDate = CDT.GetCurrentDateTime().ToStartOfDay().Value;
 
-            DateTime toDate = CDT.GetCurrentDateTime().ToEndOfDay();
+            DateTime toDate = CDT.GetCurrentDateTime().ToEndOfDay().Value;
 
 
 
@@ -927,9 +927,9 @@ namespace ElteRio.LinkedPOS
 
             enItemSalesReportType itemSalesReportType = enItemSalesReportType.ITEM_SALES_BY_BARCODE;
 
-            DateTime fromDate = CDT.GetCurrentDateTime().ToStartOfDay();
+            DateTime fromDate = CDT.GetCurrentDateTime().ToStartOfDay().Value;
 
-            DateTime toDate = CDT.GetCurrentDateTime().ToEndOfDay();
+            DateTime toDate = CDT.GetCurrentDateTime().ToEndOfDay().Value;
 
 
 

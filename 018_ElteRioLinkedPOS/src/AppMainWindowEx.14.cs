@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
                                             // The first argument is null, so the lookup goes by
                                             // order number alone. If no order matches, restuOrder
                                             // can remain null.
-                                            CClientContext.Current.LinkedPOS.GetRestuOrder(null, dlg.RestuOrderNumber, out restuOrder);
+                                            CClientContext.Current.LinkedPOS.GetRestuOrder(null, dlg.RestuOrderNumber, ref restuOrder);
                                         });
 
                 // The null-conditional chain treats a missing order, missing line list or empty

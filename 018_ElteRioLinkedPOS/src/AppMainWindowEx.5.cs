@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS
 
                     // A failed fetch ends the task without a message of its own. The flag stays
                     // false, so no success message is shown either.
-                    if (CClientContext.Current.LinkedPOS.GetItemsListForExport(ref tVMItemsList) != enReturnCode.None)
+                    if (CClientContext.Current.LinkedPOS.GetItemsListForExport(ref tVMItemsList, null) != enReturnCode.None)
                     {
                         return;
                     }

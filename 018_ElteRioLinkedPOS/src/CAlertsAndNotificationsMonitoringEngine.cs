@@ -59,7 +59,7 @@ namespace ElteRio.LinkedPOS
                 // a second worker.
                 if (!m_MonitoringThread.IsAlive)
                 {
-                    CUtility.StopThreadSafely(m_MonitoringThread);
+                    CUtility.StopThreadSafely(m_MonitoringThread, 30);
                     m_ContinueMonitoring = true;
                     m_MonitoringThread = new Thread(MonitoringThreadProc);
                     if (!m_MonitoringThread.CurrentCulture.Equals(CultureInfo.InvariantCulture))
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS
             // The flag is cleared first so the worker's quarter-second wait loop sees it and exits
             // on its own.
             m_ContinueMonitoring = false;
-            CUtility.StopThreadSafely(m_MonitoringThread);
+            CUtility.StopThreadSafely(m_MonitoringThread, 30);
         }
 
         private void MonitoringThreadProc()

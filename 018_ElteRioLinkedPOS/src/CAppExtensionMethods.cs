@@ -279,7 +279,7 @@ namespace ElteRio.LinkedPOS
                 for (int i = 0; i < _Filters.Count; i++)
                 {
                     // ColumnName becomes FieldName; the other fields keep their names.
-                    fltr = new CDFilter() { ObjectName = _Filters[i].ObjectName, FieldName = _Filters[i].ColumnName, CLRDataType = _Filters[i].CLRDataType, ContentType = _Filters[i].ContentType, Operator = _Filters[i].Operator };
+                    fltr = new CDFilter() { ObjectName = _Filters[i].ObjectName, FieldName = _Filters[i].ColumnName, CLRDataType = _Filters[i].CLRDataType, ContentType = (enContentType)_Filters[i].ContentType, Operator = _Filters[i].Operator };
                     if (_Filters[i].Values != null)
                     {
                         if (_Filters[i].Values.Count > 0)
@@ -1593,7 +1593,7 @@ namespace ElteRio.LinkedPOS
             _supplier.CountryISOFK = _cSupplierEx.CountryISO;
             _supplier.Comments = _cSupplierEx.Comments;
             _supplier.Photograph = _cSupplierEx.DefaultImage;
-            _supplier.AccountStatusIdFK = (int)AccountStatus.Opened;
+            _supplier.AccountStatusIdFK = (int)enAccountStatus.Active;
             _supplier.CreatedDate = _cSupplierEx.CreatedOn;
             _supplier.ModifiedDate = _cSupplierEx.ModifiedOn;
             return _supplier;

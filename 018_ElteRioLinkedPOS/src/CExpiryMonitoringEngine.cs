@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS
             {
                 if (!m_MonitoringThread.IsAlive)
                 {
-                    CUtility.StopThreadSafely(m_MonitoringThread);
+                    CUtility.StopThreadSafely(m_MonitoringThread, 30);
                     m_ContinueMonitoring = true;
                     m_MonitoringThread = new Thread(MonitoringThreadProc);
                     if (!m_MonitoringThread.CurrentCulture.Equals(CultureInfo.InvariantCulture))
@@ -90,7 +90,7 @@ namespace ElteRio.LinkedPOS
             m_ContinueMonitoring = false;
             // The flag is cleared before stopping the thread so the wait loop can exit between its
             // 250 ms sleeps.
-            CUtility.StopThreadSafely(m_MonitoringThread);
+            CUtility.StopThreadSafely(m_MonitoringThread, 30);
         }
 
         private void MonitoringThreadProc()

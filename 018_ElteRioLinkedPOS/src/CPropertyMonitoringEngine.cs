@@ -68,7 +68,7 @@ namespace ElteRio.LinkedPOS
             {
                 if (!m_MonitoringThread.IsAlive)
                 {
-                    CUtility.StopThreadSafely(m_MonitoringThread);
+                    CUtility.StopThreadSafely(m_MonitoringThread, 30);
                     m_ContinueMonitoring = true;
                     m_MonitoringThread = new Thread(MonitoringThreadProc);
                     if (!m_MonitoringThread.CurrentCulture.Equals(CultureInfo.InvariantCulture))
@@ -84,7 +84,7 @@ namespace ElteRio.LinkedPOS
         public void Stop()
         {
             m_ContinueMonitoring = false;
-            CUtility.StopThreadSafely(m_MonitoringThread);
+            CUtility.StopThreadSafely(m_MonitoringThread, 30);
         }
 
         private void MonitoringThreadProc()

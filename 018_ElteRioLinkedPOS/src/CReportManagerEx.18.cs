@@ -1318,8 +1318,8 @@ namespace ElteRio.LinkedPOS
                 if (CRuntimeSettings.ShowBarcodeOnPropertyInvoice)
                     rprt.SuppressTextObjectEx("txtValInvoiceNumber");
                 else
-                    rprt.SuppressObject(ObjectNames: "barcodeValInvoiceNumber", TextboxNames: new string[] { "valQRCode" },
-                        SectionNames: new string[] { "ReportSummary1" });
+                    rprt.SuppressObject(_TextObjectName: "barcodeValInvoiceNumber", _ShiftObjects: new string[] { "valQRCode" },
+                        _AdjustHeight: new string[] { "ReportSummary1" });
 
                 // This assignment always replaces whatever QR value the earlier branches chose,
                 // including the external invoice number and the country-specific code, so the
@@ -1332,7 +1332,7 @@ namespace ElteRio.LinkedPOS
                 {
                     if (!(CIntegrationManager.INSTANCE.PRAL?.Enabled ?? false))
                     {
-                        rprt.SuppressObject(ObjectNames: "valQRCode", SectionNames: new string[] { "ReportSummary1" });
+                        rprt.SuppressObject(_TextObjectName: "valQRCode", _ShiftObjects: null, _AdjustHeight: new string[] { "ReportSummary1" });
                     }
                 }
 

@@ -189,7 +189,7 @@ namespace ElteRio.LinkedPOS
                             SecurityProtocolType.Tls12;
                         qrCodeContents = wc.UploadString(fullUrl, "POST", requestStr);
 
-                        string qrCodeFileDir = Path.Combine(Common.CUtility.ApplicationDirectory.FullName, "QRCodes");
+                        string qrCodeFileDir = Path.Combine(ElteRio.Common.CUtility.ApplicationDirectory.FullName, "QRCodes");
 
                         if (!Directory.Exists(qrCodeFileDir))
                         {
@@ -223,7 +223,7 @@ namespace ElteRio.LinkedPOS
                     }
                     catch(Exception err)
                     {
-                        Common.CLoggingHelper.INSTANCE.Write(err);
+                        ElteRio.Common.CLoggingHelper.INSTANCE.Write(err);
                     }
                 }
             }

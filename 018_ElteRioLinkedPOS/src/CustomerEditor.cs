@@ -10,6 +10,7 @@ using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using CValidator = ElteRio.LinkedPOS.Common.CValidator;
 
 namespace ElteRio.LinkedPOS
 {
@@ -228,7 +229,7 @@ namespace ElteRio.LinkedPOS
                     {
 						int iCounter = 0;
 
-                        if (CClientContext.Current.LinkedPOS.GetMaxCounter((int)ElteRio.LinkedPOS.AppContext.enCounter.AccountRegistrationNo, out iCounter) == enReturnCode.SUCCESS)
+                        if (CClientContext.Current.LinkedPOS.GetMaxCounter((int)ElteRio.LinkedPOS.AppContext.enCounter.AccountRegistrationNo, ref iCounter) == enReturnCode.SUCCESS)
                         {
 							iCounter++;
 							// The next counter is padded to 8 digits, so a max of 41 gives

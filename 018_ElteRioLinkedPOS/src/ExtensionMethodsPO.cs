@@ -93,7 +93,7 @@ namespace ElteRio.LinkedPOS
                         ItemTaxableSubTotal = 0.0M,
                         ItemTotalTax = 0.0M,
                         ItemTotal = 0.0M,
-                        IsPriceInclusiveTaxes = lItem.PriceInclusiveTaxes == VMItem.enPriceInclusiveTaxes.InclusiveIndividual || lItem.PriceInclusiveTaxes == VMItem.enPriceInclusiveTaxes.InclusiveGroup                        
+                        IsPriceInclusiveTaxes = lItem.PriceInclusiveTaxes == (int)enPriceInclusiveTaxes.InclusiveIndividual || lItem.PriceInclusiveTaxes == (int)enPriceInclusiveTaxes.InclusiveGroup                        
                     };
 
                     // The quantity is moved onto the new line and cleared on the source item, so

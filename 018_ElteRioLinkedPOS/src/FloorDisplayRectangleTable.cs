@@ -175,7 +175,7 @@ namespace ElteRio.LinkedPOS
             this.Size = new Size(125, 75);
             this.enmState = enButtonState.Normal;
             // Any theme change repaints this table at once.
-            Theme.ThemeRenderer.OnThemeChanged += delegate (ITheme theme)
+            ElteRio.Windows.Theme.ThemeRenderer.OnThemeChanged += delegate (ITheme theme)
             {
                 Invalidate();
                 Refresh();

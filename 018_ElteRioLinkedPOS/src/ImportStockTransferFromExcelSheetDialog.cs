@@ -150,7 +150,7 @@ namespace ElteRio.LinkedPOS
 
         public ImportStockTransferFromExcelSheetDialog()
         {
-            Common.CLocale.SetLayout(this);
+            ElteRio.Common.CLocale.SetLayout(this);
 
             InitializeComponent();
 
@@ -176,8 +176,8 @@ namespace ElteRio.LinkedPOS
 
             if (StockReturn)
             {
-                this.Text = Common.CLocale.GetTextByName("STOCK_RETURN", "Stock Return");
-                lblHeading.Text = Common.CLocale.GetTextByName("STOCK_RETURN", "Stock Return");
+                this.Text = ElteRio.Common.CLocale.GetTextByName("STOCK_RETURN", "Stock Return");
+                lblHeading.Text = ElteRio.Common.CLocale.GetTextByName("STOCK_RETURN", "Stock Return");
             }
 
             try
@@ -204,7 +204,7 @@ namespace ElteRio.LinkedPOS
             {
                 // A read failure disables Import but still builds the mapping rows, so the dialog
                 // remains usable for Cancel.
-                Msg.Err(Common.CLocale.GetTextByName("ERR_READING_FILE", "Error reading file."));
+                Msg.Err(ElteRio.Common.CLocale.GetTextByName("ERR_READING_FILE", "Error reading file."));
                 btnImport.Enabled = false;
             }
 
@@ -212,7 +212,7 @@ namespace ElteRio.LinkedPOS
             // read failure.
             if (m_Line1Tokens == null || m_Line1Tokens.Length == 0)
             {
-                Msg.Err(Common.CLocale.GetTextByName("ERR_READING_FILE", "Error reading file."));
+                Msg.Err(ElteRio.Common.CLocale.GetTextByName("ERR_READING_FILE", "Error reading file."));
                 btnImport.Enabled = false;
             }
 
@@ -223,7 +223,7 @@ namespace ElteRio.LinkedPOS
             // Row of Item Code
             oDataGridViewRow = new DataGridViewRow();
             oDataGridViewCell = new DataGridViewTextBoxCell();
-            oDataGridViewCell.Value = Common.CLocale.GetTextByName("ITEM_CODE", "Item Code");
+            oDataGridViewCell.Value = ElteRio.Common.CLocale.GetTextByName("ITEM_CODE", "Item Code");
             oDataGridViewCell.Style.BackColor = System.Drawing.SystemColors.Control;
             oDataGridViewRow.Cells.Add(oDataGridViewCell);
             oSecondDataGridViewCell = new DataGridViewTextBoxCell();
@@ -233,7 +233,7 @@ namespace ElteRio.LinkedPOS
             // Row of Item Name
             oDataGridViewRow = new DataGridViewRow();
             oDataGridViewCell = new DataGridViewTextBoxCell();
-            oDataGridViewCell.Value = Common.CLocale.GetTextByName("ITEM_NAME", "Item Name");
+            oDataGridViewCell.Value = ElteRio.Common.CLocale.GetTextByName("ITEM_NAME", "Item Name");
             oDataGridViewCell.Style.BackColor = System.Drawing.SystemColors.Control;
             oDataGridViewRow.Cells.Add(oDataGridViewCell);
             oSecondDataGridViewCell = new DataGridViewTextBoxCell();
@@ -244,9 +244,9 @@ namespace ElteRio.LinkedPOS
             oDataGridViewRow = new DataGridViewRow();
             oDataGridViewCell = new DataGridViewTextBoxCell();
             if (StockReturn)
-                oDataGridViewCell.Value = Common.CLocale.GetTextByName("RETURN_QUANTITY", "Return Quantity");
+                oDataGridViewCell.Value = ElteRio.Common.CLocale.GetTextByName("RETURN_QUANTITY", "Return Quantity");
             else
-                oDataGridViewCell.Value = Common.CLocale.GetTextByName("TRANSFER_QUANTITY", "Transfer Quantity");
+                oDataGridViewCell.Value = ElteRio.Common.CLocale.GetTextByName("TRANSFER_QUANTITY", "Transfer Quantity");
             oDataGridViewCell.Style.BackColor = System.Drawing.SystemColors.Control;
             oDataGridViewRow.Cells.Add(oDataGridViewCell);
             oSecondDataGridViewCell = new DataGridViewTextBoxCell();
@@ -339,7 +339,7 @@ namespace ElteRio.LinkedPOS
             // Item name is the only mandatory mapping; code and quantity may stay unmapped (-1).
             if (colMap[ROW_INDEX_ITEM_NAME] < 0)
             {
-                Msg.Err(Common.CLocale.GetTextByName("ERR_ITEM_NAME_NOT_MAPPED", "Item Name must be mapped for import."));
+                Msg.Err(ElteRio.Common.CLocale.GetTextByName("ERR_ITEM_NAME_NOT_MAPPED", "Item Name must be mapped for import."));
                 return;
             }
 
@@ -471,7 +471,7 @@ namespace ElteRio.LinkedPOS
                 {
                     CLoggingHelper.INSTANCE.Write(ex);
                     CUtility.InvokeUIMethod(this, () => {
-                        Msg.Err(Common.CLocale.GetTextByName("ERR_IMPORTING_ITEM_LIST", "Error occurred during import of Items List."));
+                        Msg.Err(ElteRio.Common.CLocale.GetTextByName("ERR_IMPORTING_ITEM_LIST", "Error occurred during import of Items List."));
                     });
                 }
                 finally
@@ -483,7 +483,7 @@ namespace ElteRio.LinkedPOS
                 }
             });
 
-            WaitDialog.ShowWaitDialog(Common.CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), Common.CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
+            WaitDialog.ShowWaitDialog(ElteRio.Common.CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), ElteRio.Common.CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
             if (m_ItemsNotFound.Count > 0)
             {
                 var sb = new StringBuilder();

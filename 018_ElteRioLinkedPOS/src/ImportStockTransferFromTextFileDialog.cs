@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS
             this.dgvColumnMapping.Controls.Add(m_ExternalColumns);
             m_ExternalColumns.SelectedIndexChanged += this.ExternalColumns_SelectedIndexChanged;
 
-            this.lblValueSeparator.Text = Common.CLocale.GetTextByName(this.lblValueSeparator.Text, "Field Separator");
+            this.lblValueSeparator.Text = ElteRio.Common.CLocale.GetTextByName(this.lblValueSeparator.Text, "Field Separator");
         }
 
         #endregion
@@ -320,7 +320,7 @@ namespace ElteRio.LinkedPOS
 
                 // A missing or non-numeric Tag yields -1, which leaves the current selection
                 // alone.
-                int selectedIndex = Common.CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
+                int selectedIndex = ElteRio.Common.CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
                 if (selectedIndex >= 0)
                 {
                     // Selecting a different index raises SelectedIndexChanged, which writes the
@@ -349,9 +349,9 @@ namespace ElteRio.LinkedPOS
             var colMap = new Dictionary<int, int>();
             // Tag minus one gives the 0-based field index, so an unmapped row becomes -1. For
             // example, Tag 3 gives field 2.
-            colMap[ROW_INDEX_ITEM_CODE] = Common.CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[0].Cells[1].Tag, -1).Value - 1;
-            colMap[ROW_INDEX_ITEM_NAME] = Common.CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[1].Cells[1].Tag, -1).Value - 1;
-            colMap[ROW_INDEX_ITEM_QTY] = Common.CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[2].Cells[1].Tag, -1).Value - 1;
+            colMap[ROW_INDEX_ITEM_CODE] = ElteRio.Common.CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[0].Cells[1].Tag, -1).Value - 1;
+            colMap[ROW_INDEX_ITEM_NAME] = ElteRio.Common.CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[1].Cells[1].Tag, -1).Value - 1;
+            colMap[ROW_INDEX_ITEM_QTY] = ElteRio.Common.CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[2].Cells[1].Tag, -1).Value - 1;
 
             // Only the name column must be mapped; code and quantity may stay at -1.
             if (colMap[ROW_INDEX_ITEM_NAME] < 0)
@@ -363,7 +363,7 @@ namespace ElteRio.LinkedPOS
             bool skipFirstRow = this.cbFirstRowContainsColumnHeaders.Checked;
             // The date is formatted dd-MM-yyyy and the file is appended to, so every import on the
             // same day shares one log file.
-            var logFileName = Path.Combine(Common.CUtility.ApplicationDirectory.FullName, "Logs", string.Format("Item_Import_{0}.log", DateTime.Now.ToString("dd-MM-yyyy")));
+            var logFileName = Path.Combine(ElteRio.Common.CUtility.ApplicationDirectory.FullName, "Logs", string.Format("Item_Import_{0}.log", DateTime.Now.ToString("dd-MM-yyyy")));
             
             File.AppendAllText(logFileName, "*******************************************************************************************" + Environment.NewLine);
             File.AppendAllText(logFileName, "******************STARTING TO IMPORT ITEMS LIST********************************************" + Environment.NewLine);
@@ -378,7 +378,7 @@ namespace ElteRio.LinkedPOS
             {
                 try
                 {
-                    Common.CLoggingHelper.INSTANCE.Write("Starting to import file [" + this.SelectedFileName + "]. FindItemByItemCode=" + this.FindItemByItemCode + ", FindItemByItemName=" + this.FindItemByItemName + ", IncludeItemsWithZeroQuantity=" + this.IncludeItemsWithZeroQuantity);
+                    ElteRio.Common.CLoggingHelper.INSTANCE.Write("Starting to import file [" + this.SelectedFileName + "]. FindItemByItemCode=" + this.FindItemByItemCode + ", FindItemByItemName=" + this.FindItemByItemName + ", IncludeItemsWithZeroQuantity=" + this.IncludeItemsWithZeroQuantity);
                     
                     using (var inputStream = File.Open(this.SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.None))
                     {
@@ -419,12 +419,12 @@ namespace ElteRio.LinkedPOS
                                 // condition stops the loop.
                                 if (!string.IsNullOrWhiteSpace(line))
                                 {
-                                    Common.CLoggingHelper.INSTANCE.Write(line);
+                                    ElteRio.Common.CLoggingHelper.INSTANCE.Write(line);
                                     vmStockTransferItemImport = CAppExtensionMethods.ToStockTransferImportViewModel(new LinkedPOS.IntegrationKit.CImportStockTransferViewModel(), line, m_Separator, colMap);
 
                                     if (vmStockTransferItemImport.IsValid == false)
                                     {
-                                        Common.CLoggingHelper.INSTANCE.Write(Common.CLoggingHelper.enLogEntryType.Error, "Failed to import line : " + string.Format("{0}. Failed Reason : {1}", line, vmStockTransferItemImport.FailReason));
+                                        ElteRio.Common.CLoggingHelper.INSTANCE.Write(ElteRio.Common.CLoggingHelper.enLogEntryType.Error, "Failed to import line : " + string.Format("{0}. Failed Reason : {1}", line, vmStockTransferItemImport.FailReason));
                                         continue;
                                     }
 
@@ -441,12 +441,12 @@ namespace ElteRio.LinkedPOS
                                         if (this.FindItemByItemCode == true && ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByCode.ContainsKey(lookupKeyItemCodeOrName))
                                         {
                                             _Item = ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByCode[lookupKeyItemCodeOrName];
-                                            Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemCode=" + lookupKeyItemCodeOrName);
+                                            ElteRio.Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemCode=" + lookupKeyItemCodeOrName);
                                         }
                                         else if (this.FindItemByItemName == true && ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(lookupKeyItemCodeOrName))
                                         {
                                             _Item = ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[lookupKeyItemCodeOrName];
-                                            Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + lookupKeyItemCodeOrName);
+                                            ElteRio.Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + lookupKeyItemCodeOrName);
                                         }
                                     }
 
@@ -454,11 +454,11 @@ namespace ElteRio.LinkedPOS
                                     {
                                         // The quantity is set on this new VMItem, so the cache
                                         // entry _Item keeps its own values.
-                                        _CopyOfItem = Common.CValueIjector.InjectFrom<LinkedPOS.IntegrationKit.VMItem>(new LinkedPOS.IntegrationKit.VMItem(), _Item);
+                                        _CopyOfItem = ElteRio.Common.CValueIjector.InjectFrom<LinkedPOS.IntegrationKit.VMItem>(new LinkedPOS.IntegrationKit.VMItem(), _Item);
                                         // An unparseable quantity becomes zero. For example, "abc"
                                         // gives 0 and "-2" gives -2, and both are dropped unless
                                         // IncludeItemsWithZeroQuantity is true.
-                                        _CopyOfItem.Quantity = Common.CTypeHelper.ToDecimal(vmStockTransferItemImport.Quantity, decimal.Zero).Value;
+                                        _CopyOfItem.Quantity = ElteRio.Common.CTypeHelper.ToDecimal(vmStockTransferItemImport.Quantity, decimal.Zero).Value;
 
                                         if (_CopyOfItem.Quantity <= decimal.Zero && this.IncludeItemsWithZeroQuantity == false)
                                         {
@@ -470,7 +470,7 @@ namespace ElteRio.LinkedPOS
                                     else
                                     {
                                         this.m_ItemsNotFound.Add(vmStockTransferItemImport);
-                                        Common.CLoggingHelper.INSTANCE.Write(Common.CLoggingHelper.enLogEntryType.Error, string.Format("Item not found : {0}", line));
+                                        ElteRio.Common.CLoggingHelper.INSTANCE.Write(ElteRio.Common.CLoggingHelper.enLogEntryType.Error, string.Format("Item not found : {0}", line));
                                     }
                                 }
                             } while (line != null);
@@ -480,15 +480,15 @@ namespace ElteRio.LinkedPOS
                     // The item cache is refreshed only after the whole file has been read, and
                     // only when no exception escaped.
                     ElteRio.LinkedPOS.AppContext.CAppCache.INSTANCE.RefreshItemsAndProductsCache(IntegrationKit.CClientContext.Current.LinkedPOS.CurrentLanguage.LanguageISO2);
-                    Common.CUtility.InvokeUIMethod(this.FindForm(), () =>
+                    ElteRio.Common.CUtility.InvokeUIMethod(this.FindForm(), () =>
                     {
                         Windows.WaitDialog.HideWaitDialog();
                     });
                 }
                 catch(Exception exp)
                 {
-                    Common.CLoggingHelper.INSTANCE.Write(exp);
-                    Common.CUtility.InvokeUIMethod(this, () =>
+                    ElteRio.Common.CLoggingHelper.INSTANCE.Write(exp);
+                    ElteRio.Common.CUtility.InvokeUIMethod(this, () =>
                     {
                         Windows.Msg.Err(ElteRio.Common.CLocale.GetTextByName("ERR_IMPORTING_ITEM_LIST", "Error occurred during import of Items List."), null);
                     });
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
                 finally
                 {
                     // Hides the wait dialog on every path, including after an error.
-                    Common.CUtility.InvokeUIMethod(this.FindForm(), () =>
+                    ElteRio.Common.CUtility.InvokeUIMethod(this.FindForm(), () =>
                     {
                         Windows.WaitDialog.HideWaitDialog();
                     });

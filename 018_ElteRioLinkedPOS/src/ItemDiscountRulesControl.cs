@@ -37,8 +37,8 @@ namespace ElteRio.LinkedPOS
         {
             // Without view permission the error is shown and dataSource is left as the grid passed
             // it.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)CPOSConstants.enPOSLateBindingFunction
-                                                                                            .FBR_ViewDiscountDefinition) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)POSConstants
+                                                                                            .DEFAULT_USER_PERMISSION_VIEW_DISCOUNT_RULES.PermissionIdPK) !=
                                                                                             Exceptions.enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(Exceptions.enReturnCode.SecurityNoAccessPermissionForAction.ToString(),
@@ -66,8 +66,8 @@ namespace ElteRio.LinkedPOS
         private void GridtemDiscountDefinitions__OnNewButtonClicked(ref DataRow _DataRow)
         {
             // Same check and message as the other actions, with the Add permission.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)CPOSConstants.enPOSLateBindingFunction
-                                                                                            .FBR_AddDiscountDefinition) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)POSConstants
+                                                                                            .DEFAULT_USER_PERMISSION_ADD_DISCOUNT_RULE.PermissionIdPK) !=
                                                                                             Exceptions.enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(Exceptions.enReturnCode.SecurityNoAccessPermissionForAction.ToString(),
@@ -115,8 +115,8 @@ namespace ElteRio.LinkedPOS
             // Cleared before the permission check so that a denied edit, or a dialog closed
             // without OK, never triggers a grid refresh.
             _ShouldRefreshGrid = false;
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)CPOSConstants.enPOSLateBindingFunction
-                                                                                            .FBR_EditDiscountDefinition) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)POSConstants
+                                                                                            .DEFAULT_USER_PERMISSION_MODIFY_DISCOUNT_RULE.PermissionIdPK) !=
                                                                                             Exceptions.enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(Exceptions.enReturnCode.SecurityNoAccessPermissionForAction.ToString(),
@@ -134,7 +134,7 @@ namespace ElteRio.LinkedPOS
             // Unlike New and Copy, which choose the extended editor on the Franchise edition
             // alone, Edit also requires the ProEx client mode; any other combination gets the
             // standard editor.
-            if (CLicenseInfo.INSTANCE.Edition == enEdition.Franchise && CLicenseInfo.INSTANCE.ClientMode == CClientContexts.ProEx)
+            if (CLicenseInfo.INSTANCE.Edition == enEdition.Franchise && CLicenseInfo.INSTANCE.ClientMode == enClientMode.HeadOffice)
             {
                 using (var frm = new ItemDiscountRuleEditorEx()
                 {
@@ -166,8 +166,8 @@ namespace ElteRio.LinkedPOS
         private void GridtemDiscountDefinitions__OnCopyButtonClicked(int _RowIndex, DataRow _RowData, ref bool _ShouldRefreshGrid)
         {
             // Copy checks the Add permission, not Edit, because it creates a new rule.
-            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)CPOSConstants.enPOSLateBindingFunction
-                                                                                            .FBR_AddDiscountDefinition) !=
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0, (ushort)POSConstants
+                                                                                            .DEFAULT_USER_PERMISSION_ADD_DISCOUNT_RULE.PermissionIdPK) !=
                                                                                             Exceptions.enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetTextByName(Exceptions.enReturnCode.SecurityNoAccessPermissionForAction.ToString(),

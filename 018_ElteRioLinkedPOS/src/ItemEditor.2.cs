@@ -211,7 +211,7 @@ namespace ElteRio.LinkedPOS
 
                         // Only the primary tax flag drives the checkbox, and the check compares
                         // the masked value with 1. This treats the primary flag as bit 0.
-                        cbPriceInclusiveTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxFlags.Primary) == 0x01;
+                        cbPriceInclusiveTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == 0x01;
 
                         // The base item comes from the cache. If it is not found there, the base
                         // item and its quantity stay empty.
@@ -294,7 +294,7 @@ namespace ElteRio.LinkedPOS
             fldSellingQuantitySize._Value = m_Item.DefaultSellingQuantity;
             fldReOrderLevel._Value = m_Item.ReOrderLevel;
 
-            cbPriceInclusiveTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxFlags.Primary) == 0x01;
+            cbPriceInclusiveTax.Checked = (m_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == 0x01;
 
             fldDiscription._Value = m_Item.ItemDescription;
 

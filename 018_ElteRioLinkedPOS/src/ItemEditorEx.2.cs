@@ -210,7 +210,7 @@ namespace ElteRio.LinkedPOS
 					this.fldPurchaseDiscountPercent._Value = this.m_Item.PurchasePriceDiscountPercent;
 					this.fldPurchaseTaxPercent._Value = this.m_Item.PurchasePriceTaxPercent;
 					this.fldPurchaseQuantitySize._Value = this.m_Item.DefaultPurchaseQuantity;
-					this.CalculatePurchasePrice(calcPriceAfterTax: true, calcTaxAmount: true);
+					this.CalculatePurchasePrice(updatePriceAfterTax: true, updateTaxAmount: true);
 					this.fldPurchasePricePerUnit._OnValueChanged += this.fldPurchasePricePerUnit__OnValueChanged;
 					this.fldPurchaseDiscountPercent._OnValueChanged += this.fldPurchaseDiscountPercent__OnValueChanged;
 					this.fldPurchasePricePerUnitAfterTax._OnValueChanged += this.fldPurchasePricePerUnitAfterTax__OnValueChanged;
@@ -308,7 +308,7 @@ namespace ElteRio.LinkedPOS
 			this.fldPurchaseDiscountPercent._Value = this.m_Item.PurchasePriceDiscountPercent;
 			this.fldPurchaseTaxPercent._Value = this.m_Item.PurchasePriceTaxPercent;
 			this.fldPurchaseQuantitySize._Value = this.m_Item.DefaultPurchaseQuantity;
-			this.CalculatePurchasePrice(calcPriceAfterTax: true, calcTaxAmount: true);
+			this.CalculatePurchasePrice(updatePriceAfterTax: true, updateTaxAmount: true);
 			this.fldPurchasePricePerUnit._OnValueChanged += this.fldPurchasePricePerUnit__OnValueChanged;
 			this.fldPurchaseDiscountPercent._OnValueChanged += this.fldPurchaseDiscountPercent__OnValueChanged;
 			this.fldPurchasePricePerUnitAfterTax._OnValueChanged += this.fldPurchasePricePerUnitAfterTax__OnValueChanged;
@@ -384,7 +384,7 @@ namespace ElteRio.LinkedPOS
 		{
 			// Any checksum returned is appended to the value just entered. The assignment changes
 			// the field again, so this handler can run once more on the longer value.
-			string checkSum = this.GetCheckSum(this.fldInternalItemCode._Value);
+			string checkSum = GetCheckSum(this.fldInternalItemCode._Value);
 			if (!string.IsNullOrWhiteSpace(checkSum))
 			{
 				this.fldInternalItemCode._Value += checkSum;

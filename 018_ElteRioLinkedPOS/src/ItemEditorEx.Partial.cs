@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS
             cboItemSubCategory.ClearItems();
 
             List<VMItemSections> res = null;
-            CClientContext.Current.LinkedPOS.GetItemSectionsList(ref res);
+            CClientContext.Current.LinkedPOS.GetItemSectionsList(ref res, null);
 
             Dictionary<int, int> _itemTracker = new Dictionary<int, int>();
             int deptID = cboItemDepartment._SelectedValue;
@@ -171,7 +171,7 @@ namespace ElteRio.LinkedPOS
             cboItemSubCategory.ClearItems();
 
             List<VMItemCategories> res = null;
-            CClientContext.Current.LinkedPOS.GetItemCategoriesList(ref res);
+            CClientContext.Current.LinkedPOS.GetItemCategoriesList(ref res, null);
 
             Dictionary<int, int> _itemTracker = new Dictionary<int, int>();
             int deptID = cboItemDepartment._SelectedValue;
@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
             cboItemSubCategory.ClearItems();
 
             List<VMItemSubCategories> res = null;
-            CClientContext.Current.LinkedPOS.GetItemSubCategoriesList(ref res);
+            CClientContext.Current.LinkedPOS.GetItemSubCategoriesList(ref res, null);
 
             Dictionary<int, int> _itemTracker = new Dictionary<int, int>();
             int deptID = cboItemDepartment._SelectedValue;

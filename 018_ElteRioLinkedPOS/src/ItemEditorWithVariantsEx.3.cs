@@ -590,7 +590,7 @@ namespace ElteRio.LinkedPOS
                 vmPropertyValue.PropertyGroup = dlg.GROUP;
 
                 List<VMLSTPropertyValues> _lstPropertyValues = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyValuesList("Size", ref _lstPropertyValues) == enReturnCode.Success
+                if (CClientContext.Current.LinkedPOS.GetPropertyValuesList("Size", ref _lstPropertyValues, null) == enReturnCode.Success
                     && _lstPropertyValues?.Count > 0)
                 {
                     if (_lstPropertyValues.Exists(pv => string.Compare(pv.PropertyValue, vmPropertyValue.PropertyValue, true) == 0))
@@ -611,7 +611,7 @@ namespace ElteRio.LinkedPOS
                     this.cboItemSizeGroups._SelectedValue = "";
                     this.lbSizes.Items.Clear();
                     this.cboItemSizeGroups.ClearItems();
-                    if (CClientContext.Current.LinkedPOS.GetPropertyValuesList("Size", ref SizesList) == enReturnCode.Success)
+                    if (CClientContext.Current.LinkedPOS.GetPropertyValuesList("Size", ref SizesList, null) == enReturnCode.Success)
                     {
                         if (SizesList?.Count > 0)
                         {

@@ -81,7 +81,7 @@ namespace ElteRio.LinkedPOS
 
             // Only an Enterprise edition running in client mode gets the Ex editor for new rules.
             // Editing always uses the plain editor.
-            if (CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise && CLicenseInfo.INSTANCE.ClientMode == CLicenseInfo.enClientMode.En_Client)
+            if (CLicenseInfo.INSTANCE.Edition == enEdition.Enterprise && CLicenseInfo.INSTANCE.ClientMode == enClientMode.En_Client)
             {
                 using (ItemPurchaseTaxRuleEditorEx itemTaxRuleEditor = new ItemPurchaseTaxRuleEditorEx() { Title = CLocale.GetTextByName("TAX", "Tax"), ObjectMode = ElteRio.Common.enObjectMode.eNEW, Table = 8 })
                 {

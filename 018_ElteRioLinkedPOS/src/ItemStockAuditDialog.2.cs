@@ -27,7 +27,7 @@ namespace ElteRio.LinkedPOS
             if (m_IsReadOnly)
                 return;
 
-            if (e.ColIndex != (int)enVMItemsStockAuditDetailColumn.Delete)
+            if (e.ColIndex != CELL_INDEX_DEL)
                 return;
 
             // Check if valid row index.

@@ -143,13 +143,13 @@ public class ItemStockReturnDialogEx : ThemedForm
       }
     }
     // Stored form properties are applied after the fields and buttons are set up.
-    FormsManager.ApplyFormProperties(this.GetType(), (Control) this);
+    FormsManager.ApplyFormProperties(this.GetType(), this);
   }
 
   private void ItemStockReturnDialogEx_FormClosing(object sender, FormClosingEventArgs e)
   {
     // Form properties are saved on every close path.
-    FormsManager.SaveFormProperties(this.GetType(), (Control) this);
+    FormsManager.SaveFormProperties(this.GetType(), this);
   }
 
   private void GridItemStockReturnDetails__OnGridViewLoad(bool includeImages, ref DataTable dataSource)

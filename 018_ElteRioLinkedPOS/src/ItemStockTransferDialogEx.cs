@@ -290,7 +290,7 @@ namespace ElteRio.LinkedPOS
                 // A new transfer gets a fresh GUID id, starts as UnVerified and SentForTransfer,
                 // and is sent from the user's current office. It is stored only when a save path
                 // runs.
-                this.m_ItemStockTransfer = new VMItemStockTransfers { Action = enAction.None, ItemStockTransferIdPK = Guid.NewGuid().ToString(), TransferSerialNumber = nextSerialNumber, TransferReferenceNumber = this.fldReferenceNumber._Value, TransferFromOfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, TransferFromOfficeCode = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeCode, TransferFromOfficeName =  CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeName, CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, CreatedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, CreatedDate = CUtility.GetCurrentDateTime(), ModifiedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, ModifiedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, ModifiedDate = CUtility.GetCurrentDateTime(), ItemStockTransferStatusIdFK = (int)enItemStockTransferStatus.NEW, BranchStockTransferStatusIdFK = (int)enBranchStockTransferStatuses.SentForTransfer };
+                this.m_ItemStockTransfer = new VMItemStockTransfers { Action = enAction.None, ItemStockTransferIdPK = Guid.NewGuid().ToString(), TransferSerialNumber = nextSerialNumber, TransferReferenceNumber = this.fldReferenceNumber._Value, TransferFromOfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, TransferFromOfficeCode = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeCode, TransferFromOfficeName =  CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeName, CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, CreatedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, CreatedDate = CUtility.GetCurrentDateTime(), ModifiedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId, ModifiedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName, ModifiedDate = CUtility.GetCurrentDateTime(), ItemStockTransferStatusIdFK = (int)enItemStockTransferStatus.NEW, BranchStockTransferStatusIdFK = (int)enItemStockTransferStatus.NEW };
 
                 this.fldTransferSerialNumber._Value = this.m_ItemStockTransfer.TransferSerialNumber;
                 this.fldCreateDate._Value = CFormatHelper.FormDateTime(this.ItemStockTransfer.CreatedDate, CLocale.DateTimeFormat);
@@ -300,7 +300,7 @@ namespace ElteRio.LinkedPOS
             // -----------------------------------
             // Populate Offices
             // -----------------------------------
-            CClientContext.Current.LinkedPOS.GetOfficesList(ref this.OrganizationOffices);
+            CClientContext.Current.LinkedPOS.GetOfficesList(ref this.OrganizationOffices, null);
 
             // The entry with OfficeIdPK -1 is dropped, so it is not offered as a destination.
             ElteRio.LinkedPOS.IntegrationKit.VMOrgOffices currentOffice = this.OrganizationOffices.FirstOrDefault(ofc => ofc.OfficeIdPK == -1);

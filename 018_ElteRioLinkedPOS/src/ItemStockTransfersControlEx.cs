@@ -30,7 +30,7 @@ ElteRio.Common.CLocale.SetLayout(this);
 
         private void ItemStockTransfersControlEx_Load(object sender, EventArgs e)
         {
-            if (IsDesignMode())
+            if (this.IsDesignMode())
             {
                 return;
             }

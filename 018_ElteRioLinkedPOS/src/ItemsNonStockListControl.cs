@@ -33,6 +33,7 @@ using Microsoft.Win32;
 using System.Diagnostics;
 using ElteRio.LinkedPOS.AppContext;
 using ElteRio.MachineLearning;
+using CDisposable = ElteRio.Common.CDisposable;
 
 namespace ElteRio.LinkedPOS
 {
@@ -951,7 +952,7 @@ namespace ElteRio.LinkedPOS
                         // GetItemsListForExport fills in, across all item types, which is why
                         // three sheets are made. Any return code other than Success ends the
                         // export without a message. The finally block still runs.
-                        if( CClientContext.Current.LinkedPOS.GetItemsListForExport(ref listItemRows) != enReturnCode.Success )
+                        if( CClientContext.Current.LinkedPOS.GetItemsListForExport(ref listItemRows, null) != enReturnCode.Success )
                         {
                             return; // Done
                         }

@@ -196,7 +196,7 @@ namespace ElteRio.LinkedPOS
                     }
                     item.SearchAsType = str + (string)obj2;
                 }
-                dataSource = CTypeHelper.ToDataTable(list, includeHiddenProperties: true);
+                dataSource = CTypeHelper.ToDataTable(list);
                 if (includeImages)
                 {
                     if (!dataSource.Columns.Contains("DefaultImage"))

@@ -243,7 +243,7 @@ namespace ElteRio.LinkedPOS {
                             LanguageCode = "en",
                             MessageType = ElteRio.MessagingCommon.enMessageType.Normal,
                             MessageCommand = ElteRio.MessagingCommon.enMessageCommand.SyncRemoteClientCommand,
-                            Body = loc_RemoteCommand.Serialize()
+                            Body = CUtility.Serialize(loc_RemoteCommand)
                         }) {
                             String loc_ResultJSON = String.Empty;
                             try {
@@ -260,7 +260,7 @@ namespace ElteRio.LinkedPOS {
 
                             try {
                                 using (var loc_ResultMsg = ElteRio.MessagingCommon.CMessage.MessageFromByteArray(Convert.FromBase64String(loc_ResultJSON))) {
-                                    var loc_RemoteCMDResult = loc_ResultMsg.Body.Deserialize<CRemoteCommandResult>();
+                                    var loc_RemoteCMDResult = CUtility.Deserialize<CRemoteCommandResult>(loc_ResultMsg.Body);
                                     if (loc_RemoteCMDResult != null && loc_RemoteCMDResult.Code == 0) {
                                         dataSource = CUtility.DeserializeDataTable(loc_RemoteCMDResult.Body);
                                     }
@@ -298,7 +298,7 @@ namespace ElteRio.LinkedPOS {
 
             if (m_DataSyncAPIClient != null && m_DataSyncAPIClient.Ping()) {
                 try {
-                    IRemoteCommand loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 4, ActionSubType = 5, ContentType = 2, Body = loc_ReassignmentLogTable.SerializeDataTable() };
+                    IRemoteCommand loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 4, ActionSubType = 5, ContentType = 2, Body = CUtility.SerializeDataTable(loc_ReassignmentLogTable) };
                     IRemoteCommandResult loc_RemoteCMDResult = m_DataSyncAPIClient.SyncClientDataToServer(loc_RemoteCommand);
                     if (loc_RemoteCMDResult != null) {
                         if (loc_RemoteCMDResult != null && loc_RemoteCMDResult.Code == 0) {
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS {
                     Msg.Err(ex.Message);
                 }
             } else {
-                using (var loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 4, ActionSubType = 5, ContentType = 2, Body = loc_ReassignmentLogTable.SerializeDataTable() }) {
+                using (var loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 4, ActionSubType = 5, ContentType = 2, Body = CUtility.SerializeDataTable(loc_ReassignmentLogTable) }) {
                     using (var loc_ClientHandler = new ElteRio.MessagingCommon.WebClientEx(90)) {
                         loc_ClientHandler.Encoding = System.Text.Encoding.UTF8;
                         loc_ClientHandler.Headers["Content-type"] = "application/json";
@@ -325,7 +325,7 @@ namespace ElteRio.LinkedPOS {
                             LanguageCode = "en",
                             MessageType = ElteRio.MessagingCommon.enMessageType.Normal,
                             MessageCommand = ElteRio.MessagingCommon.enMessageCommand.SyncRemoteClientCommand,
-                            Body = loc_RemoteCommand.Serialize()
+                            Body = CUtility.Serialize(loc_RemoteCommand)
                         }) {
                             String loc_ResultJSON = String.Empty;
                             try {
@@ -342,7 +342,7 @@ namespace ElteRio.LinkedPOS {
 
                             try {
                                 using (var loc_ResultMsg = ElteRio.MessagingCommon.CMessage.MessageFromByteArray(Convert.FromBase64String(loc_ResultJSON))) {
-                                    var loc_RemoteCMDResult = loc_ResultMsg.Body.Deserialize<CRemoteCommandResult>();
+                                    var loc_RemoteCMDResult = CUtility.Deserialize<CRemoteCommandResult>(loc_ResultMsg.Body);
                                     if (loc_RemoteCMDResult != null && loc_RemoteCMDResult.Code == 0) {
                                         CAppConfig.OfficeId = m_SelectedOffice.OfficeIdPK;
                                         CAppConfig.OfficeName = m_SelectedOffice.OfficeName;

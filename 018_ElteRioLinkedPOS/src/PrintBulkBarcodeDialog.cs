@@ -99,7 +99,7 @@ namespace ElteRio.LinkedPOS {
                         // Look the item up by key so picking the same item again does not add a
                         // second row. Single quotes are doubled because the DataTable filter
                         // syntax wraps the value in quotes.
-                        DataRow[] exRows = m_Items.Select(string.Format("{0}='{1}'", COL_NAME_ItemIdPK, CTypeHelper.ToEmptyString(itm.ItemIdPK).Replace("'", "''")));
+                        DataRow[] exRows = m_Items.Select(string.Format("{0}='{1}'", COL_NAME_ItemIdPK, CTypeHelper.ToStr(itm.ItemIdPK).Replace("'", "''")));
                         if (exRows == null || exRows.Length == 0) {
                             VMSaleOrderItemSold itmSold = CValueIjector.InjectFrom<VMSaleOrderItemSold>(new VMSaleOrderItemSold(), itm); ;
                             itmSold.Item = itm;
@@ -118,7 +118,7 @@ namespace ElteRio.LinkedPOS {
                             DataRow dr = m_Items.NewRow();
                             // The hidden search column joins code and name, so code "A100" and
                             // name "Shirt" give "A100_Shirt".
-                            dr[COL_NAME_SearchAsType] = string.Format("{0}_{1}", CTypeHelper.ToEmptyString(itm.ItemCode), CTypeHelper.ToEmptyString(itm.ItemName));
+                            dr[COL_NAME_SearchAsType] = string.Format("{0}_{1}", CTypeHelper.ToStr(itm.ItemCode), CTypeHelper.ToStr(itm.ItemName));
                             dr[COL_NAME_ItemIdPK] = itm.ItemIdPK;
                             dr[COL_NAME_ItemCode] = itm.ItemCode;
                             dr[COL_NAME_ItemName] = itm.ItemName;

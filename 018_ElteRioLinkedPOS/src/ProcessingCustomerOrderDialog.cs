@@ -414,7 +414,7 @@ namespace ElteRio.LinkedPOS
                 // Success and the quantity is kept.
                 if (!CRuntimeSettings.AllowOverSelling)
                 {
-                    rc = CClientContext.Current.LinkedPOS.CheckItemStock(soldItem.Item.ItemIdPK, soldItem.Item.ItemType.Value, 0,
+                    rc = CClientContext.Current.LinkedPOS.CheckItemStock(soldItem.Item.ItemIdPK, (enItemType)soldItem.Item.ItemType.Value, 0,
                         orderItem.DeliveredReceivedQuantity, itemStockDetail);
                 }
 

@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS
             // The local currency always takes the first row of the currency grid, with the full
             // due amount and zero paid and zero local amounts.
             btnLocalCurrency.Text = $"{CRuntimeSettings.CurrencyISOCode} ({CRuntimeSettings.CurrencySymbol})";
-            AddUpdateCurrencyRow(btnLocalCurrency.Text, this._DueAmount, 0, 0);
+            AddUpdateCurrencyRow(btnLocalCurrency.Text, this._DueAmount, 0, 0, null);
 
             // vmMultiCurrencies is static, so the foreign-currency list is fetched only once and
             // then shared by every later instance of this dialog. It is fetched again only while

@@ -165,7 +165,7 @@ namespace ElteRio.LinkedPOS
         /// open reservations mark the remaining ones reserved. If no reservation matches, all rooms
         /// stay vacant, and in picker mode all stay hidden.
         /// </summary>
-        public void RefreshFloor(enPropertyReservationStatus[] _PropertyReservationStatus)
+        public void RefreshFloor(params enPropertyReservationStatus[] _PropertyReservationStatus)
         {
             lock (this.m_FloorRefreshLocker)
             {

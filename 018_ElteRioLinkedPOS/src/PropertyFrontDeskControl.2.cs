@@ -145,7 +145,7 @@ namespace ElteRio.LinkedPOS
 			CreatePropertyChart(DateTime.Now.Month, DateTime.Now.Year);
 
 			List<VMLSTPropertyUnitTypes> _list = new List<VMLSTPropertyUnitTypes>();
-			CClientContext.Current.LinkedPOS.GetPropertyUnitTypesList(out _list);
+			CClientContext.Current.LinkedPOS.GetPropertyUnitTypesList(ref _list, null);
 
 			// The "Any" entry uses value -1 so it cannot clash with a real unit type id. It is
 			// then selected by its localised text.

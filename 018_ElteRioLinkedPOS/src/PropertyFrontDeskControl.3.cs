@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS
             // The identifier is generated here so the tax rows below can point at this charge
             // before it is saved.
             VMPropertyReservationBilling _vmPropertyReservationBilling = new VMPropertyReservationBilling();
-            _vmPropertyReservationBilling.Action = Common.enAction.Add;
+            _vmPropertyReservationBilling.Action = ElteRio.Common.enAction.Add;
             _vmPropertyReservationBilling.PropertyReservationBillingIdPK = Guid.NewGuid().ToString();
             _vmPropertyReservationBilling.SerialNumber = _siNo;
             _vmPropertyReservationBilling.PropertyReservationIdFK = this.m_PropertyReservation.PropertyReservationIdPK;
@@ -262,7 +262,7 @@ namespace ElteRio.LinkedPOS
             // same position, which then points at the row that followed.
             int _SelectedIndex = GridPropertyCharges.CurrentRow.Index;
 
-            _cPropertyReservationBilling.Action = Common.enAction.Delete;
+            _cPropertyReservationBilling.Action = ElteRio.Common.enAction.Delete;
             enReturnCode _Result = CClientContext.Current.LinkedPOS.SaveUpdatePropertyReservationBilling(_cPropertyReservationBilling);
             if (_Result == enReturnCode.Success)
             {
@@ -375,7 +375,7 @@ namespace ElteRio.LinkedPOS
 
                 _cPropertyReservationBilling.NetBillingAmount = _cPropertyReservationBilling.TaxableBillingAmount + _cPropertyReservationBilling.TaxAmount;
 
-                _cPropertyReservationBilling.Action = Common.enAction.Edit;
+                _cPropertyReservationBilling.Action = ElteRio.Common.enAction.Edit;
                 enReturnCode _Result = CClientContext.Current.LinkedPOS.SaveUpdatePropertyReservationBilling(_cPropertyReservationBilling);
                 if (_Result == enReturnCode.Success)
                 {
@@ -474,7 +474,7 @@ namespace ElteRio.LinkedPOS
                     // A split foreign-currency result opens a second dialog for the same due
                     // amount; cancelling that dialog leaves without recording anything, and the
                     // PaidSettled and UnpaidUnsettled figures are not touched.
-                    if (_PaymentReceiptDialog.Result == enDialogResult.PAYMENT_SPLIT_FX)
+                    if (_PaymentReceiptDialog.Result == enDialogResult.Foreign)
                     {
                         using (PaymentReceiptFxDialog _CashReceiptFxDialog = new PaymentReceiptFxDialog()
                         {
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
                             }
                         }
                     }
-                    else if (_PaymentReceiptDialog.Result == enDialogResult.PAYMENT)
+                    else if (_PaymentReceiptDialog.Result == enDialogResult.OK)
                     {
                         CashPaymentInfo = _PaymentReceiptDialog._PaymentInfoList;
                         this.m_PropertyReservation.PaidSettled = _PaymentReceiptDialog._PaidSettledAmount;
@@ -517,7 +517,7 @@ namespace ElteRio.LinkedPOS
                 {
                     _PropertyGuestPayments.Add(new VMPropertyReservationPayments()
                     {
-                        Action = Common.enAction.Add,
+                        Action = ElteRio.Common.enAction.Add,
                         PropertyReservationPaymentIdPK = Guid.NewGuid().ToString(),
                         PropertyReservationIdFK = this.m_PropertyReservation.PropertyReservationIdPK,
                         Description = _Text,

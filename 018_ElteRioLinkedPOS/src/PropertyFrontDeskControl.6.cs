@@ -78,7 +78,7 @@ namespace ElteRio.LinkedPOS
             filters.Add(filterStatus);
 
             List<VMRestuOrder> RestuOrdersList = new List<VMRestuOrder>();
-            enReturnCode ret = CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref RestuOrdersList, filters, excludeRestuOrderItem: false, customRecordLimit: -1);
+            enReturnCode ret = CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref RestuOrdersList, filters, _AllOrderTypes: false, _FetchRecordCount: -1);
             if (ret != enReturnCode.Success)
             {
                 Msg.Err(ret.ToString());
@@ -97,7 +97,7 @@ namespace ElteRio.LinkedPOS
             CalculateReservationBilling();
 
             // Only one thread at a time can hold this lock through the payment dialog flow.
-            lock (this.SyncLocker())
+            lock (this.SyncLocker)
             {
                 using (PaymentReceiptAdvDialog pmtRcptDlg = new PaymentReceiptAdvDialog()
                 {
@@ -109,11 +109,21 @@ namespace ElteRio.LinkedPOS
                     _AllowCompleteWhenPaidAmountLessThanDueAmount = true
                 })
                 {
-                    pmtRcptDlg.OnRedeemLoyaltyPoints += (webIntOrderNo, partyCode, tokenNoOTPReference, redeemablePoints, redeemAmount, result, message) =>
+                    // Redeemed points become the reservation's loyalty discount rule and billing is
+                    // recalculated; the dialog's due amount is lowered to the new unpaid total.
+                    pmtRcptDlg.OnRedeemLoyaltyPoints += (points) =>
                     {
-                        // The redemption runs on a pool thread, and the handler blocks until it
-                        // returns, so the dialog waits for the result.
-                        return Task.Run(() => CClientContext.Current.LinkedPOS.RedeemLoyaltyPoints(webIntOrderNo, partyCode, tokenNoOTPReference, redeemablePoints, redeemAmount, out result, out message)).Result;
+                        VMSaleOrder pointsOrder = new VMSaleOrder() { AccountIdFK = m_PropertyReservation.AccountIdFK, GrandTotal = m_PropertyReservation.GrandTotal };
+                        m_PropertyReservation.AppliedLoyaltyDiscountRuleList = CClientContext.Current.LinkedPOS.GetApplicableDiscountsAndCouponsForLoyaltyPointRedemption(
+                            pointsOrder,
+                            CClientContext.Current.LinkedPOS.GetValuedLoyaltyPoints(pointsOrder, points));
+                        if (m_PropertyReservation.AppliedLoyaltyDiscountRuleList.Count == 0)
+                            return false;
+
+                        m_PropertyReservation.HasCustomizedDiscountRules = 1;
+                        CalculateReservationBilling();
+                        pmtRcptDlg._DueAmount = m_PropertyReservation.UnpaidUnsettled;
+                        return true;
                     };
 
                     pmtRcptDlg.ShowDialog(this.FindForm());
@@ -208,7 +218,7 @@ namespace ElteRio.LinkedPOS
                     return;
                 }
 
-                if (CUserAuth.CreditSaleSupervisorOverride(this.FindForm(), tmLock: true) != enReturnCode.Success)
+                if (CUserAuth.CreditSaleSupervisorOverride(this.FindForm()) != enReturnCode.Success)
                 {
                     if (m_PropertyReservation.AppliedLoyaltyDiscountRuleList.Count > 0)
                     {
@@ -301,7 +311,7 @@ namespace ElteRio.LinkedPOS
             }
 
             // The bill is printed only after the post succeeds.
-            CReportManagerEx.PrintPropertyBill(m_PropertyReservation);
+            CReportManagerEx.PrintPropertyBill(m_PropertyReservation, false);
 
             // Clearing resets the screen for the next room. The null sender and arguments are not
             // read by btnClear_Click.
@@ -413,7 +423,7 @@ namespace ElteRio.LinkedPOS
             CalculateReservationBilling();
 
             // Unlike the check-out print, this one passes reduceInventory as true.
-            CReportManagerEx.PrintPropertyBill(m_PropertyReservation, reduceInventory: true);
+            CReportManagerEx.PrintPropertyBill(m_PropertyReservation, _PrintAsTemporary: true);
         }
 
         private void btnClear_Click(object sender, EventArgs e)

@@ -502,7 +502,7 @@ namespace ElteRio.LinkedPOS
         {
             VMTaxDefinitions selectedTaxDefinition = null;
 
-            using (TaxesLookupDialog _Dlg = new TaxesLookupDialog() { TaxEntityType = enTaxEntityTypes.PROPERTY_UNIT })
+            using (TaxesLookupDialog _Dlg = new TaxesLookupDialog() { TaxEntityType = 7 })
             {
                 if (_Dlg.ShowDialog(this) != DialogResult.OK)
                     return;

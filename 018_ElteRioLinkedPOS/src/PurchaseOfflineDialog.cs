@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS
             else if (ObjectMode == enObjectMode.Edit)
             {
                 if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(
-                    m_PurchaseOrder.PurchaseOrderIdPK) == enPurchaseOrderStatus.Open)
+                    m_PurchaseOrder.PurchaseOrderIdPK) == enReturnCode.IsPurchaseOrderOpen)
                 {
                     m_IsReadOnly = false;
                     // Must come before the columns below, for the same reason: the delete column
@@ -711,7 +711,7 @@ namespace ElteRio.LinkedPOS
 
                 // The approve button follows the sub-total only while the stored order is Open.
                 // Otherwise it keeps the state set on load.
-                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enPurchaseOrderStatus.Open)
+                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enReturnCode.IsPurchaseOrderOpen)
                 {
                     btnApprovedAndUpdateStock.Enabled = fldSubTotal._Value > 0M;
                 }
@@ -749,7 +749,7 @@ namespace ElteRio.LinkedPOS
             {
                 // Re-read under the lock. An order that is no longer Open is rejected here, and
                 // both action buttons are disabled.
-                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enPurchaseOrderStatus.Open)
+                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enReturnCode.IsPurchaseOrderOpen)
                 {
                     btnApprovedAndUpdateStock.Enabled = false;
                     btnSave.Enabled = false;
@@ -1048,7 +1048,7 @@ namespace ElteRio.LinkedPOS
 
             // Open orders go to the purchase terminal. This dialog then reports OK whatever the
             // terminal returned, and setting DialogResult closes this modal form.
-            if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enPurchaseOrderStatus.Open)
+            if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enReturnCode.IsPurchaseOrderOpen)
             {
                 m_PurchaseOrder.GrandTotal = fldSubTotal._Value;
 
@@ -1136,7 +1136,7 @@ namespace ElteRio.LinkedPOS
                 return;
             }
 
-            if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enPurchaseOrderStatus.Open)
+            if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enReturnCode.IsPurchaseOrderOpen)
             {
                 Msg.Err(CLocale.GetTextByName("ORDER_NOT_OPEN", "Oder not open."));
                 return;

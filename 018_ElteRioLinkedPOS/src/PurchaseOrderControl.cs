@@ -500,7 +500,7 @@ namespace ElteRio.LinkedPOS
                 btnSave.Enabled = false;
                 btnApproveAndUpdateStock.Enabled = false;
 
-                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enPurchaseOrderStatus._Open)
+                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enReturnCode.IsPurchaseOrderOpen)
                 {
                     // The total is parsed from the label text, with 0 when it cannot be read. It
                     // therefore reflects the last GrandTotalChanged raised before this event.
@@ -521,7 +521,7 @@ namespace ElteRio.LinkedPOS
                 btnSave.Enabled = false;
                 btnApproveAndUpdateStock.Enabled = false;
 
-                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enPurchaseOrderStatus._Open)
+                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enReturnCode.IsPurchaseOrderOpen)
                 {
                     btnApproveAndUpdateStock.Enabled = CTypeHelper.ToDecimal(lblTotal.Text , 0.0M).Value > 0.0M;
                     btnSave.Enabled = true;
@@ -574,7 +574,7 @@ namespace ElteRio.LinkedPOS
             btnSave.Enabled = false;
             // m_PurchaseOrder must be set before the control loads, in every mode, because it is
             // dereferenced here without a null check.
-            if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enPurchaseOrderStatus._Open)
+            if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) == enReturnCode.IsPurchaseOrderOpen)
             {
                 btnApproveAndUpdateStock.Enabled = CTypeHelper.ToDecimal(lblTotal.Text, 0.0M).Value > 0.0M;
                 btnSave.Enabled = true;
@@ -1199,7 +1199,7 @@ namespace ElteRio.LinkedPOS
                 // The status is checked again at click time rather than trusting the button state.
                 // If the order is not open, both action buttons are disabled and nothing is
                 // posted.
-                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enPurchaseOrderStatus._Open)
+                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enReturnCode.IsPurchaseOrderOpen)
                 {
                     btnSave.Enabled = false;
                     btnApproveAndUpdateStock.Enabled = false;
@@ -1395,7 +1395,7 @@ namespace ElteRio.LinkedPOS
 
             {
                 // Saving is refused unless the order is still open.
-                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enPurchaseOrderStatus._Open)
+                if (CClientContext.Current.LinkedPOS.IsPurchaseOrderOpen(m_PurchaseOrder.PurchaseOrderIdPK) != enReturnCode.IsPurchaseOrderOpen)
                 {
                     Msg.Err(CLocale.GetTextByName("ORDER_NOT_OPEN", "Oder not open."), null);
                     return;

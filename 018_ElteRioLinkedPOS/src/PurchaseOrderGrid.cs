@@ -835,7 +835,7 @@ namespace ElteRio.LinkedPOS
                 // produces is kept.
                 if (_PurchaseOrderItem.IsPriceInclusiveTaxes)
                 {
-                    CClientContext.Current.LinkedPOS.ApplyPurchaseOrderItemPriceInclusiveTaxRules(_PurchaseOrderItem, applyParentRules: false, discloseTaxes: true);
+                    CClientContext.Current.LinkedPOS.ApplyPurchaseOrderItemPriceInclusiveTaxRules(_PurchaseOrderItem, _IsWeigingScaleItem: false, _UseBankersRounding: true);
                     if (lCatchPriceNetPerUnit != _PurchaseOrderItem.PriceNetPerUnit)
                     {
                         _PurchaseOrderItem.PricePerUnit = lCatchPriceNetPerUnit;
@@ -850,7 +850,7 @@ namespace ElteRio.LinkedPOS
                         _PurchaseOrderItem.ItemTotalTax = 0;
                         _PurchaseOrderItem.ItemTotal = 0;
 
-                        CClientContext.Current.LinkedPOS.ApplyPurchaseOrderItemPriceInclusiveTaxRules(_PurchaseOrderItem, applyParentRules: false, discloseTaxes: false);
+                        CClientContext.Current.LinkedPOS.ApplyPurchaseOrderItemPriceInclusiveTaxRules(_PurchaseOrderItem, _IsWeigingScaleItem: false, _UseBankersRounding: false);
                     }
 
                     if (lCatchPriceNetPerUnit != _PurchaseOrderItem.PriceNetPerUnit)
@@ -867,7 +867,7 @@ namespace ElteRio.LinkedPOS
                         _PurchaseOrderItem.ItemTotalTax = 0;
                         _PurchaseOrderItem.ItemTotal = 0;
 
-                        CClientContext.Current.LinkedPOS.ApplyPurchaseOrderItemPriceInclusiveTaxRules(_PurchaseOrderItem, applyParentRules: false, discloseTaxes: true);
+                        CClientContext.Current.LinkedPOS.ApplyPurchaseOrderItemPriceInclusiveTaxRules(_PurchaseOrderItem, _IsWeigingScaleItem: false, _UseBankersRounding: true);
                     }
                 }
                 else

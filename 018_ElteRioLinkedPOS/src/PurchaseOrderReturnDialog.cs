@@ -181,7 +181,7 @@ namespace ElteRio.LinkedPOS
                 // A strict comparison, so returning exactly the purchased quantity passes.
                 if (ordrItem.ReturnedQuantity > ordrItem.PurchasedQuantity)
                 {
-                    Msg.Err(string.Format(GetTextByName("ERR_FIELD_VALUE_MUST_BE_LT", "Value of {0} must be less than {1}."), GetTextByName("QUANTITY_RETURNED"), CFormatHelper.FormatNumber(ordrItem.PurchasedQuantity, CLocale.DigitsAfterDecimalInQuantity)), null);
+                    Msg.Err(string.Format(CLocale.GetTextByName("ERR_FIELD_VALUE_MUST_BE_LT", "Value of {0} must be less than {1}."), CLocale.GetTextByName("QUANTITY_RETURNED"), CFormatHelper.FormatNumber(ordrItem.PurchasedQuantity, CLocale.DigitsAfterDecimalInQuantity)), null);
                     row["ReturnedQuantity"] = 0;
                     row["ReturnedItemSubTotal"] = 0;
                     row["ReturnedItemTotalDiscount"] = 0;
@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS
 
                     if (exitsReturnQty + ordrItem.ReturnedQuantity > ordrItem.PurchasedQuantity)
                     {
-                        Msg.Err(string.Format(GetTextByName("ERRP_PREV_PLUS_CURRENT_RETURN_QUANTITY_MUST_BE_LT", "Previous Return Quanity {0} and Current Return Quanity {1} must be less than Quanity {2}."), CFormatHelper.FormatNumber(exitsReturnQty, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(ordrItem.ReturnedQuantity, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(ordrItem.PurchasedQuantity, CLocale.DigitsAfterDecimalInQuantity)), null);
+                        Msg.Err(string.Format(CLocale.GetTextByName("ERRP_PREV_PLUS_CURRENT_RETURN_QUANTITY_MUST_BE_LT", "Previous Return Quanity {0} and Current Return Quanity {1} must be less than Quanity {2}."), CFormatHelper.FormatNumber(exitsReturnQty, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(ordrItem.ReturnedQuantity, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(ordrItem.PurchasedQuantity, CLocale.DigitsAfterDecimalInQuantity)), null);
                         row["ReturnedQuantity"] = 0;
                         row["ReturnedItemSubTotal"] = 0;
                         row["ReturnedItemTotalDiscount"] = 0;
@@ -237,7 +237,7 @@ namespace ElteRio.LinkedPOS
                         // Zero or negative stock rejects any positive return.
                         if (itemStock.StockAvailable <= 0)
                         {
-                            Msg.Err(string.Format(GetTextByName("ERR_NO_STOCK_AVAILABLE_TO_RETURN", "No stock available against the purchase of this item."), CFormatHelper.FormatNumber(ordrItem.ReturnedQuantity, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(itemStock.StockAvailable, CLocale.DigitsAfterDecimalInQuantity)), null);
+                            Msg.Err(string.Format(CLocale.GetTextByName("ERR_NO_STOCK_AVAILABLE_TO_RETURN", "No stock available against the purchase of this item."), CFormatHelper.FormatNumber(ordrItem.ReturnedQuantity, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(itemStock.StockAvailable, CLocale.DigitsAfterDecimalInQuantity)), null);
                             row["ReturnedQuantity"] = 0;
                             row["ReturnedItemSubTotal"] = 0;
                             row["ReturnedItemTotalDiscount"] = 0;
@@ -252,7 +252,7 @@ namespace ElteRio.LinkedPOS
                         // A return equal to the available stock is allowed.
                         if (ordrItem.ReturnedQuantity > itemStock.StockAvailable)
                         {
-                            Msg.Err(string.Format(GetTextByName("ERR_RETURN_QUANTITY_MUST_BE_LT_STOCK_AVAILABLE", "Return Quanity {0} must be less than available Quanity {1} against purchase of this item."), CFormatHelper.FormatNumber(ordrItem.ReturnedQuantity, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(itemStock.StockAvailable, CLocale.DigitsAfterDecimalInQuantity)), null);
+                            Msg.Err(string.Format(CLocale.GetTextByName("ERR_RETURN_QUANTITY_MUST_BE_LT_STOCK_AVAILABLE", "Return Quanity {0} must be less than available Quanity {1} against purchase of this item."), CFormatHelper.FormatNumber(ordrItem.ReturnedQuantity, CLocale.DigitsAfterDecimalInQuantity), CFormatHelper.FormatNumber(itemStock.StockAvailable, CLocale.DigitsAfterDecimalInQuantity)), null);
                             row["ReturnedQuantity"] = 0;
                             row["ReturnedItemSubTotal"] = 0;
                             row["ReturnedItemTotalDiscount"] = 0;
@@ -340,14 +340,14 @@ namespace ElteRio.LinkedPOS
             }
             if (!atleastOneItemHasReturnQuantity)
             {
-                Msg.Err(GetTextByName("ERR_RETURN_QUANTITY_NOT_PROVIDED", "Return quanity of items has not been provided."), null);
+                Msg.Err(CLocale.GetTextByName("ERR_RETURN_QUANTITY_NOT_PROVIDED", "Return quanity of items has not been provided."), null);
                 return;
             }
 
             // A total of zero or below can still be posted, but only after the user answers Yes.
             if (m_PurchaseOrderReturned.GrandTotal <= 0)
             {
-                if (Msg.Question(GetTextByName("ERR_RETURN_AMOUNT_ZERO", "Return amount is 0. Are you sure you want to continue?"), null, this) != DialogResult.Yes)
+                if (Msg.Question(CLocale.GetTextByName("ERR_RETURN_AMOUNT_ZERO", "Return amount is 0. Are you sure you want to continue?"), null, this) != DialogResult.Yes)
                 {
                     return;
                 }
@@ -419,7 +419,7 @@ namespace ElteRio.LinkedPOS
             // Checks the list that will actually be posted, not just the rows.
             if (m_PurchaseOrderReturned.OrderReturnedItems.Count == 0)
             {
-                Msg.Err(GetTextByName("ERR_RETURN_QUANTITY_NOT_PROVIDED", "Return quanity of items has not been provided."), null);
+                Msg.Err(CLocale.GetTextByName("ERR_RETURN_QUANTITY_NOT_PROVIDED", "Return quanity of items has not been provided."), null);
                 return;
             }
 
@@ -438,11 +438,11 @@ namespace ElteRio.LinkedPOS
 
                 if (string.Compare(errStr, "Unknown error occurred.", true) == 0)
                 {
-                    Msg.Err(GetTextByName(retVal.ToString()), null);
+                    Msg.Err(CLocale.GetTextByName(retVal.ToString()), null);
                 }
                 else
                 {
-                    Msg.Err(GetTextByName(retVal.ToString(), errStr), null);
+                    Msg.Err(CLocale.GetTextByName(retVal.ToString(), errStr), null);
                 }
             }
         }

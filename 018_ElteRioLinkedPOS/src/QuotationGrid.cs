@@ -228,7 +228,7 @@ namespace ElteRio.LinkedPOS
         {
             if (_Item != null) {
                 // Only an Edit-mode quotation whose status is not Open refuses new items.
-                if(this.ObjectMode == enObjectMode.Edit && this.m_Quotation.QuotationStatusIdFK != (byte)enQutationStatus.Open) {
+                if(this.ObjectMode == enObjectMode.Edit && this.m_Quotation.QuotationStatusIdFK != (byte)enQutationStatus.OPEN) {
                     Msg.Warn(CLocale.GetTextByName("WARN_QUOTATION_NOT_OPEN_ITEM_NOT_MODIFIED", "Item cannot be modified because Quotation is not Open."));
                     return;
                 }
@@ -269,7 +269,7 @@ namespace ElteRio.LinkedPOS
                 SOIT.PriceDiscountAmount = 0.0m;
 
                 if ((_Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == (int)enPriceInclusiveTaxes.SaleTax) {
-                    CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(SOIT, applyForUnitPrice: false, applyForItemSubTotal : true);
+                    CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(SOIT, _IsWeigingScaleItem: false, _UseBankersRounding : true);
                 }
 
                 // The rule lists and per-unit tax and discount amounts are cleared so that the
@@ -468,7 +468,7 @@ namespace ElteRio.LinkedPOS
                         quotationItem.AppliedTaxRuleList.Clear();
                     }
                     if ((quotationItem.Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == (int)enPriceInclusiveTaxes.SaleTax) {
-                        CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(quotationItem, applyForUnitPrice: false, applyForItemSubTotal: true);
+                        CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(quotationItem, _IsWeigingScaleItem: false, _UseBankersRounding: true);
                     }
                     else {
                         CClientContext.Current.LinkedPOS.ApplyQuotationItemTaxRules(quotationItem);
@@ -807,7 +807,7 @@ namespace ElteRio.LinkedPOS
                 GridQuotationItems.CancelEdit();
                 return;
             }
-            else if(this.ObjectMode == enObjectMode.Edit  && m_Quotation.QuotationStatusIdFK != (byte)enQutationStatus.Open) {
+            else if(this.ObjectMode == enObjectMode.Edit  && m_Quotation.QuotationStatusIdFK != (byte)enQutationStatus.OPEN) {
                 Msg.Warn(CLocale.GetTextByName("WARN_QUOTATION_NOT_OPEN_ITEM_NOT_ADDED", "Item cannot be edited because Quotation is not Open."));
                 return;
             }
@@ -1032,7 +1032,7 @@ namespace ElteRio.LinkedPOS
             // When the Yes bit of PriceInclusiveTaxes is set, only the price-inclusive path runs.
             // Otherwise only the ordinary tax rules run, so the two never both apply to one line.
             if ((quotationItem.Item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.SaleTax) == (int)enPriceInclusiveTaxes.SaleTax) {
-                CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(quotationItem, applyForUnitPrice: false, applyForItemSubTotal: true);
+                CClientContext.Current.LinkedPOS.ApplyQuotationItemPriceInclusiveTaxRules(quotationItem, _IsWeigingScaleItem: false, _UseBankersRounding: true);
             }
             else {
                 CClientContext.Current.LinkedPOS.ApplyQuotationItemTaxRules(quotationItem);

@@ -77,21 +77,21 @@ namespace ElteRio.LinkedPOS
 
             // A voucher counts as expired by either its date or its status. The comparison
             // includes the time of day.
-            if (m_GiftVoucher.GiftVoucherSoldExpiryDate < CDT.GetCurrentDateTime() || m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.Expired)
+            if (m_GiftVoucher.GiftVoucherSoldExpiryDate < CDT.GetCurrentDateTime() || m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.EXPIRED)
             {
                 fldCanBeRedeemed._Value = CLocale.GetTextByName("NO", "No");
                 Msg.Err(CLocale.GetTextByName("ERR_GIFT_VOUCHER_EXPIRED", "Gift Voucher has expired."));
                 return;
             }
 
-            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.Redeemed)
+            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.REDEEMED)
             {
                 fldCanBeRedeemed._Value = CLocale.GetTextByName("NO", "No");
                 Msg.Err(CLocale.GetTextByName("ERR_GIFT_VOUCHER_ALREADY_REDEEMED", "Gift Voucher has already been redeemed."));
                 return;
             }
 
-            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.Cancelled)
+            if (m_GiftVoucher.GiftVoucherSoldStatusIdFK == (long)enGiftVoucherSoldStatus.CANCELLED)
             {
                 fldCanBeRedeemed._Value = CLocale.GetTextByName("NO", "No");
                 Msg.Err(CLocale.GetTextByName("ERR_GIFT_VOUCHER_CANCELLED", "Gift Voucher has been cancelled."));
@@ -137,7 +137,7 @@ namespace ElteRio.LinkedPOS
             // The issue date shown in the dialog becomes the approval time, not the current time.
             m_PaymentInfo.ApprovalDateTime = fldIssuedOnDate._Value;
             m_PaymentInfo.InstrumentNumber = fldGiftVoucherCode._Value;
-            m_PaymentInfo.PaymentMode = (long)enPaymentMode.GiftVoucher;
+            m_PaymentInfo.PaymentMode = (int)enPaymentMode.GiftVoucher;
             m_PaymentInfo.UserId = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
             m_PaymentInfo.OfficeId = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice;
             m_PaymentInfo.SaleDeskId = CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk;

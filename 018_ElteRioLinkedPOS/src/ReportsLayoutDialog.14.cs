@@ -441,7 +441,7 @@ namespace ElteRio.LinkedPOS
             }
 
             List<VMItemDepartments> list = null;
-            CClientContext.Current.LinkedPOS.GetItemDepartmentsList(ref list);
+            CClientContext.Current.LinkedPOS.GetItemDepartmentsList(ref list, null);
             // When no departments come back, the map is not reset and the previous mapping stays
             // in effect.
             if (list?.Count > 0)

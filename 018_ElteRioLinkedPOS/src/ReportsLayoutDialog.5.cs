@@ -196,25 +196,25 @@ namespace ElteRio.LinkedPOS
         // rows remain.
         tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "DATE_TIME", headerCell1FontStyle,
             CFormatHelper.FormDateTime(CDT.GetCurrentDateTime(), CLocale.DateTimeFormat), headerCell2FontStyle,
-            isRightToLeft: CLocale.RightToLeft);
+            _RightToLeft: CLocale.RightToLeft);
         tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "CASHIER", headerCell1FontStyle,
-            CClientContext.Current.LinkedPOS.CurrentUser.FullName, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft);
+            CClientContext.Current.LinkedPOS.CurrentUser.FullName, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft);
         tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "PAYMENT", headerCell1FontStyle,
-            CLocale.GetTextByName("CASH", "Cash"), headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft);
+            CLocale.GetTextByName("CASH", "Cash"), headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft);
         if (m_RetailSaleInvoiceOptionsDialog.cbShowCurrency.Checked)
             tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "CURRENCY", headerCell1FontStyle,
-                CRuntimeSettings.CurrencyName, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft);
+                CRuntimeSettings.CurrencyName, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft);
         tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "CUSTOMER", headerCell1FontStyle,
-            POSConstants.ACCOUNT_Walk_In_Customer.AccountName, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft);
+            POSConstants.ACCOUNT_Walk_In_Customer.AccountName, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft);
         if (m_RetailSaleInvoiceOptionsDialog.cbShowCustomerAccount.Checked)
             tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "ACCOUNT", headerCell1FontStyle,
-                "C0000001", headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft);
+                "C0000001", headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft);
         if (m_RetailSaleInvoiceOptionsDialog.cbShowCustomerAddress.Checked)
             tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "ADDRESS", headerCell1FontStyle,
-                "Customer Address, Customer City, Customer State, Zip Code", headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft);
+                "Customer Address, Customer City, Customer State, Zip Code", headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft);
         if (m_RetailSaleInvoiceOptionsDialog.cbShowCustomerMobile.Checked)
             tableInvoiceHeader.AddRowToInvoiceHeaderTable(rowHeight, "MOBILE", headerCell1FontStyle,
-                "+44-12345678", headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft);
+                "+44-12345678", headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft);
 
         var tableInvoiceSummary = report.FindObject("tblInvoiceSummary") as TableObject;
 
@@ -425,28 +425,28 @@ namespace ElteRio.LinkedPOS
         // The template row is removed before adding rows. Otherwise it would print above
         // SUB_TOTAL.
         tableInvoiceSummary.Rows.RemoveAt(0);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "SUB_TOTAL", headerCell1FontStyle, TotalSale, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "DISCOUNT", headerCell1FontStyle, TotalDiscount, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "TAX", headerCell1FontStyle, TotalTax, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "CHARGES", headerCell1FontStyle, TotalCharges, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "TOTAL", headerCell1FontStyle, TotalPaid, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "PAID", headerCell1FontStyle, Saved, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "UNPAID", headerCell1FontStyle, 0, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "CHANGE", headerCell1FontStyle, 0, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-            showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "SUB_TOTAL", headerCell1FontStyle, TotalSale, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "DISCOUNT", headerCell1FontStyle, TotalDiscount, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "TAX", headerCell1FontStyle, TotalTax, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "CHARGES", headerCell1FontStyle, TotalCharges, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "TOTAL", headerCell1FontStyle, TotalPaid, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "PAID", headerCell1FontStyle, Saved, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "UNPAID", headerCell1FontStyle, 0, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+        tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "CHANGE", headerCell1FontStyle, 0, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+            _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
         if (m_RetailSaleInvoiceOptionsDialog.cbShowCustomerBalance.Checked)
         {
-            tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "lblCustomerPreviousBalance", headerCell1FontStyle, 1234.6543m, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-                showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
-            tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "lblCustomerBalance", headerCell1FontStyle, 4567.6543m, headerCell2FontStyle, isRightToLeft: CLocale.RightToLeft,
-                showCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+            tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "lblCustomerPreviousBalance", headerCell1FontStyle, 1234.6543m, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+                _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
+            tableInvoiceSummary.AddRowToInvoiceSummaryTable(rowHeight, "lblCustomerBalance", headerCell1FontStyle, 4567.6543m, headerCell2FontStyle, _RightToLeft: CLocale.RightToLeft,
+                _ShowCurrencySymbol: m_RetailSaleInvoiceOptionsDialog.cbShowCurrencySymbolInSummary.Checked);
         }
 
         var tableTaxSummary = report.FindObject("tblTaxSummary") as TableObject;

@@ -195,7 +195,7 @@ namespace ElteRio.LinkedPOS
             }
             rptInvoice.SetParameterValue("lblBusinessName", CLicenseInfo.INSTANCE.BusinessName);
 
-            rptInvoice.SetParameterValue("lblBusinessAddress", this.BusinessAddress);
+            rptInvoice.SetParameterValue("lblBusinessAddress", BusinessAddress);
             rptInvoice.SetParameterValue("lblHeading", CLocale.GetTextByName("INVOICE", "Invoice"));
 
             rptInvoice.SetParameterValue("lblTaxInformation", m_RestuSaleInvoiceOptionsDialog.fldDisplayTaxInformation._Value);
@@ -207,7 +207,7 @@ namespace ElteRio.LinkedPOS
                 tblInvoiceHeaders.RemoveTableRow("RowBusinessName");
             }
             if (!m_RestuSaleInvoiceOptionsDialog.cbShowBusinessAddress.Checked
-                || string.IsNullOrWhiteSpace(this.BusinessAddress))
+                || string.IsNullOrWhiteSpace(BusinessAddress))
             {
                 tblInvoiceHeaders.RemoveTableRow("RowBusinessAddress");
             }

@@ -59,7 +59,7 @@ namespace ElteRio.LinkedPOS
             // greeting has been saved.
             if (CLocale.RightToLeft)
                 defaultRetailGreetings = "ہمارے ساتھ خریداری کے لئے بہت بہت شکریہ. براہ مہربانی ہمیں دوبارہ خدمت کا موقع دیں۔";
-            m_RetailSaleInvoiceOptionsDialog.txtGreetings.Text = oVMSettings.GetSettingValue(name: "SaleOrderGreetingsText", defaultValue: defaultRetailGreetings);
+            m_RetailSaleInvoiceOptionsDialog.txtGreetings.Text = oVMSettings.GetSettingValue(_SettingName: "SaleOrderGreetingsText", _DefaultValue: defaultRetailGreetings);
 
             StringBuilder defaultRetailTermandCondition = new StringBuilder();
             if (!CLocale.RightToLeft)
@@ -75,7 +75,7 @@ namespace ElteRio.LinkedPOS
                 defaultRetailTermandCondition.Append("واپسی کے لئے براہ کرم اصل انوائس ساتھ ضرور لائیں۔");
             }
 
-            m_RetailSaleInvoiceOptionsDialog.txtTermsAndConditions.Text = oVMSettings.GetSettingValue(name: "SaleOrderTermsAndConditionsText", defaultValue: defaultRetailTermandCondition.ToString());
+            m_RetailSaleInvoiceOptionsDialog.txtTermsAndConditions.Text = oVMSettings.GetSettingValue(_SettingName: "SaleOrderTermsAndConditionsText", _DefaultValue: defaultRetailTermandCondition.ToString());
 
             // With the null-conditional, a null collection compares as false, so the block is
             // skipped and both printer combos stay empty.

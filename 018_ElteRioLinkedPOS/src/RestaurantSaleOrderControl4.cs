@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS
             };
             this.lblShortCutF4PayCash.MouseHover += (object sender, EventArgs e) =>
             {
-                this.lblShortCutF4PayCash.Cursor = Cursors.Hand;
+                this.lblShortCutF4PayCash.Cursor = System.Windows.Forms.Cursors.Hand;
             };
             // Clicking the badge goes through the same path as the F4 key, including the check on
             // btnPay.Enabled.

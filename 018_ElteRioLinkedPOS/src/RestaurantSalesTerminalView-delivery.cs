@@ -32,7 +32,7 @@ namespace ElteRio.LinkedPOS
                     _RosResult.Action = enAction.Edit;
                     // The account id is read straight from the grid column. The delivery handlers
                     // read it from the injected order instead.
-                    CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(), out _Customer);
+                    CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(string.Empty), ref _Customer);
                 }
             }
 
@@ -56,7 +56,7 @@ namespace ElteRio.LinkedPOS
 
             // dataSource is only replaced when the service returns a list. On a null result the
             // grid keeps its previous rows.
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref _List, filtersList?.Transform());
             if (_List != null)
             {
                 dataSource = _List.ToDataTable();
@@ -74,7 +74,7 @@ namespace ElteRio.LinkedPOS
                 if (_RosResult != null)
                 {
                     _RosResult.Action = enAction.Edit;
-                    CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(), out _Customer);
+                    CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(string.Empty), ref _Customer);
                 }
             }
 
@@ -91,7 +91,7 @@ namespace ElteRio.LinkedPOS
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "4" } });
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref _List, filtersList?.Transform());
             if (_List != null)
             {
                 dataSource = _List.ToDataTable();
@@ -109,7 +109,7 @@ namespace ElteRio.LinkedPOS
                 if (_RosResult != null)
                 {
                     _RosResult.Action = enAction.Edit;
-                    CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(), out _Customer);
+                    CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(string.Empty), ref _Customer);
                 }
             }
 
@@ -212,7 +212,7 @@ namespace ElteRio.LinkedPOS
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { ((int)enRestuOrderSourceType.DeliveryService).ToString() } });
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref _List, filtersList?.Transform());
             if (_List != null)
             {
                 dataSource = _List.ToDataTable();
@@ -267,7 +267,7 @@ namespace ElteRio.LinkedPOS
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "1" } });
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref _List, filtersList?.Transform());
             if (_List != null)
             {
                 dataSource = _List.ToDataTable();
@@ -318,7 +318,7 @@ namespace ElteRio.LinkedPOS
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStageIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "3" } });
             filtersList.Add(new CFilter() { CLRDataType = typeof(int).ToString(), ColumnName = "RestuOrderStatusIdFK", ContentType = enGridColumnContentType.ComboBox, Operator = "EqualTo", Values = { "0" } });
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(out _List, filtersList?.Transform(), showExpired: false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref _List, filtersList?.Transform());
             if (_List != null)
             {
                 dataSource = _List.ToDataTable();

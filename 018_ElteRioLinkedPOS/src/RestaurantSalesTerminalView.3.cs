@@ -60,21 +60,21 @@ namespace ElteRio.LinkedPOS
             if (restuOrder != null)
             {
                 // A voided sale opens with its action reset to none.
-                if (restuOrder.RestuOrderStatusIdFK == enRestuOrderStatus.VoidSale) restuOrder.Action = enAction.None;
+                if (restuOrder.RestuOrderStatusIdFK == (int)enRestuOrderStatus.VoidSale) restuOrder.Action = enAction.None;
                 // The account is looked up only when the order was found. Otherwise the sale
                 // screen receives a null order and a null account.
                 CClientContext.Current.LinkedPOS.GetAccount(CTypeHelper.ToStr(_RowData["AccountIdFK"], String.Empty), ref account);
             }
 
             // An order with any other source type changes no tab.
-            if (eData.OrderSourceTypeIdFK == enRestuOrderSourceType.TakeAway)
+            if (eData.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.TakeAway)
             {
                 this.ctrlTabMain.SelectedTab = this.tabTakeAway;
                 this.ctrlSaleScreenTakeAway.SetRestuOrder(restuOrder, account);
 
                 this.ctrlTabTakeAway.SelectedTab = this.tabTakeAwayOrderScreen;
             }
-            else if (eData.OrderSourceTypeIdFK == enRestuOrderSourceType.Delivery)
+            else if (eData.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.Delivery)
             {
                 this.ctrlTabMain.SelectedTab = this.tabDelivery;
 
@@ -94,14 +94,14 @@ namespace ElteRio.LinkedPOS
 
                 this.ctrlTabDelivery.SelectedTab = this.tabDeliveryOrderScreen;
             }
-            else if (eData.OrderSourceTypeIdFK == enRestuOrderSourceType.DineIn)
+            else if (eData.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.DineIn)
             {
                 this.ctrlTabMain.SelectedTab = this.tabDineIn;
                 this.ctrlSaleScreenDineIn.SetRestuOrder(restuOrder, account);
 
                 this.ctrlTabDineIn.SelectedTab = this.tabDineInOrderScreen;
             }
-            else if (eData.OrderSourceTypeIdFK == enRestuOrderSourceType.RoomService)
+            else if (eData.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.RoomService)
             {
                 this.ctrlTabMain.SelectedTab = this.tabRoomService;
                 this.ctrlSaleScreenRoomService.SetRestuOrder(restuOrder, account);

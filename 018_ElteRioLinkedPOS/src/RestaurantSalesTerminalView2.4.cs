@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS
             {
                 // Only pending orders open for editing. Other statuses keep the action they were
                 // loaded with.
-                if (order.RestuOrderStatusIdFK == (int)enRestuOrderStatuses.Pending)
+                if (order.RestuOrderStatusIdFK == (int)enRestuOrderStatus.Pending)
                 {
                     order.Action = ElteRio.Common.enAction.Edit;
                 }

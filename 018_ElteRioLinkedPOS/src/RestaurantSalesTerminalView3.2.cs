@@ -638,7 +638,7 @@ namespace ElteRio.LinkedPOS
                 _FloorId,
                 _TableOrRoomId,
                 new enPropertyReservationStatus[] { enPropertyReservationStatus.CheckedIn },
-                ref _PropertyReservations)
+                ref _PropertyReservations, nameof(VMPropertyReservations.ReservationNumber))
                 == enReturnCode.Success)
             {
                 // A room opens only when exactly one checked-in reservation is found for it. With

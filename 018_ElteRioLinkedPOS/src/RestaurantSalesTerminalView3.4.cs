@@ -79,7 +79,7 @@ namespace ElteRio.LinkedPOS
 				}
 				// The account is looked up only when the order loads, so the screens can receive a
 				// null order and a null account.
-				CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(), ref accountInfo);
+				CClientContext.Current.LinkedPOS.GetAccount(_RowData["AccountIdFK"].ToStr(string.Empty), ref accountInfo);
 			}
 
 			// Source types matching no branch open nothing.

@@ -172,15 +172,15 @@ namespace ElteRio.LinkedPOS
             this.btnTransferTable.Text = CLocale.GetTextByName("TRANSFER", "Transfer");
             // The canvas is handed the shared transfer button, so both must be set before any
             // floor canvas is activated.
-            this.FloorDisplayCanvas.TransferTable = this.btnTransferTable;
+            FloorDisplayCanvas.TransferTable = this.btnTransferTable;
 
             this.btnTransferRoom.Text = CLocale.GetTextByName("TRANSFER", "Transfer");
-            this.PropertyFloorDisplayCanvas.TransferRoom = this.btnTransferRoom;
+            PropertyFloorDisplayCanvas.TransferRoom = this.btnTransferRoom;
             
             VMSettings vmSettings = new VMSettings();
             // The floor plan is built only when the setting loads and has a non-blank value;
             // otherwise the floor tab gets no pages.
-            if (this.LoadSetting(vmSettings, "FLOOR PLAN"))
+            if (vmSettings.LoadSetting("FLOOR PLAN"))
             {
                 if (!string.IsNullOrWhiteSpace(vmSettings.SettingValueEx))
                 {
@@ -252,7 +252,7 @@ namespace ElteRio.LinkedPOS
                 try
                 {
                     vmSettings = new VMSettings();
-                    if (this.LoadSetting(vmSettings, "PROPERTY FLOOR PLAN"))
+                    if (vmSettings.LoadSetting("PROPERTY FLOOR PLAN"))
                     {
                         if (!string.IsNullOrWhiteSpace(vmSettings.SettingValueEx))
                         {
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS
             filtersList.Add(filter);
 
             // If the service returns no list, dataSource is left as the caller gave it.
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref vmRestuOrders, this.Transform(filtersList), false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref vmRestuOrders, filtersList.Transform(), false);
             if (vmRestuOrders != null)
             {
                 dataSource = vmRestuOrders.ToDataTable(true);
@@ -635,7 +635,7 @@ namespace ElteRio.LinkedPOS
             filter.Values.Add(((int)enRestuOrderStatus.Pending).ToString());
             filtersList.Add(filter);
 
-            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref vmRestuOrders, filtersList != null ? this.Transform(filtersList) : null, false);
+            CClientContext.Current.LinkedPOS.GetRestuOrdersList(ref vmRestuOrders, filtersList != null ? filtersList.Transform() : null, false);
             if (vmRestuOrders != null)
             {
                 dataSource = vmRestuOrders.ToDataTable(true);

@@ -73,7 +73,7 @@ namespace ElteRio.LinkedPOS
                 // sale screen.
                 if (prevRestuOrder.RestuOrderStatusIdFK == 0)
                 {
-                    prevRestuOrder.Action = Common.enAction.AddAfterDelete;
+                    prevRestuOrder.Action = ElteRio.Common.enAction.AddAfterDelete;
                 }
                 // The account is looked up only when the order reloads, using the grid row's
                 // AccountIdFK rather than the reloaded order's.

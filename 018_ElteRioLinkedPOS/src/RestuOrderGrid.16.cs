@@ -24,6 +24,8 @@ namespace ElteRio.LinkedPOS
     {
         private void Execute()
         {
+            bool bErrorDisplayed = false;
+            VMAccountStatement accountStatment = null;
             try
             {
 
@@ -77,7 +79,7 @@ namespace ElteRio.LinkedPOS
                     !String.IsNullOrWhiteSpace(RestuOrder.AccountIdFK) &&
                     string.Compare(RestuOrder.AccountIdFK, POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, true) != 0)
                 {
-                    CClientContext.Current.LinkedPOS.GetAccountStatement(new string[] { RestuOrder.AccountIdFK }, out accountStatment);
+                    CClientContext.Current.LinkedPOS.GetAccountStatement(new string[] { RestuOrder.AccountIdFK }, ref accountStatment);
                     if (accountStatment != null)
                     {
                         // Previous balance is credits minus debits, so a customer who owes money
@@ -91,7 +93,7 @@ namespace ElteRio.LinkedPOS
                     if (accountStatment == null && !String.IsNullOrWhiteSpace(RestuOrder.AccountIdFK) &&
                         string.Compare(RestuOrder.AccountIdFK, POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, true) != 0)
                     {
-                        CClientContext.Current.LinkedPOS.GetAccountStatement(new string[] { RestuOrder.AccountIdFK }, out accountStatment);
+                        CClientContext.Current.LinkedPOS.GetAccountStatement(new string[] { RestuOrder.AccountIdFK }, ref accountStatment);
                     }
                     if (accountStatment != null)
                     {

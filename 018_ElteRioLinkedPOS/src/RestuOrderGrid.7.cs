@@ -101,7 +101,7 @@ namespace ElteRio.LinkedPOS
                 // quantity. For example, with 3 plates of a dish selected, an extra topping is
                 // added for 3 unless the parent cell is empty or non-positive.
                 var parentQtyDecimal = igroup.MainItemRow.Cells[2].Value.ToDecimal(0);
-                if (parentQtyDecimal > 0) qty = parentQtyDecimal;
+                if (parentQtyDecimal > 0) qty = parentQtyDecimal.Value;
             }
 
             // The prompt appears only when the parent quantity exceeds the item's own default.

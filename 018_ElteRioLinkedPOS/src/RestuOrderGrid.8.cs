@@ -237,16 +237,21 @@ namespace ElteRio.LinkedPOS
 						_AllowSplitPayment = true
 					})
 					{
-						paymentReceiptAdvDialog.OnRedeemLoyaltyPoints += (loyaltyPointRedemptionOptions) =>
+						// Redeemed points become the loyalty discount rule of the order, which is
+						// finalized again; the dialog's due amount is lowered to the new unpaid total.
+						paymentReceiptAdvDialog.OnRedeemLoyaltyPoints += (points) =>
 						{
-							CLoyaltyPointRedemptionOptionsModel clonedLoyaltyPointRedemptionOptions;
+							VMSaleOrder pointsOrder = new VMSaleOrder() { AccountIdFK = RestuOrder.AccountIdFK, GrandTotal = RestuOrder.GrandTotal };
+							RestuOrder.AppliedLoyaltyDiscountRuleList = CClientContext.Current.LinkedPOS.GetApplicableDiscountsAndCouponsForLoyaltyPointRedemption(
+								pointsOrder,
+								CClientContext.Current.LinkedPOS.GetValuedLoyaltyPoints(pointsOrder, points));
+							if (RestuOrder.AppliedLoyaltyDiscountRuleList.Count == 0)
+								return false;
 
-							CClientContext.Current.LinkedPOS.RedeemLoyaltyPoints(
-								RestuOrder,
-								loyaltyPointRedemptionOptions.LoyaltyRedemptionMethod,
-								loyaltyPointRedemptionOptions.AmountToPayWith,
-								loyaltyPointRedemptionOptions.LoyaltyProgramPointToRedeem,
-								out clonedLoyaltyPointRedemptionOptions);
+							RestuOrder.HasCustomizedDiscountRules = 1;
+							CClientContext.Current.LinkedPOS.FinalizeRestuOrder(RestuOrder);
+							paymentReceiptAdvDialog._DueAmount = RestuOrder.UnpaidUnsettled;
+							return true;
 						};
 
 						paymentReceiptAdvDialog.ShowDialog(FindForm());
@@ -482,26 +487,18 @@ namespace ElteRio.LinkedPOS
 
 				Boolean bErrorDisplayed = false;
 				enReturnCode retCode = enReturnCode.None;
-				VMRedeemedStoredCardBalance accountStatment = null;
 
 				Task.Run(() =>
 				{
-					if (CRuntimeSettings.StoredCardsFeatureEnabled)
-					{
-						retCode = CClientContext.Current.LinkedPOS.FinalizeRestuOrder(RestuOrder, out accountStatment);
-					}
-					else
-					{
-						retCode = CClientContext.Current.LinkedPOS.FinalizeRestuOrder(RestuOrder);
-					}
+					retCode = CClientContext.Current.LinkedPOS.FinalizeRestuOrder(RestuOrder);
 
 					if (retCode != enReturnCode.None)
 					{
-						CExceptionHandler.HandleLocally(retCode, MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, retCode]);
+						Msg.Err(MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, retCode]);
 						bErrorDisplayed = true;
 					}
 
-					WaitDialog.CloseWaitDialog();
+					WaitDialog.HideWaitDialog();
 				});
 
 				WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."),
@@ -522,26 +519,7 @@ namespace ElteRio.LinkedPOS
 					}
 					else
 					{
-						Msg.OK(CLocale.GetTextByName("INFO_RESTUORDER_FINALIZED", "Bill finalized!"));
-
-						if (CRuntimeSettings.StoredCardsFeatureEnabled)
-						{
-							foreach (var redeemedStoredCardAccountStatment in accountStatment.RedeemedStoredCardAccountStmts)
-							{
-								if (new Statement() { FormName = "FR_RSTD_ACS" }.LoadFormTemplateFull().Visible)
-								{
-									new ReportTool<List<VMRedeemedStoredCardAccountStatement>>()
-									{
-										Report = new Statement
-										{
-											FormName = "FR_RSTD_ACS",
-											_Header = "Stored Card Account Statement"
-										},
-										Data = new List<VMRedeemedStoredCardAccountStatement>() { redeemedStoredCardAccountStatment }
-									}.Print(PrintFormat.Normal, "");
-								}
-							}
-						}
+						Msg.Info(CLocale.GetTextByName("INFO_RESTUORDER_FINALIZED", "Bill finalized!"));
 
 						ResetOrder();
 

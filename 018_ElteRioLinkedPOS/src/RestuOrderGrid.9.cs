@@ -94,7 +94,7 @@ namespace ElteRio.LinkedPOS
                         m_OrderDeliveryDetails.OrderDeliveryIdPK = System.Guid.NewGuid().ToString();
                         m_OrderDeliveryDetails.OrderIdFK = RestuOrder.RestuOrderIdPK;
                         m_OrderDeliveryDetails.OrderDeliveryAddressIdFK = OrderDeliveryAddress.OrderDeliveryAddressIdPK;
-                        m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.Created;
+                        m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.OPEN;
                         m_OrderDeliveryDetails.CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
                         m_OrderDeliveryDetails.CreatedByFullName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
                         m_OrderDeliveryDetails.CreatedAtDateTime = CUtility.GetCurrentDateTime();
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS
                             m_OrderDeliveryDetails.DeliveredBy = dlg.UserProfile.ProfileIdPK;
                             m_OrderDeliveryDetails.DeliveredByFullName = dlg.UserProfile.FullName;
                             m_OrderDeliveryDetails.AssignedAtDateTime = CUtility.GetCurrentDateTime();
-                            m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.Assigned;
+                            m_OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.ASSIGNED;
                             m_OrderDeliveryDetails.CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
                             m_OrderDeliveryDetails.CreatedByFullName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
                             m_OrderDeliveryDetails.CreatedAtDateTime = CUtility.GetCurrentDateTime();
@@ -461,7 +461,7 @@ namespace ElteRio.LinkedPOS
                             OrderDeliveryDetails.DeliveredBy = dlg.UserProfile.ProfileIdPK;
                             OrderDeliveryDetails.DeliveredByFullName = dlg.UserProfile.FullName;
                             OrderDeliveryDetails.AssignedAtDateTime = CUtility.GetCurrentDateTime();
-                            OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.Assigned;
+                            OrderDeliveryDetails.OrderDeliveryStatusIdFK = (int)enOrderDeliveryStatus.ASSIGNED;
                         }
 
                         RestuOrder.OrderDeliveryDetails = OrderDeliveryDetails;

@@ -770,16 +770,16 @@ namespace ElteRio.LinkedPOS
             this.pnlOrderOptions.TabIndex = 6;
             this.chkRetailOrders.AutoSize = true;
             this.chkRetailOrders.Name = "chkRetailOrders";
-            this.chkRetailOrders.Text = "AUTO_APPLY_RETAIL_ORDERS";
+            this.chkRetailOrders.Text = CLocale.GetTextByName("AUTO_APPLY_RETAIL_ORDERS", "Auto apply on retail orders");
             this.chkRestuTakeAwayOrders.AutoSize = true;
             this.chkRestuTakeAwayOrders.Name = "chkRestuTakeAwayOrders";
-            this.chkRestuTakeAwayOrders.Text = "AUTO_APPLY_TAKE_AWAY_ORDERS";
+            this.chkRestuTakeAwayOrders.Text = CLocale.GetTextByName("AUTO_APPLY_TAKE_AWAY_ORDERS", "Auto apply on take away orders");
             this.chkRestuDineInOrders.AutoSize = true;
             this.chkRestuDineInOrders.Name = "chkRestuDineInOrders";
-            this.chkRestuDineInOrders.Text = "AUTO_APPLY_DINE_IN_ORDERS";
+            this.chkRestuDineInOrders.Text = CLocale.GetTextByName("AUTO_APPLY_DINE_IN_ORDERS", "Auto apply on dine in orders");
             this.chkRestuDeliveryOrders.AutoSize = true;
             this.chkRestuDeliveryOrders.Name = "chkRestuDeliveryOrders";
-            this.chkRestuDeliveryOrders.Text = "AUTO_APPLY_DELIVERY_ORDERS";
+            this.chkRestuDeliveryOrders.Text = CLocale.GetTextByName("AUTO_APPLY_DELIVERY_ORDERS", "Auto apply on delivery orders");
             // 
             // pnlWeekDays: one box a day, Sunday (0) to Saturday (6) as System.DayOfWeek.
             // 
@@ -788,7 +788,7 @@ namespace ElteRio.LinkedPOS
                 this.chkWeekDays[day] = new ElteRio.Windows.CheckBoxEx();
                 this.chkWeekDays[day].AutoSize = true;
                 this.chkWeekDays[day].Name = "chk" + ((DayOfWeek)day).ToString();
-                this.chkWeekDays[day].Text = ((DayOfWeek)day).ToString().ToUpperInvariant();
+                this.chkWeekDays[day].Text = CLocale.GetTextByName(((DayOfWeek)day).ToString().ToUpperInvariant(), System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.DayNames[day]);
                 this.pnlWeekDays.Controls.Add(this.chkWeekDays[day]);
             }
             this.pnlWeekDays.Dock = System.Windows.Forms.DockStyle.Top;

@@ -17,7 +17,7 @@ namespace ElteRio.LinkedPOS
 
         public SaleOrdersOnLaybyListControl()
         {
-            this.SetLayout();
+            CLocale.SetLayout(this);
             InitializeComponent();
         }
 

@@ -24,7 +24,7 @@ namespace ElteRio.LinkedPOS
 
             List<VMOrgOfficeSalesDesks> list = new List<VMOrgOfficeSalesDesks>();
 
-            CClientContext.Current.LinkedPOS.GetClientStationsList(ref list);
+            CClientContext.Current.LinkedPOS.GetClientStationsList(ref list, null);
 
             // The "All" entry comes first with value -1, the same value the result fields start
             // with; selecting index 0 below picks it.
@@ -41,7 +41,7 @@ namespace ElteRio.LinkedPOS
             cboSalesDesk._SelectedIndex = 0;
 
             List<VMUserProfile> usersList_2 = null;
-            CClientContext.Current.LinkedPOS.GetUsersList(ref usersList_2);
+            CClientContext.Current.LinkedPOS.GetUsersList(ref usersList_2, null);
             cboUser.AddItem(new CListBoxInt32Item() { Text = CLocale.GetTextByName("ALL", "All"), Value = -1, Tag = null });
             // The list may come back null or empty; only the "All" entry is shown then.
             if (usersList_2 != null && usersList_2.Count > 0)

@@ -84,7 +84,7 @@ namespace ElteRio.LinkedPOS
 						cbAllowFaceRecognitionSignIn.Enabled = true;
 						cbAllowFaceRecognitionSignIn.Checked = CAppConfig.AllowFaceRecognitionSignIn;
 
-						var l_VideoDevices = ElteRio.MachineLearning.CVideoDeviceInfo.EnumVideoDevices();
+						var l_VideoDevices = ElteRio.Devices.CVideoDeviceInfo.EnumVideoDevices();
 
 						// Video devices are listed only when some are found. The saved device is
 						// selected after the list is filled, so it can match an entry.

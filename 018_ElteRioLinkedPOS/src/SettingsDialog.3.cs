@@ -10,6 +10,7 @@ using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using ElteRio.LinkedPOS.Common;
+using CValidator = ElteRio.LinkedPOS.Common.CValidator;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>

@@ -8,6 +8,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.LinkedPOS.IntegrationKit.ViewModels;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Properties;
+using CValidator = ElteRio.LinkedPOS.Common.CValidator;
 
 namespace ElteRio.LinkedPOS
 {
@@ -143,7 +144,7 @@ namespace ElteRio.LinkedPOS
 
                 m_SupplierAccount = new VMAccounts();
                 m_SupplierAccount.Action = enAction.Add;
-                m_SupplierAccount.AccountTypeIdFK = (Int32)POSConstants.enAccountType.Supplier;
+                m_SupplierAccount.AccountTypeIdFK = (Int32)enAccountType.Supplier;
 
                 // A new supplier starts with status value 1 and the licensed country.
                 cboStatus._SelectedValue = 1;

@@ -483,7 +483,7 @@ namespace ElteRio.LinkedPOS
 
                     using (var request = new CObjAction()
                           {
-                              Command = (uint)ENU_PP_COMMAND.GET_REMOTE_SUPPLIER_OBJECT,
+                              Command = (int)ENU_PP_COMMAND.GET_REMOTE_SUPPLIER_OBJECT,
                               CommandData = CUtility.Serialize(filters)
                           })
                     using (var response = CPOSClient.INSTANCE.Post(request))

@@ -191,7 +191,7 @@ namespace ElteRio.LinkedPOS {
             gridColumn6.Visible = true;
             gridColumn6.Width = 300;
             gridColumn6.WidthStyle = global::ElteRio.Windows.enColumnWidthStyle.Fixed;
-            gridColumn7._DecimalPlaces = ((long)(2));
+            gridColumn7._DecimalPlaces = ((int)(2));
             gridColumn7._Increment = new decimal(new int[] {
                 5,
                 0,
@@ -220,7 +220,7 @@ namespace ElteRio.LinkedPOS {
             gridColumn7.Visible = true;
             gridColumn7.Width = 125;
             gridColumn7.WidthStyle = global::ElteRio.Windows.enColumnWidthStyle.Fixed;
-            gridColumn8._DecimalPlaces = ((long)(2));
+            gridColumn8._DecimalPlaces = ((int)(2));
             gridColumn8._Increment = new decimal(new int[] {
                 5,
                 0,

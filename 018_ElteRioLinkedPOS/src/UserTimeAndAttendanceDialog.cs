@@ -199,7 +199,7 @@ namespace ElteRio.LinkedPOS {
                 SystemTimeStamp = DateTime.Now,
                 OfficeIdFK = CAppConfig.OfficeId,
                 EntryDateTime = DateTime.Now,
-                TimeAndAttEntryTypeIdFK = (int)VMUserTimeAndAttendance.EntryType.CheckIn
+                TimeAndAttEntryTypeIdFK = (int)enTimeAndAttendanceEntryType.CLOCK_IN
             };
             // The store's login mode decides whether staff identify by PIN or by full login.
             if (CClientGlobal.PinCodeLoginMode) {
@@ -237,7 +237,7 @@ namespace ElteRio.LinkedPOS {
                 SystemTimeStamp = DateTime.Now,
                 OfficeIdFK = CAppConfig.OfficeId,
                 EntryDateTime = DateTime.Now,
-                TimeAndAttEntryTypeIdFK = (int)VMUserTimeAndAttendance.EntryType.CheckOut
+                TimeAndAttEntryTypeIdFK = (int)enTimeAndAttendanceEntryType.CLOCK_OUT
             };
             if (CClientGlobal.PinCodeLoginMode) {
                 using (var dialog = new PinCodeLoginDialog() { DialogTitle = CLocale.GetTextByName("TIME_AND_ATTENDANCE", "Time && Attendance") }) {
@@ -265,7 +265,7 @@ namespace ElteRio.LinkedPOS {
                 SystemTimeStamp = DateTime.Now,
                 OfficeIdFK = CAppConfig.OfficeId,
                 EntryDateTime = DateTime.Now,
-                TimeAndAttEntryTypeIdFK = (int)VMUserTimeAndAttendance.EntryType.BreakStart
+                TimeAndAttEntryTypeIdFK = (int)enTimeAndAttendanceEntryType.START_BREAK
             };
             if (CClientGlobal.PinCodeLoginMode) {
                 using (var dialog = new PinCodeLoginDialog() { DialogTitle = CLocale.GetTextByName("TIME_AND_ATTENDANCE", "Time && Attendance") }) {
@@ -293,7 +293,7 @@ namespace ElteRio.LinkedPOS {
                 SystemTimeStamp = DateTime.Now,
                 OfficeIdFK = CAppConfig.OfficeId,
                 EntryDateTime = DateTime.Now,
-                TimeAndAttEntryTypeIdFK = (int)VMUserTimeAndAttendance.EntryType.BreakEnd
+                TimeAndAttEntryTypeIdFK = (int)enTimeAndAttendanceEntryType.END_BREAK
             };
             if (CClientGlobal.PinCodeLoginMode) {
                 using (var dialog = new PinCodeLoginDialog() { DialogTitle = CLocale.GetTextByName("TIME_AND_ATTENDANCE", "Time && Attendance") }) {

@@ -79,7 +79,7 @@ namespace ElteRio.LinkedPOS
 
             List<VMUserProfile> UserProfiles = null;
 
-            CClientContext.Current.LinkedPOS.GetUsersList(ref UserProfiles);
+            CClientContext.Current.LinkedPOS.GetUsersList(ref UserProfiles, null);
             if (UserProfiles != null)
             {
                 //Bind to the listbox
