@@ -17,7 +17,7 @@ namespace Tests
     [Collection("Database")]
     public class AppContextTests
     {
-        static ILinkedPOS NewApplication()
+        internal static ILinkedPOS NewApplication()
         {
             string path = Path.Combine(Path.GetTempPath(), "appcontext-" + Guid.NewGuid().ToString("N") + ".db");
             File.WriteAllBytes(path, new byte[0]);

@@ -381,7 +381,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         SaleOrderOnDelivery so = null;
                         // A pending delivery record for this order, if one exists, is marked as
                         // delivered at the posting time.
-                        returnCode = dbContext.GetFirstOrDefault(ref so, new { SaleOrderIdFK = _SaleOrder.SaleOrderIdPK });
+                        returnCode = dbContext.GetFirstOrDefault(ref so, new { SaleOrderForDeliveryIdPK = _SaleOrder.SaleOrderIdPK });
                         if (returnCode == enReturnCode.Success && so != null)
                         {
                             so.ModifiedBy = CurrentUser.UserId;

@@ -54,7 +54,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         sbCmd.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemManufacturers.TABLE_NAME, ItemManufacturers.COL_ManufacturerIdPK, Items.TABLE_NAME, Items.COL_ManufacturerIdFK);
                         sbCmd.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", LSTUnitOfMeasure.TABLE_NAME, LSTUnitOfMeasure.COL_UnitOfMeasureIdPK, Items.TABLE_NAME, Items.COL_UnitOfMeasureIdFK);
                         //------------------------------------------------------------------------Where
-                        sbCmd.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE_NAME, Items.COL_ItemType, (int)enItemType.Product);
+                        sbCmd.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE_NAME, Items.COL_ItemType, (int)enItemType.Item);
                         // An empty office list adds no office condition, so every office's items
                         // are returned.
                         sbCmd.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})",
@@ -123,7 +123,7 @@ namespace ElteRio.LinkedPOS.DbContext
 						sbCmd.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemManufacturers.TABLE_NAME, ItemManufacturers.COL_ManufacturerIdPK, Items.TABLE_NAME, Items.COL_ManufacturerIdFK);
 						sbCmd.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", LSTUnitOfMeasure.TABLE_NAME, LSTUnitOfMeasure.COL_UnitOfMeasureIdPK, Items.TABLE_NAME, Items.COL_UnitOfMeasureIdFK);
 						//------------------------------------------------------------------------Where
-						sbCmd.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE_NAME, Items.COL_ItemType, (int)enItemType.Product);
+						sbCmd.AppendFormat(" WHERE {0}.{1}={2}", Items.TABLE_NAME, Items.COL_ItemType, (int)enItemType.Item);
                         // An empty office list adds no office condition, so every office's items
                         // are returned.
                         sbCmd.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})",
@@ -186,7 +186,7 @@ namespace ElteRio.LinkedPOS.DbContext
 						sbCmd.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", ItemManufacturers.TABLE_NAME, ItemManufacturers.COL_ManufacturerIdPK, Items.TABLE_NAME, Items.COL_ManufacturerIdFK);
 						sbCmd.AppendFormat(" LEFT JOIN {0} ON {2}.{3}={0}.{1}", LSTUnitOfMeasure.TABLE_NAME, LSTUnitOfMeasure.COL_UnitOfMeasureIdPK, Items.TABLE_NAME, Items.COL_UnitOfMeasureIdFK);
 						//------------------------------------------------------------------------Where
-						sbCmd.AppendFormat(" WHERE {0}.{1} IN({2},{3})", Items.TABLE_NAME, Items.COL_ItemType, (int)enItemType.Product, (int)enItemType.Service);
+						sbCmd.AppendFormat(" WHERE {0}.{1} IN({2},{3})", Items.TABLE_NAME, Items.COL_ItemType, (int)enItemType.Item, (int)enItemType.ItemNonStock);
                         // An empty office list adds no office condition, so every office's items
                         // are returned.
                         sbCmd.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})",
@@ -264,8 +264,8 @@ namespace ElteRio.LinkedPOS.DbContext
                         // The same value is added twice so the filter carries two entries. This
                         // filter is also what routes the no-stock-filter path, because
                         // objStockFilter is non-null from here on.
-                        objStockFilter.Values.Add(((int)enItemType.Product).ToString());
-                        objStockFilter.Values.Add(((int)enItemType.Product).ToString());
+                        objStockFilter.Values.Add(((int)enItemType.Item).ToString());
+                        objStockFilter.Values.Add(((int)enItemType.Item).ToString());
                         // This adds to the caller's own list when one was passed in. Each call
                         // therefore leaves one more item-type filter in that list.
                         _FilterList.Add(objStockFilter);

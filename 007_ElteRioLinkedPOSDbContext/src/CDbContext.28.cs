@@ -53,7 +53,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     cmdBldr.AppendFormat(" ORDER BY {0}", CDbColNames.RestuMenu_OrderId);
                     // The category id is passed as a parameter rather than written into the SQL
                     // text.
-                    _RestuManuList = dbClient.QueryList<RestuMenu>(cmdBldr.Text, new { _CategoryId });
+                    _RestuManuList = dbClient.QueryList<RestuMenu>(cmdBldr.Text, new { MenuCategoryIdFK = _CategoryId });
                 }
             }
             catch (Exception excp)

@@ -296,6 +296,10 @@ namespace ElteRio.LinkedPOS.DbContext
 
             //// ITEM_ADDED
             AddLangText("ITEM_ADDED", "Item Added", "آئٹم شامل کیا گیا", LangTextCommands);
+
+            //// Audit entities: the activity report shows an entry only when its entity has a text.
+            AddLangText("BACKOFFICE", "Back Office", "آفس منیجر", LangTextCommands);
+            AddLangText("SALES_TERMINAL", "Sales Terminal", "سیلز ٹرمینل", LangTextCommands);
         }
     }
 }

@@ -191,6 +191,14 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new OrgOfficeSaleDeskStatus { OrgOfficeSaleDeskStatusIdPK = id, OrgOfficeSaleDeskStatusTextId = status, OrgOfficeSaleDeskStatusName = english[status] }));
             }
 
+            // The payment modes by their enPaymentMode id: the till names a paid order by
+            // PaymentTypes[mode] (0 none, 7 partial, 8 multiple and every tender).
+            string[] paymentModes = { "None", "Cash", "Debit Card", "Credit Card", "Cheque", "Coupon", "Voucher", "Partial", "Multiple", "Mobile Money", "Cash Deposit In Bank", "Cash Withdrawn From Bank", "Online" };
+            for (int id = 0; id < paymentModes.Length; id++)
+            {
+                rows.Add(new EntityAdd(new LSTPaymentModes { PaymentModeIdPK = id, PaymentModeTextId = paymentModes[id].Replace(" ", "").ToUpper(), PaymentModeName = paymentModes[id] }));
+            }
+
             int active = (int)enAccountStatus.ACTIVE;
             IntegrationKit.Organizations org = POSConstants.DefaultOrganization;
             rows.Add(new EntityAdd(new Organizations { OrgIdPK = org.OrgIdPK, OrgLongNameTextId = org.OrgLongNameTextId, OrgLongName = org.OrgLongNameTextId, OrgShortNameTextId = org.OrgShortNameTextId, OrgShortName = org.OrgShortNameTextId, OrgRegnNum = org.OrgRegnNum, StatusIdFK = active, CreatedDate = now }));

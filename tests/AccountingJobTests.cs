@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The register day through the calls the start of day, expense payment, end of day, ledger
+    /// and start/end-of-day history screens make, on one new SQLite application signed in as Admin.
+    /// </summary>
+    [Collection("Database")]
+    public class AccountingJobTests
+    {
+        static readonly Lazy<ILinkedPOS> App = new Lazy<ILinkedPOS>(InventoryJobTests.SignedInApplication);
+
+        static VMAccountingStartOfDay StartDay(ILinkedPOS pos, string dayId, decimal openingCash)
+        {
+            var day = new VMAccountingStartOfDay { StartEndOfDayId = dayId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, StartedOn = DateTime.Now, StartedByUserId = pos.CurrentUser.UserId, StartingCash = openingCash };
+            Assert.Equal(enReturnCode.OK, pos.CreateRegisterStartOfDayEntry(day));
+            return day;
+        }
+
+        // As the end of day dialog ends it: counted cash against the day's booked cash.
+        static VMAccountingEndOfDay EndDay(ILinkedPOS pos, VMAccountingStartOfDay day, decimal countedCash)
+        {
+            DataTable booked = null;
+            Assert.Equal(enReturnCode.OK, pos.GetDebitsCreditsForEndOfDay(day.StartEndOfDayId, ref booked));
+            decimal net = 0;
+            foreach (DataRow row in booked.Select("AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'"))
+                net += Convert.ToDecimal(row["Debit"]) - Convert.ToDecimal(row["Credit"]);
+            var end = new VMAccountingEndOfDay { StartEndOfDayId = day.StartEndOfDayId, OfficeIdFK = day.OfficeIdFK, SalesDeskIdFK = day.SalesDeskIdFK, StartedOn = day.StartedOn, StartedByUserId = day.StartedByUserId, StartingCash = day.StartingCash,
+                CashTotal = net, EndingCash = countedCash, CashDifference = countedCash - net, NetDifference = countedCash - net, EndedOn = DateTime.Now, EndedByUserId = pos.CurrentUser.UserId };
+            Assert.Equal(enReturnCode.OK, pos.CreateRegisterEndOfDayEntry(end));
+            return end;
+        }
+
+        static List<VMLedgerGeneral> Ledger(ILinkedPOS pos, string accountId, string dayId)
+        {
+            var list = new List<VMLedgerGeneral>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.OK, pos.GetLedgerGeneralEntriesList(new[] { accountId }, pos.CurrentUser.Offices, ref list, null, 1, 1000, ref pages));
+            return list.FindAll(e => e.StartEndOfDayId == dayId);
+        }
+
+        static VMAccountingStartEndOfDay History(ILinkedPOS pos, string dayId)
+        {
+            List<VMAccountingStartEndOfDay> days = null;
+            int pages = 0;
+            Assert.Equal(enReturnCode.OK, pos.GetStartEndOfDayHistory(pos.CurrentUser.Offices, ref days, null, 1, 1000, ref pages));
+            return days.Find(d => d.StartEndOfDayId == dayId);
+        }
+
+        [Fact]
+        public void ADayOpenedWithCashAndAnExpenseIsEndedAndShownInTheLedgerAndHistory()
+        {
+            ILinkedPOS pos = App.Value;
+            VMAccountingStartOfDay day = StartDay(pos, DateTime.Today.ToString("yyyyMMdd") + "000100010001", 100);
+
+            // The expense payment dialog offers the cached expense types: ids the expense save accepts.
+            Assert.Equal(enReturnCode.OK, pos.SaveUpdateExpenseType(new VMAccounts { Action = enAction.Add, AccountName = "Milk" }, pos.CurrentUser.Offices));
+            VMAccounts expenseType = pos.Cache.ExpenseTypes.Find(a => a.AccountName == "Milk");
+            var expense = new VMLedgerGeneral { LedgerIdPK = Guid.NewGuid().ToString(), AccountIdFK = expenseType.AccountIdPK, EntryDescription = "Milk", Debit = 30, PaymentMode = (int)enPaymentMode.Cash,
+                CreatedBy = pos.CurrentUser.UserId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, StartEndOfDayId = day.StartEndOfDayId };
+            Assert.Equal(enReturnCode.OK, pos.SaveUpdateExpense(expense));
+
+            EndDay(pos, day, 70);
+
+            Assert.Equal(30m, Ledger(pos, expenseType.AccountIdPK, day.StartEndOfDayId).Find(e => e.EntryDescription == "Milk").Debit);
+            List<VMLedgerGeneral> cash = Ledger(pos, POSConstants.ACCOUNT_Cash.AccountIdPK, day.StartEndOfDayId);
+            Assert.Equal(2, cash.Count);                                   // nothing short or over
+            Assert.Equal(70m, cash[0].Debit + cash[1].Debit - cash[0].Credit - cash[1].Credit);
+            VMAccountingStartEndOfDay history = History(pos, day.StartEndOfDayId);
+            Assert.Equal(100m, history.StartingCash);
+            Assert.Equal(70m, history.EndingCash);
+            Assert.NotNull(history.EndedOn);
+        }
+
+        [Fact]
+        public void CashCountedShortAtTheEndOfTheDayIsBookedAsCashShort()
+        {
+            ILinkedPOS pos = App.Value;
+            VMAccountingStartOfDay day = StartDay(pos, DateTime.Today.ToString("yyyyMMdd") + "000100010002", 50);
+            EndDay(pos, day, 45);
+
+            List<VMLedgerGeneral> shortOver = Ledger(pos, POSConstants.ACCOUNT_Cash_Short_Over.AccountIdPK, day.StartEndOfDayId);
+            Assert.Equal(5m, Assert.Single(shortOver).Debit);
+            Assert.Contains(Ledger(pos, POSConstants.ACCOUNT_Cash.AccountIdPK, day.StartEndOfDayId), e => e.Credit == 5m);
+            Assert.Equal(-5m, History(pos, day.StartEndOfDayId).CashDifference);
+        }
+    }
+}

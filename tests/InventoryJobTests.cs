@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Inventory jobs through the calls the Items, Lists, SupplierEditor, purchase and Inventory
+    /// screens make, on one new SQLite application signed in as Admin.
+    /// </summary>
+    [Collection("Database")]
+    public class InventoryJobTests
+    {
+        static readonly Lazy<ILinkedPOS> App = new Lazy<ILinkedPOS>(SignedInApplication);
+
+        /// <summary>A new application with Admin signed in as CUserAuth.SignIn does, at the default office and desk.</summary>
+        internal static ILinkedPOS SignedInApplication()
+        {
+            ILinkedPOS pos = AppContextTests.NewApplication();
+            VMCurrentUser admin = null;
+            Assert.Equal(enReturnCode.Success, pos.AuthenticateUser("Admin", null, new CAuthProperties { LoginAsExpress = true }, ref admin));
+            pos.SetAutnenticatedUser(admin);
+            admin.CurrentOffice = POSConstants.DefaultOffice.OfficeIdPK;
+            admin.CurrentSaleDesk = POSConstants.DefaultSalesDesk.SalesDeskIdPK;
+            admin.Offices.Clear();
+            admin.Offices.Add(admin.CurrentOffice);
+            return pos;
+        }
+
+        [Fact]
+        public void ItemsBoughtFromANewSupplierShowTheirStockInTheInventory()
+        {
+            ILinkedPOS pos = App.Value;
+            // Lists screens: a unit and a category; Items screen: two items in them.
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateUnitOfMeasure(new VMLSTUnitOfMeasure { Action = enAction.Add, UnitOfMeasureName = "Box", StatusIdFK = 1 }));
+            var units = new List<VMLSTUnitOfMeasure>();
+            Assert.Equal(enReturnCode.Success, pos.GetUnitOfMeasureList(ref units, null));
+            int box = units.Find(u => u.UnitOfMeasureName == "Box").UnitOfMeasureIdPK;
+            var category = new VMItemCategories { Action = enAction.Add, CategoryName = "Stationery", StatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemCategory(category));
+            var pen = new VMItem { Action = enAction.Add, ItemName = "Pen", ItemCode = "P1", StatusIdFK = 1, SellingPricePerUnit = 2, CategoryIdFK = category.CategoryIdPK, UnitOfMeasureIdFK = box };
+            var ink = new VMItem { Action = enAction.Add, ItemName = "Ink", ItemCode = "I1", StatusIdFK = 1, SellingPricePerUnit = 5, CategoryIdFK = category.CategoryIdPK, UnitOfMeasureIdFK = box };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(pen));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(ink));
+
+            // SupplierEditor's save, then the quick purchase screen's post (paid in cash).
+            var supplier = new VMAccounts { Action = enAction.Add, AccountNumber = "SUP1", AccountName = "Acme", Phone = "555", AccountStatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSupplier(supplier, pos.CurrentUser.Offices));
+            var order = new VMPurchaseOrders { Action = enAction.Create, PurchaseOrderIdPK = Guid.NewGuid().ToString(), PurchaseOrderNumber = "1", PurchasedFromAccountIdFK = supplier.AccountIdPK, GrandTotal = 35 };
+            order.PaymentInfo.PaymentMode = (int)enPaymentMode.Cash;
+            order.PaymentInfo.SettledAmount = 35;
+            foreach (var line in new[] { Tuple.Create(pen, 10m, 1m), Tuple.Create(ink, 5m, 5m) })
+                order.OrderItems.Add(new VMPurchaseOrderItemsPurchased
+                {
+                    PurchaseOrderItemIdPK = Guid.NewGuid().ToString(), PurchaseOrderIdFK = order.PurchaseOrderIdPK, ItemIdFK = line.Item1.ItemIdPK, ItemName = line.Item1.ItemName,
+                    PurchasedQuantity = line.Item2, StockInShop = line.Item2, PricePerUnit = line.Item3, PriceTaxableAmount = line.Item3, PriceNetPerUnit = line.Item3, ItemTotal = line.Item2 * line.Item3
+                });
+            Assert.Equal(enReturnCode.Success, pos.PostOfflinePurchase(order));
+
+            // What the Inventory screen reads.
+            Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());
+            DataTable stock = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref stock, null, false));
+            Assert.Equal(10m, Convert.ToDecimal(stock.Select("ItemName = 'Pen'")[0]["StockAvailable"]));
+            Assert.Equal(5m, Convert.ToDecimal(stock.Select("ItemName = 'Ink'")[0]["StockAvailable"]));
+            Assert.Equal("Stationery", stock.Select("ItemName = 'Ink'")[0]["CategoryName"]);
+        }
+
+        [Fact]
+        public void AnItemOrASupplierWithoutANameIsRefusedWithItsCode()
+        {
+            ILinkedPOS pos = App.Value;
+            // The item editor trims the name it sends.
+            Assert.Equal(enReturnCode.MINIMUM_VALUE_REQUIRED, pos.SaveUpdateItem(new VMItem { Action = enAction.Add, ItemName = "", StatusIdFK = 1 }));
+            Assert.Equal(enReturnCode.Supplier_acc_name_required, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = "SUP2", Phone = "555" }, pos.CurrentUser.Offices));
+        }
+    }
+}
