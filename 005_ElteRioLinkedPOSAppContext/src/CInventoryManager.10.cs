@@ -37,7 +37,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // Products sum their own batches. Service items are checked through their component
             // items instead.
-            if (_ItemType == enItemType.Product)
+            if (_ItemType == enItemType.ITEM)
             {
                 VMItem Item = null;
                 ConcurrentQueue<ItemStock> ItemStockColl = null;
@@ -78,7 +78,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 _AvailableQuantity = ItemStockBalance;
             }
-            else if (_ItemType == enItemType.Service)
+            else if (_ItemType == enItemType.PRODUCT)
             {
                 List<VMItemsCombo> ItemCollection = null;
                 ReturnCode = GetProductItems(_ItemId, ref ItemCollection);
@@ -153,7 +153,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 return ReturnCode = enReturnCode.InvalidInputParameters;
             }
 
-            if (_ItemType == enItemType.Product)
+            if (_ItemType == enItemType.ITEM)
             {
                 VMItem Item = null;
                 ConcurrentQueue<ItemStock> ItemStockColl = null;
@@ -188,7 +188,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 _AvailableQuantity = ItemStockBalance;
             }
-            else if (_ItemType == enItemType.Service)
+            else if (_ItemType == enItemType.PRODUCT)
             {
                 List<VMItemsCombo> ItemCollection = null;
                 ReturnCode = GetProductItems(_ItemId, ref ItemCollection);
@@ -377,7 +377,7 @@ namespace ElteRio.LinkedPOS.AppContext
             string CompositeItemIdPK = null;
             decimal? CompositeItemBaseQty = null;
             // Only products touch stock. Other item types return Success with no entries.
-            if (_Item.ItemType.Value == (int)enItemType.Product)
+            if (_Item.ItemType.Value == (int)enItemType.ITEM)
             {
                 // Composite items do not hold stock of their own. The quantity is converted into
                 // units of the base item, and the base item's batches are consumed instead.
@@ -439,7 +439,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (!CRuntimeSettings.AllowOverSelling)
                 {
                     List<VMItemStockDetail> ItemStockCollection = new List<VMItemStockDetail>();
-                    ReturnCode = CheckItemStock(_Item.ItemIdPK, enItemType.Product, 0,
+                    ReturnCode = CheckItemStock(_Item.ItemIdPK, enItemType.ITEM, 0,
                         _QuantitySold, ItemStockCollection);
 
                     if (ReturnCode != enReturnCode.Success

@@ -196,7 +196,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public VMAccounts(int _AccountIdPK, string _AccountName, bool _Editable)
             : this()
         {
-            AccountIdPK = _AccountIdPK.ToString();
+            // The program's own accounts carry GUID-length ids (sale and expense posting accept
+            // only 36-character account ids): account 13 is 00000000-0000-0000-0000-000000000013.
+            AccountIdPK = "00000000-0000-0000-0000-" + _AccountIdPK.ToString("000000000000");
             AccountTextId = _AccountName;
             AccountName = _AccountName;
             Editable = (byte)(_Editable ? 1 : 0);
