@@ -7,7 +7,8 @@ dotnet build LinkedPOS.sln -nologo -v q -clp:ErrorsOnly
 dotnet build tests/tests.csproj -nologo -v q -clp:ErrorsOnly
 nuget=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$nuget/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/tests.dll -noshadow | tee /tmp/xunit-out.txt
+# run from tests/bin, as the program runs from bin/: it reads files (sounds) from its working folder
+(cd tests/bin && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$nuget/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests.dll -noshadow) | tee /tmp/xunit-out.txt
 rc=${PIPESTATUS[0]}
 set -e
 # the plain closing line: "N passed, N failed"

@@ -199,6 +199,13 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new LSTPaymentModes { PaymentModeIdPK = id, PaymentModeTextId = paymentModes[id].Replace(" ", "").ToUpper(), PaymentModeName = paymentModes[id] }));
             }
 
+            // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
+            // GetNextCounter advances only a row that stands, so invoices would all be number 0.
+            for (int counter = 1; counter <= 20; counter++)
+            {
+                rows.Add(new EntityAdd(new Counters { COL1 = counter, COL2 = 0 }));
+            }
+
             int active = (int)enAccountStatus.ACTIVE;
             IntegrationKit.Organizations org = POSConstants.DefaultOrganization;
             rows.Add(new EntityAdd(new Organizations { OrgIdPK = org.OrgIdPK, OrgLongNameTextId = org.OrgLongNameTextId, OrgLongName = org.OrgLongNameTextId, OrgShortNameTextId = org.OrgShortNameTextId, OrgShortName = org.OrgShortNameTextId, OrgRegnNum = org.OrgRegnNum, StatusIdFK = active, CreatedDate = now }));

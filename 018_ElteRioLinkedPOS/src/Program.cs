@@ -1,8 +1,10 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 namespace ElteRio.LinkedPOS
 {
@@ -23,6 +25,11 @@ namespace ElteRio.LinkedPOS
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // The splash and the window titles show this name and version; the splash renames it
+            // after the edition once the license is read.
+            Version version = Assembly.GetExecutingAssembly().GetName().Version;
+            POSConstants.AppInfo = new CAppInfo("LinkedPOS", version.Major, version.Minor, version.Build, version.Revision);
 
             using (SplashScreenRTL splash = new SplashScreenRTL(CAppConfig.LangISO, enEdition.Express, enClientMode.BackOffice))
             {

@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Reflection;
+using ElteRio.Common;
+using ElteRio.LinkedPOS;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows.Theme;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The main window's menu jobs that are code: the business calls its report handlers make, on
+    /// one application holding two rent payments made today (100 in cash, 30 by cheque), and the
+    /// colour scheme kept in the settings.
+    /// </summary>
+    [Collection("Database")]
+    public class MainWindowJobTests
+    {
+        static readonly Lazy<ILinkedPOS> App = new Lazy<ILinkedPOS>(() =>
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.OK, pos.SaveUpdateExpenseType(new VMAccounts { Action = enAction.Add, AccountName = "Rent" }, pos.CurrentUser.Offices));
+            string rent = pos.Cache.ExpenseTypes.Find(a => a.AccountName == "Rent").AccountIdPK;
+            foreach (var paid in new[] { Tuple.Create(100m, enPaymentMode.Cash), Tuple.Create(30m, enPaymentMode.Cheque) })
+                Assert.Equal(enReturnCode.OK, pos.SaveUpdateExpense(new VMLedgerGeneral { LedgerIdPK = Guid.NewGuid().ToString(), AccountIdFK = rent, Debit = paid.Item1, PaymentMode = (int)paid.Item2,
+                    CreatedBy = pos.CurrentUser.UserId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk }));
+            return pos;
+        });
+
+        [Fact]
+        public void TheFinancialStatementsCoverWholeDaysAndTheBalanceSheetBalances()
+        {
+            // As the income statement handler asks: up to the end of today, against the days before it.
+            // The figures themselves need the chart of accounts, which the first start does not create yet.
+            VMFinancialStatements fs = null;
+            Assert.Equal(enReturnCode.OK, App.Value.PrepareFinancialStatements(DateTime.Today.AddHours(9), DateTime.Now, DateTime.Today.AddYears(-1), DateTime.Today.AddDays(-1), ref fs));
+            Assert.Equal(DateTime.Today, fs.CurrentPeriod.StartingFrom);
+            Assert.Equal(DateTime.Today.AddDays(1).AddMilliseconds(-1), fs.CurrentPeriod.EndingAt);
+            Assert.Equal(DateTime.Today.AddMilliseconds(-1), fs.PreviousPeriod.EndingAt);
+            Assert.Equal(fs.CurrentPeriod.IncomeStatement.NetIncome - fs.PreviousPeriod.IncomeStatement.NetIncome, fs.IncomeStatement.NetIncome);
+            Assert.Equal(0m, fs.CurrentPeriod.BalanceSheet.Balance);
+            Assert.Equal(0m, fs.BalanceSheet.Balance);
+        }
+
+        [Fact]
+        public void TheActivityReportListsTheDaysAuditedActions()
+        {
+            ILinkedPOS pos = App.Value;
+            DataTable today = null, before = null;
+            Assert.Equal(enReturnCode.OK, pos.GetActivityReportData(DateTime.Today, DateTime.Today.AddDays(1).AddTicks(-1), ref today));
+            Assert.Equal(enReturnCode.OK, pos.GetActivityReportData(DateTime.Today.AddDays(-7), DateTime.Today.AddTicks(-1), ref before));
+            Assert.Equal(2, today.Select("Actions = 'EXPENSE_ADDED' AND ActionName = 'Expense Added'").Length);
+            Assert.Equal(0, before.Rows.Count);
+        }
+
+        [Fact]
+        public void TheChosenColourSchemeIsSavedAndTheWindowStartsWithIt()
+        {
+            Assert.NotNull(App.Value.CurrentUser);                   // the window's Load shows the signed-in office
+            POSConstants.AppInfo = POSConstants.AppInfo ?? new CAppInfo("LinkedPOS", 1, 0, 0, 0);
+            using (var window = new AppMainWindowEx())
+            {
+                Action<string, object[]> call = (name, args) => typeof(AppMainWindowEx).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
+                call("SetColorScheme", new object[] { new DarkTheme() });
+                Assert.Equal("DarkTheme", new CLinkedPOSSettings().Open().Theme);
+
+                ThemeRenderer.Theme = new LightTheme();
+                call("AppMainWindowEx_Load", new object[] { window, EventArgs.Empty });
+                Assert.IsType<DarkTheme>(ThemeRenderer.Theme);
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ElteRio.LinkedPOS;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A report job through 018's own report code: the data the Reports menu fetches, handed to
+    /// CReportManagerEx, whose preview window (PrintPreviewDialog) shows the prepared report.
+    /// </summary>
+    [Collection("Database")]
+    public class ReportJobTests
+    {
+        // Runs a report and gives the content its preview window shows, closing the window.
+        static string Preview(Action report)
+        {
+            string shown = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form preview = Application.OpenForms.OfType<ElteRio.LinkedPOS.PrintPreviewDialog>().FirstOrDefault();
+                    if (preview == null)
+                        return;
+                    shown = Text(preview);
+                    preview.Close();
+                };
+                timer.Start();
+                report();
+            }
+            return shown;
+        }
+
+        static string Text(Control control)
+        {
+            return control is TextBox ? control.Text : string.Join("\n", control.Controls.Cast<Control>().Select(Text));
+        }
+
+        [Fact]
+        public void TheSaleOrdersListReportShowsTodaysSaleAndItsTotals()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 4, 10);
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            SalesJobTests.Scan(grid, tea, 3);
+            grid.FinalizeSaleOrder();
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, 12));
+
+            // Reports > Sale Orders > Sale Orders List, for today, all order types.
+            DataTable data = null;
+            Assert.Equal(enReturnCode.Success, pos.SaleOrdersListReportData(pos.CurrentUser.Offices, -1, -1, -1, DateTime.Today, DateTime.Today.AddDays(1).AddTicks(-1), ref data));
+            string shown = Preview(() => CReportManagerEx.SaleOrdersListReport(DateTime.Today, DateTime.Today, data, null, 1, null));
+            Assert.Contains(grid.SaleOrder.InvoiceNumber, shown);
+            Assert.Matches(@"valPaymentModeCashTotalPaid: 12\r?\n", shown);
+            Assert.Matches(@"valSumOfTotalDue: 12(\.0+)?\r?\n", shown);
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The restaurant menu designer's business calls: the menu as MenuDesignerControl saves it
+    /// (one category per tab, the items of its panel in order) and reads it back.
+    /// </summary>
+    [Collection("Database")]
+    public class RestaurantJobTests
+    {
+        static readonly Lazy<ILinkedPOS> App = new Lazy<ILinkedPOS>(AppContextTests.NewApplication);
+
+        static VMRestuMenuCategory Category(string menu, string name, params string[] items)
+        {
+            var cat = new VMRestuMenuCategory { MenuCategoryIdPK = 1, MenuCategoryName = name, MenuName = menu, OrderId = 1, IsActive = 1 };
+            for (int j = 0; j < items.Length; j++)
+                cat.MenuItems.Add(new VMRestuMenu { MenuCategoryIdFK = 1, ItemIdFK = items[j], ItemName = items[j], OrderId = j, IsActive = 1 });
+            return cat;
+        }
+
+        static List<string> ItemsOf(ILinkedPOS pos, string menu, out string category)
+        {
+            SortedList<int, VMRestuMenuCategory> cats = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuMenuCategories(menu, ref cats));
+            category = Assert.Single(cats.Values).MenuCategoryName;
+            SortedList<int, VMRestuMenu> items = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuMenuItems(cats.Values[0].MenuCategoryIdPK, ref items));
+            return items.Values.Select(m => m.ItemIdFK).ToList();
+        }
+
+        [Fact]
+        public void AMenuWithTwoItemsIsSavedAndReadBackInOrder()
+        {
+            ILinkedPOS pos = App.Value;
+            string id1 = Guid.NewGuid().ToString(), id2 = Guid.NewGuid().ToString();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateMenu("Lunch", new List<VMRestuMenuCategory> { Category("Lunch", "Mains", id1, id2) }, new List<int> { 1 }));
+
+            Assert.Equal(new[] { id1, id2 }, ItemsOf(pos, "Lunch", out string category));
+            Assert.Equal("Mains", category);
+            List<int> users = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuMenuSecurity("Lunch", ref users));
+            Assert.Equal(new[] { 1 }, users);
+        }
+
+        [Fact]
+        public void SavingAMenuAgainReplacesItWhole()
+        {
+            ILinkedPOS pos = App.Value;
+            string tea = Guid.NewGuid().ToString();
+            pos.SaveUpdateMenu("Dinner", new List<VMRestuMenuCategory> { Category("Dinner", "Starters", Guid.NewGuid().ToString(), Guid.NewGuid().ToString()) }, new List<int> { 1 });
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateMenu("Dinner", new List<VMRestuMenuCategory> { Category("Dinner", "Drinks", tea) }, new List<int> { 1, 2 }));
+
+            Assert.Equal(new[] { tea }, ItemsOf(pos, "Dinner", out string category));
+            Assert.Equal("Drinks", category);
+            List<int> users = null;
+            pos.GetRestuMenuSecurity("Dinner", ref users);
+            Assert.Equal(new[] { 1, 2 }, users);
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ElteRio.Common;
+using ElteRio.LinkedPOS;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The sale at the till: items saved as the Items screen saves them and stocked by the Import
+    /// stock dialog's call, rung up on the sales terminal's own SaleOrderGrid and posted as its Pay
+    /// button posts them, on one new SQLite application signed in as Admin.
+    /// </summary>
+    [Collection("Database")]
+    public class SalesJobTests
+    {
+        static readonly Lazy<ILinkedPOS> App = new Lazy<ILinkedPOS>(InventoryJobTests.SignedInApplication);
+
+        // ItemEditorEx's save, then the stock import; the till finds items in the cache.
+        internal static VMItem StockedItem(ILinkedPOS pos, string name, decimal price, decimal quantity)
+        {
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(new VMItem { Action = enAction.Add, ItemName = name, ItemCode = name, StatusIdFK = 1, SellingPricePerUnit = price, MaximumSellingQuantity = 1000 }));
+            VMItem item = pos.Cache.GetAllSellableItemsAndProductsByCodeAndName(name);
+            item.PurchasedQuantity = quantity;
+            Assert.Equal(enReturnCode.Success, pos.ImportStock(new List<VMItem> { item }, new VMPaymentInfo { PaidToOrReceiptFromId = POSConstants.ACCOUNT_Owners_Capital.AccountIdPK, StartEndOfDayId = "" }));
+            return item;
+        }
+
+        // What the Inventory screen shows.
+        internal static decimal Stock(ILinkedPOS pos, VMItem item)
+        {
+            Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());
+            DataTable stock = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref stock, null, false));
+            return Convert.ToDecimal(stock.Select("ItemName = '" + item.ItemName + "'")[0]["StockAvailable"]);
+        }
+
+        // An item scanned at the till (SaleOrderControl's item lookup) with its quantity.
+        internal static void Scan(SaleOrderGrid grid, VMItem item, decimal quantity)
+        {
+            decimal had = 0, total = 0;
+            Assert.True(grid.AddOrUpdateItem(item, null, quantity, ref had, ref total));
+        }
+
+        // SaleOrderControl.btnPay_Click: the grid's order, a cash tender, the payment mode, the post.
+        internal static enReturnCode Pay(ILinkedPOS pos, VMSaleOrder order, VMAccounts customer, decimal cash)
+        {
+            order.AccountIdFK = customer.AccountIdPK;
+            order.PaidSettled = order.TotalOfRcvdInstruments = cash;
+            order.UnpaidUnsettled = order.GrandTotal - cash;
+            order.PaymentInfoList.Add(new VMPaymentInfo { PaidToOrReceiptFromId = customer.AccountIdPK, DueAmount = order.GrandTotal, PaymentMode = (int)enPaymentMode.Cash, SettledAmount = cash, ReceivedAmount = cash });
+            order.PaymentModeIdFK = cash < order.GrandTotal ? 7 : (int)enPaymentMode.Cash;
+            order.PaymentModeName = pos.Cache.PaymentTypes[order.PaymentModeIdFK].PaymentModeName;
+            return pos.PostRetailSaleOrder(order, null);
+        }
+
+        [Fact]
+        public void ASaleRungUpAndPaidInCashIsListedAndTakesItsItemsFromStock()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem pen = StockedItem(pos, "Pen", 2, 10), ink = StockedItem(pos, "Ink", 5, 4);
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            Scan(grid, pen, 1);
+            Scan(grid, ink, 1);
+            Scan(grid, pen, 2); // the quantity dialog raising the pen to 3 adds the difference
+            grid.FinalizeSaleOrder();
+            Assert.Equal(2, grid.SaleOrder.SoldItems.Count);
+            Assert.Equal(11m, grid.SaleOrder.GrandTotal);
+            Assert.Equal(enReturnCode.Success, Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, 11));
+
+            // What the Sales screen (SaleOrdersListControl) lists.
+            DataTable sales = null;
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetRetailSaleOrdersList(pos.CurrentUser.Offices, null, 1, 100, false, ref pages, ref sales));
+            Assert.Equal(11m, Convert.ToDecimal(sales.Select("InvoiceNumber = '" + grid.SaleOrder.InvoiceNumber + "'")[0]["GrandTotal"]));
+            Assert.Equal(7m, Stock(pos, pen));
+            Assert.Equal(3m, Stock(pos, ink));
+        }
+
+        [Fact]
+        public void APartPaidSaleLeavesTheRestOwingOnTheCustomersAccount()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem mug = StockedItem(pos, "Mug", 8, 5);
+            var ann = new VMAccounts { Action = enAction.Add, AccountNumber = "C1", AccountName = "Ann", Mobile = "555", AccountStatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCustomer(ann, pos.CurrentUser.Offices, false));
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx(), Customer = ann };
+            Scan(grid, mug, 2);
+            grid.FinalizeSaleOrder();
+            Assert.Equal(enReturnCode.Success, Pay(pos, grid.SaleOrder, ann, 10));
+
+            // The ledger: Ann owes 16 - 10, the cash drawer took 10.
+            var ledger = new List<VMLedgerGeneral>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetLedgerGeneralEntriesList(new[] { ann.AccountIdPK, POSConstants.ACCOUNT_Cash.AccountIdPK }, pos.CurrentUser.Offices, ref ledger, null, 1, 1000, ref pages));
+            ledger = ledger.FindAll(e => e.LedgerGeneralSourceSourceIdFK == grid.SaleOrder.SaleOrderIdPK);
+            Assert.Equal(6m, ledger.Where(e => e.AccountIdFK == ann.AccountIdPK).Sum(e => e.Debit - e.Credit));
+            Assert.Equal(10m, ledger.Where(e => e.AccountIdFK == POSConstants.ACCOUNT_Cash.AccountIdPK).Sum(e => e.Debit - e.Credit));
+        }
+
+        [Fact]
+        public void ASaleOfMoreThanIsInStockIsRefusedWithItsCodeAndTakesNothing()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem cap = StockedItem(pos, "Cap", 3, 2);
+            var order = new VMSaleOrder();
+            order.SoldItems.Add(new VMSaleOrderItemSold { Item = cap, ItemIdFK = cap.ItemIdPK, ItemName = cap.ItemName, EditedPricePerUnit = 3, QuantitySold = 5 });
+            Assert.Equal(enReturnCode.Success, pos.FinalizeSaleOrder(order));
+            Assert.Equal(enReturnCode.Inv_ItemStock_InsuffecientStock, Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, 15));
+            Assert.Equal(2m, Stock(pos, cap));
+        }
+    }
+}
