@@ -494,7 +494,16 @@ namespace ElteRio.Windows
             txtValue.SelectionLength = txtValue.Text.Length;
         }
 
+        // Under Mono a fixed-height table row sets the height back, which would raise
+        // OnSizeChanged again without end: one adjustment at a time.
+        private bool m_AdjustingSize;
         private void AdjustSize()
+        {
+            if (m_AdjustingSize) return;
+            m_AdjustingSize = true;
+            try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+        }
+        private void AdjustSizeOnce()
         {
             // Row 0 follows the caption's preferred height instead of the 13 px set in
             // InitializeComponent.
