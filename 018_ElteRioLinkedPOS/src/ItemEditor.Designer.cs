@@ -406,7 +406,7 @@ namespace ElteRio.LinkedPOS
             fldItemCode._LabelText = "ITEM_CODE";
             fldItemCode._Mandatory = false;
             fldItemCode._NotAllowedCahracters = "";
-            fldItemCode._ReadOnly = true;
+            fldItemCode._ReadOnly = false;
             fldItemCode._Value = "";
             fldItemCode._ValueForeColor = SystemColors.ControlText;
             fldItemCode._ValueMaxLength = 100;
