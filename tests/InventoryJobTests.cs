@@ -72,6 +72,12 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewDatabaseListsTheCountriesTheSupplierAndCustomerEditorsRequire()
+        {
+            Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
+        }
+
+        [Fact]
         public void AnItemOrASupplierWithoutANameIsRefusedWithItsCode()
         {
             ILinkedPOS pos = App.Value;

@@ -199,6 +199,19 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new LSTPaymentModes { PaymentModeIdPK = id, PaymentModeTextId = paymentModes[id].Replace(" ", "").ToUpper(), PaymentModeName = paymentModes[id] }));
             }
 
+            // The country list the address pickers read (LSTCountry): each region the framework
+            // knows, by its two-letter ISO code, named by the installed country text where one stands.
+            HashSet<string> countryIds = new HashSet<string>();
+            foreach (System.Globalization.CultureInfo culture in System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.SpecificCultures))
+            {
+                System.Globalization.RegionInfo region2 = new System.Globalization.RegionInfo(culture.Name);
+                string textId = region2.EnglishName.ToUpper().Replace(' ', '_');
+                if (region2.TwoLetterISORegionName.Length == 2 && char.IsLetter(region2.TwoLetterISORegionName[0]) && countryIds.Add(region2.TwoLetterISORegionName))
+                {
+                    rows.Add(new EntityAdd(new LSTCountry { CountryISOPK = region2.TwoLetterISORegionName, CountryTextId = textId.Length > 50 ? textId.Substring(0, 50) : textId, CountryName = english.ContainsKey(textId) ? english[textId] : region2.EnglishName, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+                }
+            }
+
             // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
             // GetNextCounter advances only a row that stands, so invoices would all be number 0.
             for (int counter = 1; counter <= 20; counter++)
