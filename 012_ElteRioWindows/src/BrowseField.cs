@@ -377,7 +377,16 @@ namespace ElteRio.Windows
         /// text box, the height is 13 + 20 + 2 = 35. The browse column becomes 20 + 20 / 100 * 35 =
         /// 27 pixels, so the button stays slightly wider than it is tall.
         /// </summary>
+        // Under Mono a fixed-height table row sets the height back, which would raise
+        // OnSizeChanged again without end: one adjustment at a time.
+        private bool m_AdjustingSize;
         private void AdjustSize()
+        {
+            if (m_AdjustingSize) return;
+            m_AdjustingSize = true;
+            try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+        }
+        private void AdjustSizeOnce()
         {
             this.tblMain.RowStyles[0].Height = this.lblCaption.PreferredHeight;
 

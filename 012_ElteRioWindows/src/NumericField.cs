@@ -328,7 +328,16 @@ namespace ElteRio.Windows
 
 		const int INFLATED_HEIGHT = 2;
 
+		// Under Mono a fixed-height table row sets the height back, which would raise
+		// OnSizeChanged again without end: one adjustment at a time.
+		private bool m_AdjustingSize;
 		private void AdjustSize()
+		{
+			if (m_AdjustingSize) return;
+			m_AdjustingSize = true;
+			try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+		}
+		private void AdjustSizeOnce()
 		{
 			// Keeps the caption row as tall as the caption itself, so a longer or translated
 			// caption is not clipped.

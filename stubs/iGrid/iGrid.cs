@@ -1237,6 +1237,7 @@ namespace TenTec.Windows.iGridLib
 
         void PaintHeaderCell(Graphics g, iGCol c, int row, iGHdrData d, Rectangle r)
         {
+            if (r.Width <= 0 || r.Height <= 0) return; // a column of no width shows nothing
             if ((d.CustomDrawFlags & iGCustomDrawFlags.Background) != 0 && CustomDrawColHdrBackground != null)
                 CustomDrawColHdrBackground(this, new iGCustomDrawColHdrEventArgs(g, r, row, c.Index));
             else
