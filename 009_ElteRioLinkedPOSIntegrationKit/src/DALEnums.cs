@@ -225,7 +225,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		PARENT_ITEM = 123,
 		ProductForSale = 124,
 		SELLABLE_ITEM = 125,
-		SellableItem = 126,
+		SellableItem = ITEM,
 		SERVICE = 127,
 		Service = 128,
 		Services = 129,
