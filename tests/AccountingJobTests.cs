@@ -92,5 +92,19 @@ namespace Tests
             Assert.Contains(Ledger(pos, POSConstants.ACCOUNT_Cash.AccountIdPK, day.StartEndOfDayId), e => e.Credit == 5m);
             Assert.Equal(-5m, History(pos, day.StartEndOfDayId).CashDifference);
         }
+
+        [Fact]
+        public void RentPaidFromTheOfferedExpensesShowsInTheIncomeStatement()
+        {
+            ILinkedPOS pos = App.Value;
+            // A new database holds the chart of accounts; its expense accounts are offered for payment.
+            Assert.Contains(pos.Cache.ExpenseTypes, a => a.AccountIdPK == POSConstants.ACCOUNT_Rent.AccountIdPK);
+            Assert.Equal(enReturnCode.OK, pos.SaveUpdateExpense(new VMLedgerGeneral { LedgerIdPK = Guid.NewGuid().ToString(), AccountIdFK = POSConstants.ACCOUNT_Rent.AccountIdPK, EntryDescription = "Rent", Debit = 40, PaymentMode = (int)enPaymentMode.Cash,
+                CreatedBy = pos.CurrentUser.UserId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk }));
+            VMFinancialStatements fs = null;
+            Assert.Equal(enReturnCode.OK, pos.PrepareFinancialStatements(DateTime.Today, DateTime.Now, DateTime.Today.AddYears(-1), DateTime.Today.AddDays(-1), ref fs));
+            Assert.Equal(40m, fs.CurrentPeriod.IncomeStatement.Rent);
+            Assert.Equal(40m, fs.IncomeStatement.Rent);
+        }
     }
 }

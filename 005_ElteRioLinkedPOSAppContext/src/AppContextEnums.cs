@@ -128,7 +128,7 @@ namespace ElteRio.LinkedPOS.AppContext
     public enum ItemStockReturnStatus { Returned = 1 }
 
     /// <summary>Accounting sub head of the sales bank account.</summary>
-    public enum enSubHead { SalesBank = 1 }
+    public enum enSubHead { SalesBank = 2 }
 
     /// <summary>Office ids.</summary>
     public enum enCountries { Spain = 1 }

@@ -61,7 +61,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         AccountNumber = string.Format("E{0}", currentCounter.ToString().PadLeft(8, '0')),
                         AccountCode = string.Format("5000.1000.2000.{0}", maxExpenseCode.ToString()),
                         AccountName = _AccountTitle,
-                        SubHeadIdFK = 502,
+                        SubHeadIdFK = POSConstants.ACCOUNT_SUB_HEAD_Other_Expenses.SubHeadIdPK,
                         OfficeIdFK = CurrentUser.CurrentOffice,
                         CountryISOFK = ((CProfile)CLicenseInfo.INSTANCE).CountryISO,
                         AccountStatusIdFK = 1,

@@ -206,6 +206,29 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new Counters { COL1 = counter, COL2 = 0 }));
             }
 
+            // The chart of accounts: the main heads, sub heads and accounts POSConstants names, in
+            // the sub heads and under the codes their constructors give them. Posting names these
+            // accounts by id, and the financial statements find them by code and sub head.
+            foreach (FieldInfo field in typeof(POSConstants).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                object value = field.GetValue(null);
+                if (value is VMAccountingMainHead mainHead)
+                {
+                    rows.Add(new EntityAdd(new AccountingMainHeads { MainHeadIdPK = mainHead.MainHeadIdPK, MainHeadCode = mainHead.MainHeadCode, MainHeadTextId = mainHead.MainHeadTextId, MainHeadName = mainHead.MainHeadName }));
+                }
+                else if (value is VMAccountingSubHead subHead)
+                {
+                    rows.Add(new EntityAdd(new AccountingSubHeads { SubHeadIdPK = subHead.SubHeadIdPK, SubHeadCode = subHead.SubHeadCode, SubHeadTextId = subHead.SubHeadTextId, SubHeadName = subHead.SubHeadName, MainHeadIdFK = subHead.MainHeadIdFK }));
+                }
+                else if (value is VMAccounts account)
+                {
+                    rows.Add(new EntityAdd(new Accounts { AccountIdPK = account.AccountIdPK, AccountTypeIdFK = 0, RegistrationNumber = long.Parse(account.AccountCode.Substring(account.AccountCode.LastIndexOf('.') + 1)), AccountCode = account.AccountCode,
+                        AccountTextId = account.AccountTextId, AccountName = account.AccountName, SubHeadIdFK = account.SubHeadIdFK, MainHeadIdFK = account.MainHeadIdFK, OfficeIdFK = POSConstants.DefaultOffice.OfficeIdPK,
+                        AccountStatusIdFK = account.AccountStatusIdFK, GenderIdFK = (int)enGender.Neutral, OpeningCR = 0.0M, OpeningDR = 0.0M, Comments = account.AccountName, EffectsBalanceSheet = account.EffectsBalanceSheet,
+                        Visible = account.Visible, Editable = account.Editable, CreatedDate = now, RowVersion = 1 }));
+                }
+            }
+
             int active = (int)enAccountStatus.ACTIVE;
             IntegrationKit.Organizations org = POSConstants.DefaultOrganization;
             rows.Add(new EntityAdd(new Organizations { OrgIdPK = org.OrgIdPK, OrgLongNameTextId = org.OrgLongNameTextId, OrgLongName = org.OrgLongNameTextId, OrgShortNameTextId = org.OrgShortNameTextId, OrgShortName = org.OrgShortNameTextId, OrgRegnNum = org.OrgRegnNum, StatusIdFK = active, CreatedDate = now }));

@@ -43,8 +43,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public VMAccountingSubHead(int _SubHeadIdPK, string _SubHeadName, bool _Translated, string _MainHeadCode)
         {
             SubHeadIdPK = _SubHeadIdPK;
+            SubHeadCode = _MainHeadCode + _SubHeadIdPK.ToString("00");
             SubHeadTextId = _SubHeadName;
             SubHeadName = _SubHeadName;
+            // Main heads 1 to 6 are ASSETS, LIABILITIES, OWNERS EQUITY, REVENUES, EXPENSES, COGS.
+            MainHeadIdFK = "ALOREC".IndexOf(_MainHeadCode) + 1;
         }
     }
 }

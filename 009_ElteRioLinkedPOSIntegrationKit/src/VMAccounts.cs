@@ -202,7 +202,33 @@ namespace ElteRio.LinkedPOS.IntegrationKit
             AccountTextId = _AccountName;
             AccountName = _AccountName;
             Editable = (byte)(_Editable ? 1 : 0);
+            // Its sub head and code follow the id ranges POSConstants groups the accounts in; the
+            // code is its group's code and the id, e.g. Sales Tax Payable 2000.1000.3000.3000.000000000038.
+            var range = Array.Find(ChartRanges, r => _AccountIdPK <= r.LastId);
+            SubHeadIdFK = range.SubHead;
+            MainHeadIdFK = range.SubHead < 20 ? 1 : range.SubHead < 40 ? 2 : range.SubHead < 60 ? 3 : range.SubHead < 70 ? 4 : range.SubHead < 99 ? 5 : 6;
+            AccountCode = range.Code + "." + _AccountIdPK.ToString("000000000000");
+            Visible = 1;
+            AccountStatusIdFK = 1;
         }
+
+        /// <summary>
+        /// The program's own accounts by id: up to LastId they sit under SubHead, and their codes
+        /// start with Code, the groups the accounts the program adds itself are coded under
+        /// (customers 1000.1000.2000.1000, sales taxes 2000.1000.3000.3000, expenses 5000.*).
+        /// </summary>
+        private static readonly (int LastId, int SubHead, string Code)[] ChartRanges = {
+            (1, 1, "1000.1000.0000.0000"), (10, 2, "1000.1000.1000.1000"), (13, 3, "1000.1000.2000.1000"), (15, 4, "1000.1000.3000.1000"),
+            (16, 6, "1000.1000.4000.1000"), (18, 5, "1000.1000.5000.1000"), (21, 10, "1000.2000.0000.0000"), (22, 11, "1000.2000.1000.1000"),
+            (23, 12, "1000.2000.2000.1000"), (24, 13, "1000.2000.3000.1000"), (28, 14, "1000.2000.4000.1000"), (29, 15, "1000.2000.5000.1000"),
+            (30, 6, "1000.1000.4000.1000"), (31, 20, "2000.1000.0000.0000"), (35, 21, "2000.1000.1000.1000"), (36, 24, "2000.1000.4000.1000"),
+            (37, 23, "2000.1000.3000.1000"), (38, 23, "2000.1000.3000.3000"), (41, 30, "2000.2000.0000.0000"), (42, 31, "2000.2000.1000.1000"),
+            (43, 32, "2000.2000.2000.1000"), (47, 23, "2000.1000.3000.2000"), (52, 21, "2000.1000.1000.2000"), (58, 40, "3000.1000.1000.1000"),
+            (60, 41, "3000.1000.2000.1000"), (61, 42, "3000.1000.3000.1000"), (62, 43, "3000.1000.4000.1000"), (64, 60, "4000.1000.1000.1000"),
+            (69, 61, "4000.1000.2000.1000"), (70, 62, "4000.1000.3000.1000"), (79, 63, "4000.2000.1000.1000"), (80, 70, "5000.1000.0000.0000"),
+            (91, 71, "5000.1000.1000.1000"), (105, 72, "5000.1000.2000.1000"), (116, 73, "5000.2000.1000.1000"), (121, 74, "5000.2000.2000.1000"),
+            (140, 99, "6000.1000.1000.1000"),
+        };
 
         public override string ToString()
         {
