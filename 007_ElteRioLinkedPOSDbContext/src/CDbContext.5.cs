@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     if (_MainHeadIdFK > -1)
                     {
-                        _AccountingSubHeadsList = _DbClient.QueryListEx<AccountingSubHeads>(new { _MainHeadIdFK });
+                        _AccountingSubHeadsList = _DbClient.QueryListEx<AccountingSubHeads>(new { MainHeadIdFK = _MainHeadIdFK });
                     }
                     else
                     {

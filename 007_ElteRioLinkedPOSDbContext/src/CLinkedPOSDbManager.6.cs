@@ -64,8 +64,8 @@ namespace ElteRio.LinkedPOS.DbContext
             // The tax type texts pass a literal 6 as EntrySourceId instead of
             // enLanguageSource.System. Rows with different source ids may be treated differently
             // by code that filters on EntrySourceId.
-            LangTextCommands[EN].Add(new EntityAdd(new LSTLanguageText(EN) { TextId = enTaxType.FIXED.ToString().ToUpper(), LangText = "Fixed", EntrySourceId = 6 }));
-            LangTextCommands[UR].Add(new EntityAdd(new LSTLanguageText(UR) { TextId = enTaxType.FIXED.ToString().ToUpper(), LangText = "مقررہ/فکسڈ", EntrySourceId = 6 }));
+            LangTextCommands[EN].Add(new EntityAdd(new LSTLanguageText(EN) { TextId = nameof(enTaxType.FIXED), LangText = "Fixed", EntrySourceId = 6 }));
+            LangTextCommands[UR].Add(new EntityAdd(new LSTLanguageText(UR) { TextId = nameof(enTaxType.FIXED), LangText = "مقررہ/فکسڈ", EntrySourceId = 6 }));
             LangTextCommands[EN].Add(new EntityAdd(new LSTLanguageText(EN) { TextId = enTaxType.PERCENT.ToString().ToUpper(), LangText = "Percent", EntrySourceId = 6 }));
             LangTextCommands[UR].Add(new EntityAdd(new LSTLanguageText(UR) { TextId = enTaxType.PERCENT.ToString().ToUpper(), LangText = "فیصد", EntrySourceId = 6 }));
             // Return-code ids are the enum names, so the code that shows a result message must

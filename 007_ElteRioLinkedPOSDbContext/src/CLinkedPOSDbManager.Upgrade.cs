@@ -263,6 +263,9 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 rows.Add(new EntityAdd(new UserRolePermissons { RoleIdFK = role.RoleIdPK, PermissionIdFK = permission }));
             }
+            // The screens ask for any of code 0 (PermissionType.SYSTEM_ADMINISTRATOR) and their own
+            // PermissionType code; the list above counts from 1, so the administrator gets code 0.
+            rows.Add(new EntityAdd(new UserRolePermissons { RoleIdFK = role.RoleIdPK, PermissionIdFK = PermissionType.SYSTEM_ADMINISTRATOR }));
 
             // The default user is active so that AuthenticateUser accepts it; it has no password
             // until one is set.

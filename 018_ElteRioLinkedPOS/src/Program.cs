@@ -42,6 +42,9 @@ namespace ElteRio.LinkedPOS
 
             if (CUserAuth.SignIn())
             {
+                // The stored options (first-run step done, start/end of day, currency...) the
+                // screens read from CRuntimeSettings.
+                ElteRio.LinkedPOS.AppContext.AppContextExtensionMethods.LoadRuntimeSettings();
                 Application.Run(new AppMainWindowEx());
             }
         }
