@@ -199,7 +199,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		DepositItem = DEPOSIT_ITEM,
 		_All = ALL,
 		All = ALL,
-		Any = 100,
+		Any = ALL,
 		BaseItem = 101,
 		Both = 102,
 		Combo = 103,
@@ -236,7 +236,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		TaxationOnly = 134,
 		TranasctionOnly = 135,
 		weighingscaleitems = 136,
-		x_RESTURANT_MENU_ITEM_TYPES = 137,
+		x_RESTURANT_MENU_ITEM_TYPES = ALL,
 	}
 	
 	public enum enLaybyStatus
