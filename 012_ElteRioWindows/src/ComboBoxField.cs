@@ -445,7 +445,16 @@ namespace ElteRio.Windows
             ActiveControl = cboValue;
         }
 
+        // Under Mono a fixed-height table row sets the height back, which would raise
+        // OnSizeChanged again without end: one adjustment at a time.
+        private bool m_AdjustingSize;
         private void AdjustSize()
+        {
+            if (m_AdjustingSize) return;
+            m_AdjustingSize = true;
+            try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+        }
+        private void AdjustSizeOnce()
         {
             // The first row tracks the caption's preferred height rather than the designer's 13,
             // so a larger font is not clipped.
