@@ -27,12 +27,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         /// <summary>
         /// The texts given are in _Language.
         /// </summary>
-        public VMRestuDepartments(int _RestuDepartmentIdPK, string _RestuDepartmentTextId, string _RestuDepartmentName, string _RestuDepartmentSettings, VMLSTLanguages _Language)
+        public VMRestuDepartments(int _RestuDepartmentIdPK, string _SystemName, string _RestuDepartmentTextId, string _RestuDepartmentName, VMLSTLanguages _Language)
         {
             RestuDepartmentIdPK = _RestuDepartmentIdPK;
             RestuDepartmentTextId = _RestuDepartmentTextId;
             RestuDepartmentName = _RestuDepartmentName;
-            RestuDepartmentSettings = _RestuDepartmentSettings;
             LangTextList = new System.Collections.Generic.List<VMLSTLanguageText> { new VMLSTLanguageText(_Language.LanguageISO2) { TextId = _RestuDepartmentTextId, LangText = _RestuDepartmentName } };
         }
 

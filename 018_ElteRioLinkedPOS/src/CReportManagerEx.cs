@@ -217,7 +217,7 @@ namespace ElteRio.LinkedPOS
 
         static Dictionary<int, VMRestuDepartments> m_RestuDepartmentsMap = null;
         static Dictionary<string, VMRestuDepartments> m_RestuDepartmentItemsMap = null;
-        static Dictionary<string, CRestuDepartmentPrinterSettings> m_RestuDepartmentPrinterSettings = null;
+        static Dictionary<string, CRestuDepartmentPrinterSettings> m_RestuDepartmentPrinterSettings = new Dictionary<string, CRestuDepartmentPrinterSettings>();
 
         //Provides read-only access to the RetailDepartmentsMap.
         //Maps a department Id to a department.
