@@ -106,5 +106,15 @@ namespace Tests
             Assert.Equal(40m, fs.CurrentPeriod.IncomeStatement.Rent);
             Assert.Equal(40m, fs.IncomeStatement.Rent);
         }
+
+        [Fact]
+        public void SuppliersBesideTheChartsPayablesAccountsAreRefusedOnlyForARepeatedNumber()
+        {
+            ILinkedPOS pos = App.Value;
+            // The duplicate check looks for the number among the payables, not for any payables account.
+            foreach (string number in new[] { "S-A", "S-B" })
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = number, AccountName = "Supplier " + number, Phone = "555", AccountStatusIdFK = 1 }, pos.CurrentUser.Offices));
+            Assert.Equal(enReturnCode.Supplier_acc_number_duplicate, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = "S-A", AccountName = "Again", Phone = "555", AccountStatusIdFK = 1 }, pos.CurrentUser.Offices));
+        }
     }
 }

@@ -80,11 +80,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 Accounts l_objAccount = new Accounts { Email = _SupplierAccount.Email, AccountNumber = _SupplierAccount.AccountNumber, SubHeadIdFK = POSConstants.ACCOUNT_SUB_HEAD_Payables.SubHeadIdPK };
                 // These duplicate checks run once, before the office loop. They use only the
                 // submitted email and number, so they do not vary per office.
-                if (!String.IsNullOrEmpty(_SupplierAccount.Email) && m_DbContext.Exists(l_objAccount, enLogicalOperators.OR, "Email", "SubHeadIdFK"))
+                if (!String.IsNullOrEmpty(_SupplierAccount.Email) && m_DbContext.Exists(l_objAccount, enLogicalOperators.AND, "Email", "SubHeadIdFK"))
                 {
                     return l_enReturnCode = enReturnCode.Supplier_acc_email_already_exists;
                 }
-                if (m_DbContext.Exists(l_objAccount, enLogicalOperators.OR, "AccountNumber", "SubHeadIdFK"))
+                if (m_DbContext.Exists(l_objAccount, enLogicalOperators.AND, "AccountNumber", "SubHeadIdFK"))
                 {
                     return l_enReturnCode = enReturnCode.Supplier_acc_number_duplicate;
                 }
@@ -183,11 +183,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 Accounts l_ObjAccount = new Accounts { AccountIdPK = _SupplierAccount.AccountIdPK, Email = _SupplierAccount.Email, AccountNumber = _SupplierAccount.AccountNumber, SubHeadIdFK = POSConstants.ACCOUNT_SUB_HEAD_Payables.SubHeadIdPK };
                 // The id name passed after the field list is AccountIdPK, so the record being
                 // edited can take part in the match on its own id.
-                if (!String.IsNullOrWhiteSpace(l_ObjAccount.Email) && m_DbContext.Exists(l_ObjAccount, enLogicalOperators.OR, new string[] { "Email", "SubHeadIdFK" }, new string[] { "AccountIdPK" }))
+                if (!String.IsNullOrWhiteSpace(l_ObjAccount.Email) && m_DbContext.Exists(l_ObjAccount, enLogicalOperators.AND, new string[] { "Email", "SubHeadIdFK" }, new string[] { "AccountIdPK" }))
                 {
                     return l_enReturnCode = enReturnCode.Supplier_acc_email_already_exists;
                 }
-                if (m_DbContext.Exists(l_ObjAccount, enLogicalOperators.OR, new string[] { "AccountNumber", "SubHeadIdFK" }, new string[] { "AccountIdPK" }))
+                if (m_DbContext.Exists(l_ObjAccount, enLogicalOperators.AND, new string[] { "AccountNumber", "SubHeadIdFK" }, new string[] { "AccountIdPK" }))
                 {
                     return l_enReturnCode = enReturnCode.Supplier_acc_number_duplicate;
                 }
@@ -321,14 +321,14 @@ namespace ElteRio.LinkedPOS.AppContext
                     // The number was just generated, so this catches a clash with an existing
                     // supplier number. The loop then stops, and the error code prevents the save
                     // at line 382.
-                    if (!string.IsNullOrWhiteSpace(_SupplierAccount.AccountNumber) && m_DbContext.Exists(l_objAccount, enLogicalOperators.OR, "AccountNumber", "SubHeadIdFK"))
+                    if (!string.IsNullOrWhiteSpace(_SupplierAccount.AccountNumber) && m_DbContext.Exists(l_objAccount, enLogicalOperators.AND, "AccountNumber", "SubHeadIdFK"))
                     {
                         l_enReturnCode = enReturnCode.UNIQUE_KEY_VIOLATION;
                         break;
                     }
                     else
                     {
-                        if (m_DbContext.Exists(l_objAccount, enLogicalOperators.OR, "AccountIdPK", "SubHeadIdFK"))
+                        if (m_DbContext.Exists(l_objAccount, enLogicalOperators.AND, "AccountIdPK", "SubHeadIdFK"))
                         {
                             l_enReturnCode = enReturnCode.UNIQUE_KEY_VIOLATION;
                             break;
@@ -409,7 +409,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // Uniqueness is checked only when a stored record exists and the submitted
                     // number differs from the stored one. An unchanged number is never treated as
                     // a clash with itself.
-                    if (l_objAccountExisting != null && l_objAccount.AccountNumber != null && l_objAccountExisting.AccountNumber != l_objAccount.AccountNumber && m_DbContext.Exists(l_objAccount, enLogicalOperators.OR, "AccountNumber", "SubHeadIdFK"))
+                    if (l_objAccountExisting != null && l_objAccount.AccountNumber != null && l_objAccountExisting.AccountNumber != l_objAccount.AccountNumber && m_DbContext.Exists(l_objAccount, enLogicalOperators.AND, "AccountNumber", "SubHeadIdFK"))
                     {
                         l_enReturnCode = enReturnCode.UNIQUE_KEY_VIOLATION;
                         break;
