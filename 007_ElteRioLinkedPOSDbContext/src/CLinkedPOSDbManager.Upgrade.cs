@@ -229,6 +229,10 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
             }
 
+            // The base currency the runtime settings start with, so the accounting options have one
+            // to offer and save.
+            rows.Add(new EntityAdd(new LSTCurrency { CurrencyISOPK = CRuntimeSettings.CurrencyISOCode, CurrencyTextId = CRuntimeSettings.CurrencyISOCode, CurrencyName = CRuntimeSettings.CurrencyName, CurrencySymbol = CRuntimeSettings.CurrencySymbol, StatusIdFK = (int)enAccountStatus.ACTIVE, DisplayOrder = 1 }));
+
             int active = (int)enAccountStatus.ACTIVE;
             IntegrationKit.Organizations org = POSConstants.DefaultOrganization;
             rows.Add(new EntityAdd(new Organizations { OrgIdPK = org.OrgIdPK, OrgLongNameTextId = org.OrgLongNameTextId, OrgLongName = org.OrgLongNameTextId, OrgShortNameTextId = org.OrgShortNameTextId, OrgShortName = org.OrgShortNameTextId, OrgRegnNum = org.OrgRegnNum, StatusIdFK = active, CreatedDate = now }));

@@ -180,11 +180,13 @@ namespace ElteRio.Common
         Original = Unknown,
         View = Unknown,
         VIEW = Unknown,
-        AddAfterDelete = 4,
+        // DbEntityList hands an action to the database client as its enDbObjectState, where 4
+        // is InsertOrUpdate.
+        InsertOrUpdate = 4,
         Completed = 5,
         Custom = 6,
         IncludeIfNoUpdate = 7,
-        InsertOrUpdate = 8,
+        AddAfterDelete = 8,
         RegisterNewUserWithOrganization = 9,
         Unknown = 3
     }
