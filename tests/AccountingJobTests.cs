@@ -116,5 +116,19 @@ namespace Tests
                 Assert.Equal(enReturnCode.Success, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = number, AccountName = "Supplier " + number, Phone = "555", AccountStatusIdFK = 1 }, pos.CurrentUser.Offices));
             Assert.Equal(enReturnCode.Supplier_acc_number_duplicate, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = "S-A", AccountName = "Again", Phone = "555", AccountStatusIdFK = 1 }, pos.CurrentUser.Offices));
         }
+
+        [Fact]
+        public void TheAccountingOptionsOfferTheBaseCurrencyAndAreSavedAsAList()
+        {
+            ILinkedPOS pos = App.Value;
+            var currencies = new List<VMLSTCurrency>();
+            pos.GetCurrencyList(ref currencies, null);
+            Assert.Contains(currencies, c => c.CurrencyISOPK == CRuntimeSettings.CurrencyISOCode);
+            var options = new List<VMSettings> { new VMSettings { SettingName = "EnableLaybySales", SettingValue = "True" } };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSetting(options, pos.CurrentUser.Offices));
+            VMSettings saved = null;
+            pos.GetSettings("EnableLaybySales", ref saved);
+            Assert.Equal("True", saved.SettingValue);
+        }
     }
 }
