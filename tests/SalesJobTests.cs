@@ -114,5 +114,13 @@ namespace Tests
             Assert.Equal(enReturnCode.Inv_ItemStock_InsuffecientStock, Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, 15));
             Assert.Equal(2m, Stock(pos, cap));
         }
+
+        // The till's item buttons (SaleOrderGrid_Load) read the items by department.
+        [Fact]
+        public void TheTillReadsItsItemsByDepartment()
+        {
+            List<VMItemDepartmentItem> items = null;
+            Assert.Equal(enReturnCode.Success, App.Value.GetItemDepartmentItems(ref items, null));
+        }
     }
 }

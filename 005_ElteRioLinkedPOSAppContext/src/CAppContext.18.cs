@@ -283,7 +283,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 ref _RetailDepartmentItemsList,
                                 "SELECT ItemIdPK, DepartmentIdFK " +
                                 "FROM Items " +
-                                "WHERE DepartmentIdFK IS NOT NULL AND DepartmentIdFK>=0");
+                                "WHERE DepartmentIdFK IS NOT NULL AND DepartmentIdFK>=0", null);
             }
             catch (Exception exp)
             {
