@@ -427,7 +427,7 @@ namespace ElteRio.LinkedPOS.AppContext
             m_DbContext.GetList(ref activeUsers,
                                 new
                                 {
-                                    StatusIdFK = (int)enStatus.Active
+                                    UserStatusIdFK = (int)enStatus.Active
                                 });
 
             if (activeUsers?.Count > 0)
