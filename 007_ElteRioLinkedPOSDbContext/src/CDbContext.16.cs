@@ -7,6 +7,8 @@ namespace ElteRio.LinkedPOS.DbContext
 {
     public partial class CDbContext : ElteRio.Common.CDisposable
     {
+        private static readonly object m_PrimaryDbSettingsLock = new object();
+
         /// <summary>
         /// returns DB connection settings
         /// </summary>
@@ -18,7 +20,11 @@ namespace ElteRio.LinkedPOS.DbContext
                 // path with ".json" appended where CAppConfig saves the connection, so settings
                 // saved from the connection dialog apply at once. Without the file the settings
                 // read last stay in use.
-                dynamic cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
+                // One reader at a time: the file is opened without sharing, and the sales terminal
+                // reads it from a background task while its window loads.
+                dynamic cfg;
+                lock (m_PrimaryDbSettingsLock)
+                    cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
                 if (cfg != null)
                 {
                     m_PrimaryDbSettings = new CDbSettings
