@@ -17,7 +17,7 @@ namespace ElteRio.LinkedPOS
     {
         #region Class Level Variables
         static ICountry m_Country = null;
-        static Dictionary<string, string> m_LicenseEx;
+        static Dictionary<string, string> m_LicenseEx = new Dictionary<string, string>();
         #endregion
         #region Properties
         //Provides a convenient and fast access to the current country
