@@ -122,5 +122,22 @@ namespace Tests
             List<VMItemDepartmentItem> items = null;
             Assert.Equal(enReturnCode.Success, App.Value.GetItemDepartmentItems(ref items, null));
         }
+
+        // Sale order details (GetSaleOrderById) bring back the delivery row posted with the order.
+        [Fact]
+        public void ASaleForDeliveryComesBackWithItsDeliveryDetails()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem tea = StockedItem(pos, "Tea", 3, 5);
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            Scan(grid, tea, 1);
+            grid.FinalizeSaleOrder();
+            grid.SaleOrder.OrderDeliveryDetails = new VMOrderDeliveryDetails { OrderDeliveryIdPK = Guid.NewGuid().ToString(), OrderDeliveryAddressIdFK = "A1", Comments = "Door 2",
+                CreatedByFullName = "Admin", ModifiedByFullName = "Admin", CreatedAtDateTime = DateTime.Now, ModifiedAtDateTime = DateTime.Now }; // as DeliveryDetailsDialog fills it
+            Assert.Equal(enReturnCode.Success, Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, 3));
+            VMSaleOrder back = null;
+            Assert.Equal(enReturnCode.Success, pos.GetSaleOrderById(ref back, grid.SaleOrder.SaleOrderIdPK));
+            Assert.Equal("Door 2", back.OrderDeliveryDetails?.Comments);
+        }
     }
 }

@@ -89,7 +89,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // query succeeds. If it fails, the caller gets the item error code and an
                     // order that has its header but no items, delivery or payments.
                     OrderDeliveryDetails orderDeliveryDetails = null;
-                    m_DbContext.GetFirstOrDefault(ref orderDeliveryDetails, new { SaleOrderIdFK = _SaleOrder.SaleOrderIdPK });
+                    m_DbContext.GetFirstOrDefault(ref orderDeliveryDetails, new { OrderIdFK = _SaleOrder.SaleOrderIdPK });
                     if (orderDeliveryDetails != null)
                     {
                         _SaleOrder.OrderDeliveryDetails = CValueIjector.InjectFrom<VMOrderDeliveryDetails>(new VMOrderDeliveryDetails(), orderDeliveryDetails);
@@ -223,7 +223,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
 
                     OrderDeliveryDetails orderDeliveryDetails = null;
-                    m_DbContext.GetFirstOrDefault(ref orderDeliveryDetails, new { SaleOrderIdFK = _SaleOrder.SaleOrderIdPK });
+                    m_DbContext.GetFirstOrDefault(ref orderDeliveryDetails, new { OrderIdFK = _SaleOrder.SaleOrderIdPK });
                     if (orderDeliveryDetails != null)
                     {
                         _SaleOrder.OrderDeliveryDetails = CValueIjector.InjectFrom<VMOrderDeliveryDetails>(new VMOrderDeliveryDetails(), orderDeliveryDetails);
@@ -346,7 +346,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
 
                     OrderDeliveryDetails orderDeliveryDetails = null;
-                    m_DbContext.GetFirstOrDefault(ref orderDeliveryDetails, new { SaleOrderIdFK = _SaleOrder.SaleOrderIdPK });
+                    m_DbContext.GetFirstOrDefault(ref orderDeliveryDetails, new { OrderIdFK = _SaleOrder.SaleOrderIdPK });
                     if (orderDeliveryDetails != null)
                     {
                         _SaleOrder.OrderDeliveryDetails = CValueIjector.InjectFrom<VMOrderDeliveryDetails>(new VMOrderDeliveryDetails(), orderDeliveryDetails);

@@ -367,12 +367,12 @@ namespace ElteRio.LinkedPOS.DbContext
                 using (CDbClient dbClient = new CDbClient(PrimaryDbSettings))
                 {
                     if (!string.IsNullOrWhiteSpace(_OrderDeliveryId))
-                        _OrderDeliveryDetails = dbClient.QueryFirstOrDefaultEx<OrderDeliveryDetails>(new { OrderDeliveryId = _OrderDeliveryId });
+                        _OrderDeliveryDetails = dbClient.QueryFirstOrDefaultEx<OrderDeliveryDetails>(new { OrderDeliveryIdPK = _OrderDeliveryId });
 
                     // This null test also sees a non-null value the caller passed in. In that case
                     // the order-id lookup is skipped when no delivery id is given.
                     if ((_OrderDeliveryDetails == null) && (!string.IsNullOrWhiteSpace(_OrderId)))
-                        _OrderDeliveryDetails = dbClient.QueryFirstOrDefaultEx<OrderDeliveryDetails>(new { OrderId = _OrderId });
+                        _OrderDeliveryDetails = dbClient.QueryFirstOrDefaultEx<OrderDeliveryDetails>(new { OrderIdFK = _OrderId });
                 }
             }
             catch (Exception ex)
