@@ -10,6 +10,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// <summary>
         /// returns DB connection settings
         /// </summary>
+        static readonly object m_SettingsFileLock = new object();
         public static CDbSettings PrimaryDbSettings
         {
             get
@@ -18,7 +19,10 @@ namespace ElteRio.LinkedPOS.DbContext
                 // path with ".json" appended where CAppConfig saves the connection, so settings
                 // saved from the connection dialog apply at once. Without the file the settings
                 // read last stay in use.
-                dynamic cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
+                // The file is opened without sharing, so threads of this program take turns.
+                dynamic cfg;
+                lock (m_SettingsFileLock)
+                    cfg = CFileUtility.OpenDynamic(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json");
                 if (cfg != null)
                 {
                     m_PrimaryDbSettings = new CDbSettings

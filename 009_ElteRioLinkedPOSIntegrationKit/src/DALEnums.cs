@@ -446,7 +446,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         FreeItem = FREE,
         FREEOPT = FREE,
         Base = 6,
-        Clear = 7,
+        Clear = NONE,
         Comments = 8,
         DESC = 9,
         INGREDIENT = 10,
@@ -457,7 +457,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         OPT = 15,
         OPTION = 16,
         PIZZAINGREDIENTS = 17,
-        Serve = 18,
+        Serve = NONE,
         SpecialDiscount = 19,
         Variants = 20,
     }
@@ -542,8 +542,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		_Preview = 10,
 		ConfirmAndWaitForPayment = 11,
 		Dispatched = 12,
-		None = 13,
-		Open = 14,
+		None = ORDER,
+		Open = ORDER,
 		Select = 15,
     }
 
@@ -564,7 +564,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         Completed = COMPLETED,
         SALE_COMPLETE = COMPLETED,
         VoidSale = CANCELLED,
-        None = 11,
+        None = OPEN,
         ALL = 10
     }
 
