@@ -62,5 +62,14 @@ namespace Tests
             pos.GetRestuMenuSecurity("Dinner", ref users);
             Assert.Equal(new[] { 1, 2 }, users);
         }
+
+        [Fact]
+        public void TheSeededKitchenDepartmentLoadsWithDefaultPrinterSettings()
+        {
+            var dept = POSConstants.DefaultRestaurantDepartment;
+            Assert.Null(dept.RestuDepartmentSettings);
+            ElteRio.LinkedPOS.CReportManagerEx.SetRestuDepartmentMap(new Dictionary<int, VMRestuDepartments> { { 1, dept } }, null);
+            Assert.True(ElteRio.LinkedPOS.CReportManagerEx.RestuDepartmentPrinterSettings.ContainsKey(dept.RestuDepartmentName));
+        }
     }
 }
