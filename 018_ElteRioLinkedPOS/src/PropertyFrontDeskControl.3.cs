@@ -400,8 +400,9 @@ namespace ElteRio.LinkedPOS
             GridPropertyCharges.Columns[4].Width = COL_WIDTH_TAX;
             GridPropertyCharges.Columns[5].Width = COL_WIDTH_NET_CHARGES;
             // The description column takes whatever width is left after the fixed columns, less a
-            // small allowance for borders.
-            GridPropertyCharges.Columns[1].Width = GridPropertyCharges.Width - 90 - 90 - 90 - COL_WIDTH_TAX - COL_WIDTH_NET_CHARGES - 2 - 3;
+            // small allowance for borders. Under Mono the grid passes through tiny sizes while it is
+            // scaled, so the width never goes below the column's minimum.
+            GridPropertyCharges.Columns[1].Width = Math.Max(GridPropertyCharges.Columns[1].MinimumWidth, GridPropertyCharges.Width - 90 - 90 - 90 - COL_WIDTH_TAX - COL_WIDTH_NET_CHARGES - 2 - 3);
         }
 
         private void GridPropertyCharges_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -566,7 +567,7 @@ namespace ElteRio.LinkedPOS
             GridGuestPayments.Columns[3].Width = 90;
             // As with the charges grid, the description column fills the width left by the three
             // fixed columns.
-            GridGuestPayments.Columns[1].Width = GridGuestPayments.Width - 90 - 90 - 90 - 3;
+            GridGuestPayments.Columns[1].Width = Math.Max(GridGuestPayments.Columns[1].MinimumWidth, GridGuestPayments.Width - 90 - 90 - 90 - 3);
         }
 
         private void GridReservations__OnGridViewLoad(bool includeImages, ref System.Data.DataTable dataSource)
