@@ -213,7 +213,7 @@ namespace ElteRio.LinkedPOS
 
         static Dictionary<int, VMItemDepartments> m_RetailDepartmentsMap = null;
         static Dictionary<string, VMItemDepartments> m_RetailDepartmentItemsMap = null;
-        static Dictionary<string, CRetailDepartmentPrinterSettings> m_RetailDepartmentPrinterSettings = null;
+        static Dictionary<string, CRetailDepartmentPrinterSettings> m_RetailDepartmentPrinterSettings = new Dictionary<string, CRetailDepartmentPrinterSettings>();
 
         static Dictionary<int, VMRestuDepartments> m_RestuDepartmentsMap = null;
         static Dictionary<string, VMRestuDepartments> m_RestuDepartmentItemsMap = null;
