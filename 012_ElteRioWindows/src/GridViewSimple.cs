@@ -5134,6 +5134,10 @@ namespace ElteRio.Windows
             {
                 var autoRefreshOnEdit = _AutoRereshOnEdit;
                 _OnEditButtonClicked(nRowIndex, _Grid.Rows[nRowIndex].Tag as DataRow, ref autoRefreshOnEdit);
+                if (autoRefreshOnEdit)
+                {
+                    RefreshCurrentPage();
+                }
             }
         }
 

@@ -1218,6 +1218,8 @@ namespace TenTec.Windows.iGridLib
                         skipTo = c.Index + d.SpanCols;
                         int up = 0;
                         for (int k = row + 1; k < Math.Min(row + d.SpanRows, m_HdrRowHeight.Length); k++) up += m_HdrRowHeight[k];
+                        // A column narrowed to nothing has no header cell to paint.
+                        if (SpanWidth(c, d.SpanCols) <= 0) return;
                         if (up > 0) ClipRegion(g, frozen, m_Inner.Top, y + h - m_Inner.Top);
                         PaintHeaderCell(g, c, row, d, new Rectangle(ColScreenX(c), y - up, SpanWidth(c, d.SpanCols), h + up));
                         ClipRegion(g, frozen, y, h);
