@@ -72,5 +72,20 @@ namespace Tests
                 Assert.IsType<DarkTheme>(ThemeRenderer.Theme);
             }
         }
+
+        [Fact]
+        public void AnIntegrationSavedFromToolsIntegrationsIsReadBackAndSavedAgain()
+        {
+            // Tools > Manage integrations: Save stores the desk's Zapper settings, the next opening reads them.
+            ILinkedPOS pos = App.Value;
+            var zapper = new VMAddOnsAndIntegrations { CategoryName = "PAYMENTS", AddOnsAndIntegrationName = "ZAPPER", SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, AddOnsAndIntegrationSettings = "{\"MerchantId\":\"M1\"}", Enabled = 1 };
+            pos.SaveUpdateIntegration(zapper);
+            zapper.Enabled = 0;
+            pos.SaveUpdateIntegration(zapper);
+            VMAddOnsAndIntegrations read = null;
+            pos.GetIntegration("PAYMENTS", "ZAPPER", pos.CurrentUser.CurrentSaleDesk, ref read);
+            Assert.Equal(0, read.Enabled);
+            Assert.Contains("M1", read.AddOnsAndIntegrationSettings);
+        }
     }
 }

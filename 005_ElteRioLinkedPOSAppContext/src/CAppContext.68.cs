@@ -308,7 +308,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 ref addOnsAndIntegrations,
                 new
                 {
-                    AddOnsAndIntegrationId = _IntegrationName,
+                    AddOnsAndIntegrationName = _IntegrationName,
                     CategoryName = _CategoryName,
                     SalesDeskIdFK = _SaleDeskId
                 }
@@ -329,7 +329,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 ref addOnsAndIntegrations,
                 new
                 {
-                    AddOnsAndIntegrationId = _Integrations.AddOnsAndIntegrationName, 
+                    AddOnsAndIntegrationName = _Integrations.AddOnsAndIntegrationName, 
                     CategoryName = _Integrations.CategoryName,
                     SalesDeskIdFK = _Integrations.SalesDeskIdFK
                 }
