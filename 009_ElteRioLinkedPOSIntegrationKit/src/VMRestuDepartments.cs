@@ -14,6 +14,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 
         public string RestuDepartmentName { get; set; }
 
+        public string RestuDepartmentName2 { get; set; }
+
         public string RestuDepartmentSettings { get; set; }
 
         public int OrderId { get; set; }
@@ -27,12 +29,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         /// <summary>
         /// The texts given are in _Language.
         /// </summary>
-        public VMRestuDepartments(int _RestuDepartmentIdPK, string _RestuDepartmentTextId, string _RestuDepartmentName, string _RestuDepartmentSettings, VMLSTLanguages _Language)
+        public VMRestuDepartments(int _RestuDepartmentIdPK, string _RestuDepartmentTextId, string _RestuDepartmentName, string _RestuDepartmentName2, VMLSTLanguages _Language)
         {
             RestuDepartmentIdPK = _RestuDepartmentIdPK;
             RestuDepartmentTextId = _RestuDepartmentTextId;
             RestuDepartmentName = _RestuDepartmentName;
-            RestuDepartmentSettings = _RestuDepartmentSettings;
+            RestuDepartmentName2 = _RestuDepartmentName2;
             LangTextList = new System.Collections.Generic.List<VMLSTLanguageText> { new VMLSTLanguageText(_Language.LanguageISO2) { TextId = _RestuDepartmentTextId, LangText = _RestuDepartmentName } };
         }
 
