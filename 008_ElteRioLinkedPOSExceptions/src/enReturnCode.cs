@@ -332,7 +332,7 @@ namespace ElteRio.LinkedPOS.Exceptions
         PurchaseOrderAlreadyFinalized = -1479,
         PurchaseOrderAlreadyStarted = -1480,
         PurchaseOrderNotFinalized = -1481,
-        PurchaseOrderNotFound = -1482,
+        PurchaseOrderNotFound = ORDER_IS_OPEN, // no order yet, or none received: receiving may begin (the purchase order window saves and approves on this answer)
         QuotationItemsOrArticularParameterIsNull = -1483,
         QuotationsParameterNotFound = -1484,
         ReadExceptionErrrr = -1485,
