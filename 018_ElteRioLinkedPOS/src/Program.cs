@@ -42,7 +42,10 @@ namespace ElteRio.LinkedPOS
 
             if (CUserAuth.SignIn())
             {
-                Application.Run(new AppMainWindowEx());
+                // Dialogs bring the back office window to the front through CClientGlobal.
+                AppMainWindowEx mainWindow = new AppMainWindowEx();
+                CClientGlobal.MainWindowInstance = mainWindow;
+                Application.Run(mainWindow);
             }
         }
     }
