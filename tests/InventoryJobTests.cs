@@ -72,9 +72,10 @@ namespace Tests
         }
 
         [Fact]
-        public void ANewDatabaseListsTheCountriesTheSupplierAndCustomerEditorsRequire()
+        public void ANewDatabaseListsTheCountriesAndGendersTheSupplierAndCustomerEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
+            Assert.Equal(2, App.Value.Cache.Genders.Count);
         }
 
         [Fact]

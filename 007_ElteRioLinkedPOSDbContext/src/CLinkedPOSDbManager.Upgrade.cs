@@ -212,6 +212,12 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
             }
 
+            // The genders the customer editor offers, by their enGender id.
+            foreach (enGender gender in new[] { enGender.Female, enGender.Male })
+            {
+                rows.Add(new EntityAdd(new LSTGender { GenderIdPK = (int)gender, GenderTextId = gender.ToString().ToUpper(), GenderName = gender.ToString() }));
+            }
+
             // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
             // GetNextCounter advances only a row that stands, so invoices would all be number 0.
             for (int counter = 1; counter <= 20; counter++)
