@@ -47,8 +47,8 @@ namespace ElteRio.LinkedPOS.AppContext
     /// </summary>
     public enum enCounter
     {
-        SaleOrderInvoiceNumber = 1, DiscountCouponEarned, DiscountCouponDefinitions, GiftVoucherDefinitions,
-        PropertyReservationInvoiceNumber, AccountRegistrationNo, ClientStations, DeliveryOrders, Orders,
+        SaleOrderInvoiceNumber = 1, AccountRegistrationNo, DiscountCouponDefinitions, GiftVoucherDefinitions,
+        PropertyReservationInvoiceNumber, DiscountCouponEarned, ClientStations, DeliveryOrders, Orders,
         OrganizationOffices, OrganizationRegions, PurchaseOrderNumber, Quotations, Expenses, SupplierAccountRegistrationNumber,
         Accounts, Accounts_Credit, Accounts_Debit, MobileMoneyAccounts, PropertiesAndEquipmentsPurchases,
         InvoiceNumer = SaleOrderInvoiceNumber, InvoiceNo = SaleOrderInvoiceNumber, SaleOrder = SaleOrderInvoiceNumber, OrderNumber = SaleOrderInvoiceNumber,
