@@ -79,6 +79,16 @@ namespace Tests
         }
 
         [Fact]
+        public void TwoCustomersAreSavedAndAReusedAccountNumberIsRefused()
+        {
+            ILinkedPOS pos = App.Value;
+            Func<string, string, VMAccounts> customer = (no, mail) => new VMAccounts { Action = enAction.Add, AccountNumber = no, AccountName = "C " + no, Email = mail, AccountStatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCustomer(customer("C1", "a@x.test"), pos.CurrentUser.Offices, false));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCustomer(customer("C2", "b@x.test"), pos.CurrentUser.Offices, false));
+            Assert.Equal(enReturnCode.AccountNumberAlreadyExists, pos.SaveUpdateCustomer(customer("C2", "c@x.test"), pos.CurrentUser.Offices, false));
+        }
+
+        [Fact]
         public void AnItemOrASupplierWithoutANameIsRefusedWithItsCode()
         {
             ILinkedPOS pos = App.Value;

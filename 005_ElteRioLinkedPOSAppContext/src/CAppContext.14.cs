@@ -211,11 +211,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 Accounts _account = new Accounts { Email = _CustomerAccount.Email, AccountNumber= _CustomerAccount.AccountNumber, SubHeadIdFK = POSConstants.ACCOUNT_SUB_HEAD_Receivables.SubHeadIdPK };
                 // An existing email is only rejected when the caller does not allow duplicates.
                 // The account number must always be unique.
-                if (!string.IsNullOrWhiteSpace(_CustomerAccount.Email) && m_DbContext.Exists(_account, enLogicalOperators.OR, "Email", "SubHeadIdFK") && !_AllowDuplicateEmail) {
+                if (!string.IsNullOrWhiteSpace(_CustomerAccount.Email) && m_DbContext.Exists(_account, enLogicalOperators.AND, "Email", "SubHeadIdFK") && !_AllowDuplicateEmail) {
                     return retValue = enReturnCode.EmailAddressAlreadyExsits;
                 }
 
-                if (m_DbContext.Exists(_account, enLogicalOperators.OR, "AccountNumber", "SubHeadIdFK")) {
+                if (m_DbContext.Exists(_account, enLogicalOperators.AND, "AccountNumber", "SubHeadIdFK")) {
                     return retValue = enReturnCode.AccountNumberAlreadyExists;
                 }
 
