@@ -366,7 +366,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		NEW_GOODS = 7,
 		OfflinePurchaseOrder = 8,
 		OnStreetSales = 9,
-		PO = 10,
+		PO = OFFLINE, // PostOfflinePurchase stores every purchase with order type 0
 		Purchase = 11,
 		PurchaseOrder = 12,
 		Retail = 13,
