@@ -60,6 +60,10 @@ namespace Tests
                     PurchaseOrderItemIdPK = Guid.NewGuid().ToString(), PurchaseOrderIdFK = order.PurchaseOrderIdPK, ItemIdFK = line.Item1.ItemIdPK, ItemName = line.Item1.ItemName,
                     PurchasedQuantity = line.Item2, StockInShop = line.Item2, PricePerUnit = line.Item3, PriceTaxableAmount = line.Item3, PriceNetPerUnit = line.Item3, ItemTotal = line.Item2 * line.Item3
                 });
+            // The purchase window first asks whether a stock audit is pending.
+            var audits = new List<VMItemsStockAudit>();
+            Assert.Equal(enReturnCode.Success, pos.GetOpenItemsStockAuditEntries(ref audits));
+            Assert.Empty(audits);
             Assert.Equal(enReturnCode.Success, pos.PostOfflinePurchase(order));
 
             // What the Inventory screen reads.

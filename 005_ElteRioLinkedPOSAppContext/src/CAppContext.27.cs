@@ -256,7 +256,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 string.Format("SELECT * FROM {0} WHERE {1} IN({2},{3},{4})",
                     "ItemsStockAudit",
                     "ItemsStockAuditStatusIdFK",
-                   (int)enItemStockAuditStatus.OPEN, (int)enItemStockAuditStatus.VERIFIED, (int)enItemStockAuditStatus.Pending));
+                   (int)enItemStockAuditStatus.OPEN, (int)enItemStockAuditStatus.VERIFIED, (int)enItemStockAuditStatus.Pending), null);
             if (rc == enReturnCode.Success && itemsStockAuditList?.Count > 0)
             {
                 foreach (ItemsStockAudit itemStockAudit in itemsStockAuditList)

@@ -297,7 +297,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// Runs the given SQL text with _Params. The caller owns the text, and values belong in
         /// _Params.
         /// </summary>
-        public enReturnCode GetList<T>(ref List<T> _ObjectList, string sqlText, object _Params = null)
+        public enReturnCode GetList<T>(ref List<T> _ObjectList, string sqlText, object _Params)
         {
             enReturnCode eRetVal = enReturnCode.Success;
             try
