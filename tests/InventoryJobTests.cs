@@ -60,6 +60,10 @@ namespace Tests
                     PurchaseOrderItemIdPK = Guid.NewGuid().ToString(), PurchaseOrderIdFK = order.PurchaseOrderIdPK, ItemIdFK = line.Item1.ItemIdPK, ItemName = line.Item1.ItemName,
                     PurchasedQuantity = line.Item2, StockInShop = line.Item2, PricePerUnit = line.Item3, PriceTaxableAmount = line.Item3, PriceNetPerUnit = line.Item3, ItemTotal = line.Item2 * line.Item3
                 });
+            // The purchase window first asks whether a stock audit is pending.
+            var audits = new List<VMItemsStockAudit>();
+            Assert.Equal(enReturnCode.Success, pos.GetOpenItemsStockAuditEntries(ref audits));
+            Assert.Empty(audits);
             Assert.Equal(enReturnCode.Success, pos.PostOfflinePurchase(order));
 
             // What the Inventory screen reads.
@@ -72,9 +76,20 @@ namespace Tests
         }
 
         [Fact]
-        public void ANewDatabaseListsTheCountriesTheSupplierAndCustomerEditorsRequire()
+        public void ANewDatabaseListsTheCountriesAndGendersTheSupplierAndCustomerEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
+            Assert.Equal(2, App.Value.Cache.Genders.Count);
+        }
+
+        [Fact]
+        public void TwoCustomersAreSavedAndAReusedAccountNumberIsRefused()
+        {
+            ILinkedPOS pos = App.Value;
+            Func<string, string, VMAccounts> customer = (no, mail) => new VMAccounts { Action = enAction.Add, AccountNumber = no, AccountName = "C " + no, Email = mail, AccountStatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCustomer(customer("C1", "a@x.test"), pos.CurrentUser.Offices, false));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCustomer(customer("C2", "b@x.test"), pos.CurrentUser.Offices, false));
+            Assert.Equal(enReturnCode.AccountNumberAlreadyExists, pos.SaveUpdateCustomer(customer("C2", "c@x.test"), pos.CurrentUser.Offices, false));
         }
 
         [Fact]

@@ -45,7 +45,10 @@ namespace ElteRio.LinkedPOS
                 // The stored options (first-run step done, start/end of day, currency...) the
                 // screens read from CRuntimeSettings.
                 ElteRio.LinkedPOS.AppContext.AppContextExtensionMethods.LoadRuntimeSettings();
-                Application.Run(new AppMainWindowEx());
+                // Dialogs bring the back office window to the front through CClientGlobal.
+                AppMainWindowEx mainWindow = new AppMainWindowEx();
+                CClientGlobal.MainWindowInstance = mainWindow;
+                Application.Run(mainWindow);
             }
         }
     }
