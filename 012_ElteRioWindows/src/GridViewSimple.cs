@@ -1349,9 +1349,9 @@ namespace ElteRio.Windows
         }
 
         /// <summary>
-        /// When the form closes, the record box is removed and disposed and the cached toolbar
-        /// fonts are disposed; m_FontCache is then null. The Count check keeps this from running on
-        /// an empty cache.
+        /// When the form closes, the record box and the filter combo and text box are removed and
+        /// disposed before the cached toolbar fonts they use are disposed; m_FontCache is then
+        /// null. The Count check keeps this from running on an empty cache.
         /// </summary>
         private void ParentForm_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -1362,6 +1362,12 @@ namespace ElteRio.Windows
                 this.tbPagingToolbar.Items.Remove(this.txtCurrentRecordNumber);
 
                 this.txtCurrentRecordNumber.DisposeSafely();
+
+                this.tbMainToolbar.Items.Remove(this.txtFilterText);
+                this.tbMainToolbar.Items.Remove(this.cboFilterColumns);
+
+                this.txtFilterText.DisposeSafely();
+                this.cboFilterColumns.DisposeSafely();
 
                 var nCount = m_FontCache.Count;
                 m_FontDisposeCount += nCount;
