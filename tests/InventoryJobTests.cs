@@ -76,10 +76,11 @@ namespace Tests
         }
 
         [Fact]
-        public void ANewDatabaseListsTheCountriesAndGendersTheSupplierAndCustomerEditorsRequire()
+        public void ANewDatabaseListsTheCountriesGendersAndTaxTypesTheEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
             Assert.Equal(2, App.Value.Cache.Genders.Count);
+            Assert.Equal(2, App.Value.Cache.TaxTypes.Count);
         }
 
         [Fact]

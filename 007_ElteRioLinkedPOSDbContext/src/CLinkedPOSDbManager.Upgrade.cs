@@ -218,6 +218,12 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new LSTGender { GenderIdPK = (int)gender, GenderTextId = gender.ToString().ToUpper(), GenderName = gender.ToString() }));
             }
 
+            // The tax types the tax rule editor offers (LSTTaxTypes), by their enTaxType id.
+            foreach (enTaxType taxType in new[] { enTaxType.PERCENT, enTaxType.FIXED })
+            {
+                rows.Add(new EntityAdd(new LSTTaxTypes { TaxTypeIdPK = (int)taxType, TaxTypeTextId = taxType.ToString(), TaxTypeName = taxType == enTaxType.PERCENT ? "Percent" : "Fixed", TaxType = (int)taxType, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
             // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
             // GetNextCounter advances only a row that stands, so invoices would all be number 0.
             for (int counter = 1; counter <= 20; counter++)
