@@ -45,7 +45,10 @@ namespace ElteRio.LinkedPOS
                 // The stored options (first-run step done, start/end of day, currency...) the
                 // screens read from CRuntimeSettings.
                 ElteRio.LinkedPOS.AppContext.AppContextExtensionMethods.LoadRuntimeSettings();
-                Application.Run(new AppMainWindowEx());
+                // The screens reach the main window (owner of printed reports, brought to the
+                // front after a dialog) through CClientGlobal.MainWindowInstance.
+                CClientGlobal.MainWindowInstance = new AppMainWindowEx();
+                Application.Run(CClientGlobal.MainWindowInstance);
             }
         }
     }
