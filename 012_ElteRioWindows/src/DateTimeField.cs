@@ -247,7 +247,16 @@ namespace ElteRio.Windows
         /// value and stops. For example, with zero padding, label 13 and picker 20, the height is
         /// 35.
         /// </summary>
+        // Under Mono a fixed-height table row sets the height back, which would raise
+        // OnSizeChanged again without end: one adjustment at a time.
+        private bool m_AdjustingSize;
         void AdjustSize()
+        {
+            if (m_AdjustingSize) return;
+            m_AdjustingSize = true;
+            try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+        }
+        private void AdjustSizeOnce()
         {
             // Keeps the caption row exactly as tall as the caption.
             tblMain.RowStyles[0].Height = lblCaption.PreferredHeight;

@@ -274,7 +274,16 @@ namespace ElteRio.Windows
             InitializeComponent();
         }
 
+        // Under Mono a fixed-height table row sets the height back, which would raise
+        // OnSizeChanged again without end: one adjustment at a time.
+        private bool m_AdjustingSize;
         private void AdjustSize()
+        {
+            if (m_AdjustingSize) return;
+            m_AdjustingSize = true;
+            try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+        }
+        private void AdjustSizeOnce()
         {
             this.tblMain.RowStyles[0].Height = lblCaption.PreferredHeight;
             // Worked example: with Padding of 2 on every side, a caption PreferredHeight of 13, a

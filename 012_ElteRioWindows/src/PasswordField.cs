@@ -362,7 +362,16 @@ namespace ElteRio.Windows
 			lblMandatorySymbol.Visible = m_Mandatory;
 		}
 
+		// Under Mono a fixed-height table row sets the height back, which would raise
+		// OnSizeChanged again without end: one adjustment at a time.
+		private bool m_AdjustingSize;
 		private void AdjustSize()
+		{
+			if (m_AdjustingSize) return;
+			m_AdjustingSize = true;
+			try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+		}
+		private void AdjustSizeOnce()
 		{
 			tblMain.RowStyles[0].Height = lblCaption.PreferredHeight;
 			// Top and bottom padding are each counted twice. With padding 3/3, caption 13 and box

@@ -256,7 +256,16 @@ namespace ElteRio.Windows
         /// twice on each side. With Padding 2 on top and bottom, a caption of 13 and a text box of
         /// 20, the height is 4 + 4 + 13 + 20 + 2 = 43.
         /// </summary>
+        // Under Mono a fixed-height table row sets the height back, which would raise
+        // OnSizeChanged again without end: one adjustment at a time.
+        private bool m_AdjustingSize;
         private void AdjustSize()
+        {
+            if (m_AdjustingSize) return;
+            m_AdjustingSize = true;
+            try { AdjustSizeOnce(); } finally { m_AdjustingSize = false; }
+        }
+        private void AdjustSizeOnce()
         {
             tblMain.RowStyles[0].Height = lblCaption.PreferredHeight;
             this.Height = 
