@@ -76,11 +76,13 @@ namespace Tests
         }
 
         [Fact]
-        public void ANewDatabaseListsTheCountriesGendersAndTaxTypesTheEditorsRequire()
+        public void ANewDatabaseListsWhatTheEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
             Assert.Equal(2, App.Value.Cache.Genders.Count);
             Assert.Equal(2, App.Value.Cache.TaxTypes.Count);
+            Assert.Equal(4, App.Value.Cache.AppliesToItems.Count);
+            Assert.Equal(2, App.Value.Cache.AppliesToInvoices.Count);
         }
 
         [Fact]

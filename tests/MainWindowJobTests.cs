@@ -70,6 +70,8 @@ namespace Tests
                 ThemeRenderer.Theme = new LightTheme();
                 call("AppMainWindowEx_Load", new object[] { window, EventArgs.Empty });
                 Assert.IsType<DarkTheme>(ThemeRenderer.Theme);
+                // the window's timers (first-run and start-of-day dialogs) must not tick into later tests
+                ((IDisposable)typeof(AppMainWindowEx).GetField("components", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).Dispose();
             }
         }
 

@@ -219,9 +219,18 @@ namespace ElteRio.LinkedPOS.DbContext
             }
 
             // The tax types the tax rule editor offers (LSTTaxTypes), by their enTaxType id.
-            foreach (enTaxType taxType in new[] { enTaxType.PERCENT, enTaxType.FIXED })
+            string[] taxTypeNames = { "Percent", "Fixed" };
+            for (int id = (int)enTaxType.PERCENT; id <= (int)enTaxType.FIXED; id++)
             {
-                rows.Add(new EntityAdd(new LSTTaxTypes { TaxTypeIdPK = (int)taxType, TaxTypeTextId = taxType.ToString(), TaxTypeName = taxType == enTaxType.PERCENT ? "Percent" : "Fixed", TaxType = (int)taxType, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+                rows.Add(new EntityAdd(new LSTTaxTypes { TaxTypeIdPK = id, TaxTypeTextId = taxTypeNames[id].ToUpper(), TaxTypeName = taxTypeNames[id], TaxType = id, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
+            // What a tax or discount rule applies to (LSTAppliesTo), by its enAppliesTo id: entity 1
+            // is offered for items only, 2 for items and invoices (the rule editors' two lists).
+            string[] appliesToNames = { "All", "Selected", "Conditional", "Advanced" };
+            for (int id = (int)enAppliesTo.ALL; id <= (int)enAppliesTo.ADVANCED; id++)
+            {
+                rows.Add(new EntityAdd(new LSTAppliesTo { AppliesToIdPK = id, AppliesToTextId = appliesToNames[id].ToUpper(), AppliesToName = appliesToNames[id], AppliesToEntity = id == (int)enAppliesTo.ALL || id == (int)enAppliesTo.CONDITIONAL ? 2 : 1, StatusIdFK = (int)enAccountStatus.ACTIVE }));
             }
 
             // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
