@@ -65,6 +65,8 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetOpenItemsStockAuditEntries(ref audits));
             Assert.Empty(audits);
             Assert.Equal(enReturnCode.Success, pos.PostOfflinePurchase(order));
+            // An approved order is finalized: the purchase window offers its return, not a second approval.
+            Assert.Equal(enReturnCode.PurchaseOrderAlreadyFinalized, pos.IsPurchaseOrderOpen(order.PurchaseOrderIdPK));
 
             // What the Inventory screen reads.
             Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());

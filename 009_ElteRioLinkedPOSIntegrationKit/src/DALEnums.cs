@@ -414,10 +414,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		New = NEW,
 		Completed = COMPLETED,
 		State_Completed = COMPLETED,
-		Closed = 11,
+		Closed = COMPLETED,
 		CtoR = 12,
 		DRAFT = 13,
-		Finalized = 14,
+		Finalized = COMPLETED,
 		Open = 15,
 		_Open = Open,
 	}
