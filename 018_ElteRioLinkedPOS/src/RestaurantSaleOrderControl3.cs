@@ -355,7 +355,6 @@ namespace ElteRio.LinkedPOS
                 Padding = new Padding(0),
                 Margin = new Padding(0)
             };
-            tabCtrlAllMenus.TabPages.Add(TabPage);
 
             RestaurantSaleOrderMenuControl3 ctrlRestuMenu = new RestaurantSaleOrderMenuControl3()
             {
@@ -364,6 +363,8 @@ namespace ElteRio.LinkedPOS
             ctrlRestuMenu._OnMenuItemClick += btnMenuItem_Click;
             TabPage.Controls.Add(ctrlRestuMenu);
             ctrlRestuMenu.Dock = DockStyle.Fill;
+            // Added once it holds its menu: Mono raises SelectedIndexChanged when the first tab is added.
+            tabCtrlAllMenus.TabPages.Add(TabPage);
 
             lblMenuName.Text = CClientGlobal.RESTU_SELECTED_MENU;
 

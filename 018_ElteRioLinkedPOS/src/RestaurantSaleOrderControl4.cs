@@ -314,7 +314,6 @@ namespace ElteRio.LinkedPOS
                 Padding = new Padding(0),
                 Margin = new Padding(0)
             };
-            this.tabCtrlAllMenus.TabPages.Add(_MainTab);
             RestaurantSaleOrderMenuControl4 _MainTabMenu = new RestaurantSaleOrderMenuControl4()
             {
                 MenuName = CClientGlobal.RESTU_SELECTED_MENU
@@ -322,6 +321,8 @@ namespace ElteRio.LinkedPOS
             _MainTabMenu._OnMenuItemClick += this.btnMenuItem_Click;
             _MainTab.Controls.Add(_MainTabMenu);
             _MainTabMenu.Dock = DockStyle.Fill;
+            // Added once it holds its menu: Mono raises SelectedIndexChanged when the first tab is added.
+            this.tabCtrlAllMenus.TabPages.Add(_MainTab);
             this.lblMenuName.Text = CClientGlobal.RESTU_SELECTED_MENU;
 
             // Get all menus from DB and add them to tabs one by one
