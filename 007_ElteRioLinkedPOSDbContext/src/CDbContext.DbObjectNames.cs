@@ -187,7 +187,7 @@ namespace ElteRio.LinkedPOS.DbContext
             internal const string RestuOrders_RestuOrderIdPK = "RestuOrderIdPK";
             internal const string RestuOrders_RestuOrderStageIdFK = "RestuOrderStageIdFK";
             internal const string RestuOrders_RestuOrderStatusIdFK = "RestuOrderStatusIdFK";
-            internal const string RestuOrders_RestuOrderStatusIdPK = "RestuOrderStatusIdPK";
+            internal const string RestuOrders_RestuOrderStatusIdPK = "RestuOrderStatusIdFK";
             internal const string RestuOrders_SalesDeskIdFK = "SalesDeskIdFK";
             internal const string RestuOrders_TableOrRoomId = "TableOrRoomId";
             internal const string RestuOrders_TableOrRoomName = "TableOrRoomName";
