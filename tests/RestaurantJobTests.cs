@@ -63,6 +63,22 @@ namespace Tests
             Assert.Equal(new[] { 1, 2 }, users);
         }
 
+        static CDFilter Equal(string column, int value)
+            => new CDFilter { FieldName = column, ContentType = ElteRio.Common.enContentType.Numeric, CLRDataType = typeof(int).ToString(), Values = new List<object> { value, value } };
+
+        [Fact]
+        public void ASavedTakeAwayOrderShowsInTheTakeAwayOrdersList()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            var order = new VMRestuOrder { RestuOrderIdPK = Guid.NewGuid().ToString(), OrderSourceTypeIdFK = (int)enRestuOrderSourceType.TAKE_AWAY, CreatedDate = DateTime.Now, GrandTotal = 1550 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRestuOrder(order));
+
+            // The filters RestaurantSalesTerminalView4 puts on its take-away orders list.
+            List<VMRestuOrder> list = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuOrdersList(ref list, new List<CDFilter> { Equal("OrderSourceTypeIdFK", (int)enRestuOrderSourceType.TAKE_AWAY), Equal("RestuOrderStatusIdFK", (int)enRestuOrderStatus.NEW) }, false));
+            Assert.Contains(list, o => o.RestuOrderIdPK == order.RestuOrderIdPK);
+        }
+
         [Fact]
         public void TheSeededKitchenDepartmentLoadsWithDefaultPrinterSettings()
         {
