@@ -89,16 +89,15 @@ namespace Tests
             enClientMode mode = CLicenseInfo.CLIENT_MODE;
             try
             {
-                var trial = new CLicenseInfo(Lic(enEdition.Professional, DateTime.Today.AddDays(-1)));
-                var lastDay = new CLicenseInfo(Lic(enEdition.Professional, DateTime.Today));
-                var paid = new CLicenseInfo(Lic(enEdition.Enterprise, DateTime.Today.AddDays(-1), "2"));
+                var trial = new CLicenseInfo(Lic(enEdition.Express, DateTime.Today.AddDays(-1)));
+                var lastDay = new CLicenseInfo(Lic(enEdition.Express, DateTime.Today));
+                var paid = new CLicenseInfo(Lic(enEdition.Express, DateTime.Today.AddDays(-1), "2"));
                 trial.SetClientMode(enClientMode.Terminal);
                 Assert.True(trial.IsTrialExpired);
                 Assert.False(trial.IsValid);
                 Assert.Equal(enEdition.Express, trial.Edition);
                 Assert.Equal(enReturnCode.ERR_TRIAL_PERIOD_EXPIRED_TERMINAL_CANNOT_RUN, trial.ErrorCode);
                 Assert.True(lastDay.IsValid);
-                Assert.Equal(enEdition.Professional, lastDay.Edition);
                 Assert.True(paid.IsLicenseExpired && !paid.IsTrialExpired);
                 Assert.Equal(enReturnCode.ERR_LICENSE_PERIOD_EXPIRED_TERMINAL_CANNOT_RUN, paid.ErrorCode);
                 trial.SetClientMode(enClientMode.BackOffice);
@@ -118,13 +117,21 @@ namespace Tests
             Assert.Equal(enReturnCode.ERR_LOADING_LICENSE, malformed.ErrorCode);
             Assert.Equal(enEdition.Express, malformed.Edition);
 
-            var other = new CLicenseInfo(Lic(enEdition.Enterprise, DateTime.Today.AddYears(1), "2", "NOT-" + Environment.MachineName));
+            var other = new CLicenseInfo(Lic(enEdition.Express, DateTime.Today.AddYears(1), "2", "NOT-" + Environment.MachineName));
             Assert.Equal(enReturnCode.LICENSE_IS_NOT_VALID_FOR_THIS_MACHINE, other.ErrorCode);
 
             // A terminal takes the licence text stored in the database.
-            malformed.SetLicenseInfo(File.ReadAllText(Lic(enEdition.Enterprise, DateTime.Today.AddYears(1), "2")));
+            malformed.SetLicenseInfo(File.ReadAllText(Lic(enEdition.Express, DateTime.Today.AddYears(1), "2")));
             Assert.True(malformed.IsValid);
-            Assert.Equal(enEdition.Enterprise, malformed.Edition);
+        }
+
+        [Fact]
+        public void License_HandMadeEnterpriseFile_IsNotValidAndRunsAsExpress()
+        {
+            // Only the licence server issues a paid edition; a file naming one passes for none.
+            var lic = new CLicenseInfo(Lic(enEdition.Enterprise, DateTime.Today.AddYears(5)));
+            Assert.False(lic.IsValid);
+            Assert.Equal(enEdition.Express, lic.Edition);
         }
     }
 }

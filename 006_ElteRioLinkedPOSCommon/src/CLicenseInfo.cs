@@ -18,8 +18,8 @@ namespace ElteRio.LinkedPOS.Common
     /// business, 14 business name, 15 email, 16 phone, 17 fax, 18 contact person, 19 mobile,
     /// 20 address, 21 city, 22 state or province, 23 zip code, 24 country ISO, 25 country name,
     /// 26 machine name, 27 processor id, 28 MAC address, 29 CRC, 30 CRC2, 31 logo (Base64).
-    /// Validity is decided from the file and today's date; without a valid licence the edition is
-    /// Express.
+    /// Validity is decided from the file and today's date; a file naming another edition than
+    /// Express is not valid. Without a valid licence the edition is Express.
     /// </summary>
     public class CLicenseInfo : CProfile
     {
@@ -292,7 +292,9 @@ namespace ElteRio.LinkedPOS.Common
                 try { Logo = Convert.FromBase64String(field(31)); }
                 catch (FormatException) { }
             }
-            m_LoadCode = enReturnCode.OK;
+            // Only the licence server issues Professional or Enterprise, and no licence of the
+            // server can be checked here: a text naming either is not valid, so the edition is Express.
+            m_LoadCode = m_Edition == enEdition.Express ? enReturnCode.OK : enReturnCode.E_INVALID_LIC;
         }
 
         /// <summary>
