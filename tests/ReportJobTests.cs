@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS;
+using ElteRio.Windows;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -59,6 +61,29 @@ namespace Tests
             Assert.Contains(grid.SaleOrder.InvoiceNumber, shown);
             Assert.Matches(@"valPaymentModeCashTotalPaid: 12\r?\n", shown);
             Assert.Matches(@"valSumOfTotalDue: 12(\.0+)?\r?\n", shown);
+        }
+
+        [Fact]
+        public void TheBranchSalesSummaryShowsTheTotalOfTodaysSales()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 150, 10);
+            foreach (decimal quantity in new[] { 2m, 1m })
+            {
+                var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+                SalesJobTests.Scan(grid, tea, quantity);
+                grid.FinalizeSaleOrder();
+                Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, grid.SaleOrder.GrandTotal));
+            }
+
+            // Reports > Branches > Sales summary, all order types, for today.
+            var today = new CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = enGridColumnContentType.DateTime, Operator = "Between" };
+            today.Values.Add(DateTime.Today);
+            today.Values.Add(DateTime.Today.AddDays(1).AddTicks(-1));
+            DataTable data = null;
+            Assert.Equal(enReturnCode.Success, pos.GetBranchSaleOrdersSummary(new List<CFilter> { today }.Transform(), ref data));
+            string shown = Preview(() => CReportManagerEx.BranchSalesSummaryReport(DateTime.Today, DateTime.Today, data, null));
+            Assert.Matches(@"valTotalSales: 450(\.0+)?\r?\n", shown);
         }
     }
 }

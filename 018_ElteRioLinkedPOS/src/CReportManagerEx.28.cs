@@ -572,17 +572,17 @@ namespace ElteRio.LinkedPOS
             {
                 foreach (DataRow dr in dtSaleOrderList.Rows)
                 {
-                    // These direct casts need SummaryType to be a boxed int and GrandTotal a boxed
-                    // decimal. DBNull or another numeric type throws.
-                    if ( (int)dr["SummaryType"] == 1 )
+                    // SummaryType and GrandTotal are read as any numeric type the database client
+                    // gives (SQLite gives long or double). DBNull throws.
+                    if ( Convert.ToInt32(dr["SummaryType"]) == 1 )
                     {
                         // Type 1 rows add to sales. Every other summary type is totalled as
                         // returns.
-                        sales += (decimal)dr["GrandTotal"];
+                        sales += Convert.ToDecimal(dr["GrandTotal"]);
                     }
                     else
                     {
-                        returns += (decimal)dr["GrandTotal"];
+                        returns += Convert.ToDecimal(dr["GrandTotal"]);
                     }
                 }
             }
@@ -645,16 +645,16 @@ namespace ElteRio.LinkedPOS
             {
                 foreach (DataRow dr in dtSaleOrderList.Rows)
                 {
-                    // SummaryType must be int and GrandTotal decimal. Other types or DBNull throw
-                    // on the cast.
-                    if ( (int)dr["SummaryType"] == 1 )
+                    // SummaryType and GrandTotal may come as any numeric type. DBNull throws on the
+                    // conversion.
+                    if ( Convert.ToInt32(dr["SummaryType"]) == 1 )
                     {
                         // Only type 1 counts as sales; everything else is totalled as returns.
-                        sales += (decimal)dr["GrandTotal"];
+                        sales += Convert.ToDecimal(dr["GrandTotal"]);
                     }
                     else
                     {
-                        returns += (decimal)dr["GrandTotal"];
+                        returns += Convert.ToDecimal(dr["GrandTotal"]);
                     }
                 }
             }
