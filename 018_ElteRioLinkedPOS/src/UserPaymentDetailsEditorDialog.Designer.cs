@@ -278,7 +278,6 @@ namespace ElteRio.LinkedPOS
             this.dgvTotals.RowHeadersDefaultCellStyle = dataGridViewCellStyle6;
             this.dgvTotals.RowHeadersVisible = false;
             this.dgvTotals.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dgvTotals.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
             this.dgvTotals.Size = new System.Drawing.Size(536, 25);
             this.dgvTotals.TabIndex = 7;
             // 
@@ -334,6 +333,7 @@ namespace ElteRio.LinkedPOS
             this.dataGridViewTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.dataGridViewTextBoxColumn3.ToolTipText = "PAID";
             this.dataGridViewTextBoxColumn3.Width = 130;
+            this.dgvTotals.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
             // 
             // toolbarPaymentDetails
             // 
