@@ -94,6 +94,24 @@ namespace Tests
         }
 
         [Fact]
+        public void CashPaidToASupplierIsCountedInTheEndOfDaysCashOut()
+        {
+            ILinkedPOS pos = App.Value;
+            VMAccountingStartOfDay day = StartDay(pos, DateTime.Today.ToString("yyyyMMdd") + "000100010003", 300);
+            // As the supplier ledger's Pay button saves it, stamped with the running day.
+            var payment = new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 200, PaidToOrReceiptFromId = POSConstants.ACCOUNT_Walk_In_Supplier.AccountIdPK,
+                OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId, StartEndOfDayId = day.StartEndOfDayId };
+            Assert.Equal(enReturnCode.Success, pos.SaveSupplierLedgerEntry(payment, enPaymentReceiptMode.Payment));
+
+            // The end of day dialog's Cash Out: the credits to cash among the day's debits and credits.
+            DataTable booked = null;
+            Assert.Equal(enReturnCode.OK, pos.GetDebitsCreditsForEndOfDay(day.StartEndOfDayId, ref booked));
+            Assert.Equal(200m, Convert.ToDecimal(booked.Compute("SUM(Credit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
+            EndDay(pos, day, 100);
+            Assert.Empty(Ledger(pos, POSConstants.ACCOUNT_Cash_Short_Over.AccountIdPK, day.StartEndOfDayId));
+        }
+
+        [Fact]
         public void RentPaidFromTheOfferedExpensesShowsInTheIncomeStatement()
         {
             ILinkedPOS pos = App.Value;

@@ -422,11 +422,11 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 #region For Payment to supplier
                 #region Entries for DEBIT
-                // This line is created without StartEndOfDayId, unlike the receipt lines below.
                 LedgerGeneral LedgerGeneral1 = new LedgerGeneral()
                 {
                     LedgerIdPK = Guid.NewGuid().ToString(),
                     AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK,
+                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
                     EntrySequenceNumber = NextEntrySequenceNumber,
                     TransactionNumber = TrxNo,
                     EntryDescription = CLocale.GetTextByName("PAID_TO_SUPPLIER", "Paid to Supplier"),
