@@ -416,7 +416,9 @@ namespace ElteRio.LinkedPOS
             }
 
             // This checks the net paid figure shown in the total row. Paid earnings of 500 against
-            // paid deductions of 600 give -100, which is rejected.
+            // paid deductions of 600 give -100, which is rejected. Mono never raises
+            // CurrentCellDirtyStateChanged, so the total row is worked out again here first.
+            CalculateTotal();
             if(CTypeHelper.ToDecimal(m_RowTotal.Cells[CELL_INDEX_PAID].Value, 0M).Value <= 0M)
             {
                 Msg.Err(String.Format(CLocale.GetTextByName("ERR_FIELD_VALUE_MUST_BE_GT", "Value of {0} must be greater than {1}."), CLocale.GetTextByName("PAID_AMOUNT", "Paid Amount"), CFormatHelper.FormatNumber(0M, CLocale.DigitsAfterDecimalInAmount)));
