@@ -57,7 +57,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "UnitOfMeasureName");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusiveSaleTaxes",
@@ -66,7 +66,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "No");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusivePurchaseTaxes",
@@ -179,7 +179,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "UnitOfMeasureName");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusiveSaleTaxes",
@@ -188,7 +188,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "No");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusivePurchaseTaxes",
@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "UnitOfMeasureName");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusiveSaleTaxes",
@@ -333,7 +333,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "No");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusivePurchaseTaxes",
@@ -446,7 +446,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "UnitOfMeasureName");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusiveSaleTaxes",
@@ -455,7 +455,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "No");
                         cmdBldr.AppendFormat(",CASE WHEN {0}.{1}={3} THEN '{4}' " +
                                                       "WHEN {0}.{1}={5} THEN '{4}' " +
-                                                      "ELSE '{6}' " +
+                                                      "ELSE '{7}' " +
                                                  "END AS {2}",
                             ListNames.Items, "PriceInclusiveTaxes",
                             "IsPriceInclusivePurchaseTaxes",
