@@ -30,7 +30,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         lcCmdBldr.Append("SELECT ");
                         lcCmdBldr.AppendFormat("{0}", "ItemIdFK");
                         lcCmdBldr.AppendFormat(",{0}.{1}", "Items", "ItemCode");
-                        lcCmdBldr.AppendFormat(",{0}.{1}", "Items", "ItemName");
+                        lcCmdBldr.AppendFormat(",{0}.{1} AS {2}", "Items", "ItemName", "ItemName");
                         lcCmdBldr.AppendFormat(",{0}.{1}", "Items", "ItemDescription");
                         lcCmdBldr.AppendFormat(",{0}.{1}", "Items", "ItemColor");
                         lcCmdBldr.AppendFormat(",{0}.{1}", "Items", "ItemSize");
@@ -73,12 +73,12 @@ namespace ElteRio.LinkedPOS.DbContext
                         lcCmdBldr.AppendFormat(",{0}.{1} AS {2}", "OrgOffices", "OfficeName", "OfficeName");
                         lcCmdBldr.AppendFormat(",{0}", "CostNetPerUnit");
                         lcCmdBldr.AppendFormat(",{0}", "StockReceived");
-                        lcCmdBldr.AppendFormat(",{0}", "StockAvailable");
+                        lcCmdBldr.AppendFormat(",{0}.{1}", "BranchItemStock", "StockAvailable");
                         // StockAvailable is selected twice so that the same value also fills the
                         // InStockQuantity column.
-                        lcCmdBldr.AppendFormat(",{0} AS {1}", "StockAvailable", "InStockQuantity");
-                        lcCmdBldr.AppendFormat(",{0}", "StockInShop");
-                        lcCmdBldr.AppendFormat(",{0}", "StockInStoreroom");
+                        lcCmdBldr.AppendFormat(",{0}.{1} AS {2}", "BranchItemStock", "StockAvailable", "InStockQuantity");
+                        lcCmdBldr.AppendFormat(",{0}.{1}", "BranchItemStock", "StockInShop");
+                        lcCmdBldr.AppendFormat(",{0}.{1}", "BranchItemStock", "StockInStoreroom");
                         lcCmdBldr.AppendFormat(",{0}.{1} ", "BranchItemStock", "CreatedDate");
                         lcCmdBldr.AppendFormat("FROM {0} ", "BranchItemStock");
                         // LEFT JOINs keep stock rows whose office, item or lookup row is missing,
