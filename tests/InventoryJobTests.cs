@@ -78,6 +78,52 @@ namespace Tests
         }
 
         [Fact]
+        public void AReturnToTheSupplierIsStoredAndReadBackWithItsItems()
+        {
+            ILinkedPOS pos = App.Value;
+            // Ten cups bought at 1 from a new supplier, posted as the purchase window posts them.
+            var cup = new VMItem { Action = enAction.Add, ItemName = "Cup", ItemCode = "C1", StatusIdFK = 1, SellingPricePerUnit = 2 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(cup));
+            var supplier = new VMAccounts { Action = enAction.Add, AccountNumber = "SUP3", AccountName = "Cups Ltd", Phone = "555", AccountStatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSupplier(supplier, pos.CurrentUser.Offices));
+            var order = new VMPurchaseOrders { Action = enAction.Create, PurchaseOrderIdPK = Guid.NewGuid().ToString(), PurchaseOrderNumber = "2", PurchasedFromAccountIdFK = supplier.AccountIdPK, GrandTotal = 10 };
+            order.PaymentInfo.PaymentMode = (int)enPaymentMode.Cash;
+            order.PaymentInfo.SettledAmount = 10;
+            order.OrderItems.Add(new VMPurchaseOrderItemsPurchased { PurchaseOrderItemIdPK = Guid.NewGuid().ToString(), PurchaseOrderIdFK = order.PurchaseOrderIdPK, ItemIdFK = cup.ItemIdPK,
+                ItemName = cup.ItemName, PurchasedQuantity = 10, StockInShop = 10, PricePerUnit = 1, PriceTaxableAmount = 1, PriceNetPerUnit = 1, ItemTotal = 10 });
+            Assert.Equal(enReturnCode.Success, pos.PostOfflinePurchase(order));
+
+            // PurchaseOrderReturnDialog: Load keys the return to the order, Complete keys the line to the return
+            // and posts 3 cups back, refunded in cash.
+            var ret = CValueIjector.InjectFrom<VMPurchaseOrdersReturned>(new VMPurchaseOrdersReturned(), order);
+            ret.PurchaseOrderIdFK = ret.PurchaseOrderIdPK;
+            ret.PurchaseOrderIdPK = Guid.NewGuid().ToString();
+            var line = CValueIjector.InjectFrom<VMPurchaseOrdersReturnedItems>(new VMPurchaseOrdersReturnedItems(), order.OrderItems[0]);
+            line.ReturnedQuantity = line.ReturnedItemSubTotal = line.ReturnedItemTaxableSubTotal = line.ReturnedItemTotal = 3;
+            line.PurchaseOrderIdFKFK = ret.PurchaseOrderIdFK;
+            line.PurchaseOrderItemIdFK = line.PurchaseOrderItemIdPK;
+            line.PurchaseOrderItemIdPK = Guid.NewGuid().ToString();
+            line.PurchaseOrderIdFK = ret.PurchaseOrderIdPK;
+            ret.OrderReturnedItems.Add(line);
+            ret.GrandSubTotal = ret.GrandTaxableSubTotal = ret.GrandTotal = ret.PaidAmount = 3;
+            ret.PaymentInfo = new VMPaymentInfo { PaidToOrReceiptFromId = supplier.AccountIdPK, DueAmount = 3, SettledAmount = 3, PaymentMode = 1 };
+            ret.CompletedOnDateTime = ret.CreatedOnDateTime = DateTime.Now;
+            ret.OfficeIdFK = pos.CurrentUser.CurrentOffice;
+            Assert.Equal(enReturnCode.Success, pos.PostPurchaseOrderReturn(ret));
+
+            // The return's View, then the dialog opened again: the earlier return and the stock left from the order.
+            VMPurchaseOrdersReturned stored = null;
+            Assert.Equal(enReturnCode.Success, pos.GetPurchaseOrderReturned(ret.PurchaseOrderIdPK, ref stored));
+            Assert.Equal(3m, Assert.Single(stored.OrderReturnedItems).ReturnedQuantity);
+            var earlier = new List<VMPurchaseOrdersReturned>();
+            pos.GetPurchaseOrdersReturned(order.PurchaseOrderIdPK, ref earlier);
+            Assert.Equal(line.SerialNumber, Assert.Single(Assert.Single(earlier).OrderReturnedItems).SerialNumber);
+            var stock = new List<VMItemStock>();
+            pos.GetPurchaseOrderItemStockList(order.PurchaseOrderIdPK, ref stock);
+            Assert.Equal(7m, Assert.Single(stock).StockAvailable);
+        }
+
+        [Fact]
         public void ANewDatabaseListsWhatTheEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");

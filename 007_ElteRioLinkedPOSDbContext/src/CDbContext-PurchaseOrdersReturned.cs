@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient dbClient = new CDbClient(PrimaryDbSettings))
                 {
-                    _OrdersReturnedItemsList = dbClient.QueryListEx<PurchaseOrdersReturnedItems>(new { PurchaseOrderId = _PurchaseOrderId });
+                    _OrdersReturnedItemsList = dbClient.QueryListEx<PurchaseOrdersReturnedItems>(new { PurchaseOrderIdFK = _PurchaseOrderId });
                 }
             }
             catch (Exception exc)
@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient dbClient = new CDbClient(PrimaryDbSettings))
                 {
-                    _ItemStock = dbClient.QueryListEx<ItemStock>(new { PurchaseOrderId = _PurchaseOrderId, ItemId = _ItemId });
+                    _ItemStock = dbClient.QueryListEx<ItemStock>(new { StockSourceIdFK = _PurchaseOrderId, ItemIdFK = _ItemId });
                 }
             }
             catch (Exception exc)
@@ -142,7 +142,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient dbClient = new CDbClient(PrimaryDbSettings))
                 {
-                    _ItemStockList = dbClient.QueryListEx<ItemStock>(new { PurchaseOrderId = _PurchaseOrderId });
+                    _ItemStockList = dbClient.QueryListEx<ItemStock>(new { StockSourceIdFK = _PurchaseOrderId });
                 }
             }
             catch (Exception exc)
