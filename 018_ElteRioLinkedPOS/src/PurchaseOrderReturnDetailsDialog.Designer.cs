@@ -579,7 +579,6 @@ namespace ElteRio.LinkedPOS
             this.GridPurchaseOrderItems.Name = "GridPurchaseOrderItems";
             this.GridPurchaseOrderItems.Size = new System.Drawing.Size(782, 274);
             this.GridPurchaseOrderItems.TabIndex = 1;
-            this.GridPurchaseOrderItems._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.GridPurchaseOrderItems__OnGridViewLoad);
             // 
             // pnlSummary
             // 

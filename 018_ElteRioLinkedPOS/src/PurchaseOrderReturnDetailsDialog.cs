@@ -74,6 +74,10 @@ namespace ElteRio.LinkedPOS
                 fldGrandTotal._Value = m_PurchaseOrderReturned.GrandTotal;
                 fldComments._Value = m_PurchaseOrderReturned.Comments;
             }
+            // The grid's own first load (its Load, which Mono raises before this one) finds no
+            // handler until the return is read, so this refresh is the load.
+            GridPurchaseOrderItems._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.GridPurchaseOrderItems__OnGridViewLoad);
+            GridPurchaseOrderItems.RefreshCurrentPage(false);
 
             // Runs even when no return was found, restoring the size and position that the
             // FormClosing handler saved under this runtime type.

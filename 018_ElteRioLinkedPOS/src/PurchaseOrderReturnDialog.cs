@@ -115,6 +115,9 @@ namespace ElteRio.LinkedPOS
                     // The grid binds to this table, not to the list. Quantity edits live only in
                     // the table rows and are read back with InjectFrom.
                     m_DataTablePurchaseOrderReturnedItems = CTypeHelper.ToDataTable(m_PurchaseOrderReturnedItems, true);
+                    // The grid's own first load (its Load, which Mono raises before this one)
+                    // finds no handler until the table is built, so this refresh is the load.
+                    GridPurchaseOrderItems._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.GridPurchaseOrderItems__OnGridViewLoad);
                     GridPurchaseOrderItems.RefreshCurrentPage(false);
                 }
 
@@ -725,7 +728,6 @@ namespace ElteRio.LinkedPOS
             this.GridPurchaseOrderItems.Name = "GridPurchaseOrderItems";
             this.GridPurchaseOrderItems.Size = new System.Drawing.Size(882, 274);
             this.GridPurchaseOrderItems.TabIndex = 1;
-            this.GridPurchaseOrderItems._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.GridPurchaseOrderItems__OnGridViewLoad);
             this.GridPurchaseOrderItems._OnCellValueChangeCompleted += new ElteRio.Windows.CellValueChangeCompleted(this.GridPurchaseOrderItems__OnCellValueChangeCompleted);
             // 
             // pnlSummary
