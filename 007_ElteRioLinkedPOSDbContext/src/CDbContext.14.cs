@@ -158,15 +158,15 @@ namespace ElteRio.LinkedPOS.DbContext
                         lcCmdBldr.AppendFormat(",{0}.{1}", "Items", "StatusIdFK");
                         lcCmdBldr.AppendFormat(",{0}", "CostNetPerUnit");
                         lcCmdBldr.AppendFormat(",{0}", "StockReceived");
-                        lcCmdBldr.AppendFormat(",{0}", "StockAvailable");
-                        lcCmdBldr.AppendFormat(",{0}", "StockInShop");
-                        lcCmdBldr.AppendFormat(",{0}", "StockInStoreroom");
+                        lcCmdBldr.AppendFormat(",{0}.{1}", "BranchItemStock", "StockAvailable");
+                        lcCmdBldr.AppendFormat(",{0}.{1}", "BranchItemStock", "StockInShop");
+                        lcCmdBldr.AppendFormat(",{0}.{1}", "BranchItemStock", "StockInStoreroom");
                         lcCmdBldr.AppendFormat(",{0}.{1} ", "BranchItemStock", "CreatedDate");
                         // Multiplying by the decimal literal makes the product a decimal even when
                         // both columns are whole numbers; for example, 12 in stock at 2.50 gives
                         // 30.000000.
                         lcCmdBldr.AppendFormat(",(({0} * {1}) * 1.000000) AS CashValueOfStockAvailable ",
-                            "StockAvailable",
+                            "BranchItemStock.StockAvailable",
                             "SellingPricePerUnit");
                         lcCmdBldr.AppendFormat("FROM {0} ", "BranchItemStock");
                         lcCmdBldr.AppendFormat("LEFT JOIN {0} ON {2}.{3}={0}.{1} ", "Items", "ItemIdPK", "BranchItemStock", "ItemIdFK");
