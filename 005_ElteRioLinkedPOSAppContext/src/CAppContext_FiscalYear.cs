@@ -199,7 +199,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 var lDbEntityList = new DbEntityList();
                 lRetCode = CValidator.ValidateString(_DiscountCouponDefinition.DiscountCouponDefinitionName, 1, 1000);
-                if (lRetCode != enReturnCode.SAVE_SUCCESS)
+                if (lRetCode != enReturnCode.Success)
                 {
                     return lRetCode;
                 }
