@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 using Xunit;
 
 namespace Tests
@@ -79,6 +82,32 @@ namespace Tests
                 Assert.Equal(enReturnCode.Success, db.GetLanguagesList("EN", ref languages));
                 Assert.Empty(languages);
             }
+        }
+
+        // The rule editors on a new database: the type, condition and frequency are picked from
+        // the lists the editors fill, and each rule is saved as ItemDiscountRuleEditor and
+        // DiscountCouponRuleEditor save it, then listed with its type's name.
+        [Fact]
+        public void ANewDatabaseOffersWhatTheRuleEditorsSaveAnItemDiscountAndACouponRule()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            DataTable rules = null;
+            var discount = new VMDiscountDefinitions { Action = enAction.Add, DiscountDefinitionName = "Ten off", DiscountTypeIdFK = pos.Cache.DiscountTypes.First(t => t.Txt == "Percent").Val,
+                DiscountAmountOrPercent = 10, AppliesToIdFK = pos.Cache.AppliesToItems.First(a => a.Txt == "All").Val, StatusIdFK = 1, StartedAt = DateTime.Today, EndedAt = DateTime.Today.AddDays(30),
+                OfficeIdFK = pos.CurrentUser.CurrentOffice, AutoApplyRetailOrders = 1, AutoApplyRestuTakeAwayOrders = 1, AutoApplyRestuDineInOrders = 1, AutoApplyRestuDeliveryOrders = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemDiscountDefinition(discount, pos.CurrentUser.Offices));
+            var discounts = new List<VMDiscountDefinitions>();
+            Assert.Equal(enReturnCode.Success, pos.GetItemDiscountDefinitionList(pos.CurrentUser.Offices, ref discounts, null, ref rules, true));
+            Assert.Equal("Percent", rules.Select("DiscountDefinitionName = 'Ten off'")[0]["DiscountTypeName"]);
+
+            var coupon = new VMDiscountCouponDefinitions { Action = enAction.Add, DiscountCouponDefinitionName = "Five back", DiscountCouponTypeIdFK = pos.Cache.DiscountCouponTypes.First(t => t.Txt == "Fixed").Val,
+                DiscountCouponAmountOrPercent = 5, AppliesToIdFK = (int)enAppliesTo.CONDITIONAL, ConditionIdFK = pos.Cache.InvoiceDiscountConditions.First(c => c.Txt == "If Invoice Amount Is Greater Than").Val,
+                MaxLimit = 100, ApplyFrequencyIdFK = pos.Cache.DiscountCouponApplyFrequencies.First(f => f.Txt == "One Time").Val, StatusIdFK = 1, StartedDate = DateTime.Today, EndedDate = DateTime.Today.AddDays(30),
+                OfficeIdFK = pos.CurrentUser.CurrentOffice };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateDiscountCouponDefinition(coupon, pos.CurrentUser.Offices));
+            var coupons = new List<VMDiscountCouponDefinitions>();
+            Assert.Equal(enReturnCode.Success, pos.GetDiscountCouponDefinitionsList(pos.CurrentUser.Offices, ref coupons, null, ref rules, true));
+            Assert.Equal("One Time", rules.Select("DiscountCouponDefinitionName = 'Five back'")[0]["ApplyFrequencyText"]);
         }
     }
 }

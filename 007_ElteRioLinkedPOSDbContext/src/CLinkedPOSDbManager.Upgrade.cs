@@ -233,6 +233,41 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new LSTAppliesTo { AppliesToIdPK = id, AppliesToTextId = appliesToNames[id].ToUpper(), AppliesToName = appliesToNames[id], AppliesToEntity = id == (int)enAppliesTo.ALL || id == (int)enAppliesTo.CONDITIONAL ? 2 : 1, StatusIdFK = (int)enAccountStatus.ACTIVE }));
             }
 
+            // The discount types the discount rule editors offer (LSTDiscountTypes), by the
+            // enDiscountType ids the discount code compares with.
+            string[] discountTypeNames = { "Percent", "Fixed" };
+            for (int id = (int)enDiscountType.PERCENT; id <= (int)enDiscountType.FIXED; id++)
+            {
+                rows.Add(new EntityAdd(new LSTDiscountTypes { DiscountTypeIdPK = id, DiscountTypeTextId = discountTypeNames[id].ToUpper(), DiscountTypeName = discountTypeNames[id], DiscountType = id, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
+            // The coupon types the coupon rule editor offers (LSTDiscountCouponTypes), by their
+            // enDiscountCouponType id.
+            string[] couponTypeNames = { "Fixed", "Percent" };
+            for (int id = (int)enDiscountCouponType.FIXED; id <= (int)enDiscountCouponType.PERCENT; id++)
+            {
+                rows.Add(new EntityAdd(new LSTDiscountCouponTypes { DiscountCouponTypeIdPK = id, DiscountCouponTypeTextId = couponTypeNames[id].ToUpper(), DiscountCouponTypeName = couponTypeNames[id], DiscountCouponType = id, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
+            // The rule conditions (LSTConditions), by their enDiscountCondition id, each under the
+            // list that offers it: the customer badges, the invoice and the item conditions.
+            string[] conditionNames = { "If Customer Badge Is Silver", "If Customer Badge Is Gold", "If Customer Badge Is Platinum", "If Invoice Amount Is Greater Than",
+                "If Invoice Items Quantity Is Greater Than", "If Item Total Price Is Greater Than", "If Item Quantity Is Greater Than", "If Customer Badge Is Emerald" };
+            byte[] conditionEntities = { POSConstants.APPLIES_TO_CUSTOMER_CONDITION, POSConstants.APPLIES_TO_CUSTOMER_CONDITION, POSConstants.APPLIES_TO_CUSTOMER_CONDITION, POSConstants.APPLIES_TO_INVOICE_CONDITION,
+                POSConstants.APPLIES_TO_INVOICE_CONDITION, POSConstants.APPLIES_TO_ITEM_CONDITION, POSConstants.APPLIES_TO_ITEM_CONDITION, POSConstants.APPLIES_TO_CUSTOMER_CONDITION };
+            for (int id = (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER; id <= (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD; id++)
+            {
+                rows.Add(new EntityAdd(new LSTConditions { ConditionIdPK = id, ConditionTextId = conditionNames[id].ToUpper().Replace(' ', '_'), ConditionName = conditionNames[id], AppliesToEntity = conditionEntities[id] }));
+            }
+
+            // How often a coupon rule or a discount rule applies, by its enApplyFrequency id.
+            string[] applyFrequencyNames = { "Repeat", "One Time" };
+            for (int id = (int)enApplyFrequency.REPEAT; id <= (int)enApplyFrequency.ONETIME; id++)
+            {
+                rows.Add(new EntityAdd(new DiscountCouponApplyFrequency { ApplyFrequencyIdPK = id, ApplyFrequencyTextId = applyFrequencyNames[id].ToUpper().Replace(' ', '_'), ApplyFrequencyName = applyFrequencyNames[id], StatusIdFK = (int)enAccountStatus.ACTIVE }));
+                rows.Add(new EntityAdd(new DiscountDefnApplyFrequency { ApplyFrequencyIdPK = id, ApplyFrequencyTextId = applyFrequencyNames[id].ToUpper().Replace(' ', '_'), ApplyFrequencyName = applyFrequencyNames[id], StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
             // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
             // GetNextCounter advances only a row that stands, so invoices would all be number 0.
             for (int counter = 1; counter <= 20; counter++)
