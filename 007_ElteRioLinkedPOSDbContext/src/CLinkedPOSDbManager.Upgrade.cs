@@ -268,6 +268,14 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new DiscountDefnApplyFrequency { ApplyFrequencyIdPK = id, ApplyFrequencyTextId = applyFrequencyNames[id].ToUpper().Replace(' ', '_'), ApplyFrequencyName = applyFrequencyNames[id], StatusIdFK = (int)enAccountStatus.ACTIVE }));
             }
 
+            // The item rule sets Business rules turns on and off, by the names the program
+            // matches (CRulesetClothing, CRulesetGeneralStore); both start off.
+            rows.Add(new EntityAdd(new Rulesets { Ruleset = "Clothing", IsEnabled = 0, DisplayOrder = 1 }));
+            rows.Add(new EntityAdd(new Rulesets { Ruleset = "GeneralStore", IsEnabled = 0, DisplayOrder = 2 }));
+
+            // The settings row of the text-message operator that SaveUpdateSMSSettings updates.
+            rows.Add(new EntityAdd(new SMSSettings { OperatorName = "Telenor(PK)", UIClassName = "TelenorPKSMSSettings", RTClassName = "TelenorPKSMSNotification", DisplayOrder = 1 }));
+
             // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
             // GetNextCounter advances only a row that stands, so invoices would all be number 0.
             for (int counter = 1; counter <= 20; counter++)
@@ -327,6 +335,16 @@ namespace ElteRio.LinkedPOS.DbContext
                 if (designationIds.Add(designation.DesignationIdPK))
                 {
                     rows.Add(new EntityAdd(new UserDesignations { DesignationIdPK = designation.DesignationIdPK, DesignationTextId = designation.DesignationTextId, DesignationName = designation.DesignationName, StatusIdFK = designation.StatusIdFK }));
+                }
+            }
+
+            // The permissions the user role editor lists (UserPermissions): each one POSConstants
+            // names, under the id the screens check and the administrator role below holds.
+            foreach (FieldInfo field in typeof(POSConstants).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (field.GetValue(null) is VMUserPermissions permission)
+                {
+                    rows.Add(new EntityAdd(new UserPermissions { PermissionIdPK = permission.PermissionIdPK, PermissionTextId = permission.PermissionTextId, PermissionName = permission.PermissionName, PermissionGroupTextId = permission.PermissionGroupTextId, PermissionGroupName = permission.PermissionGroupName }));
                 }
             }
 
