@@ -276,6 +276,45 @@ namespace ElteRio.LinkedPOS.DbContext
             // The settings row of the text-message operator that SaveUpdateSMSSettings updates.
             rows.Add(new EntityAdd(new SMSSettings { OperatorName = "Telenor(PK)", UIClassName = "TelenorPKSMSSettings", RTClassName = "TelenorPKSMSNotification", DisplayOrder = 1 }));
 
+            // The names the lists show for the stored order types, sources, statuses, stages and
+            // attendance entries, by the id of each enum member.
+            string[] orderTypeNames = { "Offline", "Online", "GRN", "PO for GRN" };
+            for (int id = (int)enOrderType.OFFLINE; id <= (int)enOrderType.PO4GRN; id++)
+            {
+                rows.Add(new EntityAdd(new LSTOrderTypes { OrderTypeIdPK = id, OrderTypeTextId = orderTypeNames[id].ToUpper().Replace(' ', '_'), OrderTypeName = orderTypeNames[id] }));
+            }
+            string[] sourceTypeNames = { "Take Away", "Delivery", "Table Service", "Room Service" };
+            for (int id = (int)enSaleOrderSourceType.TakeAway; id <= (int)enSaleOrderSourceType.RoomService; id++)
+            {
+                rows.Add(new EntityAdd(new SaleOrderSourceType { SaleOrderSourceTypeIdPK = id, SaleOrderSourceTypeTextId = sourceTypeNames[id].ToUpper().Replace(' ', '_'), SaleOrderSourceTypeName = sourceTypeNames[id], DisplayOrder = id }));
+                rows.Add(new EntityAdd(new RestuOrderSourceType { OrderSourceTypeIdPK = id, OrderSourceTypeTextId = sourceTypeNames[id].ToUpper().Replace(' ', '_'), OrderSourceTypeName = sourceTypeNames[id], DisplayOrder = id }));
+            }
+            string[] saleOrderStatusNames = { "Open", "Completed", "Cancelled", "Layby Completed" };
+            for (int id = (int)enSaleOrderStatus.OPEN; id <= (int)enSaleOrderStatus.LAYBYCOMPLETED; id++)
+            {
+                rows.Add(new EntityAdd(new SaleOrderStatus { SaleOrderStatusIdPK = id, SaleOrderStatusTextId = saleOrderStatusNames[id].ToUpper().Replace(' ', '_'), SaleOrderStatusName = saleOrderStatusNames[id] }));
+            }
+            string[] purchaseOrderStatusNames = { "None", "New", "Pending", "Processing", "Delivered", "Returned", "Rejected", "Accepted", "Completed", "Cancelled", "GRN Completed" };
+            for (int id = (int)enPurchaseOrderStatus.NONE; id <= (int)enPurchaseOrderStatus.GRNCOMPLETED; id++)
+            {
+                rows.Add(new EntityAdd(new PurchaseOrderStatus { PurchaseOrderStatusIdPK = id, PurchaseOrderStatusTextId = purchaseOrderStatusNames[id].ToUpper().Replace(' ', '_'), PurchaseOrderStatusName = purchaseOrderStatusNames[id] }));
+            }
+            string[] restuOrderStageNames = { "Order", "Preparing", "Pickup", "Delivery", "Served", "Completed", "Prepared", "Cancelled", "Rejected", "Out Of Stock" };
+            for (int id = (int)enRestuOrderStage.ORDER; id <= (int)enRestuOrderStage.OUT_OF_STOCK; id++)
+            {
+                rows.Add(new EntityAdd(new RestuOrderStage { RestuOrderStageIdPK = id, RestuOrderStageTextId = restuOrderStageNames[id].ToUpper().Replace(' ', '_'), RestuOrderStageName = restuOrderStageNames[id], DisplayOrder = id }));
+            }
+            string[] restuOrderStatusNames = { "Open", "Completed", "Cancelled" };
+            for (int id = (int)enRestuOrderStatus.OPEN; id <= (int)enRestuOrderStatus.CANCELLED; id++)
+            {
+                rows.Add(new EntityAdd(new RestuOrderStatus { RestuOrderStatusIdPK = id, RestuOrderStatusTextId = restuOrderStatusNames[id].ToUpper().Replace(' ', '_'), RestuOrderStatusName = restuOrderStatusNames[id], DisplayOrder = id }));
+            }
+            string[] entryTypeNames = { "Clock In", "Clock Out", "Start Break", "End Break" };
+            for (int id = (int)enTimeAndAttendanceEntryType.CLOCK_IN; id <= (int)enTimeAndAttendanceEntryType.END_BREAK; id++)
+            {
+                rows.Add(new EntityAdd(new UserTimeAndAttendanceEntryType { TimeAndAttEntryTypeIdPK = id, TimeAndAttEntryTypeTextId = entryTypeNames[id].ToUpper().Replace(' ', '_'), TimeAndAttEntryTypeName = entryTypeNames[id], DisplayOrder = id }));
+            }
+
             // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
             // GetNextCounter advances only a row that stands, so invoices would all be number 0.
             for (int counter = 1; counter <= 20; counter++)
