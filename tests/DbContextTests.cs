@@ -109,5 +109,16 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetDiscountCouponDefinitionsList(pos.CurrentUser.Offices, ref coupons, null, ref rules, true));
             Assert.Equal("One Time", rules.Select("DiscountCouponDefinitionName = 'Five back'")[0]["ApplyFrequencyText"]);
         }
+
+        // OrgRegionEditor's save: the region counter starts past the default region.
+        [Fact]
+        public void ASecondRegionIsSavedOnANewDatabase()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRegion(new VMOrgRegions { Action = enAction.Add, RegionCode = "N", RegionName = "North" }));
+            var regions = new List<VMOrgRegions>();
+            Assert.Equal(enReturnCode.Success, pos.GetRegionsList(ref regions, null));
+            Assert.Equal(2, regions.Count);
+        }
     }
 }

@@ -315,11 +315,14 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new UserTimeAndAttendanceEntryType { TimeAndAttEntryTypeIdPK = id, TimeAndAttEntryTypeTextId = entryTypeNames[id].ToUpper().Replace(' ', '_'), TimeAndAttEntryTypeName = entryTypeNames[id], DisplayOrder = id }));
             }
 
-            // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
-            // GetNextCounter advances only a row that stands, so invoices would all be number 0.
+            // One row for each numbering counter (AppContext enCounter 1 to 20): GetNextCounter
+            // advances only a row that stands, so invoices would all be number 0. The client
+            // station (7), office (10) and region (11) counters start at the default sales desk,
+            // office and region below, so the next id given is past theirs.
             for (int counter = 1; counter <= 20; counter++)
             {
-                rows.Add(new EntityAdd(new Counters { COL1 = counter, COL2 = 0 }));
+                int start = counter == 7 ? POSConstants.DefaultSalesDesk.SalesDeskIdPK : counter == 10 ? POSConstants.DefaultOffice.OfficeIdPK : counter == 11 ? POSConstants.DefaultRegion.RegionIdPK : 0;
+                rows.Add(new EntityAdd(new Counters { COL1 = counter, COL2 = start }));
             }
 
             // The chart of accounts: the main heads, sub heads and accounts POSConstants names, in
