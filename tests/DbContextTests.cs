@@ -120,5 +120,23 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetRegionsList(ref regions, null));
             Assert.Equal(2, regions.Count);
         }
+
+        // A sale paid at the till is stored and listed with the number the sale order counter gives.
+        [Fact]
+        public void ASaleIsListedWithItsOrderNumberAndItsStatus()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem pen = SalesJobTests.StockedItem(pos, "Pen", 2, 10);
+            var order = new VMSaleOrder();
+            order.SoldItems.Add(new VMSaleOrderItemSold { Item = pen, ItemIdFK = pen.ItemIdPK, ItemName = pen.ItemName, EditedPricePerUnit = 2, QuantitySold = 1 });
+            Assert.Equal(enReturnCode.Success, pos.FinalizeSaleOrder(order));
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, 2));
+            DataTable sales = null;
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetRetailSaleOrdersList(pos.CurrentUser.Offices, null, 1, 100, false, ref pages, ref sales));
+            DataRow sale = Assert.Single(sales.Select());
+            Assert.Equal(1, Convert.ToInt32(sale["OrderNumber"]));
+            Assert.Equal("Completed", sale["SaleOrderStatusName"]);
+        }
     }
 }

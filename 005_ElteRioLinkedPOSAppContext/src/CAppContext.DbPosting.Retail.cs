@@ -102,6 +102,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
             _SaleOrder.OrderTypeIdFK = (int)enOrderType.OFFLINE;
             _SaleOrder.InvoiceNumber = strInvoiceNumber;
+            _SaleOrder.OrderNumber = nSaleOrderNumber;
             // A created date older than a year is treated as unset and replaced with the posting
             // time. Newer dates are kept, so a sale keeps its original time when it is restored
             // from hold.
@@ -626,6 +627,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // digits. For example, office 4, desk 12 and counter 57 give "004", "012" and
                     // "00000057". The value is written to both the entity and the view model, and
                     // the entity was already queued for insert earlier.
+                    _Entity.OrderNumber = _SaleOrder.OrderNumber = nSaleOrderNumber;
                     _Entity.InvoiceNumber = _SaleOrder.InvoiceNumber = string.Format("{0}{1:00}{2:00}{3:000}{4:000}{5:00000000}",
                         _CurrentDateTime.Year.ToString().Substring(2), _CurrentDateTime.Month, _CurrentDateTime.Day, CurrentUser.CurrentOffice, ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, nSaleOrderNumber);
                 }
