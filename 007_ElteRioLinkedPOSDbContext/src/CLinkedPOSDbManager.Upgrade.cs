@@ -233,11 +233,96 @@ namespace ElteRio.LinkedPOS.DbContext
                 rows.Add(new EntityAdd(new LSTAppliesTo { AppliesToIdPK = id, AppliesToTextId = appliesToNames[id].ToUpper(), AppliesToName = appliesToNames[id], AppliesToEntity = id == (int)enAppliesTo.ALL || id == (int)enAppliesTo.CONDITIONAL ? 2 : 1, StatusIdFK = (int)enAccountStatus.ACTIVE }));
             }
 
-            // One row from 0 for each numbering counter (AppContext enCounter 1 to 20):
-            // GetNextCounter advances only a row that stands, so invoices would all be number 0.
+            // The discount types the discount rule editors offer (LSTDiscountTypes), by the
+            // enDiscountType ids the discount code compares with.
+            string[] discountTypeNames = { "Percent", "Fixed" };
+            for (int id = (int)enDiscountType.PERCENT; id <= (int)enDiscountType.FIXED; id++)
+            {
+                rows.Add(new EntityAdd(new LSTDiscountTypes { DiscountTypeIdPK = id, DiscountTypeTextId = discountTypeNames[id].ToUpper(), DiscountTypeName = discountTypeNames[id], DiscountType = id, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
+            // The coupon types the coupon rule editor offers (LSTDiscountCouponTypes), by their
+            // enDiscountCouponType id.
+            string[] couponTypeNames = { "Fixed", "Percent" };
+            for (int id = (int)enDiscountCouponType.FIXED; id <= (int)enDiscountCouponType.PERCENT; id++)
+            {
+                rows.Add(new EntityAdd(new LSTDiscountCouponTypes { DiscountCouponTypeIdPK = id, DiscountCouponTypeTextId = couponTypeNames[id].ToUpper(), DiscountCouponTypeName = couponTypeNames[id], DiscountCouponType = id, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
+            // The rule conditions (LSTConditions), by their enDiscountCondition id, each under the
+            // list that offers it: the customer badges, the invoice and the item conditions.
+            string[] conditionNames = { "If Customer Badge Is Silver", "If Customer Badge Is Gold", "If Customer Badge Is Platinum", "If Invoice Amount Is Greater Than",
+                "If Invoice Items Quantity Is Greater Than", "If Item Total Price Is Greater Than", "If Item Quantity Is Greater Than", "If Customer Badge Is Emerald" };
+            byte[] conditionEntities = { POSConstants.APPLIES_TO_CUSTOMER_CONDITION, POSConstants.APPLIES_TO_CUSTOMER_CONDITION, POSConstants.APPLIES_TO_CUSTOMER_CONDITION, POSConstants.APPLIES_TO_INVOICE_CONDITION,
+                POSConstants.APPLIES_TO_INVOICE_CONDITION, POSConstants.APPLIES_TO_ITEM_CONDITION, POSConstants.APPLIES_TO_ITEM_CONDITION, POSConstants.APPLIES_TO_CUSTOMER_CONDITION };
+            for (int id = (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER; id <= (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD; id++)
+            {
+                rows.Add(new EntityAdd(new LSTConditions { ConditionIdPK = id, ConditionTextId = conditionNames[id].ToUpper().Replace(' ', '_'), ConditionName = conditionNames[id], AppliesToEntity = conditionEntities[id] }));
+            }
+
+            // How often a coupon rule or a discount rule applies, by its enApplyFrequency id.
+            string[] applyFrequencyNames = { "Repeat", "One Time" };
+            for (int id = (int)enApplyFrequency.REPEAT; id <= (int)enApplyFrequency.ONETIME; id++)
+            {
+                rows.Add(new EntityAdd(new DiscountCouponApplyFrequency { ApplyFrequencyIdPK = id, ApplyFrequencyTextId = applyFrequencyNames[id].ToUpper().Replace(' ', '_'), ApplyFrequencyName = applyFrequencyNames[id], StatusIdFK = (int)enAccountStatus.ACTIVE }));
+                rows.Add(new EntityAdd(new DiscountDefnApplyFrequency { ApplyFrequencyIdPK = id, ApplyFrequencyTextId = applyFrequencyNames[id].ToUpper().Replace(' ', '_'), ApplyFrequencyName = applyFrequencyNames[id], StatusIdFK = (int)enAccountStatus.ACTIVE }));
+            }
+
+            // The item rule sets Business rules turns on and off, by the names the program
+            // matches (CRulesetClothing, CRulesetGeneralStore); both start off.
+            rows.Add(new EntityAdd(new Rulesets { Ruleset = "Clothing", IsEnabled = 0, DisplayOrder = 1 }));
+            rows.Add(new EntityAdd(new Rulesets { Ruleset = "GeneralStore", IsEnabled = 0, DisplayOrder = 2 }));
+
+            // The settings row of the text-message operator that SaveUpdateSMSSettings updates.
+            rows.Add(new EntityAdd(new SMSSettings { OperatorName = "Telenor(PK)", UIClassName = "TelenorPKSMSSettings", RTClassName = "TelenorPKSMSNotification", DisplayOrder = 1 }));
+
+            // The names the lists show for the stored order types, sources, statuses, stages and
+            // attendance entries, by the id of each enum member.
+            string[] orderTypeNames = { "Offline", "Online", "GRN", "PO for GRN" };
+            for (int id = (int)enOrderType.OFFLINE; id <= (int)enOrderType.PO4GRN; id++)
+            {
+                rows.Add(new EntityAdd(new LSTOrderTypes { OrderTypeIdPK = id, OrderTypeTextId = orderTypeNames[id].ToUpper().Replace(' ', '_'), OrderTypeName = orderTypeNames[id] }));
+            }
+            string[] sourceTypeNames = { "Take Away", "Delivery", "Table Service", "Room Service" };
+            for (int id = (int)enSaleOrderSourceType.TakeAway; id <= (int)enSaleOrderSourceType.RoomService; id++)
+            {
+                rows.Add(new EntityAdd(new SaleOrderSourceType { SaleOrderSourceTypeIdPK = id, SaleOrderSourceTypeTextId = sourceTypeNames[id].ToUpper().Replace(' ', '_'), SaleOrderSourceTypeName = sourceTypeNames[id], DisplayOrder = id }));
+                rows.Add(new EntityAdd(new RestuOrderSourceType { OrderSourceTypeIdPK = id, OrderSourceTypeTextId = sourceTypeNames[id].ToUpper().Replace(' ', '_'), OrderSourceTypeName = sourceTypeNames[id], DisplayOrder = id }));
+            }
+            string[] saleOrderStatusNames = { "Open", "Completed", "Cancelled", "Layby Completed" };
+            for (int id = (int)enSaleOrderStatus.OPEN; id <= (int)enSaleOrderStatus.LAYBYCOMPLETED; id++)
+            {
+                rows.Add(new EntityAdd(new SaleOrderStatus { SaleOrderStatusIdPK = id, SaleOrderStatusTextId = saleOrderStatusNames[id].ToUpper().Replace(' ', '_'), SaleOrderStatusName = saleOrderStatusNames[id] }));
+            }
+            string[] purchaseOrderStatusNames = { "None", "New", "Pending", "Processing", "Delivered", "Returned", "Rejected", "Accepted", "Completed", "Cancelled", "GRN Completed" };
+            for (int id = (int)enPurchaseOrderStatus.NONE; id <= (int)enPurchaseOrderStatus.GRNCOMPLETED; id++)
+            {
+                rows.Add(new EntityAdd(new PurchaseOrderStatus { PurchaseOrderStatusIdPK = id, PurchaseOrderStatusTextId = purchaseOrderStatusNames[id].ToUpper().Replace(' ', '_'), PurchaseOrderStatusName = purchaseOrderStatusNames[id] }));
+            }
+            string[] restuOrderStageNames = { "Order", "Preparing", "Pickup", "Delivery", "Served", "Completed", "Prepared", "Cancelled", "Rejected", "Out Of Stock" };
+            for (int id = (int)enRestuOrderStage.ORDER; id <= (int)enRestuOrderStage.OUT_OF_STOCK; id++)
+            {
+                rows.Add(new EntityAdd(new RestuOrderStage { RestuOrderStageIdPK = id, RestuOrderStageTextId = restuOrderStageNames[id].ToUpper().Replace(' ', '_'), RestuOrderStageName = restuOrderStageNames[id], DisplayOrder = id }));
+            }
+            string[] restuOrderStatusNames = { "Open", "Completed", "Cancelled" };
+            for (int id = (int)enRestuOrderStatus.OPEN; id <= (int)enRestuOrderStatus.CANCELLED; id++)
+            {
+                rows.Add(new EntityAdd(new RestuOrderStatus { RestuOrderStatusIdPK = id, RestuOrderStatusTextId = restuOrderStatusNames[id].ToUpper().Replace(' ', '_'), RestuOrderStatusName = restuOrderStatusNames[id], DisplayOrder = id }));
+            }
+            string[] entryTypeNames = { "Clock In", "Clock Out", "Start Break", "End Break" };
+            for (int id = (int)enTimeAndAttendanceEntryType.CLOCK_IN; id <= (int)enTimeAndAttendanceEntryType.END_BREAK; id++)
+            {
+                rows.Add(new EntityAdd(new UserTimeAndAttendanceEntryType { TimeAndAttEntryTypeIdPK = id, TimeAndAttEntryTypeTextId = entryTypeNames[id].ToUpper().Replace(' ', '_'), TimeAndAttEntryTypeName = entryTypeNames[id], DisplayOrder = id }));
+            }
+
+            // One row for each numbering counter (AppContext enCounter 1 to 20): GetNextCounter
+            // advances only a row that stands, so invoices would all be number 0. The client
+            // station (7), office (10) and region (11) counters start at the default sales desk,
+            // office and region below, so the next id given is past theirs.
             for (int counter = 1; counter <= 20; counter++)
             {
-                rows.Add(new EntityAdd(new Counters { COL1 = counter, COL2 = 0 }));
+                int start = counter == 7 ? POSConstants.DefaultSalesDesk.SalesDeskIdPK : counter == 10 ? POSConstants.DefaultOffice.OfficeIdPK : counter == 11 ? POSConstants.DefaultRegion.RegionIdPK : 0;
+                rows.Add(new EntityAdd(new Counters { COL1 = counter, COL2 = start }));
             }
 
             // The chart of accounts: the main heads, sub heads and accounts POSConstants names, in
@@ -292,6 +377,16 @@ namespace ElteRio.LinkedPOS.DbContext
                 if (designationIds.Add(designation.DesignationIdPK))
                 {
                     rows.Add(new EntityAdd(new UserDesignations { DesignationIdPK = designation.DesignationIdPK, DesignationTextId = designation.DesignationTextId, DesignationName = designation.DesignationName, StatusIdFK = designation.StatusIdFK }));
+                }
+            }
+
+            // The permissions the user role editor lists (UserPermissions): each one POSConstants
+            // names, under the id the screens check and the administrator role below holds.
+            foreach (FieldInfo field in typeof(POSConstants).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (field.GetValue(null) is VMUserPermissions permission)
+                {
+                    rows.Add(new EntityAdd(new UserPermissions { PermissionIdPK = permission.PermissionIdPK, PermissionTextId = permission.PermissionTextId, PermissionName = permission.PermissionName, PermissionGroupTextId = permission.PermissionGroupTextId, PermissionGroupName = permission.PermissionGroupName }));
                 }
             }
 
