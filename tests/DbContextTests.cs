@@ -108,6 +108,10 @@ namespace Tests
             var coupons = new List<VMDiscountCouponDefinitions>();
             Assert.Equal(enReturnCode.Success, pos.GetDiscountCouponDefinitionsList(pos.CurrentUser.Offices, ref coupons, null, ref rules, true));
             Assert.Equal("One Time", rules.Select("DiscountCouponDefinitionName = 'Five back'")[0]["ApplyFrequencyText"]);
+            // DiscountCouponRulesControl's Edit reads the rule by the row's first column.
+            VMDiscountCouponDefinitions edited = null;
+            Assert.Equal(enReturnCode.Success, pos.GetDiscountCouponDefinition(Convert.ToInt32(rules.Select("DiscountCouponDefinitionName = 'Five back'")[0][0]), ref edited));
+            Assert.Equal(5m, edited?.DiscountCouponAmountOrPercent);
         }
 
         // OrgRegionEditor's save: the region counter starts past the default region.

@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS.AppContext
             var lRetCode = m_DbContext.GetDiscountCouponDefintion(m_RequestContext, _DiscountCouponId, ref lDiscountCouponDefinitions);
             // _VMDiscountCouponDefinition is replaced only on success with a non-null row;
             // otherwise the caller's object stays as passed in.
-            if (lRetCode == enReturnCode.SAVE_SUCCESS && lDiscountCouponDefinitions != null)
+            if (lRetCode == enReturnCode.Success && lDiscountCouponDefinitions != null)
             {
                 _VMDiscountCouponDefinition = CValueIjector.InjectFrom<VMDiscountCouponDefinitions>(new VMDiscountCouponDefinitions(), lDiscountCouponDefinitions);
             }
@@ -284,7 +284,7 @@ namespace ElteRio.LinkedPOS.AppContext
             List<DiscountCouponDefinitions> lDiscountCouponDefinitionsList = null;
 
             lRetCode = m_DbContext.GetDiscountCouponDefinitionsList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, (int)enCacheObjects.DISSCOUNT_COUPON_DEFINITIONS, ref lDiscountCouponDefinitionsList, _FilterList, ref _DataTable, _FillDataTable);
-            if (lRetCode == enReturnCode.SAVE_SUCCESS && lDiscountCouponDefinitionsList != null)
+            if (lRetCode == enReturnCode.Success && lDiscountCouponDefinitionsList != null)
             {
                 foreach (DiscountCouponDefinitions lVendor in lDiscountCouponDefinitionsList)
                 {
@@ -300,7 +300,7 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             DiscountCouponsIssued lDiscountCouponsIssued = new DiscountCouponsIssued();
             var lRetCode = m_DbContext.GetDiscountCouponIssued(m_RequestContext, _Code, ref lDiscountCouponsIssued);
-            if (lRetCode == enReturnCode.SAVE_SUCCESS && lDiscountCouponsIssued != null)
+            if (lRetCode == enReturnCode.Success && lDiscountCouponsIssued != null)
             {
                 _DiscountCouponsIssued = CValueIjector.InjectFrom<VMDiscountCouponsIssued>(new VMDiscountCouponsIssued(), lDiscountCouponsIssued);
             }
@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_OfficesList.Count < 1) return lRetCode = enReturnCode.InvalidParameter;
             List<DiscountCouponsIssued> lDiscountCouponsIssuedList = null;
             lRetCode = m_DbContext.GetDiscountCouponsIssuedList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, ref lDiscountCouponsIssuedList, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
-            if (lRetCode == enReturnCode.SAVE_SUCCESS && lDiscountCouponsIssuedList != null)
+            if (lRetCode == enReturnCode.Success && lDiscountCouponsIssuedList != null)
             {
                 foreach (DiscountCouponsIssued lVendor in lDiscountCouponsIssuedList)
                 {
@@ -448,7 +448,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             GiftVouchersSold lGVchr = new GiftVouchersSold();
             var lRetCode = m_DbContext.GetSoldGiftVoucher(m_RequestContext, _Code, ref lGVchr);
-            if (lRetCode == enReturnCode.SAVE_SUCCESS && lGVchr != null)
+            if (lRetCode == enReturnCode.Success && lGVchr != null)
             {
                 _VMGSldftVchr = CValueIjector.InjectFrom<VMSoldGiftVoucherSoldSold>(new VMSoldGiftVoucherSoldSold(), lGVchr);
             }
@@ -466,7 +466,7 @@ namespace ElteRio.LinkedPOS.AppContext
             List<GiftVouchersSold> lGVchrList = null;
 
             lRetCode = m_DbContext.GetSoldGiftVoucherList(new CRequestContext() { Offices = _OfficesList, LanguageISO2 = CurrentLanguage.LanguageISO2 }, ref lGVchrList, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages);
-            if (lRetCode == enReturnCode.SAVE_SUCCESS && lGVchrList != null)
+            if (lRetCode == enReturnCode.Success && lGVchrList != null)
             {
                 foreach (GiftVouchersSold lVendor in lGVchrList)
                 {
