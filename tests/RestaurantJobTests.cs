@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using Xunit;
@@ -77,6 +79,44 @@ namespace Tests
             List<VMRestuOrder> list = null;
             Assert.Equal(enReturnCode.Success, pos.GetRestuOrdersList(ref list, new List<CDFilter> { Equal("OrderSourceTypeIdFK", (int)enRestuOrderSourceType.TAKE_AWAY), Equal("RestuOrderStatusIdFK", (int)enRestuOrderStatus.NEW) }, false));
             Assert.Contains(list, o => o.RestuOrderIdPK == order.RestuOrderIdPK);
+        }
+
+        // The restaurant layout's take-away screen: two dishes, Pay, cash for what is due, Complete;
+        // the customer or room lookup is left and "Bill finalized!" closed.
+        [Fact]
+        public void ATakeAwayOrderPaidInCashIsStoredWithItsPaymentAndTakesItsDishesFromStock()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem burger = SalesJobTests.StockedItem(pos, "Burger", 190, 10), fries = SalesJobTests.StockedItem(pos, "Fries", 190, 10);
+            using (var form = new Form())
+            {
+                var screen = new RestaurantSaleOrderControl { OrderSourceType = enRestuOrderSourceType.TAKE_AWAY, Customer = POSConstants.ACCOUNT_Walk_In_Customer };
+                form.Controls.Add(screen);
+                form.Show();
+                var grid = (RestuOrderGrid)screen.Controls.Find("ctrlRestuOrderGrid", true)[0];
+                grid.AddItem(burger);
+                grid.AddItem(fries);
+                string id = grid.RestuOrder.RestuOrderIdPK;
+                var paying = System.Diagnostics.Stopwatch.StartNew(); // a "Please wait..." box still up after a minute is closed, so a hung payment fails instead of hanging
+                EventHandler answer = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && (!(f is ElteRio.Windows.WaitDialog) || paying.Elapsed.TotalMinutes > 1)).ToList())
+                        if (f is PaymentReceiptAdvDialog)
+                            foreach (string b in new[] { "btnMode" + (int)ElteRio.LinkedPOS.Common.enPaymentMode.Cash, "btnComplete" })
+                                ((Button)f.Controls.Find(b, true)[0]).PerformClick();
+                        else
+                            f.Close();
+                };
+                Application.Idle += answer;
+                try { ((Button)screen.Controls.Find("btnPay", true)[0]).PerformClick(); }
+                finally { Application.Idle -= answer; }
+
+                Assert.Null(grid.RestuOrder); // the till is reset
+                VMRestuOrder paid = null;
+                Assert.Equal(enReturnCode.Success, pos.GetRestuOrderOnly(id, null, ref paid));
+                Assert.Equal(380m, paid.PaidSettled);
+                Assert.Equal(9m, SalesJobTests.Stock(pos, burger));
+            }
         }
 
         [Fact]

@@ -488,21 +488,17 @@ namespace ElteRio.LinkedPOS
 				Boolean bErrorDisplayed = false;
 				enReturnCode retCode = enReturnCode.None;
 
-				Task.Run(() =>
+				WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."),
+					CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), () =>
 				{
-					retCode = CClientContext.Current.LinkedPOS.FinalizeRestuOrder(RestuOrder);
+					retCode = CClientContext.Current.LinkedPOS.PostRestuOrder(RestuOrder);
 
 					if (retCode != enReturnCode.None)
 					{
 						Msg.Err(MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, retCode]);
 						bErrorDisplayed = true;
 					}
-
-					WaitDialog.HideWaitDialog();
 				});
-
-				WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."),
-					CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
 
 				if (retCode != enReturnCode.None)
 				{
