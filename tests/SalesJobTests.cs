@@ -77,7 +77,10 @@ namespace Tests
             DataTable sales = null;
             int pages = 0;
             Assert.Equal(enReturnCode.Success, pos.GetRetailSaleOrdersList(pos.CurrentUser.Offices, null, 1, 100, false, ref pages, ref sales));
-            Assert.Equal(11m, Convert.ToDecimal(sales.Select("InvoiceNumber = '" + grid.SaleOrder.InvoiceNumber + "'")[0]["GrandTotal"]));
+            DataRow sale = sales.Select("InvoiceNumber = '" + grid.SaleOrder.InvoiceNumber + "'")[0];
+            Assert.Equal(11m, Convert.ToDecimal(sale["GrandTotal"]));
+            Assert.Equal(11m, Convert.ToDecimal(sale["PaidSettled"]));     // its PAID column
+            Assert.Equal(0m, Convert.ToDecimal(sale["UnpaidUnsettled"]));  // its UNPAID column
             Assert.Equal(7m, Stock(pos, pen));
             Assert.Equal(3m, Stock(pos, ink));
         }

@@ -180,6 +180,8 @@ namespace ElteRio.LinkedPOS.DbContext
                             stSql.AppendFormat(",{0}.{1}", TableNames.SaleOrders, FieldSaleOrders.GrandTaxableSubTotal);
                             stSql.AppendFormat(",{0}.{1}", TableNames.SaleOrders, FieldSaleOrders.GrandTaxAmount);
                             stSql.AppendFormat(",{0}.{1}", TableNames.SaleOrders, FieldSaleOrders.GrandTotal);
+                            stSql.AppendFormat(",{0}.{1}", TableNames.SaleOrders, FieldSaleOrders.PaidSettled);
+                            stSql.AppendFormat(",{0}.{1}", TableNames.SaleOrders, FieldSaleOrders.UnpaidUnsettled);
                             stSql.AppendFormat(",{0}.{1}", TableNames.SaleOrders, FieldSaleOrders.CreatedDate);
                             stSql.AppendFormat(",{0}.{1}", TableNames.Accounts, FieldAccounts.AccountName);
                             stSql.AppendFormat(",{0}.{1}", TableNames.LSTPaymentModes, FieldLSTPaymentMode.PaymentModeName);
