@@ -476,6 +476,17 @@ namespace ElteRio.LinkedPOS
 
             EnableDisableButtons();
         }
+
+        // The layout's last button leaves the terminal window, as the retail layouts' Close does.
+        private void btnSwitchUser_Click(object sender, EventArgs e)
+        {
+            if (m_ViewOnly) return;
+
+            if (Msg.Question(CLocale.GetTextByName("QSTN_DO_YOU_WANT_TO_CLOSE_SALESTERMINAL", "Do you want to close Sales Terminal?")) == DialogResult.Yes)
+            {
+                FindForm()?.Close();
+            }
+        }
         #endregion
 
         protected override void Dispose(bool disposing)

@@ -365,6 +365,7 @@ namespace ElteRio.LinkedPOS
             this.btnSwitchUser.Size = new System.Drawing.Size(40, COL_WIDTH_TAX);
             this.btnSwitchUser.TabIndex = 10;
             this.btnSwitchUser.UseVisualStyleBackColor = true;
+            this.btnSwitchUser.Click += new System.EventHandler(this.btnSwitchUser_Click);
             // 
             // pnlDetails
             // 
