@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using ElteRio.Common;
+using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.AppContext;
+using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
 using Xunit;
 
 namespace Tests
@@ -95,6 +99,27 @@ namespace Tests
 
             Assert.Equal(enReturnCode.AuthenicatedButAccessDenied, pos.CheckAnyPermissions(cashier, 40));
             Assert.Equal(enReturnCode.Success, pos.CheckAnyPermissions(manager, 41, 40));
+        }
+
+        [Fact]
+        public void TheBranchSalesListFindsASaleRungUpOnTheSalesTerminal()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem soap = SalesJobTests.StockedItem(pos, "Soap", 3, 5);
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            SalesJobTests.Scan(grid, soap, 2);
+            grid.FinalizeSaleOrder();
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, 6));
+
+            // Reports > Branches > Sales list for Head Office, today: the menu handler's filters.
+            var date = new CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = enGridColumnContentType.DateTime, Operator = "Between" };
+            date.Values.Add(DateTime.Today);
+            date.Values.Add(DateTime.Today.AddDays(1).AddTicks(-1));
+            var type = new CFilter { CLRDataType = typeof(int).ToString(), ColumnName = "OrderTypeIdFK", ContentType = enGridColumnContentType.Number, Operator = "EqualTo" };
+            type.Values.Add(((int)enOrderType.SALE_ORDER).ToString());
+            DataTable sales = null;
+            Assert.Equal(enReturnCode.Success, pos.GetBranchRetailSalesData(new List<int> { POSConstants.DefaultOffice.OfficeIdPK }, new List<CFilter> { date, type }.Transform(), ref sales));
+            Assert.Single(sales.Select("InvoiceNumber = '" + grid.SaleOrder.InvoiceNumber + "'"));
         }
     }
 }

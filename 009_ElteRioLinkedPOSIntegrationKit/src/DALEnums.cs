@@ -360,18 +360,18 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		GRN,
 		PO4GRN,
 		// names the callers use
-		ALL = 4,
-		Delivery = 5,
-		DineIn = 6,
-		NEW_GOODS = 7,
-		OfflinePurchaseOrder = 8,
+		ALL = -1, // the reports' order-type dialog gives -1 for all types
+		Delivery = GRN, // the GRNs taken against a purchase order
+		DineIn = OFFLINE, // restaurant orders are offline orders (the reports filter 0 or 1)
+		NEW_GOODS = OFFLINE, // a sale order made from a quotation
+		OfflinePurchaseOrder = OFFLINE,
 		OnStreetSales = 9,
 		PO = OFFLINE, // PostOfflinePurchase stores every purchase with order type 0
-		Purchase = 11,
-		PurchaseOrder = 12,
-		Retail = 13,
-		SALE_ORDER = 14,
-		SalesOrder = 15,
+		Purchase = OFFLINE,
+		PurchaseOrder = OFFLINE,
+		Retail = OFFLINE, // the purchase window's saved order, found again by its number before posting
+		SALE_ORDER = OFFLINE, // the sales terminal stores every sale with order type 0
+		SalesOrder = ONLINE, // an accepted customer order becomes a purchase order of type 1
 	}
 
     public enum enOrgOfficeSaleDeskStatus
