@@ -107,7 +107,8 @@ namespace ElteRio.LinkedPOS
             m_SelectedOffice = new VMOrgOffices().InjectFrom<VMOrgOffices>(GridOffices._SelectedDataRow);
             // Both fields must hold a value, because reading Value of an empty nullable throws.
             m_FromDate = fldDateFrom._Value.Value;
-            m_ToDate = fldDateTo._Value.Value;
+            // The last day counts whole: the reports compare CreatedDate, time included.
+            m_ToDate = CTypeHelper.ToEndOfDay(fldDateTo._Value).Value;
             // Setting DialogResult closes the modal dialog.
             this.DialogResult = DialogResult.OK;
         }
