@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.AppContext;
@@ -120,6 +121,24 @@ namespace Tests
             DataTable sales = null;
             Assert.Equal(enReturnCode.Success, pos.GetBranchRetailSalesData(new List<int> { POSConstants.DefaultOffice.OfficeIdPK }, new List<CFilter> { date, type }.Transform(), ref sales));
             Assert.Single(sales.Select("InvoiceNumber = '" + grid.SaleOrder.InvoiceNumber + "'"));
+        }
+
+        [Fact]
+        public void TheStockAuditsItemLookupListsTheStockItems()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            SalesJobTests.StockedItem(pos, "Rice", 2, 8);
+            SalesJobTests.StockedItem(pos, "Salt", 1, 6);
+
+            // Purchases > Inventory audit, a new audit's add-items button: the lookup ItemStockAuditDialog opens.
+            using (var lookup = new ItemLookupDialog { _AllowMultipleRowSection = true, _ItemType = enItemType.Both })
+            {
+                object[] args = { null, false, null };
+                typeof(ItemLookupDialog).GetMethod("DGVItems__OnGridViewFilter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lookup, args);
+                DataTable items = (DataTable)args[2];
+                Assert.Single(items.Select("ItemName = 'Rice'"));
+                Assert.Single(items.Select("ItemName = 'Salt'"));
+            }
         }
     }
 }

@@ -174,9 +174,10 @@ namespace ElteRio.LinkedPOS
                 itemTypeFilter.CLRDataType = typeof(int).ToString();
                 itemTypeFilter.ColumnName = "ItemType";
                 itemTypeFilter.ContentType = enGridColumnContentType.Number;
-                itemTypeFilter.Operator = "EqualTo";
-                itemTypeFilter.Values.Add(((int)m_ItemType).ToString());
-                itemTypeFilter.Values.Add(((int)m_ItemType).ToString());
+                // Both asks for the two types that hold stock: stock items and deposit items.
+                itemTypeFilter.Operator = m_ItemType == enItemType.Both ? "In" : "EqualTo";
+                itemTypeFilter.Values.Add(((int)(m_ItemType == enItemType.Both ? enItemType.ITEM : m_ItemType)).ToString());
+                itemTypeFilter.Values.Add(((int)(m_ItemType == enItemType.Both ? enItemType.DEPOSIT_ITEM : m_ItemType)).ToString());
 
                 filtersList.Add(itemTypeFilter);
             }
