@@ -164,10 +164,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         CANCELLED,
         RECEIVED,
         // names the callers use
-        Completed = COMPLETED,
+        Completed = VERIFIED, // Verify stores it; the audit window then offers Approve (status 2)
         Approved = APPROVED,
         Cancelled = CANCELLED,
-        Pending = 6,
+        Pending = COMPLETED, // Complete stores it; the audit window then offers Verify (status 1)
     }
 
     public enum enItemStockTransferStatus

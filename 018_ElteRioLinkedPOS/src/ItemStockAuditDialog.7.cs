@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS
 
         /// <summary>
         /// Completing needs a reference number and an OK from the comments dialog. It stores status
-        /// Pending, not Completed.
+        /// Pending (1), which the window then offers for verifying.
         /// </summary>
         private void btnComplete_Click(object sender, EventArgs e)
         {
@@ -284,7 +284,8 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Verifying stores status Completed and records who verified, when, and their comments.
+        /// Verifying stores status Completed (2), which the window then offers for approval, and
+        /// records who verified, when, and their comments.
         /// </summary>
         private void btnVerify_Click(object sender, EventArgs e)
         {
