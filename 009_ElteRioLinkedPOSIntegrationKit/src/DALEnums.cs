@@ -91,7 +91,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         EXPENSE=3,
         // names the callers use
         Quotation = QUOTATION,
-        ManualDesktop = 5,
+        ManualDesktop = ONLINE_ORDER, // a sale order made from a customer's order keeps the order as its entry source
         PurchaseOrder = 6,
         System = 7,
         RESTAURANT_SALES_TERMINAL=4
@@ -110,8 +110,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		FIXED = 0,
 		PERCENT = 1,
 		// names the callers use
-		ClosedLoop = 2,
-		OpenLoop = 3,
+		ClosedLoop = FIXED, // the voucher earned is the definition's amount
+		OpenLoop = PERCENT, // the voucher earned is a percent of the sale
 	}
 
 	public enum enItemSalesReportType
@@ -300,9 +300,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		StartOfDay = START_END_OF_DAY,
 		RestuOrder = RESTAURANT_SALE_ORDER,
 		ResturantOrder = RESTAURANT_SALE_ORDER,
-		AdjustingEntry = 31,
+		AdjustingEntry = LOST_BROKEN, // CreateLostBrokenEntries
 		Food = 32,
-		StockItem = 33,
+		StockItem = SALE_ORDER, // the foreign currency taken on a sale order
     }
 
     public enum enLedgerStockSourceType
@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         DEPOSIT_ITEM,
 		SALE_EXCHANGE,
 		// names the callers use
-		inventory_transfer = 13,
+		inventory_transfer = TRANSFERRED_TO_BRANCH, // goods sent to a branch by head office
     }
 
 	public enum enListType
@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		REJECTED,
 		OUTFORDELIVERY,
 		// names the callers use
-		New = 8,
+		New = OPEN,
 	}
 
 	/// <summary>
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		COMPLETED,
 		CANCELLED,
 		// names the callers use
-		PENDING_START = 3,
+		PENDING_START = NEW, // the auto-order job's new order, editable as a new one
 	}
 
 	public enum enPurchaseOrderSourceType
@@ -416,7 +416,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		State_Completed = COMPLETED,
 		Closed = COMPLETED,
 		CtoR = 12,
-		DRAFT = 13,
+		DRAFT = NEW, // a saved, not yet approved GRN, as the purchase window saves its orders
 		Finalized = COMPLETED,
 		Open = 15,
 		_Open = Open,
@@ -498,7 +498,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         ROOM = RoomService,
         ROOM_SERVICE = RoomService,
         BarOrder = 4,
-        CallServer = 5,
+        CallServer = TakeAway, // the take-away pickup list
         CounterDineIn = 6,
         DelayedOrder = 7,
         DriveThru = 8,
@@ -508,9 +508,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         POS_CUST_SCREEN = 12,
         POS_TABLE_SIDING = 13,
         POS_TAKEOUT_DELIVERY = 14,
-        Property = 15,
+        Property = RoomService, // the front desk's room orders
         QRCodeOrder = 16,
-        Restaurant = 17,
+        Restaurant = TableService, // the floor plan's table orders
         WALK_IN = 18,
     }
 
@@ -539,12 +539,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		Served = SERVED,
 		Completed = COMPLETED,
 		_Ready = PREPARED,
-		_Preview = 10,
-		ConfirmAndWaitForPayment = 11,
-		Dispatched = 12,
+		_Preview = ORDER, // a new table order
+		ConfirmAndWaitForPayment = DELIVERY, // the delivery list: orders out for delivery
+		Dispatched = DELIVERY,
 		None = ORDER,
 		Open = ORDER,
-		Select = 15,
+		Select = ORDER, // a new table order
     }
 
     /// <summary>

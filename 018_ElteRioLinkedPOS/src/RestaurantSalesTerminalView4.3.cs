@@ -466,8 +466,8 @@ namespace ElteRio.LinkedPOS
                 ContentType = enGridColumnContentType.Number,
                 Operator = "EqualTo"
             };
-            // The delivery tab lists orders at the ConfirmAndWaitForPayment stage, not a separate
-            // delivery stage.
+            // The delivery tab lists orders at the ConfirmAndWaitForPayment stage, the delivery
+            // stage an order reaches when it is sent out.
             filter.Values.Add(((int)enRestuOrderStage.ConfirmAndWaitForPayment).ToString());
             filter.Values.Add(((int)enRestuOrderStage.ConfirmAndWaitForPayment).ToString());
             filtersList.Add(filter);
