@@ -283,8 +283,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		SUPPLIER_OFFLINE = OFFLINESUPPLIER_AND_ONLINESUPPLIER,
 		AccountReceivable = 4,
 		Clearance = 5,
-		SalesBank = 6,
-		Vendor = 7,
+		SalesBank = SYSTEMACCOUNT, // a mobile money account, stored as the bank accounts are
+		Vendor = SYSTEMACCOUNT, // the sales tax payable account, stored with type 0 by the tax definition save too
 		OFFLINESUPPLIER_AND_ONLINESUPPLIER=3
 	}
 
@@ -511,7 +511,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 	{
 		AUTO = 0,
 		// names the callers use
-		Scheduled = 2,
+		Scheduled = AUTO, // the jobs RunSystemJobAuto runs (the job list shows 1 as Manual, else Auto)
 		MANUAL = 1
 	}
 
@@ -591,15 +591,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		Purchase = PurchaseTax,
 		PurchasedPriceInclusiveTaxes = PurchaseTax,
 		PurchaseAndSales = SalePurchaseTax,
-		AdjustPrice = 4,
-		BothInclusiveExclusive = 8,
-		DoNotAdjustPrice = 16,
-		EnablePriceIncludesTaxes = 32,
-		InclusiveGroup = 64,
-		InclusiveIndividual = 128,
-		NoTaxesAdjustment = 256,
-		PriceInclusiveTaxes = 512,
-		Yes = 1024,
+		// the purchase price bit, the sale price bit, both or none, as the purchase window keeps them
+		AdjustPrice = PurchaseTax,
+		BothInclusiveExclusive = SalePurchaseTax,
+		DoNotAdjustPrice = SaleTax,
+		EnablePriceIncludesTaxes = SaleTax,
+		InclusiveGroup = SalePurchaseTax,
+		InclusiveIndividual = PurchaseTax,
+		NoTaxesAdjustment = None,
+		PriceInclusiveTaxes = SaleTax,
+		Yes = SaleTax,
 		SalePurchaseTax = 3
 	}
 
@@ -627,9 +628,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		STATUS_CHECKED_IN = OCCUPIED,
 		CHECKED_OUT = COMPLETED,
 		CheckedOut = COMPLETED,
-		NotArrived = 5,
-		Open = 6,
-		Seated = 7,
+		NotArrived = RESERVED,
+		Open = RESERVED, // the floor plan marks these rooms reserved
+		Seated = OCCUPIED, // the floor plan marks these rooms occupied
 	}
 
 	public enum enPropertyServiceFrequency
@@ -785,8 +786,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 		Amount = FIXED,
 		Fixed = FIXED,
 		FixedAmount = FIXED,
-		IncludeAmount = 2,
-		IncludePercent = 3,
+		IncludeAmount = FIXED, // the front desk adds the amount as it is
+		IncludePercent = PERCENT, // the front desk adds a percent of the charge
 		FIXED = 1
 	}
 
