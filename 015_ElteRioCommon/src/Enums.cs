@@ -86,7 +86,7 @@ namespace ElteRio.Common
         COMPLETED = 8,
         // names the callers use
         Cashier = 10,
-        NotComplete = 11,
+        NotComplete = NONE, // stored as a restaurant order's status, where 0 is the open order
         Suspended = 12,
         OFFLINE = 9
     }
@@ -258,7 +258,7 @@ namespace ElteRio.Common
         ACTIVE = Active,
         Live = Active,
         ON = Active,
-        Approved = 2,
+        Approved = Active, // an account's status: 1 is active
         Active = 1
     }
 
@@ -267,8 +267,8 @@ namespace ElteRio.Common
         Female=0,
         Male =1,
         // names the callers use
-        NA = 3,
-        Neutral = 4,
+        NA = Other, // the accounts of the business itself are stored with 2
+        Neutral = Other,
         Other =2
     }
 
