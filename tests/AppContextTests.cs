@@ -106,11 +106,7 @@ namespace Tests
         public void TheBranchSalesListFindsASaleRungUpOnTheSalesTerminal()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
-            VMItem soap = SalesJobTests.StockedItem(pos, "Soap", 3, 5);
-            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
-            SalesJobTests.Scan(grid, soap, 2);
-            grid.FinalizeSaleOrder();
-            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, 6));
+            VMSaleOrderEx sale = SalesJobTests.CashSale(pos, SalesJobTests.StockedItem(pos, "Soap", 3, 5), 2);
 
             // Reports > Branches > Sales list for Head Office, today: the menu handler's filters.
             var date = new CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = enGridColumnContentType.DateTime, Operator = "Between" };
@@ -120,7 +116,7 @@ namespace Tests
             type.Values.Add(((int)enOrderType.SALE_ORDER).ToString());
             DataTable sales = null;
             Assert.Equal(enReturnCode.Success, pos.GetBranchRetailSalesData(new List<int> { POSConstants.DefaultOffice.OfficeIdPK }, new List<CFilter> { date, type }.Transform(), ref sales));
-            Assert.Single(sales.Select("InvoiceNumber = '" + grid.SaleOrder.InvoiceNumber + "'"));
+            Assert.Single(sales.Select("InvoiceNumber = '" + sale.InvoiceNumber + "'"));
         }
 
         [Fact]

@@ -48,17 +48,13 @@ namespace Tests
         public void TheSaleOrdersListReportShowsTodaysSaleAndItsTotals()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
-            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 4, 10);
-            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
-            SalesJobTests.Scan(grid, tea, 3);
-            grid.FinalizeSaleOrder();
-            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, 12));
+            VMSaleOrderEx sale = SalesJobTests.CashSale(pos, SalesJobTests.StockedItem(pos, "Tea", 4, 10), 3);
 
             // Reports > Sale Orders > Sale Orders List, for today, all order types.
             DataTable data = null;
             Assert.Equal(enReturnCode.Success, pos.SaleOrdersListReportData(pos.CurrentUser.Offices, -1, -1, -1, DateTime.Today, DateTime.Today.AddDays(1).AddTicks(-1), ref data));
             string shown = Preview(() => CReportManagerEx.SaleOrdersListReport(DateTime.Today, DateTime.Today, data, null, 1, null));
-            Assert.Contains(grid.SaleOrder.InvoiceNumber, shown);
+            Assert.Contains(sale.InvoiceNumber, shown);
             Assert.Matches(@"valPaymentModeCashTotalPaid: 12\r?\n", shown);
             Assert.Matches(@"valSumOfTotalDue: 12(\.0+)?\r?\n", shown);
         }
@@ -68,13 +64,8 @@ namespace Tests
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
             VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 150, 10);
-            foreach (decimal quantity in new[] { 2m, 1m })
-            {
-                var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
-                SalesJobTests.Scan(grid, tea, quantity);
-                grid.FinalizeSaleOrder();
-                Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, grid.SaleOrder.GrandTotal));
-            }
+            SalesJobTests.CashSale(pos, tea, 2);
+            SalesJobTests.CashSale(pos, tea, 1);
 
             // Reports > Branches > Sales summary, all order types, for today.
             var today = new CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = enGridColumnContentType.DateTime, Operator = "Between" };

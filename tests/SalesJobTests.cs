@@ -59,6 +59,16 @@ namespace Tests
             return pos.PostRetailSaleOrder(order, null);
         }
 
+        // One item rung up at the till and paid in cash in full by a walk-in customer.
+        internal static VMSaleOrderEx CashSale(ILinkedPOS pos, VMItem item, decimal quantity)
+        {
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            Scan(grid, item, quantity);
+            grid.FinalizeSaleOrder();
+            Assert.Equal(enReturnCode.Success, Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, grid.SaleOrder.GrandTotal));
+            return grid.SaleOrder;
+        }
+
         [Fact]
         public void ASaleRungUpAndPaidInCashIsListedAndTakesItsItemsFromStock()
         {
