@@ -1062,10 +1062,9 @@ namespace ElteRio.LinkedPOS
                 {
                     // Convert.ToDecimal throws on DBNull, so every row needs a MaxLimit value.
                     minLimit = Convert.ToDecimal(dr["MaxLimit"]);
-                    // The "as" casts need the cells to hold exactly int and decimal. A column of
-                    // another numeric type, such as long, gives null and the row is skipped.
-                    dscType = dr["DiscountCouponTypeIdFK"] as int?;
-                    dscOrPercent = dr["DiscountCouponAmountOrPercent"] as decimal?;
+                    // A DBNull type gives null and the row is skipped.
+                    dscType = CTypeHelper.ToInt32(dr["DiscountCouponTypeIdFK"], null);
+                    dscOrPercent = CTypeHelper.ToDecimal(dr["DiscountCouponAmountOrPercent"], null);
                     if (dscType.HasValue)
                     {
                         if (dscType.Value == 1) // Percent
