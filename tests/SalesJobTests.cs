@@ -152,5 +152,25 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetSaleOrderById(ref back, grid.SaleOrder.SaleOrderIdPK));
             Assert.Equal("Door 2", back.OrderDeliveryDetails?.Comments);
         }
+
+        // DiscountCouponRuleEditor's save of a percent rule, then a cash sale that meets it once:
+        // the till works the coupons out on each recalculation, and the sale stores what it earned.
+        [Fact]
+        public void ASaleThatMeetsAPercentCouponRuleIsIssuedOneCouponOfThatPercent()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateDiscountCouponDefinition(new VMDiscountCouponDefinitions { Action = enAction.Add, DiscountCouponDefinitionName = "Three Items Ten",
+                DiscountCouponTypeIdFK = pos.Cache.DiscountCouponTypes.First(t => t.Txt == "Percent").Val, DiscountCouponAmountOrPercent = 10, AppliesToIdFK = (int)enAppliesTo.CONDITIONAL,
+                ConditionIdFK = pos.Cache.InvoiceDiscountConditions.First(c => c.Txt == "If Invoice Items Quantity Is Greater Than").Val, MaxLimit = 3,
+                ApplyFrequencyIdFK = pos.Cache.DiscountCouponApplyFrequencies.First(f => f.Txt == "Repeat").Val, StatusIdFK = 1, StartedDate = DateTime.Today, EndedDate = DateTime.Today.AddDays(30),
+                OfficeIdFK = pos.CurrentUser.CurrentOffice }, pos.CurrentUser.Offices));
+            VMSaleOrderEx sale = CashSale(pos, StockedItem(pos, "Lamp", 20, 5), 5);
+
+            // What the issued coupons list (DiscountCouponsListControl) shows for the sale.
+            var issued = new List<VMDiscountCouponsIssued>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetDiscountCouponsIssuedList(pos.CurrentUser.Offices, ref issued, null, 1, 100, false, ref pages));
+            Assert.Equal(new[] { 10m }, issued.Where(c => c.SaleOrderIdFK == sale.SaleOrderIdPK).Select(c => c.DiscountCouponAmount));
+        }
     }
 }

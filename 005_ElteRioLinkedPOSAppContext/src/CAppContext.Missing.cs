@@ -247,7 +247,7 @@ namespace ElteRio.LinkedPOS.AppContext
         #region Sale order discount coupons
 
         /// <summary>
-        /// Builds the coupons the customer earns with this order and appends them to
+        /// Builds the coupons the customer earns with this order and puts them in place of those in
         /// EarnedDiscountCouponsList; no order amount changes. Type 0 coupons are worth the fixed
         /// amount, type 1 that percentage of GrandTotal. Condition 3 measures GrandTotal,
         /// condition 4 QuantitySold; frequency 1 issues one coupon, frequency 0 one per whole
@@ -266,6 +266,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 _SaleOrder.EarnedDiscountCouponsList = new List<VMDiscountCouponsIssuedEarned>();
             }
+            _SaleOrder.EarnedDiscountCouponsList.Clear();
 
             DateTime currentDateTime = CDT.GetCurrentDateTime();
             int userId = CurrentUser.UserId;
