@@ -112,6 +112,23 @@ namespace Tests
         }
 
         [Fact]
+        public void CashPaidToStaffIsCountedInTheEndOfDaysCashOut()
+        {
+            ILinkedPOS pos = App.Value;
+            VMAccountingStartOfDay day = StartDay(pos, DateTime.Today.ToString("yyyyMMdd") + "000100010004", 300);
+            CRuntimeSettings.StartEndOfDayId = day.StartEndOfDayId; // as the start of day dialog leaves the running day
+            // As the staff payment dialog's Complete saves a wage of 100.
+            var wage = new VMUserPaymentDisbursements { UserPaymentDisbursementIdPK = Guid.NewGuid().ToString(), ProfileIdFK = pos.CurrentUser.UserId, DisbursementTitle = "Wage", PaymentDuePeriod = "", ReferenceNumber = "",
+                PaidAmount = 100, DisbursedAmount = 100, DisbursementByUserIdFK = pos.CurrentUser.UserId, DisbursementDateTime = DateTime.Now };
+            wage.DisbursementDetails.Add(new VMUserPaymentDisbursementDetails { UserPaymentDisbursementIdFK = wage.UserPaymentDisbursementIdPK, UserPaymentDefinitionIdFK = 1, PaymentTypeName = "Wage", DuePaymentAmount = 100, DisbursedAmount = 100 });
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateUserPaymentDisbursement(wage));
+
+            DataTable booked = null;
+            Assert.Equal(enReturnCode.OK, pos.GetDebitsCreditsForEndOfDay(day.StartEndOfDayId, ref booked));
+            Assert.Equal(100m, Convert.ToDecimal(booked.Compute("SUM(Credit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
+        }
+
+        [Fact]
         public void RentPaidFromTheOfferedExpensesShowsInTheIncomeStatement()
         {
             ILinkedPOS pos = App.Value;

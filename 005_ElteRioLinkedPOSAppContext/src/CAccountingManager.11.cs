@@ -470,6 +470,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 LedgerIdPK = System.Guid.NewGuid().ToString(),
                 AccountIdFK = _CreditAccount.AccountIdPK,
+                StartEndOfDayId = CRuntimeSettings.StartEndOfDayId,
                 EntrySequenceNumber = NextEntrySequenceNumber,
                 TransactionNumber = transactionNumber,
                 EntryDescription = _PaymentDisbursement.DisbursementTitle,
