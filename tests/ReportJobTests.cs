@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS;
 using ElteRio.Windows;
@@ -75,6 +76,42 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetBranchSaleOrdersSummary(new List<CFilter> { today }.Transform(), ref data));
             string shown = Preview(() => CReportManagerEx.BranchSalesSummaryReport(DateTime.Today, DateTime.Today, data, null));
             Assert.Matches(@"valTotalSales: 450(\.0+)?\r?\n", shown);
+        }
+
+        [Fact]
+        public void TheBranchSalesDayWiseReportAddsEachOrderOnce()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem p1 = SalesJobTests.StockedItem(pos, "P1", 150, 10), p2 = SalesJobTests.StockedItem(pos, "P2", 150, 10);
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            SalesJobTests.Scan(grid, p1, 1);
+            SalesJobTests.Scan(grid, p2, 1);
+            grid.FinalizeSaleOrder();
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, grid.SaleOrder, POSConstants.ACCOUNT_Walk_In_Customer, 300));
+            SalesJobTests.CashSale(pos, p1, 1);
+
+            // Reports > Branches > Sales day wise: the office chosen, the dialog's OK, the window of days read and closed.
+            DataTable offices = null, days = null;
+            Assert.Equal(enReturnCode.Success, pos.GetOfficesList(ref offices, null));
+            POSConstants.AppInfo = POSConstants.AppInfo ?? new CAppInfo("LinkedPOS", 1, 0, 0, 0);
+            using (var window = new AppMainWindowEx())
+            {
+                ((IDisposable)typeof(AppMainWindowEx).GetField("components", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).Dispose(); // no start-of-day timer
+                EventHandler answer = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        if (f is OfficeLookupDialog)
+                            typeof(OfficeLookupDialog).GetMethod("DGVOffices__OnOkButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { 0, offices.Rows[0] });
+                        else if (f is SalePurchaseOrdersReportDialog)
+                            ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                        else if (f is ReportDataWindow)
+                        { days = ((ReportDataWindow)f).ReportData; f.Close(); }
+                };
+                Application.Idle += answer;
+                try { typeof(AppMainWindowEx).GetMethod("mnuReports_BRANCHES_SALES_DAY_WISE_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty }); }
+                finally { Application.Idle -= answer; }
+            }
+            Assert.Equal(450m, Assert.Single(days.Rows.Cast<DataRow>())["NetItemTotal"]);
         }
     }
 }

@@ -453,6 +453,7 @@ namespace ElteRio.LinkedPOS
 						decimal quantitySold = 0;
 						decimal grandSubTotal = 0;
 						decimal grandDiscountTotal = 0;
+						var countedOrders = new HashSet<string>();
 
 
 						for (int index = 0; index < rowCount; index++)
@@ -481,8 +482,13 @@ namespace ElteRio.LinkedPOS
 
 							record = dayWiseRecords[dayWiseKey];
 							record.QuantitySold += quantitySold;
-							record.GrandSubTotal += grandSubTotal;
-							record.GrandDiscountTotal += grandDiscountTotal;
+							// An order's figures repeat on each of its item rows, so they are added
+							// on its first row only.
+							if (countedOrders.Add(rows[index]["SaleOrderIdPK"].ToString()))
+							{
+								record.GrandSubTotal += grandSubTotal;
+								record.GrandDiscountTotal += grandDiscountTotal;
+							}
 							// GrandTotal is taken again from the running sums after each row, so
 							// it always equals sub total minus discount for the rows seen so far.
 							// It is never summed on its own, so it cannot drift from the other two
