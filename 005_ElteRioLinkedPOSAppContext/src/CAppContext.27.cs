@@ -15,13 +15,13 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <summary>
         /// Approves a completed stock audit in one transaction: each shortage is written off as
         /// lost/broken stock, each surplus is booked as a zero-priced line on a system purchase
-        /// order, and the audit row is updated. Input that is null, not an Add action or not in the
-        /// completed state returns Success and writes nothing.
+        /// order, and the audit row is updated. Input that is null, not an Update action or not sent
+        /// as Approved (as the audit window's Approve sends it) returns Success and writes nothing.
         /// </summary>
         public enReturnCode ApproveItemStockAudit(VMItemsStockAudit _ItemStockAudit)
         {
             enReturnCode rc = enReturnCode.Success;
-            if (_ItemStockAudit != null && _ItemStockAudit.Action == enAction.Add && _ItemStockAudit.ItemsStockAuditStatusIdFK == (int)enItemStockAuditStatus.COMPLETED)
+            if (_ItemStockAudit != null && _ItemStockAudit.Action == enAction.Update && _ItemStockAudit.ItemsStockAuditStatusIdFK == (int)enItemStockAuditStatus.Approved)
             {
                 List<ItemsStockAuditDetails> items = null;
                 rc = m_DbContext.GetItemsStockAuditDetailsList(m_RequestContext, _ItemStockAudit.ItemStockAuditPK, ref items);
@@ -192,16 +192,16 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// Add saves the detail as Modified, which updates an existing row. Delete removes the
-        /// matching detail and renumbers the remaining ones in the same audit. Any other action, or
-        /// null, returns Success and does nothing.
+        /// Update (the audit window's count) saves the detail as Modified, which updates an existing
+        /// row. Delete removes the matching detail and renumbers the remaining ones in the same
+        /// audit. Any other action, or null, returns Success and does nothing.
         /// </summary>
         public enReturnCode SaveUpdateItemStockAuditDetails(VMItemsStockAuditDetails itemStockAuditDetail)
         {
             enReturnCode rc = enReturnCode.Success;
             if (itemStockAuditDetail != null)
             {
-                if (itemStockAuditDetail.Action == enAction.Add)
+                if (itemStockAuditDetail.Action == enAction.Update)
                 {
                     rc = m_DbContext.SaveUpdate<ItemsStockAuditDetails>(
                             CValueIjector.InjectFrom<ItemsStockAuditDetails>(new ItemsStockAuditDetails(), itemStockAuditDetail),
