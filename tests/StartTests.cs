@@ -3,6 +3,9 @@ using System.IO;
 using ElteRio.LinkedPOS;
 using Xunit;
 
+// One test at a time: Mono's GDI+ (libgdiplus) is not safe to draw text from two threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class StartTests
