@@ -216,6 +216,7 @@ namespace ElteRio.LinkedPOS
                         string yyyymmdd = string.Empty;
                         DateTime createdDate;
                         decimal quantitySold = 0, grandSubTotal = 0, grandDiscountTotal = 0;
+                        var countedOrders = new HashSet<string>();
                         for (int i = 0; i < cnt; i++)
                         {
                             // This direct cast throws if CreatedDate is DBNull or not a DateTime,
@@ -239,8 +240,13 @@ namespace ElteRio.LinkedPOS
                             }
                             dayWiseRow = daysSummary[yyyymmdd];
                             dayWiseRow.QuantitySold += quantitySold;
-                            dayWiseRow.GrandSubTotal += grandSubTotal; ;
-                            dayWiseRow.GrandDiscountTotal += grandDiscountTotal;
+                            // An order's figures repeat on each of its item rows, so they are added
+                            // on its first row only.
+                            if (countedOrders.Add(lsts[i]["RestuOrderIdPK"].ToString()))
+                            {
+                                dayWiseRow.GrandSubTotal += grandSubTotal; ;
+                                dayWiseRow.GrandDiscountTotal += grandDiscountTotal;
+                            }
                             // The net total is recomputed from the running sums after every row,
                             // so it always equals sub-total minus discount for that day. For
                             // example, sub-totals of 100 and 50 with discounts of 10 and 5 give
