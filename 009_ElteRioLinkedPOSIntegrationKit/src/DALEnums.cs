@@ -556,7 +556,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         COMPLETED,
         CANCELLED,
         // names the callers use
-        Active = OPEN,
+        Active = COMPLETED,
         InProcess = OPEN,
         NEW = OPEN,
         Open = OPEN,
