@@ -922,7 +922,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public static class Column
         {
             public const string CreatedBy = "CreatedBy";
-            public const string CreatedDate = "CreatedDate";
+            public const string CreatedDate = "RestuOrders.CreatedDate";
             public const string FloorName = "FloorName";
             public const string ModifiedBy = "ModifiedBy";
             public const string ModifiedDate = "ModifiedDate";
