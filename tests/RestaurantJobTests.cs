@@ -82,12 +82,9 @@ namespace Tests
         }
 
         // The restaurant layout's take-away screen: two dishes, Pay, cash for what is due, Complete;
-        // the customer or room lookup is left and "Bill finalized!" closed.
-        [Fact]
-        public void ATakeAwayOrderPaidInCashIsStoredWithItsPaymentAndTakesItsDishesFromStock()
+        // the customer or room lookup is left and "Bill finalized!" closed. Gives the order's id.
+        static string PaidTakeAway(VMItem burger, VMItem fries)
         {
-            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
-            VMItem burger = SalesJobTests.StockedItem(pos, "Burger", 190, 10), fries = SalesJobTests.StockedItem(pos, "Fries", 190, 10);
             using (var form = new Form())
             {
                 var screen = new RestaurantSaleOrderControl { OrderSourceType = enRestuOrderSourceType.TAKE_AWAY, Customer = POSConstants.ACCOUNT_Walk_In_Customer };
@@ -112,11 +109,34 @@ namespace Tests
                 finally { Application.Idle -= answer; }
 
                 Assert.Null(grid.RestuOrder); // the till is reset
-                VMRestuOrder paid = null;
-                Assert.Equal(enReturnCode.Success, pos.GetRestuOrderOnly(id, null, ref paid));
-                Assert.Equal(380m, paid.PaidSettled);
-                Assert.Equal(9m, SalesJobTests.Stock(pos, burger));
+                return id;
             }
+        }
+
+        [Fact]
+        public void ATakeAwayOrderPaidInCashIsStoredWithItsPaymentAndTakesItsDishesFromStock()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem burger = SalesJobTests.StockedItem(pos, "Burger", 190, 10), fries = SalesJobTests.StockedItem(pos, "Fries", 190, 10);
+            string id = PaidTakeAway(burger, fries);
+            VMRestuOrder paid = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuOrderOnly(id, null, ref paid));
+            Assert.Equal(380m, paid.PaidSettled);
+            Assert.Equal(9m, SalesJobTests.Stock(pos, burger));
+        }
+
+        // Read back as the ALL_ORDERS tab reads it: every status, today's CreatedDate.
+        [Fact]
+        public void APaidTakeAwayOrderReadsBackAsCompletedInAllOrders()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            string id = PaidTakeAway(SalesJobTests.StockedItem(pos, "Burger", 190, 10), SalesJobTests.StockedItem(pos, "Fries", 120, 10));
+            var today = new CDFilter { FieldName = "CreatedDate", ContentType = ElteRio.Common.enContentType.DateTime, CLRDataType = typeof(DateTime).ToString(), Operator = "Between", Values = new List<object> { DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1) } };
+            List<VMRestuOrder> list = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuOrdersList(ref list, new List<CDFilter> { today }, true));
+            VMRestuOrder paid = Assert.Single(list, o => o.RestuOrderIdPK == id);
+            Assert.Equal((int)enRestuOrderStatus.COMPLETED, paid.RestuOrderStatusIdFK);
+            Assert.Equal("Completed", paid.RestuOrderStatusName);
         }
 
         [Fact]
