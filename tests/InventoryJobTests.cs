@@ -127,20 +127,8 @@ namespace Tests
         public void AnApprovedStockAuditLeavesTheCountedStock()
         {
             ILinkedPOS pos = App.Value;
-            // 7 colas and 20 chips bought; Inventory > Stock audit: a new audit of both, counted 5 and 23.
-            var cola = new VMItem { Action = enAction.Add, ItemName = "Cola", ItemCode = "AU1", StatusIdFK = 1, SellingPricePerUnit = 2 };
-            var chips = new VMItem { Action = enAction.Add, ItemName = "Chips", ItemCode = "AU2", StatusIdFK = 1, SellingPricePerUnit = 1 };
-            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(cola));
-            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(chips));
-            var supplier = new VMAccounts { Action = enAction.Add, AccountNumber = "SUP4", AccountName = "Snacks Ltd", Phone = "555", AccountStatusIdFK = 1 };
-            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSupplier(supplier, pos.CurrentUser.Offices));
-            var order = new VMPurchaseOrders { Action = enAction.Create, PurchaseOrderIdPK = Guid.NewGuid().ToString(), PurchaseOrderNumber = "3", PurchasedFromAccountIdFK = supplier.AccountIdPK, GrandTotal = 27 };
-            order.PaymentInfo.PaymentMode = (int)enPaymentMode.Cash;
-            order.PaymentInfo.SettledAmount = 27;
-            foreach (var line in new[] { Tuple.Create(cola, 7m), Tuple.Create(chips, 20m) })
-                order.OrderItems.Add(new VMPurchaseOrderItemsPurchased { PurchaseOrderItemIdPK = Guid.NewGuid().ToString(), PurchaseOrderIdFK = order.PurchaseOrderIdPK, ItemIdFK = line.Item1.ItemIdPK,
-                    ItemName = line.Item1.ItemName, PurchasedQuantity = line.Item2, StockInShop = line.Item2, PricePerUnit = 1, PriceTaxableAmount = 1, PriceNetPerUnit = 1, ItemTotal = line.Item2 });
-            Assert.Equal(enReturnCode.Success, pos.PostOfflinePurchase(order));
+            // 7 colas and 20 chips in stock; Inventory > Stock audit: a new audit of both, counted 5 and 23.
+            VMItem cola = SalesJobTests.StockedItem(pos, "Cola", 2, 7), chips = SalesJobTests.StockedItem(pos, "Chips", 1, 20);
             var audit = new VMItemsStockAudit { Action = enAction.Add, ItemStockAuditPK = Guid.NewGuid().ToString(), AuditReferenceNumber = "AUD-001", OfficeIdFK = pos.CurrentUser.CurrentOffice };
             Assert.Equal(enReturnCode.Success, pos.CreateItemsStockAudit(audit, new List<VMItem>()));
             foreach (var count in new[] { Tuple.Create(cola, 5m, 2m, 0m), Tuple.Create(chips, 23m, 0m, 3m) })
@@ -161,11 +149,8 @@ namespace Tests
             audit.ItemsStockAuditStatusIdFK = (int)enItemStockAuditStatus.Approved;
             Assert.Equal(enReturnCode.Success, pos.ApproveItemStockAudit(audit));
 
-            Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());
-            DataTable stock = null;
-            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref stock, null, false));
-            Assert.Equal(5m, Convert.ToDecimal(stock.Select("ItemName = 'Cola'")[0]["StockAvailable"]));
-            Assert.Equal(23m, Convert.ToDecimal(stock.Select("ItemName = 'Chips'")[0]["StockAvailable"]));
+            Assert.Equal(5m, SalesJobTests.Stock(pos, cola));
+            Assert.Equal(23m, SalesJobTests.Stock(pos, chips));
             VMItemsStockAudit stored = null;
             Assert.Equal(enReturnCode.Success, pos.GetItemsStockAuditEntry(audit.ItemStockAuditPK, ref stored));
             Assert.Equal((int)enItemStockAuditStatus.Approved, stored.ItemsStockAuditStatusIdFK);
