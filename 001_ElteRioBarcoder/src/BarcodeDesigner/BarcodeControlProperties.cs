@@ -201,7 +201,7 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                 {
                     if (m_BarcodeBarsControl.Barcode.Font.IsFontChanged(dlgFR.Font))
                     {
-                        FirePropertyChangedEvent();
+                        FireBeforePropertyChangedEvent();
                         // Size is shown with two decimals, e.g. a 10pt bold Arial reads "Arial,
                         // 10.00, Bold". ApplyProperties uses the same format.
                         lblFontValue.Text = String.Format("{0}, {1:0.00}, {2}", dlgFR.Font.Name, dlgFR.Font.Size, dlgFR.Font.Style);
@@ -295,6 +295,7 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                         txtText.Text = m_BarcodeBarsControl.Barcode.Text;
                         return;
                     }
+                    FireBeforePropertyChangedEvent();
                     m_BarcodeBarsControl.Barcode.Text = txtText.Text;
                     FirePropertyChangedEvent();
                 }
