@@ -432,6 +432,7 @@ namespace ElteRio.Barcoder.BarcodeDesigner
 						return;
 					}
 				}
+				FireBeforePropertyChangedEvent();
 				m_FieldControl.Field.Text = txtText.Text;
 				FirePropertyChangedEvent();
 			}
@@ -606,6 +607,10 @@ namespace ElteRio.Barcoder.BarcodeDesigner
 			txtText.Text = field.Text;
 			lblTextColorValue.BackColor = field.TextColor;
 			lblFontValue.Text = string.Format("{0}, {1:0.00}, {2}", field.Font.Name, field.Font.Size, field.Font.Style);
+
+			tblBarcodeType.Enabled = field.ContentType == enContentType.Barcode;
+			tblBarColor.Enabled = field.ContentType == enContentType.Barcode;
+			tblBarWidth.Enabled = field.ContentType == enContentType.Barcode;
 
 			// Middle positions are remapped so FindStringExact finds an item in the barcode list.
 			// This writes to the field without a before/after pair.
