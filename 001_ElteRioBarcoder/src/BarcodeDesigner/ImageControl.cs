@@ -77,6 +77,7 @@ namespace ElteRio.Barcoder.BarcodeDesigner
 			Visible = m_Image.Visible;
 			SetLocation(_X, _Y);
 			SetSize(m_Image.Size.Width, m_Image.Size.Height);
+			SetRubberBandLocation(_X, _Y);
 		}
 
 		private void Init(LabelDrawingCanvasControl _LabelCanvasControl, int _X, int _Y)
