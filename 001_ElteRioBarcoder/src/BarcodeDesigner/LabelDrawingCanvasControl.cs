@@ -620,12 +620,16 @@ namespace ElteRio.Barcoder.BarcodeDesigner
       CLabel LabelDesign = _LabelDefinition.Label;
 
       // copy the LabelDefinitions
-      this.LabelWidth = LabelDesign.SizeF.Width;
-      this.LabelHeight = LabelDesign.SizeF.Height;
-      this.LabelBackColor = LabelDesign.BackColor;
-      this.LabelBorderColor = LabelDesign.BorderColor;
-      this.LabelBorderWidth = LabelDesign.BorderWidth;
-      this.LabelBorderStyle = LabelDesign.BorderStyle;
+      m_LabelWidth = LabelDesign.SizeF.Width;
+      m_LabelHeight = LabelDesign.SizeF.Height;
+      m_LabelRectangle = new RectangleF(40, 40, CUtilMethods.ToXPixels(LabelWidth), CUtilMethods.ToYPixels(LabelHeight));
+      m_LabelShadowRectangle = new RectangleF(50, 50, CUtilMethods.ToXPixels(LabelWidth), CUtilMethods.ToYPixels(LabelHeight));
+      m_LabelBackColor = LabelDesign.BackColor;
+      m_LabelBackgroundBrush = null;
+      m_LabelBorderColor = LabelDesign.BorderColor;
+      m_LabelBorderWidth = LabelDesign.BorderWidth;
+      m_LabelBorderStyle = LabelDesign.BorderStyle;
+      ApplyProperties();
 
       ILabelObject LabelObject = null;
       ILabelCanvasObject LabelCanvasObject = null;
@@ -650,8 +654,8 @@ namespace ElteRio.Barcoder.BarcodeDesigner
           LabelCanvasObject.OnLabelCanvasObjectActivated += new LabelCanvasObjectActivated(LabelCanvasObjectActivated_Handler);
           }
         }
-      // Set to false last, because the property setters above go through ApplyProperties and the
-      // list is filled after them; the loaded label starts out unmodified.
+      // Set to false last, after the fields and the list are filled; the loaded label starts out
+      // unmodified.
       this.IsDirty = false;
       }
 
