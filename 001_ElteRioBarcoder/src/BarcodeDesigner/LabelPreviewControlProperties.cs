@@ -35,6 +35,10 @@ namespace ElteRio.Barcoder.BarcodeDesigner
 
         private void LabelPreviewControlProperties_Load(object sender, global::System.EventArgs e)
         {
+            // A preview control set before Load is held back while the lists are filled, so the
+            // attached handlers return early, and it is set again at the end of Load.
+            var previewControl = m_LabelPreviewControl;
+            m_LabelPreviewControl = null;
 
             // The null-conditional gives null when there is no collection, and null > 0 is false.
             if (global::System.Drawing.Printing.PrinterSettings.InstalledPrinters?.Count > 0)
@@ -107,57 +111,74 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                 }
             }
 
-            // On Load no preview control may be set yet, in which case this returns at once.
+            // On Load no preview control is set at this point, so this returns at once.
             LoadProperties();
             {
                 // Handlers are attached only after the lists and values are filled, so the initial
                 // fill does not write control defaults into the label settings.
                 var withBlock1 = cboPrinter;
+                withBlock1.SelectedIndexChanged -= cboPrinter_SelectedIndexChanged;
                 withBlock1.SelectedIndexChanged += cboPrinter_SelectedIndexChanged;
             }
             {
                 var withBlock2 = cboPaper;
+                withBlock2.SelectedIndexChanged -= cboPaper_SelectedIndexChanged;
                 withBlock2.SelectedIndexChanged += cboPaper_SelectedIndexChanged;
             }
             {
                 var withBlock3 = nudCustomPaperWidth;
+                withBlock3.ValueChanged -= nudCustomPaperWidth_ValueChanged;
                 withBlock3.ValueChanged += nudCustomPaperWidth_ValueChanged;
             }
             {
                 var withBlock4 = nudCustomPaperHeight;
+                withBlock4.ValueChanged -= nudCustomPaperHeight_ValueChanged;
                 withBlock4.ValueChanged += nudCustomPaperHeight_ValueChanged;
             }
             {
                 var withBlock5 = nudMarginLeft;
+                withBlock5.ValueChanged -= nudLeftMargin_ValueChanged;
                 withBlock5.ValueChanged += nudLeftMargin_ValueChanged;
             }
             {
                 var withBlock6 = nudMarginTop;
+                withBlock6.ValueChanged -= nudTopMargin_ValueChanged;
                 withBlock6.ValueChanged += nudTopMargin_ValueChanged;
             }
             {
                 var withBlock7 = nudMarginRight;
+                withBlock7.ValueChanged -= nudRightMargin_ValueChanged;
                 withBlock7.ValueChanged += nudRightMargin_ValueChanged;
             }
             {
                 var withBlock8 = nudMarginBottom;
+                withBlock8.ValueChanged -= nudBottomMargin_ValueChanged;
                 withBlock8.ValueChanged += nudBottomMargin_ValueChanged;
             }
             {
                 var withBlock9 = nudColumns;
+                withBlock9.ValueChanged -= nudColumns_ValueChanged;
                 withBlock9.ValueChanged += nudColumns_ValueChanged;
             }
             {
                 var withBlock10 = nudRows;
+                withBlock10.ValueChanged -= nudRows_ValueChanged;
                 withBlock10.ValueChanged += nudRows_ValueChanged;
             }
             {
                 var withBlock11 = nudColumnSpacing;
+                withBlock11.ValueChanged -= nudColumnSpacing_ValueChanged;
                 withBlock11.ValueChanged += nudColumnSpacing_ValueChanged;
             }
             {
                 var withBlock12 = nudRowSpacing;
+                withBlock12.ValueChanged -= nudRowSpacing_ValueChanged;
                 withBlock12.ValueChanged += nudRowSpacing_ValueChanged;
+            }
+
+            if (previewControl is object)
+            {
+                SetBarcodePreviewControl(previewControl);
             }
         }
 
@@ -331,7 +352,7 @@ namespace ElteRio.Barcoder.BarcodeDesigner
 
         private void cboPaper_SelectedIndexChanged(object sender, global::System.EventArgs e)
         {
-            if (m_LabelPreviewControl == null)
+            if (m_LabelPreviewControl == null || LabelPreviewSettings == null)
                 return;
             if (cboPaper.SelectedItem == null)
                 return;
@@ -350,11 +371,12 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                     nudCustomPaperHeight.Enabled = false;
                 }
 
-                // With the handlers attached, these assignments raise ValueChanged when the value
-                // differs, so PaperSize is stored by ApplyPropertyChange rather than in this
-                // method.
+                // With the handlers attached, these assignments raise ValueChanged only when the
+                // value differs, so ApplyPropertyChange is also called here to store PaperSize
+                // when it does not.
                 nudCustomPaperWidth.Value = decimal.Divide(selectedPaper.Value.Width, 100m);
                 nudCustomPaperHeight.Value = decimal.Divide(selectedPaper.Value.Height, 100m);
+                ApplyPropertyChange();
             }
             else
             {
@@ -427,6 +449,8 @@ namespace ElteRio.Barcoder.BarcodeDesigner
 
         private void nudPrintCopies_ValueChanged(object sender, global::System.EventArgs e)
         {
+            if (LabelPreviewSettings == null)
+                return;
             // The box range of 1 to 1000 fits in a short, so 3m is stored as 3.
             LabelPreviewSettings.PrintCopies = (short)(int)nudPrintCopies.Value;
         }
@@ -501,10 +525,11 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                 return;
             if (!string.IsNullOrWhiteSpace(LabelPreviewSettings.PrinterName))
             {
-                // Handlers are detached here, so choosing the printer does not rebuild the paper
-                // list. The paper name below is looked up in whatever list cboPaper already holds.
+                // Handlers are detached here, so the printer handler is called directly to rebuild
+                // the paper list for the chosen printer before the paper name below is looked up.
                 // FindStringExact gives -1 when nothing matches, and that clears the selection.
                 cboPrinter.SelectedIndex = cboPrinter.FindStringExact(LabelPreviewSettings.PrinterName);
+                cboPrinter_SelectedIndexChanged(cboPrinter, new global::System.EventArgs());
             }
 
             if (!string.IsNullOrWhiteSpace(LabelPreviewSettings.PaperName))
