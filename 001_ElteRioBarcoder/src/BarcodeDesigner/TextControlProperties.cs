@@ -287,6 +287,8 @@ namespace ElteRio.Barcoder.BarcodeDesigner
             {
                 if (string.Compare(m_TextControl.Text.Text, txtText.Text) != 0)
                 {
+                    FireBeforePropertyChangedEvent();
+
                     m_TextControl.Text.Text = txtText.Text;
 
                     FirePropertyChangedEvent();
