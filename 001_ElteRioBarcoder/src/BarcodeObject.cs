@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace ElteRio.Barcoder
@@ -148,9 +149,9 @@ namespace ElteRio.Barcoder
             this.BarWidth = CUtilMethods.GetElementInt32Value(objectElement, "BarWidth", 0);
             this.TextColor = ColorTranslator.FromHtml(objectElement.TryGetXElement("TextColor", "").Value);
             this.Text = CUtilMethods.GetElementStringValue(objectElement, "Text", "");
-            // float.Parse uses the current culture, while Save writes the size through XAttribute.
-            // A machine whose decimal separator is not a point can therefore misread the value.
-            this.Font = new Font(objectElement.TryGetXElement("Font", "").Attribute("FontFamily").Value, float.Parse(objectElement.TryGetXElement("Font", "").Attribute("Size").Value), (FontStyle)Enum.Parse(typeof(FontStyle), objectElement.TryGetXElement("Font", "").Attribute("Style").Value), (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), objectElement.TryGetXElement("Font", "").Attribute("Unit").Value));
+            // float.Parse uses the invariant culture, matching how Save writes the size through
+            // XAttribute, so the value reads the same whatever the machine's decimal separator.
+            this.Font = new Font(objectElement.TryGetXElement("Font", "").Attribute("FontFamily").Value, float.Parse(objectElement.TryGetXElement("Font", "").Attribute("Size").Value, CultureInfo.InvariantCulture), (FontStyle)Enum.Parse(typeof(FontStyle), objectElement.TryGetXElement("Font", "").Attribute("Style").Value), (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), objectElement.TryGetXElement("Font", "").Attribute("Unit").Value));
             this.TextPosition = (enLabelPosition)Enum.Parse(typeof(enLabelPosition), objectElement.TryGetXElement("TextPosition", "").Value);
         }
         #endregion
