@@ -22,7 +22,7 @@ namespace ElteRio.Barcoder.BarcodeViewer
         private static Dictionary<string, SizeF> DefaultPaperSizes = new Dictionary<string, SizeF>(StringComparer.OrdinalIgnoreCase)
         {
            { "2 Inch", new SizeF(2, 10) }, { "2.2 Inch", new SizeF(2.2f, 10) }, { "2.5 Inch", new SizeF(2.5f, 10) }, { "2.75 Inch", new SizeF(2.75f, 10) }, { "3 Inch", new SizeF(3, 10) }, { "3.25 Inch", new SizeF(3.25f,10) }, { "3.5 Inch", new SizeF(3.5f, 10) }, { "3.75 Inch", new SizeF(3.75f, 10) }, { "4 Inch", new SizeF(4, 10) },
-           { "A5", new SizeF(5.80f,8.3f) }, { "A4", new SizeF(8.27f,11.69f) }, { "Letter", new SizeF(8.5f,11.0f) }, { "Legal", new SizeF(8.27f, 14) }
+           { "A5", new SizeF(5.80f,8.3f) }, { "A4", new SizeF(8.27f,11.69f) }, { "Letter", new SizeF(8.5f,11.0f) }, { "Legal", new SizeF(8.5f, 14) }
         };
         #region Properties
 
@@ -106,13 +106,17 @@ namespace ElteRio.Barcoder.BarcodeViewer
             }
             else
             {
-                foreach (PaperSize paperSize in GetPrinterSettings(m_MountedPrinter).PaperSizes)
+                PrinterSettings mountedSettings = GetPrinterSettings(m_MountedPrinter);
+                if (mountedSettings != null)
                 {
-                    // Drivers can list the same paper name more than once; only the first is kept,
-                    // in driver order.
-                    if (!papersList.Contains(paperSize.PaperName))
+                    foreach (PaperSize paperSize in mountedSettings.PaperSizes)
                     {
-                        papersList.Add(paperSize.PaperName);
+                        // Drivers can list the same paper name more than once; only the first is kept,
+                        // in driver order.
+                        if (!papersList.Contains(paperSize.PaperName))
+                        {
+                            papersList.Add(paperSize.PaperName);
+                        }
                     }
                 }
             }
