@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -37,7 +38,7 @@ namespace ElteRio.Barcoder
             if (paretntElement == null)
                 return;
 
-            // Width and height go out as float attributes; Open parses them with the current
+            // Width and height go out as float attributes; Open parses them with the invariant
             // culture.
             paretntElement.Add(new XElement("SizeF", new XAttribute("Width", SizeF.Width), new XAttribute("Height", SizeF.Height)));
             paretntElement.Add(new XElement("BackColor", ColorTranslator.ToHtml(BackColor)));
@@ -65,8 +66,8 @@ namespace ElteRio.Barcoder
             if (objectElement == null)
                 return;
 
-            SizeF = new SizeF(float.Parse(objectElement.TryGetXElement("SizeF", "").Attribute("Width").Value),
-                                 float.Parse(objectElement.TryGetXElement("SizeF", "").Attribute("Height").Value));
+            SizeF = new SizeF(float.Parse(objectElement.TryGetXElement("SizeF", "").Attribute("Width").Value, CultureInfo.InvariantCulture),
+                                 float.Parse(objectElement.TryGetXElement("SizeF", "").Attribute("Height").Value, CultureInfo.InvariantCulture));
             BackColor = ColorTranslator.FromHtml(objectElement.TryGetXElement("BackColor", "").Value);
             BorderWidth = objectElement.GetElementFloatValue("BorderWidth", 0F);
             BorderColor = ColorTranslator.FromHtml(objectElement.TryGetXElement("BorderColor", "").Value);

@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
+using System.Globalization;
 
 namespace ElteRio.Barcoder
 {
@@ -198,13 +199,12 @@ namespace ElteRio.Barcoder
         public static float GetElementFloatValue(this XElement _Element, string _ElementName, float _DefaultValue = 0)
         {
             float _GetElementValue = _DefaultValue;
-            // float.TryParse here uses the current culture. A value such as "1.5" written under a
-            // culture that uses a comma decimal separator may fail to parse and fall back to the
-            // default.
+            // float.TryParse here uses the invariant culture, matching how the values are written
+            // through XElement, so "1.5" reads the same whatever the machine's decimal separator.
             string _GetElementStringValue = CUtilMethods.GetElementStringValue(_Element, _ElementName, _DefaultValue.ToString());
 
             float _OutFloat = 0;
-            if (float.TryParse(_GetElementStringValue, out _OutFloat)) { _GetElementValue = _OutFloat; }
+            if (float.TryParse(_GetElementStringValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _OutFloat)) { _GetElementValue = _OutFloat; }
 
             return _GetElementValue;
         }
