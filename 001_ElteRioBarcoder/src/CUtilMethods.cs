@@ -570,12 +570,10 @@ namespace ElteRio.Barcoder
             {
                 try
                 {
-                    using (MemoryStream _MemoryStream = new MemoryStream(_ImageData))
-                    {
-                        // GDI+ may need the source stream for the life of the image, yet the
-                        // stream is disposed once this block ends.
-                        _Image = Image.FromStream(_MemoryStream);
-                    }
+                    // GDI+ may need the source stream for the life of the image, so the
+                    // stream is left open and is reclaimed once the image is no longer used.
+                    MemoryStream _MemoryStream = new MemoryStream(_ImageData);
+                    _Image = Image.FromStream(_MemoryStream);
                 }
                 catch { _Image = defaultImage; }
             }

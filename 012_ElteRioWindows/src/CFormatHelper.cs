@@ -196,10 +196,9 @@ namespace ElteRio.Windows
                 {
                     try
                     {
-                        using (var MS = new MemoryStream(Bytes))
-                        {
-                            _ImageRes = Image.FromStream(MS);
-                        }
+                        // GDI+ needs the stream for the life of the image, so it is left open.
+                        var MS = new MemoryStream(Bytes);
+                        _ImageRes = Image.FromStream(MS);
                     }
                     catch
                     {

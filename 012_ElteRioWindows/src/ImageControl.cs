@@ -604,17 +604,16 @@ namespace ElteRio.Windows
             {
                 if (__PhotographData != null && __PhotographData.Length > 0)
                 {
-                    using (MemoryStream ms = new MemoryStream(__PhotographData))
+                    // GDI+ needs the stream for the life of the image, so it is left open.
+                    MemoryStream ms = new MemoryStream(__PhotographData);
+                    this.m_Image = Image.FromStream(ms);
+                    if (this.m_Image != null)
                     {
-                        this.m_Image = Image.FromStream(ms);
-                        if (this.m_Image != null)
-                        {
-                            // The picture box gets a clone, so the displayed image is never the
-                            // same object as m_Image.
-                            this.pbPhotograph.Image = this.m_Image.Clone() as Image;
-                            this._HasImage = true;
-                            this.m_IsDirty = false;
-                        }
+                        // The picture box gets a clone, so the displayed image is never the
+                        // same object as m_Image.
+                        this.pbPhotograph.Image = this.m_Image.Clone() as Image;
+                        this._HasImage = true;
+                        this.m_IsDirty = false;
                     }
                 }
             }

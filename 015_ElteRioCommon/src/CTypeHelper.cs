@@ -1368,19 +1368,16 @@ namespace ElteRio.Common
             Image _RetValue = _DefaultImage;
             if (_ImageData != null && _ImageData.Length > 0)
             {
-                // GDI+ keeps reading from the source stream for the life of the Image. Disposing
-                // the stream here can make the returned image fail later when it is saved or
-                // redrawn.
-                using (MemoryStream _Stream = new MemoryStream(_ImageData))
+                // GDI+ keeps reading from the source stream for the life of the Image, so the
+                // stream is left open for the returned image.
+                MemoryStream _Stream = new MemoryStream(_ImageData);
+                try
                 {
-                    try
-                    {
-                        _RetValue = Image.FromStream(_Stream);
-                    }
-                    catch
-                    {
-                        _RetValue = _DefaultImage;
-                    }
+                    _RetValue = Image.FromStream(_Stream);
+                }
+                catch
+                {
+                    _RetValue = _DefaultImage;
                 }
             }
             return _RetValue;

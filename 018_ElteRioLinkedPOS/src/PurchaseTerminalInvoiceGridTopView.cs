@@ -358,10 +358,9 @@ namespace ElteRio.LinkedPOS
       CClientContext.Current.LinkedPOS.GetImage(itemId, ref vmImg);
       if (vmImg != null && vmImg.ItemImage != null)
       {
-        using (MemoryStream ms = new MemoryStream(vmImg.ItemImage))
-        {
-          itemImage = Image.FromStream(ms);
-        }
+        // GDI+ needs the stream for the life of the image, so it is left open.
+        MemoryStream ms = new MemoryStream(vmImg.ItemImage);
+        itemImage = Image.FromStream(ms);
       }
     }
   }

@@ -125,10 +125,9 @@ namespace ElteRio.LinkedPOS
                     // Text that is not valid Base64 throws FormatException here.
                     byte[] aBytearray = Convert.FromBase64String(anImage);
 
-                    using (MemoryStream memoryStream = new MemoryStream(aBytearray, 0, aBytearray.Length))
-                    {
-                        m_SelectedImage = Image.FromStream(memoryStream, true);
-                    }
+                    // GDI+ needs the stream for the life of the image, so it is left open.
+                    MemoryStream memoryStream = new MemoryStream(aBytearray, 0, aBytearray.Length);
+                    m_SelectedImage = Image.FromStream(memoryStream, true);
 
                     if (!string.IsNullOrWhiteSpace(aName))
                     {
