@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Xml.Linq;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 
 namespace ElteRio.Barcoder
 {
@@ -170,7 +171,7 @@ namespace ElteRio.Barcoder
                         (objectElement.TryGetXElement("TextColor", "").Value);
             Text = objectElement.GetElementStringValue("Text", "");
             Font = new Font(objectElement.TryGetXElement("Font", "").Attribute("FontFamily").Value,
-                               float.Parse(objectElement.TryGetXElement("Font", "").Attribute("Size").Value),
+                               float.Parse(objectElement.TryGetXElement("Font", "").Attribute("Size").Value, CultureInfo.InvariantCulture),
                                ((FontStyle)Enum.Parse(typeof(FontStyle), objectElement.TryGetXElement("Font", "").Attribute("Style").Value)),
                                ((GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), objectElement.TryGetXElement("Font", "").Attribute("Unit").Value)));
             TextPosition = ((ContentAlignment)Enum.Parse(typeof(ContentAlignment), objectElement.TryGetXElement("TextPosition", "").Value));
