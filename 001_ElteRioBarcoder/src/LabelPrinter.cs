@@ -18,7 +18,7 @@ namespace ElteRio.Barcoder
     public class LabelPrinter : IDisposable
     {
         #region Label Data Members
-        LabelDefinition m_LabelDefinition;
+        LabelDefinition m_LabelDefinition = new LabelDefinition();
         FileInfo m_FileInfo;
         string m_LabelFilePath = "";
         #endregion
@@ -77,9 +77,9 @@ namespace ElteRio.Barcoder
             }
             try
             {
-                // The definition is replaced before parsing, so a failed open leaves an empty
-                // definition while LabelFilePath keeps the last good path.
-                m_LabelDefinition = new LabelDefinition();
+                // The new definition is parsed separately, so a failed open keeps the last good
+                // definition and LabelFilePath.
+                LabelDefinition labelDefinition = new LabelDefinition();
                 m_FileInfo = new FileInfo(filePath);
                 string bufferString = File.ReadAllText(m_FileInfo.FullName);
                 // An empty or blank file is skipped without a message, and LabelFilePath is left
@@ -94,10 +94,11 @@ namespace ElteRio.Barcoder
                         buffyDoc.Root.TryGetXElement("Version", "").Value);
 
 
-                    m_LabelDefinition.Open(buffyDoc.Root);
+                    labelDefinition.Open(buffyDoc.Root);
 
 
 
+                    m_LabelDefinition = labelDefinition;
                     m_LabelFilePath = filePath;
                 }
             }
