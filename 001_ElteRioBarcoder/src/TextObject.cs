@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace ElteRio.Barcoder
@@ -116,9 +117,8 @@ namespace ElteRio.Barcoder
             this.BorderStyle = (DashStyle)Enum.Parse(typeof(DashStyle), objectElement.TryGetXElement("BorderStyle", "").Value);
             this.TextColor = ColorTranslator.FromHtml(objectElement.TryGetXElement("TextColor", "").Value);
             this.Text = CUtilMethods.GetElementStringValue(objectElement, "Text", "");
-            // The font size is parsed with the current culture, so a label saved where the decimal
-            // separator differs may fail to load.
-            this.Font = new Font(objectElement.TryGetXElement("Font", "").Attribute("FontFamily").Value, float.Parse(objectElement.TryGetXElement("Font", "").Attribute("Size").Value), (FontStyle)Enum.Parse(typeof(FontStyle), objectElement.TryGetXElement("Font", "").Attribute("Style").Value), (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), objectElement.TryGetXElement("Font", "").Attribute("Unit").Value));
+            // The font size is parsed with the invariant culture, matching how Save writes it.
+            this.Font = new Font(objectElement.TryGetXElement("Font", "").Attribute("FontFamily").Value, float.Parse(objectElement.TryGetXElement("Font", "").Attribute("Size").Value, CultureInfo.InvariantCulture), (FontStyle)Enum.Parse(typeof(FontStyle), objectElement.TryGetXElement("Font", "").Attribute("Style").Value), (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), objectElement.TryGetXElement("Font", "").Attribute("Unit").Value));
             // Only names in ContentAlignment are accepted. A barcode's enLabelPosition value
             // throws here even if its name looks the same.
             this.TextPosition = (ContentAlignment)Enum.Parse(typeof(ContentAlignment), objectElement.TryGetXElement("TextPosition", "").Value);
