@@ -266,7 +266,7 @@ namespace ElteRio.DbClient
                             }
                             if (string.Compare(DbQuery.FROM, _JOIN.PARENTTABLE, true) == 0)
                             {
-                                if (!string.IsNullOrEmpty(_JOIN.CHILDTABLEALIAS))
+                                if (string.IsNullOrEmpty(_JOIN.CHILDTABLEALIAS))
                                 {
                                     DbQuery.JOIN += _JOIN.JOINTYPE.ToString() + " Join " + _JOIN.CHILDTABLE + " ON " + CDbUtility.GetFullQualifiedDbColumnNameForSelect(_JOIN.PARENTTABLE, _JOIN.PRIMARYKEYCOLUMN, "") + "=" + CDbUtility.GetFullQualifiedDbColumnNameForSelect(_JOIN.CHILDTABLE, _JOIN.FOREIGNKEYCOLUMN, "");
                                     addedtables.Add(_JOIN.CHILDTABLE);
@@ -279,7 +279,7 @@ namespace ElteRio.DbClient
                             }
                             else
                             {
-                                if (!string.IsNullOrEmpty(_JOIN.CHILDTABLEALIAS))
+                                if (string.IsNullOrEmpty(_JOIN.CHILDTABLEALIAS))
                                 {
                                     DbQuery.JOIN += _JOIN.JOINTYPE.ToString() + " Join " + _JOIN.PARENTTABLE + " ON " + CDbUtility.GetFullQualifiedDbColumnNameForSelect(_JOIN.PARENTTABLE, _JOIN.PRIMARYKEYCOLUMN, "") + "=" + CDbUtility.GetFullQualifiedDbColumnNameForSelect(_JOIN.CHILDTABLE, _JOIN.FOREIGNKEYCOLUMN, "");
                                     addedtables.Add(_JOIN.PARENTTABLE);
