@@ -523,11 +523,15 @@ namespace ElteRio.DbClient
                         }
                         else
                         {
-                            param.Add(key, rowData[key], DbTypeMap[rowData[key].GetType().ToString()], ParameterDirection.Input);
+                            DbType dbType;
+                            if (DbTypeMap.TryGetValue(rowData[key].GetType().ToString(), out dbType))
+                                param.Add(key, rowData[key], dbType, ParameterDirection.Input);
+                            else
+                                param.Add(key, rowData[key]);
                         }
                     }
                 }
-                m_Connection.Execute(insertCommand, param);
+                m_Connection.Execute(insertCommand, param, m_Transaction);
                 return true;
             }
             catch { }
@@ -544,14 +548,18 @@ namespace ElteRio.DbClient
             {
                 using (CCmdBldr cmd = new CCmdBldr(255))
                 {
-                    switch (DataTypeMap[_Filter.CLRDataType])
+                    Int32 dataTypeGroup;
+                    if (!DataTypeMap.TryGetValue(_Filter.CLRDataType, out dataTypeGroup))
+                        dataTypeGroup = -1;
+
+                    switch (dataTypeGroup)
                     {
                         case DATA_TYPE_GROUP0: //Boolean
                             cmd.AppendFormat(" ({0} = {1}) ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToByte(_Filter.Values[0], 0).Value);
                             break;
 
                         case DATA_TYPE_GROUP1: //Char
-                            cmd.AppendFormat(" ({0} = '{1}') ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToByte(_Filter.Values[0], 0).Value);
+                            cmd.AppendFormat(" ({0} = '{1}') ", _Filter.GetFQNColumnName(), CDbTypeHelper.ToStr(_Filter.Values[0], "").Replace("'", "''"));
                             break;
 
                         case DATA_TYPE_GROUP2: //Date and DateTime

@@ -870,7 +870,7 @@ namespace ElteRio.DbClient
                 {
                     // Date filters become a BETWEEN on text formatted with DATE_TIME_FORMAT. This
                     // order works only if the column stores dates in that same text form.
-                    if (DataTypeMap[_Filter.CLRDataType] == (int)enDrvDataTypeSummary.DateTime)
+                    if (DataTypeMap.TryGetValue(_Filter.CLRDataType, out int _DataTypeGroup) && _DataTypeGroup == (int)enDrvDataTypeSummary.DateTime)
                     {
                         // A Values entry that cannot be turned into a date falls back to today:
                         // the start of the day for the lower bound and the end of the day for the

@@ -664,7 +664,7 @@ namespace ElteRio.DbClient
             {
                 using (CCmdBldr cmdBldr = new CCmdBldr(255))
                 {
-                    if (DataTypeMap[_Filter.CLRDataType] == ((int)enDrvDataTypeSummary.DateTime))
+                    if (DataTypeMap.TryGetValue(_Filter.CLRDataType, out int _DataTypeGroup) && _DataTypeGroup == ((int)enDrvDataTypeSummary.DateTime))
                     {
                         // Date filters become an inclusive BETWEEN on two literal timestamps. If
                         // Values[0] cannot be converted, the start of today is used; if Values[1]

@@ -950,7 +950,7 @@ namespace ElteRio.DbClient
             {
                 using (var cmdBldr = new CCmdBldr())
                 {
-                    enDrvDataTypeSummary _DataTypeSummary = (enDrvDataTypeSummary)DataTypeMap[_Filter.CLRDataType];
+                    enDrvDataTypeSummary _DataTypeSummary = (enDrvDataTypeSummary)(DataTypeMap.TryGetValue(_Filter.CLRDataType, out int _DataTypeGroup) ? _DataTypeGroup : -1);
                     if (_DataTypeSummary == enDrvDataTypeSummary.DateTime)
                     {
                         // Dates are embedded as literals in the stored text format. A missing

@@ -648,7 +648,7 @@ namespace ElteRio.DbClient
                     // A date-time filter becomes a BETWEEN over its first two values. A value that
                     // cannot be read as a date falls back to the start of today for the lower
                     // bound and the end of today for the upper bound.
-                    if (DataTypeMap[_Filter.CLRDataType] == (int)enDrvDataTypeSummary.DateTime)
+                    if (DataTypeMap.TryGetValue(_Filter.CLRDataType, out int _DataTypeGroup) && _DataTypeGroup == (int)enDrvDataTypeSummary.DateTime)
                     {
                         sqlBldr.AppendFormat(" ({0} BETWEEN '{1}' AND '{2}') ",
                             _Filter.GetFQNColumnName(),
