@@ -559,9 +559,9 @@ namespace ElteRio.DbClient
                 }
 
                 var connectionOpenedHere = false;
-                // Assumes the inner client and its connection are not null; a connection opened
+                // Assumes the inner client, when present, has a non-null connection; a connection opened
                 // here is closed after the statement, and an already open one is left open.
-                if (m_iDbClient.Connection.State != ConnectionState.Open)
+                if (m_iDbClient != null && m_iDbClient.Connection.State != ConnectionState.Open)
                     connectionOpenedHere = OpenConnection();
 
                 switch (EntityState)
