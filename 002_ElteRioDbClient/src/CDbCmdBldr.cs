@@ -11,7 +11,7 @@ using System.Collections.Generic;
 namespace ElteRio.DbClient {
 	/// <summary>
 	/// Builds SQL text from the column metadata in CDbTypeCache and caches it per type. The cache
-	/// is a plain Dictionary shared across threads with no locking.
+	/// is a Dictionary shared across threads; this class reads and writes it under a lock on it.
 	/// </summary>
 	public static class CDbCmdBldr {
 
@@ -29,13 +29,13 @@ namespace ElteRio.DbClient {
 		private readonly static String EXISTS = "EXISTS";
 		private readonly static String ALL_FIELDS_LIST = "ALL_FIELDS_LIST";
 		private readonly static String PRIMARY_FIELDS_LIST = "PRIMARY_FIELDS_LIST";
+		private readonly static String SELECT_KEY_FIELDS = "SELECT_KEY_FIELDS";
 
 		#region PUBLIC METHODS
 
 		/// <summary>
 		/// Returns an empty string when the type is null or has no cached type info. The cached
-		/// text is shared with the other overload, so a stored SELECT with a key WHERE clause can
-		/// be returned here.
+		/// text is kept apart from the key-filtered overload.
 		/// </summary>
 		public static String CreateSelectCommand(Type type) {
 
@@ -45,8 +45,9 @@ namespace ElteRio.DbClient {
 				return _COMMANDTEXT;
 			}
 
-			if (CommandCacheEnabled && CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(SELECT_ALL_FIELDS)) {
-				return CommandCache[type][SELECT_ALL_FIELDS];
+			String _CACHED;
+			if (CommandCacheEnabled && TryGetCached(type, SELECT_ALL_FIELDS, out _CACHED)) {
+				return _CACHED;
 			}
 
 			var _TYPEINFO = CDbTypeCache.INSTANCE[type];
@@ -74,11 +75,7 @@ namespace ElteRio.DbClient {
 
 				if (CommandCacheEnabled) {
 
-					if (!CommandCache.ContainsKey(type)) {
-						CommandCache[type] = new Dictionary<string, string>();
-					}
-
-					CommandCache[type][SELECT_ALL_FIELDS] = _COMMANDTEXT;
+					StoreCached(type, SELECT_ALL_FIELDS, _COMMANDTEXT);
 				}
 			}
 
@@ -103,8 +100,9 @@ namespace ElteRio.DbClient {
 
 				if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-					if (CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(SELECT_ALL_FIELDS)) {
-						return CommandCache[type][SELECT_ALL_FIELDS];
+					String _CACHED;
+					if (TryGetCached(type, SELECT_KEY_FIELDS, out _CACHED)) {
+						return _CACHED;
 					}
 				}
 			}
@@ -138,13 +136,8 @@ namespace ElteRio.DbClient {
 					// columns differs per call.
 					if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-						if (!CommandCache.ContainsKey(type)) {
-							CommandCache[type] = new Dictionary<string, string>();
-						}
-
-						// Writes under the same key as the overload above, so whichever runs first
-						// for a type decides what both return from cache.
-						CommandCache[type][SELECT_ALL_FIELDS] = _COMMANDTEXT;
+						// Writes under its own key, separate from the overload above.
+						StoreCached(type, SELECT_KEY_FIELDS, _COMMANDTEXT);
 					}
 				}
 			}
@@ -160,8 +153,9 @@ namespace ElteRio.DbClient {
 				return _COMMANDTEXT;
 			}
 
-			if (CommandCacheEnabled && CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(INSERT_ALL_FIELDS)) {
-				return CommandCache[type][INSERT_ALL_FIELDS];
+			String _CACHED;
+			if (CommandCacheEnabled && TryGetCached(type, INSERT_ALL_FIELDS, out _CACHED)) {
+				return _CACHED;
 			}
 
 			var _TYPEINFO = CDbTypeCache.INSTANCE[type];
@@ -195,11 +189,7 @@ namespace ElteRio.DbClient {
 
 					if (CommandCacheEnabled) {
 
-						if (!CommandCache.ContainsKey(type)) {
-							CommandCache[type] = new Dictionary<string, string>();
-						}
-
-						CommandCache[type][INSERT_ALL_FIELDS] = _COMMANDTEXT;
+						StoreCached(type, INSERT_ALL_FIELDS, _COMMANDTEXT);
 					}
 				}
 			}
@@ -225,8 +215,9 @@ namespace ElteRio.DbClient {
 
 				if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-					if (CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(UPDATE_ALL_FIELDS)) {
-						return CommandCache[type][UPDATE_ALL_FIELDS];
+					String _CACHED;
+					if (TryGetCached(type, UPDATE_ALL_FIELDS, out _CACHED)) {
+						return _CACHED;
 					}
 				}
 			}
@@ -258,11 +249,7 @@ namespace ElteRio.DbClient {
 
 					if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-						if (!CommandCache.ContainsKey(type)) {
-							CommandCache[type] = new Dictionary<string, string>();
-						}
-
-						CommandCache[type][UPDATE_ALL_FIELDS] = _COMMANDTEXT;
+						StoreCached(type, UPDATE_ALL_FIELDS, _COMMANDTEXT);
 					}
 				}
 			}
@@ -325,8 +312,9 @@ namespace ElteRio.DbClient {
 
 				if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-					if (CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(DELETE)) {
-						return CommandCache[type][DELETE];
+					String _CACHED;
+					if (TryGetCached(type, DELETE, out _CACHED)) {
+						return _CACHED;
 					}
 				}
 			}
@@ -343,11 +331,7 @@ namespace ElteRio.DbClient {
 
 				if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-					if (!CommandCache.ContainsKey(type)) {
-						CommandCache[type] = new Dictionary<string, string>();
-					}
-
-					CommandCache[type][DELETE] = _COMMANDTEXT;
+					StoreCached(type, DELETE, _COMMANDTEXT);
 				}
 			}
 
@@ -387,8 +371,9 @@ namespace ElteRio.DbClient {
 
 				if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-					if (CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(EXISTS)) {
-						return CommandCache[type][EXISTS];
+					String _CACHED;
+					if (TryGetCached(type, EXISTS, out _CACHED)) {
+						return _CACHED;
 					}
 				}
 			}
@@ -404,11 +389,7 @@ namespace ElteRio.DbClient {
 
 				if (_WhereClauseColumns == null || _WhereClauseColumns.Length == 0) { // THIS COULD HAVE BEEN CALLED FROM THE METHOD ABOVE...
 
-					if (!CommandCache.ContainsKey(type)) {
-						CommandCache[type] = new Dictionary<string, string>();
-					}
-
-					CommandCache[type][EXISTS] = _COMMANDTEXT;
+					StoreCached(type, EXISTS, _COMMANDTEXT);
 				}
 			}
 
@@ -431,8 +412,9 @@ namespace ElteRio.DbClient {
 			if (_WhereEqualToColumns == null || _WhereEqualToColumns.Length == 0) { // THIS COULD HAVE MEANT CALLED FROM THE METHOD ABOVE...
 				if (_WhereNotEqualToColumns == null || _WhereNotEqualToColumns.Length == 0) { // THIS COULD HAVE MEANT CALLED FROM THE METHOD ABOVE...
 
-					if (CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(EXISTS)) {
-						return CommandCache[type][EXISTS];
+					String _CACHED;
+					if (TryGetCached(type, EXISTS, out _CACHED)) {
+						return _CACHED;
 					}
 				}
 			}
@@ -454,8 +436,9 @@ namespace ElteRio.DbClient {
 				return _COMMANDTEXT;
 			}
 
-			if (CommandCacheEnabled && CommandCache.ContainsKey(type) && CommandCache[type].ContainsKey(ALL_FIELDS_LIST)) {
-				return CommandCache[type][ALL_FIELDS_LIST];
+			String _CACHED;
+			if (CommandCacheEnabled && TryGetCached(type, ALL_FIELDS_LIST, out _CACHED)) {
+				return _CACHED;
 			}
 
 			var _TYPEINFO = CDbTypeCache.INSTANCE[type];
@@ -480,11 +463,7 @@ namespace ElteRio.DbClient {
 
 				if (CommandCacheEnabled) {
 
-					if (!CommandCache.ContainsKey(type)) {
-						CommandCache[type] = new Dictionary<string, string>();
-					}
-
-					CommandCache[type][ALL_FIELDS_LIST] = _COMMANDTEXT;
+					StoreCached(type, ALL_FIELDS_LIST, _COMMANDTEXT);
 				}
 			}
 
@@ -592,6 +571,28 @@ namespace ElteRio.DbClient {
 
 		#endregion
 		#region PRIVATE METHODS
+
+		private static bool TryGetCached(Type type, string key, out string text) {
+			lock (CommandCache) {
+				Dictionary<string, string> _ENTRIES;
+				if (CommandCache.TryGetValue(type, out _ENTRIES) && _ENTRIES.TryGetValue(key, out text)) {
+					return true;
+				}
+			}
+			text = null;
+			return false;
+		}
+
+		private static void StoreCached(Type type, string key, string text) {
+			lock (CommandCache) {
+				Dictionary<string, string> _ENTRIES;
+				if (!CommandCache.TryGetValue(type, out _ENTRIES)) {
+					_ENTRIES = new Dictionary<string, string>();
+					CommandCache[type] = _ENTRIES;
+				}
+				_ENTRIES[key] = text;
+			}
+		}
 
 		private static String CreateWhereClause(Type type, enDbLogicalOperator _LogicalOperator = enDbLogicalOperator.AND, params string[] _WhereClauseColumns) {
 
