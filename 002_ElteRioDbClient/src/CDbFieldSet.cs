@@ -981,7 +981,7 @@ namespace ElteRio.DbClient {
 
                             CDbField DbColumn = this[columnName];
 
-                            dbQuery.SQLTEXT = TOP_ROWS_COUNT + dbQuery.SQLTEXT;
+                            dbQuery.PREFIXACTIONSQL = TOP_ROWS_COUNT;
                             dbQuery.FIRSTCOLUMNNAME = this.TABLENAME;
 
                             if (_WhereClauseColumnsAndValues[columnName] == null) {
@@ -1139,6 +1139,7 @@ namespace ElteRio.DbClient {
 
             CDbCommand cmd = null;
 
+            if (this.PRIMARYKEYS != null && this.PRIMARYKEYS.Count > 0)
             using (CDbQuery dbQuery = this.GetUpdateQuery()) {
                 cmd = dbQuery.GetCommand();
             }
@@ -1155,6 +1156,7 @@ namespace ElteRio.DbClient {
 
             CDbCommand cmd = null;
 
+            if (this.PRIMARYKEYS != null && this.PRIMARYKEYS.Count > 0)
             using (CDbQuery dbQuery = this.GetDeleteQuery()) {
                 cmd = dbQuery.GetCommand();
             }
