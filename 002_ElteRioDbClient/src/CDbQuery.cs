@@ -196,8 +196,8 @@ namespace ElteRio.DbClient
 
         /// <summary>
         /// Joins the non-empty entries with commas and appends them to SQLTEXT. Empty entries are
-        /// dropped, but a comma is still added before any entry after the first, so ["", "a", "b"]
-        /// yields ",a,b".
+        /// dropped without a separating comma, so ["", "a", "b"]
+        /// yields "a,b".
         /// </summary>
         public virtual void AppendToACTIONSQL(string[] _JoinClauseColumns)
         {
@@ -212,7 +212,7 @@ namespace ElteRio.DbClient
             {
                 if (!string.IsNullOrEmpty(_JoinClauseColumns[i]))
                 {
-                    if (i > 0)
+                    if (csCLAUSES.Length > 0)
                     {
                         csCLAUSES.Append(",");
                     }
@@ -308,6 +308,7 @@ namespace ElteRio.DbClient
             {
                 case enDbCommandType.Insert:
                     m_SQLTEXT = "";
+                    PARAMTERS.Clear();
                     if (m_SQLCOLUMNS.Count > 0)
                     {
                         using (CDbCommandBuilder cb = new CDbCommandBuilder())
@@ -315,8 +316,8 @@ namespace ElteRio.DbClient
                             foreach (CDbField _SQLColumn in m_SQLCOLUMNS.Values)
                             {
                                 cb.AppendColumn(_SQLColumn.FQCN4SELECT);
-                                // PARAMTERS is not cleared here, so each compile of an Insert adds
-                                // another parameter for every column.
+                                // PARAMTERS is cleared above, so each compile of an Insert adds
+                                // exactly one parameter for every column.
                                 PARAMTERS.Add(CDbUtility.CreateParameter(_SQLColumn));
                             }
                             m_SQLTEXT = cb.COMMANDTEXT;
@@ -554,7 +555,7 @@ namespace ElteRio.DbClient
 
         /// <summary>
         /// Same as GetSelectCommand with DISTINCT added to the inner select list, after any prefix
-        /// or first-column literal.
+        /// and before any first-column literal.
         /// </summary>
         public virtual CDbCommand GetSelectDistinctCommand()
         {
@@ -570,12 +571,14 @@ namespace ElteRio.DbClient
                 csCOMMAND.Append(CDbConstants.SPACE + PREFIXACTIONSQL);
             }
 
+            csCOMMAND.Append(CDbConstants.SPACE + "DISTINCT");
+
             if (String.IsNullOrEmpty(m_FIRSTCOLUMNNAME) == false)
             {
                 csCOMMAND.Append(CDbConstants.SPACE + "'" + m_FIRSTCOLUMNNAME + "' AS " + m_FIRSTCOLUMNNAME + CDbConstants.COMMA);
             }
             
-            csCOMMAND.Append(CDbConstants.SPACE +" DISTINCT "+ SQLTEXT);
+            csCOMMAND.Append(CDbConstants.SPACE + SQLTEXT);
             csCOMMAND.Append(CDbConstants.SPACE + "FROM");
             csCOMMAND.Append(CDbConstants.SPACE + m_FROM);
 
