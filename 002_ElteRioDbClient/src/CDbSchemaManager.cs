@@ -220,6 +220,8 @@ namespace ElteRio.DbClient
 				}
 			}
 
+			bRes = true;
+
 			return bRes;
 		}
 
