@@ -68,7 +68,7 @@ namespace ElteRio.DbClient
 								m_DBPwd = null;
 								// Clear empties the dictionary for anyone else holding the same
 								// instance, not just this object.
-								m_Properites.Clear();
+								if( m_Properites != null ) m_Properites.Clear();
 								m_Properites = null;
 							}
 						}
