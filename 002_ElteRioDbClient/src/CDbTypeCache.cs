@@ -28,23 +28,29 @@ namespace ElteRio.DbClient
 
         /// <summary>
         /// Reading a type that is not cached builds and stores its CDbTypeInfo, so this getter
-        /// never returns null for a non-null type. This path does not take SyncLocker.
+        /// never returns null for a non-null type. This path takes SyncLocker.
         /// </summary>
         public new CDbTypeInfo this[Type _type]
         {
             get
             {
-                if (!this.ContainsKey(_type))
+                lock (SyncLocker)
                 {
-                    base[_type] = new CDbTypeInfo(_type);
+                    if (!this.ContainsKey(_type))
+                    {
+                        base[_type] = new CDbTypeInfo(_type);
+                    }
+                    return base[_type];
                 }
-                return base[_type];
             }
             // The assigned value is discarded; setting any entry always rebuilds the info from the
             // type itself.
             set
             {
-                base[_type] = new CDbTypeInfo(_type);
+                lock (SyncLocker)
+                {
+                    base[_type] = new CDbTypeInfo(_type);
+                }
             }
         }
 
@@ -62,18 +68,8 @@ namespace ElteRio.DbClient
 
             if (dataRow != null)
             {
-                // Double-checked add under the lock, so two threads cannot both Add the same type
-                // and throw on the duplicate key.
-                if (!this.ContainsKey(type))
-                {
-                    lock (SyncLocker)
-                    {
-                        if (!this.ContainsKey(type))
-                        {
-                            this.Add(type, new CDbTypeInfo(type));
-                        }
-                    }
-                }
+                // The indexer adds a missing type under SyncLocker, so two threads cannot both Add
+                // the same type and throw on the duplicate key.
                 var dbTypeInfo = this[type];
                 if (dbTypeInfo != null)
                 {
@@ -120,16 +116,6 @@ namespace ElteRio.DbClient
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
                 Type type = typeof(TDbOejct);
-                if (!this.ContainsKey(type))
-                {
-                    lock (SyncLocker)
-                    {
-                        if (!this.ContainsKey(type))
-                        {
-                            this.Add(type, new CDbTypeInfo(type));
-                        }
-                    }
-                }
                 var dbTypeInfo = this[type];
                 if (dbTypeInfo != null)
                 {
@@ -184,11 +170,14 @@ namespace ElteRio.DbClient
         {
             byte[] bytes = null;
             Type type = typeof(TDbOejct);
-            // This check-then-add is not under SyncLocker, unlike Convert, so concurrent first
-            // calls for one type can both try to Add it.
-            if (!this.ContainsKey(type))
+            // This check-then-add is under SyncLocker, as in Convert, so concurrent first calls
+            // for one type add it only once.
+            lock (SyncLocker)
             {
-                this.Add(type, new CDbTypeInfo(type));
+                if (!this.ContainsKey(type))
+                {
+                    this.Add(type, new CDbTypeInfo(type));
+                }
             }
             var dbTypeInfo = this[type];
             if (dbTypeInfo != null && dbTypeInfo.HASHINGPROPERTIES.Count > 0)
