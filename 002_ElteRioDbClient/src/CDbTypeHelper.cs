@@ -7,6 +7,7 @@ namespace ElteRio.DbClient
     using System.Data;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -1228,13 +1229,12 @@ namespace ElteRio.DbClient
 
             if (_ImageData != null)
             {
-                using (MemoryStream ImagteData = new MemoryStream(_ImageData))
+                MemoryStream ImagteData = new MemoryStream(_ImageData);
                 {
                     try
                     {
                         // GDI+ requires the stream to stay open for as long as the Image is in
-                        // use. Disposing it at the end of this using block can make later Save or
-                        // draw calls on the returned image fail.
+                        // use, so the stream is left open for the lifetime of the returned image.
                         Result = Image.FromStream(ImagteData);
                     }
                     catch
@@ -1262,9 +1262,8 @@ namespace ElteRio.DbClient
                 using (MemoryStream ImageStrem = new MemoryStream())
                 {
                     // Saving in RawFormat keeps the original encoding. An image created in memory
-                    // has a RawFormat with no encoder, and Save then throws; this overload does
-                    // not catch it.
-                    _Image.Save(ImageStrem, _Image.RawFormat);
+                    // has a RawFormat with no encoder, so PNG is used for it instead.
+                    _Image.Save(ImageStrem, _Image.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : _Image.RawFormat);
                     ImageStrem.Flush();
 
                     Result = ImageStrem.ToArray();
@@ -1554,10 +1553,9 @@ namespace ElteRio.DbClient
                 //... Copy the Properties...
                 foreach (var prop in properties)
                 {
-                    // Nullable<T> properties are generic, so their values are never copied. Their
-                    // columns stay DBNull even when the property holds a value; only non-generic
-                    // property types are filled.
-                    if (!prop.PropertyType.IsGenericType)
+                    // Non-generic and Nullable<T> property types are filled; a null value is
+                    // stored as DBNull.
+                    if (!prop.PropertyType.IsGenericType || Nullable.GetUnderlyingType(prop.PropertyType) != null)
                     {
                         var value = prop.GetValue(_Object, null);
                         dataRow[prop.Name] = value != null ? value : DBNull.Value;
@@ -1899,11 +1897,11 @@ namespace ElteRio.DbClient
                             }
                             else
                             {
-                                // A value is inserted as its culture-formatted text. For a string
+                                // A value is inserted as its invariant-culture text. For a string
                                 // column, text containing operators or spaces changes the meaning
-                                // of the expression. DateTime values come back as "0", because
-                                // ToStr returns the default for dates.
-                                ExpressionValue = ExpressionValue.Replace(Column, CDbTypeHelper.ToStr(dataRow, dataColumn.ColumnName, "0"));
+                                // of the expression. DateTime and byte-array values become "0".
+                                object ColumnValue = dataRow[dataColumn];
+                                ExpressionValue = ExpressionValue.Replace(Column, CDbTypeHelper.IsDate(ColumnValue) || CDbTypeHelper.IsByteArray(ColumnValue) ? "0" : Convert.ToString(ColumnValue, CultureInfo.InvariantCulture));
                             }
                         }
                     }

@@ -1715,9 +1715,10 @@ namespace ElteRio.Common
                             }
                             else
                             {
-                                // Column text uses the current culture. Under a ',' decimal mark,
-                                // "2,5" is not read by Compute as 2.5.
-                                _EvalExpression = _EvalExpression.Replace(_ColumnName, ToStr(dataRow, dataColumn.ColumnName, "0"));
+                                // Column text uses the invariant culture, so 2.5 is read by
+                                // Compute as 2.5 under a ',' decimal mark too.
+                                object _ColumnValue = dataRow[dataColumn];
+                                _EvalExpression = _EvalExpression.Replace(_ColumnName, IsDate(_ColumnValue) || IsByteArray(_ColumnValue) ? "0" : Convert.ToString(_ColumnValue, CultureInfo.InvariantCulture));
                             }
                         }
                     }
