@@ -181,7 +181,7 @@ namespace ElteRio.DbClient
             {
                 this.NAME = _Type.Name;
                 this.TYPE = _Type;
-                // Static properties are included too. Their getter IL still loads arg 0 before the
+                // Static properties are included too. Their getter IL does not load arg 0 before the
                 // call.
                 PropertyInfo[] properties = _Type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
                 if (properties != null && properties.Length > 0)
@@ -312,12 +312,15 @@ namespace ElteRio.DbClient
                                 desc.DATATYPE = MapDataType[property.PropertyType];
                                 //设置Value读取委托                            
                                 var Getter = property.GetGetMethod();
+                                if (Getter == null)
+                                    continue;
                                 // The DynamicMethod returns object, so value-type results are
                                 // boxed below; skipVisibility is true and the method is owned by
                                 // typeof(object).
                                 var Get = new System.Reflection.Emit.DynamicMethod("GetValue", typeof(object), new Type[] { typeof(object) }, typeof(object), true);
                                 var GetIL = Get.GetILGenerator();
-                                GetIL.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+                                if (!Getter.IsStatic)
+                                    GetIL.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
                                 GetIL.Emit(System.Reflection.Emit.OpCodes.Call, Getter);
                                 if (Getter.ReturnType.GetTypeInfo().IsValueType)
                                     GetIL.Emit(System.Reflection.Emit.OpCodes.Box, Getter.ReturnType);

@@ -154,7 +154,8 @@ namespace ElteRio.Common
                                 var getterMethod = new DynamicMethod(string.Format("get_", prop.Name), typeof(object), new Type[] { typeof(object) }, typeof(object), true);
                                 var ilgen = getterMethod.GetILGenerator();
 
-                                ilgen.Emit(OpCodes.Ldarg_0);
+                                if (!getter.IsStatic)
+                                    ilgen.Emit(OpCodes.Ldarg_0);
                                 ilgen.Emit(OpCodes.Call, getter);
                                 // Value-type results must be boxed to fit the object return type
                                 // of PropertyGetDelegate.
@@ -170,7 +171,8 @@ namespace ElteRio.Common
                                     var setterMethod = new DynamicMethod(string.Format("set_", prop.Name), typeof(void), new Type[] { typeof(object), typeof(object) }, typeof(object), true);
 
                                     ilgen = setterMethod.GetILGenerator();
-                                    ilgen.Emit(OpCodes.Ldarg_0);
+                                    if (!setter.IsStatic)
+                                        ilgen.Emit(OpCodes.Ldarg_0);
                                     ilgen.Emit(OpCodes.Ldarg_1);
 
                                     var type = setter.GetParameters()[0].ParameterType;
