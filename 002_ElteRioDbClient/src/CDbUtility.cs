@@ -12,25 +12,34 @@ namespace ElteRio.DbClient
         /// </summary>
         static int COUNTER;
 
+        private static int NextCounter()
+        {
+            int m_Current, m_Next;
+            do
+            {
+                m_Current = COUNTER;
+                m_Next = m_Current >= 9999999 ? 0 : m_Current + 1;
+            } while (Interlocked.CompareExchange(ref COUNTER, m_Next, m_Current) != m_Current);
+            return m_Next;
+        }
+
         /// <summary>
         /// Returns Prefix, counter and PostFix joined; a null prefix or postfix is treated as
         /// empty, so (null, null) yields just the number.
         /// </summary>
         public static string GetUniqueStringValue(string Prefix, string PostFix)
         {
-            // The increment is atomic but the reset and the read below are not, so two threads
-            // near the limit can see the same value or skip one.
-            Interlocked.Increment(ref COUNTER);
+            // The increment, the reset and the read happen as one atomic step, so each caller
+            // gets its own value.
+            int m_Value = NextCounter();
             // The counter wraps to 0 after 9999999, so names repeat after ten million calls; for
             // example "@p9999999" is followed by "@p0".
-            if(COUNTER > (9999999)) COUNTER = 0;
-            return string.Format("{0}{1}{2}", (Prefix ?? ""), COUNTER, (PostFix ?? ""));
+            return string.Format("{0}{1}{2}", (Prefix ?? ""), m_Value, (PostFix ?? ""));
         }
         public static string GetParameterName(string Prefix = "@p", string PostFix = "")
         {
-            Interlocked.Increment(ref COUNTER);
-            if (COUNTER > (9999999)) COUNTER = 0;
-            return string.Format("{0}{1}{2}", (Prefix ?? ""), COUNTER, (PostFix ?? ""));
+            int m_Value = NextCounter();
+            return string.Format("{0}{1}{2}", (Prefix ?? ""), m_Value, (PostFix ?? ""));
             
         }
         /// <summary>
