@@ -152,10 +152,10 @@ namespace ElteRio.DbClient
             // must begin with its own operator or space, for example "=5" or " > 0".
             if (!string.IsNullOrEmpty(this.m_EXPRESSION))
             {
-                // This path always prefixes the table name, even when TABLENAME is empty, and
+                // This path prefixes the table name only when TABLENAME is set, and
                 // returns before the parameter collection is reset. Parameters left from an
                 // earlier compile therefore stay in DBPARAMETERES.
-                this.m_COMPILEDWHERECLAUSE = CDbUtility.ConvertToValidIdentifier(m_TABLENAME) + "." + CDbUtility.ConvertToValidIdentifier(m_COLUMNNAME) + this.m_EXPRESSION;
+                this.m_COMPILEDWHERECLAUSE = (string.IsNullOrEmpty(m_TABLENAME) ? "" : CDbUtility.ConvertToValidIdentifier(m_TABLENAME) + ".") + CDbUtility.ConvertToValidIdentifier(m_COLUMNNAME) + this.m_EXPRESSION;
                 return;
             }
 
@@ -396,7 +396,7 @@ namespace ElteRio.DbClient
                                 {
                                     if (i > 0)
                                     {
-                                        this.m_COMPILEDWHERECLAUSE += " OR ";
+                                        this.m_COMPILEDWHERECLAUSE += m_OPERATOR == enDbFilterOperator.NotEqualTo ? " AND " : " OR ";
                                     }
 
                                     this.m_COMPILEDWHERECLAUSE += _COLUMNNAME;
@@ -510,8 +510,8 @@ namespace ElteRio.DbClient
             _WhereClause.DBDATATYPE = this.DBDATATYPE;
             _WhereClause.EXPRESSION = this.EXPRESSION;
             // Reading COMPILEDWHERECLAUSE recompiles this instance first, so the parameters copied
-            // below are the fresh ones from that compile. DbQuery is not copied, so a copy of a
-            // subquery clause compiles as a plain comparison.
+            // below are the fresh ones from that compile. DbQuery is shared with the original.
+            _WhereClause.DbQuery = this.DbQuery;
             _WhereClause.COMPILEDWHERECLAUSE = this.COMPILEDWHERECLAUSE;
 
             if (this.VALUES != null && this.VALUES.Length > 0)
@@ -619,9 +619,9 @@ namespace ElteRio.DbClient
                 _WhereClauseLogicalOperatorPair.LogicalOperator = enDbLogicalOperator.OR;
             }
 
-            // The automatic key comes from Count. After a removal it can repeat an existing key,
-            // and then the base Add throws ArgumentException.
-            base.Add(string.Format("WhereClause{0}", this.Count + 1), _WhereClauseLogicalOperatorPair);
+            // The automatic key starts from Count and skips keys already in use, so it stays
+            // unique after a removal.
+            base.Add(GetNextKey(), _WhereClauseLogicalOperatorPair);
         }
 
         /// <summary>
@@ -650,7 +650,17 @@ namespace ElteRio.DbClient
         /// <param name="_WhereClause"></param>
         public virtual void Add(CDbWhereClause _WhereClause)
         {
-            this.Add(string.Format("WhereClause{0}", this.Count + 1), new CDbWhereClauseLogicalOperatorPair(enDbLogicalOperator.AND, _WhereClause));
+            this.Add(GetNextKey(), new CDbWhereClauseLogicalOperatorPair(enDbLogicalOperator.AND, _WhereClause));
+        }
+
+        private string GetNextKey()
+        {
+            int _Index = this.Count + 1;
+            while (this.ContainsKey(string.Format("WhereClause{0}", _Index)))
+            {
+                _Index++;
+            }
+            return string.Format("WhereClause{0}", _Index);
         }
 
         /// <summary>
@@ -681,7 +691,7 @@ namespace ElteRio.DbClient
         /// <param name="_LogicalOperator"></param>
         public virtual void Add(CDbWhereClause _WhereClause, enDbLogicalOperator _LogicalOperator)
         {
-            this.Add(string.Format("WhereClause{0}", this.Count + 1), new CDbWhereClauseLogicalOperatorPair(_LogicalOperator, _WhereClause));
+            this.Add(GetNextKey(), new CDbWhereClauseLogicalOperatorPair(_LogicalOperator, _WhereClause));
         }
 
         /// <summary>
