@@ -154,7 +154,8 @@ namespace ElteRio.DbClient
                         _SQLiteCommand.CommandText = _CmdBldr.Text;
                     }
 
-                    _Successful = _SQLiteCommand.ExecuteNonQuery() > 0;
+                    _SQLiteCommand.ExecuteNonQuery();
+                    _Successful = true;
                 }
             }
 
@@ -206,6 +207,7 @@ namespace ElteRio.DbClient
                         // Fill skips the first _StartIndex rows on the client side and keeps up to
                         // maxRecords rows. The SQL itself is not limited, so SQLite still produces
                         // every earlier row.
+                        BindParameters(_SQLiteDataAdapter.SelectCommand, param);
                         _SQLiteDataAdapter.Fill(_StartIndex, maxRecords, _DataTable);
                         if (_DataTable != null)
                         {
@@ -258,6 +260,7 @@ namespace ElteRio.DbClient
                         _SQLiteDataAdapter.SelectCommand.CommandTimeout = CommandTimeout;
                     }
 
+                    BindParameters(_SQLiteDataAdapter.SelectCommand, param);
                     _DataTable = new DataTable("PAGE_DATA");
                     // The adapter does no paging in SQL; rows before the offset are read and then
                     // dropped.
@@ -648,8 +651,8 @@ namespace ElteRio.DbClient
 
 
                 // The ALTER runs in its own transaction. A failure rolls it back and rethrows. The
-                // finally block always closes the connection, and on a ":memory:" database closing
-                // it drops the database.
+                // connection is left open, since on a ":memory:" database closing it drops the
+                // database.
                 try
                 {
                     OpenTransaction();
@@ -672,10 +675,6 @@ namespace ElteRio.DbClient
                     // Rethrowing the exception object this way resets its stack trace to this
                     // line.
                     throw _Exception;
-                }
-                finally
-                {
-                    CloseConnection();
                 }
             }
             
@@ -785,10 +784,6 @@ namespace ElteRio.DbClient
                     RollbackTransaction();
                     throw _Exception;
                 }
-                finally
-                {
-                    CloseConnection();
-                }
             }
             else
             {
@@ -814,10 +809,6 @@ namespace ElteRio.DbClient
                     {
                         RollbackTransaction();
                         throw _Exception;
-                    }
-                    finally
-                    {
-                        CloseConnection();
                     }
                 }
             }
@@ -1021,7 +1012,6 @@ namespace ElteRio.DbClient
                     }
                     finally
                     {
-                        CloseConnection();
                         // The list is always disposed, whether the save succeeds or fails, so
                         // callers must not use it after this call.
                         CDisposable.DisposeSafely(_DbObjectList);
@@ -1036,6 +1026,25 @@ namespace ElteRio.DbClient
         #endregion Methods
 
         #region Private methods
+        /// <summary>
+        /// Binds the public instance properties of param to the command by name.
+        /// </summary>
+        /// <param name="cmd">The command.</param>
+        /// <param name="param">The param.</param>
+        private static void BindParameters(SQLiteCommand cmd, object param)
+        {
+            if (cmd == null || param == null)
+            {
+                return;
+            }
+
+            foreach (PropertyInfo _PropertyInfo in param.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                object _PropertyValue = _PropertyInfo.GetValue(param, null);
+                cmd.Parameters.AddWithValue(_PropertyInfo.Name, (_PropertyValue ?? DBNull.Value));
+            }
+        }
+
         /// <summary>
         /// Creates the insert command internal.
         /// </summary>
