@@ -48,7 +48,7 @@ namespace ElteRio.DbClient
             // With null settings the object is still built but has no connection.
             if (_DbSettings != null)
             {
-                m_Connection = new OleDbConnection(string.Format("data source={0};initial catalog={1};user id={2};password={3};",
+                m_Connection = new OleDbConnection(string.Format("Provider=SQLOLEDB;data source={0};initial catalog={1};user id={2};password={3};",
                     _DbSettings.DBMSHost, _DbSettings.DbName, _DbSettings.DbUser, _DbSettings.DbPwd));
             }
         }
