@@ -1280,9 +1280,9 @@ namespace ElteRio.DbClient
         {
             string _DeleteCommand = "";
 
-            // Deletion requires Properties to be non-empty, even though only WhereClauseProperties
-            // feed the condition.
-            if (entityWrapper == null || entityWrapper.Properties.Count == 0)
+            // Deletion requires WhereClauseProperties to be non-empty, since only they feed the
+            // condition.
+            if (entityWrapper == null || entityWrapper.WhereClauseProperties.Count == 0)
             {
                 return _DeleteCommand;
             }

@@ -122,7 +122,7 @@ namespace ElteRio.DbClient
 
                 // The current transaction, if any, is attached, so the query sees uncommitted
                 // changes made in that transaction.
-                using (SqlCommand sqlCommand = new SqlCommand(sql, ConnectionOfDbType) { Transaction = TransactionOfDbType, CommandTimeout = CommandTimeout })
+                using (SqlCommand sqlCommand = new SqlCommand(sql, ConnectionOfDbType) { Transaction = TransactionOfDbType, CommandType = commandType ?? System.Data.CommandType.Text, CommandTimeout = commandTimeout ?? CommandTimeout })
                 {
                     CreateParameters(sqlCommand, param);
 
@@ -132,7 +132,7 @@ namespace ElteRio.DbClient
                         {
                             // The adapter's select command is the one just built. The timeout is
                             // set again here in case it differs.
-                            dataAdapter.SelectCommand.CommandTimeout = CommandTimeout;
+                            dataAdapter.SelectCommand.CommandTimeout = commandTimeout ?? CommandTimeout;
                         }
 
                         using (DataTable dataTable = new DataTable("PAGE_DATA"))
@@ -174,7 +174,7 @@ namespace ElteRio.DbClient
                     }
                 }
 
-                using (SqlCommand sqlCommand = new SqlCommand(sql, ConnectionOfDbType) { Transaction = TransactionOfDbType, CommandTimeout = CommandTimeout })
+                using (SqlCommand sqlCommand = new SqlCommand(sql, ConnectionOfDbType) { Transaction = TransactionOfDbType, CommandType = commandType ?? System.Data.CommandType.Text, CommandTimeout = commandTimeout ?? CommandTimeout })
                 {
                     CreateParameters(sqlCommand, param);
 
@@ -182,7 +182,7 @@ namespace ElteRio.DbClient
                     {
                         if (dataAdapter.SelectCommand != null)
                         {
-                            dataAdapter.SelectCommand.CommandTimeout = CommandTimeout;
+                            dataAdapter.SelectCommand.CommandTimeout = commandTimeout ?? CommandTimeout;
                         }
 
                         dataTable = new DataTable("PAGE_DATA");
@@ -209,7 +209,7 @@ namespace ElteRio.DbClient
                     }
                 }
 
-                using (SqlCommand sqlCommand = new SqlCommand(sql, ConnectionOfDbType) { Transaction = TransactionOfDbType, CommandTimeout = CommandTimeout })
+                using (SqlCommand sqlCommand = new SqlCommand(sql, ConnectionOfDbType) { Transaction = TransactionOfDbType, CommandType = commandType ?? System.Data.CommandType.Text, CommandTimeout = commandTimeout ?? CommandTimeout })
                 {
                     CreateParameters(sqlCommand, param);
 
@@ -217,7 +217,7 @@ namespace ElteRio.DbClient
                     {
                         if (dataAdapter.SelectCommand != null)
                         {
-                            dataAdapter.SelectCommand.CommandTimeout = CommandTimeout;
+                            dataAdapter.SelectCommand.CommandTimeout = commandTimeout ?? CommandTimeout;
                         }
 
                         dataTable = new DataTable("DATA");
@@ -454,7 +454,8 @@ namespace ElteRio.DbClient
 
                         sqlCommand.CommandText = ccBldr.ToString();
 
-                        success = sqlCommand.ExecuteNonQuery() > 0;
+                        sqlCommand.ExecuteNonQuery();
+                        success = true;
                     }
 
                     CommitTransaction();
@@ -619,16 +620,13 @@ namespace ElteRio.DbClient
                 ColumnNames != null && ColumnNames.Length > 0)
             {
                 int j = 0;
-                foreach (var columnName in ColumnNames)
+                if (SqlMapper.QueryFirst<int>(ConnectionOfDbType, "IF EXISTS (SELECT ic.index_id FROM sys.index_columns ic INNER JOIN sys.columns c ON c.object_id=ic.object_id AND c.column_id=ic.column_id WHERE ic.object_id=OBJECT_ID(@TableName) AND c.name IN @ColumnNames GROUP BY ic.index_id HAVING COUNT(DISTINCT c.name)=@ColumnCount) BEGIN SELECT 1 END else SELECT 0", new { TableName, ColumnNames, ColumnCount = ColumnNames.Distinct(StringComparer.OrdinalIgnoreCase).Count() }) > 0)
                 {
-                    if (SqlMapper.QueryFirst<int>(ConnectionOfDbType, "IF EXISTS (SELECT * FROM sys.index_columns WHERE object_id=OBJECT_ID(@TableName) AND column_id IN(SELECT column_id FROM sys.columns WHERE object_id=OBJECT_ID(@TableName) AND name IN(@ColumnName))) BEGIN SELECT 1 END else SELECT 0", new { TableName, ColumnName = columnName }) > 0)
-                    {
-                        j++;
-                    }
+                    j = ColumnNames.Length;
                 }
 
-                // True only if every listed column answered 1. An empty list or a blank table name
-                // gives false.
+                // True only if one index holds every listed column. An empty list or a blank table
+                // name gives false.
                 if (ColumnNames.Length == j)
                 {
                     return true;
@@ -1056,13 +1054,13 @@ namespace ElteRio.DbClient
         }
 
         /// <summary>
-        /// The WHERE clause comes from WhereClauseProperties. If that set is empty, the clause text
-        /// is empty.
+        /// The WHERE clause comes from WhereClauseProperties. If that set is empty, no statement is
+        /// built.
         /// </summary>
         private string CreateDeleteCommandInternal(EntityWrapper entityWrapper, SqlCommand cmd, enDbLogicalOperator _LogicalOperator = enDbLogicalOperator.AND)
         {
             string sCommandText = "";
-            if (entityWrapper == null || entityWrapper.Properties.Count == 0)
+            if (entityWrapper == null || entityWrapper.WhereClauseProperties.Count == 0)
             {
                 return sCommandText;
             }
@@ -1327,9 +1325,9 @@ namespace ElteRio.DbClient
                         }
                         else
                         {
-                            // Non-null DbParameterString values go out as fixed-length char of the
-                            // given Length, whatever their IsAnsi and IsFixedLength flags say.
-                            sqlCommand.Parameters.Add(new SqlParameter(name, SqlDbType.Char, dbParmString.Length) { Value = dbParmString.Value });
+                            // Non-null DbParameterString values go out with the string type that
+                            // their IsAnsi and IsFixedLength flags select, sized to Length.
+                            sqlCommand.Parameters.Add(new SqlParameter(name, dbParmString.IsAnsi ? (dbParmString.IsFixedLength ? SqlDbType.Char : SqlDbType.VarChar) : (dbParmString.IsFixedLength ? SqlDbType.NChar : SqlDbType.NVarChar), dbParmString.Length) { Value = dbParmString.Value });
                         }
                     }
                 }

@@ -1247,7 +1247,7 @@ namespace ElteRio.DbClient
         private string CreateDeleteCommandInternal(EntityWrapper entityWrapper, SQLiteCommand cmd, enDbLogicalOperator _LogicalOperator = enDbLogicalOperator.AND)
         {
             string result = "";
-            if (entityWrapper == null || entityWrapper.Properties.Count == 0)
+            if (entityWrapper == null || entityWrapper.WhereClauseProperties.Count == 0)
             {
                 return result;
             }
