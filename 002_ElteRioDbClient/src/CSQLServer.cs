@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -910,7 +911,7 @@ namespace ElteRio.DbClient
                         // parameter. This keeps them out of the per-batch parameter count.
                         if (NumericTypeMap.ContainsKey(propInfo.PropertyType))
                         {
-                            sbParm.AppendFormat("{0}", val);
+                            sbParm.Append(Convert.ToString(val, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -967,7 +968,7 @@ namespace ElteRio.DbClient
                     if (NumericTypeMap.ContainsKey(propInfo.PropertyType))
                     {
                         // A null numeric value is written as the literal null.
-                        cmdBldr.AppendFormat("{0}={1}", cPropInfo.NAME, propVal == null ? "null" : propVal);
+                        cmdBldr.AppendFormat("{0}={1}", cPropInfo.NAME, propVal == null ? "null" : Convert.ToString(propVal, CultureInfo.InvariantCulture));
                     }
                     else
                     {
@@ -1108,7 +1109,7 @@ namespace ElteRio.DbClient
                         object val = propInfo.GetPropertyValue(dbObj);
                         if (NumericTypeMap.ContainsKey(prop.PropertyType))
                         {
-                            cmdBldr.AppendFormat("{0}={1}", propInfo.NAME, val == null ? "null" : val);
+                            cmdBldr.AppendFormat("{0}={1}", propInfo.NAME, val == null ? "null" : Convert.ToString(val, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -1144,7 +1145,7 @@ namespace ElteRio.DbClient
                             object val = propInfo.GetPropertyValue(dbObj);
                             if (NumericTypeMap.ContainsKey(prop.PropertyType))
                             {
-                                cmdBldr.AppendFormat("{0}={1}", _WhereClauseColumns[i], val == null ? "null" : val);
+                                cmdBldr.AppendFormat("{0}={1}", _WhereClauseColumns[i], val == null ? "null" : Convert.ToString(val, CultureInfo.InvariantCulture));
                             }
                             else
                             {

@@ -8,6 +8,7 @@ using Dapper;
 using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace ElteRio.DbClient
 {
@@ -1131,7 +1132,7 @@ namespace ElteRio.DbClient
                             // the shared command.
                             if (NumericTypeMap.ContainsKey(_PropertyInfo.PropertyType))
                             {
-                                strBldr2.AppendFormat("{0}", propertyValue);
+                                strBldr2.Append(Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                             }
                             else
                             {
@@ -1174,7 +1175,7 @@ namespace ElteRio.DbClient
                         if (NumericTypeMap.ContainsKey(_PropertyInfo.PropertyType))
                         {
                             // A null numeric value becomes the literal null.
-                            cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : propertyValue);
+                            cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -1288,7 +1289,7 @@ namespace ElteRio.DbClient
                         Object propertyValue = pi.GetValue(dbObj, null /* no index */);
                         if (NumericTypeMap.ContainsKey(pi.PropertyType))
                         {
-                            cmdBldr.AppendFormat("{0}={1}", _WhereClauseColumns[i], (propertyValue == null) ? "null" : propertyValue);
+                            cmdBldr.AppendFormat("{0}={1}", _WhereClauseColumns[i], (propertyValue == null) ? "null" : Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -1320,7 +1321,7 @@ namespace ElteRio.DbClient
                             Object propertyValue = pi.GetValue(dbObj, null /* no index */);
                             if (NumericTypeMap.ContainsKey(pi.PropertyType))
                             {
-                                cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : propertyValue);
+                                cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                             }
                             else
                             {
