@@ -157,8 +157,8 @@ namespace ElteRio.DbClient
 
             try
             {
-                // Runs even with an empty list, and the entries stay queued afterwards, so a
-                // second call submits them again.
+                // Runs even with an empty list; the inner client empties the list afterwards, so
+                // a second call does not submit the entries again.
                 changes = this.m_iDbClient.SaveChanges(this.m_DbObjectList);
             }
             catch (System.Exception ex)
@@ -175,6 +175,10 @@ namespace ElteRio.DbClient
         {
             int changes = 0;
 
+            // The schema is created before states are resolved and rows are written so the
+            // target tables exist; only Unknown states are resolved in this overload.
+            this.OpenConnection();
+            this.m_iDbClient.CreateSchema(tableNameDDLCollection);
 
             if (this.m_DbObjectList != null && this.m_DbObjectList.Count > 0)
             {
@@ -195,10 +199,6 @@ namespace ElteRio.DbClient
 
             try
             {
-                // The schema is created before rows are written so the target tables exist; only
-                // Unknown states are resolved in this overload.
-                this.m_iDbClient.CreateSchema(tableNameDDLCollection);
-
                 changes = this.m_iDbClient.SaveChanges(this.m_DbObjectList);
             }
             catch (Exception ex)
