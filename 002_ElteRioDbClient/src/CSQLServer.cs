@@ -283,7 +283,7 @@ namespace ElteRio.DbClient
                     // The SELECT comes from TDbObject's mapping. Properties of param then add an
                     // AND-joined WHERE clause.
                     cmdBldr.Append(CDbCmdBldr.CreateSelectCommand(typeof(TDbObject)));
-                    param = CreateParameters(cmdBldr, param);
+                    CreateParameters(cmdBldr, param);
                     sql = cmdBldr.Text;
                 }
                 dataTable = Query(sql, param, buffered, commandTimeout, commandType);

@@ -257,7 +257,7 @@ namespace ElteRio.DbClient
                     // The SELECT comes from the mapped type. CreateParameters then appends a WHERE
                     // with one equality per public property of param.
                     cmdBldr.Append(CDbCmdBldr.CreateSelectCommand(typeof(TDbObject)));
-                    param = CreateParameters(cmdBldr, param);
+                    CreateParameters(cmdBldr, param);
                     sql = cmdBldr.Text;
                 }
 

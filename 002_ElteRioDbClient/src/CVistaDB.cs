@@ -3,6 +3,7 @@ using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Data;
+using System.Globalization;
 using System.Threading;
 using System.Collections.Generic;
 using VistaDB;
@@ -304,7 +305,7 @@ namespace ElteRio.DbClient
                     // The base SELECT for the type gets a WHERE built from param's properties
                     // before the query runs.
                     cmdBldr.Append(CDbCmdBldr.CreateSelectCommand(typeof(TDbObject)));
-                    param = CreateParameters(cmdBldr, param);
+                    CreateParameters(cmdBldr, param);
                     sql = cmdBldr.Text;
                 }
 
@@ -458,7 +459,8 @@ namespace ElteRio.DbClient
                         cmd.Connection = ConnectionOfDbType;
                         cmd.Transaction = TransactionOfDbType;
                         cmd.CommandText = sqlBldr.ToString();
-                        result = cmd.ExecuteNonQuery() > 0;
+                        cmd.ExecuteNonQuery();
+                        result = true;
                     }
                     CommitTransaction();
                 }
@@ -884,7 +886,7 @@ namespace ElteRio.DbClient
                         // other values are sent as parameters.
                         if (NumericTypeMap.ContainsKey(pInfo.PropertyType))
                         {
-                            sqlBldrForValues2Insert.AppendFormat("{0}", value);
+                            sqlBldrForValues2Insert.AppendFormat("{0}", Convert.ToString(value, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -933,7 +935,7 @@ namespace ElteRio.DbClient
                     if (NumericTypeMap.ContainsKey(pInfo.PropertyType))
                     {
                         // A null numeric value is written as the literal null.
-                        sqlBldr.AppendFormat("[{0}]={1}", dPropertyInfo.NAME, value == null ? "null" : value);
+                        sqlBldr.AppendFormat("[{0}]={1}", dPropertyInfo.NAME, value == null ? "null" : Convert.ToString(value, CultureInfo.InvariantCulture));
                     }
                     else
                     {
@@ -1016,7 +1018,7 @@ namespace ElteRio.DbClient
         private string CreateDeleteCommandInternal(EntityWrapper entityWrapper, VistaDBCommand cmd, enDbLogicalOperator _LogicalOperator = enDbLogicalOperator.AND)
         {
             string deleteCommand = "";
-            if (entityWrapper == null || entityWrapper.Properties.Count == 0)
+            if (entityWrapper == null || entityWrapper.WhereClauseProperties.Count == 0)
             {
                 return deleteCommand;
             }
@@ -1066,7 +1068,7 @@ namespace ElteRio.DbClient
                         object value = dTypeInfo[i].GetPropertyValue(dbObj);
                         if (NumericTypeMap.ContainsKey(dTypeInfo[i].PROPERTYINFO.PropertyType))
                         {
-                            sqlBldr.AppendFormat("[{0}]={1}", _WhereClauseColumns[i], value == null ? "null" : value);
+                            sqlBldr.AppendFormat("[{0}]={1}", _WhereClauseColumns[i], value == null ? "null" : Convert.ToString(value, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -1100,7 +1102,7 @@ namespace ElteRio.DbClient
 
                         if (NumericTypeMap.ContainsKey(pInfo.PropertyType))
                         {
-                            sqlBldr.AppendFormat("[{0}]={1}", dPropertyInfo.NAME, value == null ? "null" : value);
+                            sqlBldr.AppendFormat("[{0}]={1}", dPropertyInfo.NAME, value == null ? "null" : Convert.ToString(value, CultureInfo.InvariantCulture));
                         }
                         else
                         {
