@@ -202,7 +202,7 @@ namespace ElteRio.Devices
         {
             // Uses only the two fields Equals compares, so equal entries hash alike. Multiplying
             // the name hash by 397 keeps a swapped name and path from giving the same value.
-            return DeviceName.GetHashCode()*397 ^ DevicePath.GetHashCode();
+            return (DeviceName != null ? DeviceName.GetHashCode() : 0)*397 ^ (DevicePath != null ? DevicePath.GetHashCode() : 0);
         }
 
         public static bool operator ==(CVideoDeviceInfo left, CVideoDeviceInfo right)
