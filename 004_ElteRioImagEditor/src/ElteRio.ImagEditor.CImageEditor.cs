@@ -122,11 +122,9 @@ namespace ElteRio.ImagEditor
                         if (bytes != null && (bytes?.Length != 0) == true)
                         {
                             // Image.FromStream is documented to need its stream open for the
-                            // image's lifetime; here it is closed right after decoding.
-                            using (var stream = new MemoryStream(bytes))
-                            {
-                                oRetImage = Image.FromStream(stream);
-                            }
+                            // image's lifetime, so the stream is left open for the image.
+                            var stream = new MemoryStream(bytes);
+                            oRetImage = Image.FromStream(stream);
                         }
                     }
                     catch (Exception)
@@ -158,10 +156,8 @@ namespace ElteRio.ImagEditor
 
                     if (bytes != null && bytes.Length != 0)
                     {
-                        using (var stream = new MemoryStream(bytes))
-                        {
-                            oRetImage = Image.FromStream(stream);
-                        }
+                        var stream = new MemoryStream(bytes);
+                        oRetImage = Image.FromStream(stream);
                     }
                 }
                 catch (Exception)
