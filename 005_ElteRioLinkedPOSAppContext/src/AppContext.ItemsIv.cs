@@ -355,7 +355,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     if (itemStock.StockAvailable > 0.0M)
                     {
-                        itemStockAuditDetail.StockOver = itemStock.StockAvailable;
+                        itemStockAuditDetail.StockShort = itemStock.StockAvailable;
                     }
 
                     stockTotal += itemStock.StockAvailable;
