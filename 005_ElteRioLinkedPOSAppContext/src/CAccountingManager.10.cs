@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             //  * Increase Liability => Credit
             //  * Decrease Liability => Debit
-            if (vmStartOfDay.StartingCash <= 0)
+            if (vmStartOfDay.StartingCash <= 0 && !(vmStartOfDay.FxDenominations?.Count > 0))
                 return;
 
             using (CDbContext _DbContext = new CDbContext())
@@ -242,6 +242,8 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 // The opening float is recorded as owner's capital brought into the till: Cash is
                 // debited and Owner's Capital is credited by StartingCash.
+                if (vmStartOfDay.StartingCash > 0)
+                {
                 LedgerGeneral _DebitLedgerGeneral = new LedgerGeneral()
                 {
 
@@ -284,6 +286,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     CreatedDate = sDateTime
                 };
                 _EntityList.Insert(_CreditLedgerGeneral);
+                }
 
 
 
