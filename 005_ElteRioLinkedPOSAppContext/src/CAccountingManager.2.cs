@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     PaymentMode = (int)foreignCurrToFeed.PaymentMode,
                     Debit = foreignCurrToFeed.ExchangedAmount,
                     Credit = decimal.Zero,
-                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SaleOrder,
+                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.ResturantOrder,
                     LedgerGeneralSourceSourceIdFK = _RestuOrder.RestuOrderIdPK,
                     OfficeIdFK = _RestuOrder.OfficeIdFK,
                     SalesDeskIdFK = _RestuOrder.SalesDeskIdFK,
