@@ -1225,7 +1225,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             DbContext.SaleOrderItems _SaleOrderItems = (DbContext.SaleOrderItems)_DbEntityAction.Key;
 
-                            VMItem _ItemSold = CAppCache.INSTANCE.AllSellableItemsAndProductsById[_SaleOrderItems.ItemIdFK];
+                            CAppCache.INSTANCE.AllSellableItemsAndProductsById.TryGetValue(_SaleOrderItems.ItemIdFK, out VMItem _ItemSold);
                             if (_ItemSold != null && _ItemSold.ItemType == (int)enItemType.ItemNonStock)
                             {
                                 _TotalCostOfItemsExpense += _SaleOrderItems.AverageItemTotalNetCost;

@@ -274,10 +274,10 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     if (_DbEntity.Key is SaleOrdersReturnedItems tRet)
                     {
-                        // This lookup throws KeyNotFoundException if the cache has no entry for
-                        // the key. The database fallback below runs only when the cache holds the
-                        // key with a null value.
-                        VMItem _VMItemn = CAppCache.INSTANCE.AllSellableItemsAndProductsById[tRet.ItemIdFK];
+                        // The database fallback below runs when the cache has no entry for the
+                        // key or holds the key with a null value.
+                        VMItem _VMItemn = null;
+                        CAppCache.INSTANCE.AllSellableItemsAndProductsById.TryGetValue(tRet.ItemIdFK, out _VMItemn);
                         if (_VMItemn == null)
                         {
                             using (var db = new CDbContext())
