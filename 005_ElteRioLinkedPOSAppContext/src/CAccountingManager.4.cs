@@ -464,8 +464,8 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         foreach (VMPaymentInfo _PaymentInfo in _SaleOrder.PaymentInfoList)
                         {
-                            // A coupon payment posts one debit to Coupon Discounts for its settled
-                            // amount and no matching customer-account row.
+                            // A coupon payment debits Coupon Discounts and credits the customer
+                            // account for its settled amount.
                             if (_PaymentInfo.PaymentMode == (int)enPaymentMode.COUPON)
                             {
                                 //Debit Discount / Credit Customer AR
@@ -493,6 +493,26 @@ namespace ElteRio.LinkedPOS.AppContext
                                     CreatedDate = _SaleOrder.CreatedDate,
                                 };
                                 _DbEntities.Insert(_AccountLedgerCreditCouponDiscount);
+
+                                var _AccountLedgerCreditCustomer = new DbContext.LedgerGeneral()
+                                {
+                                    LedgerIdPK = Guid.NewGuid().ToString(),
+                                    AccountIdFK = _SaleOrder.AccountIdFK,
+                                    StartEndOfDayId = _SaleOrder.StartEndOfDayId,
+                                    EntrySequenceNumber = NextEntrySequenceNumber,
+                                    TransactionNumber = (long)_TransactionNo,
+                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                    PaymentMode = _SaleOrder.PaymentModeIdFK,
+                                    Debit = 0m,
+                                    Credit = _PaymentInfo.SettledAmount,
+                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
+                                    LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
+                                    OfficeIdFK = _SaleOrder.OfficeIdFK,
+                                    SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
+                                    CreatedBy = _SaleOrder.CreatedBy,
+                                    CreatedDate = _SaleOrder.CreatedDate,
+                                };
+                                _DbEntities.Insert(_AccountLedgerCreditCustomer);
 
                                 //Check the coupon issued and mark it as used
                                 DbContext.DiscountCouponsIssued _DiscountCouponIssued = null;

@@ -388,8 +388,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     foreach (VMPaymentInfo _PaymentInfo in _RestuOrder.PaymentInfoList)
                     {
-                        // A coupon payment debits the coupon-discount account, and no matching
-                        // credit to the order's account is made. Every other payment mode posts a
+                        // A coupon payment debits the coupon-discount account and credits the
+                        // order's account. Every other payment mode posts a
                         // debit to the asset account and a credit to the order account.
                         if (_PaymentInfo.PaymentMode == (int)enPaymentMode.Coupon)
                         {
@@ -418,6 +418,27 @@ namespace ElteRio.LinkedPOS.AppContext
                             };
 
                             _DbEntities.Insert(_LedgerEntryCreditAccountCouponDiscount);
+
+                            LedgerGeneral _LedgerEntryCouponReceives = new LedgerGeneral
+                            {
+                                LedgerIdPK = Guid.NewGuid().ToString(),
+                                AccountIdFK = _RestuOrder.AccountIdFK,
+                                StartEndOfDayId = _RestuOrder.StartEndOfDayId,
+                                EntrySequenceNumber = NextEntrySequenceNumber,
+                                TransactionNumber = _TransactionNumber,
+                                EntryDescription = CLocale.GetTextByName("FOOD_ORDER", "Food Order"),
+                                PaymentMode = _RestuOrder.PaymentModeIdFK,
+                                Debit = 0,
+                                Credit = _PaymentInfo.SettledAmount,
+                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.RestuOrder,
+                                LedgerGeneralSourceSourceIdFK = _RestuOrder.RestuOrderIdPK,
+                                OfficeIdFK = _RestuOrder.OfficeIdFK,
+                                SalesDeskIdFK = _RestuOrder.SalesDeskIdFK,
+                                CreatedBy = _RestuOrder.CreatedBy,
+                                CreatedDate = _RestuOrder.CreatedDate
+                            };
+
+                            _DbEntities.Insert(_LedgerEntryCouponReceives);
 
                             DiscountCouponsIssued _DiscountCouponsIssued = null;
 
