@@ -365,10 +365,9 @@ namespace ElteRio.LinkedPOS.AppContext {
                         }
                         lstVMItemDiscountDefination.Add(itemDiscountDefination);
                     }
-                    // The list is replaced only when the load returned at least one definition. An
-                    // empty result or a failed query keeps the previous cache, so discounts
-                    // deleted down to zero stay cached through this path.
-                    if (lstVMItemDiscountDefination?.Count > 0) {
+                    // The list is replaced whenever the query succeeds, even when it returned no
+                    // definitions. A failed query keeps the previous cache.
+                    if (lstVMItemDiscountDefination != null) {
                         // Highest DiscountDefinitionIdPK first, matching the order
                         // RefreshItemDiscountDefinationsCache produces. For example, ids 3, 9 and
                         // 5 end up as 9, 5, 3.
