@@ -274,7 +274,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // PriceInclusiveTaxes is a bit set, so only the EnablePriceIncludesTaxes bit
                     // is tested. With that bit set, tax is taken out of the price rather than
                     // added on top of it.
-                    if ((item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.EnablePriceIncludesTaxes) == (int)enPriceInclusiveTaxes.EnablePriceIncludesTaxes)
+                    if (null != item && (item.PriceInclusiveTaxes & (int)enPriceInclusiveTaxes.EnablePriceIncludesTaxes) == (int)enPriceInclusiveTaxes.EnablePriceIncludesTaxes)
                     {
                         this.ApplyQuotationItemPriceInclusiveTaxRules(quotedItem, false, true);
                     }

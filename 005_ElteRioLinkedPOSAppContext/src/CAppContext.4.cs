@@ -147,8 +147,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             saleOrderItem.AppliedTaxRuleList.Clear();
                         }
-                        // The item is looked up again if the first lookup left it null; the next
-                        // line reads a property of item with no null check.
+                        // The item is looked up again if the first lookup left it null; an item
+                        // found nowhere is priced with the ordinary tax rules.
                         if (item is null)
                         {
                             GetItemOnly(saleOrderItem.ItemIdFK, ref item);
@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // Only bit 1 of PriceInclusiveTaxes is tested, so any odd value marks the
                         // price as tax-inclusive and the tax is extracted from it rather than
                         // added on top.
-                        if ((item.PriceInclusiveTaxes & 1) == 1)
+                        if (item != null && (item.PriceInclusiveTaxes & 1) == 1)
                         {
                             ApplySaleOrderItemPriceInclusiveTaxRules(saleOrderItem, false, true);
                         }
