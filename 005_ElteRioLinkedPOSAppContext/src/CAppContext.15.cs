@@ -406,6 +406,11 @@ namespace ElteRio.LinkedPOS.AppContext
                     Accounts l_objAccountExisting = null;
                     Accounts l_objAccount = CValueIjector.InjectFrom<Accounts>(new Accounts(), _SupplierAccount);
                     m_DbContext.GetAccountById(m_RequestContext, _SupplierAccount.AccountIdPK, false, ref l_objAccountExisting);
+                    if (l_objAccountExisting != null)
+                    {
+                        _SupplierAccount.CreatedDate = l_objAccountExisting.CreatedDate;
+                        _SupplierAccount.CreatedBy = l_objAccountExisting.CreatedBy;
+                    }
                     // Uniqueness is checked only when a stored record exists and the submitted
                     // number differs from the stored one. An unchanged number is never treated as
                     // a clash with itself.
@@ -419,8 +424,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         if (l_enReturnCode == enReturnCode.Success)
                         {
                             // On the online edit path the whole view model is queued, not a merge
-                            // with the stored record. Every field is taken from what was
-                            // submitted.
+                            // with the stored record. Apart from the creation date and creator,
+                            // every field is taken from what was submitted.
                             l_lstDbEntities.Add(CValueIjector.InjectFrom<Accounts>(new Accounts(), _SupplierAccount), _SupplierAccount.Action);
                             l_lstDbEntities.Insert(new AuditHistory()
                             {
