@@ -526,8 +526,11 @@ namespace ElteRio.LinkedPOS.AppContext
                     else
                     {
                         // As on add, name matches with no link rows for the triple are rejected
-                        // outright, including when the only match is this same subcategory.
-                        return lnRetValue = enReturnCode.ERROR_CODE_1032;
+                        // outright, except when the only match is this same subcategory.
+                        if (itemsubcatByName.Exists(itmSC => itmSC.SubCategoryIdPK != existingItemSubCategory.SubCategoryIdPK))
+                        {
+                            return lnRetValue = enReturnCode.ERROR_CODE_1032;
+                        }
                     }
                 }
 
