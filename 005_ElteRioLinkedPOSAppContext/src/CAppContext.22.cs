@@ -293,8 +293,8 @@ namespace ElteRio.LinkedPOS.AppContext
             else if (_ExpenseType.Action == enAction.Update)
             {
                 Accounts account = new Accounts();
-                // The update path checks for a duplicate name across all offices under the
-                // sub-head, excluding this account itself.
+                // The update path checks for a duplicate name under the sub-head in the same
+                // office, excluding this account itself.
                 m_DbContext.GetAccountById(m_RequestContext, _ExpenseType.AccountIdPK, false, ref account);
                 if (account == null)
                 {
@@ -305,7 +305,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // An update always reactivates the account.
                 account.AccountStatusIdFK = (int)enStatus.Active; //default
 
-                if ((m_DbContext.Exists(account, enLogicalOperators.And, new string[] { "AccountName", "SubHeadIdFK" }, new string[] { "AccountIdPK" })))
+                if ((m_DbContext.Exists(account, enLogicalOperators.And, new string[] { "AccountName", "SubHeadIdFK", "OfficeIdFK" }, new string[] { "AccountIdPK" })))
                 {
                     return enReturnCode.ExpenseTypeAlreadyExists;
                 }
