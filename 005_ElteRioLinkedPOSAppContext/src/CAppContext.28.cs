@@ -21,7 +21,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode ApproveStockTransfer(VMItemStockTransfers    _ItemStockTransfer,  List<VMOrgOffices> _TransferToOffices)
         {
             enReturnCode rc = enReturnCode.Success;
-            if (_ItemStockTransfer == null)
+            if (_ItemStockTransfer == null || _TransferToOffices?.Count == 0)
             {
                 rc = enReturnCode.Fail;
                 return rc;
@@ -367,8 +367,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 ItemStockTransfers dbItemStockTransfer = null;
 
                 rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref dbItemStockTransfer);
-                // If the lookup succeeds but finds no row, the next line throws a
-                // NullReferenceException. This method has no not-found check.
+                // If the lookup succeeds but finds no row, the not-found code is returned.
+                if (rc == enReturnCode.Success && dbItemStockTransfer == null)
+                    rc = enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND;
                 if (rc == enReturnCode.Success)
                 {
                     dbItemStockTransfer.BranchStockTransferStatusIdFK = (int)enItemStockTransferStatus.RECEIVED;
@@ -404,6 +405,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 ItemStockTransfers dbItemStockTransfer = null;
 
                 rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref dbItemStockTransfer);
+                if (rc == enReturnCode.Success && dbItemStockTransfer == null)
+                    rc = enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND;
                 if (rc == enReturnCode.Success)
                 {
                     List<ItemStockTransferDetails> itemStockTransferDetails = null;
