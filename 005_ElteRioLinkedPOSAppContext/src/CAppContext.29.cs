@@ -737,8 +737,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         ItemSuppliers dbItemSuppliers = null;
                         lreturn = this.m_DbContext.GetFirstOrDefault<ItemSuppliers>(ref dbItemSuppliers, new
                         {
-                            dbItems.ItemIdPK,
-                            dbSuppAccounts.AccountIdPK,
+                            ItemIdFK = dbItems.ItemIdPK,
+                            AccountIdFK = dbSuppAccounts.AccountIdPK,
                         }
                             );
                         if (lreturn != enReturnCode.Success)
