@@ -247,10 +247,10 @@ namespace ElteRio.LinkedPOS.AppContext
 				{
 					retCode = this.m_DbContext.SaveUpdateTransaction(dbList);
 
-					if (!string.IsNullOrWhiteSpace(vmAccountImport.AccountNumber))
+					if (retCode == enReturnCode.Success && !string.IsNullOrWhiteSpace(vmAccountImport.AccountNumber))
 					{
-						// The map is updated only for a supplied number, and it is updated even
-						// when the save returns a failure code.
+						// The map is updated only for a supplied number, and only when the save
+						// succeeds.
 						AccountNumberMap[vmAccountImport.AccountNumber] = vmAccountImport.SupplierName;
 					}
 				}
