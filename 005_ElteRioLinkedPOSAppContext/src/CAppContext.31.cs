@@ -64,17 +64,17 @@ namespace ElteRio.LinkedPOS.AppContext
                     // One full definition is built per selected office. _DiscDef and its entity
                     // objects are reused and overwritten on each pass, so after the loop they hold
                     // the values of the last office.
+                    int iMaxDiscDefId = 0;
+                    // The stored maximum is read once, because the rows queued here are not yet
+                    // in the table. Each pass then takes the next id. Example: if the highest
+                    // stored id is 41, the offices get 42, 43 and so on.
+                    m_DbContext.GetMaxId(typeof(DiscountDefinitions).Name, "DiscountDefinitionIdPK", ref iMaxDiscDefId);
                     foreach (int iOffice in _Offices)
                     {
-                        int iMaxDiscDefId = 0;
-                        // The next id is taken as the stored maximum plus one. Example: if the
-                        // highest stored id is 41, this definition gets 42. The rows queued here
-                        // are not yet in the table when GetMaxId reads it.
-                        m_DbContext.GetMaxId(typeof(DiscountDefinitions).Name, "DiscountDefinitionIdPK", ref iMaxDiscDefId);
                         // The id has to be set on _DiscDef before the injection below and before
                         // the child loops, because the entities, properties and sync records all
                         // copy it from here.
-                        _DiscDef.DiscountDefinitionIdPK = iMaxDiscDefId + 1;
+                        _DiscDef.DiscountDefinitionIdPK = ++iMaxDiscDefId;
                         // The discount type parameter overrides whatever DiscountEntityType the
                         // view model carried.
                         _DiscDef.DiscountEntityType = _DiscountType;
