@@ -54,6 +54,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
                     {
+                        _ItemSold.PriceDiscountAmount = 0.00M;
                         foreach (VMDiscountDefinitionSold _AppliedDiscountRule in _ItemSold.AppliedDiscountRuleList)
                         {
                             VMDiscountDefinitions _AppliedDiscountDefinition = _AppliedDiscountRule.DiscountDefinition;
@@ -226,9 +227,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // UnitDiscountAmountCalculated it already held.
                                 if (_AppliedDiscountRule != null)
                                 {
-                                    // Adds to whatever PriceDiscountAmount already holds. Lines
-                                    // that recalculate the customized rules in place therefore
-                                    // accumulate onto an existing value.
+                                    // Adds to PriceDiscountAmount, which is set to zero before
+                                    // this loop, so only the amounts of this call are summed.
                                     _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount + _AppliedDiscountRule.UnitDiscountAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
                                 }
 
@@ -494,9 +494,9 @@ namespace ElteRio.LinkedPOS.AppContext
             // 10.00 - 2.00 = 8.00. Nothing here keeps the result from going below zero.
             if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
             {
-                // PriceDiscountAmount is never reset at the start of this method. A second call on
-                // the same line adds each rule's amount again on top of the earlier total, unless
-                // the caller clears it first.
+                // On the filtered path PriceDiscountAmount is not reset. A second call on the same
+                // line adds each rule's amount again on top of the earlier total, unless the
+                // caller clears it first.
                 _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
                 _ItemSold.PriceTaxableAmount = Math.Round(_ItemPrice - _ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
                 _ItemSold.PriceNetPerUnit = _ItemSold.PriceTaxableAmount;
