@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
             foreach (var soldItem in _SaleOrder.SoldItems)
             {
-                returnCode = CValidator.ValidateString(soldItem.Item.ItemIdPK, 1, 36);
+                returnCode = CValidator.ValidateString(soldItem.Item?.ItemIdPK ?? soldItem.ItemIdFK, 1, 36);
                 if (returnCode != enReturnCode.Success)
                 {
                     return returnCode;
@@ -339,6 +339,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 m_DbContext.GetCurrentCounter((int)enCounter.DiscountCoupon, ref discountCouponCntr);
             }
 
+            bool saved = false;
             using (var dbContext = new CDbContext())
             {
                 try
@@ -392,6 +393,11 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
 
                         returnCode = dbContext.SaveTransactionDbContext();
+                        if (returnCode != enReturnCode.Success)
+                        {
+                            return returnCode;
+                        }
+                        saved = true;
                         // Loyalty points and the stock checks below use m_DbContext, not the
                         // transaction context, so they run after the commit and outside it.
                         m_DbContext.UpdateLoyaltyPoints();
@@ -414,9 +420,13 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 catch (Exception Ex)
                 {
-                    // Exceptions are logged and not rethrown, so the caller receives whatever
-                    // return code was last set.
+                    // Exceptions are logged and not rethrown; when the transaction was not
+                    // saved, the caller receives a failure return code.
                     CLoggingHelper.INSTANCE.Write(Ex);
+                    if (!saved)
+                    {
+                        returnCode = enReturnCode.Fail_LogicalError_1003;
+                    }
                 }
                 finally
                 {
