@@ -436,6 +436,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 return _ReturnCode = Exceptions.enReturnCode.MissingInputParameter;
             }
 
+            decimal _PriorDiscountAmount = _SaleOrder.OrderDiscountAmount;
+
             // A null or empty loyalty list skips the calculation; the else branch further down
             // still rounds the subtotal and total.
             if (_SaleOrder.AppliedLoyaltyDiscountRuleList?.Count > 0)
@@ -521,16 +523,15 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
             }
 
-            // The whole accumulated OrderDiscountAmount is subtracted, and that figure includes
-            // any invoice discount added earlier. If ApplySaleOrderDiscountRules has already
-            // reduced the subtotal, its discount is therefore taken off a second time. For
+            // Only the loyalty part added above is subtracted; any invoice discount already in
+            // OrderDiscountAmount stays in the total but is not taken off the subtotal again. For
             // example, with a 250.00 subtotal, a 25.00 invoice discount and a 10.00 loyalty
-            // discount, the order ends at 180.00 rather than 215.00. The order of calls and what
-            // the subtotal holds at each call decide the result.
+            // discount, the order ends at 215.00. The order of calls and what the subtotal holds
+            // at each call decide the result.
             if (_SaleOrder.AppliedLoyaltyDiscountRuleList?.Count > 0)
             {
                 _SaleOrder.OrderDiscountAmount = Math.Round(_SaleOrder.OrderDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
-                _SaleOrder.OrderTaxableSubTotal = Math.Round(_SaleOrder.OrderTaxableSubTotal - _SaleOrder.OrderDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
+                _SaleOrder.OrderTaxableSubTotal = Math.Round(_SaleOrder.OrderTaxableSubTotal - (_SaleOrder.OrderDiscountAmount - _PriorDiscountAmount), CLocale.DigitsAfterDecimalInAmount);
                 _SaleOrder.OrderTotal = Math.Round(_SaleOrder.OrderTaxableSubTotal, CLocale.DigitsAfterDecimalInAmount);
             }
             else

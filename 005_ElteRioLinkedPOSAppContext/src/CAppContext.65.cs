@@ -249,6 +249,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 return enReturnCode = enReturnCode.E_110_NO_VALUE;
             }
 
+            decimal priorDiscountAmount = _RestuOrder.OrderDiscountAmount;
+
             // The list is enumerated without a null check, so the order must carry a list, which
             // may be empty.
             foreach (VMDiscountDefinitionSold appliedLoyaltyDiscountRule in _RestuOrder.AppliedLoyaltyDiscountRuleList)
@@ -346,10 +348,9 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_RestuOrder.AppliedInvoiceDiscountRuleList?.Count > 0)
             {
                 _RestuOrder.OrderDiscountAmount = Math.Round(_RestuOrder.OrderDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
-                // The subtotal is reduced by the whole OrderDiscountAmount. If invoice discounts
-                // were already subtracted by an earlier call, they are subtracted again along with
-                // the loyalty amount.
-                _RestuOrder.OrderTaxableSubTotal = Math.Round(_RestuOrder.OrderTaxableSubTotal - _RestuOrder.OrderDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
+                // The subtotal is reduced by the loyalty part added above only. Invoice discounts
+                // already in OrderDiscountAmount were subtracted by ApplyRestuOrderDiscountRules.
+                _RestuOrder.OrderTaxableSubTotal = Math.Round(_RestuOrder.OrderTaxableSubTotal - (_RestuOrder.OrderDiscountAmount - priorDiscountAmount), CLocale.DigitsAfterDecimalInAmount);
                 _RestuOrder.OrderTotal = Math.Round(_RestuOrder.OrderTaxableSubTotal, CLocale.DigitsAfterDecimalInAmount);
             }
             else
