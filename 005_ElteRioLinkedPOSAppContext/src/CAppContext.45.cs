@@ -25,6 +25,7 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_ItemQuoted.AppliedDiscountRuleList == null) { _ItemQuoted.AppliedDiscountRuleList = new List<VMDiscountDefinitionQuoted>(); }
 
             decimal itemTotalDiscountPercent = 0.0M;
+            decimal itemTotalDiscountFixed = 0.0M;
 
             // Refreshes the cached rule list before it is read. The refresh is keyed by the
             // request's language, and the cache decides from elapsed time whether to reload.
@@ -34,14 +35,15 @@ namespace ElteRio.LinkedPOS.AppContext
                 || (_ItemQuoted.HasCustomizedDiscountRules != null && _ItemQuoted.HasCustomizedDiscountRules != 0);
 
             // When the item or the quoted line opts out of discount rules, no price reversal
-            // happens. The second pass below does not check this flag, so matching rules are still
-            // recorded and added to the discount.
+            // happens. The second pass below checks this flag too, so no rule is recorded or
+            // added to the discount.
             if (!skipDiscountRules)
             {
                 foreach (VMDiscountDefinitions _ItemDiscount in Cache.ItemDiscountDefinations)
                 {
                     if (AppContextExtensionMethods.IsDateTimeInRange(DateTime.Now, _ItemDiscount.StartedAt, _ItemDiscount.EndedAt, _ItemDiscount.SundayOn, _ItemDiscount.MondayOn, _ItemDiscount.TuesdayOn, _ItemDiscount.WednesdayOn, _ItemDiscount.ThursdayOn, _ItemDiscount.FridayOn, _ItemDiscount.SaturdayOn))
                     {
+                        decimal percentBeforeRule = itemTotalDiscountPercent;
                         if (_ItemDiscount.AppliesToIdFK == 0 /*ALL*/)
                         {
                             itemTotalDiscountPercent += _ItemDiscount.DiscountAmountOrPercent;
@@ -90,21 +92,24 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
+                        if (_ItemDiscount.DiscountTypeIdFK != 0 /*PERCENTAGE*/)
+                        {
+                            if (_ItemDiscount.DiscountTypeIdFK == 1 /*FIXED_AMOUNT*/) { itemTotalDiscountFixed += itemTotalDiscountPercent - percentBeforeRule; }
+                            itemTotalDiscountPercent = percentBeforeRule;
+                        }
                     }
                 }
             }
 
-            // The first pass only sums DiscountAmountOrPercent as if every matching rule were a
-            // percentage, whatever its DiscountTypeIdFK. A fixed-amount rule therefore also raises
-            // the percent used to reverse the price.
-            if (itemTotalDiscountPercent > 0.0M)
+            // The first pass sums percentage rules into the percent and fixed-amount rules into
+            // a separate per-unit amount, both used to reverse the price.
+            if ((itemTotalDiscountPercent > 0.0M || itemTotalDiscountFixed > 0.0M) && itemTotalDiscountPercent < 100.0M)
             {
                 // Converts the discount-inclusive unit price back to the undiscounted price by
-                // dividing by the remaining fraction. For example, 90.00 at a combined 10 percent
-                // gives 90 / 0.90 = 100.00. A combined percent of exactly 100 makes the divisor
-                // zero, and decimal division then throws DivideByZeroException. Above 100 the
-                // divisor turns negative.
-                decimal calculatedPriceExclPerUnitForItemQuoted = Math.Round(_ItemQuoted.PriceTaxableAmount / ((100 - itemTotalDiscountPercent) / 100), CLocale.DigitsAfterDecimalInAmount);
+                // adding back the fixed amounts and dividing by the remaining fraction. For
+                // example, 90.00 at a combined 10 percent gives 90 / 0.90 = 100.00. A combined
+                // percent of 100 or more leaves no remaining fraction, so no reversal is done.
+                decimal calculatedPriceExclPerUnitForItemQuoted = Math.Round((_ItemQuoted.PriceTaxableAmount + itemTotalDiscountFixed) / ((100 - itemTotalDiscountPercent) / 100), CLocale.DigitsAfterDecimalInAmount);
                 // This holds the difference between the undiscounted and discount-inclusive unit
                 // price. Adding it back in the next two lines sets PricePerUnit and
                 // PriceTaxableAmount to the rounded undiscounted price.
@@ -124,7 +129,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // that matches, together with the per-unit discount amount that rule gives.
             foreach (VMDiscountDefinitions _ItemDiscount in Cache.ItemDiscountDefinations)
             {
-                if (AppContextExtensionMethods.IsDateTimeInRange(DateTime.Now, _ItemDiscount.StartedAt, _ItemDiscount.EndedAt, _ItemDiscount.SundayOn, _ItemDiscount.MondayOn, _ItemDiscount.TuesdayOn, _ItemDiscount.WednesdayOn, _ItemDiscount.ThursdayOn, _ItemDiscount.FridayOn, _ItemDiscount.SaturdayOn))
+                if (!skipDiscountRules && AppContextExtensionMethods.IsDateTimeInRange(DateTime.Now, _ItemDiscount.StartedAt, _ItemDiscount.EndedAt, _ItemDiscount.SundayOn, _ItemDiscount.MondayOn, _ItemDiscount.TuesdayOn, _ItemDiscount.WednesdayOn, _ItemDiscount.ThursdayOn, _ItemDiscount.FridayOn, _ItemDiscount.SaturdayOn))
                 {
                     VMDiscountDefinitionQuoted objectToAddIntoAppliedDiscountRuleList = null;
 
