@@ -192,12 +192,12 @@ namespace ElteRio.LinkedPOS.AppContext
             // Offices is always { -1 } here, so the caller's store selection plays no part; the
             // office scope comes only from the filter list and the database query.
             _RetVal = m_DbContext.GetBranchSaleOrdersSummary(new CRequestContext { Offices = new List<int>() { -1 }, LanguageISO2 = CurrentLanguage.LanguageISO2 }, _FilterList, ref saleOrderSummary);
+            if (_RetVal != enReturnCode.Success) return _RetVal;
             DataTable saleReturnedSummary = null;
-            // This overwrites the status of the sale summary call, so only the returned-summary
-            // status reaches the caller.
+            // The sale summary call has succeeded here, so the returned-summary status is what
+            // reaches the caller.
             _RetVal = m_DbContext.GetBranchSaleOrdersReturnedSummary(new CRequestContext { Offices = new List<int>() { -1 }, LanguageISO2 = CurrentLanguage.LanguageISO2 }, _FilterList, ref saleReturnedSummary);
-            // The result takes the sale summary's columns; if the sale summary call leaves it null
-            // this line throws, even when returned rows exist.
+            // The result takes the sale summary's columns, even when returned rows exist.
             dataTable = saleOrderSummary.Clone();
             if (saleOrderSummary?.Rows?.Count > 0)
             {
@@ -271,12 +271,12 @@ namespace ElteRio.LinkedPOS.AppContext
             enReturnCode _RetVal = enReturnCode.Success;
             DataTable saleOrderSummary = null;
             _RetVal = m_DbContext.GetBranchRestuSaleOrdersSummary(new CRequestContext { Offices = new List<int>() { -1 }, LanguageISO2 = CurrentLanguage.LanguageISO2 }, _FilterList, ref saleOrderSummary);
+            if (_RetVal != enReturnCode.Success) return _RetVal;
             DataTable saleReturnedSummary = null;
-            // Only this second status is returned; a failure in the first call is not reported on
-            // its own.
+            // A failure in the first call is returned above; otherwise this second status is
+            // returned.
             _RetVal = m_DbContext.GetBranchRestuSaleOrdersReturnedSummary(new CRequestContext { Offices = new List<int>() { -1 }, LanguageISO2 = CurrentLanguage.LanguageISO2 }, _FilterList, ref saleReturnedSummary);
-            // If the sale summary call leaves this null, this line throws before any returned rows
-            // are added.
+            // The result takes the sale summary's columns before any returned rows are added.
             dataTable = saleOrderSummary.Clone();
             if (saleOrderSummary?.Rows?.Count > 0)
             {
@@ -343,9 +343,8 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetSaleOrderOnly(ref VMSaleOrder _SaleOrder, string _OrderId = null, string _InvoiceNumber = null)
         {
             enReturnCode _RetVal = enReturnCode.Success;
-            // Only both being null is rejected. Blank strings get past this check, skip both
-            // lookups and return Success with the output left unchanged.
-            if (_OrderId == null && _InvoiceNumber == null) return _RetVal = enReturnCode.RequiredFieldsAreMissing;
+            // Both being null or blank is rejected before any lookup.
+            if (string.IsNullOrWhiteSpace(_OrderId) && string.IsNullOrWhiteSpace(_InvoiceNumber)) return _RetVal = enReturnCode.RequiredFieldsAreMissing;
             SaleOrders _SO = new SaleOrders();
 
             if (!string.IsNullOrWhiteSpace(_OrderId))
