@@ -189,8 +189,8 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 foreach (var ordrDisc in restuOrderDiscList)
                 {
-                    // Invoice discounts are added only for the three special ids below. A row
-                    // matching only a cached definition adds nothing to any list.
+                    // The three special ids below get a per-order copy. A row matching only a
+                    // cached definition adds that definition to the invoice discount list.
                     VMDiscountDefinitions discountDefinition = CAppCache.INSTANCE.InvoiceDiscountDefinations.FirstOrDefault(idd => idd.DiscountDefinitionIdPK == ordrDisc.DiscountDefinitionIdFK);
                     // The percent and fixed invoice specials both go to the invoice discount list.
                     if (ordrDisc.DiscountDefinitionIdFK == CAppCache.INSTANCE.InvoiceSpecialDiscountPercentDefination.DiscountDefinitionIdPK)
@@ -218,6 +218,10 @@ namespace ElteRio.LinkedPOS.AppContext
                         discountDefinition.StartedAt = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 0, 0, 0);
                         discountDefinition.EndedAt = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 0, 0, 0).AddDays(1).AddSeconds(-1);
                         vmRestuOrder.AppliedLoyaltyDiscountRuleList.Add(new VMDiscountDefinitionSold(discountDefinition));
+                    }
+                    else if (discountDefinition != null)
+                    {
+                        vmRestuOrder.AppliedInvoiceDiscountRuleList.Add(new VMDiscountDefinitionSold(discountDefinition));
                     }
                 }
             }
