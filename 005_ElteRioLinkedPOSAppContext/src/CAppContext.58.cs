@@ -162,9 +162,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         if (item.RestuDepartmentIdFK == _DepartmentId)
                         {
                             item.DepartmentalStatusIdFK = (Int32)enRestuOrderStage.ORDER;
-                            // The return code of this save is not assigned to retCode, so the
-                            // method reports Success whatever this save returns.
-                            this.m_DbContext.SaveUpdate(item, enEntityState.Updated);
+                            // The return code of this save is assigned to retCode, so the
+                            // method reports whatever this save returns.
+                            retCode = this.m_DbContext.SaveUpdate(item, enEntityState.Updated);
                             break;
                         }
                     }
