@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 // Percentages from all matching rules are summed before the gross-up, so two 10%
                 // rules raise the price as one 20% rule would, not as two compounded 10% steps.
-                if (l_DiscountDefaultAllItems > 0.0m)
+                if (l_DiscountDefaultAllItems > 0.0m && l_DiscountDefaultAllItems < 100.0m)
                 {
                     // Grosses the taxable price up so that taking the summed percentage off gives
                     // back the original. For example, a taxable price of 90 with 10% in total
