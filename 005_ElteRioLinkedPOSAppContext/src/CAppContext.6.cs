@@ -27,10 +27,9 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetSaleOrder(ref VMSaleOrder _SaleOrder, string _OrderId = null, string _InvoiceNumber = null)
         {
             enReturnCode Ret = enReturnCode.Success;
-            // This check only rejects the case where both keys are null. Two empty or whitespace
-            // strings pass it, neither branch below runs, and the method then reads from an empty
-            // SaleOrders with Ret still Success.
-            if (_OrderId == null && _InvoiceNumber == null)
+            // This check rejects the case where both keys are null, empty or whitespace, so at
+            // least one branch below always runs.
+            if (string.IsNullOrWhiteSpace(_OrderId) && string.IsNullOrWhiteSpace(_InvoiceNumber))
             {
                 return Ret = enReturnCode.Order_IdInvalid;
             }

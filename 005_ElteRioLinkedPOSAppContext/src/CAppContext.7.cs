@@ -33,10 +33,9 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode RetCode = enReturnCode.Success;
 
-            // Only a missing pair of identifiers is rejected. When the order id is present it
-            // takes precedence over the invoice number. If both values are empty or whitespace,
-            // neither lookup runs, Success is returned and _SaleOrder is left as passed in.
-            if (_OrderId == null && _InvoiceNumber == null)
+            // A pair of identifiers that are both null, empty or whitespace is rejected. When the
+            // order id is present it takes precedence over the invoice number.
+            if (string.IsNullOrWhiteSpace(_OrderId) && string.IsNullOrWhiteSpace(_InvoiceNumber))
             {
                 return (RetCode = enReturnCode.InvalidInput);
             }            

@@ -405,8 +405,8 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             enReturnCode retValue = enReturnCode.Success;
 
-            // At least one key must be non-null.
-            if (_OrderId == null && _InvoiceNumber == null)
+            // At least one key must be non-blank.
+            if (string.IsNullOrWhiteSpace(_OrderId) && string.IsNullOrWhiteSpace(_InvoiceNumber))
             {
                 return retValue = enReturnCode.InvalidArguments;
             }
