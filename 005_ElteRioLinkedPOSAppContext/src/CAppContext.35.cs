@@ -61,10 +61,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                             // Rules with id -1 or -2 skip the date and weekday window and are
                             // always recalculated. Every other kept rule counts only while
-                            // DateTime.Now is inside its window. A kept rule that is outside its
-                            // window still adds its earlier UnitDiscountAmountCalculated, because
-                            // the addition below sits outside the type branches, not outside this
-                            // window check.
+                            // DateTime.Now is inside its window.
                             if (_AppliedDiscountDefinition.DiscountDefinitionIdPK == -1
                             || _AppliedDiscountDefinition.DiscountDefinitionIdPK == -2
                             ||
@@ -74,6 +71,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 _AppliedDiscountDefinition.SaturdayOn)
                                 )
                             {
+                                _AppliedDiscountRule.UnitDiscountAmountCalculated = 0.00M;
                                 // Amount type: the rule's value is taken as a flat discount per
                                 // unit, rounded to the locale's amount digits. For example, 1.50
                                 // off an item priced 10.00 leaves 8.50.
@@ -223,8 +221,8 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                 // _AppliedDiscountRule comes from the list itself here, so it is
                                 // non-null whenever the window test passes. A rule whose type,
-                                // target or condition matched no branch still adds whatever
-                                // UnitDiscountAmountCalculated it already held.
+                                // target or condition matched no branch adds zero, as its amount
+                                // is cleared before the branches.
                                 if (_AppliedDiscountRule != null)
                                 {
                                     // Adds to PriceDiscountAmount, which is set to zero before

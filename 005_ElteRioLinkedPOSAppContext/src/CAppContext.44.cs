@@ -212,6 +212,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _DiscountDefination.MondayOn, _DiscountDefination.TuesdayOn, _DiscountDefination.WednesdayOn,
                         _DiscountDefination.ThursdayOn, _DiscountDefination.FridayOn, _DiscountDefination.SaturdayOn))
                         {
+                            _DiscountDefinationQuoted.UnitDiscountAmountCalculated = 0.0m;
                             if (_DiscountDefination.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                             {
                                 if (_DiscountDefination.AppliesToIdFK == (int)enAppliesTo.ALL)
@@ -355,8 +356,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                             // The loop variable is never null, so every active entry is added. If
-                            // an entry's condition failed, the amount added is whatever
-                            // UnitDiscountAmountCalculated already held.
+                            // an entry's condition failed, its amount was cleared above and it adds
+                            // zero.
                             if (_DiscountDefinationQuoted != null)
                             {
                                 // The sum is rounded at every step, so the total is a sum of

@@ -39,6 +39,7 @@ namespace ElteRio.LinkedPOS.AppContext
 			{
 				if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
 				{
+					_ItemSold.PriceDiscountAmount = 0.0M;
 					foreach (VMDiscountDefinitionSold oAppliedDiscountItem in _ItemSold.AppliedDiscountRuleList)
 					{
 						VMDiscountDefinitions oDiscount = oAppliedDiscountItem.DiscountDefinition;
@@ -47,6 +48,7 @@ namespace ElteRio.LinkedPOS.AppContext
 						// active at the current local time.
 						if ((oDiscount.DiscountDefinitionIdPK == -1 || oDiscount.DiscountDefinitionIdPK == -2) || DateTime.Now.IsDateTimeInRange(oDiscount.StartedAt, oDiscount.EndedAt, oDiscount.SundayOn, oDiscount.MondayOn, oDiscount.TuesdayOn, oDiscount.WednesdayOn, oDiscount.ThursdayOn, oDiscount.FridayOn, oDiscount.SaturdayOn))
 						{
+							oAppliedDiscountItem.UnitDiscountAmountCalculated = 0.0M;
 							if (oDiscount.DiscountTypeIdFK == (int)enDiscountType.PERCENT)
 							{
 								if (oDiscount.AppliesToIdFK == (int)enAppliesTo.ALL)
@@ -163,6 +165,8 @@ namespace ElteRio.LinkedPOS.AppContext
 				// The cache is refreshed before it is read, so the loop below sees rules that are
 				// no more than one refresh interval old for the request language.
 				CAppCache.INSTANCE.RefreshItemDiscountDefinationsCacheAfterElapsedTime(m_RequestContext.LanguageISO2);
+				_ItemSold.AppliedDiscountRuleList.Clear();
+				_ItemSold.PriceDiscountAmount = 0.0M;
 				foreach (VMDiscountDefinitions cDiscount in Cache.ItemDiscountDefinations)
 				{
 					if (DateTime.Now.IsDateTimeInRange(cDiscount.StartedAt, cDiscount.EndedAt, cDiscount.SundayOn, cDiscount.MondayOn, cDiscount.TuesdayOn, cDiscount.WednesdayOn, cDiscount.ThursdayOn, cDiscount.FridayOn, cDiscount.SaturdayOn))

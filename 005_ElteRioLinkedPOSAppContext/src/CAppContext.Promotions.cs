@@ -278,9 +278,10 @@ namespace ElteRio.LinkedPOS.AppContext
                             // add nothing to the discount.
                             if (_DiscountDefinition.DiscountDefinitionIdPK == -1 || _DiscountDefinition.DiscountDefinitionIdPK == -2 || DateTime.Now.IsDateTimeInRange(_DiscountDefinition.StartedAt, _DiscountDefinition.EndedAt, _DiscountDefinition.SundayOn, _DiscountDefinition.MondayOn, _DiscountDefinition.TuesdayOn, _DiscountDefinition.WednesdayOn, _DiscountDefinition.ThursdayOn, _DiscountDefinition.FridayOn, _DiscountDefinition.SaturdayOn))
                             {
-                                // Only types 1 and 0 are recomputed here. An entry of type 2, or
-                                // of any other type, keeps its stored amount, and that amount is
-                                // still added below.
+                                // Only types 1 and 0 are recomputed here. The amount is cleared
+                                // first, so an entry of any other type, or one whose condition is
+                                // no longer met, adds nothing below.
+                                _DiscountDefinitionSold.UnitDiscountAmountCalculated = 0.0M;
                                 if (_DiscountDefinition.DiscountTypeIdFK == 1)
                                 {
                                     if (_DiscountDefinition.AppliesToIdFK == 0)
@@ -289,9 +290,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                     else if (_DiscountDefinition.AppliesToIdFK == 2)
                                     {
-                                        // When the threshold is no longer met, the entry's earlier
-                                        // amount is kept rather than cleared, and it is still
-                                        // added to the discount below.
                                         if (_DiscountDefinition.ConditionIdFK == 5)
                                         {
                                             if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= _DiscountDefinition.MaxLimit)
@@ -309,8 +307,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                     else if (_DiscountDefinition.AppliesToIdFK == 1)
                                     {
-                                        // If the item no longer appears in the entity list, the
-                                        // entry keeps its earlier amount.
                                         if (_DiscountDefinition.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         {
                                             if (_DiscountDefinition.ConditionIdFK == 5)
@@ -379,7 +375,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
 
                                 // Every entry that passed the date check adds its per-unit amount
-                                // here, whether or not it was recalculated above.
+                                // as recalculated above.
                                 if (_DiscountDefinitionSold != null)
                                     _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount + _DiscountDefinitionSold.UnitDiscountAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
                             }
