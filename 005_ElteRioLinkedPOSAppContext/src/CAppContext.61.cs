@@ -131,7 +131,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // pre-discount price. For example, with a taxable amount of 90 and 10 percent in
                 // total, 90 / 0.90 = 100. The included part is 10, and both PricePerUnit and
                 // PriceTaxableAmount become 100.
-                if (decTotalDiscountPercent > 0.0M)
+                if ((decTotalDiscountPercent > 0.0M) && (decTotalDiscountPercent < 100.0M))
                 {
                     decimal decPresetPrice = Math.Round(_ItemSold.PriceTaxableAmount/((100.0M- decTotalDiscountPercent)/100.0M), CLocale.DigitsAfterDecimalInAmount);
                     // This is the difference between the grossed-up and the current taxable price,
