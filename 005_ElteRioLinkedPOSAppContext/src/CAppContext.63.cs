@@ -218,16 +218,18 @@ namespace ElteRio.LinkedPOS.AppContext
                 _ItemSold.AppliedTaxRuleList = new List<VMTaxDefinitionSold>();
             }
 
-            // Every matching active rule adds its TaxAmountOrPercent here whatever its
-            // TaxTypeIdFK, because the matching below checks only AppliesToIdFK and the condition.
-            // If this total is zero or less, the price is left as given.
+            // Every matching active percent rule adds its TaxAmountOrPercent to TaxPercent, and
+            // every matching fixed rule adds it to TaxFixed. If both totals are zero or less, the
+            // price is left as given.
             decimal TaxPercent = 0.0M;
+            decimal TaxFixed = 0.0M;
             foreach (var TxDef in Cache.ItemSaleTaxDefinations)
             {
                 if (TxDef.EndedAt < CDT.GetCurrentDateTime())
                 {
                     continue;
                 }
+                decimal TaxPercentBeforeRule = TaxPercent;
                 if (TxDef.AppliesToIdFK == ((int)enAppliesTo.ALL))
                 {
                     TaxPercent += TxDef.TaxAmountOrPercent;
@@ -269,15 +271,23 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                     }
                 }
+                if (TxDef.TaxTypeIdFK == ((int)enTaxType.FIXED))
+                {
+                    TaxFixed += TaxPercent - TaxPercentBeforeRule;
+                    TaxPercent = TaxPercentBeforeRule;
+                }
             }
 
-            if (TaxPercent > 0.0M)
+            decimal InclusiveLineTotal = Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount);
+
+            if (TaxPercent > 0.0M || TaxFixed > 0.0M)
             {
-                // This is the tax portion of an inclusive price: price * p / (100 + p). For
-                // example, 110 at 10 percent gives 110 * 10 / 110 = 10, so the ex-tax price is
-                // 100. The portion is rounded before it is subtracted, so the ex-tax price plus
-                // the portion always adds back to the original price.
-                decimal CalculatedTaxableAmt = Math.Round((_ItemSold.PriceTaxableAmount * TaxPercent) / (100.0M + TaxPercent), CLocale.DigitsAfterDecimalInAmount);
+                // This is the tax portion of an inclusive price: fixed + (price - fixed) * p /
+                // (100 + p). For example, 110 at 10 percent and no fixed amount gives
+                // 110 * 10 / 110 = 10, so the ex-tax price is 100. The portion is rounded before
+                // it is subtracted, so the ex-tax price plus the portion always adds back to the
+                // original price.
+                decimal CalculatedTaxableAmt = Math.Round(TaxFixed + ((_ItemSold.PriceTaxableAmount - TaxFixed) * TaxPercent) / (100.0M + TaxPercent), CLocale.DigitsAfterDecimalInAmount);
                 // PricePerUnit and PriceTaxableAmount both become the ex-tax price. Every later
                 // step in this method reads the reduced PriceTaxableAmount.
                 _ItemSold.PricePerUnit = _ItemSold.PriceTaxableAmount - CalculatedTaxableAmt;
@@ -285,9 +295,8 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             // This second pass runs against the reduced PriceTaxableAmount. A SimpleSubtotal limit
-            // is therefore tested on the ex-tax line subtotal, so a rule can match in the first
-            // pass and not here. For example, an inclusive line of 110 with a limit of 105 fails
-            // once it has been reduced to 100.
+            // is tested on the line total from before the back-out, as the first pass did, so an
+            // inclusive line of 110 with a limit of 105 still matches once reduced to 100.
             foreach (var TxDef in Cache.ItemSaleTaxDefinations)
             {
                 if (TxDef.EndedAt < CDT.GetCurrentDateTime())
@@ -308,7 +317,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                         {
-                            if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
+                            if (InclusiveLineTotal >= TxDef.MaxLimit)
                             {
                                 applicableTxDef = new VMTaxDefinitionSold(TxDef);
                                 applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -329,7 +338,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                             {
-                                if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
+                                if (InclusiveLineTotal >= TxDef.MaxLimit)
                                 {
                                     applicableTxDef = new VMTaxDefinitionSold(TxDef);
                                     applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -365,7 +374,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                         {
-                            if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
+                            if (InclusiveLineTotal >= TxDef.MaxLimit)
                             {
                                 applicableTxDef = new VMTaxDefinitionSold(TxDef);
                                 applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -386,7 +395,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if (TxDef.ConditionIdFK == ((int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN))
                             {
-                                if (Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= TxDef.MaxLimit)
+                                if (InclusiveLineTotal >= TxDef.MaxLimit)
                                 {
                                     applicableTxDef = new VMTaxDefinitionSold(TxDef);
                                     applicableTxDef.UnitTaxAmountCalculated = (decimal)Math.Round(_ItemSold.PriceTaxableAmount / 100 * TxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
