@@ -34,9 +34,10 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             Decimal TaxAmountOrPercent_N1_P = 0.0m;
+            Decimal TaxFixedAmount_N1 = 0.0m;
             // First pass only sums the rates of active rules that match this item, to back tax out
-            // of the inclusive price. Every matching rule's TaxAmountOrPercent is summed, whatever
-            // its TaxTypeIdFK, so fixed-amount rules also add to this rate.
+            // of the inclusive price. Percent rules add to this rate, and fixed-amount rules add
+            // to a separate fixed sum.
             foreach (VMTaxDefinitions itr in this.Cache.ItemSaleTaxDefinations)
             {
                 // Rules whose end time has passed are skipped. Rules with a later end time are
@@ -50,7 +51,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 // nothing.
                 if (itr.AppliesToIdFK == (byte)0)
                 {
-                    TaxAmountOrPercent_N1_P += itr.TaxAmountOrPercent;
+                    TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
+                    TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
                 }
                 else if (itr.AppliesToIdFK == (byte)2)
                 {
@@ -61,7 +63,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         // the rule.
                         if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
                         {
-                            TaxAmountOrPercent_N1_P += itr.TaxAmountOrPercent;
+                            TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
+                            TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
                         }
                     }
                     else if (itr.ConditionIdFK == (byte)6)
@@ -70,7 +73,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         // the limit itself included.
                         if (_ItemSold.QuantitySold >= itr.MaxLimit)
                         {
-                            TaxAmountOrPercent_N1_P += itr.TaxAmountOrPercent;
+                            TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
+                            TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
                         }
                     }
                 }
@@ -84,26 +88,31 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
                             {
-                                TaxAmountOrPercent_N1_P += itr.TaxAmountOrPercent;
+                                TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
+                                TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
                             }
                         }
                         else if (itr.ConditionIdFK == (byte)6)
                         {
                             if (_ItemSold.QuantitySold >= itr.MaxLimit)
                             {
-                                TaxAmountOrPercent_N1_P += itr.TaxAmountOrPercent;
+                                TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
+                                TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
                             }
                         }
                     }
                 }
             }
 
-            if (TaxAmountOrPercent_N1_P > 0.0m)
+            decimal InclusiveLineTotal_N1 = Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount);
+
+            if (TaxAmountOrPercent_N1_P > 0.0m || TaxFixedAmount_N1 > 0.0m)
             {
-                // Backs tax out of a tax-inclusive unit price: tax = price * rate / (100 + rate).
-                // With price 110 and a summed rate of 10, tax = 110 * 10 / 110 = 10, leaving 100
+                // Backs tax out of a tax-inclusive unit price:
+                // tax = fixed + (price - fixed) * rate / (100 + rate).
+                // With price 110, no fixed amount and a summed rate of 10, tax = 110 * 10 / 110 = 10, leaving 100
                 // as the pre-tax price.
-                decimal itemTaxAmount = Math.Round((_ItemSold.PriceTaxableAmount * TaxAmountOrPercent_N1_P / (100.0m + TaxAmountOrPercent_N1_P)), CLocale.DigitsAfterDecimalInAmount);
+                decimal itemTaxAmount = Math.Round(TaxFixedAmount_N1 + ((_ItemSold.PriceTaxableAmount - TaxFixedAmount_N1) * TaxAmountOrPercent_N1_P / (100.0m + TaxAmountOrPercent_N1_P)), CLocale.DigitsAfterDecimalInAmount);
                 // PricePerUnit and PriceTaxableAmount both take the pre-tax value. PriceNetPerUnit
                 // is not changed here.
                 _ItemSold.PricePerUnit = _ItemSold.PriceTaxableAmount - itemTaxAmount;
@@ -111,8 +120,8 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             // Second pass builds the sold tax rules on the reduced price. It must run after the
-            // back-out, because the spend checks and percent amounts here read PriceTaxableAmount
-            // after tax has been removed.
+            // back-out, because the percent amounts here read PriceTaxableAmount after tax has been
+            // removed. Spend checks use the line total from before the back-out, as the first pass did.
             foreach (VMTaxDefinitions itr in this.Cache.ItemSaleTaxDefinations)
             {
                 if (itr.EndedAt < CDT.GetCurrentDateTime())
@@ -135,7 +144,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         if (itr.ConditionIdFK == (byte)5)
                         {
-                            if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
+                            if ((InclusiveLineTotal_N1 >= itr.MaxLimit))
                             {
                                 taxDefinitionSold = new VMTaxDefinitionSold(itr);
                                 taxDefinitionSold.UnitTaxAmountCalculated = Math.Round(itr.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -156,7 +165,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if (itr.ConditionIdFK == (byte)5)
                             {
-                                if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
+                                if ((InclusiveLineTotal_N1 >= itr.MaxLimit))
                                 {
                                     taxDefinitionSold = new VMTaxDefinitionSold(itr);
                                     taxDefinitionSold.UnitTaxAmountCalculated = Math.Round(itr.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -187,7 +196,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         if (itr.ConditionIdFK == (byte)5)
                         {
-                            if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
+                            if ((InclusiveLineTotal_N1 >= itr.MaxLimit))
                             {
                                 taxDefinitionSold = new VMTaxDefinitionSold(itr);
                                 taxDefinitionSold.UnitTaxAmountCalculated = Math.Round((_ItemSold.PriceTaxableAmount / 100.0m * itr.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -209,7 +218,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if (itr.ConditionIdFK == (byte)5)
                             {
-                                if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
+                                if ((InclusiveLineTotal_N1 >= itr.MaxLimit))
                                 {
                                     taxDefinitionSold = new VMTaxDefinitionSold(itr);
                                     taxDefinitionSold.UnitTaxAmountCalculated = Math.Round((_ItemSold.PriceTaxableAmount / 100.0m * itr.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
