@@ -387,13 +387,13 @@ namespace ElteRio.LinkedPOS.AppContext
 						if (_RestuOrderItemModifier != null)
 						{
 							_SoldItemModifier = null;
-							if (CAppCache.INSTANCE.AllSellableItemsAndProductsById.ContainsKey(_RestuOrderItem.ItemIdFK))
+							if (CAppCache.INSTANCE.AllSellableItemsAndProductsById.ContainsKey(_RestuOrderItemModifier.ItemIdFK))
 							{
-								_SoldItemModifier = CAppCache.INSTANCE.AllSellableItemsAndProductsById[_RestuOrderItem.ItemIdFK];
+								_SoldItemModifier = CAppCache.INSTANCE.AllSellableItemsAndProductsById[_RestuOrderItemModifier.ItemIdFK];
 							}
 							else
 							{
-								GetItemOnly(_RestuOrderItem.ItemIdFK, ref _SoldItemModifier);
+								GetItemOnly(_RestuOrderItemModifier.ItemIdFK, ref _SoldItemModifier);
 							}
 
 
