@@ -87,6 +87,8 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             int discountCouponSeqCounter = -1;
+            var issuedCoupons = new List<DiscountCouponsIssued>();
+            var orderSaved = false;
             if (_RestuOrder.EarnedDiscountCouponsList?.Count > 0)
             {
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.ElteRio_Free)
@@ -513,6 +515,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     DiscountCouponStatusIdFK = discountCoupon.DiscountCouponStatusIdFK
                                 };
                             dbContext.DbEntityCollection.Insert(discountCouponIssued);
+                            issuedCoupons.Add(discountCouponIssued);
 
                             // The Counters row is rewritten on every pass. It therefore ends
                             // holding the last number issued in this order.
@@ -616,6 +619,10 @@ namespace ElteRio.LinkedPOS.AppContext
                             // earlier step has returned Success.
                             dbContext.GetNextCounter((int) enCounter.InvoiceNumer, ref invoiceCounter);
                             _RestuOrder.InvoiceNumber = _RestuOrder.InvoiceNumber = string.Format("{0}{1:00}{2:00}{3:000}{4:000}{5:00000000}", now.Year.ToString().Substring(2), now.Month, now.Day, CurrentUser.CurrentOffice, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, invoiceCounter);
+                            foreach (var issuedCoupon in issuedCoupons)
+                            {
+                                issuedCoupon.InvoiceNumber = _RestuOrder.InvoiceNumber;
+                            }
                         }
                         if (_RestuOrder.AddOnsAndIntRequestResponse != null)
                         {
@@ -644,14 +651,19 @@ namespace ElteRio.LinkedPOS.AppContext
                         // Nothing staged earlier reaches the database until this save. The loyalty
                         // refresh runs afterwards through the outer context.
                         retCode = dbContext.SaveTransactionDbContext();
+                        orderSaved = retCode == enReturnCode.Success;
                         this.m_DbContext.UpdateLoyaltyPoints(null);
                     }
                 }
                 catch (Exception ex)
                 {
-                    // An exception is only logged, and retCode keeps whatever value it held when
-                    // the exception was thrown.
+                    // An exception is logged. When the order was not saved, a Success retCode is
+                    // turned into a failure.
                     CLoggingHelper.INSTANCE.Write(ex);
+                    if (!orderSaved && retCode == enReturnCode.Success)
+                    {
+                        retCode = enReturnCode.FailValue;
+                    }
                 }
                 finally
                 {

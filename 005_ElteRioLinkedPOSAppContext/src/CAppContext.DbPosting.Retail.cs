@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using System.Linq;
@@ -422,6 +423,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // A sale that used coupons earns none, so the earned list is cleared before anything
             // is issued.
+            var issuedCoupons = new List<DiscountCouponsIssued>();
             if (_SaleOrder.AppliedDiscountCouponsList?.Count > 0)
             {
                 _SaleOrder.EarnedDiscountCouponsList?.Clear();
@@ -466,6 +468,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         DiscountCouponStatusIdFK = _DiscountCouponEarned.DiscountCouponStatusIdFK
                     };
                     ctx.DbEntityCollection.Insert(_EntityDiscountCouponsIssued);
+                    issuedCoupons.Add(_EntityDiscountCouponsIssued);
 
                     //Update Counter Value for Discount Coupon - required in case of out of transaction
                     ctx.DbEntityCollection.Update(new Counters()
@@ -630,6 +633,10 @@ namespace ElteRio.LinkedPOS.AppContext
                     _Entity.OrderNumber = _SaleOrder.OrderNumber = nSaleOrderNumber;
                     _Entity.InvoiceNumber = _SaleOrder.InvoiceNumber = string.Format("{0}{1:00}{2:00}{3:000}{4:000}{5:00000000}",
                         _CurrentDateTime.Year.ToString().Substring(2), _CurrentDateTime.Month, _CurrentDateTime.Day, CurrentUser.CurrentOffice, ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, nSaleOrderNumber);
+                    foreach (var issuedCoupon in issuedCoupons)
+                    {
+                        issuedCoupon.InvoiceNumber = _SaleOrder.InvoiceNumber;
+                    }
                 }
 
                 // Add-on request and response data is stored under the sale order id so it can be
