@@ -219,14 +219,14 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// Always returns Success; the result of SaveUpdate is not inspected. The row is saved as
+        /// Returns the result of SaveUpdate. The row is saved as
         /// Modified, so it is expected to exist already.
         /// </summary>
         public enReturnCode SaveUpdateSMSSettings(VMSMSSettings _SMSSettings)
         {
             enReturnCode retVal = enReturnCode.Success;
    
-            m_DbContext.SaveUpdate(CValueIjector.InjectFrom<SMSSettings>(new SMSSettings(), _SMSSettings), enEntityState.Modified);
+            retVal = m_DbContext.SaveUpdate(CValueIjector.InjectFrom<SMSSettings>(new SMSSettings(), _SMSSettings), enEntityState.Modified);
 
             return retVal;
         }
@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 m_DbContext.GetMaxId("TaxDefinitions", "TaxDefinitionIdPK", ref posServiceFeePayableTaxDefIdPK);
                 posServiceFeePayableTaxDefIdPK++;
 
-                // The new fee definition is created with status 1 whatever Enabled holds, runs for
+                // The new fee definition takes its status from Enabled as above, runs for
                 // 25 years from now and is auto-applied to retail, dine-in, delivery and take-away
                 // orders.
                 serviceFeePayableTaxDef = new TaxDefinitions()
@@ -415,6 +415,10 @@ namespace ElteRio.LinkedPOS.AppContext
                     ModifiedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId,
                     StatusIdFK = 1
                 };
+                if (_Integrations.Enabled != 1)
+                {
+                    serviceFeePayableTaxDef.StatusIdFK = 0;
+                }
                 dbEntities.Add(serviceFeePayableTaxDef, enAction.Add);
             }
             // The integration row and the tax definition are saved in one transaction, so neither
@@ -462,12 +466,12 @@ namespace ElteRio.LinkedPOS.AppContext
 
         /// <summary>
         /// The entry is always saved as Added, so each call records a new row. The method returns
-        /// Success regardless of the save outcome.
+        /// the result of the save.
         /// </summary>
         public enReturnCode SaveUserTimeAndAttendance(VMUserTimeAndAttendance _TimeAndAttendance)
         {
             enReturnCode retVal = enReturnCode.Success;
-            m_DbContext.SaveUpdate(CValueIjector.InjectFrom<UserTimeAndAttendance>(new UserTimeAndAttendance(), _TimeAndAttendance), enEntityState.Added);
+            retVal = m_DbContext.SaveUpdate(CValueIjector.InjectFrom<UserTimeAndAttendance>(new UserTimeAndAttendance(), _TimeAndAttendance), enEntityState.Added);
             return retVal;
         }
 
