@@ -258,7 +258,8 @@ namespace ElteRio.LinkedPOS.AppContext {
             var Now = CUtility.GetCurrentDateTime();
             ShopifyOrders _ShopifyOrderRecord = null;
 
-            m_DbContext.GetFirstOrDefault<ShopifyOrders>(ref _ShopifyOrderRecord, new { Id = _ShopifyOrder.Id });
+            result = m_DbContext.GetFirstOrDefault<ShopifyOrders>(ref _ShopifyOrderRecord, new { Id = _ShopifyOrder.Id });
+            if(result != enReturnCode.Success) return result;
             var shopifyOrder = new ShopifyOrders {
                 Id = _ShopifyOrder.Id
                 , UserId = _ShopifyOrder.UserId
@@ -284,17 +285,16 @@ namespace ElteRio.LinkedPOS.AppContext {
             // Orders are saved one row at a time, not through a transaction, and only the order
             // header is stored here. Line items are kept only in the JSON document.
             if(_ShopifyOrderRecord == null) {
-                m_DbContext.SaveUpdate<ShopifyOrders>(shopifyOrder, enEntityState.Insert);
+                result = m_DbContext.SaveUpdate<ShopifyOrders>(shopifyOrder, enEntityState.Insert);
             }
             else {
                 // The link to the local sale order is copied from the stored row so that re-saving
                 // an order does not clear it.
                 shopifyOrder.SaleOrderIdFK = _ShopifyOrderRecord.SaleOrderIdFK;
-                m_DbContext.SaveUpdate<ShopifyOrders>(shopifyOrder, enEntityState.Update);
+                result = m_DbContext.SaveUpdate<ShopifyOrders>(shopifyOrder, enEntityState.Update);
             }
 
-            // This always returns Success. The outcome of the lookup and of the save is not passed
-            // back to the caller.
+            // The outcome of the lookup and of the save is passed back to the caller.
             return result;
         }        
         /// <summary>
