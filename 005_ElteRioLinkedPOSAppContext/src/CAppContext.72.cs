@@ -795,15 +795,15 @@ namespace ElteRio.LinkedPOS.AppContext
                 recordId = recordId + 1;
                 _AlertAndNotification.AlertAndNotificationIdPK = recordId;
 
-                m_DbContext.SaveUpdate<AlertsAndNotifications>(new AlertsAndNotifications().InjectFrom<AlertsAndNotifications>(_AlertAndNotification), enEntityState.INSERT);
+                renReturnCode = m_DbContext.SaveUpdate<AlertsAndNotifications>(new AlertsAndNotifications().InjectFrom<AlertsAndNotifications>(_AlertAndNotification), enEntityState.INSERT);
             }
             else if (_AlertAndNotification.Action == enAction.Edit)
             {
-                m_DbContext.SaveUpdate<AlertsAndNotifications>(new AlertsAndNotifications().InjectFrom<AlertsAndNotifications>(_AlertAndNotification), enEntityState.UPDATE);
+                renReturnCode = m_DbContext.SaveUpdate<AlertsAndNotifications>(new AlertsAndNotifications().InjectFrom<AlertsAndNotifications>(_AlertAndNotification), enEntityState.UPDATE);
             }
             else if (_AlertAndNotification.Action == enAction.CommandAction)    // Delete
             {
-                m_DbContext.SaveUpdate<AlertsAndNotifications>(new AlertsAndNotifications().InjectFrom<AlertsAndNotifications>(_AlertAndNotification), enEntityState.DELETE);
+                renReturnCode = m_DbContext.SaveUpdate<AlertsAndNotifications>(new AlertsAndNotifications().InjectFrom<AlertsAndNotifications>(_AlertAndNotification), enEntityState.DELETE);
             }
             return renReturnCode;
         }
@@ -828,7 +828,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 lAlertsAndNotifications.ModifiedDate = CUtility.GetCurrentDateTime();
                 lAlertsAndNotifications.ModifiedBy = CurrentUser.UserId;
                 lAlertsAndNotifications.ModifiedByName = CurrentUser.FullName;
-                m_DbContext.SaveUpdate<AlertsAndNotifications>(lAlertsAndNotifications, enEntityState.UPDATE);
+                renReturnCode = m_DbContext.SaveUpdate<AlertsAndNotifications>(lAlertsAndNotifications, enEntityState.UPDATE);
             }
             return renReturnCode;
         }
