@@ -163,12 +163,16 @@ namespace ElteRio.LinkedPOS.AppContext
                 sol.ModifiedDate = CurrentDate;
                 sol.SaleOrderJson = JsonConvert.SerializeObject(_SaleOrder);
 
-                // Every payment in the list is inserted again, whatever its Action. Only the
-                // overload below filters by enAction.Insert.
+                // Only payments marked enAction.Insert are added, as in the overload below.
                 if (_SaleOrderLayby.Payments?.Count > 0)
                 {
                     foreach (VMSaleOrderOnLaybyPayments pmt in _SaleOrderLayby.Payments)
                     {
+                        if (pmt.Action != enAction.Insert)
+                        {
+                            continue;
+                        }
+
                         pmt.SaleOrderOnLaybyIdFK = sol.SaleOrderOnLaybyIdPK;
                         pmt.CreatedBy = _SaleOrderLayby.CreatedBy;
                         pmt.CreatedDate = _SaleOrderLayby.CreatedDate;
@@ -269,6 +273,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
 
             DateTime CurrentDate = CDT.GetCurrentDateTime();
+            bool saved = false;
             // Completion runs in its own local transaction context. The lay-by row update, ledger
             // entries, stock locks and the posted sale all commit together in
             // SaveTransactionDbContext, and the finally block always closes the context.
@@ -395,7 +400,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // saved. An early return abandons the queued entities when the context closes.
                     foreach (VMSaleOrderItemSold item in sod.SoldItems)
                     {
-                        rc = CValidator.ValidateString(item.Item.ItemIdPK, 1, 36);
+                        rc = CValidator.ValidateString(item.Item?.ItemIdPK ?? item.ItemIdFK, 1, 36);
                         if (rc != enReturnCode.Success)
                         {
                             return rc;
@@ -422,21 +427,25 @@ namespace ElteRio.LinkedPOS.AppContext
                         , ref OrderNumber, ref iLastLoyaltyNumber, null);
                     if (rc == enReturnCode.Success)
                     {
-                        // The rc from the save overwrites the post result, but the loyalty and
-                        // stock-temp cleanup below runs whatever that rc is.
+                        // The rc from the save overwrites the post result. The loyalty and
+                        // stock-temp cleanup below runs only when the save succeeded.
                         rc = dbContextLocal.SaveTransactionDbContext();
+                        if (rc != enReturnCode.Success)
+                        {
+                            return rc;
+                        }
+                        saved = true;
 
                         m_DbContext.UpdateLoyaltyPoints(null);
 
                         // Once the sale is saved, temporary stock rows are deleted only where the
-                        // real stock row shows nothing left to sell. rc is overwritten on each
-                        // lookup.
+                        // real stock row shows nothing left to sell. The lookups leave rc as is.
                         foreach (VMSaleOrderItemSold item in sod.SoldItems)
                         {
                             if (item.ItemStockTemp != null)
                             {
                                 ItemStock its = null;
-                                rc = m_DbContext.GetFirstOrDefault<ItemStock>(ref its, new { item.ItemStockTemp.ItemStockIdPK });
+                                m_DbContext.GetFirstOrDefault<ItemStock>(ref its, new { item.ItemStockTemp.ItemStockIdPK });
                                 if (its != null && its.StockAvailable <= decimal.Zero)
                                 {
                                     m_DbContext.SaveUpdate(CValueIjector.InjectFrom<ItemStockTemp>(new ItemStockTemp(), item.ItemStockTemp), enEntityState.Deleted);
@@ -447,9 +456,13 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 catch (Exception Ex)
                 {
-                    // Exceptions are logged, not rethrown. The caller then gets whatever rc held
-                    // when the exception occurred.
+                    // Exceptions are logged, not rethrown. When the sale was not saved, the
+                    // caller gets a failure return code.
                     CLoggingHelper.INSTANCE.Write(Ex);
+                    if (!saved)
+                    {
+                        rc = enReturnCode.Fail_LogicalError_1003;
+                    }
                 }
                 finally
                 {

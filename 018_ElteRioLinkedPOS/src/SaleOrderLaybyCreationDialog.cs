@@ -244,6 +244,7 @@ namespace ElteRio.LinkedPOS
                         {
                             VMSaleOrderOnLaybyPayments paymentParams = new VMSaleOrderOnLaybyPayments()
                             {
+                                Action                      = ElteRio.Common.enAction.Add,
                                 SaleOrderOnLaybyPaymentIdPK = Guid.NewGuid().ToString(),
                                 SaleOrderOnLaybyIdFK        = m_SaleOrderLayby.SaleOrderOnLaybyIdPK,
                                 StartEndOfDayId             = CRuntimeSettings.StartEndOfDayId,
