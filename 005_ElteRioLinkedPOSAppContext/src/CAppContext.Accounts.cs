@@ -227,10 +227,10 @@ namespace ElteRio.LinkedPOS.AppContext
             List<VMHeadOfficeTransactions> _HOTransactions = new List<VMHeadOfficeTransactions>();
             int _TotalPages = 0;
 
-            enReturnCode rc = GetHeadOfficeTransactions(null, ref _HOTransactions, null, 1, 1, ref _TotalPages);
-            if (rc == enReturnCode.OK && _HOTransactions?.Count > 0)
+            enReturnCode rc = GetHeadOfficeTransactions(CurrentUser.Offices, ref _HOTransactions, _FilterList, 1, 1, ref _TotalPages);
+            if (rc == enReturnCode.OK && _HOTransactions?.Count > 0 && _VMHeadOfficeTransactions != null)
             {
-                _VMHeadOfficeTransactions = CValueIjector.InjectFrom<VMHeadOfficeTransactions>(new VMHeadOfficeTransactions(), _HOTransactions[0]);
+                CValueIjector.InjectFrom<VMHeadOfficeTransactions>(_VMHeadOfficeTransactions, _HOTransactions[0]);
             }
 
             return rc;
