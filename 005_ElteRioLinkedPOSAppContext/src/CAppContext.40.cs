@@ -314,9 +314,11 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 stockDiscountRule = ItemDiscountDefinations[i];
 
-                // A rule counts only after its start date has been reached. The priority text is
-                // compared without regard to case against the enum name.
-                if (DateTime.Now.IsStartDateReached(stockDiscountRule.StartedAt) && string.IsNullOrEmpty(stockDiscountRule.ApplyRulePriority) == false &&
+                // A rule counts only while it is active now, by date range and weekday. The
+                // priority text is compared without regard to case against the enum name.
+                if (DateTime.Now.IsDateTimeInRange(stockDiscountRule.StartedAt, stockDiscountRule.EndedAt, stockDiscountRule.SundayOn, stockDiscountRule.MondayOn,
+                        stockDiscountRule.TuesdayOn, stockDiscountRule.WednesdayOn, stockDiscountRule.ThursdayOn, stockDiscountRule.FridayOn, stockDiscountRule.SaturdayOn)
+                        && string.IsNullOrEmpty(stockDiscountRule.ApplyRulePriority) == false &&
                         string.Compare(stockDiscountRule.ApplyRulePriority, enApplyPriority.FIRST_PRIORITY_RULES.ToString(), true) == 0)
                 {
                     if (stockDiscountRule.AppliesToIdFK == (int)enAppliesTo.ALL)

@@ -51,8 +51,9 @@ namespace ElteRio.LinkedPOS.AppContext
             for (int i = 0; i < lstCustomerDiscountRules.Count; i++)
             {
                 tmpCustomerRule = lstCustomerDiscountRules[i];
-                if (!AppContextExtensionMethods.IsStartDateReached(DateTime.Now, tmpCustomerRule.StartedAt))
-                    continue; //  Rule is not applicable since it does not meet start date requirement
+                if (!AppContextExtensionMethods.IsDateTimeInRange(DateTime.Now, tmpCustomerRule.StartedAt, tmpCustomerRule.EndedAt, tmpCustomerRule.SundayOn, tmpCustomerRule.MondayOn,
+                    tmpCustomerRule.TuesdayOn, tmpCustomerRule.WednesdayOn, tmpCustomerRule.ThursdayOn, tmpCustomerRule.FridayOn, tmpCustomerRule.SaturdayOn))
+                    continue; //  Rule is not applicable since it is not active now
                 // A rule with no priority text is left for the second pass; skipping it here keeps
                 // the first pass limited to rules explicitly marked FIRST.
                 if (string.IsNullOrEmpty(tmpCustomerRule.ApplyRulePriority))
@@ -264,7 +265,8 @@ namespace ElteRio.LinkedPOS.AppContext
             for (int i = 0; i < lstCustomerDiscountRules.Count; i++)
             {
                 tmpCustomerRule = lstCustomerDiscountRules[i];
-                if (!AppContextExtensionMethods.IsStartDateReached(DateTime.Now, tmpCustomerRule.StartedAt))
+                if (!AppContextExtensionMethods.IsDateTimeInRange(DateTime.Now, tmpCustomerRule.StartedAt, tmpCustomerRule.EndedAt, tmpCustomerRule.SundayOn, tmpCustomerRule.MondayOn,
+                    tmpCustomerRule.TuesdayOn, tmpCustomerRule.WednesdayOn, tmpCustomerRule.ThursdayOn, tmpCustomerRule.FridayOn, tmpCustomerRule.SaturdayOn))
                     continue;
                 if (string.IsNullOrEmpty(tmpCustomerRule.ApplyRulePriority))
                     continue;

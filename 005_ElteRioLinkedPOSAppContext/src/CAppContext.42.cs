@@ -39,10 +39,14 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     _DiscountDefinition = _RetailInvoiceDiscountDefinitions[i0];
 
-                    // The first pass looks only at started rules whose priority text is not empty,
-                    // and keeps at most one: every successful match ends the loop with break, so
-                    // the first qualifying rule in cache order wins.
-                    if (DateTime.Now.IsStartDateReached(_DiscountDefinition.StartedAt) && !string.IsNullOrEmpty(_DiscountDefinition.ApplyRulePriority))
+                    // The first pass looks only at rules active now, by date range and weekday,
+                    // whose priority text is not empty, and keeps at most one: every successful
+                    // match ends the loop with break, so the first qualifying rule in cache order
+                    // wins.
+                    if (DateTime.Now.IsDateTimeInRange(_DiscountDefinition.StartedAt, _DiscountDefinition.EndedAt,
+                        _DiscountDefinition.SundayOn, _DiscountDefinition.MondayOn, _DiscountDefinition.TuesdayOn, _DiscountDefinition.WednesdayOn,
+                        _DiscountDefinition.ThursdayOn, _DiscountDefinition.FridayOn, _DiscountDefinition.SaturdayOn)
+                        && !string.IsNullOrEmpty(_DiscountDefinition.ApplyRulePriority))
                     {
                         // The priority is matched ignoring case against the enum member's name, so
                         // the stored text must spell that name.

@@ -25,15 +25,17 @@ namespace ElteRio.LinkedPOS.AppContext
             List<VMDiscountDefinitions> Discounts = Cache.InvoiceDiscountDefinations;
             bool isExit = true;
             List<VMDiscountDefinitions> tmpdiscountDefination = new List<VMDiscountDefinitions>();
-            // The first started rule marked Exclusive is the only one kept; later exclusive rules
-            // are ignored. Its end date and weekdays are checked later, so an expired exclusive
-            // rule still blocks all others.
+            // The first rule marked Exclusive whose date range and weekdays match now is the only
+            // one kept; later exclusive rules are ignored. An expired exclusive rule is passed over.
             for (int i = 0; i < Discounts.Count; i++)
             {
                 tmpDiscountDefinition = Discounts[i];
                 // Rules with an empty priority can never be exclusive; they fall through to the
                 // second pass.
-                if (DateTime.Now.IsStartDateReached(tmpDiscountDefinition.StartedAt) && !string.IsNullOrEmpty(tmpDiscountDefinition.ApplyRulePriority))
+                if (DateTime.Now.IsDateTimeInRange(tmpDiscountDefinition.StartedAt, tmpDiscountDefinition.EndedAt,
+                    tmpDiscountDefinition.SundayOn, tmpDiscountDefinition.MondayOn, tmpDiscountDefinition.TuesdayOn, tmpDiscountDefinition.WednesdayOn,
+                    tmpDiscountDefinition.ThursdayOn, tmpDiscountDefinition.FridayOn, tmpDiscountDefinition.SaturdayOn)
+                    && !string.IsNullOrEmpty(tmpDiscountDefinition.ApplyRulePriority))
                 {
                     // Priority is compared as text, ignoring case, against the enum name.
                     if (string.Compare(tmpDiscountDefinition.ApplyRulePriority, enApplyPriority.Exclusive.ToString(), true)==0)
@@ -46,8 +48,8 @@ namespace ElteRio.LinkedPOS.AppContext
             }
             if (isExit)
             {
-                // Second pass, run only when no exclusive rule started: every started rule is kept
-                // except those marked Ineligible.
+                // Second pass, run only when no exclusive rule is active now: every started rule is
+                // kept except those marked Ineligible.
                 for (int i = 0; i < Discounts.Count; i++)
                 {
                     tmpDiscountDefinition = Discounts[i];
