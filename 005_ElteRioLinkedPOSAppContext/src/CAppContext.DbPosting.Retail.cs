@@ -71,12 +71,16 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         // The item is looked up again from the cache, first among sellable items
                         // and then among products, matching ids case-insensitively. If neither
-                        // holds it, Item stays null and the lines that follow use it without a
-                        // check.
+                        // holds it, the item passed in is kept.
+                        var itemPassed = itemRet.Item;
                         itemRet.Item = Cache.SellableItemsById.FirstOrDefault(itm => string.Compare(itm.Value.ItemIdPK, itemRet.ItemIdFK, true) == 0).Value;
                         if (itemRet.Item == null)
                         {
                             itemRet.Item = Cache.SellableProductsById.FirstOrDefault(prod => string.Compare(prod.Value.ItemIdPK, itemRet.ItemIdFK, true) == 0).Value;
+                        }
+                        if (itemRet.Item == null)
+                        {
+                            itemRet.Item = itemPassed;
                         }
                         if (itemRet.Item?.ItemType == (int)enItemType.PRODUCT)
                         {
@@ -147,6 +151,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                 rc = enReturnCode.ItemStockTempHasChanged; // Item stock has been changed. Please create invoice again.
                                 m_LastErrorMessage = "[" + _itemSold.ItemName + "] " + CLocale.GetTextByName(@"ERR_ITEM_STOCK_CHANGED", @"Item stock has been changed. Please create invoice again.");
+                                return rc;
                             }
                         }
                         // A stock shortfall aborts the whole posting, and the message names the
