@@ -56,11 +56,11 @@ namespace ElteRio.LinkedPOS.AppContext
                         Items newItemRecord = CValueIjector.InjectFrom<Items>(new Items(), vmItem);
                         LSTLanguageText newItemNameRecord = newItemRecord.GetLSTLanguageText(CurrentLanguage.LanguageISO2, 14);
 
-                        // A name counts as a duplicate only when language, text id, source, office
-                        // and the text itself all match. When duplicates are allowed, the existing
-                        // name row is reused and no second row is added.
+                        // A name counts as a duplicate when language, source, office and the text
+                        // itself all match. When duplicates are allowed, the new item still gets
+                        // its own name row.
                         if (m_DbContext.Exists<LSTLanguageText>(newItemNameRecord, enLogicalOperators.And, "LangauageISO",
-                                                                "TextId", "EntrySourceId",
+                                                                "EntrySourceId",
                                                                 "OfficeIdFK", "LangText"))
                         {
                             // If the new item name already exists and duplicates are not allowed,
@@ -72,6 +72,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                 // end.
                                 return enRetCode = enReturnCode.DuplicateItemNameError;
                             }
+
+                            lstDbEntities.Add(newItemNameRecord, enAction.Add);
                         }
                         else
                         {
@@ -178,11 +180,15 @@ namespace ElteRio.LinkedPOS.AppContext
                         vmItem.ModifiedBy = CurrentUser.UserId;
                         vmItem.OfficeIdFK = CurrentUser.CurrentOffice;
 
-                        Items itemRecord = new Items();
+                        Items itemRecord = null;
                         enRetCode = m_DbContext.GetItem(m_RequestContext, vmItem.ItemIdPK, null, ref itemRecord);
 
-                        // GetItem is given a non-null record, so this only triggers if the data
-                        // layer sets it to null when no row is found.
+                        if (enRetCode != enReturnCode.Success)
+                        {
+                            return enRetCode;
+                        }
+
+                        // GetItem leaves the record null when no row is found.
                         if (itemRecord == null)
                         {
                             return enRetCode = enReturnCode.ItemNotFoundError;
