@@ -46,6 +46,8 @@ namespace ElteRio.LinkedPOS.AppContext
                     // the last refresh, for the current language, take part in this item's
                     // calculation.
                     CAppCache.INSTANCE.RefreshItemDiscountDefinationsCacheAfterElapsedTime(m_RequestContext.LanguageISO2);
+                    _ItemSold.AppliedDiscountRuleList.Clear();
+                    _ItemSold.PriceDiscountAmount = 0.0M;
 
                     foreach (VMDiscountDefinitions _DiscountDefinition in Cache.ItemDiscountDefinations)
                     {
@@ -269,6 +271,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // looked up from the cache for a customised item.
                     if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
                     {
+                        _ItemSold.PriceDiscountAmount = 0.0M;
                         foreach (VMDiscountDefinitionSold _DiscountDefinitionSold in _ItemSold.AppliedDiscountRuleList)
                         {
                             var _DiscountDefinition = _DiscountDefinitionSold.DiscountDefinition;
