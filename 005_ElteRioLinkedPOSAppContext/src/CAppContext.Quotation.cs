@@ -333,15 +333,23 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // Quantity must be between 0.0001 and 2147483647.999999, but only for items whose
                 // action is not Delete. A failure returns before anything is written.
-                if (itemQuoted.Item.Action != enAction.Delete && (l_ReturnCode = CValidator.ValidateDecimal(itemQuoted.QuantityQuoted, 0.0001m, 2147483647.999999m)) != enReturnCode.Success)
+                if (itemQuoted.Item?.Action != enAction.Delete && (l_ReturnCode = CValidator.ValidateDecimal(itemQuoted.QuantityQuoted, 0.0001m, 2147483647.999999m)) != enReturnCode.Success)
                 {
                     return l_ReturnCode;
                 }
 
-                // Every line is saved as a new row with a fresh key. This works for updates only
-                // because the existing lines and their discounts and taxes were all queued for
-                // deletion above.
-                itemQuoted.Item.Action = enAction.Add;
+                if (itemQuoted.Item?.Action == enAction.Delete)
+                {
+                    continue;
+                }
+
+                // Every line not marked for deletion is saved as a new row with a fresh key. This
+                // works for updates only because the existing lines and their discounts and taxes
+                // were all queued for deletion above.
+                if (itemQuoted.Item != null)
+                {
+                    itemQuoted.Item.Action = enAction.Add;
+                }
                 itemQuoted.QuotationItemIdPK = Guid.NewGuid().ToString();
                 itemQuoted.QuotationIdFK = _Quotation.QuotationIdPK;
                 itemQuoted.CreatedBy = l_UserId;
