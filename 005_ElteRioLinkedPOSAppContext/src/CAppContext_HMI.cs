@@ -301,9 +301,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                     w_WithTax = CAppHelper.ApplyItemTax(w_ItemId, w_WithTax, w_SaleTax);
                                 }
                             }
-                            // The stored value is net minus taxed price. For example, net 90 taxed
-                            // to 99 stores -9 in Tax.
-                            w_Item["Tax"] = w_Net-w_WithTax;
+                            // The stored value is taxed price minus net. For example, net 90 taxed
+                            // to 99 stores 9 in Tax.
+                            w_Item["Tax"] = w_WithTax-w_Net;
                             // After this, NetSellingPricePerUnit includes tax, so the column means
                             // the discounted and taxed price.
                             w_Item["NetSellingPricePerUnit"] = w_WithTax;
