@@ -189,7 +189,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                 }//Inserting New record
             }
-            else
+            else if (_PropertyReservationBill.Action != enAction.Delete)
             {
                 oList.Insert(CValueIjector.InjectFrom<PropertyReservationBilling>(new PropertyReservationBilling(), _PropertyReservationBill));
 
