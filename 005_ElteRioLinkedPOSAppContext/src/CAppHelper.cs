@@ -75,11 +75,11 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_TaxDef.TaxTypeIdFK == 1)
             {
                 if (_TaxDef.AppliesToIdFK == 0)
-                    _RV = _UnitPrice - _TaxDef.TaxAmountOrPercent;
+                    _RV = _UnitPrice + _TaxDef.TaxAmountOrPercent;
                 else if (_TaxDef.AppliesToIdFK == 2)
                 {
                     if (_TaxDef.ConditionIdFK == 5 && _UnitPrice >= _TaxDef.MaxLimit)
-                        _RV = _UnitPrice - _TaxDef.TaxAmountOrPercent;
+                        _RV = _UnitPrice + _TaxDef.TaxAmountOrPercent;
                 }
                 else if (_TaxDef.AppliesToIdFK == 1)
                 {
@@ -87,25 +87,25 @@ namespace ElteRio.LinkedPOS.AppContext
                     // case.
                     if (_TaxDef.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemPK, true) == 0) == true
                         && _TaxDef.ConditionIdFK == 5 && _UnitPrice >= _TaxDef.MaxLimit)
-                        _RV = _UnitPrice - _TaxDef.TaxAmountOrPercent;
+                        _RV = _UnitPrice + _TaxDef.TaxAmountOrPercent;
                 }
             }
             else if (_TaxDef.TaxTypeIdFK == 0)
             {
                 if (_TaxDef.AppliesToIdFK == 0)
-                    _RV = _UnitPrice - Math.Round((_UnitPrice / 100M) * _TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
+                    _RV = _UnitPrice + Math.Round((_UnitPrice / 100M) * _TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                 else
                 if (_TaxDef.AppliesToIdFK == 2)
                 {
                     if (_TaxDef.ConditionIdFK == 5 && _UnitPrice >= _TaxDef.MaxLimit)
-                        _RV = _UnitPrice - Math.Round((_UnitPrice / 100M) * _TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
+                        _RV = _UnitPrice + Math.Round((_UnitPrice / 100M) * _TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                 }
                 else if (_TaxDef.AppliesToIdFK == 1)
                 {
                     if (_TaxDef.TaxEntities?.Exists(te =>
                                           string.Compare(te.TaxableEntityIdFK, _ItemPK, true) == 0) == true
                         && _TaxDef.ConditionIdFK == 5 && _UnitPrice >= _TaxDef.MaxLimit)
-                        _RV = _UnitPrice - Math.Round((_UnitPrice / 100M) * _TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); ;
+                        _RV = _UnitPrice + Math.Round((_UnitPrice / 100M) * _TaxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); ;
                 }
             }
 
