@@ -125,9 +125,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             return ReturnCode = enReturnCode.ItemsCannotBeEmpty;
                         }
 
-                        // This is overwritten on each pass, so the caller receives the balance of
-                        // the last component in the list, not the smallest one.
-                        _AvailableQuantity = ItemStockBalance;
+                        // The smallest component balance is kept, since it limits how many combos
+                        // can be sold.
+                        _AvailableQuantity = (item == ItemCollection[0]) ? ItemStockBalance : Math.Min(_AvailableQuantity, ItemStockBalance);
                     }
                 }
             }
@@ -231,9 +231,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             return ReturnCode = enReturnCode.ItemsCannotBeEmpty;
                         }
 
-                        // As in the shop check, the last component's storeroom balance is what is
+                        // As in the shop check, the smallest component storeroom balance is what is
                         // reported.
-                        _AvailableQuantity = ItemStockBalance;
+                        _AvailableQuantity = (item == ItemCollection[0]) ? ItemStockBalance : Math.Min(_AvailableQuantity, ItemStockBalance);
                     }
                 }
             }
@@ -284,6 +284,11 @@ namespace ElteRio.LinkedPOS.AppContext
             if (!_DbContext.ItemStockCollection.ContainsKey(_ItemId) && CRuntimeSettings.AllowOverSelling)
             {
                 return ReturnCode = enReturnCode.Success;
+            }
+
+            if (!_DbContext.ItemStockCollection.ContainsKey(_ItemId))
+            {
+                return ReturnCode = CRuntimeSettings.AutoConsumeStockFromStoreRoom ? enReturnCode.ItemStockInsufficient : enReturnCode.NotEnoughQuantityInShop;
             }
 
             if (_DbContext.ItemStockCollection[_ItemId].Count > 0)
