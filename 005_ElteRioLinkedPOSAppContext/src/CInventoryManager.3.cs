@@ -119,10 +119,10 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 foreach (string key in originalQuantity.Keys)
                 {
-                    // Every key starts with the full sold quantity rather than the credited sum
+                    // Every key starts with the full returned quantity rather than the credited sum
                     // gathered above; the sum in originalQuantity is built but not read
                     // afterwards.
-                    stocksBackQuantity[key] = Math.Abs(_ReturnedItem.QuantitySold);
+                    stocksBackQuantity[key] = Math.Abs(_ReturnedItem.QuantityReturned);
                 }
 
                 // We will back to every source like -- refunded goes (Sale Return) and Purchases, Structure changed.
@@ -223,9 +223,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             currItemStock.ItemStockIdPK = Guid.NewGuid().ToString();
                             currItemStock.StockSourceTypeIdFK = StockSourceTypeExchange;
                             currItemStock.StockSourceIdFK = _SaleOrder.SaleOrderIdPK;
-                            currItemStock.StockReceived = retQty;
-                            currItemStock.StockAvailable = retQty;
-                            currItemStock.StockInShop = retQty;
+                            currItemStock.StockReceived = sChange;
+                            currItemStock.StockAvailable = sChange;
+                            currItemStock.StockInShop = sChange;
                             _DbEntities.Insert(currItemStock);
                             // Set the quantity to original place as source reverted and quantity back.
                             stocksBackQuantity[assoItemId] = stocksBackQuantity[assoItemId] - sChange;
@@ -476,7 +476,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         LedgerStockIdPK = Guid.NewGuid().ToString(),
                                         SequenceNumber = Stopwatch.GetTimestamp(),
-                                        ItemIdFK = _ReturnedItem.Item.ItemIdPK,
+                                        ItemIdFK = itemId,
                                         LedgerStockSourceTypeIdFK = LedgerSourceTypeSaleExchange,
                                         LedgerStockSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                         LedgerStockSourceEntityIdFK = _ReturnedItem.SaleOrderItemIdPK,
@@ -520,7 +520,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         LedgerStockIdPK = Guid.NewGuid().ToString(),
                                         SequenceNumber = Stopwatch.GetTimestamp(),
-                                        ItemIdFK = _ReturnedItem.Item.ItemIdPK,
+                                        ItemIdFK = itemId,
                                         LedgerStockSourceTypeIdFK = LedgerSourceTypeSaleExchange,
                                         LedgerStockSourceIdFK = _SaleOrder.SaleOrderIdPK,
                                         LedgerStockSourceEntityIdFK = _ReturnedItem.SaleOrderItemIdPK,
