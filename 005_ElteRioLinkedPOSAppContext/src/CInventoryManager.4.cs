@@ -148,11 +148,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                     // The per-unit and total figures of each ingredient are added
                                     // together, so the line's per-unit cost is the sum over its
                                     // ingredients for one unit of the sold item.
-                                    _SoldItem.AverageCostPerUnit += SaleOrderItemSold.AverageCostPerUnit;
-                                    _SoldItem.AverageCostDiscountPerUnit += SaleOrderItemSold.AverageCostDiscountPerUnit;
-                                    _SoldItem.AverageCostTaxablePerUnit += SaleOrderItemSold.AverageCostTaxablePerUnit;
-                                    _SoldItem.AverageCostTaxPerUnit += SaleOrderItemSold.AverageCostTaxPerUnit;
-                                    _SoldItem.AverageNetCostPerUnit += SaleOrderItemSold.AverageNetCostPerUnit;
+                                    _SoldItem.AverageCostPerUnit += SaleOrderItemSold.AverageCostPerUnit * ItemsComboItem.ItemQuantity;
+                                    _SoldItem.AverageCostDiscountPerUnit += SaleOrderItemSold.AverageCostDiscountPerUnit * ItemsComboItem.ItemQuantity;
+                                    _SoldItem.AverageCostTaxablePerUnit += SaleOrderItemSold.AverageCostTaxablePerUnit * ItemsComboItem.ItemQuantity;
+                                    _SoldItem.AverageCostTaxPerUnit += SaleOrderItemSold.AverageCostTaxPerUnit * ItemsComboItem.ItemQuantity;
+                                    _SoldItem.AverageNetCostPerUnit += SaleOrderItemSold.AverageNetCostPerUnit * ItemsComboItem.ItemQuantity;
                                     _SoldItem.AverageItemTotalCost += SaleOrderItemSold.AverageItemTotalCost;
                                     _SoldItem.AverageItemTotalCostDiscount += SaleOrderItemSold.AverageItemTotalCostDiscount;
                                     _SoldItem.AverageItemTotalCostTaxable += SaleOrderItemSold.AverageItemTotalCostTaxable;
@@ -201,11 +201,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 {
                                                     return enRetCode;
                                                 }
-                                                _SoldItem.AverageCostPerUnit += SaleOrderItemSold.AverageCostPerUnit;
-                                                _SoldItem.AverageCostDiscountPerUnit += SaleOrderItemSold.AverageCostDiscountPerUnit;
-                                                _SoldItem.AverageCostTaxablePerUnit += SaleOrderItemSold.AverageCostTaxablePerUnit;
-                                                _SoldItem.AverageCostTaxPerUnit += SaleOrderItemSold.AverageCostTaxPerUnit;
-                                                _SoldItem.AverageNetCostPerUnit += SaleOrderItemSold.AverageNetCostPerUnit;
+                                                _SoldItem.AverageCostPerUnit += SaleOrderItemSold.AverageCostPerUnit * ItemsComboItem.ItemQuantity * item.ItemQuantity;
+                                                _SoldItem.AverageCostDiscountPerUnit += SaleOrderItemSold.AverageCostDiscountPerUnit * ItemsComboItem.ItemQuantity * item.ItemQuantity;
+                                                _SoldItem.AverageCostTaxablePerUnit += SaleOrderItemSold.AverageCostTaxablePerUnit * ItemsComboItem.ItemQuantity * item.ItemQuantity;
+                                                _SoldItem.AverageCostTaxPerUnit += SaleOrderItemSold.AverageCostTaxPerUnit * ItemsComboItem.ItemQuantity * item.ItemQuantity;
+                                                _SoldItem.AverageNetCostPerUnit += SaleOrderItemSold.AverageNetCostPerUnit * ItemsComboItem.ItemQuantity * item.ItemQuantity;
                                                 _SoldItem.AverageItemTotalCost += SaleOrderItemSold.AverageItemTotalCost;
                                                 _SoldItem.AverageItemTotalCostDiscount += SaleOrderItemSold.AverageItemTotalCostDiscount;
                                                 _SoldItem.AverageItemTotalCostTaxable += SaleOrderItemSold.AverageItemTotalCostTaxable;
