@@ -129,11 +129,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                 SoldItem, Item, qty, enLedgerGeneralSourceType.SaleOrder, CLocale.GetTextByName(@"SALE_ORDER", @"Sale Order"), Serialized, _DbEntities);
                             if (rc != enReturnCode.Success) return rc;
 
-                            _SoldItem.AverageCostPerUnit += SoldItem.AverageCostPerUnit;
-                            _SoldItem.AverageCostDiscountPerUnit += SoldItem.AverageCostDiscountPerUnit;
-                            _SoldItem.AverageCostTaxablePerUnit += SoldItem.AverageCostTaxablePerUnit;
-                            _SoldItem.AverageCostTaxPerUnit += SoldItem.AverageCostTaxPerUnit;
-                            _SoldItem.AverageNetCostPerUnit += SoldItem.AverageNetCostPerUnit;
+                            _SoldItem.AverageCostPerUnit += SoldItem.AverageCostPerUnit * V.ItemQuantity;
+                            _SoldItem.AverageCostDiscountPerUnit += SoldItem.AverageCostDiscountPerUnit * V.ItemQuantity;
+                            _SoldItem.AverageCostTaxablePerUnit += SoldItem.AverageCostTaxablePerUnit * V.ItemQuantity;
+                            _SoldItem.AverageCostTaxPerUnit += SoldItem.AverageCostTaxPerUnit * V.ItemQuantity;
+                            _SoldItem.AverageNetCostPerUnit += SoldItem.AverageNetCostPerUnit * V.ItemQuantity;
 
                             _SoldItem.AverageItemTotalCost += SoldItem.AverageItemTotalCost;
                             _SoldItem.AverageItemTotalCostDiscount += SoldItem.AverageItemTotalCostDiscount;
@@ -145,9 +145,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             List<VMItemsCombo> productItems = null;
                             rc = GetProductItems(Item.ItemIdPK, ref productItems);
-                            // A nested bundle with no components adds no entries and no costs. Its
-                            // components are recorded directly, with no further breakdown,
-                            // whatever their type apart from Service.
+                            if (rc != enReturnCode.Success) return rc;
+                            // A nested bundle's components are recorded directly, with no further
+                            // breakdown, whatever their type apart from Service.
                             if (productItems?.Count > 0)
                             {
                                 VMItem fItem = null;
@@ -175,11 +175,11 @@ namespace ElteRio.LinkedPOS.AppContext
                                         SoldItem, fItem, qty1, enLedgerGeneralSourceType.SaleOrder, CLocale.GetTextByName(@"SALE_ORDER", @"Sale Order"), Serialized, _DbEntities);
                                     if (rc != enReturnCode.Success) return rc;
 
-                                    _SoldItem.AverageCostPerUnit += SoldItem.AverageCostPerUnit;
-                                    _SoldItem.AverageCostDiscountPerUnit += SoldItem.AverageCostDiscountPerUnit;
-                                    _SoldItem.AverageCostTaxablePerUnit += SoldItem.AverageCostTaxablePerUnit;
-                                    _SoldItem.AverageCostTaxPerUnit += SoldItem.AverageCostTaxPerUnit;
-                                    _SoldItem.AverageNetCostPerUnit += SoldItem.AverageNetCostPerUnit;
+                                    _SoldItem.AverageCostPerUnit += SoldItem.AverageCostPerUnit * V.ItemQuantity * prod.ItemQuantity;
+                                    _SoldItem.AverageCostDiscountPerUnit += SoldItem.AverageCostDiscountPerUnit * V.ItemQuantity * prod.ItemQuantity;
+                                    _SoldItem.AverageCostTaxablePerUnit += SoldItem.AverageCostTaxablePerUnit * V.ItemQuantity * prod.ItemQuantity;
+                                    _SoldItem.AverageCostTaxPerUnit += SoldItem.AverageCostTaxPerUnit * V.ItemQuantity * prod.ItemQuantity;
+                                    _SoldItem.AverageNetCostPerUnit += SoldItem.AverageNetCostPerUnit * V.ItemQuantity * prod.ItemQuantity;
 
                                     _SoldItem.AverageItemTotalCost += SoldItem.AverageItemTotalCost;
                                     _SoldItem.AverageItemTotalCostDiscount += SoldItem.AverageItemTotalCostDiscount;

@@ -166,8 +166,12 @@ namespace ElteRio.LinkedPOS.AppContext
                                     // further.
                                     List<VMItemsCombo> ItemsIncluded1 = null;
                                     enRetCode = GetProductItems(RetrievedItem.ItemIdPK, ref ItemsIncluded1);
-                                    // The return code of this lookup is not checked. An empty or
-                                    // null list adds nothing for this ingredient.
+                                    // A failed lookup, an empty list included, stops the posting
+                                    // with its code, as the sold item's own lookup does.
+                                    if (enRetCode != enReturnCode.Success)
+                                    {
+                                        return enRetCode;
+                                    }
                                     if (ItemsIncluded1?.Count > 0)
                                     {
                                         foreach (VMItemsCombo item in ItemsIncluded1)

@@ -81,11 +81,11 @@ namespace ElteRio.LinkedPOS.AppContext {
 					_SaleOrderItemSold = new VMSaleOrderItemSold{ SaleOrderItemIdPK = _SoldItemModifier .RestuOrderItemModifierIdPK} ;  
 					_ret = CreateSaleOrderItemEntries( _dbc ,  _RestuOrder .RestuOrderIdPK ,  _RestuOrder .CreatedDate ,  _SaleOrderItemSold ,  _ProductItem ,  _QtyToSale ,  enLedgerGeneralSourceType .Food ,  CLocale .GetTextByName( "FOOD_ORDER" ,  "Food Order" ) ,  _LedgerStockList ,  _DbEntities);
 					if(_ret != enReturnCode.Nill){ return _ret; } 
-					_SoldItemModifier . AverageCostPerUnit  += _SaleOrderItemSold . AverageCostPerUnit; 
-					_SoldItemModifier . AverageCostDiscountPerUnit  += _SaleOrderItemSold . AverageCostDiscountPerUnit; 
-					_SoldItemModifier . AverageCostTaxablePerUnit  += _SaleOrderItemSold . AverageCostTaxablePerUnit; 
-					_SoldItemModifier . AverageCostTaxPerUnit  += _SaleOrderItemSold . AverageCostTaxPerUnit; 
-					_SoldItemModifier . AverageNetCostPerUnit  += _SaleOrderItemSold . AverageNetCostPerUnit; 
+					_SoldItemModifier . AverageCostPerUnit  += _SaleOrderItemSold . AverageCostPerUnit * _Combo.ItemQuantity; 
+					_SoldItemModifier . AverageCostDiscountPerUnit  += _SaleOrderItemSold . AverageCostDiscountPerUnit * _Combo.ItemQuantity; 
+					_SoldItemModifier . AverageCostTaxablePerUnit  += _SaleOrderItemSold . AverageCostTaxablePerUnit * _Combo.ItemQuantity; 
+					_SoldItemModifier . AverageCostTaxPerUnit  += _SaleOrderItemSold . AverageCostTaxPerUnit * _Combo.ItemQuantity; 
+					_SoldItemModifier . AverageNetCostPerUnit  += _SaleOrderItemSold . AverageNetCostPerUnit * _Combo.ItemQuantity; 
 					 _SoldItemModifier . AverageItemTotalCost  += _SaleOrderItemSold . AverageItemTotalCost; 
 					 _SoldItemModifier . AverageItemTotalCostDiscount  += _SaleOrderItemSold . AverageItemTotalCostDiscount; 
 					 _SoldItemModifier . AverageItemTotalCostTaxable  += _SaleOrderItemSold . AverageItemTotalCostTaxable; 
@@ -95,8 +95,9 @@ namespace ElteRio.LinkedPOS.AppContext {
 					{ 
 					List<VMItemsCombo> _ItemsComboList_1=null;
 					_ret = GetProductItems(_ProductItem.ItemIdPK , ref  _ItemsComboList_1); 
-					// If the nested list is null or empty, this part books nothing and adds
-					// nothing to the sums.
+					if(_ret != enReturnCode.Nill){ return _ret; }
+					// A failed lookup, an empty nested list included, stops the booking with its
+					// code, as the combo's own lookup does.
 					if(_ItemsComboList_1?.Count>0)
 					{ 	VMItem _ProductItem_2 = null;
 						foreach(var _Combo_1 in _ItemsComboList_1)
@@ -110,11 +111,11 @@ namespace ElteRio.LinkedPOS.AppContext {
 					_SaleOrderItemSold = new VMSaleOrderItemSold{ SaleOrderItemIdPK = _SoldItemModifier .RestuOrderItemModifierIdPK} ;  
 					_ret = CreateSaleOrderItemEntries( _dbc ,  _RestuOrder .RestuOrderIdPK ,  _RestuOrder .CreatedDate ,  _SaleOrderItemSold ,  _ProductItem_2 ,  _QtyToSale_1 ,  enLedgerGeneralSourceType .Food ,  CLocale .GetTextByName( "FOOD_ORDER" ,  "Food Order" ) ,  _LedgerStockList ,  _DbEntities);
 					if(_ret != enReturnCode.Nill){ return _ret; } 
-					_SoldItemModifier . AverageCostPerUnit  += _SaleOrderItemSold . AverageCostPerUnit; 
-					_SoldItemModifier . AverageCostDiscountPerUnit  += _SaleOrderItemSold . AverageCostDiscountPerUnit; 
-					_SoldItemModifier . AverageCostTaxablePerUnit  += _SaleOrderItemSold . AverageCostTaxablePerUnit; 
-					_SoldItemModifier . AverageCostTaxPerUnit  += _SaleOrderItemSold . AverageCostTaxPerUnit; 
-					_SoldItemModifier . AverageNetCostPerUnit  += _SaleOrderItemSold . AverageNetCostPerUnit; 
+					_SoldItemModifier . AverageCostPerUnit  += _SaleOrderItemSold . AverageCostPerUnit * _Combo.ItemQuantity * _Combo_1.ItemQuantity; 
+					_SoldItemModifier . AverageCostDiscountPerUnit  += _SaleOrderItemSold . AverageCostDiscountPerUnit * _Combo.ItemQuantity * _Combo_1.ItemQuantity; 
+					_SoldItemModifier . AverageCostTaxablePerUnit  += _SaleOrderItemSold . AverageCostTaxablePerUnit * _Combo.ItemQuantity * _Combo_1.ItemQuantity; 
+					_SoldItemModifier . AverageCostTaxPerUnit  += _SaleOrderItemSold . AverageCostTaxPerUnit * _Combo.ItemQuantity * _Combo_1.ItemQuantity; 
+					_SoldItemModifier . AverageNetCostPerUnit  += _SaleOrderItemSold . AverageNetCostPerUnit * _Combo.ItemQuantity * _Combo_1.ItemQuantity; 
 					 _SoldItemModifier . AverageItemTotalCost  += _SaleOrderItemSold . AverageItemTotalCost; 
 					 _SoldItemModifier . AverageItemTotalCostDiscount  += _SaleOrderItemSold . AverageItemTotalCostDiscount; 
 					 _SoldItemModifier . AverageItemTotalCostTaxable  += _SaleOrderItemSold . AverageItemTotalCostTaxable; 
