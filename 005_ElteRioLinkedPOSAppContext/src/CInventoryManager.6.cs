@@ -48,10 +48,13 @@ namespace ElteRio.LinkedPOS.AppContext
                 itemStockMap.Clear();
             }
 
-            // The entry for this order is replaced on every call. The stock batch cache below
-            // therefore lasts only for this one returned item, and batches loaded for earlier
-            // items of the same order are fetched from the database again.
-            itemStockMap[_RestuOrderReturned.RestuOrderIdPK] = new Dictionary<string, ItemStock>(StringComparer.OrdinalIgnoreCase);
+            // The entry for this order is created only when missing. The stock batch cache below
+            // therefore lasts across the returned items of the same order, and batches loaded for
+            // earlier items are reused rather than fetched from the database again.
+            if (!itemStockMap.ContainsKey(_RestuOrderReturned.RestuOrderIdPK))
+            {
+                itemStockMap[_RestuOrderReturned.RestuOrderIdPK] = new Dictionary<string, ItemStock>(StringComparer.OrdinalIgnoreCase);
+            }
 
             LedgerStock _LedgerStock = null;
 

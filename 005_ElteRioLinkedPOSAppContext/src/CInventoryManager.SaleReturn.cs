@@ -67,7 +67,11 @@ namespace ElteRio.LinkedPOS.AppContext
                     remaining[key] = (remaining.ContainsKey(key) ? remaining[key] : 0.0M) + (decimal)entry.Credit / _ReturnedItem.QuantitySold * _ReturnedItem.QuantityReturned;
                 }
 
+                // Batches already queued by earlier lines of this return are reused, so two lines
+                // drawn from one batch add up in it instead of the later one overwriting the first.
                 Dictionary<string, ItemStock> batches = new Dictionary<string, ItemStock>(StringComparer.OrdinalIgnoreCase);
+                foreach (var queued in _DbEntities)
+                    if (queued.Key is ItemStock stock) batches[stock.ItemStockIdPK] = stock;
                 foreach (LedgerStock entry in saleEntries)
                 {
                     string key = entry.ItemIdFK + entry.ComposedItemIdFK;
