@@ -314,7 +314,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         c_enOperationResult = CheckItemStock(CombItem.ItemIdPK, enItemType.NormalItem, _Level + 1, (_Quantity * item.ItemQuantity), ItNormalDetail);
 
 
-                        if (c_enOperationResult != enReturnCode.Success)
+                        if (c_enOperationResult != enReturnCode.Success && c_enOperationResult != enReturnCode.Inv_ItemStock_RestockRequired)
                         {
                             if (ItNormalDetail?.Count > 0)
                             {
