@@ -310,7 +310,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             CostTaxablePerUnit = LedgerStockRecord.CostTaxablePerUnit,
                             CostTaxPerUnit = LedgerStockRecord.CostTaxPerUnit,
                             NetCostPerUnit = LedgerStockRecord.NetCostPerUnit,
-                            ItemStockIdFK = ExistingItemStockRecord.ItemStockIdPK,
+                            ItemStockIdFK = ExistingItemStockRecord?.ItemStockIdPK ?? LedgerStockRecord.ItemStockIdFK,
                             CreatedDate = _PurchaseReturn.CreatedOnDateTime,
                             CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId,
                             OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice,
@@ -388,6 +388,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         ItemStockList = ItemStockList.OrderBy(itm => itm.CreatedDate).ToList();
                         for (int i = 0; i < ItemStockList.Count; i++)
                         {
+                            if (ReturnedQuantity <= decimal.Zero)
+                                break;
                             ItemStock ItemStockRecord = ItemStockList[i];
                             // Empty or negative batches are skipped. They cannot supply returned
                             // units.
