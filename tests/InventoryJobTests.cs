@@ -184,5 +184,68 @@ namespace Tests
             Assert.Equal(enReturnCode.MINIMUM_VALUE_REQUIRED, pos.SaveUpdateItem(new VMItem { Action = enAction.Add, ItemName = "", StatusIdFK = 1 }));
             Assert.Equal(enReturnCode.Supplier_acc_name_required, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = "SUP2", Phone = "555" }, pos.CurrentUser.Offices));
         }
+
+        [Fact]
+        public void AnItemAddedToAnAuditAndLeftUncountedIsWrittenOffOnApproval()
+        {
+            ILinkedPOS pos = App.Value;
+            // 7 soaps in stock; ItemStockAuditDialog adds the item to a new audit and nobody counts it.
+            VMItem soap = SalesJobTests.StockedItem(pos, "Soap", 1, 7);
+            var audit = new VMItemsStockAudit { Action = enAction.Add, ItemStockAuditPK = Guid.NewGuid().ToString(), AuditReferenceNumber = "AUD-002", OfficeIdFK = pos.CurrentUser.CurrentOffice };
+            Assert.Equal(enReturnCode.Success, pos.CreateItemsStockAudit(audit, new List<VMItem>()));
+            var details = new List<VMItemsStockAuditDetails>();
+            Assert.Equal(enReturnCode.Success, pos.AddItemToItemsStockAudit(audit.ItemStockAuditPK, soap.ItemIdPK, ref details));
+            foreach (var status in new[] { enItemStockAuditStatus.Pending, enItemStockAuditStatus.Completed })
+            {
+                audit.ItemsStockAuditStatusIdFK = (int)status; audit.Action = enAction.Update;
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemStockAudit(audit));
+            }
+            audit.ItemsStockAuditStatusIdFK = (int)enItemStockAuditStatus.Approved;
+            Assert.Equal(enReturnCode.Success, pos.ApproveItemStockAudit(audit));
+
+            // Counted 0 of 7: the 7 are short and written off, not bought again. The Inventory
+            // screen's sum is empty once no batch holds stock.
+            Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());
+            DataTable stock = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref stock, null, false));
+            object left = stock.Select("ItemName = 'Soap'")[0]["StockAvailable"];
+            Assert.Equal(0m, left == DBNull.Value ? 0m : Convert.ToDecimal(left));
+        }
+
+        [Fact]
+        public void ASaleOfTwoLinesFromOneBatchReturnedWholePutsAllItsStockBack()
+        {
+            ILinkedPOS pos = App.Value;
+            // 10 mops in one batch; one sale of two mop lines, 2 and 3, paid in cash.
+            VMItem mop = SalesJobTests.StockedItem(pos, "Mop", 4, 10);
+            var order = new VMSaleOrder();
+            foreach (decimal quantity in new[] { 2m, 3m })
+                order.SoldItems.Add(new VMSaleOrderItemSold { Item = mop, ItemIdFK = mop.ItemIdPK, ItemName = mop.ItemName, EditedPricePerUnit = 4, QuantitySold = quantity });
+            Assert.Equal(enReturnCode.Success, pos.FinalizeSaleOrder(order));
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, order.GrandTotal));
+            Assert.Equal(5m, SalesJobTests.Stock(pos, mop));
+
+            // SaleOrderReturnDialog.Complete: both lines given back whole, refunded in cash.
+            var ret = CValueIjector.InjectFrom<VMSaleOrdersReturned>(new VMSaleOrdersReturned(), order);
+            ret.SaleOrderIdPK = Guid.NewGuid().ToString();
+            ret.SaleOrderIdFK = order.SaleOrderIdPK;
+            ret.ReturnedItems = new List<VMSaleOrdersReturnedItems>();
+            ret.PaymentInfoList = new List<VMPaymentInfo> { new VMPaymentInfo { PaidToOrReceiptFromId = order.AccountIdFK, DueAmount = order.GrandTotal, SettledAmount = order.GrandTotal, PaymentMode = (int)enPaymentMode.Cash } };
+            ret.OfficeIdFK = pos.CurrentUser.CurrentOffice;
+            ret.SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk;
+            ret.CreatedDate = DateTime.Now;
+            foreach (VMSaleOrderItemSold sold in order.SoldItems)
+            {
+                var line = CValueIjector.InjectFrom<VMSaleOrdersReturnedItems>(new VMSaleOrdersReturnedItems(), sold);
+                line.SaleOrderItemIdFK = sold.SaleOrderItemIdPK;
+                line.SaleOrderItemIdPK = Guid.NewGuid().ToString();
+                line.SaleOrderIdFK = ret.SaleOrderIdPK;
+                line.QuantityReturned = sold.QuantitySold;
+                ret.ReturnedItems.Add(line);
+            }
+            Assert.Equal(enReturnCode.Success, pos.PostRetailSaleOrderReturn(ret));
+
+            Assert.Equal(10m, SalesJobTests.Stock(pos, mop));
+        }
     }
 }
