@@ -76,5 +76,47 @@ namespace Tests
                 Assert.Equal(SQLiteErrorCode.CantOpen, ex.ResultCode);
             }
         }
+
+        [Fact]
+        public void FindByKeyAndListAllEachGetTheirOwnSelect()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dbclient-" + Guid.NewGuid().ToString("N") + ".db");
+            try
+            {
+                using (CDbClient db = new CDbClient(SQLiteFile(path)))
+                {
+                    Assert.True(new CDbSchemaManager((DbConnection)db.Connection, CDbSchemaManager.DBMSTYPE_SQLITE).CreateOrUpdateDbSchema(new[] { typeof(DbTestItem) }), CDbSchemaManager.LastError);
+                    for (int id = 1; id <= 3; id++)
+                        db.SaveUpdate(new DbTestItem { ItemId = id, Name = "Item" + id, Price = id }, enDbObjectState.Insert);
+
+                    Assert.Equal("Item2", Assert.Single(db.Find(new DbTestItem { ItemId = 2 })).Name);
+                    Assert.Equal(3, db.QueryListEx<DbTestItem>().Count);
+                    Assert.Single(db.Find(new DbTestItem { ItemId = 2 }));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void InsertRowCopiesABooleanColumn()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dbclient-" + Guid.NewGuid().ToString("N") + ".db");
+            try
+            {
+                using (CDbClient db = new CDbClient(SQLiteFile(path)))
+                {
+                    db.Query<int>("CREATE TABLE Flags(Id int, Active bit)");
+                    Assert.True(db.InsertRow("INSERT INTO Flags(Id,Active) VALUES(@Id,@Active)", new Dictionary<string, object> { { "Id", 1 }, { "Active", true } }));
+                    Assert.Equal(1, db.Query<int>("SELECT COUNT(*) FROM Flags WHERE Active = 1"));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
