@@ -172,5 +172,30 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetDiscountCouponsIssuedList(pos.CurrentUser.Offices, ref issued, null, 1, 100, false, ref pages));
             Assert.Equal(new[] { 10m }, issued.Where(c => c.SaleOrderIdFK == sale.SaleOrderIdPK).Select(c => c.DiscountCouponAmount));
         }
+
+        // InvoiceDiscountRuleEditor's save of 5.00 off every sale, then 10.00 of loyalty points
+        // redeemed at the pay dialog (the fixed loyalty rule it puts on the order): the till takes
+        // each off once, so a 50.00 sale comes to 35.00.
+        [Fact]
+        public void ASaleWithAnInvoiceDiscountAndRedeemedLoyaltyPointsTakesEachOffOnce()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateInvoiceDiscountDefinition(new VMDiscountDefinitions { Action = enAction.Add, DiscountDefinitionName = "Five off",
+                DiscountTypeIdFK = (int)enDiscountType.FIXED, DiscountAmountOrPercent = 5, AppliesToIdFK = (int)enAppliesTo.ALL, StatusIdFK = 1, StartedAt = DateTime.Today, EndedAt = CTypeHelper.ToEndOfDay(DateTime.Today.AddDays(30)).Value,
+                OfficeIdFK = pos.CurrentUser.CurrentOffice, AutoApplyRetailOrders = 1, AutoApplyRestuTakeAwayOrders = 1, AutoApplyRestuDineInOrders = 1, AutoApplyRestuDeliveryOrders = 1 }, pos.CurrentUser.Offices));
+            try
+            {
+                var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+                Scan(grid, StockedItem(pos, "Vase", 50, 2), 1);
+                grid.SaleOrder.AppliedLoyaltyDiscountRuleList = new List<VMDiscountDefinitionSold> { new VMDiscountDefinitionSold(new VMDiscountDefinitions {
+                    DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.ALL, DiscountAmountOrPercent = 10 }) };
+                grid.FinalizeSaleOrder();
+                Assert.Equal(35m, grid.SaleOrder.GrandTotal);
+            }
+            finally
+            {
+                pos.Cache.InvoiceDiscountDefinations.Clear();
+            }
+        }
     }
 }
