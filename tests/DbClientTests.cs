@@ -118,5 +118,39 @@ namespace Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void SQLiteClientSavesDecimalsUnderACommaCulture()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dbclient-" + Guid.NewGuid().ToString("N") + ".db");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (CTransactionalDbClient db = new CTransactionalDbClient(SQLiteFile(path)))
+                {
+                    Assert.True(new CDbSchemaManager((DbConnection)db.Connection, CDbSchemaManager.DBMSTYPE_SQLITE).CreateOrUpdateDbSchema(new[] { typeof(DbTestItem) }), CDbSchemaManager.LastError);
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    db.Entry(new DbTestItem { ItemId = 1, Name = "Tea", Price = 2.5m }, enDbObjectState.Insert);
+                    db.SaveChanges();
+                    Assert.Equal(2.5m, db.QueryListEx<DbTestItem>()[0].Price);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void InMemoryClientKeepsSavedRows()
+        {
+            using (CMemTransactionalDbClient db = new CMemTransactionalDbClient())
+            {
+                db.Entry(new DbTestItem { ItemId = 1, Name = "Tea", Price = 2.5m }, enDbObjectState.Insert);
+                db.SaveChanges(new Dictionary<string, string> { { "DbTestItem", "CREATE TABLE DbTestItem(ItemId int PRIMARY KEY, Name nvarchar(50), Price decimal(18,2))" } });
+                Assert.Equal("Tea", db.QueryListEx<DbTestItem>()[0].Name);
+            }
+        }
     }
 }
