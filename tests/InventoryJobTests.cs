@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -246,6 +247,50 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.PostRetailSaleOrderReturn(ret));
 
             Assert.Equal(10m, SalesJobTests.Stock(pos, mop));
+        }
+
+        [Fact]
+        public void AVariantNameTakenByAnotherItemIsRefusedAndAnItemKeepsItsNameWhenEdited()
+        {
+            ILinkedPOS pos = App.Value;
+            // ItemEditorWithVariantsEx's save: a new variant, then another new one under the same name.
+            var shirt = new VMItem { Action = enAction.New, ItemName = "Shirt Red M", ItemCode = "SRM1", SellingPricePerUnit = 9 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemVariants(new List<VMItem> { shirt }));
+            Assert.Equal(enReturnCode.DuplicateItemNameError, pos.SaveUpdateItemVariants(new List<VMItem> { new VMItem { Action = enAction.New, ItemName = "Shirt Red M", ItemCode = "SRM2" } }));
+            // The same row saved again as Modified keeps its name; a row whose item is gone is refused.
+            shirt.Action = enAction.Modified;
+            shirt.SellingPricePerUnit = 10;
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemVariants(new List<VMItem> { shirt }));
+            Assert.Equal(enReturnCode.ItemNotFoundError, pos.SaveUpdateItemVariants(new List<VMItem> { new VMItem { Action = enAction.Modified, ItemIdPK = Guid.NewGuid().ToString(), ItemName = "Shirt Blue M", ItemCode = "SBM1" } }));
+        }
+
+        [Fact]
+        public void AnItemDiscountAddedForTwoOfficesIsSavedForEach()
+        {
+            ILinkedPOS pos = App.Value;
+            var offices = new List<int> { pos.CurrentUser.CurrentOffice, pos.CurrentUser.CurrentOffice + 1 };
+            var discount = new VMDiscountDefinitions { Action = enAction.Add, DiscountDefinitionName = "Two shops", DiscountTypeIdFK = pos.Cache.DiscountTypes.First(t => t.Txt == "Percent").Val,
+                DiscountAmountOrPercent = 5, AppliesToIdFK = pos.Cache.AppliesToItems.First(a => a.Txt == "All").Val, StatusIdFK = 1, StartedAt = DateTime.Today, EndedAt = DateTime.Today.AddDays(30) };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemDiscountDefinition(discount, offices));
+            var discounts = new List<VMDiscountDefinitions>();
+            DataTable rules = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItemDiscountDefinitionList(offices, ref discounts, null, ref rules, false));
+            Assert.Equal(2, discounts.Count(d => d.DiscountDefinitionName == "Two shops"));
+        }
+
+        [Fact]
+        public void AnItemImportedAgainWithItsSupplierIsUpdated()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = "SUP9", AccountName = "Paper Co", Phone = "555", AccountStatusIdFK = 1 }, pos.CurrentUser.Offices));
+            // ImportItemsFromCSVFileDialog: the same row imported twice, the second time with a new price.
+            VMItem imported = null;
+            foreach (string price in new[] { "3", "4" })
+                Assert.Equal(enReturnCode.Success, pos.ImportItem(new CImportItemViewModel { ItemCode = "NB1", ItemName = "Notebook", ItemPurchasePrice = "2", ItemPurchaseDiscountPercent = "0",
+                    ItemPurchaseTaxPercent = "0", ItemPurchaseQuantitySize = "1", ItemSellingPrice = price, SupplierAccountNumber = "SUP9" }, ref imported));
+            VMItem notebook = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItem(imported.ItemIdPK, ref notebook));
+            Assert.Equal(4m, notebook.SellingPricePerUnit);
         }
     }
 }
