@@ -292,5 +292,15 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetItem(imported.ItemIdPK, ref notebook));
             Assert.Equal(4m, notebook.SellingPricePerUnit);
         }
+
+        [Fact]
+        public void ASubCategoryIsSwitchedOffUnderItsOwnName()
+        {
+            ILinkedPOS pos = App.Value;
+            // Lists > Item sub-categories: Add, then Edit with the name left as it is and the status changed.
+            var pens = new VMItemSubCategories { Action = enAction.Add, SubCategoryName = "Gel pens", StatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemSubCategory(pens));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemSubCategory(new VMItemSubCategories { Action = enAction.Update, SubCategoryIdPK = pens.SubCategoryIdPK, SubCategoryName = "Gel pens", StatusIdFK = 2 }));
+        }
     }
 }
