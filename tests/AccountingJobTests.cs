@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -164,6 +165,50 @@ namespace Tests
             VMSettings saved = null;
             pos.GetSettings("EnableLaybySales", ref saved);
             Assert.Equal("True", saved.SettingValue);
+        }
+
+        [Fact]
+        public void OrdersSettledWithACouponLeaveNothingOwingOnTheCustomersAccount()
+        {
+            ILinkedPOS pos = App.Value;
+            string customer = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, dayId = DateTime.Today.ToString("yyyyMMdd") + "000100010006";
+            CRuntimeSettings.StartEndOfDayId = dayId; // as the start of day dialog leaves the running day
+            Func<string, decimal> owing = id => Ledger(pos, customer, dayId).Where(e => e.LedgerGeneralSourceSourceIdFK == id).Sum(e => e.Debit - e.Credit);
+
+            // A take-away order paid in full with a coupon, as the restaurant payment dialog posts it.
+            var order = new VMRestuOrder { RestuOrderIdPK = Guid.NewGuid().ToString(), Action = enAction.Add, OrderSourceTypeIdFK = (int)enRestuOrderSourceType.TAKE_AWAY, AccountIdFK = customer,
+                OrderSubTotal = 15, GrandTotal = 15, PaidSettled = 15, PaymentModeIdFK = (int)enPaymentMode.Coupon, StartEndOfDayId = dayId };
+            order.PaymentInfoList.Add(new VMPaymentInfo { PaymentMode = (int)enPaymentMode.Coupon, SettledAmount = 15, ReceivedAmount = 15, InstrumentNumber = "C-15", PaidToOrReceiptFromId = customer });
+            Assert.Equal(enReturnCode.Success, pos.PostRestuOrder(order));
+            Assert.Equal(0m, owing(order.RestuOrderIdPK));
+
+            // A sale at the till paid the same way.
+            var grid = new ElteRio.LinkedPOS.SaleOrderGrid { SaleOrder = new ElteRio.LinkedPOS.VMSaleOrderEx() };
+            SalesJobTests.Scan(grid, SalesJobTests.StockedItem(pos, "Mug", 8, 3), 1);
+            grid.FinalizeSaleOrder();
+            ElteRio.LinkedPOS.VMSaleOrderEx sale = grid.SaleOrder;
+            sale.AccountIdFK = customer;
+            sale.PaidSettled = sale.TotalOfRcvdInstruments = sale.GrandTotal;
+            sale.PaymentInfoList.Add(new VMPaymentInfo { PaidToOrReceiptFromId = customer, DueAmount = sale.GrandTotal, PaymentMode = (int)enPaymentMode.Coupon, SettledAmount = sale.GrandTotal, ReceivedAmount = sale.GrandTotal, InstrumentNumber = "C-8" });
+            sale.PaymentModeIdFK = (int)enPaymentMode.Coupon;
+            Assert.Equal(enReturnCode.Success, pos.PostRetailSaleOrder(sale, null));
+            Assert.Equal(0m, owing(sale.SaleOrderIdPK));
+        }
+
+        [Fact]
+        public void CashSentToHeadOfficeIsFoundByItsId()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SendCashToHeadOffice(new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 60, Comments = "Float back", StartEndOfDayId = "" }, null));
+            var sent = new List<VMHeadOfficeTransactions>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetCashSentToHeadOfficeTransactions(pos.CurrentUser.Offices, ref sent, null, 1, 1000, ref pages));
+            string id = sent.Single(t => t.CreatedByComments == "Float back").HeadOfficeTransactionIdPK;
+
+            var found = new VMHeadOfficeTransactions();
+            Assert.Equal(enReturnCode.OK, pos.GetHeadOfficeTransaction(id, found));
+            Assert.Equal(id, found.HeadOfficeTransactionIdPK);
+            Assert.Equal(60m, found.TransactionAmount);
         }
     }
 }

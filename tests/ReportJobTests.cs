@@ -113,5 +113,25 @@ namespace Tests
             }
             Assert.Equal(450m, Assert.Single(days.Rows.Cast<DataRow>())["NetItemTotal"]);
         }
+
+        [Fact]
+        public void TheItemsStockReportShowsTheTaxAddedToThePrice()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            SalesJobTests.StockedItem(pos, "Tea", 90, 5);
+            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = 0, AppliesToIdFK = 0, TaxAmountOrPercent = 10, EndedAt = DateTime.MaxValue }); // 10% on every item
+            try
+            {
+                DataTable stock = null;
+                Assert.Equal(enReturnCode.Success, pos.GetItemsStockReportData(pos.CurrentUser.Offices, null, ref stock));
+                DataRow tea = stock.Select("ItemName = 'Tea'")[0];
+                Assert.Equal(9m, Convert.ToDecimal(tea["Tax"]));
+                Assert.Equal(99m, Convert.ToDecimal(tea["NetSellingPricePerUnit"]));
+            }
+            finally
+            {
+                pos.Cache.ItemSaleTaxDefinations.Clear();
+            }
+        }
     }
 }
