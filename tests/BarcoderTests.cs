@@ -95,5 +95,44 @@ namespace Tests
             using (Image img = LabelPaintHelper.GetLabelImage(back.Label))
                 Assert.NotNull(img);
         }
+
+        [Fact]
+        public void LabelSavedWithPointOpensOnCommaDecimalMachine()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                LabelDefinition def = new LabelDefinition();
+                def.Label.SizeF = new SizeF(2.5f, 1.25f);
+                def.Label.LabelObjectList.Add(new TextObject() { Font = new Font(FontFamily.GenericSansSerif, 10.5f) });
+                XElement x = new XElement("LabelDefinition");
+                def.Save(x);
+
+                LabelDefinition back = new LabelDefinition();
+                back.Open(XElement.Parse(x.ToString()));
+                Assert.Equal(new SizeF(2.5f, 1.25f), back.Label.SizeF);
+                Assert.Equal(10.5f, ((TextObject)back.Label.LabelObjectList[0]).Font.Size);
+                Assert.Equal(0.15f, back.MarginLeft);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void LoadedLabelLeavesNothingToUndo()
+        {
+            LabelDefinition def = new LabelDefinition();
+            def.Label.SizeF = new SizeF(2, 1);
+            def.Label.BackColor = Color.Yellow;
+            using (var canvas = new ElteRio.Barcoder.BarcodeDesigner.LabelDrawingCanvasControl())
+            {
+                canvas.SetLabel(def);
+                Assert.Equal(2f, canvas.LabelWidth);
+                Assert.Null(canvas.CanvasActionTracker.Undo());
+            }
+        }
     }
 }
