@@ -197,5 +197,46 @@ namespace Tests
                 pos.Cache.InvoiceDiscountDefinations.Clear();
             }
         }
+
+        // A line whose Item is not loaded (the post's lock step allows one) fails inside the
+        // posting: the till is told so, not that a sale was saved.
+        [Fact]
+        public void ASaleWhoseLineHasNoItemLoadedIsRefusedAndTakesNothing()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem jar = StockedItem(pos, "Jar", 4, 5);
+            var order = new VMSaleOrder();
+            order.SoldItems.Add(new VMSaleOrderItemSold { Item = jar, ItemIdFK = jar.ItemIdPK, ItemName = jar.ItemName, EditedPricePerUnit = 4, QuantitySold = 1 });
+            Assert.Equal(enReturnCode.Success, pos.FinalizeSaleOrder(order));
+            order.SoldItems[0].Item = null;
+            Assert.NotEqual(enReturnCode.Success, Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, 4));
+            Assert.Equal(5m, Stock(pos, jar));
+        }
+
+        // SaleOrderLaybyCreationDialog's save of a lay-by with its first payment, then the lay-by
+        // read back and saved again: the stored payment is not written a second time.
+        [Fact]
+        public void ALaybySavedAgainKeepsItsOnePayment()
+        {
+            ILinkedPOS pos = App.Value;
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            Scan(grid, StockedItem(pos, "Bag", 50, 2), 1);
+            grid.FinalizeSaleOrder();
+            VMSaleOrderEx order = grid.SaleOrder;
+            order.AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK;
+            var layby = new VMSaleOrderOnLayby { Action = enAction.Add, SaleOrderOnLaybyIdPK = order.SaleOrderIdPK, ReferenceNumber = "L1", AccountIdFK = order.AccountIdFK,
+                SaleOrderTotal = 50, LaybyTotal = 50, Paid = 20, Balance = 30, PaymentPeriodTypeIdFK = 3, PaymentPeriod = 1, LaybyStartDate = DateTime.Today, LaybyExpiryDate = DateTime.Today.AddMonths(1),
+                OfficeIdFK = 1, SalesDeskIdFK = 1, CreatedBy = pos.CurrentUser.UserId, CreatedDate = DateTime.Now };
+            layby.Payments.Add(new VMSaleOrderOnLaybyPayments { Action = enAction.Add, SaleOrderOnLaybyPaymentIdPK = Guid.NewGuid().ToString(), StartEndOfDayId = "", Description = "Layby Payment Received",
+                PaymentDate = DateTime.Now, PaymentMode = (int)enPaymentMode.Cash, Amount = 20, OfficeIdFK = 1, SalesDeskIdFK = 1, CreatedBy = pos.CurrentUser.UserId, CreatedDate = DateTime.Now });
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSaleOrderLayby(layby, order));
+
+            VMSaleOrderOnLayby back = null;
+            Assert.Equal(enReturnCode.Success, pos.GetSaleOrderOnLayby(layby.SaleOrderOnLaybyIdPK, ref back));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSaleOrderLayby(back, order));
+            VMSaleOrderOnLayby again = null;
+            Assert.Equal(enReturnCode.Success, pos.GetSaleOrderOnLayby(layby.SaleOrderOnLaybyIdPK, ref again));
+            Assert.Equal(20m, Assert.Single(again.Payments).Amount);
+        }
     }
 }
