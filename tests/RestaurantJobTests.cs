@@ -147,5 +147,24 @@ namespace Tests
             ElteRio.LinkedPOS.CReportManagerEx.SetRestuDepartmentMap(new Dictionary<int, VMRestuDepartments> { { 1, dept } }, null);
             Assert.True(ElteRio.LinkedPOS.CReportManagerEx.RestuDepartmentPrinterSettings.ContainsKey(dept.RestuDepartmentName));
         }
+
+        // An order kept with an invoice discount rule the cashier chose (RestuOrderDiscountSelectionDialog)
+        // is opened again with that rule, as the table's order is reopened.
+        [Fact]
+        public void AnOrderSavedWithAnInvoiceDiscountRuleOpensAgainWithIt()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateInvoiceDiscountDefinition(new VMDiscountDefinitions { Action = ElteRio.Common.enAction.Add, DiscountDefinitionName = "Staff",
+                DiscountTypeIdFK = pos.Cache.DiscountTypes.First(t => t.Txt == "Percent").Val, DiscountAmountOrPercent = 5, StatusIdFK = 1, StartedAt = DateTime.Today, EndedAt = DateTime.Today.AddDays(30),
+                OfficeIdFK = pos.CurrentUser.CurrentOffice }, pos.CurrentUser.Offices));
+            VMDiscountDefinitions staff = pos.Cache.InvoiceDiscountDefinations.Single(d => d.DiscountDefinitionName == "Staff");
+            var order = new VMRestuOrder { RestuOrderIdPK = Guid.NewGuid().ToString(), OrderSourceTypeIdFK = (int)enRestuOrderSourceType.DINE_IN, CreatedDate = DateTime.Now, GrandTotal = 100, HasCustomizedDiscountRules = 1 };
+            order.AppliedInvoiceDiscountRuleList.Add(new VMDiscountDefinitionSold(staff));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRestuOrder(order));
+
+            VMRestuOrder back = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuOrder(order.RestuOrderIdPK, null, ref back));
+            Assert.Equal(staff.DiscountDefinitionIdPK, Assert.Single(back.AppliedInvoiceDiscountRuleList).DiscountDefinition.DiscountDefinitionIdPK);
+        }
     }
 }
