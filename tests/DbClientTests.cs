@@ -76,5 +76,81 @@ namespace Tests
                 Assert.Equal(SQLiteErrorCode.CantOpen, ex.ResultCode);
             }
         }
+
+        [Fact]
+        public void FindByKeyAndListAllEachGetTheirOwnSelect()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dbclient-" + Guid.NewGuid().ToString("N") + ".db");
+            try
+            {
+                using (CDbClient db = new CDbClient(SQLiteFile(path)))
+                {
+                    Assert.True(new CDbSchemaManager((DbConnection)db.Connection, CDbSchemaManager.DBMSTYPE_SQLITE).CreateOrUpdateDbSchema(new[] { typeof(DbTestItem) }), CDbSchemaManager.LastError);
+                    for (int id = 1; id <= 3; id++)
+                        db.SaveUpdate(new DbTestItem { ItemId = id, Name = "Item" + id, Price = id }, enDbObjectState.Insert);
+
+                    Assert.Equal("Item2", Assert.Single(db.Find(new DbTestItem { ItemId = 2 })).Name);
+                    Assert.Equal(3, db.QueryListEx<DbTestItem>().Count);
+                    Assert.Single(db.Find(new DbTestItem { ItemId = 2 }));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void InsertRowCopiesABooleanColumn()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dbclient-" + Guid.NewGuid().ToString("N") + ".db");
+            try
+            {
+                using (CDbClient db = new CDbClient(SQLiteFile(path)))
+                {
+                    db.Query<int>("CREATE TABLE Flags(Id int, Active bit)");
+                    Assert.True(db.InsertRow("INSERT INTO Flags(Id,Active) VALUES(@Id,@Active)", new Dictionary<string, object> { { "Id", 1 }, { "Active", true } }));
+                    Assert.Equal(1, db.Query<int>("SELECT COUNT(*) FROM Flags WHERE Active = 1"));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void SQLiteClientSavesDecimalsUnderACommaCulture()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dbclient-" + Guid.NewGuid().ToString("N") + ".db");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (CTransactionalDbClient db = new CTransactionalDbClient(SQLiteFile(path)))
+                {
+                    Assert.True(new CDbSchemaManager((DbConnection)db.Connection, CDbSchemaManager.DBMSTYPE_SQLITE).CreateOrUpdateDbSchema(new[] { typeof(DbTestItem) }), CDbSchemaManager.LastError);
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    db.Entry(new DbTestItem { ItemId = 1, Name = "Tea", Price = 2.5m }, enDbObjectState.Insert);
+                    db.SaveChanges();
+                    Assert.Equal(2.5m, db.QueryListEx<DbTestItem>()[0].Price);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void InMemoryClientKeepsSavedRows()
+        {
+            using (CMemTransactionalDbClient db = new CMemTransactionalDbClient())
+            {
+                db.Entry(new DbTestItem { ItemId = 1, Name = "Tea", Price = 2.5m }, enDbObjectState.Insert);
+                db.SaveChanges(new Dictionary<string, string> { { "DbTestItem", "CREATE TABLE DbTestItem(ItemId int PRIMARY KEY, Name nvarchar(50), Price decimal(18,2))" } });
+                Assert.Equal("Tea", db.QueryListEx<DbTestItem>()[0].Name);
+            }
+        }
     }
 }

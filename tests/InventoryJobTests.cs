@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -183,6 +184,123 @@ namespace Tests
             // The item editor trims the name it sends.
             Assert.Equal(enReturnCode.MINIMUM_VALUE_REQUIRED, pos.SaveUpdateItem(new VMItem { Action = enAction.Add, ItemName = "", StatusIdFK = 1 }));
             Assert.Equal(enReturnCode.Supplier_acc_name_required, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = "SUP2", Phone = "555" }, pos.CurrentUser.Offices));
+        }
+
+        [Fact]
+        public void AnItemAddedToAnAuditAndLeftUncountedIsWrittenOffOnApproval()
+        {
+            ILinkedPOS pos = App.Value;
+            // 7 soaps in stock; ItemStockAuditDialog adds the item to a new audit and nobody counts it.
+            VMItem soap = SalesJobTests.StockedItem(pos, "Soap", 1, 7);
+            var audit = new VMItemsStockAudit { Action = enAction.Add, ItemStockAuditPK = Guid.NewGuid().ToString(), AuditReferenceNumber = "AUD-002", OfficeIdFK = pos.CurrentUser.CurrentOffice };
+            Assert.Equal(enReturnCode.Success, pos.CreateItemsStockAudit(audit, new List<VMItem>()));
+            var details = new List<VMItemsStockAuditDetails>();
+            Assert.Equal(enReturnCode.Success, pos.AddItemToItemsStockAudit(audit.ItemStockAuditPK, soap.ItemIdPK, ref details));
+            foreach (var status in new[] { enItemStockAuditStatus.Pending, enItemStockAuditStatus.Completed })
+            {
+                audit.ItemsStockAuditStatusIdFK = (int)status; audit.Action = enAction.Update;
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemStockAudit(audit));
+            }
+            audit.ItemsStockAuditStatusIdFK = (int)enItemStockAuditStatus.Approved;
+            Assert.Equal(enReturnCode.Success, pos.ApproveItemStockAudit(audit));
+
+            // Counted 0 of 7: the 7 are short and written off, not bought again. The Inventory
+            // screen's sum is empty once no batch holds stock.
+            Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());
+            DataTable stock = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref stock, null, false));
+            object left = stock.Select("ItemName = 'Soap'")[0]["StockAvailable"];
+            Assert.Equal(0m, left == DBNull.Value ? 0m : Convert.ToDecimal(left));
+        }
+
+        [Fact]
+        public void ASaleOfTwoLinesFromOneBatchReturnedWholePutsAllItsStockBack()
+        {
+            ILinkedPOS pos = App.Value;
+            // 10 mops in one batch; one sale of two mop lines, 2 and 3, paid in cash.
+            VMItem mop = SalesJobTests.StockedItem(pos, "Mop", 4, 10);
+            var order = new VMSaleOrder();
+            foreach (decimal quantity in new[] { 2m, 3m })
+                order.SoldItems.Add(new VMSaleOrderItemSold { Item = mop, ItemIdFK = mop.ItemIdPK, ItemName = mop.ItemName, EditedPricePerUnit = 4, QuantitySold = quantity });
+            Assert.Equal(enReturnCode.Success, pos.FinalizeSaleOrder(order));
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, order.GrandTotal));
+            Assert.Equal(5m, SalesJobTests.Stock(pos, mop));
+
+            // SaleOrderReturnDialog.Complete: both lines given back whole, refunded in cash.
+            var ret = CValueIjector.InjectFrom<VMSaleOrdersReturned>(new VMSaleOrdersReturned(), order);
+            ret.SaleOrderIdPK = Guid.NewGuid().ToString();
+            ret.SaleOrderIdFK = order.SaleOrderIdPK;
+            ret.ReturnedItems = new List<VMSaleOrdersReturnedItems>();
+            ret.PaymentInfoList = new List<VMPaymentInfo> { new VMPaymentInfo { PaidToOrReceiptFromId = order.AccountIdFK, DueAmount = order.GrandTotal, SettledAmount = order.GrandTotal, PaymentMode = (int)enPaymentMode.Cash } };
+            ret.OfficeIdFK = pos.CurrentUser.CurrentOffice;
+            ret.SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk;
+            ret.CreatedDate = DateTime.Now;
+            foreach (VMSaleOrderItemSold sold in order.SoldItems)
+            {
+                var line = CValueIjector.InjectFrom<VMSaleOrdersReturnedItems>(new VMSaleOrdersReturnedItems(), sold);
+                line.SaleOrderItemIdFK = sold.SaleOrderItemIdPK;
+                line.SaleOrderItemIdPK = Guid.NewGuid().ToString();
+                line.SaleOrderIdFK = ret.SaleOrderIdPK;
+                line.QuantityReturned = sold.QuantitySold;
+                ret.ReturnedItems.Add(line);
+            }
+            Assert.Equal(enReturnCode.Success, pos.PostRetailSaleOrderReturn(ret));
+
+            Assert.Equal(10m, SalesJobTests.Stock(pos, mop));
+        }
+
+        [Fact]
+        public void AVariantNameTakenByAnotherItemIsRefusedAndAnItemKeepsItsNameWhenEdited()
+        {
+            ILinkedPOS pos = App.Value;
+            // ItemEditorWithVariantsEx's save: a new variant, then another new one under the same name.
+            var shirt = new VMItem { Action = enAction.New, ItemName = "Shirt Red M", ItemCode = "SRM1", SellingPricePerUnit = 9 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemVariants(new List<VMItem> { shirt }));
+            Assert.Equal(enReturnCode.DuplicateItemNameError, pos.SaveUpdateItemVariants(new List<VMItem> { new VMItem { Action = enAction.New, ItemName = "Shirt Red M", ItemCode = "SRM2" } }));
+            // The same row saved again as Modified keeps its name; a row whose item is gone is refused.
+            shirt.Action = enAction.Modified;
+            shirt.SellingPricePerUnit = 10;
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemVariants(new List<VMItem> { shirt }));
+            Assert.Equal(enReturnCode.ItemNotFoundError, pos.SaveUpdateItemVariants(new List<VMItem> { new VMItem { Action = enAction.Modified, ItemIdPK = Guid.NewGuid().ToString(), ItemName = "Shirt Blue M", ItemCode = "SBM1" } }));
+        }
+
+        [Fact]
+        public void AnItemDiscountAddedForTwoOfficesIsSavedForEach()
+        {
+            ILinkedPOS pos = App.Value;
+            var offices = new List<int> { pos.CurrentUser.CurrentOffice, pos.CurrentUser.CurrentOffice + 1 };
+            var discount = new VMDiscountDefinitions { Action = enAction.Add, DiscountDefinitionName = "Two shops", DiscountTypeIdFK = pos.Cache.DiscountTypes.First(t => t.Txt == "Percent").Val,
+                DiscountAmountOrPercent = 5, AppliesToIdFK = pos.Cache.AppliesToItems.First(a => a.Txt == "All").Val, StatusIdFK = 1, StartedAt = DateTime.Today, EndedAt = DateTime.Today.AddDays(30) };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemDiscountDefinition(discount, offices));
+            var discounts = new List<VMDiscountDefinitions>();
+            DataTable rules = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItemDiscountDefinitionList(offices, ref discounts, null, ref rules, false));
+            Assert.Equal(2, discounts.Count(d => d.DiscountDefinitionName == "Two shops"));
+        }
+
+        [Fact]
+        public void AnItemImportedAgainWithItsSupplierIsUpdated()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSupplier(new VMAccounts { Action = enAction.Add, AccountNumber = "SUP9", AccountName = "Paper Co", Phone = "555", AccountStatusIdFK = 1 }, pos.CurrentUser.Offices));
+            // ImportItemsFromCSVFileDialog: the same row imported twice, the second time with a new price.
+            VMItem imported = null;
+            foreach (string price in new[] { "3", "4" })
+                Assert.Equal(enReturnCode.Success, pos.ImportItem(new CImportItemViewModel { ItemCode = "NB1", ItemName = "Notebook", ItemPurchasePrice = "2", ItemPurchaseDiscountPercent = "0",
+                    ItemPurchaseTaxPercent = "0", ItemPurchaseQuantitySize = "1", ItemSellingPrice = price, SupplierAccountNumber = "SUP9" }, ref imported));
+            VMItem notebook = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItem(imported.ItemIdPK, ref notebook));
+            Assert.Equal(4m, notebook.SellingPricePerUnit);
+        }
+
+        [Fact]
+        public void ASubCategoryIsSwitchedOffUnderItsOwnName()
+        {
+            ILinkedPOS pos = App.Value;
+            // Lists > Item sub-categories: Add, then Edit with the name left as it is and the status changed.
+            var pens = new VMItemSubCategories { Action = enAction.Add, SubCategoryName = "Gel pens", StatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemSubCategory(pens));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemSubCategory(new VMItemSubCategories { Action = enAction.Update, SubCategoryIdPK = pens.SubCategoryIdPK, SubCategoryName = "Gel pens", StatusIdFK = 2 }));
         }
     }
 }

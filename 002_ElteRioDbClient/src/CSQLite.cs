@@ -8,6 +8,7 @@ using Dapper;
 using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace ElteRio.DbClient
 {
@@ -256,7 +257,7 @@ namespace ElteRio.DbClient
                     // The SELECT comes from the mapped type. CreateParameters then appends a WHERE
                     // with one equality per public property of param.
                     cmdBldr.Append(CDbCmdBldr.CreateSelectCommand(typeof(TDbObject)));
-                    param = CreateParameters(cmdBldr, param);
+                    CreateParameters(cmdBldr, param);
                     sql = cmdBldr.Text;
                 }
 
@@ -950,7 +951,7 @@ namespace ElteRio.DbClient
             {
                 using (var cmdBldr = new CCmdBldr())
                 {
-                    enDrvDataTypeSummary _DataTypeSummary = (enDrvDataTypeSummary)DataTypeMap[_Filter.CLRDataType];
+                    enDrvDataTypeSummary _DataTypeSummary = (enDrvDataTypeSummary)(DataTypeMap.TryGetValue(_Filter.CLRDataType, out int _DataTypeGroup) ? _DataTypeGroup : -1);
                     if (_DataTypeSummary == enDrvDataTypeSummary.DateTime)
                     {
                         // Dates are embedded as literals in the stored text format. A missing
@@ -1131,7 +1132,7 @@ namespace ElteRio.DbClient
                             // the shared command.
                             if (NumericTypeMap.ContainsKey(_PropertyInfo.PropertyType))
                             {
-                                strBldr2.AppendFormat("{0}", propertyValue);
+                                strBldr2.Append(Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                             }
                             else
                             {
@@ -1174,7 +1175,7 @@ namespace ElteRio.DbClient
                         if (NumericTypeMap.ContainsKey(_PropertyInfo.PropertyType))
                         {
                             // A null numeric value becomes the literal null.
-                            cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : propertyValue);
+                            cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -1247,7 +1248,7 @@ namespace ElteRio.DbClient
         private string CreateDeleteCommandInternal(EntityWrapper entityWrapper, SQLiteCommand cmd, enDbLogicalOperator _LogicalOperator = enDbLogicalOperator.AND)
         {
             string result = "";
-            if (entityWrapper == null || entityWrapper.Properties.Count == 0)
+            if (entityWrapper == null || entityWrapper.WhereClauseProperties.Count == 0)
             {
                 return result;
             }
@@ -1288,7 +1289,7 @@ namespace ElteRio.DbClient
                         Object propertyValue = pi.GetValue(dbObj, null /* no index */);
                         if (NumericTypeMap.ContainsKey(pi.PropertyType))
                         {
-                            cmdBldr.AppendFormat("{0}={1}", _WhereClauseColumns[i], (propertyValue == null) ? "null" : propertyValue);
+                            cmdBldr.AppendFormat("{0}={1}", _WhereClauseColumns[i], (propertyValue == null) ? "null" : Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                         }
                         else
                         {
@@ -1320,7 +1321,7 @@ namespace ElteRio.DbClient
                             Object propertyValue = pi.GetValue(dbObj, null /* no index */);
                             if (NumericTypeMap.ContainsKey(pi.PropertyType))
                             {
-                                cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : propertyValue);
+                                cmdBldr.AppendFormat("{0}={1}", _DbTypeProperty.NAME, (propertyValue == null) ? "null" : Convert.ToString(propertyValue, CultureInfo.InvariantCulture));
                             }
                             else
                             {

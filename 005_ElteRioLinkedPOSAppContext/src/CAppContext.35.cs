@@ -54,16 +54,14 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
                     {
+                        _ItemSold.PriceDiscountAmount = 0.00M;
                         foreach (VMDiscountDefinitionSold _AppliedDiscountRule in _ItemSold.AppliedDiscountRuleList)
                         {
                             VMDiscountDefinitions _AppliedDiscountDefinition = _AppliedDiscountRule.DiscountDefinition;
 
                             // Rules with id -1 or -2 skip the date and weekday window and are
                             // always recalculated. Every other kept rule counts only while
-                            // DateTime.Now is inside its window. A kept rule that is outside its
-                            // window still adds its earlier UnitDiscountAmountCalculated, because
-                            // the addition below sits outside the type branches, not outside this
-                            // window check.
+                            // DateTime.Now is inside its window.
                             if (_AppliedDiscountDefinition.DiscountDefinitionIdPK == -1
                             || _AppliedDiscountDefinition.DiscountDefinitionIdPK == -2
                             ||
@@ -73,6 +71,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 _AppliedDiscountDefinition.SaturdayOn)
                                 )
                             {
+                                _AppliedDiscountRule.UnitDiscountAmountCalculated = 0.00M;
                                 // Amount type: the rule's value is taken as a flat discount per
                                 // unit, rounded to the locale's amount digits. For example, 1.50
                                 // off an item priced 10.00 leaves 8.50.
@@ -222,13 +221,12 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                 // _AppliedDiscountRule comes from the list itself here, so it is
                                 // non-null whenever the window test passes. A rule whose type,
-                                // target or condition matched no branch still adds whatever
-                                // UnitDiscountAmountCalculated it already held.
+                                // target or condition matched no branch adds zero, as its amount
+                                // is cleared before the branches.
                                 if (_AppliedDiscountRule != null)
                                 {
-                                    // Adds to whatever PriceDiscountAmount already holds. Lines
-                                    // that recalculate the customized rules in place therefore
-                                    // accumulate onto an existing value.
+                                    // Adds to PriceDiscountAmount, which is set to zero before
+                                    // this loop, so only the amounts of this call are summed.
                                     _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount + _AppliedDiscountRule.UnitDiscountAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
                                 }
 
@@ -494,9 +492,9 @@ namespace ElteRio.LinkedPOS.AppContext
             // 10.00 - 2.00 = 8.00. Nothing here keeps the result from going below zero.
             if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
             {
-                // PriceDiscountAmount is never reset at the start of this method. A second call on
-                // the same line adds each rule's amount again on top of the earlier total, unless
-                // the caller clears it first.
+                // On the filtered path PriceDiscountAmount is not reset. A second call on the same
+                // line adds each rule's amount again on top of the earlier total, unless the
+                // caller clears it first.
                 _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
                 _ItemSold.PriceTaxableAmount = Math.Round(_ItemPrice - _ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
                 _ItemSold.PriceNetPerUnit = _ItemSold.PriceTaxableAmount;

@@ -147,8 +147,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             saleOrderItem.AppliedTaxRuleList.Clear();
                         }
-                        // The item is looked up again if the first lookup left it null; the next
-                        // line reads a property of item with no null check.
+                        // The item is looked up again if the first lookup left it null; an item
+                        // found nowhere is priced with the ordinary tax rules.
                         if (item is null)
                         {
                             GetItemOnly(saleOrderItem.ItemIdFK, ref item);
@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         // Only bit 1 of PriceInclusiveTaxes is tested, so any odd value marks the
                         // price as tax-inclusive and the tax is extracted from it rather than
                         // added on top.
-                        if ((item.PriceInclusiveTaxes & 1) == 1)
+                        if (item != null && (item.PriceInclusiveTaxes & 1) == 1)
                         {
                             ApplySaleOrderItemPriceInclusiveTaxRules(saleOrderItem, false, true);
                         }
@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS.AppContext
             }
             foreach (var soldItem in _SaleOrder.SoldItems)
             {
-                returnCode = CValidator.ValidateString(soldItem.Item.ItemIdPK, 1, 36);
+                returnCode = CValidator.ValidateString(soldItem.Item?.ItemIdPK ?? soldItem.ItemIdFK, 1, 36);
                 if (returnCode != enReturnCode.Success)
                 {
                     return returnCode;
@@ -339,6 +339,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 m_DbContext.GetCurrentCounter((int)enCounter.DiscountCoupon, ref discountCouponCntr);
             }
 
+            bool saved = false;
             using (var dbContext = new CDbContext())
             {
                 try
@@ -392,6 +393,11 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
 
                         returnCode = dbContext.SaveTransactionDbContext();
+                        if (returnCode != enReturnCode.Success)
+                        {
+                            return returnCode;
+                        }
+                        saved = true;
                         // Loyalty points and the stock checks below use m_DbContext, not the
                         // transaction context, so they run after the commit and outside it.
                         m_DbContext.UpdateLoyaltyPoints();
@@ -414,9 +420,13 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 catch (Exception Ex)
                 {
-                    // Exceptions are logged and not rethrown, so the caller receives whatever
-                    // return code was last set.
+                    // Exceptions are logged and not rethrown; when the transaction was not
+                    // saved, the caller receives a failure return code.
                     CLoggingHelper.INSTANCE.Write(Ex);
+                    if (!saved)
+                    {
+                        returnCode = enReturnCode.Fail_LogicalError_1003;
+                    }
                 }
                 finally
                 {

@@ -39,10 +39,14 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     _DiscountDefinition = _RetailInvoiceDiscountDefinitions[i0];
 
-                    // The first pass looks only at started rules whose priority text is not empty,
-                    // and keeps at most one: every successful match ends the loop with break, so
-                    // the first qualifying rule in cache order wins.
-                    if (DateTime.Now.IsStartDateReached(_DiscountDefinition.StartedAt) && !string.IsNullOrEmpty(_DiscountDefinition.ApplyRulePriority))
+                    // The first pass looks only at rules active now, by date range and weekday,
+                    // whose priority text is not empty, and keeps at most one: every successful
+                    // match ends the loop with break, so the first qualifying rule in cache order
+                    // wins.
+                    if (DateTime.Now.IsDateTimeInRange(_DiscountDefinition.StartedAt, _DiscountDefinition.EndedAt,
+                        _DiscountDefinition.SundayOn, _DiscountDefinition.MondayOn, _DiscountDefinition.TuesdayOn, _DiscountDefinition.WednesdayOn,
+                        _DiscountDefinition.ThursdayOn, _DiscountDefinition.FridayOn, _DiscountDefinition.SaturdayOn)
+                        && !string.IsNullOrEmpty(_DiscountDefinition.ApplyRulePriority))
                     {
                         // The priority is matched ignoring case against the enum member's name, so
                         // the stored text must spell that name.
@@ -436,6 +440,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 return _ReturnCode = Exceptions.enReturnCode.MissingInputParameter;
             }
 
+            decimal _PriorDiscountAmount = _SaleOrder.OrderDiscountAmount;
+
             // A null or empty loyalty list skips the calculation; the else branch further down
             // still rounds the subtotal and total.
             if (_SaleOrder.AppliedLoyaltyDiscountRuleList?.Count > 0)
@@ -521,16 +527,15 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
             }
 
-            // The whole accumulated OrderDiscountAmount is subtracted, and that figure includes
-            // any invoice discount added earlier. If ApplySaleOrderDiscountRules has already
-            // reduced the subtotal, its discount is therefore taken off a second time. For
+            // Only the loyalty part added above is subtracted; any invoice discount already in
+            // OrderDiscountAmount stays in the total but is not taken off the subtotal again. For
             // example, with a 250.00 subtotal, a 25.00 invoice discount and a 10.00 loyalty
-            // discount, the order ends at 180.00 rather than 215.00. The order of calls and what
-            // the subtotal holds at each call decide the result.
+            // discount, the order ends at 215.00. The order of calls and what the subtotal holds
+            // at each call decide the result.
             if (_SaleOrder.AppliedLoyaltyDiscountRuleList?.Count > 0)
             {
                 _SaleOrder.OrderDiscountAmount = Math.Round(_SaleOrder.OrderDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
-                _SaleOrder.OrderTaxableSubTotal = Math.Round(_SaleOrder.OrderTaxableSubTotal - _SaleOrder.OrderDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
+                _SaleOrder.OrderTaxableSubTotal = Math.Round(_SaleOrder.OrderTaxableSubTotal - (_SaleOrder.OrderDiscountAmount - _PriorDiscountAmount), CLocale.DigitsAfterDecimalInAmount);
                 _SaleOrder.OrderTotal = Math.Round(_SaleOrder.OrderTaxableSubTotal, CLocale.DigitsAfterDecimalInAmount);
             }
             else

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using System.Linq;
@@ -70,12 +71,16 @@ namespace ElteRio.LinkedPOS.AppContext
                     {
                         // The item is looked up again from the cache, first among sellable items
                         // and then among products, matching ids case-insensitively. If neither
-                        // holds it, Item stays null and the lines that follow use it without a
-                        // check.
+                        // holds it, the item passed in is kept.
+                        var itemPassed = itemRet.Item;
                         itemRet.Item = Cache.SellableItemsById.FirstOrDefault(itm => string.Compare(itm.Value.ItemIdPK, itemRet.ItemIdFK, true) == 0).Value;
                         if (itemRet.Item == null)
                         {
                             itemRet.Item = Cache.SellableProductsById.FirstOrDefault(prod => string.Compare(prod.Value.ItemIdPK, itemRet.ItemIdFK, true) == 0).Value;
+                        }
+                        if (itemRet.Item == null)
+                        {
+                            itemRet.Item = itemPassed;
                         }
                         if (itemRet.Item?.ItemType == (int)enItemType.PRODUCT)
                         {
@@ -146,6 +151,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                                 rc = enReturnCode.ItemStockTempHasChanged; // Item stock has been changed. Please create invoice again.
                                 m_LastErrorMessage = "[" + _itemSold.ItemName + "] " + CLocale.GetTextByName(@"ERR_ITEM_STOCK_CHANGED", @"Item stock has been changed. Please create invoice again.");
+                                return rc;
                             }
                         }
                         // A stock shortfall aborts the whole posting, and the message names the
@@ -422,6 +428,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // A sale that used coupons earns none, so the earned list is cleared before anything
             // is issued.
+            var issuedCoupons = new List<DiscountCouponsIssued>();
             if (_SaleOrder.AppliedDiscountCouponsList?.Count > 0)
             {
                 _SaleOrder.EarnedDiscountCouponsList?.Clear();
@@ -466,6 +473,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         DiscountCouponStatusIdFK = _DiscountCouponEarned.DiscountCouponStatusIdFK
                     };
                     ctx.DbEntityCollection.Insert(_EntityDiscountCouponsIssued);
+                    issuedCoupons.Add(_EntityDiscountCouponsIssued);
 
                     //Update Counter Value for Discount Coupon - required in case of out of transaction
                     ctx.DbEntityCollection.Update(new Counters()
@@ -630,6 +638,10 @@ namespace ElteRio.LinkedPOS.AppContext
                     _Entity.OrderNumber = _SaleOrder.OrderNumber = nSaleOrderNumber;
                     _Entity.InvoiceNumber = _SaleOrder.InvoiceNumber = string.Format("{0}{1:00}{2:00}{3:000}{4:000}{5:00000000}",
                         _CurrentDateTime.Year.ToString().Substring(2), _CurrentDateTime.Month, _CurrentDateTime.Day, CurrentUser.CurrentOffice, ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk, nSaleOrderNumber);
+                    foreach (var issuedCoupon in issuedCoupons)
+                    {
+                        issuedCoupon.InvoiceNumber = _SaleOrder.InvoiceNumber;
+                    }
                 }
 
                 // Add-on request and response data is stored under the sale order id so it can be

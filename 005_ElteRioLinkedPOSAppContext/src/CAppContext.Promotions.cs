@@ -46,6 +46,8 @@ namespace ElteRio.LinkedPOS.AppContext
                     // the last refresh, for the current language, take part in this item's
                     // calculation.
                     CAppCache.INSTANCE.RefreshItemDiscountDefinationsCacheAfterElapsedTime(m_RequestContext.LanguageISO2);
+                    _ItemSold.AppliedDiscountRuleList.Clear();
+                    _ItemSold.PriceDiscountAmount = 0.0M;
 
                     foreach (VMDiscountDefinitions _DiscountDefinition in Cache.ItemDiscountDefinations)
                     {
@@ -269,6 +271,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // looked up from the cache for a customised item.
                     if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
                     {
+                        _ItemSold.PriceDiscountAmount = 0.0M;
                         foreach (VMDiscountDefinitionSold _DiscountDefinitionSold in _ItemSold.AppliedDiscountRuleList)
                         {
                             var _DiscountDefinition = _DiscountDefinitionSold.DiscountDefinition;
@@ -278,9 +281,10 @@ namespace ElteRio.LinkedPOS.AppContext
                             // add nothing to the discount.
                             if (_DiscountDefinition.DiscountDefinitionIdPK == -1 || _DiscountDefinition.DiscountDefinitionIdPK == -2 || DateTime.Now.IsDateTimeInRange(_DiscountDefinition.StartedAt, _DiscountDefinition.EndedAt, _DiscountDefinition.SundayOn, _DiscountDefinition.MondayOn, _DiscountDefinition.TuesdayOn, _DiscountDefinition.WednesdayOn, _DiscountDefinition.ThursdayOn, _DiscountDefinition.FridayOn, _DiscountDefinition.SaturdayOn))
                             {
-                                // Only types 1 and 0 are recomputed here. An entry of type 2, or
-                                // of any other type, keeps its stored amount, and that amount is
-                                // still added below.
+                                // Only types 1 and 0 are recomputed here. The amount is cleared
+                                // first, so an entry of any other type, or one whose condition is
+                                // no longer met, adds nothing below.
+                                _DiscountDefinitionSold.UnitDiscountAmountCalculated = 0.0M;
                                 if (_DiscountDefinition.DiscountTypeIdFK == 1)
                                 {
                                     if (_DiscountDefinition.AppliesToIdFK == 0)
@@ -289,9 +293,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                     else if (_DiscountDefinition.AppliesToIdFK == 2)
                                     {
-                                        // When the threshold is no longer met, the entry's earlier
-                                        // amount is kept rather than cleared, and it is still
-                                        // added to the discount below.
                                         if (_DiscountDefinition.ConditionIdFK == 5)
                                         {
                                             if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= _DiscountDefinition.MaxLimit)
@@ -309,8 +310,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                     }
                                     else if (_DiscountDefinition.AppliesToIdFK == 1)
                                     {
-                                        // If the item no longer appears in the entity list, the
-                                        // entry keeps its earlier amount.
                                         if (_DiscountDefinition.DiscountEntities?.Exists(te => string.Compare(te.DiscountEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) == true)
                                         {
                                             if (_DiscountDefinition.ConditionIdFK == 5)
@@ -379,7 +378,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
 
                                 // Every entry that passed the date check adds its per-unit amount
-                                // here, whether or not it was recalculated above.
+                                // as recalculated above.
                                 if (_DiscountDefinitionSold != null)
                                     _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount + _DiscountDefinitionSold.UnitDiscountAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
                             }

@@ -1368,19 +1368,16 @@ namespace ElteRio.Common
             Image _RetValue = _DefaultImage;
             if (_ImageData != null && _ImageData.Length > 0)
             {
-                // GDI+ keeps reading from the source stream for the life of the Image. Disposing
-                // the stream here can make the returned image fail later when it is saved or
-                // redrawn.
-                using (MemoryStream _Stream = new MemoryStream(_ImageData))
+                // GDI+ keeps reading from the source stream for the life of the Image, so the
+                // stream is left open for the returned image.
+                MemoryStream _Stream = new MemoryStream(_ImageData);
+                try
                 {
-                    try
-                    {
-                        _RetValue = Image.FromStream(_Stream);
-                    }
-                    catch
-                    {
-                        _RetValue = _DefaultImage;
-                    }
+                    _RetValue = Image.FromStream(_Stream);
+                }
+                catch
+                {
+                    _RetValue = _DefaultImage;
                 }
             }
             return _RetValue;
@@ -1718,9 +1715,10 @@ namespace ElteRio.Common
                             }
                             else
                             {
-                                // Column text uses the current culture. Under a ',' decimal mark,
-                                // "2,5" is not read by Compute as 2.5.
-                                _EvalExpression = _EvalExpression.Replace(_ColumnName, ToStr(dataRow, dataColumn.ColumnName, "0"));
+                                // Column text uses the invariant culture, so 2.5 is read by
+                                // Compute as 2.5 under a ',' decimal mark too.
+                                object _ColumnValue = dataRow[dataColumn];
+                                _EvalExpression = _EvalExpression.Replace(_ColumnName, IsDate(_ColumnValue) || IsByteArray(_ColumnValue) ? "0" : Convert.ToString(_ColumnValue, CultureInfo.InvariantCulture));
                             }
                         }
                     }
