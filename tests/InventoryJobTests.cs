@@ -272,6 +272,7 @@ namespace Tests
             var discount = new VMDiscountDefinitions { Action = enAction.Add, DiscountDefinitionName = "Two shops", DiscountTypeIdFK = pos.Cache.DiscountTypes.First(t => t.Txt == "Percent").Val,
                 DiscountAmountOrPercent = 5, AppliesToIdFK = pos.Cache.AppliesToItems.First(a => a.Txt == "All").Val, StatusIdFK = 1, StartedAt = DateTime.Today, EndedAt = DateTime.Today.AddDays(30) };
             Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemDiscountDefinition(discount, offices));
+            pos.Cache.ItemDiscountDefinations.Clear(); // the save loaded the rule into the shared cache; later tests' prices must not take it
             var discounts = new List<VMDiscountDefinitions>();
             DataTable rules = null;
             Assert.Equal(enReturnCode.Success, pos.GetItemDiscountDefinitionList(offices, ref discounts, null, ref rules, false));
