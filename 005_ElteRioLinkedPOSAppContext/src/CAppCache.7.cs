@@ -443,141 +443,14 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         // Deposit items are handled like stock items: they feed all three item
                         // suggestion lists and can be composed items.
-                        List<DbContext.Items> iDepList = null;
-                        retCode = ct.GetCacheDepositItemsList(_LanguageISO, ref iDepList, 1);
+                        retCode = CacheDepositItems(ct, _LanguageISO);
 
                         if (retCode == Exceptions.enReturnCode.Success)
                         {
-                            var cu = UnitOfMeasures;
-
-                            foreach (var i in iDepList)
-                            {
-                                i.ItemIdPK = (i.ItemIdPK ?? "").Trim();
-                                i.ItemCode = (i.ItemCode ?? "").Trim();
-                                i.InternalItemCode = (i.InternalItemCode ?? "").Trim();
-                                i.InternationalItemCode = (i.InternationalItemCode ?? "").Trim();
-                                i.ExternalItemCode = (i.ExternalItemCode ?? "").Trim();
-                                i.ItemName = (i.ItemName ?? "").Trim();
-
-                                var item = CValueIjector.InjectFrom<VMItem>(new VMItem(), i);
-                                var unitOfMeasure = cu.FirstOrDefault(u => u.Val == item.UnitOfMeasureIdFK);
-
-                                if (unitOfMeasure != null)
-                                {
-                                    item.UnitOfMeasureName = unitOfMeasure.Txt;
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                }
-
-                                if (item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemName);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                                {
-                                    SellableItems.TryAdd(item.ItemCode, item);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                                {
-                                    SellableItems.TryAdd(item.InternalItemCode, item);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                                {
-                                    SellableItems.TryAdd(item.InternationalItemCode, item);
-                                }
-
-                                SellableItems.TryAdd(item.ItemName, item);
-
-                                AllSellableItemsAndProductsByName.TryAdd(item.ItemName, item);
-                                AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemName, item);
-                                SellableItemsById.TryAdd(item.ItemIdPK, item);
-
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.ItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.ItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.InternalItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.InternalItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternalItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.InternationalItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.InternationalItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternationalItemCode, item);
-                                }
-
-                                SellableItemsByName.TryAdd(item.ItemName, item);
-                                AllSellableItemsAndProductsById.TryAdd(item.ItemIdPK, item);
-
-                                if (item.IsComposedItem)
-                                {
-                                    AllComposedItemsByBaseItemId.TryAdd(item.BaseItemIdFK, item);
-                                }
-                            }
-
                             // The extra codes are read again after deposits are cached, so codes
                             // that point at deposit ids now resolve. Codes already applied are
                             // simply written again with the same item.
-                            var barcodeList = new List<ItemCodes>();
-                            ct.GetList(ref barcodeList, new ItemCodeFilter());
-
-                            if (barcodeList?.Count > 0)
-                            {
-                                VMItem sourceItem = null;
-
-                                foreach (var barcode in barcodeList)
-                                {
-                                    if (!string.IsNullOrWhiteSpace(barcode.ItemCode) && AllSellableItemsAndProductsById.ContainsKey(barcode.ItemIdFK))
-                                    {
-                                        sourceItem = AllSellableItemsAndProductsById[barcode.ItemIdFK];
-
-                                        if (sourceItem.ItemType == (int)enItemType.ITEM)
-                                        {
-                                            SellableItemsByCode[barcode.ItemCode] = AllSellableItemsAndProductsById[barcode.ItemIdFK];
-                                        }
-                                        else
-                                        {
-                                            SellableProductsByCode[barcode.ItemCode] = AllSellableItemsAndProductsById[barcode.ItemIdFK];
-                                        }
-
-                                        AllSellableItemsAndProductsByCode[barcode.ItemCode] = sourceItem;
-                                        AllSellableItemsAndProductsByCodeAndName[barcode.ItemCode] = sourceItem;
-
-                                        ItemLookupAutoCompleteDataSource.Add(barcode.ItemCode);
-                                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(barcode.ItemCode);
-                                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(barcode.ItemCode);
-                                    }
-                                }
-                            }
+                            ApplyExtraItemCodes(ct);
                         }
                     }
                 }
@@ -1006,144 +879,156 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         // Deposit items are handled like stock items: they feed all three item
                         // suggestion lists and can be composed items.
-                        List<DbContext.Items> iDepList = null;
-                        retCode = ct.GetCacheDepositItemsList(_LanguageISO, ref iDepList, 1);
-
-                        if (retCode == Exceptions.enReturnCode.Success)
-                        {
-                            var cu = UnitOfMeasures;
-
-                            foreach (var d in iDepList)
-                            {
-                                d.ItemIdPK = (d.ItemIdPK ?? "").Trim();
-                                d.ItemCode = (d.ItemCode ?? "").Trim();
-                                d.InternalItemCode = (d.InternalItemCode ?? "").Trim();
-                                d.InternationalItemCode = (d.InternationalItemCode ?? "").Trim();
-                                d.ExternalItemCode = (d.ExternalItemCode ?? "").Trim();
-                                d.ItemName = (d.ItemName ?? "").Trim();
-
-                                var item = CValueIjector.InjectFrom<VMItem>(new VMItem(), d);
-                                var unitOfMeasure = cu.FirstOrDefault(u => u.Val == item.UnitOfMeasureIdFK);
-
-                                if (unitOfMeasure != null)
-                                {
-                                    item.UnitOfMeasureName = unitOfMeasure.Txt;
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                }
-
-                                if (item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemName);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                                {
-                                    SellableItems.TryAdd(item.ItemCode, item);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                                {
-                                    SellableItems.TryAdd(item.InternalItemCode, item);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                                {
-                                    SellableItems.TryAdd(item.InternationalItemCode, item);
-                                }
-
-                                SellableItems.TryAdd(item.ItemName, item);
-
-                                AllSellableItemsAndProductsByName.TryAdd(item.ItemName, item);
-                                AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemName, item);
-                                SellableItemsById.TryAdd(item.ItemIdPK, item);
-
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.ItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.ItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.InternalItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.InternalItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternalItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.InternationalItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.InternationalItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternationalItemCode, item);
-                                }
-
-                                SellableItemsByName.TryAdd(item.ItemName, item);
-                                AllSellableItemsAndProductsById.TryAdd(item.ItemIdPK, item);
-
-                                if (item.IsComposedItem)
-                                {
-                                    AllComposedItemsByBaseItemId.TryAdd(item.BaseItemIdFK, item);
-                                }
-                            }
-                        }
+                        retCode = CacheDepositItems(ct, _LanguageISO);
 
                         // Extra item codes are applied once every source is cached, so each code
                         // resolves through AllSellableItemsAndProductsById.
-                        var barcodeList = new List<ItemCodes>();
-                        ct.GetList(ref barcodeList, new ItemCodeFilter());
-
-                        if (barcodeList?.Count > 0)
-                        {
-                            VMItem sourceItem = null;
-
-                            foreach (var barcode in barcodeList)
-                            {
-                                if (!string.IsNullOrWhiteSpace(barcode.ItemCode) && AllSellableItemsAndProductsById.ContainsKey(barcode.ItemIdFK))
-                                {
-                                    sourceItem = AllSellableItemsAndProductsById[barcode.ItemIdFK];
-
-                                    if (sourceItem.ItemType == (int)enItemType.ITEM)
-                                    {
-                                        SellableItemsByCode[barcode.ItemCode] = AllSellableItemsAndProductsById[barcode.ItemIdFK];
-                                    }
-                                    else
-                                    {
-                                        SellableProductsByCode[barcode.ItemCode] = AllSellableItemsAndProductsById[barcode.ItemIdFK];
-                                    }
-
-                                    AllSellableItemsAndProductsByCode[barcode.ItemCode] = sourceItem;
-                                    AllSellableItemsAndProductsByCodeAndName[barcode.ItemCode] = sourceItem;
-
-                                    ItemLookupAutoCompleteDataSource.Add(barcode.ItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(barcode.ItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(barcode.ItemCode);
-                                }
-                            }
-                        }
+                        ApplyExtraItemCodes(ct);
                     }
                 })
                 { IsBackground = true }.Start();
+            }
+        }
+
+        private Exceptions.enReturnCode CacheDepositItems(CDbContext ct, string _LanguageISO)
+        {
+            List<DbContext.Items> iDepList = null;
+            Exceptions.enReturnCode retCode = ct.GetCacheDepositItemsList(_LanguageISO, ref iDepList, 1);
+
+            if (retCode == Exceptions.enReturnCode.Success)
+            {
+                var cu = UnitOfMeasures;
+
+                foreach (var i in iDepList)
+                {
+                    i.ItemIdPK = (i.ItemIdPK ?? "").Trim();
+                    i.ItemCode = (i.ItemCode ?? "").Trim();
+                    i.InternalItemCode = (i.InternalItemCode ?? "").Trim();
+                    i.InternationalItemCode = (i.InternationalItemCode ?? "").Trim();
+                    i.ExternalItemCode = (i.ExternalItemCode ?? "").Trim();
+                    i.ItemName = (i.ItemName ?? "").Trim();
+
+                    var item = CValueIjector.InjectFrom<VMItem>(new VMItem(), i);
+                    var unitOfMeasure = cu.FirstOrDefault(u => u.Val == item.UnitOfMeasureIdFK);
+
+                    if (unitOfMeasure != null)
+                    {
+                        item.UnitOfMeasureName = unitOfMeasure.Txt;
+                    }
+
+                    if (!string.IsNullOrWhiteSpace(item.ItemCode) && item.StatusIdFK == 1)
+                    {
+                        ItemLookupAutoCompleteDataSource.Add(item.ItemCode);
+                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemCode);
+                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemCode);
+                    }
+
+                    if (!string.IsNullOrWhiteSpace(item.InternalItemCode) && item.StatusIdFK == 1)
+                    {
+                        ItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
+                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
+                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternalItemCode);
+                    }
+
+                    if (!string.IsNullOrWhiteSpace(item.InternationalItemCode) && item.StatusIdFK == 1)
+                    {
+                        ItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
+                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
+                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
+                    }
+
+                    if (item.StatusIdFK == 1)
+                    {
+                        ItemLookupAutoCompleteDataSource.Add(item.ItemName);
+                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemName);
+                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemName);
+                    }
+
+                    if (!string.IsNullOrWhiteSpace(item.ItemCode))
+                    {
+                        SellableItems.TryAdd(item.ItemCode, item);
+                    }
+
+                    if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
+                    {
+                        SellableItems.TryAdd(item.InternalItemCode, item);
+                    }
+
+                    if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
+                    {
+                        SellableItems.TryAdd(item.InternationalItemCode, item);
+                    }
+
+                    SellableItems.TryAdd(item.ItemName, item);
+
+                    AllSellableItemsAndProductsByName.TryAdd(item.ItemName, item);
+                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemName, item);
+                    SellableItemsById.TryAdd(item.ItemIdPK, item);
+
+                    if (!string.IsNullOrWhiteSpace(item.ItemCode))
+                    {
+                        SellableItemsByCode.TryAdd(item.ItemCode, item);
+                        AllSellableItemsAndProductsByCode.TryAdd(item.ItemCode, item);
+                        AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemCode, item);
+                    }
+                    if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
+                    {
+                        SellableItemsByCode.TryAdd(item.InternalItemCode, item);
+                        AllSellableItemsAndProductsByCode.TryAdd(item.InternalItemCode, item);
+                        AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternalItemCode, item);
+                    }
+                    if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
+                    {
+                        SellableItemsByCode.TryAdd(item.InternationalItemCode, item);
+                        AllSellableItemsAndProductsByCode.TryAdd(item.InternationalItemCode, item);
+                        AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternationalItemCode, item);
+                    }
+
+                    SellableItemsByName.TryAdd(item.ItemName, item);
+                    AllSellableItemsAndProductsById.TryAdd(item.ItemIdPK, item);
+
+                    if (item.IsComposedItem)
+                    {
+                        AllComposedItemsByBaseItemId.TryAdd(item.BaseItemIdFK, item);
+                    }
+                }
+            }
+
+            return retCode;
+        }
+
+        private void ApplyExtraItemCodes(CDbContext ct)
+        {
+            var barcodeList = new List<ItemCodes>();
+            ct.GetList(ref barcodeList, new ItemCodeFilter());
+
+            if (barcodeList?.Count > 0)
+            {
+                VMItem sourceItem = null;
+
+                foreach (var barcode in barcodeList)
+                {
+                    if (!string.IsNullOrWhiteSpace(barcode.ItemCode) && AllSellableItemsAndProductsById.ContainsKey(barcode.ItemIdFK))
+                    {
+                        sourceItem = AllSellableItemsAndProductsById[barcode.ItemIdFK];
+
+                        if (sourceItem.ItemType == (int)enItemType.ITEM)
+                        {
+                            SellableItemsByCode[barcode.ItemCode] = AllSellableItemsAndProductsById[barcode.ItemIdFK];
+                        }
+                        else
+                        {
+                            SellableProductsByCode[barcode.ItemCode] = AllSellableItemsAndProductsById[barcode.ItemIdFK];
+                        }
+
+                        AllSellableItemsAndProductsByCode[barcode.ItemCode] = sourceItem;
+                        AllSellableItemsAndProductsByCodeAndName[barcode.ItemCode] = sourceItem;
+
+                        ItemLookupAutoCompleteDataSource.Add(barcode.ItemCode);
+                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(barcode.ItemCode);
+                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(barcode.ItemCode);
+                    }
+                }
             }
         }
     }
