@@ -494,26 +494,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                 };
                                 _DbEntities.Insert(_AccountLedgerCreditCouponDiscount);
 
-                                var _AccountLedgerCreditCustomer = new DbContext.LedgerGeneral()
-                                {
-                                    LedgerIdPK = Guid.NewGuid().ToString(),
-                                    AccountIdFK = _SaleOrder.AccountIdFK,
-                                    StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = NextEntrySequenceNumber,
-                                    TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
-                                    PaymentMode = _SaleOrder.PaymentModeIdFK,
-                                    Debit = 0m,
-                                    Credit = _PaymentInfo.SettledAmount,
-                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
-                                    LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
-                                    OfficeIdFK = _SaleOrder.OfficeIdFK,
-                                    SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
-                                    CreatedBy = _SaleOrder.CreatedBy,
-                                    CreatedDate = _SaleOrder.CreatedDate,
-                                };
-                                _DbEntities.Insert(_AccountLedgerCreditCustomer);
-
                                 //Check the coupon issued and mark it as used
                                 DbContext.DiscountCouponsIssued _DiscountCouponIssued = null;
                                 // The coupon is found by InstrumentNumber alone. If no issued
@@ -570,30 +550,29 @@ namespace ElteRio.LinkedPOS.AppContext
                                     CreatedDate = _SaleOrder.CreatedDate,
                                 };
                                 _DbEntities.Insert(_AccountLedgerDebitPayment);
-
-                                // Each non-coupon payment gets its own pair of rows: the payment
-                                // account is debited and the customer account is credited for the
-                                // same SettledAmount.
-                                var _AccountLedgerCreditCustomer = new DbContext.LedgerGeneral()
-                                {
-                                    LedgerIdPK = Guid.NewGuid().ToString(),
-                                    AccountIdFK = _SaleOrder.AccountIdFK,
-                                    StartEndOfDayId = _SaleOrder.StartEndOfDayId,
-                                    EntrySequenceNumber = NextEntrySequenceNumber,
-                                    TransactionNumber = (long)_TransactionNo,
-                                    EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
-                                    PaymentMode = _SaleOrder.PaymentModeIdFK,
-                                    Debit = 0m,
-                                    Credit = _PaymentInfo.SettledAmount,
-                                    LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
-                                    LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
-                                    OfficeIdFK = _SaleOrder.OfficeIdFK,
-                                    SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
-                                    CreatedBy = _SaleOrder.CreatedBy,
-                                    CreatedDate = _SaleOrder.CreatedDate,
-                                };
-                                _DbEntities.Insert(_AccountLedgerCreditCustomer);
                             }
+
+                            // Every payment, a coupon included, credits the customer account for its
+                            // SettledAmount; a non-coupon payment also debits its payment account above.
+                            var _AccountLedgerCreditCustomer = new DbContext.LedgerGeneral()
+                            {
+                                LedgerIdPK = Guid.NewGuid().ToString(),
+                                AccountIdFK = _SaleOrder.AccountIdFK,
+                                StartEndOfDayId = _SaleOrder.StartEndOfDayId,
+                                EntrySequenceNumber = NextEntrySequenceNumber,
+                                TransactionNumber = (long)_TransactionNo,
+                                EntryDescription = CLocale.GetTextByName("SOLD_TO_CUSTOMER", "Merchandise sold to customer."),
+                                PaymentMode = _SaleOrder.PaymentModeIdFK,
+                                Debit = 0m,
+                                Credit = _PaymentInfo.SettledAmount,
+                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.SALE_ORDER,
+                                LedgerGeneralSourceSourceIdFK = _SaleOrder.SaleOrderIdPK,
+                                OfficeIdFK = _SaleOrder.OfficeIdFK,
+                                SalesDeskIdFK = _SaleOrder.SalesDeskIdFK,
+                                CreatedBy = _SaleOrder.CreatedBy,
+                                CreatedDate = _SaleOrder.CreatedDate,
+                            };
+                            _DbEntities.Insert(_AccountLedgerCreditCustomer);
                         }
                     }
 

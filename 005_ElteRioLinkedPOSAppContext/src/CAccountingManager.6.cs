@@ -419,27 +419,6 @@ namespace ElteRio.LinkedPOS.AppContext
 
                             _DbEntities.Insert(_LedgerEntryCreditAccountCouponDiscount);
 
-                            LedgerGeneral _LedgerEntryCouponReceives = new LedgerGeneral
-                            {
-                                LedgerIdPK = Guid.NewGuid().ToString(),
-                                AccountIdFK = _RestuOrder.AccountIdFK,
-                                StartEndOfDayId = _RestuOrder.StartEndOfDayId,
-                                EntrySequenceNumber = NextEntrySequenceNumber,
-                                TransactionNumber = _TransactionNumber,
-                                EntryDescription = CLocale.GetTextByName("FOOD_ORDER", "Food Order"),
-                                PaymentMode = _RestuOrder.PaymentModeIdFK,
-                                Debit = 0,
-                                Credit = _PaymentInfo.SettledAmount,
-                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.RestuOrder,
-                                LedgerGeneralSourceSourceIdFK = _RestuOrder.RestuOrderIdPK,
-                                OfficeIdFK = _RestuOrder.OfficeIdFK,
-                                SalesDeskIdFK = _RestuOrder.SalesDeskIdFK,
-                                CreatedBy = _RestuOrder.CreatedBy,
-                                CreatedDate = _RestuOrder.CreatedDate
-                            };
-
-                            _DbEntities.Insert(_LedgerEntryCouponReceives);
-
                             DiscountCouponsIssued _DiscountCouponsIssued = null;
 
                             // Looks the coupon up by its instrument number. If none is found, the
@@ -493,32 +472,30 @@ namespace ElteRio.LinkedPOS.AppContext
                             };
 
                             _DbEntities.Insert(_LedgerEntryCreditAccountAssets);
-
-
-                            // Offsets the grand-total debit posted at the start, one credit for
-                            // each non-coupon payment.
-                            LedgerGeneral _LedgerEntryDebitAccountReceives = new LedgerGeneral
-                            {
-                                LedgerIdPK = Guid.NewGuid().ToString(),
-                                AccountIdFK = _RestuOrder.AccountIdFK,
-                                StartEndOfDayId = _RestuOrder.StartEndOfDayId,
-                                EntrySequenceNumber = NextEntrySequenceNumber,
-                                TransactionNumber = _TransactionNumber,
-                                EntryDescription = CLocale.GetTextByName("FOOD_ORDER", "Food Order"),
-                                PaymentMode = _RestuOrder.PaymentModeIdFK,
-                                Debit = 0,
-                                Credit = _PaymentInfo.SettledAmount,
-                                LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.RestuOrder,
-                                LedgerGeneralSourceSourceIdFK = _RestuOrder.RestuOrderIdPK,
-                                OfficeIdFK = _RestuOrder.OfficeIdFK,
-                                SalesDeskIdFK = _RestuOrder.SalesDeskIdFK,
-                                CreatedBy = _RestuOrder.CreatedBy,
-                                CreatedDate = _RestuOrder.CreatedDate
-                            };
-
-                            _DbEntities.Insert(_LedgerEntryDebitAccountReceives);
-
                         }
+
+                        // Offsets the grand-total debit posted at the start, one credit for
+                        // each payment, a coupon included.
+                        LedgerGeneral _LedgerEntryDebitAccountReceives = new LedgerGeneral
+                        {
+                            LedgerIdPK = Guid.NewGuid().ToString(),
+                            AccountIdFK = _RestuOrder.AccountIdFK,
+                            StartEndOfDayId = _RestuOrder.StartEndOfDayId,
+                            EntrySequenceNumber = NextEntrySequenceNumber,
+                            TransactionNumber = _TransactionNumber,
+                            EntryDescription = CLocale.GetTextByName("FOOD_ORDER", "Food Order"),
+                            PaymentMode = _RestuOrder.PaymentModeIdFK,
+                            Debit = 0,
+                            Credit = _PaymentInfo.SettledAmount,
+                            LedgerGeneralSourceTypeIdFK = (int)enLedgerGeneralSourceType.RestuOrder,
+                            LedgerGeneralSourceSourceIdFK = _RestuOrder.RestuOrderIdPK,
+                            OfficeIdFK = _RestuOrder.OfficeIdFK,
+                            SalesDeskIdFK = _RestuOrder.SalesDeskIdFK,
+                            CreatedBy = _RestuOrder.CreatedBy,
+                            CreatedDate = _RestuOrder.CreatedDate
+                        };
+
+                        _DbEntities.Insert(_LedgerEntryDebitAccountReceives);
                     }
                 }
 
