@@ -316,17 +316,9 @@ namespace ElteRio.DbClient
                 {
                     using (SQLiteCommand _SQLiteCommand = new SQLiteCommand(sql, (m_Connection as SQLiteConnection)) { CommandTimeout = CommandTimeout })
                     {
-                        string _PropertyName = null;
-                        object _PropertyValue = null;
-                        for (int _Index = 0; _Index < _PropertyInfos.Length; _Index++)
-                        {
-                            _PropertyName = _PropertyInfos[_Index].Name;
-                            _PropertyValue = _PropertyInfos[_Index].GetValue(param, null);
-
-                            // Each property is bound by its bare name, so the SQL must refer to it
-                            // as @Name, :Name or $Name. A null value is sent as DBNull.
-                            _SQLiteCommand.Parameters.AddWithValue(_PropertyName, (_PropertyValue ?? DBNull.Value));
-                        }
+                        // Each property is bound by its bare name, so the SQL must refer to it
+                        // as @Name, :Name or $Name. A null value is sent as DBNull.
+                        BindParameters(_SQLiteCommand, param);
 
                         using (SQLiteDataAdapter _SQLiteDataAdapter = new SQLiteDataAdapter(_SQLiteCommand))
                         {
