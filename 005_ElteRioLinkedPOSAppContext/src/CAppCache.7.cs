@@ -879,7 +879,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         // Deposit items are handled like stock items: they feed all three item
                         // suggestion lists and can be composed items.
-                        retCode = CacheDepositItems(ct, _LanguageISO);
+                        CacheDepositItems(ct, _LanguageISO);
 
                         // Extra item codes are applied once every source is cached, so each code
                         // resolves through AllSellableItemsAndProductsById.
