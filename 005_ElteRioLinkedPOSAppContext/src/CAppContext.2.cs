@@ -484,9 +484,9 @@ namespace ElteRio.LinkedPOS.AppContext
             UserProfile usr = null;
             nRet = m_SecurityManager.GetUserProfile(_ProfileId, ref usr);
 
-            // _VWUserProfile is assigned only on success. On failure the caller's object is left
-            // as it was.
-            if (nRet == enReturnCode.Successful)
+            // _VWUserProfile is assigned only when the profile is found. Otherwise the caller's
+            // object is left as it was.
+            if (nRet == enReturnCode.Successful && usr != null)
             {
                 _VWUserProfile = CValueIjector.InjectFrom<VMUserProfile>(new VMUserProfile(), usr);
 
@@ -530,7 +530,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             // This overload loads no payment definitions. It reads Roles and Offices without null
             // checks, so the security manager must return both collections non-null.
-            if (nRet == enReturnCode.Successful)
+            if (nRet == enReturnCode.Successful && usr != null)
             {
                 _VWUserProfile = CValueIjector.InjectFrom<VMUserProfile>(new VMUserProfile(), usr);
 

@@ -95,8 +95,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                     IsAuthenticated = true
                                 };
 
-                                _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
-
                                 List<UserProfileRoles> roles = null;
                                 rc = m_DbContext.GetUserProfileRoles(entry.ProfileIdPK, ref roles);
 
@@ -105,6 +103,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                         _User.Roles.Add(role.RoleIdFK);
                                     }
                                 }
+
+                                _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
 
                                 List <UserOffices> offices = null;
                                 rc = m_DbContext.GetUserOffices(entry.ProfileIdPK, ref offices);
@@ -152,8 +152,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                     IsAuthenticated = true
                                 };
 
-                                _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
-
                                 List<UserProfileRoles> roles = null;
                                 rc = m_DbContext.GetUserProfileRoles(entry.ProfileIdPK, ref roles);
 
@@ -162,6 +160,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                         _User.Roles.Add(role.RoleIdFK);
                                     }
                                 }
+
+                                _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
 
                                 List<UserOffices> offices = null;
                                 rc = m_DbContext.GetUserOffices(entry.ProfileIdPK, ref offices);
@@ -293,8 +293,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                 IsAuthenticated = true
                             };
 
-                            _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
-
                             List<UserProfileRoles> roles = null;
                             rc = m_DbContext.GetUserProfileRoles(entry.ProfileIdPK, ref roles);
 
@@ -303,6 +301,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                     _User.Roles.Add(role.RoleIdFK);
                                 }
                             }
+
+                            _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
 
                             List<UserOffices> offices = null;
                             rc = m_DbContext.GetUserOffices(entry.ProfileIdPK, ref offices);
@@ -370,8 +370,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                 IsAuthenticated = true
                             };
 
-                            _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
-
                             List<UserProfileRoles> roles = null;
                             rc = m_DbContext.GetUserProfileRoles(entry.ProfileIdPK, ref roles);
 
@@ -380,6 +378,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                     _User.Roles.Add(role.RoleIdFK);
                                 }
                             }
+
+                            _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
 
                             List<UserOffices> offices = null;
                             rc = m_DbContext.GetUserOffices(entry.ProfileIdPK, ref offices);
@@ -448,8 +448,6 @@ namespace ElteRio.LinkedPOS.AppContext
                                 IsAuthenticated = true
                             };
 
-                            _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
-
                             List<UserProfileRoles> roles = null;
                             rc = m_DbContext.GetUserProfileRoles(entry.ProfileIdPK, ref roles);
 
@@ -458,6 +456,8 @@ namespace ElteRio.LinkedPOS.AppContext
                                     _User.Roles.Add(role.RoleIdFK);
                                 }
                             }
+
+                            _User.IsSystemAdmin = this.hasAnyPermission(_User, (ushort)enBackOfficePermissions.SystemAdministration);
 
                             List<UserOffices> offices = null;
                             rc = m_DbContext.GetUserOffices(entry.ProfileIdPK, ref offices);
@@ -889,7 +889,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             rc = m_DbContext.GetUserProfile(_ProfileId, ref _UserProfile);
 
-            if (rc == enReturnCode.Success) {
+            if (rc == enReturnCode.Success && _UserProfile != null) {
                 _UserProfile.UserPasword = PASSWORD_NOT_CHANGED; // "****************";
                 if (!String.IsNullOrWhiteSpace(_UserProfile.PinCode)) {
                     _UserProfile.PinCode = "".PadLeft(DM.CRuntimeSettings.PinCodeLength, '*');
@@ -927,7 +927,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
             rc = m_DbContext.GetUserProfile(_SignInId, ref _UserProfile);
 
-            if (rc == enReturnCode.Success) {
+            if (rc == enReturnCode.Success && _UserProfile != null) {
                 _UserProfile.UserPasword = PASSWORD_NOT_CHANGED;
                 List<UserProfileRoles> roles = null;
                 rc = m_DbContext.GetUserProfileRoles(_UserProfile.ProfileIdPK, ref roles);
@@ -1039,7 +1039,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     m_DbContext.GetFieldValuesList("MSRCode", -1, ref cards);
                     if (cards?.Count > 0) {
                         foreach (string code in cards) {
-                            if (!string.IsNullOrWhiteSpace(code) && IsValidProtectedInfo(_UserProfile.MSRCode, Convert.FromBase64String(code))) {
+                            if (!string.IsNullOrWhiteSpace(code) && String.Compare(_UserProfile.MSRCode, UnProtectInfo(code), false) == 0) {
                                 return rc = enReturnCode.BackOffice_Profile_MSR_Card_Already_Exist;
                             }
                         }
@@ -1207,7 +1207,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     m_DbContext.GetFieldValuesList("MSRCode", profile.ProfileIdPK, ref cards);
                     if (cards?.Count > 0) {
                         foreach (string code in cards) {
-                            if (!string.IsNullOrWhiteSpace(code) && IsValidProtectedInfo(_UserProfile.MSRCode, Convert.FromBase64String(code))) {
+                            if (!string.IsNullOrWhiteSpace(code) && String.Compare(_UserProfile.MSRCode, UnProtectInfo(code), false) == 0) {
                                 return rc = enReturnCode.BackOffice_Profile_MSR_Card_Already_Exist;
                             }
                         }
