@@ -39,10 +39,9 @@ namespace ElteRio.LinkedPOS.AppContext
       {
         List<VMDiscountDefinitions> _DefinitionsFiltered = GetQuotationItemFilteredCustomerDiscountRules(_ItemQuoted);
 
-        // When no rule matches, the method returns before the totals are recalculated, so the line
-        // keeps its previous figures.
+        // When no rule matches, the loop is skipped and the totals below are still recalculated.
         if (_DefinitionsFiltered == null || _DefinitionsFiltered.Count == 0)
-          return _Result;
+          _DefinitionsFiltered = new List<VMDiscountDefinitions>();
 
         for (int i = 0; i < _DefinitionsFiltered.Count; i++)
         {
@@ -324,11 +323,11 @@ namespace ElteRio.LinkedPOS.AppContext
       if (_VMQuotns.AppliedCustomerDiscountRuleList == null)
         _VMQuotns.AppliedCustomerDiscountRuleList = new List<VMDiscountDefinitionQuoted>();
 
-      // Only the end date is checked for quotation-level rules. Start date and weekday flags are
-      // not considered, unlike the item-level method.
+      // Each quotation-level rule must be active now, within its start and end and on an enabled
+      // weekday, as in the item-level method.
       foreach (VMDiscountDefinitions Definition in Cache.CustomerDiscountDefinations)
       {
-        if (Definition.EndedAt >= CDT.GetCurrentDateTime())
+        if (CDT.GetCurrentDateTime().IsDateTimeInRange(Definition.StartedAt, Definition.EndedAt, Definition.SundayOn, Definition.MondayOn, Definition.TuesdayOn, Definition.WednesdayOn, Definition.ThursdayOn, Definition.FridayOn, Definition.SaturdayOn))
         {
           VMDiscountDefinitionQuoted _AppliedDiscountRule = null;
 
