@@ -57,7 +57,7 @@ namespace Tests
         [Theory]
         [InlineData("3:15 PM", 15)]
         [InlineData("12:30 PM", 12)]
-        [InlineData("12:30 AM", 12)]
+        [InlineData("12:30 AM", 0)]
         [InlineData("3:15 pm", 3)]
         [InlineData("13:00 PM", -1)]
         [InlineData("3 PM", -1)]

@@ -19,7 +19,7 @@ namespace ElteRio.LinkedPOS.Common
 
         /// <summary>
         /// Returns the hour on a 24-hour clock, or -1 when the text cannot be read. "3:15 PM" gives
-        /// 15, "12:30 PM" gives 12, and "12:30 AM" gives 12, since AM is never adjusted. The
+        /// 15, "12:30 PM" gives 12, and "12:30 AM" gives 0. The
         /// minutes are never read.
         /// </summary>
         public static int ParseTime(string _TimeString)
@@ -42,8 +42,12 @@ namespace ElteRio.LinkedPOS.Common
                             {
                                 hour += 12;
                             }
+                            else if (tempTime == "AM" && hour == 12)
+                            {
+                                hour = 0;
+                            }
 
-                            if (hour > 0 && hour < 24)
+                            if (hour >= 0 && hour < 24)
                             {
                                 return hour;
                             }
