@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [DataMember(DbType = enDbDataType.INTEGER, IsNullable = true)]
         public int PaymentType { get; set; }
 
-        [DataMember(DbType = enDbDataType.INTEGER, IsNullable = true)]
+        [DataMember(DbType = enDbDataType.MONEY, IsNullable = true)]
         public decimal PaidAmount { get; set; }
 
         [DataMember(DbType = enDbDataType.DATETIME, IsNullable = true)]
