@@ -64,7 +64,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // The query is wrapped as a derived table so the WHERE clause can
                             // refer to the aliased columns such as CurrencyName. SQL does not
                             // allow SELECT aliases in a WHERE clause at the same level.
-                            vmCurrencyList = _DbClient.QueryList<AccountingFX>(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}.{3}", _DcmdBldr.Text, _DbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), Tables.AccountingFX, Columns.DisplayOrder));
+                            vmCurrencyList = _DbClient.QueryList<AccountingFX>(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", _DcmdBldr.Text, _DbClient.BuildWhereClause(CDbContextUtility.ToDbFilter(_FilterList)), Columns.DisplayOrder));
                         }
                         else
                         {
