@@ -597,7 +597,6 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         Cmd.Append("SELECT");
                         Cmd.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(LSTPropertyUnitTypes)));
-                        Cmd.AppendFormat(",{0}.{1} AS {2}", nameof(LSTPropertyUnitTypes), nameof(LSTPropertyUnitTypes.PropertyUnitTypeName), nameof(LSTPropertyUnitTypes.PropertyUnitTypeName));
                         Cmd.AppendFormat(",{0}.{1} AS {2}", nameof(LSTStatus), nameof(LSTStatus.StatusName), nameof(LSTStatus.StatusName));
                         Cmd.AppendFormat(" FROM {0}", nameof(LSTPropertyUnitTypes));
                         // The LEFT JOIN keeps room types without a status row.
