@@ -598,7 +598,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         sqlBldr.AppendFormat("SELECT * FROM {0} ", nameof(ItemStock));
                         sqlBldr.AppendFormat(" WHERE ");
                         sqlBldr.AppendFormat(" {0}.{1}=@{1}", nameof(ItemStock), nameof(ItemStock.ItemIdFK));
-                        sqlBldr.AppendFormat($"  AND {nameof(ItemStock)}.{nameof(ItemStock.OfficeIdFK)} IN ({string.Join(",", _Offices)})");
+                        sqlBldr.AppendFormat(_Offices.Count == 0 ? "  AND 1=0" : $"  AND {nameof(ItemStock)}.{nameof(ItemStock.OfficeIdFK)} IN ({string.Join(",", _Offices)})");
 
                         // Only the first matching record across the given offices is returned, and
                         // its order is not specified. The result is null when nothing matches.
@@ -626,7 +626,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         sqlBldr.AppendFormat("SELECT * FROM {0} ", nameof(ItemStock));
                         sqlBldr.AppendFormat(" WHERE ");
                         sqlBldr.AppendFormat(" {0}.{1}=@{1}", nameof(ItemStock), nameof(ItemStock.ItemIdFK));
-                        sqlBldr.AppendFormat($"  AND {nameof(ItemStock)}.{nameof(ItemStock.OfficeIdFK)} IN ({string.Join(",", _Offices)})");
+                        sqlBldr.AppendFormat(_Offices.Count == 0 ? "  AND 1=0" : $"  AND {nameof(ItemStock)}.{nameof(ItemStock.OfficeIdFK)} IN ({string.Join(",", _Offices)})");
 
                         // Only the first matching ItemStock row is returned, and the result is
                         // null when no office has a record for this item.
