@@ -38,10 +38,8 @@ namespace ElteRio.LinkedPOS.DbContext
                         oSQLQueryStmt.AppendFormat("FROM {0} ", csItemStock.tnItemStock);
                         oSQLQueryStmt.AppendFormat("LEFT JOIN {0} ON {0}.{1}={2}.{3} ", csPurchaseOrders.tnPurchaseOrders, csPurchaseOrders.PurchaseOrderIdPK, csItemStock.tnItemStock, csItemStock.StockSourceIdFK);
                         oSQLQueryStmt.AppendFormat("LEFT JOIN {0} ON {0}.{1}={2}.{3} ", csItems.tnItems, csItems.ItemIdPK, csItemStock.tnItemStock, csItemStock.ItemIdFK);
-                        // This condition is appended straight after the items join, so it becomes
-                        // part of that join's ON clause rather than a WHERE. Batches with zero
-                        // stock are still listed; for those, the item columns come back null.
-                        oSQLQueryStmt.AppendFormat("AND {0}.{1}>0", csItemStock.tnItemStock, csItemStock.StockAvailable);
+                        // Only batches with stock available are listed.
+                        oSQLQueryStmt.AppendFormat("WHERE {0}.{1}>0", csItemStock.tnItemStock, csItemStock.StockAvailable);
                         _ItemsStockBatchesList = oDbClient.QueryList<ItemStock>(string.Format("{0} ORDER BY {1}.{2} ASC", oSQLQueryStmt.Text, csItemStock.tnItemStock, csItemStock.ItemIdFK), buffered: true);
                     }
                 }
@@ -75,8 +73,8 @@ namespace ElteRio.LinkedPOS.DbContext
                         oStrBldr.AppendFormat("AND {0} IS NOT NULL ", csItemStock.ExpiryDate);
                         // The parameter is named after the column, so the anonymous object's
                         // property must stay named ExpiryDate. The test keeps batches that expire
-                        // after the given date, not before it.
-                        oStrBldr.AppendFormat("AND {0} > @{0}", csItemStock.ExpiryDate);
+                        // before the given date.
+                        oStrBldr.AppendFormat("AND {0} < @{0}", csItemStock.ExpiryDate);
                         _DataTable = oDbClient.Query(oStrBldr.Text, new
                         {
                             ExpiryDate = _Date
