@@ -60,8 +60,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         loCmdBldr.AppendFormat(@"SELECT * FROM (");
                         // First branch joins ledger entries to sale orders. One ledger entry
                         // yields one row per order item, so Debit and Credit repeat on every item
-                        // row and must not be summed from this table. An entry with no matching
-                        // sale order still comes out once, with null order columns.
+                        // row and must not be summed from this table. An entry linked to no
+                        // restaurant order comes out once here, with null order columns if it has
+                        // no sale order either.
                         loCmdBldr.AppendFormat(@"SELECT 
     LedgerGeneral.LedgerIdPK,
     LedgerGeneral.TransactionNumber,
@@ -111,13 +112,14 @@ LEFT JOIN Items ON Items.ItemIdPK=SaleOrderItems.ItemIdFK");
                             lsAccountPK);
 
                         loCmdBldr.AppendFormat(" AND {0}", loDbClient.BuildWhereClause(loCDFilter.ToDbFilter()));
+                        loCmdBldr.AppendFormat(" AND NOT EXISTS (SELECT 1 FROM RestuOrders WHERE RestuOrders.RestuOrderIdPK=LedgerGeneral.LedgerGeneralSourceSourceIdFK)");
                         // The second branch has the same column list and order. A UNION ALL takes
                         // its column names and types from the first branch, so any column added to
                         // one branch must be added to the other in the same position.
                         loCmdBldr.AppendFormat(" UNION ALL ");
-                        // Restaurant branch. Every ledger row that passes the filter comes out of
-                        // this branch too. The two branches differ only in which order table fills
-                        // the order and item columns.
+                        // Restaurant branch. Only ledger rows linked to a restaurant order come out
+                        // of this branch. The two branches differ in which order table fills the
+                        // order and item columns.
                         loCmdBldr.AppendFormat(@"SELECT 
     LedgerGeneral.LedgerIdPK,
     LedgerGeneral.TransactionNumber,
@@ -169,6 +171,7 @@ LEFT JOIN Items ON Items.ItemIdPK=RestuOrderItems.ItemIdFK");
                             lsAccountPK);
 
                         loCmdBldr.AppendFormat(" AND {0}", loDbClient.BuildWhereClause(loCDFilter.ToDbFilter()));
+                        loCmdBldr.AppendFormat(" AND RestuOrders.RestuOrderIdPK IS NOT NULL");
                         // CreatedDate is referenced unqualified because the outer query only sees
                         // the derived table "tbl".
                         loCmdBldr.AppendFormat(")tbl ORDER BY CreatedDate ASC");
