@@ -500,7 +500,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         cmdBldr.Append("SELECT ");
                         cmdBldr.AppendFormat(" {0} ", (object)CDbCmdBldr.GetColumnsList(typeof(OrderItems)));
                         cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.Items, (object)ItemsMetaData.ItemName, (object)ItemsMetaData.ItemName);
-                        cmdBldr.AppendFormat(",{0}.{1},{0}.{1}", (object)DBNamingConvention.Items, (object)ItemsMetaData.ItemCode, (object)"ItemIdPK");
+                        cmdBldr.AppendFormat(",{0}.{1},{0}.{2}", (object)DBNamingConvention.Items, (object)ItemsMetaData.ItemCode, (object)"ItemIdPK");
                         cmdBldr.AppendFormat(" FROM {0} ", (object)DBNamingConvention.OrderItems);
                         cmdBldr.AppendFormat(" INNER JOIN {0} ON {0}.{1} = {2}.{3}", (object)DBNamingConvention.Items, (object)ItemsMetaData.ItemIdPK, (object)DBNamingConvention.OrderItems, (object)OrderItemsMetaData.ItemId);
                         cmdBldr.AppendFormat(" WHERE {0}.{1}=@OrderGlobalUniqueId", (object)DBNamingConvention.OrderItems, (object)OrderItemsMetaData.OrderGlobalUniqueId);
