@@ -44,9 +44,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         oStrBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", csUserProfile.tnUserProfile, csUserProfile.ProfileIdPK, csItemsStockAudit.tnItemsStockAudit, csItemsStockAudit.CreatedBy);
                         oStrBldr.AppendFormat(" LEFT JOIN {0} {0}2 ON {0}2.{1}={2}.{3}", csUserProfile.tnUserProfile, csUserProfile.ProfileIdPK, csItemsStockAudit.tnItemsStockAudit, csItemsStockAudit.CompletedBy);
                         oStrBldr.AppendFormat(" LEFT JOIN {0} {0}3 ON {0}3.{1}={2}.{3}", csUserProfile.tnUserProfile, csUserProfile.ProfileIdPK, csItemsStockAudit.tnItemsStockAudit, csItemsStockAudit.VerifiedBy);
-                        // This alias joins on VerifiedBy, the same column as alias 3, so
-                        // ApprovedByName is filled from the verifier's profile.
-                        oStrBldr.AppendFormat(" LEFT JOIN {0} {0}4 ON {0}4.{1}={2}.{3}", csUserProfile.tnUserProfile, csUserProfile.ProfileIdPK, csItemsStockAudit.tnItemsStockAudit, csItemsStockAudit.VerifiedBy);
+                        // This alias joins on ApprovedBy, so ApprovedByName is filled from the
+                        // approver's profile.
+                        oStrBldr.AppendFormat(" LEFT JOIN {0} {0}4 ON {0}4.{1}={2}.{3}", csUserProfile.tnUserProfile, csUserProfile.ProfileIdPK, csItemsStockAudit.tnItemsStockAudit, csItemsStockAudit.ApprovedBy);
                         // The key is passed as a parameter, not pasted into the SQL text, so any
                         // string value is sent as data.
                         oStrBldr.AppendFormat(" WHERE {0}.{1}=@ItemStockAuditPK", csItemsStockAudit.tnItemsStockAudit, csItemsStockAudit.ItemStockAuditPK);

@@ -1804,6 +1804,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
         private static class csItemsStockAudit
         {
+            internal const string ApprovedBy = "ApprovedBy";
             internal const string ApprovedByName = "ApprovedByName";
             internal const string CompletedBy = "CompletedBy";
             internal const string CompletedByName = "CompletedByName";
