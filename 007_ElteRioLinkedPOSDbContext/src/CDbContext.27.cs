@@ -229,7 +229,14 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient DbClient = new CDbClient(PrimaryDbSettings))
                 {
-                    _RestuManuSubCategoryList = DbClient.QueryListEx<RestuMenuSubCategory>(new { MenuCategoryIdFK = _MenuCategoryId });
+                    if (_IsActive == 1)
+                    {
+                        _RestuManuSubCategoryList = DbClient.QueryListEx<RestuMenuSubCategory>(new { MenuCategoryIdFK = _MenuCategoryId, IsActive = 1 });
+                    }
+                    else
+                    {
+                        _RestuManuSubCategoryList = DbClient.QueryListEx<RestuMenuSubCategory>(new { MenuCategoryIdFK = _MenuCategoryId });
+                    }
                 }
             }
             catch (Exception ex)
