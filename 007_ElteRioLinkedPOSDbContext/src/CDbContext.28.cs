@@ -245,7 +245,7 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 using (CDbClient dbClient = new(CDbContext.PrimaryDbSettings))
                 using (CCmdBldr cmdBldr = new(CConstants.DefaultCmdBldrCapacity))
-                    _RestuOrderKOTList = dbClient.QueryList<RestuOrderKOTItems>($"SELECT * FROM {CDbTableNames.TableName_RestuOrderKOTItems} WHERE {CDbColNames.RestuOrderKOTItems_RestuOrderIdFK}=@{CDbColNames.RestuOrderKOTItems_RestuOrderIdFK}", new { _RestuOrderId });
+                    _RestuOrderKOTList = dbClient.QueryList<RestuOrderKOTItems>($"SELECT * FROM {CDbTableNames.TableName_RestuOrderKOTItems} WHERE {CDbColNames.RestuOrderKOTItems_RestuOrderIdFK}=@_RestuOrderId", new { _RestuOrderId });
             }
             catch (Exception excp)
             {
