@@ -34,7 +34,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // comma. The text then reads "SELECT a,b,c FROM t", so keep these prefixes
                         // if columns are reordered or added.
                         cmdBldr.AppendFormat(" {0}", "OfficeTypeIdPK");
-                        cmdBldr.AppendFormat(",{0}", "OfficeTypeIdPK");
+                        cmdBldr.AppendFormat(",{0}", "OfficeTypeTextId");
                         cmdBldr.AppendFormat(",{0}", "OfficeTypeName");
                         // No WHERE or ORDER BY is added, so every row is returned in whatever
                         // order the database produces.
