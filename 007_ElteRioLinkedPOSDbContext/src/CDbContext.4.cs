@@ -436,9 +436,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         // keep their defaults.
                         mCmdBldr.AppendFormat(" SELECT DISTINCT {0},{1},{2}", Accounts.IDPropName, Accounts.FN_AccountName, Accounts.FN_OfficeIdFK);
                         mCmdBldr.AppendFormat(" FROM {0}", Accounts.TABLE);
-                        mCmdBldr.AppendFormat(" WHERE {0}.{1} LIKE {2} ","Accounts", Accounts.FN_AccountCode, "'5000.1000.1000.%'" );
+                        mCmdBldr.AppendFormat(" WHERE ({0}.{1} LIKE {2} ","Accounts", Accounts.FN_AccountCode, "'5000.1000.1000.%'" );
                         mCmdBldr.AppendFormat(" OR {0}.{1} LIKE {2} ", "Accounts", Accounts.FN_AccountCode, "'5000.1000.2000.%'");
-                        mCmdBldr.AppendFormat(" OR {0}.{1} LIKE {2} ", "Accounts", Accounts.FN_AccountCode, "'5000.2000.%'");
+                        mCmdBldr.AppendFormat(" OR {0}.{1} LIKE {2}) ", "Accounts", Accounts.FN_AccountCode, "'5000.2000.%'");
                         mCmdBldr.AppendFormat(" AND {0}={1} ", Accounts.FN_AccountStatusIdFK, (int)enEntityRecordStatus.Active);
                         _Accounts = mDbClient.QueryList<Accounts>(mCmdBldr.Text);
                     }
