@@ -24,7 +24,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                                 fieldname,
                                                 DbTables.UserProfile,
                                                 nameof(UserProfile.ProfileIdPK)),
-                        new { nSkipProfileId });
+                        new { ProfileIdPK = nSkipProfileId });
                 }
             }
             return _retVal;
@@ -99,8 +99,9 @@ namespace ElteRio.LinkedPOS.DbContext
                 });
 
                 List<OrgRegions> _orgRegions = null;
-                GetRegionsList(requestContext, ref _orgRegions, _filterList);
-                if (_orgRegions != null && _orgRegions.Count > 0)
+                _retVal = GetRegionsList(requestContext, ref _orgRegions, _filterList);
+                if (_retVal == enReturnCode.Success &&
+                   _orgRegions != null && _orgRegions.Count > 0)
                 {
                     _OrgRegions = _orgRegions[0];
                 }
@@ -459,7 +460,8 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         _LangText.LangauageISO,
                         _LangText.TextId,
-                        _LangText.EntrySourceId
+                        _LangText.EntrySourceId,
+                        _LangText.OfficeIdFK
                     });
                 }
 
@@ -500,9 +502,9 @@ namespace ElteRio.LinkedPOS.DbContext
                                                                        nameof(LSTLanguageText.EntrySourceId)),
                         new
                         {
-                            _RequestContext.LanguageISO2,
+                            LangauageISO = _RequestContext.LanguageISO2,
                             _LangText.TextId,
-                            LangText = _LangText.TextId,
+                            LangText = _LangText.LangText,
                             _LangText.EntrySourceId
                         });
                     }
