@@ -156,8 +156,8 @@ namespace ElteRio.LinkedPOS.DbContext
         public enReturnCode GetAllSupplier(CRequestContext _RequestContext, ref List<Accounts> _AccountsList, List<CDFilter> _FilterList, int _PageNumber, int _RecordsPerPage, bool includeImages,ref int totalPages)
         {
             // Returns accounts whose account type id equals 3, combined with any caller filters.
-            // _PageNumber, _RecordsPerPage and includeImages are accepted, but the query always
-            // asks for page 1 of 100 without images. totalPages is not written.
+            // The requested page, page size and image choice are passed through, and totalPages
+            // is written on success.
             enReturnCode _ReturnCode = enReturnCode.Success;
 
             try
@@ -180,12 +180,13 @@ namespace ElteRio.LinkedPOS.DbContext
                 // The type filter is appended to the caller's own list object. A list passed in
                 // gains one extra entry per call, and reusing it stacks repeated type filters.
                 _FilterList.Add(_FilterSub);                
-                _ReturnCode = GetAccountList(ref _AccountsList1, _RequestContext.LanguageISO2, null, null, _FilterList, 1, 100, false, ref totalPages1);
+                _ReturnCode = GetAccountList(ref _AccountsList1, _RequestContext.LanguageISO2, null, null, _FilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages1);
                 if (_ReturnCode == enReturnCode.Success)
                 {
                     // The out list is replaced only on success. On failure, the caller keeps
                     // whatever list it passed in.
                     _AccountsList = _AccountsList1;
+                    totalPages = totalPages1;
                 }
             }
             catch (Exception e)
@@ -328,9 +329,10 @@ namespace ElteRio.LinkedPOS.DbContext
                         _CCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", CConstBase._TN_OrgOffices, CConstBase._FN_OfficeIdPK, CConstBase._TN_Accounts, CConstBase._FN_OfficeIdFK);
                         _CCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", CConstBase._TN_LSTCountry, CConstBase._FN_CountryISOPK, CConstBase._TN_Accounts, CConstBase._FN_CountryISOFK);
                         _CCmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", CConstBase._TN_AccountStatus, CConstBase._FN_AccountStatusIdPK, CConstBase._TN_Accounts, CConstBase._FN_AccountStatusIdFK);
-                        // The sub head and office conditions are added as AND text straight after
-                        // the last LEFT JOIN's ON condition. Ids are joined as plain integers,
+                        // The sub head and office conditions are added as AND text in a WHERE
+                        // clause after the joins. Ids are joined as plain integers,
                         // e.g. {2,5} gives "IN (2,5)".
+                        _CCmdBldr.Append(" WHERE 1=1");
                         if (_SubHeadIdArray != null && _SubHeadIdArray.Length > 0)
                         {
                             _CCmdBldr.AppendFormat(" AND {0}.{1} IN ({2})", CConstBase._TN_Accounts, CConstBase._FN_SubHeadIdFK, String.Join(",", _SubHeadIdArray));
