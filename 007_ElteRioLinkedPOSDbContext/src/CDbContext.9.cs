@@ -213,6 +213,10 @@ namespace ElteRio.LinkedPOS.DbContext
                         // A LEFT JOIN keeps orders whose payment mode id has no match; their
                         // payment mode name comes back null.
                         cmdBldr.AppendFormat($" LEFT JOIN {CDbSchema._LSTPaymentModes} ON {CDbSchema._LSTPaymentModes}.{CDbSchema.PaymentMode._PaymentModeId}={CDbSchema.SaleOrders._Table}.{CDbSchema.SaleOrders._PaymentModeIdFk}");
+                        if (_RequestContext.Offices.Count > 0)
+                        {
+                            cmdBldr.AppendFormat($" WHERE {CDbSchema.SaleOrders._Table}.{CDbSchema.SaleOrders._OfficeIdFk} IN ({String.Join(",", _RequestContext.Offices)}) ");
+                        }
 
                         cmdBldr.AppendLine("");
                         // UNION ALL keeps duplicate rows, so a sale and a return with identical
@@ -241,6 +245,10 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         cmdBldr.AppendFormat($" FROM {CDbSchema.SaleOrdersReturned._Table}");
                         cmdBldr.AppendFormat($" LEFT JOIN {CDbSchema._LSTPaymentModes} ON {CDbSchema._LSTPaymentModes}.{CDbSchema.PaymentMode._PaymentModeId}={CDbSchema.SaleOrdersReturned._Table}.{CDbSchema.SaleOrdersReturned._PaymentModeIdFk}");
+                        if (_RequestContext.Offices.Count > 0)
+                        {
+                            cmdBldr.AppendFormat($" WHERE {CDbSchema.SaleOrdersReturned._Table}.{CDbSchema.SaleOrdersReturned._OfficeIdFk} IN ({String.Join(",", _RequestContext.Offices)}) ");
+                        }
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {

@@ -363,6 +363,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 internal const string _CreatedDate = "CreatedDate";
                 internal const string _GrandTotal = "GrandTotal";
                 internal const string _InvoiceNumber = "InvoiceNumber";
+                internal const string _OfficeIdFk = "OfficeIdFK";
                 internal const string _PaidSettled = "PaidSettled";
                 internal const string _PaymentModeIdFk = "PaymentModeIdFK";
                 internal const string _PaymentModeName = "PaymentModeName";
