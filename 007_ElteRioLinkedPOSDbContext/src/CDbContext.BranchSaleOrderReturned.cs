@@ -131,10 +131,10 @@ namespace ElteRio.LinkedPOS.DbContext
 
                 if (filter.Count > 0)
                 {
-                    // The return code of the list call is ignored. If the order is not found, or
+                    // The return code of the list call is returned. If the order is not found, or
                     // lies outside the caller's offices, SaleOrderReturned keeps its incoming
                     // value and Success is returned.
-                    GetBranchSaleOrderReturnedList(_RequestContext, ref saleOrdersReturnedets, filter, 1, 1, false, ref totalPages);
+                    retValue = GetBranchSaleOrderReturnedList(_RequestContext, ref saleOrdersReturnedets, filter, 1, 1, false, ref totalPages);
                     if (saleOrdersReturnedets != null && saleOrdersReturnedets.Count > 0)
                     {
                         SaleOrderReturned = saleOrdersReturnedets[0];
@@ -364,7 +364,7 @@ namespace ElteRio.LinkedPOS.DbContext
         #region PropertiesAndEquipments
         /// <summary>
         /// Pages the properties and equipment. The office restriction from requestContext is
-        /// applied only when no filters are given. With filters, only the filter restricts rows.
+        /// applied in both branches, and any filters further restrict rows.
         /// requestContext must be non-null in the unfiltered branch.
         /// </summary>
         public enReturnCode GetPropertiesAndEquipmentsList(CRequestContext requestContext,ref List<PropertiesAndEquipment>  _PropertiesAndEquipmentsList, List<CDFilter> _FilterList, int _PageNumber, int _RecordsPerPage, bool includeImages, ref int totalPages)
@@ -387,6 +387,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
+                            sbCmd.AppendFormat(requestContext == null || requestContext.Offices.Count == 0 ? "" : " WHERE {0}.{1} IN ({2})", "PropertiesAndEquipment", "OfficeIdFK", requestContext == null ? "" : String.Join(",", requestContext.Offices));
                             totalPages = dbClient.GetPageCount(_RecordsPerPage, String.Format("SELECT * FROM ({0}) tempTable WHERE {1}", sbCmd.Text, dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : null)));
                             _PropertiesAndEquipmentsList = dbClient.QueryPage<ElteRio.LinkedPOS.DbContext.PropertiesAndEquipment>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", sbCmd.Text, dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : null))).ToList();
                         }
