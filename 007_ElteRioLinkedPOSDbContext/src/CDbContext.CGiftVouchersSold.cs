@@ -72,9 +72,9 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         sbSql.Append("SELECT");
                         sbSql.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(GiftVouchersSold)));
-                        // The joined office column StatusName is exposed as OfficeName, so the
+                        // The joined office column OfficeName is exposed as OfficeName, so the
                         // result maps onto the OfficeName property.
-                        sbSql.AppendFormat(",{0}.{1} AS {2}", "OrgOffices", "StatusName", "OfficeName");
+                        sbSql.AppendFormat(",{0}.{1} AS {2}", "OrgOffices", "OfficeName", "OfficeName");
                         sbSql.AppendFormat(",{0}.{1} AS {2}", "OrgOfficeSalesDesks", "SalesDeskName", "SalesDeskName");
                         sbSql.AppendFormat(",{0}.{1} AS {2}", "GiftVoucherSoldStatus", "GiftVoucherSoldStatusName", "GiftVoucherSoldStatusName");
                         sbSql.AppendFormat(" FROM {0}", "GiftVouchersSold");
