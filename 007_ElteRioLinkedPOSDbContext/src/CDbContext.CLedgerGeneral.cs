@@ -225,12 +225,12 @@ namespace ElteRio.LinkedPOS.DbContext
                             totalPages = Db.GetPageCount(_RecordsPerPage, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", sbSql.Text, Db.BuildWhereClause(_FilterList.ToDbFilter())));
                             _LedgerGeneral = Db.QueryPage<LedgerGeneral>(_PageNumber,
                                                                      _RecordsPerPage,
-                                                                     ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY '{2}' ASC", sbSql.Text, Db.BuildWhereClause(_FilterList.ToDbFilter()), "CreatedDate")).ToList();
+                                                                     ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2} ASC", sbSql.Text, Db.BuildWhereClause(_FilterList.ToDbFilter()), "CreatedDate")).ToList();
                         }
                         else
                         {
                             totalPages = Db.GetPageCount(_RecordsPerPage, sbSql.Text);
-                            sbSql.AppendFormat(" ORDER BY '{0}' ASC ", "CreatedDate");
+                            sbSql.AppendFormat(" ORDER BY {0} ASC ", "CreatedDate");
                             _LedgerGeneral = Db.QueryPage<LedgerGeneral>(_PageNumber,
                                                                      _RecordsPerPage,
                                                                      ref totalPages, sbSql.Text).ToList();
