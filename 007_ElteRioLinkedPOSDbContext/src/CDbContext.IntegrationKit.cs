@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             vCmd.AppendFormat("SELECT ");
                             vCmd.AppendFormat("{0}.{1}", CSaleOrders.TableName, CSaleOrders.InvoiceNumber);
                             vCmd.AppendFormat(",{0}.{1}", CSaleOrders.TableName, CSaleOrders.CreatedDate);
-                            vCmd.AppendFormat(",{0}.{1}", CUserProfile.TableName, CUserProfile.FullName, "CreatedByName");
+                            vCmd.AppendFormat(",{0}.{1} AS {2}", CUserProfile.TableName, CUserProfile.FullName, "CreatedByName");
                             vCmd.AppendFormat(",{0}.{1}", CItems.TableName, CItems.ItemCode);
                             vCmd.AppendFormat(",{0}.{1}", CItems.TableName, CItems.InternalItemCode);
                             vCmd.AppendFormat(",{0}.{1}", CItems.TableName, CItems.InternationalItemCode);
