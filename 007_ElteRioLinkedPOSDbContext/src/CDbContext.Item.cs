@@ -101,7 +101,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         }
 
                         cmdBldr.AppendFormat(" WHERE ");
-                        cmdBldr.AppendFormat(" {0}.{1}IN({2},{3})",
+                        cmdBldr.AppendFormat(" {0}.{1} IN({2},{3})",
                             ListNames.Items, "ItemType",
                             Convert.ToInt32(enItemType.Item), Convert.ToInt32(enItemType.Services));
 
@@ -260,9 +260,13 @@ namespace ElteRio.LinkedPOS.DbContext
                                           "ItemCode",
                                           Convert.ToString(itemCodeFilter.Values[0]).Replace("'", "''"));
 
-                                _Items = dbClient.Query(String.Format("SELECT * FROM ({0}) tempTable WHERE {1} OR {2} ORDER BY {3}", cmdBldr.Text,
-                                          dbClient.BuildWhereClause(_FilterList != null ? _FilterList.ToDbFilter() : null),
-                                          itemCodeWhereClause, "ItemName"));
+                                var otherFilters = _FilterList.Where(fltr => fltr != itemCodeFilter).ToList();
+                                var filterWhereClause = String.Format("({0} OR {1})", dbClient.BuildWhereClause(new List<CDFilter> { itemCodeFilter }.ToDbFilter()), itemCodeWhereClause);
+                                if (otherFilters.Count > 0)
+                                    filterWhereClause = String.Format("({0}) AND {1}", dbClient.BuildWhereClause(otherFilters.ToDbFilter()), filterWhereClause);
+
+                                _Items = dbClient.Query(String.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text,
+                                          filterWhereClause, "ItemName"));
                             }
                             else
                             {
@@ -517,9 +521,13 @@ namespace ElteRio.LinkedPOS.DbContext
                                           "ItemCode",
                                           Convert.ToString(itemCodeFilter.Values[0]).Replace("'", "''"));
 
-                                _DataTable = dbClient.Query(String.Format("SELECT * FROM ({0}) tempTable WHERE {1} OR {2} ORDER BY {3}", cmdBldr.Text,
-                                          dbClient.BuildWhereClause(_FilterList != null ? _FilterList.ToDbFilter() : null),
-                                          itemCodeWhereClause, "ItemName"));
+                                var otherFilters = _FilterList.Where(fltr => fltr != itemCodeFilter).ToList();
+                                var filterWhereClause = String.Format("({0} OR {1})", dbClient.BuildWhereClause(new List<CDFilter> { itemCodeFilter }.ToDbFilter()), itemCodeWhereClause);
+                                if (otherFilters.Count > 0)
+                                    filterWhereClause = String.Format("({0}) AND {1}", dbClient.BuildWhereClause(otherFilters.ToDbFilter()), filterWhereClause);
+
+                                _DataTable = dbClient.Query(String.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}", cmdBldr.Text,
+                                          filterWhereClause, "ItemName"));
                             }
                             else
                             {

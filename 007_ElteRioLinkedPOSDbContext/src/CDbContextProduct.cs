@@ -171,8 +171,10 @@ namespace ElteRio.LinkedPOS.DbContext
                                 var strSQLitemCode = string.Format(" {0} IN(SELECT {1} FROM {2} WHERE {3} LIKE '%{4}%')", Items.Fields.ItemIdPK, ItemCodes.Fields.ItemIdFK,
                                                                      TableNames.ItemCodes, ItemCodes.Fields.ItemCode, Convert.ToString(Flter.Values[0]).Replace("'", "''"));
 
-                                _DataTable = Client.Query(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} OR {2}", CMD.Text,
-                                                Client.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : null), strSQLitemCode));
+                                var otherFilters = _FilterList.Where(fltr => fltr != Flter).ToList();
+                                _DataTable = Client.Query(string.Format("SELECT * FROM ({0}) tempTable WHERE {1}({2} OR {3})", CMD.Text,
+                                                otherFilters.Count > 0 ? "(" + Client.BuildWhereClause(CDbContextUtility.ToDbFilter(otherFilters)) + ") AND " : "",
+                                                Client.BuildWhereClause(Flter.ToDbFilter()), strSQLitemCode));
                             }
                             else
                             {
