@@ -129,13 +129,12 @@ namespace ElteRio.LinkedPOS.DbContext
                                "LSTUnitOfMeasure", "UnitOfMeasureIdPK",
                                "Items", "UnitOfMeasureIdFK");
 
-                            // The image join matches on item id alone. An item with several images
-                            // yields one row per image, which repeats that sale order item in the
-                            // list.
+                            // The image join takes at most one image per item, so an item with
+                            // several images still yields a single row for its sale order item.
                             if (includeImages)
                             {
-                                cmdBldr.AppendFormat(" LEFT JOIN {0} ON {1}.{2} = {3}.{4}",
-                                    "ItemImages", "Items", "ItemIdPK", "ItemImages", "ItemIdFK");
+                                cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1} = (SELECT MIN(img.{1}) FROM {0} img WHERE img.{2} = {3}.{4})",
+                                    "ItemImages", "ItemImageIdPK", "ItemIdFK", "Items", "ItemIdPK");
                             }
 
                             // The anonymous property below must be named SaleOrderIdFK to bind
