@@ -257,7 +257,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                         _FiltersList[_Ctr].FieldName = $"{enTable.Items}.{enFld.StatusIdFK}";
                                 }
 
-                                _CmdBldr.AppendFormat(" AND {0}", db1.BuildWhereClause(CDbContextUtility.ToDbFilter(_FiltersList)));
+                                _CmdBldr.AppendFormat(" WHERE {0}", db1.BuildWhereClause(CDbContextUtility.ToDbFilter(_FiltersList)));
                             }
 
                             _DataTable = db1.Query(_CmdBldr.Text);
