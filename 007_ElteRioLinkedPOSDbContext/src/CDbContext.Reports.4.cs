@@ -300,10 +300,10 @@ LEFT JOIN ItemManufacturers ON ItemManufacturers.ManufacturerIdPK=Items.Manufact
     {0}.NewValue 
 FROM {0}
 LEFT JOIN LSTLanguageText ON LSTLanguageText.TextId=AuditHistory.AuditEntity
-LEFT JOIN LSTLanguageText AS LSTLanguageText2 ON LSTLanguageText2.TextId=AuditHistory.Actions", LDDbContext.TableName_AuditHistory);
+LEFT JOIN LSTLanguageText AS LSTLanguageText2 ON LSTLanguageText2.TextId=AuditHistory.Actions AND LSTLanguageText2.LangauageISO=@LanguageISO2", LDDbContext.TableName_AuditHistory);
 
-                            // The language condition is added in WHERE and targets only the first
-                            // LSTLanguageText join. An entry whose entity text has no row in that
+                            // The language condition for the first LSTLanguageText join is added in
+                            // WHERE; the second join carries its own in ON. An entry whose entity text has no row in that
                             // language is therefore dropped rather than shown with a null name.
                             cmdBldr.AppendFormat(" WHERE {0} ", dbClientTEMP.BuildWhereClause(CDbContextUtility.ToDbFilter(dateFilter)));
                             cmdBldr.AppendFormat(" AND {0}.{1}=@LanguageISO2", LDDbContext.TableName_LSTLanguageText, "LangauageISO");
