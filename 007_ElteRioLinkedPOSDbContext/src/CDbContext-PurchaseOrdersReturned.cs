@@ -49,9 +49,8 @@ namespace ElteRio.LinkedPOS.DbContext
 
                 if (_filterList.Count > 0)
                 {
-                    // The return code of the list call is discarded, so failures inside it show up
-                    // only as an empty result.
-                    GetPurchaseOrderReturnsList(_RequestContext, ref _Orders, _filterList, 1, 1, false, ref totalPages);
+                    // The return code of the list call is passed back to the caller.
+                    rc = GetPurchaseOrderReturnsList(_RequestContext, ref _Orders, _filterList, 1, 1, false, ref totalPages);
 
                     if (_Orders != null && _Orders.Count > 0)
                     {

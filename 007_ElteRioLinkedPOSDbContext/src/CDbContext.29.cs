@@ -433,9 +433,8 @@ namespace ElteRio.LinkedPOS.DbContext
                 if (_FilterList.Count > 0)
                 {                    
                     // Asks for page 1 with one record per page, since only a single row is needed.
-                    // The return code of the list call is ignored, so a failed query also leaves
-                    // _RestuOrderReturned unchanged and this method still returns Success.
-                    GetRestuOrderReturnedList(_RequestContext, ref _SaleOrderReturnedList, _FilterList, 1, 1, false, ref totalPageCount);
+                    // The return code of the list call is passed back to the caller.
+                    returnCode = GetRestuOrderReturnedList(_RequestContext, ref _SaleOrderReturnedList, _FilterList, 1, 1, false, ref totalPageCount);
                     if (_SaleOrderReturnedList != null && _SaleOrderReturnedList.Count > 0)
                     {
                         _RestuOrderReturned = _SaleOrderReturnedList[0];

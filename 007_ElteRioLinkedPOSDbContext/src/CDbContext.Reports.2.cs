@@ -433,7 +433,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
                 if (_filters.Count > 0)
                 {
-                    GetSaleOrderReturnedList(_RequestContext, ref returnSaleOrderList, _filters, 1, 1, false, ref _RecordCount);
+                    nRetCode = GetSaleOrderReturnedList(_RequestContext, ref returnSaleOrderList, _filters, 1, 1, false, ref _RecordCount);
                     // Only the first match is used. When nothing matches, the ref argument is left
                     // as the caller passed it, and the code is still Success.
                     if (returnSaleOrderList != null && returnSaleOrderList.Count > 0)

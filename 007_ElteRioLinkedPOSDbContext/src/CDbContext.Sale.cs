@@ -151,8 +151,8 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     // Page 1 with one record per page yields at most the earliest matching order
                     // by CreatedDate. The request context's office restriction still applies. The
-                    // return code of this call is not checked.
-                    GetBranchRestuOrdersList(_RequestContext, ref _RestuOrders, _Filters, 1, 1, false, ref _TotalPages);
+                    // return code of this call is passed back to the caller.
+                    _ReVal = GetBranchRestuOrdersList(_RequestContext, ref _RestuOrders, _Filters, 1, 1, false, ref _TotalPages);
 
                     // When nothing matches, _RestuOrder keeps its incoming value rather than being
                     // set to null.
