@@ -723,8 +723,10 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             internal static class TLSalesOrdersReturned
             {
+                internal const string CNCreatedBy = "CreatedBy";
                 internal const string CNCreatedDate = "CreatedDate";
                 internal const string CNOfficeIdFK = "OfficeIdFK";
+                internal const string CNSalesDeskIdFK = "SalesDeskIdFK";
                 internal const string Name = "SaleOrdersReturned";
             }
             internal static class TLTaxDefinitions

@@ -69,6 +69,33 @@ namespace ElteRio.LinkedPOS.DbContext
             }
 
             var returnedOrdersFiltersList = new List<CDFilter>();
+            if (_SaleDeskId > 0)
+            {
+                deskFilter = new CDFilter()
+                {
+                    FieldName = $"{CSalesOrmDbConstants.TLSalesOrdersReturned.Name}.{CSalesOrmDbConstants.TLSalesOrdersReturned.CNSalesDeskIdFK}",
+                    ContentType = enContentType.Scalar,
+                    CLRDataType = typeof(int).ToString(),
+                    Operator = "EqualTo"
+                };
+                deskFilter.Values.Add(_SaleDeskId.ToString());
+                deskFilter.Values.Add(_SaleDeskId.ToString());
+                returnedOrdersFiltersList.Add(deskFilter);
+            }
+
+            if (_UserId > 0)
+            {
+                deskFilter = new CDFilter()
+                {
+                    FieldName = $"{CSalesOrmDbConstants.TLSalesOrdersReturned.Name}.{CSalesOrmDbConstants.TLSalesOrdersReturned.CNCreatedBy}",
+                    ContentType = enContentType.Scalar,
+                    CLRDataType = typeof(int).ToString(),
+                    Operator = "EqualTo"
+                };
+                deskFilter.Values.Add(_UserId.ToString());
+                deskFilter.Values.Add(_UserId.ToString());
+                returnedOrdersFiltersList.Add(deskFilter);
+            }
 
             deskFilter = new CDFilter()
             {
@@ -144,7 +171,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                                     "SaleOrdersReturned.ItemsTotal * -1.000000,\r\n" +
                                                     "SaleOrdersReturned.OrderSubTotal * -1.000000,\r\n" +
                                                     "SaleOrdersReturned.OrderCustomerDiscountAmount * -1.000000,\r\n" +
-                                                    "SaleOrdersReturned.OrderDiscountAmount,\r\n" +
+                                                    "SaleOrdersReturned.OrderDiscountAmount * -1.000000,\r\n" +
                                                     "SaleOrdersReturned.OrderTaxableSubTotal * -1.000000,\r\n" +
                                                     "SaleOrdersReturned.OrderTaxAmount * -1.000000,\r\n" +
                                                     "SaleOrdersReturned.OrderExpensesAmount * -1.000000,\r\n" +
@@ -368,10 +395,10 @@ namespace ElteRio.LinkedPOS.DbContext
                             cmdBldr.AppendFormat(" AND {0}.{1}={2})+", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)DiscountEntityType.CustomerEntity);
 
                             cmdBldr.AppendFormat("(SELECT #$@ISNULL@$#(SUM({0}.{1} * {2}),0)", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.CNDiscountAmount, "1.000000");
-                            cmdBldr.AppendFormat(" FROM {0},{1}", CSalesOrmDbConstants.TLSaleOrderItemDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.Name);
+                            cmdBldr.AppendFormat(" FROM {0}", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name);
                             cmdBldr.AppendFormat(" INNER JOIN {0} ", CSalesOrmDbConstants.TLDiscountDefinitions.Name);
                             cmdBldr.AppendFormat("ON {0}.{1} = {2}.{3}", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.CNDiscountDefinitionIdFK, CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountDefinitionIdPK);
-                            cmdBldr.AppendFormat(" WHERE {0}.{1}={2}.{3}", CSalesOrmDbConstants.TLSaleOrderItemDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderItemDiscounts.CNSaleOrderIdFK, CSalesOrmDbConstants.TLSalesOrders.Name, CSalesOrmDbConstants.TLSalesOrders.CNSaleOrderIdPK);
+                            cmdBldr.AppendFormat(" WHERE {0}.{1}={2}.{3}", CSalesOrmDbConstants.TLSaleOrderDiscounts.Name, CSalesOrmDbConstants.TLSaleOrderDiscounts.CNSaleOrderIdFK, CSalesOrmDbConstants.TLSalesOrders.Name, CSalesOrmDbConstants.TLSalesOrders.CNSaleOrderIdPK);
                             cmdBldr.AppendFormat(" AND {0}.{1}={2}) AS 'InvoiceDiscount'", CSalesOrmDbConstants.TLDiscountDefinitions.Name, CSalesOrmDbConstants.TLDiscountDefinitions.CNDiscountEntityType, (byte)DiscountEntityType.InvoiceEntity);
 
                             cmdBldr.AppendFormat(",(SELECT #$@ISNULL@$#(SUM({0}.{1} * {2}),0)", CSalesOrmDbConstants.TLSaleOrderItemTaxes.Name, CSalesOrmDbConstants.TLSaleOrderItemTaxes.CNTaxAmount, "1.000000");
