@@ -326,7 +326,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         CMD.AppendFormat(",{0}.{1} AS {2}", TableNames.ItemSubCategories, ItemSubCategories.Fields.SubCategoryName, ItemSubCategories.Fields.SubCategoryName);
                         CMD.AppendFormat(",{0}.{1} AS {2}", TableNames.ItemBrands, ItemBrands.Fields.BrandName, ItemBrands.Fields.BrandName);
                         CMD.AppendFormat(",{0}.{1} AS {2}", TableNames.LSTUnitOfMeasure, LSTUnitOfMeasure.Fields.UnitOfMeasureName, LSTUnitOfMeasure.Fields.UnitOfMeasureName);
-                        CMD.AppendFormat(",CASE WHEN {0}.{1}=1 THEN 'Yes' ELSE 'No' END AS {2}", TableNames.Items, Items.Fields.PriceInclusiveTaxes, Items.Fields.IsPriceInclusiveSaleTaxes);
+                        CMD.AppendFormat(",CASE WHEN {0}.{1}=1 THEN 'Yes' WHEN {0}.{1}=3 THEN 'Yes' ELSE 'No' END AS {2}", TableNames.Items, Items.Fields.PriceInclusiveTaxes, Items.Fields.IsPriceInclusiveSaleTaxes);
                         CMD.AppendFormat(" FROM {0}", TableNames.Items);
                         CMD.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", TableNames.LSTStatus, LSTStatus.Fields.StatusIdPK, TableNames.Items, Items.Fields.StatusIdFK);
                         CMD.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", TableNames.ItemManufacturers, ItemManufacturers.Fields.ManufacturerIdPK, TableNames.Items, Items.Fields.ManufacturerIdFK);
