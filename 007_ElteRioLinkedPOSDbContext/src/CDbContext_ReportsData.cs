@@ -50,9 +50,9 @@ namespace ElteRio.LinkedPOS.DbContext
                 saleDeskFilter.Values.Add(_SaleDeskId.ToString());
                 optionsFilters.Add(saleDeskFilter);
             }
-            // A user id of 0 still adds a filter and so matches only rows whose CreatedBy is 0.
-            // Only a negative id removes the user condition.
-            if (_UserId >= 0)
+            // The user condition is added only for a positive user id. Zero or a negative id
+            // includes every creator.
+            if (_UserId > 0)
             {
                 saleDeskFilter = new CDFilter
                 {
