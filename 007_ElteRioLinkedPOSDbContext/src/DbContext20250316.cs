@@ -485,7 +485,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [DataMember(DbType = enDbDataType.Decimal, IsNullable = true)]
         public decimal StockReceived { get; set; }
 
-        [DataMember(DbType = enDbDataType.Decimal, IsNullable = true)]
+        [DataMember(DbType = enDbDataType.String, IsNullable = true)]
         public string BatchInformation { get; set; }
 
         /// <summary>
