@@ -509,41 +509,41 @@ namespace ElteRio.LinkedPOS.DbContext
 			StringBuilder sb = new StringBuilder();
 			sb.Append("DELETE FROM SyncTracking WHERE ");
 			sb.AppendFormat("SyncEntityId={0} ", this.SyncEntityId);
-			sb.AppendFormat("AND SyncFlag={0}", this.SyncFlag);
-			sb.AppendFormat("AND TICKCOUNT={0}", this.TICKCOUNT);
+			sb.AppendFormat("AND SyncFlag={0} ", this.SyncFlag);
+			sb.AppendFormat("AND TICKCOUNT={0} ", this.TICKCOUNT);
 			// A null id adds no condition, so rows with any value in that column still match. For
 			// example, with only RECID1INT = 5 set, the RECID2 and RECID3 columns are not checked.
 			if(this.RECID1INT.HasValue)
-				sb.AppendFormat("AND RECID1INT={0}", this.RECID1INT);
+				sb.AppendFormat("AND RECID1INT={0} ", this.RECID1INT);
 			if(this.RECID2INT.HasValue)
-				sb.AppendFormat("AND RECID2INT={0}", this.RECID2INT);
+				sb.AppendFormat("AND RECID2INT={0} ", this.RECID2INT);
 			if(this.RECID3INT.HasValue)
-				sb.AppendFormat("AND RECID3INT={0}", this.RECID3INT);
+				sb.AppendFormat("AND RECID3INT={0} ", this.RECID3INT);
 			if(this.RECID1INT64.HasValue)
-				sb.AppendFormat("AND RECID1INT64={0}", this.RECID1INT64);
+				sb.AppendFormat("AND RECID1INT64={0} ", this.RECID1INT64);
 			if(this.RECID2INT64.HasValue)
-				sb.AppendFormat("AND RECID2INT64={0}", this.RECID2INT64);
+				sb.AppendFormat("AND RECID2INT64={0} ", this.RECID2INT64);
 			if(this.RECID3INT64.HasValue)
-				sb.AppendFormat("AND RECID3INT64={0}", this.RECID3INT64);
+				sb.AppendFormat("AND RECID3INT64={0} ", this.RECID3INT64);
 			// Null, empty and whitespace-only strings all count as unset and add no condition.
 			if(!string.IsNullOrWhiteSpace(this.RECID1CHAR36))
-				sb.AppendFormat("AND RECID1CHAR36='{0}'", this.RECID1CHAR36.Replace("'", "''"));
+				sb.AppendFormat("AND RECID1CHAR36='{0}' ", this.RECID1CHAR36.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID2CHAR36))
-				sb.AppendFormat("AND RECID2CHAR36='{0}'", this.RECID2CHAR36.Replace("'", "''"));
+				sb.AppendFormat("AND RECID2CHAR36='{0}' ", this.RECID2CHAR36.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID3CHAR36))
-				sb.AppendFormat("AND RECID3CHAR36='{0}'", this.RECID3CHAR36.Replace("'", "''"));
+				sb.AppendFormat("AND RECID3CHAR36='{0}' ", this.RECID3CHAR36.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID1NVARCHAR50))
-				sb.AppendFormat("AND RECID1NVARCHAR50='{0}'", this.RECID1NVARCHAR50.Replace("'", "''"));
+				sb.AppendFormat("AND RECID1NVARCHAR50='{0}' ", this.RECID1NVARCHAR50.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID2NVARCHAR50))
-				sb.AppendFormat("AND RECID2NVARCHAR50='{0}'", this.RECID2NVARCHAR50.Replace("'", "''"));
+				sb.AppendFormat("AND RECID2NVARCHAR50='{0}' ", this.RECID2NVARCHAR50.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID3NVARCHAR50))
-				sb.AppendFormat("AND RECID3NVARCHAR50='{0}'", this.RECID3NVARCHAR50.Replace("'", "''"));
+				sb.AppendFormat("AND RECID3NVARCHAR50='{0}' ", this.RECID3NVARCHAR50.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID1NVARCHAR255))
-				sb.AppendFormat("AND RECID1NVARCHAR255='{0}'", this.RECID1NVARCHAR255.Replace("'", "''"));
+				sb.AppendFormat("AND RECID1NVARCHAR255='{0}' ", this.RECID1NVARCHAR255.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID2NVARCHAR255))
-				sb.AppendFormat("AND RECID2NVARCHAR255='{0}'", this.RECID2NVARCHAR255.Replace("'", "''"));
+				sb.AppendFormat("AND RECID2NVARCHAR255='{0}' ", this.RECID2NVARCHAR255.Replace("'", "''"));
 			if(!string.IsNullOrWhiteSpace(this.RECID3NVARCHAR255))
-				sb.AppendFormat("AND RECID3NVARCHAR255='{0}'", this.RECID3NVARCHAR255.Replace("'", "''"));
+				sb.AppendFormat("AND RECID3NVARCHAR255='{0}' ", this.RECID3NVARCHAR255.Replace("'", "''"));
 	
 			str = sb.ToString();
 			sb.Clear();
