@@ -68,9 +68,9 @@ namespace ElteRio.LinkedPOS.DbContext
         public byte[] DocumentImage { get; set; }
 
         /// <summary>
-        /// Declared with a GUID attribute even though the property is an int.
+        /// Office key stored as a plain int.
         /// </summary>
-        [DataMemberGuid(IsNullable = true)]
+        [DataMember(IsNullable = true)]
         public int CreatedByOfficeIdFK { get; set; }
 
         [IgnoreCRUDAttribute]
