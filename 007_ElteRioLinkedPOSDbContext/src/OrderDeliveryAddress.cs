@@ -108,7 +108,7 @@ namespace ElteRio.LinkedPOS.DbContext
 		/// </summary>
 		[Timestamp]
 		[ConcurrencyCheck]
-		[DataMember(DbType = enDbDataType.DateTime, IsNullable = true)]
+		[DataMember(DbType = enDbDataType.Byte, IsNullable = true)]
 		public byte[] Ora_Rowscn { get; set; }
 	}
 }
