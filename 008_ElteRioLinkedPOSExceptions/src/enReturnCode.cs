@@ -455,7 +455,7 @@ namespace ElteRio.LinkedPOS.Exceptions
         ERR_MOBILE_MONEY_PROVIDER_NAME_ALREADY_EXISTS = -1130,
         ERR_MOBILE_MONEY_PROVIDER_NAME_CANNOT_BE_EMPTY = -1129,
         ERR_DEPARTMENT_NAME_ALREADY_EXISTS = -1128,
-        ERR_ORDER_NUMBER_EXISTS = -1125,
+        ERR_ORDER_NUMBER_EXISTS = -1558,
         ERR_PROPERTY_VALUE_CODE_CANNOT_BE_EMPTY =-1127,
         ERR_PROPERTY_VALUE_NAME_CANNOT_BE_EMPTY = -1126,
         ERR_PROPERTY_NAME_CANNOT_BE_EMPTY = -1125,
@@ -563,12 +563,12 @@ namespace ElteRio.LinkedPOS.Exceptions
         ERR_BRAND_NAME_ALREADY_EXISTS = -1027,
         ERR_BRAND_NAME_CANNOT_BE_EMPTY = -1026,
         /// <summary>
-        /// Transfer order codes are placed after the brand block but numbered in the -1140s. Before
+        /// Transfer order codes are placed after the brand block but numbered -1559 to -1561. Before
         /// adding a code in that range, check which numbers are already taken.
         /// </summary>
-        ERR_TRANSFER_LOW_STOCK = -1142,
-        ERR_TRANSFER_ORDER_ITEMS_NOT_FOUND = -1141,
-        ERR_TRANSFER_ORDER_NOT_FOUND = -1140,
+        ERR_TRANSFER_LOW_STOCK = -1561,
+        ERR_TRANSFER_ORDER_ITEMS_NOT_FOUND = -1560,
+        ERR_TRANSFER_ORDER_NOT_FOUND = -1559,
 
         /// <summary>
         /// User and role codes start at -1000 and count down. Every -1000-and-below block follows
