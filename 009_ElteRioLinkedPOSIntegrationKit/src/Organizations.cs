@@ -36,10 +36,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public byte[] LogoMedium { get; set; }
         public byte[] LogoLarge { get; set; }
         public DateTime? CreatedDate { get;  set; }
-        [MaxLength(36)]
         public int CreatedBy { get;  set; }
         public DateTime? ModifiedDate { get;  set; }
-        [MaxLength(36)]
         public int ModifiedBy { get;  set; }
         [MaxLength(128)]
         public byte[] RowCRC { get; set; }
