@@ -368,7 +368,7 @@ namespace ElteRio.LinkedPOS.DbContext
             VMRestuDepartments department = POSConstants.DefaultRestaurantDepartment;
             rows.Add(new EntityAdd(new RestuDepartments { RestuDepartmentIdPK = department.RestuDepartmentIdPK, RestuDepartmentTextId = department.RestuDepartmentTextId, RestuDepartmentName = department.RestuDepartmentName, RestuDepartmentSettings = department.RestuDepartmentSettings, IsActive = 1 }));
 
-            // Two designations share an id; the first one listed keeps it.
+            // Each default designation has its own id; a repeated id would keep the first one listed.
             HashSet<int> designationIds = new HashSet<int>();
             foreach (VMUserDesignations designation in new[] { POSConstants.DefaultUserDesignationCEO, POSConstants.DefaultUserDesignationGM, POSConstants.DefaultUserDesignationSupervisor,
                 POSConstants.DefaultUserDesignationAccountant, POSConstants.DefaultUserDesignationComputerOperator, POSConstants.DefaultUserDesignationCashier,

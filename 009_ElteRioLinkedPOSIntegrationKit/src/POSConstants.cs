@@ -818,7 +818,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 
         public static readonly VMUserDesignations DefaultUserDesignationDeliveryRider = new VMUserDesignations(7, 1, "Delivery Rider", "DEV", "", null, null);
 
-        public static readonly VMUserDesignations DefaultUserDesignationWaiter = new VMUserDesignations(7, 1, "Waiter", "WAIT", "", null, null);
+        public static readonly VMUserDesignations DefaultUserDesignationWaiter = new VMUserDesignations(8, 1, "Waiter", "WAIT", "", null, null);
 
         /// <summary>
         /// Unlike region, office, sales desk and department, no copy of the organization is built
