@@ -288,7 +288,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit.ViewModels
         /// <summary>
         /// Gets or sets the createed by for the organization.
         /// </summary>
-        [System.ComponentModel.DataAnnotations.MaxLength(36)]
         public int CreatedBy { get; set; }
 
         /// <summary>
@@ -299,7 +298,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit.ViewModels
         /// <summary>
         /// Gets or sets the ModifiedBy for the organization.
         /// </summary>
-        [System.ComponentModel.DataAnnotations.MaxLength(36)]
         public int ModifiedBy { get; set; }
 
         /// <summary>
