@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>
-    /// The signed-in user's session data. Every field has a default, so a freshly built instance
-    /// already looks like a valid user.
+    /// The signed-in user's session data. Every field has a default, but a freshly built instance
+    /// is neither authenticated nor an administrator until populated from a sign-in.
     /// </summary>
     public class VMCurrentUser : ElteRio.LinkedPOS.IntegrationKit.ViewModels.ViewModelBase
     {
@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 
         #region isAuthenticated
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool m_IsAuthenticated = true;
+        private bool m_IsAuthenticated = false;
         public bool IsAuthenticated
         {
             get { return m_IsAuthenticated; }
@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 
         #region isSystemAdmin
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool m_IsSystemAdmin = true;
+        private bool m_IsSystemAdmin = false;
         public bool IsSystemAdmin
         {
             get { return m_IsSystemAdmin; }
