@@ -317,11 +317,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit {
             this.OtherExpenses = m_StatementPeriodData.AccountItemList.FirstOrDefault(accItem => string.Compare(accItem.AccountCode, POSConstants.ACCOUNT_Other_Expenses.AccountCode, true) == 0).Balance;
             this.TotalOtherExpenses += this.OtherExpenses;
 
-            // The net income is built from gross profit, other income and the three expense
-            // groups. For example, GrossProfit 1000, TotalOtherIncome 50, TotalExpenses 600,
-            // LossOnAssetDisposal 20 and TotalOtherExpenses 80 give 1000 + 50 - 600 - 20 - 80 =
-            // 350.
-            this.NetIncome = (this.GrossProfit + this.TotalOtherIncome - this.TotalExpenses - this.LossOnAssetDisposal - this.TotalOtherExpenses);
+            // The net income is built from gross profit, other income and the two expense
+            // groups; LossOnAssetDisposal is already inside TotalOtherExpenses. For example,
+            // GrossProfit 1000, TotalOtherIncome 50, TotalExpenses 600 and TotalOtherExpenses 80
+            // give 1000 + 50 - 600 - 80 = 370.
+            this.NetIncome = (this.GrossProfit + this.TotalOtherIncome - this.TotalExpenses - this.TotalOtherExpenses);
             #endregion
         }
 
@@ -353,6 +353,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit {
             this.DeliveryServices = Current.DeliveryServices - Previous.DeliveryServices;
             this.Tips = Current.Tips - Previous.Tips;
             this.ServiceCharges = Current.ServiceCharges - Previous.ServiceCharges;
+            this.ForeignExchangeGain = Current.ForeignExchangeGain - Previous.ForeignExchangeGain;
             // The totals are differenced directly, not summed again from the item deltas. They
             // therefore follow the period statements even where the item netting below changes the
             // short/over figures.
