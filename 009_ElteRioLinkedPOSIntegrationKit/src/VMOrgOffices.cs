@@ -46,7 +46,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         [MaxLength(2)]
         public string CountryISOFK { get; set; }
         public string CountryName { get; set; }
-        [MaxLength(2)]
+        [MaxLength(50)]
         public string ZipCode { get; set; }
         [MaxLength(1000)]
         public string Comments { get; set; }
