@@ -13,7 +13,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit.ViewModels
     /// </summary>
     public class SaleOrderTaxes : ViewModelBase
     {
-        [MaxLength(36)]
         public int SaleOrderTaxIdPK { get; set; }
         [MaxLength(36)]
         public string SaleOrderIdFK { get; set; }
