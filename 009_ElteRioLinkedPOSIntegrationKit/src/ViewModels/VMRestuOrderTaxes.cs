@@ -13,7 +13,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit.ViewModels
         /// <summary>
         /// Unlike the other keys, this key is an int, so MaxLength has no string to measure here.
         /// </summary>
-        [MaxLength(36)]
         public int RestuOrderTaxIdPK{ get; set;}
 	    #endregion
 
