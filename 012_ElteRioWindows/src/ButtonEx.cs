@@ -84,10 +84,13 @@ namespace ElteRio.Windows {
             
             // Repaints on every theme change. Refresh paints at once instead of waiting for the
             // queued invalidation.
+            WeakReference<ButtonEx> weakSelf = new WeakReference<ButtonEx>(this);
             ThemeRenderer.OnThemeChanged += theme => {
                 // Refresh control
-                this.Invalidate();
-                this.Refresh();
+                if (weakSelf.TryGetTarget(out ButtonEx self) && !self.IsDisposed) {
+                    self.Invalidate();
+                    self.Refresh();
+                }
             };
         }
 

@@ -42,11 +42,16 @@ namespace ElteRio.Windows
 			Font = new Font("Tahoma", 9.5f);
 
 			// This handler runs for every theme change. It invalidates the button and then forces
-			// an immediate repaint with the new theme colours.
+			// an immediate repaint with the new theme colours. It holds the button only weakly, so a
+			// disposed button can be collected and is no longer repainted.
+			WeakReference<ButtonFlat> weakSelf = new WeakReference<ButtonFlat>(this);
 			ThemeRenderer.OnThemeChanged += (theme) =>
 				{
-					Invalidate();
-					Refresh();
+					if (weakSelf.TryGetTarget(out ButtonFlat self) && !self.IsDisposed)
+					{
+						self.Invalidate();
+						self.Refresh();
+					}
 				};
 		}
 
