@@ -95,6 +95,7 @@ namespace ElteRio.MachineLearning {
                         // IntPtr.Size is 8 only in a 64-bit process, so the folder and binaries
                         // follow the process bitness, not the operating system.
                         strExecutableDir         = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "x64");
+                        Directory.CreateDirectory(strExecutableDir);
                         strExtractedUnmanagedDll = Path.Combine(strExecutableDir, "opencv_ffmpeg341_64.dll");
                         
                         // The folder is added to the search paths before loading, so the
@@ -135,6 +136,7 @@ namespace ElteRio.MachineLearning {
                     // - if NOT 64-bit process
                     else {
                         strExecutableDir         = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "x86");
+                        Directory.CreateDirectory(strExecutableDir);
                         strExtractedUnmanagedDll = Path.Combine(strExecutableDir, "opencv_ffmpeg341.dll");
                         
                         WindowsLibraryLoader.Instance.AdditionalPaths.Add(strExecutableDir);
