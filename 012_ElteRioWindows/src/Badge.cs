@@ -156,9 +156,14 @@ namespace ElteRio.Windows
 			Font = new Font("Tahoma", 10f);
 			// A theme switch repaints at once so that fill, border and text pick up the new theme
 			// colours.
+			// The handler holds the badge only weakly, so a closed badge can be collected and is
+			// no longer repainted.
+			WeakReference weakSelf = new WeakReference(this);
 			ThemeRenderer.OnThemeChanged += (theme) => {
-				Invalidate();
-				Refresh();
+				Badge self = weakSelf.Target as Badge;
+				if (self == null || self.IsDisposed || self.Disposing) return;
+				self.Invalidate();
+				self.Refresh();
 			};
 		}
 
