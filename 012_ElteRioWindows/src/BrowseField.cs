@@ -491,7 +491,7 @@ namespace ElteRio.Windows
 
         /// <summary>
         /// With no validator every value passes, including empty text on a mandatory field. The
-        /// validator's error message is discarded.
+        /// validator's error message is shown only when ShowErrorMessage is true.
         /// </summary>
         public bool Evaluate(bool ShowErrorMessage = false)
         {
@@ -499,8 +499,14 @@ namespace ElteRio.Windows
 
             if (m_Validator != null)
             {
-                string ErrorMessage = "";
-                IsValid = m_Validator.Validate(txtValue.Text, out ErrorMessage);
+                string ConvertedValue, ErrorMessage = "";
+                IsValid = m_Validator.Validate(txtValue.Text, out ConvertedValue, _LabelText, out ErrorMessage);
+
+                if (!IsValid && ShowErrorMessage)
+                {
+                    System.Windows.Forms.MessageBox.Show(ErrorMessage, "Error", System.Windows.Forms.MessageBoxButtons.OK,
+                        System.Windows.Forms.MessageBoxIcon.Hand);
+                }
             }
 
             return IsValid;
