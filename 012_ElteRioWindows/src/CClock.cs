@@ -67,9 +67,9 @@ namespace ElteRio.Windows {
         }
 
         public void Stop() {
-            // The thread spends most of its time in Sleep, so this check usually fails and the
-            // thread is left running.
-            if (m_Thead != null && (m_Thead.ThreadState == System.Threading.ThreadState.Running)) {
+            // The thread spends most of its time in Sleep, so this check accepts any live
+            // thread, sleeping or running.
+            if (m_Thead != null && m_Thead.IsAlive) {
                 try {
                     m_Stop = true;
                     // Waits up to 2.5 seconds, more than one full tick period, before aborting.
