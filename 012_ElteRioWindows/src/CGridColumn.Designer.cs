@@ -772,6 +772,14 @@ namespace ElteRio.Windows
 			_ColumnObj.m_Width = m_Width;
 			_ColumnObj.m_Visible = m_Visible;
 			_ColumnObj.m_AllowFilter = m_AllowFilter;
+			_ColumnObj.m_AllowSorting = m_AllowSorting;
+			_ColumnObj.m_ReadOnly = m_ReadOnly;
+			_ColumnObj.m_Expression = m_Expression;
+			_ColumnObj.m_MinimumValue = m_MinimumValue;
+			_ColumnObj.m_MaximumValue = m_MaximumValue;
+			_ColumnObj.m_DecimalPlacesMode = m_DecimalPlacesMode;
+			_ColumnObj.m_DecimalPlaces = m_DecimalPlaces;
+			_ColumnObj.m_Increment = m_Increment;
 
 			return _ColumnObj;
 		}
