@@ -297,9 +297,9 @@ namespace ElteRio.Windows
 			_ConvertedValue = string.Empty;
 
 			//	Validate minimum length
-			_Status = ValidateMinLength(_Value);
-			// MustHaveValue is not checked in this overload, so with a minimum of 0 an empty value
-			// passes here.
+			_Status = ValidateMustHaveValue(_Value) && ValidateMinLength(_Value);
+			// MustHaveValue is checked first, so an empty value fails here when a value is
+			// required.
 			if (_Status)
 			{
 				//	Validate maximum length
