@@ -10,9 +10,8 @@ namespace ElteRio.Windows {
 
         public override string Text {
             get {
-                // The getter returns the untranslated name and also overwrites the displayed text
-                // with it.
-                return base.Text = m_Text;
+                // The getter returns the text shown, translated when translation is on; painting reads it.
+                return base.Text;
             }
             set {
                 m_Text = value;
