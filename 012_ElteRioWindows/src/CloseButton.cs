@@ -117,7 +117,7 @@ namespace ElteRio.Windows
             // painted area.
             Rectangle _Rect = new Rectangle(_WINDOWBOUNDS.Width - Rectangle.Width, 0, Rectangle.Width, Rectangle.Height);
             bool _Result = _Rect.Contains(_Location);
-            if (_Result) DrawButton(_MemoryDC, _TempDC, _WINDOWBOUNDS, enCaptionButtonState.Disabled);
+            if (_Result) DrawButton(_MemoryDC, _TempDC, _WINDOWBOUNDS, enCaptionButtonState.Hover);
 
             return _Result;
         }
