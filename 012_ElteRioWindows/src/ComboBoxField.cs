@@ -61,8 +61,8 @@ namespace ElteRio.Windows
                 m_ReadOnly = value;
                 if (cboValue != null)
                 {
-                    // Setting Enabled later writes cboValue.Enabled directly and overrides this
-                    // state.
+                    // Setting Enabled later keeps the inner combo disabled while this state is
+                    // set.
                     cboValue.Enabled = (value == false);
                     this.TabStop = (value == false);
                     cboValue.TabStop = (value == false);
@@ -83,7 +83,7 @@ namespace ElteRio.Windows
                 if (lblCaption!=null)
                     lblCaption.Enabled = value;
                 if (cboValue != null)
-                    cboValue.Enabled = value;
+                    cboValue.Enabled = value && (m_ReadOnly == false);
                 if (lblMandatorySymbol != null)
                     lblMandatorySymbol.Enabled = value;
             }
@@ -427,12 +427,12 @@ namespace ElteRio.Windows
             if (cboValue != null)
             {
                 // Only the upper bound is checked, and the default -1 clears the selection. The
-                // index is applied before Sorted is reapplied.
+                // index is applied after Sorted is reapplied.
+                cboValue.Sorted = this._Sorted;
                 if (m_SelectedIndex < cboValue.Items.Count)
                 {
                     cboValue.SelectedIndex = m_SelectedIndex;
                 }
-                cboValue.Sorted = this._Sorted;
             }
         }
 
