@@ -553,7 +553,10 @@ namespace ElteRio.Windows
                 {
                     // if language is defaul language then do not do R to L processing....
                     if (String.Compare(System.Windows.Forms.InputLanguage.CurrentInputLanguage.Culture.TwoLetterISOLanguageName, CLocale.LanguageISO, true) == 0)
+                    {
+                        handled = false;
                         return;
+                    }
 
                     // In right-to-left mode this marks whether KeyPress should swallow the
                     // character. It is true for space, the listed punctuation keys, digits D0 to

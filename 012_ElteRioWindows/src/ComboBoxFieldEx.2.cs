@@ -191,8 +191,8 @@ namespace ElteRio.Windows
             set
             {
                 m_Mandatory = value;
-                // This only shows or hides the red asterisk. Evaluate does not consult
-                // m_Mandatory.
+                // This shows or hides the red asterisk. Evaluate also rejects empty text when
+                // m_Mandatory is set.
                 lblMandatorySymbol.Visible = value;
             }
         }
@@ -606,7 +606,10 @@ namespace ElteRio.Windows
                 {
                     if (string.Compare(System.Windows.Forms.InputLanguage.CurrentInputLanguage.Culture.
                                                         TwoLetterISOLanguageName, CLocale.LanguageISO, true) == 0)
+                    {
+                        handled = false;
                         return;
+                    }
                     handled = ((((e.KeyCode == Keys.Space) ||
                         (e.KeyCode == Keys.Oemcomma) || (e.KeyCode == Keys.OemPeriod) ||
                         (e.KeyCode == Keys.Decimal)) || ((e.KeyCode == Keys.OemQuestion) ||
@@ -665,13 +668,27 @@ namespace ElteRio.Windows
 
         public Boolean Evaluate(Boolean ShowErrorMessage = false)
         {
-            // This validates the displayed combo text, not the selected value. It returns true
-            // when no validator is assigned, and the message is discarded.
+            // This validates the displayed combo text, not the selected value. Without a
+            // validator only the mandatory check applies.
             bool bRetVal = true;
+            String message = "";
             if (m_Validator != null)
             {
-                String message = "";
-                bRetVal = m_Validator.Validate(this.cboValue.Text, out message);
+                String converted;
+                bRetVal = m_Validator.Validate(this.cboValue.Text, out converted, _LabelDisplayText, out message);
+            }
+            if (m_Mandatory && String.IsNullOrWhiteSpace(this.cboValue.Text))
+            {
+                bRetVal = false;
+            }
+            if (!bRetVal && ShowErrorMessage)
+            {
+                if (String.IsNullOrEmpty(message))
+                {
+                    message = String.Format(CValidator.ERR_MSG_MUST_HAVE_VALUE, _LabelDisplayText);
+                }
+                MessageBox.Show(message, _TranslationEnabled ? CLocale.GetTextByName("ERROR") : "ERROR",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return bRetVal;
         }
