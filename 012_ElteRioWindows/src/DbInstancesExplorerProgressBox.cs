@@ -150,6 +150,8 @@ namespace ElteRio.Windows
                 }
             }
 
+            m_SQLServerInstances.AddRange(m_SqlServerInstancesCollection.Values);
+
             using (RegistryKey lRegistryKey_32 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
             {
                 RegistryKey lSqlSrvVersionKey = lRegistryKey_32.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL", false);
