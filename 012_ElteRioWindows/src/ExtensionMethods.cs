@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Data;
 using System.Linq;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using ElteRio.Common;
@@ -178,7 +179,7 @@ namespace ElteRio.Windows
                                 filter += " AND ";
                             // Substring match on Values[0] only, with quotes doubled. For example,
                             // O'Neil becomes LIKE '%O''Neil%'.
-                            filter += string.Format("{0} LIKE '%{1}%'", filterObj.ColumnName, Convert.ToString(filterObj.Values[0]).Replace("'", "''"));
+                            filter += string.Format("{0} LIKE '%{1}%'", filterObj.ColumnName, string.Concat(Convert.ToString(filterObj.Values[0]).Replace("'", "''").Select(c => c == '[' || c == ']' || c == '%' || c == '*' ? "[" + c + "]" : c.ToString())));
                         }
                         else if (_DataTable.Columns[filterObj.ColumnName].DataType == TYPEOF_DATETIME)
                         {
@@ -186,13 +187,13 @@ namespace ElteRio.Windows
                                 filter += " AND ";
                             // Needs two values, used as inclusive bounds. The # delimiters are
                             // DataColumn expression syntax for dates.
-                            filter += string.Format("({0}>=#{1}# AND {0}<=#{2}#)", filterObj.ColumnName, filterObj.Values[0], filterObj.Values[1]);
+                            filter += string.Format(CultureInfo.InvariantCulture, "({0}>=#{1}# AND {0}<=#{2}#)", filterObj.ColumnName, filterObj.Values[0], filterObj.Values[1]);
                         }
                         else if (_DataTable.Columns[filterObj.ColumnName].DataType != TYPEOF_BINARY)
                         {
                             if (!string.IsNullOrWhiteSpace(filter))
                                 filter += " AND ";
-                            filter += string.Format("({0}>={1} AND {0}<={2})", filterObj.ColumnName, filterObj.Values[0], filterObj.Values[1]);
+                            filter += string.Format(CultureInfo.InvariantCulture, "({0}>={1} AND {0}<={2})", filterObj.ColumnName, filterObj.Values[0], filterObj.Values[1]);
                         }
                     }
                 }

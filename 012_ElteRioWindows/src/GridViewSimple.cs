@@ -5424,12 +5424,11 @@ namespace ElteRio.Windows
                             txtFilterText.Text = m_StartValue.ToString() + " - " + m_EndValue.ToString();
 
                             m_Filter = new CFilter { ColumnName = colDef.DataPropertyName, CLRDataType = GetCLRDataType(colDef), ContentType = colDef.ContentType, Operator = GetOperator(colDef) };
-                            // Numeric bounds are sent as strings made by decimal.ToString on the
-                            // UI thread, so they follow the user's culture, not the invariant
-                            // culture the worker thread runs under. Example: 12.5 becomes "12,5"
-                            // under a culture that uses a decimal comma.
-                            m_Filter.Values.Add(m_StartValue.ToString());
-                            m_Filter.Values.Add(m_EndValue.ToString());
+                            // Numeric bounds are sent as invariant strings, matching the
+                            // invariant culture the worker thread runs under. Example: 12.5 stays
+                            // "12.5" under a culture that uses a decimal comma.
+                            m_Filter.Values.Add(m_StartValue.ToString(CultureInfo.InvariantCulture));
+                            m_Filter.Values.Add(m_EndValue.ToString(CultureInfo.InvariantCulture));
 
                             m_SelectedFilter = new CSelectedFilter { ColumnDisplayName = colDef.DisplayName, ColumnDataPropertyName = colDef.DataPropertyName, CLRType = typeof(decimal) };
                             m_SelectedFilter.NumRange = new decimal[] { m_StartValue, m_EndValue };
