@@ -456,7 +456,9 @@ namespace ElteRio.Windows
 
                             if (selectedIndex >= 0)
                             {
+                                cboFilterColumns.SelectedIndexChanged -= cboFilterColumns_SelectedIndexChanged;
                                 cboFilterColumns.SelectedIndex = selectedIndex;
+                                cboFilterColumns.SelectedIndexChanged += cboFilterColumns_SelectedIndexChanged;
 
                                 // A number range wins over a date range, and either wins over
                                 // plain text.
@@ -587,9 +589,17 @@ namespace ElteRio.Windows
                 {
                     for (int i = 0; i < _Grid.Cols.Count; i++)
                     {
-                        if (_Grid.Header.Cells[0, i].Col.CellStyle.ReadOnly == iGBool.False)
+                        if (value && _Grid.Header.Cells[0, i].Col.CellStyle.ReadOnly == iGBool.False)
                         {
                             _Grid.Header.Cells[0, i].Col.CellStyle.ReadOnly = iGBool.True;
+                        }
+                        else if (!value)
+                        {
+                            var colDef = _Grid.Header.Cells[0, i].Col.Tag as CGridColumn;
+                            if (colDef != null)
+                            {
+                                _Grid.Header.Cells[0, i].Col.CellStyle.ReadOnly = colDef.ReadOnly ? iGBool.True : iGBool.False;
+                            }
                         }
                     }
                 }
@@ -1306,10 +1316,7 @@ namespace ElteRio.Windows
 
             // ApplyTheme marshals to the UI thread and does nothing until the handle exists, so
             // this handler can be raised from any thread.
-            ThemeRenderer.OnThemeChanged += delegate(ITheme Theme)
-            {
-                ApplyTheme();
-            };
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
 
             m_ContextMenuItemCopy.Text = CLocale.GetTextByName("COPY", "Copy");
             // Copies the text of the right-clicked cell. Empty text leaves the clipboard
@@ -1348,6 +1355,11 @@ namespace ElteRio.Windows
             m_ParentClosing = true;
         }
 
+        private void ThemeRenderer_OnThemeChanged(ITheme Theme)
+        {
+            ApplyTheme();
+        }
+
         /// <summary>
         /// When the form closes, the record box and the filter combo and text box are removed and
         /// disposed before the cached toolbar fonts they use are disposed; m_FontCache is then
@@ -1357,7 +1369,7 @@ namespace ElteRio.Windows
         {
             m_ParentClosed = true;
 
-            if (m_FontCache.Count > 0)
+            if (m_FontCache != null && m_FontCache.Count > 0)
             {
                 this.tbPagingToolbar.Items.Remove(this.txtCurrentRecordNumber);
 
@@ -2875,7 +2887,11 @@ namespace ElteRio.Windows
 
                     if (bDelete)
                     {
-                        m_DataSource.Rows.Remove(_Grid.Rows[nRowIndex].Tag as DataRow);
+                        try
+                        {
+                            m_DataSource.Rows.Remove(_Grid.Rows[nRowIndex].Tag as DataRow);
+                        }
+                        catch { }
                         DGView.Rows.RemoveAt(nRowIndex);
                     }
                     break;
@@ -3635,6 +3651,11 @@ namespace ElteRio.Windows
         #region Misc
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            }
+
             if (disposing && (components != null))
             {
                 this.components.Dispose();
@@ -5675,7 +5696,7 @@ namespace ElteRio.Windows
             FileStream excelStream = null;
             try
             {
-                excelStream = File.OpenWrite(filePath);
+                excelStream = File.Create(filePath);
             }
             catch (Exception ex)
             {

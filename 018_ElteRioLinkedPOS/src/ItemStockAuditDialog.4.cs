@@ -43,7 +43,7 @@ namespace ElteRio.LinkedPOS {
         try {
           // The file is opened before any data is fetched, so a locked or unwritable path fails
           // early and nothing else runs.
-          fileStream = File.OpenWrite(filePath);
+          fileStream = File.Create(filePath);
         } catch (Exception ex) {
           CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.Error, "Failed to export Items Inventory Audit.");
           CLoggingHelper.INSTANCE.Write(ex);
@@ -316,9 +316,9 @@ namespace ElteRio.LinkedPOS {
       }
       FileStream fileStream = null;
       try {
-        // Opens the file before the empty-grid check, so an existing file at this path is opened
-        // for writing even when nothing is exported.
-        fileStream = File.OpenWrite(filePath);
+        // Creates the file before the empty-grid check, so an existing file at this path is
+        // emptied even when nothing is exported.
+        fileStream = File.Create(filePath);
       } catch (Exception ex) {
         CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.Error, "Failed to export data of " + lblHeading.Text + ".");
         CLoggingHelper.INSTANCE.Write(ex);

@@ -53,7 +53,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The file is opened before any data is fetched. A locked or read-only target
                     // fails here and the audit details are never requested.
-                    fs = File.OpenWrite( filePath );
+                    fs = File.Create( filePath );
                 }
                 catch ( Exception ex )
                 {

@@ -326,7 +326,7 @@ namespace ElteRio.LinkedPOS {
 				System.Threading.Tasks.Task.Run(() => {
 					System.IO.FileStream fs = null;
 					try {
-						fs = System.IO.File.OpenWrite(filePath);
+						fs = System.IO.File.Create(filePath);
 					}
 					catch (Exception ex) {
 						CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.BUG, "Failed to export items.");
@@ -634,7 +634,7 @@ namespace ElteRio.LinkedPOS {
 				System.Threading.Tasks.Task.Run(() => {
 					System.IO.FileStream fs = null;
 					try { 
-						fs = System.IO.File.OpenWrite(filePath);
+						fs = System.IO.File.Create(filePath);
 					}
 					catch (Exception ex) {
 						CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.BUG, "Failed to export Items.");

@@ -388,7 +388,7 @@ namespace ElteRio.LinkedPOS
                         // The output file is opened before any rows are read or the workbook is
                         // built, so a locked or unreachable path is reported at once without doing
                         // the work first.
-                        file = System.IO.File.OpenWrite(filePath);
+                        file = System.IO.File.Create(filePath);
                     }
                     catch( Exception ex )
                     {
@@ -931,7 +931,7 @@ namespace ElteRio.LinkedPOS
                     {
                         // The file is opened before the export list is fetched, so a path that
                         // cannot be written fails before the item list is read.
-                        file = System.IO.File.OpenWrite(filePath);
+                        file = System.IO.File.Create(filePath);
                     }
                     catch( Exception ex )
                     {
