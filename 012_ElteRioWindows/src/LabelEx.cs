@@ -27,10 +27,13 @@ namespace ElteRio.Windows {
             set {
                 base.Text = value;          //internal use
 
-                // A non-blank _DisplayText or disabled translation wins over any assigned text, so
-                // setting Text then has no visible effect.
-                if (!String.IsNullOrWhiteSpace(m_DisplayText) || !_TranslationEnabled) {
+                // A non-blank _DisplayText wins over any assigned text, so setting Text then has no
+                // visible effect; with translation disabled the assigned text is shown as is.
+                if (!String.IsNullOrWhiteSpace(m_DisplayText)) {
                     base.Text = m_DisplayText;
+                    return;
+                }
+                if (!_TranslationEnabled) {
                     return;
                 }
 
@@ -48,9 +51,12 @@ namespace ElteRio.Windows {
                 m_DisplayText = value;
 
                 // Same precedence as the Text setter; clearing _DisplayText to blank falls back to
-                // translating the current base text.
-                if (!String.IsNullOrWhiteSpace(m_DisplayText) || !_TranslationEnabled) {
+                // translating the current base text, or keeps it when translation is disabled.
+                if (!String.IsNullOrWhiteSpace(m_DisplayText)) {
                     base.Text = m_DisplayText;
+                    return;
+                }
+                if (!_TranslationEnabled) {
                     return;
                 }
 
@@ -153,11 +159,19 @@ namespace ElteRio.Windows {
 
             //Theme related
             OnThemePropertyChange();
-            // Every label subscribes to the shared theme event and never unsubscribes, so the
-            // handler keeps the label referenced after it is closed.
-            ThemeRenderer.OnThemeChanged += (ITheme theme) => {
-                OnThemePropertyChange();
-            };
+            // Every label subscribes to the shared theme event and unsubscribes when disposed.
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
+        }
+
+        private void ThemeRenderer_OnThemeChanged(ITheme theme) {
+            OnThemePropertyChange();
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            }
+            base.Dispose(disposing);
         }
 
         protected override void OnPaintBackground(PaintEventArgs pevent) {
