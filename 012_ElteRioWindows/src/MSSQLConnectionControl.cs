@@ -84,8 +84,8 @@ namespace ElteRio.Windows
         {
             if (_TranslationEnabled)
             {
-                fldAuthentication.AddItem(new CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("Windows Authentication", "Windows Authentication"), Value = ElteRio.Common.CLocale.GetTextByName(WINDOWS_AUTHENTICATION, WINDOWS_AUTHENTICATION) });
-                fldAuthentication.AddItem(new CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("SQL Authentication",     "SQL Authentication"),     Value = ElteRio.Common.CLocale.GetTextByName(SQL_AUTHENTICATION,     SQL_AUTHENTICATION)     });
+                fldAuthentication.AddItem(new CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("Windows Authentication", "Windows Authentication"), Value = WINDOWS_AUTHENTICATION });
+                fldAuthentication.AddItem(new CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("SQL Authentication",     "SQL Authentication"),     Value = SQL_AUTHENTICATION     });
             }
             else
             {
