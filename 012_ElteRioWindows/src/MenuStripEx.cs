@@ -1,4 +1,6 @@
 using ElteRio.Common;
+using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ElteRio.Windows.Theme;
@@ -11,8 +13,8 @@ namespace ElteRio.Windows
         #region Public
 
         /// <summary>
-        /// The constructor applies the theme while this is still true, so turning it off only
-        /// affects later theme changes.
+        /// The theme is first applied to the items when the handle is created, so turning it off
+        /// before then also skips the initial translation.
         /// </summary>
         [DefaultValue(true)]
         public bool _TranslationEnabled
@@ -31,25 +33,49 @@ namespace ElteRio.Windows
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool m_TranslationEnabled = true;
 
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool m_InitialThemeApplied = false;
+
         #region Constructors
         public MenuStripEx() : base()
         {
             this.RenderMode = ToolStripRenderMode.Professional;
             this.Renderer = new ToolStripProfessionalRenderer(new MenuStripExProfessionalColorTable());
-            // This runs before a form adds any items, so items added afterwards keep their raw
-            // captions and colours until the first theme change.
+            // This runs before a form adds any items; items added afterwards are themed when the
+            // handle is created.
             ApplyTheme();
 
             // Captions are translated in place, so each theme change looks up the text left by the
-            // previous translation.
-            ThemeRenderer.OnThemeChanged += (theme) =>
-            {
-                ApplyTheme();
-                Invalidate();
-                Refresh();
-            };
+            // previous translation. The handler is removed again when the menu is disposed.
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
         }
         #endregion Constructors
+
+        private void ThemeRenderer_OnThemeChanged(ElteRio.IntegrationKit.ITheme theme)
+        {
+            ApplyTheme();
+            Invalidate();
+            Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            }
+            base.Dispose(disposing);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (!m_InitialThemeApplied)
+            {
+                m_InitialThemeApplied = true;
+                ApplyTheme();
+            }
+        }
 
         #region Methods
 
@@ -59,8 +85,8 @@ namespace ElteRio.Windows
         {
             this.ForeColor = ThemeRenderer.Theme.MenuStripForeColor;
 
-            // Every top-level item must be a ToolStripMenuItem, or the loop cast fails.
-            foreach(ToolStripMenuItem item in this.Items)
+            // Only top-level ToolStripMenuItems are themed; other top-level items are skipped.
+            foreach(ToolStripMenuItem item in this.Items.OfType<ToolStripMenuItem>())
             {
                 if (_TranslationEnabled == true)
                     item.Text = CLocale.GetTextByName(item.Text);
