@@ -87,11 +87,11 @@ namespace ElteRio.Windows {
             }
             set {
                 // Out-of-range values are rejected with a message and the previous value is kept.
-                if (value >= 0 && value <= 99) {
+                if (value >= 0 && value <= 28) {
                     m_DecimalPlaces = value;
                 }
                 else {
-                    MessageBox.Show("Value for _DecimalPlaces must be between 0 to 99.");
+                    MessageBox.Show("Value for _DecimalPlaces must be between 0 to 28.");
                 }
             }
         }
