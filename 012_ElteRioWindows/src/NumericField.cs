@@ -52,9 +52,9 @@ namespace ElteRio.Windows
 		[System.ComponentModel.DefaultValue("Caption")]
 		public string _LabelText
 		{
-			// This getter always passes the text through CLocale and ignores _TranslationEnabled.
+			// This getter returns the stored caption; the shown text is in _LabelDisplayText.
 			// A null caption falls back to "Caption".
-			get { return CLocale.GetTextByName(m_LabelText != null ? m_LabelText : "Caption"); }
+			get { return m_LabelText != null ? m_LabelText : "Caption"; }
 			set
 			{
 				m_LabelText = value;
