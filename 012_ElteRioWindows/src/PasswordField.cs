@@ -109,6 +109,7 @@ namespace ElteRio.Windows
 				// Turning mandatory on raises a zero or negative minimum length to 1. Turning it
 				// off keeps the current minimum.
 				m_ValueMinLength = value && m_ValueMinLength <= 0 ? 1 : m_ValueMinLength;
+				SetValidatorProperties();
 			}
 		}
 
@@ -465,7 +466,7 @@ namespace ElteRio.Windows
 						{
 							e.Handled = true;
 						}
-						else if (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial())
+						else if (key != '+' && key != '-' && (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial()))
 						{
 							e.Handled = true;
 						}
@@ -518,7 +519,7 @@ namespace ElteRio.Windows
 						}
 						else if (key != '.' || txtValue.Text.Contains("."))
 						{
-							if (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial())
+							if (key != '+' && key != '-' && (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial()))
 							{
 								e.Handled = true;
 							}
