@@ -153,7 +153,8 @@ namespace ElteRio.Windows
 					this.m_IsProcedureRunning = true;
 
 					//	Start procedure
-					this.m_LongRunningProcedure(this);
+					try { this.m_LongRunningProcedure(this); }
+					catch (Exception) { }
 
 					//	Wait for 1 sec after procedure completed.
 					Thread.Sleep(1000);
