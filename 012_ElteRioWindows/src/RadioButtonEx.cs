@@ -9,11 +9,11 @@ namespace ElteRio.Windows {
         private string m_Text = "";
 
         /// <summary>
-        /// The getter returns the untranslated name and also overwrites the displayed text with it.
+        /// The getter returns the text shown, translated when translation is on; painting reads it.
         /// </summary>
         public override string Text {
             get {
-                return base.Text = m_Text;
+                return base.Text;
             }
             set {
                 m_Text = value;
