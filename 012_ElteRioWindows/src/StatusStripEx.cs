@@ -26,17 +26,27 @@ namespace ElteRio.Windows
             RenderMode = ToolStripRenderMode.Professional;
             Renderer = new ToolStripProfessionalRenderer(new StatusStripExProfessionalColorTable());
             ApplyTheme();
-            // The handler is attached to a static event and never removed, so the event keeps
-            // every strip alive after its form closes.
-            ThemeRenderer.OnThemeChanged += (ITheme theme) =>
-            {
-                ApplyTheme();
-                Invalidate();
-                Refresh();
-            };
+            // The handler is attached to a static event and removed again when the strip is disposed.
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
         }
 
         #endregion
+
+        private void ThemeRenderer_OnThemeChanged(ITheme theme)
+        {
+            ApplyTheme();
+            Invalidate();
+            Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            }
+            base.Dispose(disposing);
+        }
 
         private void ApplyTheme()
         {
