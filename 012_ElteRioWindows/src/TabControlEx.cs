@@ -68,12 +68,20 @@ namespace ElteRio.Windows
             // Fixed size mode makes every tab 100 by 40 pixels whatever the length of its caption.
             SizeMode = TabSizeMode.Fixed;
             ItemSize = new System.Drawing.Size(100, 40);
-            // As with the status strip, this static subscription is never released.
-            ThemeRenderer.OnThemeChanged += (ITheme theme) =>
-            {
-                Invalidate();
-                Refresh();
-            };
+            // This static subscription is released in Dispose.
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
+        }
+
+        private void ThemeRenderer_OnThemeChanged(ITheme theme)
+        {
+            Invalidate();
+            Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            base.Dispose(disposing);
         }
 
         protected override void CreateHandle()
