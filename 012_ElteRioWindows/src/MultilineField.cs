@@ -342,23 +342,23 @@ namespace ElteRio.Windows
             {
                 if (_KeyChar == '.') { e.Handled = true; return; }
                 // A sign is accepted only while the box is empty, so it can only lead the value.
-                if ((_KeyChar == '+') || (_KeyChar == '-')) { if (txtValue.Text.Length > 0) { e.Handled = true; return; } }
+                if ((_KeyChar == '+') || (_KeyChar == '-')) { if (txtValue.Text.Length > 0) e.Handled = true; return; }
                 if ((Char.IsLetter(_KeyChar) == true) || (Char.IsSymbol(_KeyChar) == true) || (Char.IsSurrogate(_KeyChar) == true) || (Char.IsPunctuation(_KeyChar) == true) || (_KeyChar.IsSpecial() == true)) { e.Handled = true; return; }
-                // A digit is kept only if the current text with that digit added at the end still
-                // validates. The caret position plays no part in this check.
+                // A digit is kept only if the current text with the selection replaced by that
+                // digit at the caret still validates.
                 if (Char.IsDigit(_KeyChar) == true)
-                { string _ErrorMessage = ""; if (this.m_Validator.Validate(txtValue.Text + _KeyChar.ToString(), out _ErrorMessage) == false) e.Handled = true; return; }
+                { string _ErrorMessage = ""; if (this.m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, _KeyChar.ToString()), out _ErrorMessage) == false) e.Handled = true; return; }
             }
             if ((this.m_ValueType == enTextBoxContentType.Byte) || (this.m_ValueType == enTextBoxContentType.UInt16) || (this.m_ValueType == enTextBoxContentType.UInt32) || (this.m_ValueType == enTextBoxContentType.UInt64))
             {
                 if ((_KeyChar == '.') || (_KeyChar == '+') || (_KeyChar == '-')) { e.Handled = true; return; }
                 if ((Char.IsLetter(_KeyChar) == true) || (Char.IsSymbol(_KeyChar) == true) || (Char.IsSurrogate(_KeyChar) == true) || (Char.IsPunctuation(_KeyChar) == true) || (_KeyChar.IsSpecial() == true)) { e.Handled = true; return; }
                 if (Char.IsDigit(_KeyChar) == true)
-                { string _ErrorMessage = ""; if (this.m_Validator.Validate(txtValue.Text + _KeyChar.ToString(), out _ErrorMessage) == false) e.Handled = true; return; }
+                { string _ErrorMessage = ""; if (this.m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, _KeyChar.ToString()), out _ErrorMessage) == false) e.Handled = true; return; }
             }
             if ((this.m_ValueType == enTextBoxContentType.Float) || (this.m_ValueType == enTextBoxContentType.Double) || (this.m_ValueType == enTextBoxContentType.Decimal))
             {
-                if ((_KeyChar == '+') || (_KeyChar == '-')) { if (txtValue.Text.Length > 0) { e.Handled = true; return; } }
+                if ((_KeyChar == '+') || (_KeyChar == '-')) { if (txtValue.Text.Length > 0) e.Handled = true; return; }
                 // Only the first decimal point is accepted. It returns before the validator runs,
                 // so "12." is never checked here.
                 if (_KeyChar == '.')
@@ -368,14 +368,14 @@ namespace ElteRio.Windows
                 }
                 if ((Char.IsLetter(_KeyChar) == true) || (Char.IsSymbol(_KeyChar) == true) || (Char.IsSurrogate(_KeyChar) == true) || (Char.IsPunctuation(_KeyChar) == true) || (_KeyChar.IsSpecial() == true)) { e.Handled = true; return; }
                 if (Char.IsDigit(_KeyChar) == true)
-                { string _ErrorMessage = ""; if (this.m_Validator.Validate(txtValue.Text + _KeyChar.ToString(), out _ErrorMessage) == false) e.Handled = true; return; }
+                { string _ErrorMessage = ""; if (this.m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, _KeyChar.ToString()), out _ErrorMessage) == false) e.Handled = true; return; }
             }
             // Each branch returns, so Text, Password and any type without a branch accept every
             // key.
-            if (this.m_ValueType == enTextBoxContentType.Alphabets) { if (Char.IsLetter(_KeyChar) == false) e.Handled = true; return; }
-            if (this.m_ValueType == enTextBoxContentType.UppercaseChars) { if (Char.IsUpper(_KeyChar) == false) e.Handled = true; return; }
-            if (this.m_ValueType == enTextBoxContentType.LowercaseChars) { if (Char.IsLower(_KeyChar) == false) e.Handled = true; return; }
-            if (this.m_ValueType == enTextBoxContentType.AlphaNumeric) { if ((Char.IsLetter(_KeyChar) == false) && (Char.IsDigit(_KeyChar) == false)) e.Handled = true; return; }
+            if (this.m_ValueType == enTextBoxContentType.Alphabets) { if ((Char.IsLetter(_KeyChar) == false) && (Char.IsControl(_KeyChar) == false)) e.Handled = true; return; }
+            if (this.m_ValueType == enTextBoxContentType.UppercaseChars) { if ((Char.IsUpper(_KeyChar) == false) && (Char.IsControl(_KeyChar) == false)) e.Handled = true; return; }
+            if (this.m_ValueType == enTextBoxContentType.LowercaseChars) { if ((Char.IsLower(_KeyChar) == false) && (Char.IsControl(_KeyChar) == false)) e.Handled = true; return; }
+            if (this.m_ValueType == enTextBoxContentType.AlphaNumeric) { if ((Char.IsLetter(_KeyChar) == false) && (Char.IsDigit(_KeyChar) == false) && (Char.IsControl(_KeyChar) == false)) e.Handled = true; return; }
             if (this.m_ValueType == enTextBoxContentType.AllowedChars) { if (this._AllowedCahracters.IndexOf(_KeyChar) < 0) e.Handled = true; return; }
             if (this.m_ValueType == enTextBoxContentType.NotAllowedChars) { if (this._NotAllowedCahracters.IndexOf(_KeyChar) >= 0) e.Handled = true; return; }
         }

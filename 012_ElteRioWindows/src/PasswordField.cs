@@ -473,9 +473,9 @@ namespace ElteRio.Windows
 						else if (Char.IsDigit(key))
 						{
 							string msg;
-							// The candidate is the current text with the key appended at the end,
-							// whatever the caret position or selection.
-							if (!m_Validator.Validate(txtValue.Text + key.ToString(), out msg))
+							// The candidate is the current text with the selection replaced by the
+							// key at the caret.
+							if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, key.ToString()), out msg))
 							{
 								e.Handled = true;
 							}
@@ -498,7 +498,7 @@ namespace ElteRio.Windows
 						else if (Char.IsDigit(key))
 						{
 							string msg;
-							if (!m_Validator.Validate(txtValue.Text + key.ToString(), out msg))
+							if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, key.ToString()), out msg))
 							{
 								e.Handled = true;
 							}
@@ -526,7 +526,7 @@ namespace ElteRio.Windows
 							else if (Char.IsDigit(key))
 							{
 								string msg;
-								if (!m_Validator.Validate(txtValue.Text + key.ToString(), out msg))
+								if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, key.ToString()), out msg))
 								{
 									e.Handled = true;
 								}
@@ -536,7 +536,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.Alphabets:
 					{
-						if (!Char.IsLetter(key))
+						if (!Char.IsLetter(key) && !Char.IsControl(key))
 						{
 							e.Handled = true;
 						}
@@ -544,7 +544,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.UppercaseChars:
 					{
-						if (!Char.IsUpper(key))
+						if (!Char.IsUpper(key) && !Char.IsControl(key))
 						{
 							e.Handled = true;
 						}
@@ -552,7 +552,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.LowercaseChars:
 					{
-						if (!Char.IsLower(key))
+						if (!Char.IsLower(key) && !Char.IsControl(key))
 						{
 							e.Handled = true;
 						}
@@ -560,7 +560,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.AlphaNumeric:
 					{
-						if ((!Char.IsLetter(key)) && (!Char.IsDigit(key)))
+						if ((!Char.IsLetter(key)) && (!Char.IsDigit(key)) && (!Char.IsControl(key)))
 						{
 							e.Handled = true;
 						}

@@ -195,8 +195,9 @@ namespace ElteRio.Windows
                 lblMandatorySymbol.Visible = value;
                 // Mandatory needs at least one character, so a minimum of 0 or less becomes 1 and
                 // a larger minimum stays. Clearing _Mandatory leaves the minimum as it is. The
-                // validator sees the new minimum on the next SetValidatorProperties call.
+                // validator is given the new minimum at once.
                 m_ValueMinLength = value == true && m_ValueMinLength <= 0 ? 1 : m_ValueMinLength;
+                SetValidatorProperties();
             }
         }
 
@@ -616,6 +617,7 @@ namespace ElteRio.Windows
                         {
                             if (txtValue.Text.Length > 0)
                             { e.Handled = true; return; }
+                            return;
                         }
                         if (
                             char.IsLetter(KeyCode) || char.IsSymbol(KeyCode) || char.IsSurrogate(KeyCode) || char.IsPunctuation(KeyCode) || KeyCode.IsSpecial()
@@ -628,10 +630,10 @@ namespace ElteRio.Windows
                                 if (char.IsDigit(KeyCode))
                         {
                             string ErrorMessage = "";
-                            // The candidate is the current text with the key appended at the end,
-                            // ignoring caret and selection. With "12" and the caret at 0, typing 3
-                            // is checked as "123".
-                            if (!m_Validator.Validate((txtValue.Text + KeyCode), out ErrorMessage))
+                            // The candidate is the current text with the selection replaced by the
+                            // key at the caret. With "12" and the caret at 0, typing 3
+                            // is checked as "312".
+                            if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, KeyCode.ToString()), out ErrorMessage))
                             {
                                 e.Handled = true;
                             }
@@ -655,7 +657,7 @@ namespace ElteRio.Windows
                                 if (char.IsDigit(KeyCode))
                         {
                             string ErrorMessage = "";
-                            if (!m_Validator.Validate((txtValue.Text + KeyCode), out ErrorMessage))
+                            if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, KeyCode.ToString()), out ErrorMessage))
                             {
                                 e.Handled = true;
                             }
@@ -669,6 +671,7 @@ namespace ElteRio.Windows
                         {
                             if (txtValue.Text.Length > 0)
                             { e.Handled = true; return; }
+                            return;
                         }
                         // At most one decimal point is allowed. The first one is accepted without
                         // asking the validator.
@@ -692,29 +695,28 @@ namespace ElteRio.Windows
                                 if (char.IsDigit(KeyCode))
                         {
                             string ErrorMessage = "";
-                            if (!m_Validator.Validate((txtValue.Text + KeyCode), out ErrorMessage))
+                            if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, KeyCode.ToString()), out ErrorMessage))
                             {
                                 e.Handled = true;
                             }
                         }
                         break;
                     case enTextBoxContentType.Alphabets:
-                        // Control characters such as Backspace ('\b') also fail IsLetter and are
-                        // blocked.
-                        if (!char.IsLetter(KeyCode))
+                        // Control characters such as Backspace ('\b') are let through.
+                        if (!char.IsLetter(KeyCode) && !char.IsControl(KeyCode))
                         {
                             e.Handled = true;
                         }
                         break;
                     case enTextBoxContentType.UppercaseChars:
-                        // Only uppercase letters pass; digits and spaces are blocked too.
-                        if (!char.IsUpper(KeyCode))
+                        // Only uppercase letters and control keys pass; digits and spaces are blocked too.
+                        if (!char.IsUpper(KeyCode) && !char.IsControl(KeyCode))
                         {
                             e.Handled = true;
                         }
                         break;
                     case enTextBoxContentType.LowercaseChars:
-                        if (!char.IsLower(KeyCode))
+                        if (!char.IsLower(KeyCode) && !char.IsControl(KeyCode))
                         {
                             e.Handled = true;
                         }
@@ -722,7 +724,7 @@ namespace ElteRio.Windows
                     case enTextBoxContentType.AlphaNumeric:
                         if (!char.IsLetter(KeyCode))
                         {
-                            if (!char.IsDigit(KeyCode))
+                            if (!char.IsDigit(KeyCode) && !char.IsControl(KeyCode))
                             {
                                 e.Handled = true;
                             }
