@@ -566,14 +566,14 @@ namespace ElteRio.Windows
         protected override void OnRightToLeftChanged(EventArgs e)
         {
             base.OnRightToLeftChanged(e);
-            CDisposable.DisposeSafely(m_ICON);
+            if (!ReferenceEquals(m_ICON, base.Icon)) CDisposable.DisposeSafely(m_ICON);
             m_ICON = null;
         }
 
         protected override void OnRightToLeftLayoutChanged(EventArgs e)
         {
             base.OnRightToLeftLayoutChanged(e);
-            CDisposable.DisposeSafely(m_ICON);
+            if (!ReferenceEquals(m_ICON, base.Icon)) CDisposable.DisposeSafely(m_ICON);
             m_ICON = null;
         }
 
