@@ -28,8 +28,17 @@ namespace ElteRio.ImagEditor
 			ApplyTheme();
 			// Refresh forces an immediate repaint after Invalidate, so new colours show without
 			// waiting for the message loop.
-			ThemeRenderer.OnThemeChanged += (theme) => { ApplyTheme(); Invalidate(); Refresh(); };
+			ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
         }
+
+		void ThemeRenderer_OnThemeChanged(ITheme theme) { ApplyTheme(); Invalidate(); Refresh(); }
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+			base.Dispose(disposing);
+		}
 
 		void ApplyTheme()
 		{

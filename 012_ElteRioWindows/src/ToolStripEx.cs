@@ -19,12 +19,21 @@ namespace ElteRio.Windows
             // Items is still empty during construction, so this first call only sets ForeColor.
             // Item texts are translated on later theme changes.
             ApplyTheme();
-            ThemeRenderer.OnThemeChanged += delegate(ElteRio.IntegrationKit.ITheme theme)
-            {
-                ApplyTheme();
-                this.Invalidate();
-                this.Refresh();
-            };
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
+        }
+
+        private void ThemeRenderer_OnThemeChanged(ElteRio.IntegrationKit.ITheme theme)
+        {
+            ApplyTheme();
+            this.Invalidate();
+            this.Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            base.Dispose(disposing);
         }
 
         private void ApplyTheme()
