@@ -45,10 +45,10 @@ namespace ElteRio.DbClient
         public static string COMMA = ",";
 
         /// <summary>
-        /// Day and month are not zero padded, and "hh" is a 12-hour clock with no AM/PM marker, so
-        /// 13:05 and 01:05 format the same.
+        /// Day and month are not zero padded, and "HH" is the 24-hour clock, so 13:05 and 01:05
+        /// format distinctly.
         /// </summary>
         public const string DATE_FORMAT = "d/M/yyyy";
-        public const string TIME_FORMAT = "hh:mm:ss";
+        public const string TIME_FORMAT = "HH:mm:ss";
     }
 }

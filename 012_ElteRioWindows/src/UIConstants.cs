@@ -32,11 +32,11 @@ namespace ElteRio.Windows {
 
         #region LocalDataFields
         /// <summary>
-        /// "hh" is the 12-hour clock with no AM/PM, so morning and afternoon times format alike.
+        /// "HH" is the 24-hour clock, so morning and afternoon times format distinctly.
         /// </summary>
         public const string DATE_FORMAT = "d/M/yyyy";
-        public const string TIME_FORMAT = "hh:mm:ss";
-        public const string DATE_TIME_FORMAT = "d/M/yyyy hh:mm:ss";
+        public const string TIME_FORMAT = "HH:mm:ss";
+        public const string DATE_TIME_FORMAT = "d/M/yyyy HH:mm:ss";
         #endregion
 
         #region Common
