@@ -2,6 +2,7 @@ using ElteRio.Common;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.ExceptionServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -21,6 +22,7 @@ namespace ElteRio.Windows
         private DialogResult m_Result;
         private bool m_InvokeMethod;
         private UIMethodDelegate m_Method;
+        private Exception m_Error;
         private IContainer components;
         private Panel pnlMain;
         private TableLayoutPanel tblMain;
@@ -81,14 +83,18 @@ namespace ElteRio.Windows
             // ShowDialog is already running when the close request arrives.
             if (m_InvokeMethod)
             {
-                // The finally closes the dialog even when m_Method throws. The exception then
-                // stays inside the task and the caller does not see it.
+                // The finally closes the dialog even when m_Method throws. The exception is
+                // kept and rethrown to the caller once ShowDialog returns.
                 Task.Run(() =>
                 {
                     try
                     {
                         this.UpdateMessage(this.lblMessage.Text);
                         m_Method();
+                    }
+                    catch (Exception ex)
+                    {
+                        m_Error = ex;
                     }
                     finally
                     {
@@ -97,6 +103,12 @@ namespace ElteRio.Windows
                     }
                 });
             }                
+        }
+
+        private void RethrowError()
+        {
+            if (m_Error != null)
+                ExceptionDispatchInfo.Capture(m_Error).Throw();
         }
 
         private void CloseWaitDialog()
@@ -145,14 +157,16 @@ namespace ElteRio.Windows
 
         public static void ShowWaitDialog(string _Title, string _Message, UIMethodDelegate _Method)
         {
-            m_WaitDialog = new WaitDialog(_Title, _Message, _Method);
+            WaitDialog dialog = m_WaitDialog = new WaitDialog(_Title, _Message, _Method);
             m_WaitDialog.ShowDialog();
+            dialog.RethrowError();
         }
 
         public static void ShowWaitDialog(IWin32Window _Owner, string _Title, string _Message, UIMethodDelegate _Method)
         {
-            m_WaitDialog = new WaitDialog(_Title, _Message, _Method);
+            WaitDialog dialog = m_WaitDialog = new WaitDialog(_Title, _Message, _Method);
             m_WaitDialog.ShowDialog(_Owner);
+            dialog.RethrowError();
         }
 
         public static void HideWaitDialog()
