@@ -90,13 +90,9 @@ namespace ElteRio.Windows
             this.Footer.BackColor = ThemeRenderer.Theme.GridFooterBackColor;
             this.Footer.ForeColor = ThemeRenderer.Theme.GridFooterForeColor;
 
-            // This subscription is never removed, so the static event keeps the grid alive and
-            // calls ApplyTheme after disposal. The swallowed exceptions in ApplyTheme absorb that
-            // call.
-            ThemeRenderer.OnThemeChanged += (IntegrationKit.ITheme Theme) =>
-            {
-                this.ApplyTheme();
-            };
+            // This subscription is removed in Dispose, so the static event does not keep the grid
+            // alive.
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
 
             m_ContextMenuItemCopy.Text = CLocale.GetTextByName("COPY", "Copy");
             // The menu item's Tag holds the mouse-up arguments of the right-clicked cell, set in
@@ -123,6 +119,11 @@ namespace ElteRio.Windows
                 }
             };
             m_ContextMenu.Items.Add(m_ContextMenuItemCopy);
+        }
+
+        private void ThemeRenderer_OnThemeChanged(IntegrationKit.ITheme Theme)
+        {
+            this.ApplyTheme();
         }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -506,9 +507,8 @@ namespace ElteRio.Windows
         }
 
         /// <summary>
-        /// Copies the last text typed in the editor to the same column of every visible row below
-        /// the current cell. The value written is m_TextBoxText, not the current cell's committed
-        /// value, so it reflects the most recent edit in any cell. Only rows after CurCell change;
+        /// Copies the value of the button's column in the current row to the same column of every
+        /// visible row below the current cell. Only rows after CurCell change;
         /// the current row and the rows above are left alone.
         /// </summary>
         private void ApplyToAllCellsButton_Click(object sender, EventArgs e)
@@ -545,7 +545,7 @@ namespace ElteRio.Windows
                             {
                                 // A value the cell type rejects is dropped for that row only. The
                                 // per-row event below is still raised for that row.
-                                this.Rows[i].Cells[colDef.Index].Value = m_TextBoxText;
+                                this.Rows[i].Cells[colDef.Index].Value = this.Cells[curCell.RowIndex, colDef.Index].Value;
                             }
                             catch { }
 
@@ -694,10 +694,11 @@ namespace ElteRio.Windows
                                 {
                                     Msg.Err(CLocale.GetTextByName("ERR_FAILED_EXPORTING_DATA", "Error occurred while exporting data."));
                                 }));
+                                return;
                             }
 
-                            // Explorer is opened and success is reported even when SaveAs failed,
-                            // because that failure is caught inside this block.
+                            // Explorer is opened and success is reported only when SaveAs
+                            // succeeded.
                             System.Diagnostics.Process.Start(Path.GetDirectoryName(sFilePath), "/select, \"" + sFilePath + "\"");
                             bImportExportCompletedSunccessfully = true;
                         }
@@ -752,6 +753,8 @@ namespace ElteRio.Windows
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+
             if (m_ColHeaderFont != null)
             {
                 m_ColHeaderFont.Dispose();
