@@ -333,19 +333,19 @@ namespace ElteRio.Windows.Theme
 
             MouseUpFontColorSecondary = Color.FromArgb(73, 80, 120);
 
-            // Inside the Secondary block, these lines assign the base-tier Disabled properties,
-            // not Secondary-suffixed ones. They repeat the same 227 and 192 values that were set
+            // Inside the Secondary block, these lines assign the Secondary-suffixed Disabled
+            // properties. They repeat the same 227 and 192 values that were set for the base tier
             // above.
-            DisabledFontColor = Color.FromArgb(227, 227, 227);
+            DisabledFontColorSecondary = Color.FromArgb(227, 227, 227);
 
-            DisabledTopColor = Color.FromArgb(192, 192, 192);
-            DisabledBottomColor = Color.FromArgb(192, 192, 192);
-            DisabledGradientTopColor = Color.FromArgb(192, 192, 192);
-            DisabledGradientBottomColor = Color.FromArgb(192, 192, 192);
-            DisabledBorderTopColor = Color.FromArgb(192, 192, 192);
-            DisabledBorderBottomColor = Color.FromArgb(192, 192, 192);
-            DisabledBorderGradientTopColor = Color.FromArgb(192, 192, 192);
-            DisabledBorderGradientBottomColor = Color.FromArgb(192, 192, 192);
+            DisabledTopColorSecondary = Color.FromArgb(192, 192, 192);
+            DisabledBottomColorSecondary = Color.FromArgb(192, 192, 192);
+            DisabledGradientTopColorSecondary = Color.FromArgb(192, 192, 192);
+            DisabledGradientBottomColorSecondary = Color.FromArgb(192, 192, 192);
+            DisabledBorderTopColorSecondary = Color.FromArgb(192, 192, 192);
+            DisabledBorderBottomColorSecondary = Color.FromArgb(192, 192, 192);
+            DisabledBorderGradientTopColorSecondary = Color.FromArgb(192, 192, 192);
+            DisabledBorderGradientBottomColorSecondary = Color.FromArgb(192, 192, 192);
 
 
             //
