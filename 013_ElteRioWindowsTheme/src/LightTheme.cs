@@ -536,10 +536,9 @@ namespace ElteRio.Windows.Theme
             GridRowEditableCellBackColor = Color.White;
             GridRowEditableCellForeColor = Color.Black;
 
-            // The footer reuses the light titlebar grey (225), and it is the only grid area with
-            // white text.
+            // The footer reuses the light titlebar grey (225) with the near-black text of the rows.
             GridFooterBackColor = FormTitlebarFillGradientColor1;
-            GridFooterForeColor = Color.White;
+            GridFooterForeColor = FontColorLightLight;
         }
     }
 }

@@ -405,7 +405,7 @@ namespace ElteRio.Windows.Theme
 			GridRowEditableCellBackColor = Color.White;
 			GridRowEditableCellForeColor = Color.Black;
 			GridFooterBackColor = BackgroundTopColor;
-			GridFooterForeColor = Color.White;
+			GridFooterForeColor = FontColorLightLight;
 		}
 
 	}
