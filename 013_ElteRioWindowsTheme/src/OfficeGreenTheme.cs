@@ -378,10 +378,10 @@ namespace ElteRio.Windows.Theme
             GridRowEditableCellBackColor = Color.White;
             GridRowEditableCellForeColor = Color.Black;
 
-            // The footer reuses the even row background but draws white text on it. This differs
-            // from the near-black text used for rows.
+            // The footer reuses the even row background and draws the same near-black text used
+            // for rows.
             GridFooterBackColor = this.BackgroundTopColorLight;
-            GridFooterForeColor = Color.White;
+            GridFooterForeColor = this.FontColorLightLight;
 
         }
     }
