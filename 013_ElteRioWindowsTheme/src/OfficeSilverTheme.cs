@@ -369,9 +369,9 @@ namespace ElteRio.Windows.Theme
             GridRowEditableCellBackColor = Color.White;
             GridRowEditableCellForeColor = Color.Black;
             // The footer background is the same light 245 grey as the even rows, and the footer
-            // text is white.
+            // text matches the header text.
             GridFooterBackColor = BackgroundTopColor;
-            GridFooterForeColor = Color.White;
+            GridFooterForeColor = MouseUpFontColor;
         }
   }
 }
