@@ -350,7 +350,7 @@ namespace ElteRio.Windows.Theme{
             GridRowEditableCellBackColor = Color.White;
             GridRowEditableCellForeColor = Color.Black;
             GridFooterBackColor = BackgroundBottomColorLight;
-            GridFooterForeColor = Color.White;
+            GridFooterForeColor = FontColorLightLight;
 
         }
 
