@@ -334,9 +334,16 @@ namespace ElteRio.Common
         public static T ReadEnumAppSettings<T>(XmlDocument oXmlDoc, string _KeyName, T _DefaultValue)
         {
             T eValue = _DefaultValue;
-            // Enum.Parse throws on text that names no member, and matching is case-sensitive, so a
-            // bad value raises instead of giving the default.
-            object val = Enum.Parse(typeof(T), ReadStringAppSettings(oXmlDoc, _KeyName, System.Convert.ToString(_DefaultValue)));
+            // Matching ignores case, and text that names no member gives the default.
+            object val = null;
+
+            try
+            {
+                val = Enum.Parse(typeof(T), ReadStringAppSettings(oXmlDoc, _KeyName, System.Convert.ToString(_DefaultValue)), true);
+            }
+            catch
+            {
+            }
 
             if (val is T)
             {
