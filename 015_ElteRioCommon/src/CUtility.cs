@@ -319,8 +319,8 @@ namespace ElteRio.Common
             }
             else
             {
-                try { IPAddress.Parse(ipAddress); }
-                catch { return "0.0.0.0."; }
+                try { IPAddress.Parse(ipAddress.Split(',')[0].Trim()); }
+                catch { return "0.0.0.0"; }
             }
             if (ipAddress.IndexOf(',') > 0)
             {
@@ -329,8 +329,8 @@ namespace ElteRio.Common
                 // in a private or link-local range.
                 foreach (String ip in ipRange)
                 {
-                    if (!isPrivateIp(ip))
-                        return ip;
+                    if (!isPrivateIp(ip.Trim()))
+                        return ip.Trim();
                 }
             }
             return ipAddress;
@@ -567,7 +567,7 @@ namespace ElteRio.Common
             // The value gets the space left after the prefix, the postfix and two joining
             // underscores. For example, with prefix "INV", postfix "X" and a limit of 20, there
             // are 20 - 3 - 1 - 2 = 14 characters for the value.
-            _ExtractLength = _ExtractLength - _PreFix.Length - _PostFix.Length - 2;
+            _ExtractLength = Math.Max(0, _ExtractLength - _PreFix.Length - _PostFix.Length - 2);
 
             if (!String.IsNullOrWhiteSpace(_Value))
             {
