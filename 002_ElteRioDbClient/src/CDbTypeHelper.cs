@@ -1726,7 +1726,6 @@ namespace ElteRio.DbClient
                 if (dataRow.RowState == DataRowState.Modified)
                 {
                     dataRow.AcceptChanges();
-                    dataRow.Table.AcceptChanges();
                 }
             }
         }
@@ -1757,7 +1756,6 @@ namespace ElteRio.DbClient
                 if (dataRow.RowState == DataRowState.Modified)
                 {
                     dataRow.AcceptChanges();
-                    dataRow.Table.AcceptChanges();
                 }
             }
         }

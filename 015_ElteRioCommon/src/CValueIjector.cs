@@ -46,7 +46,7 @@ namespace ElteRio.Common
         #endregion
         /// <summary>
         /// Cache of compiled getter/setter delegates and declared property type per runtime type.
-        /// Writes happen under a lock, but reads at the top of GetPropertyMap do not take it.
+        /// Writes and the cache lookup at the top of GetPropertyMap happen under a lock.
         /// </summary>
         public static readonly Dictionary<Type, Dictionary<string, Tuple<PropertyGetDelegate, PropertySetDelegate, Type>>> PropertyGetterMaps = new Dictionary<Type, Dictionary<string, Tuple<PropertyGetDelegate, PropertySetDelegate, Type>>>();
 
@@ -104,9 +104,12 @@ namespace ElteRio.Common
             }
 
             var _Type = _Object.GetType();
-            if (PropertyGetterMaps.ContainsKey(_Type))
+            lock (PropertyGetterMaps)
             {
-                return PropertyGetterMaps[_Type];
+                if (PropertyGetterMaps.ContainsKey(_Type))
+                {
+                    return PropertyGetterMaps[_Type];
+                }
             }
 
             var map = new Dictionary<string, Tuple<PropertyGetDelegate, PropertySetDelegate, Type>>(StringComparer.OrdinalIgnoreCase);
@@ -231,10 +234,9 @@ namespace ElteRio.Common
                     }
                 }
 
-                // AcceptChanges on the whole table also commits any other pending edits in it, not
-                // just this row's.
+                // Only this row is accepted; other pending edits in the table are left as they are.
                 if (_DestinationDataRow.RowState == DataRowState.Modified)
-                { _DestinationDataRow.AcceptChanges(); _DestinationDataRow.Table.AcceptChanges(); }
+                { _DestinationDataRow.AcceptChanges(); }
             }
         }
 
@@ -268,7 +270,7 @@ namespace ElteRio.Common
                     }
 
                     if (_DestinationDataRow.RowState == DataRowState.Modified)
-                    { _DestinationDataRow.AcceptChanges(); _DestinationDataRow.Table.AcceptChanges(); }
+                    { _DestinationDataRow.AcceptChanges(); }
                 }
             }
             
@@ -378,8 +380,8 @@ namespace ElteRio.Common
 
                                     // IsGenericType is true only for Nullable<T> here, so plain
                                     // byte, Int16, Int32 and decimal fall through to
-                                    // Convert.ChangeType. Int64? takes the final else and needs an
-                                    // exact boxed long.
+                                    // Convert.ChangeType. Int64? takes the final else, and a value
+                                    // of another type is converted to the underlying type.
                                     if (propType.IsGenericType)
                                     {
                                         try
@@ -417,6 +419,14 @@ namespace ElteRio.Common
                                             else if (propType == Int16Type || propType == Int16NullableType)
                                             {
                                                 setter(_DestinationObject, Convert.ToInt16(cellValue));
+                                            }
+                                            else
+                                            {
+                                                try
+                                                {
+                                                    setter(_DestinationObject, Convert.ChangeType(cellValue, Nullable.GetUnderlyingType(propType) ?? propType));
+                                                }
+                                                catch { }
                                             }
                                         }
 
