@@ -28,7 +28,7 @@ public struct RECTANGLE {
 			public int Right {get {return m_Right;} set {m_Right = value;}}
 			public int Bottom {get {return m_Bottom;} set {m_Bottom = value;}}
 			public POINT TopLeft { get { return new POINT ( m_Left, m_Top ); } set { m_Left = value.X; m_Top = value.Y; } }
-			public POINT Location { get { return new POINT ( m_Left, m_Top ); } set { m_Left = value.X; m_Top = value.Y; } }
+			public POINT Location { get { return new POINT ( m_Left, m_Top ); } set { m_Right = value.X + ( m_Right - m_Left ); m_Bottom = value.Y + ( m_Bottom - m_Top ); m_Left = value.X; m_Top = value.Y; } }
 			public POINT TopRight { get { return new POINT ( m_Right, m_Top ); } set { m_Right = value.X; m_Top = value.Y; } }
 			public POINT BottomRight { get { return new POINT ( m_Right, m_Bottom ); } set { m_Right = value.X; m_Bottom = value.Y; } }
 			public POINT BottomLeft { get { return new POINT ( m_Left, m_Bottom ); } set { m_Left = value.X; m_Bottom = value.Y; } }
