@@ -477,6 +477,7 @@ namespace ElteRio.LinkedPOS
                 else
                 {
                     Msg.Err(CLocale.GetTextByName("ERR_SAVED_ORDER_FAILED", "Failed to save order."), null);
+                    return;
                 }
             }
 
