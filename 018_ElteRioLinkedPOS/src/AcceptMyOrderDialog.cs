@@ -441,6 +441,7 @@ namespace ElteRio.LinkedPOS {
 					this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				} else {
 					Msg.Err(CLocale.GetTextByName("ERR_SAVED_ORDER_FAILED", "Failed to save order."), null);
+					return;
 				}
 			}
 
