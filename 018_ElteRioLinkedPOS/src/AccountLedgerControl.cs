@@ -542,7 +542,12 @@ namespace ElteRio.LinkedPOS
                             CreatedDate = CDT.GetCurrentDateTime()
                         };
 
-                        CClientContext.Current.LinkedPOS.SaveDepositIntoBank(viewModel);
+                        var ret = CClientContext.Current.LinkedPOS.SaveDepositIntoBank(viewModel);
+                        if (ret != enReturnCode.OK)
+                        {
+                            ReturnCodeHandler.Handle(ret);
+                            return;
+                        }
                         GridAccountLedger.RefreshCurrentPage();
                     }
                 }
