@@ -113,6 +113,12 @@ namespace ElteRio.LinkedPOS
 				return;
 			}
 
+			if (m_LedgerEntry == null)
+			{
+				Msg.Err( CLocale.GetTextByName("ERR_LEDGER_ENTRY_NOT_FOUND", "Ledger entry not found.") );
+				return;
+			}
+
 			// The comment is written into the loaded entry before saving, so the entry keeps it
 			// even if the save fails.
 			m_LedgerEntry.Comments = fldComments._Value;
