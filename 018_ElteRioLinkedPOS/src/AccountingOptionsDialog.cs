@@ -866,7 +866,7 @@ namespace ElteRio.LinkedPOS
                 CClientContext.Current.LinkedPOS.SaveCurrencyDenominations(currencyDenominations);
 		    }
 		    
-            if (m_PaymentTypesTabVisited)
+            if (m_PaymentTypesTabVisited && null != m_PaymentTypes && m_PaymentTypes.Count > 0)
             {
                 var paymentTypes = new List<VMAccountingPaymentTypes>();
                 for (int i = 0; i < m_PaymentTypes.Count; i++)
