@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using ElteRio.Barcoder;
@@ -146,7 +147,7 @@ namespace ElteRio.LinkedPOS
             this.Text = CUtilMethods.GetElementStringValue(xElem, "Text", "");
 
             this.Font = new Font(xElem.TryGetXElement("Font", "").Attribute("FontFamily").Value,
-                float.Parse(xElem.TryGetXElement("Font", "").Attribute("Size").Value),
+                float.Parse(xElem.TryGetXElement("Font", "").Attribute("Size").Value, CultureInfo.InvariantCulture),
                 (FontStyle)Enum.Parse(typeof(FontStyle), xElem.TryGetXElement("Font", "").Attribute("Style").Value),
                 (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), xElem.TryGetXElement("Font", "").Attribute("Unit").Value));
 
