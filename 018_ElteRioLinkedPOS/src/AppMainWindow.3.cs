@@ -381,6 +381,12 @@ namespace ElteRio.LinkedPOS
 		/// </summary>
 		private void mainToolbar_BTN_PROPERTY_FRONT_DESK_Click(object sender, EventArgs e)
 		{
+			if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)enPermission.SALE_ORDER_SEARCH, (ushort)enPermission.PROPERTY_TRANSACTIONS) != enReturnCode.OK)
+			{
+				Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_NOT_AUTHORIZED.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERR_NOT_AUTHORIZED]), this);
+				return;
+			}
+
 			//form modal
 			using (var f = new PropertyFrontDeskWindow())
 			{
