@@ -179,6 +179,12 @@ namespace ElteRio.LinkedPOS
                                                         null, saleOrderNo);
                         });
 
+            if (_SaleOrder == null)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_SALE_ORDER_NOT_FOUND", "Sale order not found."), this);
+                return;
+            }
+
             string reportMenuItem = "";
             ToolStripMenuItem m = sender as ToolStripMenuItem;
             if (m != null)

@@ -498,6 +498,12 @@ namespace ElteRio.LinkedPOS
                                         }
                                     );
 
+            if (saleOrder == null)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_SALE_ORDER_NOT_FOUND", "Sale order not found."), this);
+                return;
+            }
+
             //insert into audit entries
             string reportTitle = string.Empty;
 
