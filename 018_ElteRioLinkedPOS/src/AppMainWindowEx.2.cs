@@ -134,6 +134,8 @@ namespace ElteRio.LinkedPOS
                                                             // again if the exit did not complete.
                                                             this.m_PromptExit = true;
                                                         }
+
+                                                        return;
                                                     }
                                                 }
 
