@@ -229,8 +229,13 @@ namespace ElteRio.LinkedPOS
 
         private void mainToolbar_BTN_SALE_RETURNS_Click(object sender, EventArgs e)
         {
-            // This handler runs no permission check before showing the screen, unlike its
-            // neighbours.
+            // Either sales history or returns management is enough to open sale returns.
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALE_ORDERS.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_RETURN_SALE_ORDER_ITEM.PermissionIdPK) != enReturnCode._Ok)
+            {
+                Msg.Err(CLocale.GetTextByName(enReturnCode._ServerErr.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode._ServerErr]), null);
+
+                return;
+            }
             if (m_SaleReturnsControl == null)
                 m_SaleReturnsControl = new SaleOrdersReturnsListControl();
 
