@@ -214,6 +214,12 @@ namespace ElteRio.LinkedPOS
         private void btnApprove_Click(object sender, EventArgs e)
         {
             var currentItemCollection = DGVDeliveredItems.ToDataTable();
+            // The edited comments field goes back into the same combined comment the Load handler read.
+            var combinedComment = m_Order?.OrderComments?.FirstOrDefault(oc => string.Compare(oc.OrderGlobalUniqueId, oc.CommentOwnerGlobalUniqueId, true) == 0);
+            if (combinedComment != null)
+            {
+                combinedComment.CommentsText = fldComments._Value;
+            }
 
             if (CClientContext.Current.LinkedPOS.SendApprovedOnlineOrder(m_Order) == enReturnCode.Ok)
             {
