@@ -532,7 +532,7 @@ namespace ElteRio.LinkedPOS
 
                 ReportsPrintOrPreview = oLinkedPOSSettings.ReportsPrintOrPreview;
 
-                ReportsScalingFactor = oLinkedPOSSettings.ReportsScalingFactor;
+                ReportsScalingFactor = oLinkedPOSSettings.ReportsScalingFactor ?? "100%";
 
                 CReportManagerEx.SetReportScalingFactor(ReportsScalingFactor.Replace("%", "").ToFloat(100).Value / 100.00f);
 
