@@ -1399,10 +1399,10 @@ namespace ElteRio.LinkedPOS
         /// <returns></returns>
         public static bool ExistsSetting(this VMSettings _Settings, string _SettingName)
         {
-            // Checks the name held by _Settings; the _SettingName argument is not used.
+            // Checks the name passed in _SettingName.
             bool retVal = false;
             VMSettings vSettings = null;
-            CClientContext.Current.LinkedPOS.GetSettings(_Settings.SettingName, ref vSettings);
+            CClientContext.Current.LinkedPOS.GetSettings(_SettingName, ref vSettings);
             if (vSettings != null)
             {
                 retVal = (vSettings != null);
@@ -2264,9 +2264,9 @@ namespace ElteRio.LinkedPOS
                 {
                     vmImport.AccountNumber = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvSupplierColIdx.AccountNumber]], string.Empty).Trim();
                 }
-                // SupplierName has no negative check. A negative mapped position makes vals.Length
-                // greater than it, and the index then throws.
-                if (vals.Length > colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName]) // Supplier Name is mandatory field
+                // An unmapped SupplierName has a negative position and is skipped, leaving the
+                // name blank so the row is marked invalid.
+                if (colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName] >= 0 && vals.Length > colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName]) // Supplier Name is mandatory field
                 {
                     vmImport.SupplierName = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName]], string.Empty).Trim();
                 }
@@ -2370,7 +2370,7 @@ namespace ElteRio.LinkedPOS
                 {
                     vmImport.AccountNumber = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvSupplierColIdx.AccountNumber]], string.Empty).Trim();
                 }
-                if (vals.Length > colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName]) // Supplier Name is mandatory field
+                if (colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName] >= 0 && vals.Length > colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName]) // Supplier Name is mandatory field
                 {
                     vmImport.SupplierName = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvSupplierColIdx.SupplierName]], string.Empty).Trim();
                 }
@@ -2470,7 +2470,7 @@ namespace ElteRio.LinkedPOS
                 {
                     vmImport.AccountNumber = CTypeHelper.ToStr(vals[colMap[0]], string.Empty).Trim();
                 }
-                if (vals.Length > colMap[1]) // Supplier Name is mandatory field
+                if (colMap[1] >= 0 && vals.Length > colMap[1]) // Supplier Name is mandatory field
                 {
                     vmImport.SupplierName = CTypeHelper.ToStr(vals[colMap[1]], string.Empty).Trim();
                 }
@@ -2652,9 +2652,9 @@ namespace ElteRio.LinkedPOS
                     vmImport.ItemCode = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemCode]], string.Empty).Trim();
                 }
 
-                // With the name column unmapped, the position is negative, vals.Length is greater
-                // than it, and indexing vals with it throws IndexOutOfRangeException.
-                if (vals.Length > colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName])
+                // With the name column unmapped, the position is negative and the name is not
+                // read.
+                if (colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName] >= 0 && vals.Length > colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName])
                 {
                     vmImport.ItemName = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName]], string.Empty).Trim();
                 }
@@ -2709,7 +2709,7 @@ namespace ElteRio.LinkedPOS
                     vmImport.ItemCode = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemCode]], string.Empty).Trim();
                 }
 
-                if (vals.Length > colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName])
+                if (colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName] >= 0 && vals.Length > colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName])
                 {
                     vmImport.ItemName = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvStkTransferColIdx.ItemName]], string.Empty).Trim();
                 }
@@ -2763,7 +2763,7 @@ namespace ElteRio.LinkedPOS
                     vmImport.ItemCode = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemCode]], string.Empty).Trim();
                 }
 
-                if (vals.Length > colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName])
+                if (colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName] >= 0 && vals.Length > colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName])
                 {
                     vmImport.ItemName = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName]], string.Empty).Trim();
                 }
@@ -2835,7 +2835,7 @@ namespace ElteRio.LinkedPOS
                     vmImport.ItemCode = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemCode]], string.Empty).Trim();
                 }
 
-                if (vals.Length > colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName])
+                if (colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName] >= 0 && vals.Length > colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName])
                 {
                     vmImport.ItemName = CTypeHelper.ToStr(vals[colMap[(int)CTableColumn.Import.CsvItemColIdx.ItemName]], string.Empty).Trim();
                 }
@@ -3035,10 +3035,10 @@ namespace ElteRio.LinkedPOS
             if (_BarcodeContains == enWeighingScaleBarcodeContains.Price)
             {
                 WeighingScaleBarcodeDetails.Price = priceOrQuantity;
-                if (WeighingScaleBarcodeDetails.Item != null)
+                if (WeighingScaleBarcodeDetails.Item != null && WeighingScaleBarcodeDetails.Item.SellingPricePerUnit != 0.0M)
                 {
                     // A price barcode gives quantity = price / unit price. For 1.50 at 3.00 per
-                    // unit the quantity is 0.5. A unit price of zero throws DivideByZeroException.
+                    // unit the quantity is 0.5. A unit price of zero leaves the quantity unset.
                     WeighingScaleBarcodeDetails.Quantity = Math.Round(priceOrQuantity / WeighingScaleBarcodeDetails.Item.SellingPricePerUnit, CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity);
                 }
             }
@@ -3100,9 +3100,8 @@ namespace ElteRio.LinkedPOS
                 {
                     // The item code block is coloured right after the prefix. _BarcodePrefix is
                     // dereferenced here, so a null prefix throws even though the check above
-                    // allows it. A code length that runs past the barcode end indexes a missing
-                    // sub-item.
-                    for (int i = _BarcodePrefix.Length; i < _ItemCodeLength + _BarcodePrefix.Length; i++)
+                    // allows it. Colouring stops at the barcode end.
+                    for (int i = _BarcodePrefix.Length; i < _ItemCodeLength + _BarcodePrefix.Length && i < barCode.Length; i++)
                     {
                         lbBarcodeParts.Items[0].SubItems[i].ForeColor = ThemeRenderer.Theme.TitlebarTextColor;
                         lbBarcodeParts.Items[0].SubItems[i].BackColor = ThemeRenderer.Theme.FormTitlebarFillGradientColor1;
@@ -3114,7 +3113,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The gap between the item code and the value start is shaded grey, matching
                     // the item code check digits in the parser.
-                    for (int i = (_BarcodePrefix.Length + _ItemCodeLength); i < _PriceOrQuantityStartPosition - 1; i++)
+                    for (int i = (_BarcodePrefix.Length + _ItemCodeLength); i < _PriceOrQuantityStartPosition - 1 && i < barCode.Length; i++)
                     {
                         lbBarcodeParts.Items[0].SubItems[i].BackColor = Color.LightGray;
                         lbBarcodeParts.Items[1].SubItems[i].BackColor = Color.LightGray;
@@ -3143,13 +3142,11 @@ namespace ElteRio.LinkedPOS
                         lbBarcodeParts.Items[1].SubItems[i].ForeColor = ThemeRenderer.Theme.TitlebarTextColor;
                         lbBarcodeParts.Items[1].SubItems[i].BackColor = ThemeRenderer.Theme.FormTitlebarFillGradientColor2;
                     }
-                    // Only position 13 is greyed as the check digit, because this assumes a
-                    // 13-character barcode. On longer barcodes the real last character stays
-                    // uncoloured.
-                    if (barCode.Length >= 13)
+                    // The last character is greyed as the check digit.
+                    if (barCode.Length > 0)
                     {
-                        lbBarcodeParts.Items[0].SubItems[12].BackColor = Color.LightGray;
-                        lbBarcodeParts.Items[1].SubItems[12].BackColor = Color.LightGray;
+                        lbBarcodeParts.Items[0].SubItems[barCode.Length - 1].BackColor = Color.LightGray;
+                        lbBarcodeParts.Items[1].SubItems[barCode.Length - 1].BackColor = Color.LightGray;
                     }
                 }
             }
