@@ -29,7 +29,7 @@ namespace ElteRio.LinkedPOS
             }
             // Only one decimal point is accepted, and none at all when digitsAfterDecimal is zero
             // or less.
-            if (inputChar == '.' && txtValue.Text.Contains("."))
+            else if (inputChar == '.' && txtValue.Text.Contains("."))
             {
                 undoUserIntervention = true;
             }
@@ -124,7 +124,7 @@ namespace ElteRio.LinkedPOS
                     // Any failure in the fallback lookup is swallowed and the result stays false.
                     try
                     {
-                        if (ServiceController.GetServices().FirstOrDefault(s => String.Compare(s.ServiceName, "LinkedPOS Service", true) == 0) != null)
+                        if (ServiceController.GetServices().FirstOrDefault(s => String.Compare(s.ServiceName, _ServiceName, true) == 0) != null)
                         {
                             _IsInstalled = true;
 
