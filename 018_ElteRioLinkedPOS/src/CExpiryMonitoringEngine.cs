@@ -106,12 +106,19 @@ namespace ElteRio.LinkedPOS
             {
                 // Checks only the current user's office, and any result raises a single tray
                 // warning rather than one per item.
+                try
+                {
                 bool itemsExpired = CClientContext.Current.LinkedPOS.HasItemsAboutToExpire(CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice);
                 if (itemsExpired)
                 {
                     CEvents.FireShowSystemTrayNotification(
                         CLocale.GetTextByName("WARN_ITEMS_EXPIRY", "Items Expiry"),
                         CLocale.GetTextByName("WARN_ITEMS_EXPIRY_APPROACHING_NOTIFICATION", "Expiry of items is approaching. Please check items expiry report for more details."), MessageBoxIcon.Exclamation);
+                }
+                }
+                catch (Exception ex)
+                {
+                    CLoggingHelper.INSTANCE.Write("Expiry monitoring check failed: " + ex.ToString());
                 }
                 // Wait until configured split monitoring interval
                 DateTime startedAt = CDT.GetCurrentDateTime();
