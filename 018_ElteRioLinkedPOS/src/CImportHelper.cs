@@ -22,6 +22,7 @@ namespace ElteRio.LinkedPOS
                     string l_Timestamp = System.Diagnostics.Stopwatch.GetTimestamp().ToString();
                     string l_Extension = Path.GetExtension(_FileName);
                     File.Copy(_FileName, Path.Combine(CUtility.ApplicationDirectory.FullName, "Imports", l_FileNameWoExtension+"_"+l_Timestamp + l_Extension));
+                    return true;
                 }
                 return false;
             }
