@@ -252,11 +252,10 @@ namespace ElteRio.LinkedPOS
                             {
                                 var _TaxKeys = _TaxSummaryList.Keys.ToList();
 
-                                // Every line item goes into one of two slabs only. Lines with no
-                                // tax go into slab 0, and taxed lines all go into slab 1, whatever
-                                // tax definition they used. Slab 1 exists only if the cache holds
-                                // at least one tax definition, otherwise _TaxKeys[1] is out of
-                                // range.
+                                // Lines with no tax go into slab 0. A taxed line goes into the
+                                // slab named after its first applied tax definition, which is
+                                // added when no slab has that name, or into the second slab when
+                                // it carries none.
                                 if (_SaleItemsSoldSorted[siIndex].PriceTaxAmount == 0)
                                 {
                                     _TaxSummaryList[_TaxKeys[0]].BeforeTax += _SaleItemsSoldSorted[siIndex].ItemTotal;
@@ -268,9 +267,16 @@ namespace ElteRio.LinkedPOS
                                     // The amount before tax is taken as the line total minus the
                                     // line tax. For example, a total of 115 with tax of 15 adds
                                     // 100 to BeforeTax, 15 to Tax and 115 to Total.
-                                    _TaxSummaryList[_TaxKeys[1]].BeforeTax += (_SaleItemsSoldSorted[siIndex].ItemTotal - _SaleItemsSoldSorted[siIndex].ItemTotalTax);
-                                    _TaxSummaryList[_TaxKeys[1]].Tax += _SaleItemsSoldSorted[siIndex].ItemTotalTax;
-                                    _TaxSummaryList[_TaxKeys[1]].Total += _SaleItemsSoldSorted[siIndex].ItemTotal;
+                                    var _AppliedTaxName = _SaleItemsSoldSorted[siIndex].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (_TaxKeys.Count > 1 ? _TaxSummaryList[_TaxKeys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
+                                    var _SlabKey = _TaxKeys.FirstOrDefault(sk => sk > 0 && string.Compare(_TaxSummaryList[sk].TaxName, _AppliedTaxName, true) == 0);
+                                    if (_SlabKey == 0)
+                                    {
+                                        _SlabKey = _TaxSummaryList.Count;
+                                        _TaxSummaryList.Add(_SlabKey, new CTaxSlabSummary() { Id = 0, TaxName = _AppliedTaxName, BeforeTax = Decimal.Zero, Tax = Decimal.Zero, Total = Decimal.Zero });
+                                    }
+                                    _TaxSummaryList[_SlabKey].BeforeTax += (_SaleItemsSoldSorted[siIndex].ItemTotal - _SaleItemsSoldSorted[siIndex].ItemTotalTax);
+                                    _TaxSummaryList[_SlabKey].Tax += _SaleItemsSoldSorted[siIndex].ItemTotalTax;
+                                    _TaxSummaryList[_SlabKey].Total += _SaleItemsSoldSorted[siIndex].ItemTotal;
                                 }
                             }
                         }
