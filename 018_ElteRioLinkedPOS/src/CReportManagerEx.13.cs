@@ -674,7 +674,7 @@ namespace ElteRio.LinkedPOS
                             // The expression text is evaluated by the report at render time and
                             // formats each item's tax using the DigitsAfterDecimalInAmount
                             // parameter set earlier.
-                            __QuotationItemsValuesTable.Rows[1][0].Text = "[FormatNumber([SaleOrder.ItemTax],[DigitsAfterDecimalInAmount])]";
+                            __QuotationItemsValuesTable.Rows[1][0].Text = "[FormatNumber([Quotation.ItemTax],[DigitsAfterDecimalInAmount])]";
                         }
                         else if (!CRuntimeSettings.ShowItemTaxOnQuotation)
                         {
