@@ -137,11 +137,11 @@ namespace ElteRio.LinkedPOS
                                 TaxSlabsSummary[TaxSlabKeys[0]].Tax = 0;
                                 TaxSlabsSummary[TaxSlabKeys[0]].Total += Items[i].ItemTotal;
                             }
-                            else
+                            else if (TaxSlabKeys.Count > 1)
                             {
                                 // Taxed items go to the slab at key 1, which is the first sale tax
-                                // definition in the cache. This requires at least one cached
-                                // definition; with none, this indexing throws. BeforeTax is
+                                // definition in the cache. With no cached definition there is no
+                                // such slab, and taxed items are left out. BeforeTax is
                                 // derived as total minus tax. For example, total 115 and tax 15
                                 // gives 100 before tax.
                                 TaxSlabsSummary[TaxSlabKeys[1]].BeforeTax += Items[i].ItemTotal - Items[i].ItemTotalTax;

@@ -124,7 +124,8 @@ public partial class CReportManagerEx
                     {
                         // Slabs are addressed by position, not by tax definition. Position 0 is
                         // the 0% slab. Every taxed item adds to position 1, whatever its own rate,
-                        // so any later slabs keep their zero totals.
+                        // so any later slabs keep their zero totals. With no tax definitions
+                        // cached there is no position 1, and taxed items are left out.
                         var hierarchies = TaxSlabSummaries.Keys.ToList();
                         // Zero-tax items add their whole ItemTotal to the 0% slab. Tax is set to
                         // zero rather than added, since this slab never carries tax.
@@ -134,7 +135,7 @@ public partial class CReportManagerEx
                             TaxSlabSummaries[hierarchies[0]].Tax = 0.0M;
                             TaxSlabSummaries[hierarchies[0]].Total += si.ItemTotal;
                         }
-                        else
+                        else if (hierarchies.Count > 1)
                         {
                             // BeforeTax is the taxed amount with the tax taken out. For example,
                             // an ItemTotal of 115 with ItemTotalTax of 15 adds 100 to BeforeTax,
@@ -213,7 +214,7 @@ public partial class CReportManagerEx
                                     TaxSlabSummaries[hierarchies[0]].Tax = 0.0M;
                                     TaxSlabSummaries[hierarchies[0]].Total += im.ItemTotal;
                                 }
-                                else
+                                else if (hierarchies.Count > 1)
                                 {
                                     TaxSlabSummaries[hierarchies[1]].BeforeTax += im.ItemTotal - im.ItemTotalTax;
                                     TaxSlabSummaries[hierarchies[1]].Tax += im.ItemTotalTax;

@@ -115,7 +115,7 @@ namespace ElteRio.LinkedPOS
                                 ItemsTaxSlabsSummary[pkArray[0]].Tax = 0M;
                                 ItemsTaxSlabsSummary[pkArray[0]].Total += ItemsInOrder[i].ItemTotal;
                             }
-                            else
+                            else if (pkArray.Count > 1)
                             {
                                 // The before-tax amount is derived as total minus tax. For
                                 // example, an ItemTotal of 1170 with ItemTotalTax of 170 adds 1000
