@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS
         public static void RestuItemsSalesAndReturnsReport( DateTime fromDate, DateTime toDate,
                                         DataTable dtSaleOrderList, IWin32Window _Owner = null)
         {
-            // This value is the fallback for every unconvertible field, so an empty OrderType
+            // This value is the fallback for an unconvertible OrderType, so an empty OrderType
             // matches neither Order nor Return and its row is skipped.
             const int NegativeOne = -1;
 
@@ -413,12 +413,12 @@ namespace ElteRio.LinkedPOS
                     orderType = CTypeHelper.ToInt32( dr["OrderType"], NegativeOne).Value;      // number
                     itemCode = CTypeHelper.ToStr( dr["ItemCode"]);  // string
                     itemName = CTypeHelper.ToStr( dr["ItemName"]);  // string
-                    // A missing numeric value becomes -1 and is added into the sums as -1.
-                    quantitySold = CTypeHelper.ToDecimal( dr["QuantitySold"], NegativeOne).Value;   // number
-                    itemTotalDiscount = CTypeHelper.ToDecimal( dr["ItemTotalDiscount"], NegativeOne).Value;    // number
-                    itemTaxableSubTotal = CTypeHelper.ToDecimal( dr["ItemTaxableSubTotal"], NegativeOne).Value; // number
-                    itemTotalTax = CTypeHelper.ToDecimal( dr["ItemTotalTax"], NegativeOne).Value;   // number
-                    itemTotal = CTypeHelper.ToDecimal( dr["ItemTotal"], NegativeOne).Value; // number
+                    // A missing numeric value becomes zero, so it adds nothing to the sums.
+                    quantitySold = CTypeHelper.ToDecimal( dr["QuantitySold"], 0.0m).Value;   // number
+                    itemTotalDiscount = CTypeHelper.ToDecimal( dr["ItemTotalDiscount"], 0.0m).Value;    // number
+                    itemTaxableSubTotal = CTypeHelper.ToDecimal( dr["ItemTaxableSubTotal"], 0.0m).Value; // number
+                    itemTotalTax = CTypeHelper.ToDecimal( dr["ItemTotalTax"], 0.0m).Value;   // number
+                    itemTotal = CTypeHelper.ToDecimal( dr["ItemTotal"], 0.0m).Value; // number
 
                     // Rows without an item name are dropped, because the name is the grouping key.
                     if ( !String.IsNullOrWhiteSpace( itemName))
