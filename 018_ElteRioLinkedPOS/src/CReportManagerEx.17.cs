@@ -170,9 +170,9 @@ namespace ElteRio.LinkedPOS
 
                                         // Zero or negative modifier quantities print as blank
                                         // rather than 0.
-                                        if (soldItemModifier.QuantitySold > 0)
+                                        if (sData.QuantitySold > 0)
                                         {
-                                            kotRow["QuantitySold"] = soldItemModifier.QuantitySold.FormatNumber(CLocale.DigitsAfterDecimalInQuantity);
+                                            kotRow["QuantitySold"] = sData.QuantitySold.FormatNumber(CLocale.DigitsAfterDecimalInQuantity);
                                         }
                                         else
                                         {

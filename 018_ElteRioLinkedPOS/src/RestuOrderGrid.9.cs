@@ -300,9 +300,8 @@ namespace ElteRio.LinkedPOS
 
             var kOTItems = new List<VMRestuOrderKOTItems>();
 
-            // Builds one KOT line per sold item, followed by one line per modifier. A modifier
-            // line takes the parent item's quantity. For example, 3 burgers with 2 modifiers give
-            // 3 lines, each with QuantitySold 3.
+            // Builds one KOT line per sold item, followed by one line per modifier, each with its
+            // own quantity.
             foreach (VMRestuOrderItemSold soldItem in RestuOrder.SoldItems)
             {
                 kOTItem = new VMRestuOrderKOTItems();
@@ -320,7 +319,7 @@ namespace ElteRio.LinkedPOS
                     kOTItem.OrderItemOrModifierIdFK = itemModifer.RestuOrderItemModifierIdPK;
                     kOTItem.ItemIdFK = itemModifer.ItemIdFK;
                     kOTItem.ModifierType = itemModifer.ModifierType;
-                    kOTItem.QuantitySold = soldItem.QuantitySold;
+                    kOTItem.QuantitySold = itemModifer.QuantitySold;
 
                     kOTItems.Add(kOTItem);
                 }
