@@ -161,9 +161,9 @@ namespace ElteRio.LinkedPOS
 			decimal _TotalDebitAmount = 0.0m;
 			decimal _TotalCreditAmount = 0.0m;
 
-			// Totals depend on the detail table having rows, not the master table. If the detail
-			// table is empty, all three totals print as zero even when master rows exist.
-			if (dtSupplierDetailStatement.Rows.Count > 0)
+			// Totals depend on the master table having rows. If the master table is empty, all
+			// three totals print as zero.
+			if (dtSupplierMasterStatement.Rows.Count > 0)
 			{
 				var view = new DataView(dtSupplierMasterStatement);
 				// Duplicate combinations of LedgerIdPK, Debit and Credit collapse into one row, so
