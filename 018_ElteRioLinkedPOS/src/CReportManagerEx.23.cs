@@ -135,6 +135,7 @@ namespace ElteRio.LinkedPOS
                 }
             }
             
+            dtAccountingTransactionsData = dtAccountingTransactionsData ?? new DataTable();
             // Bands in the template refer to the data by this table name.
             dtAccountingTransactionsData.TableName = "AccountingTransactionsList";
             
