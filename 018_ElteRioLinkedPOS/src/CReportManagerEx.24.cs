@@ -121,11 +121,12 @@ namespace ElteRio.LinkedPOS
                     if(!stkTfrMap.ContainsKey(stkTfrMapKey))
                     {
                         // The serial number is the map count before the insert, so serials run 1,
-                        // 2, 3 in order of first appearance. lastStkTfr is replaced only when a
-                        // new key is created.
+                        // 2, 3 in order of first appearance. lastStkTfr is then set to the group
+                        // for this key.
                         stkTfrMap[stkTfrMapKey] = lastStkTfr = new StkTfr() { SerNo = stkTfrMap.Count + 1, ItemCode = itemStr, ItemName = itemDet.ItemName, Color = itemDet.ItemColor };
                         stkTfrList.Add(lastStkTfr.SerNo, lastStkTfr);
                     }
+                    lastStkTfr = stkTfrMap[stkTfrMapKey];
 
                     // Each row's quantity and value are added to the group totals whether or not
                     // its size was seen before.
@@ -292,26 +293,9 @@ namespace ElteRio.LinkedPOS
 
                                 colIndex = 3;
 
-                                foreach (string sizeKey in lastStkTfr.SizeQuantityTotal.Keys)
-                                {
-                                    // A size is written only if its mapped column falls before the
-                                    // reserved columns. The value goes into the next free column
-                                    // starting at 3.
-                                    if (allSizeWiseCols.ContainsKey(sizeKey) && allSizeWiseCols[sizeKey] < count)
-                                    {
-                                        cellData = stkTfrTbl[colIndex, rowIndex];
-                                        cellData.Text = CFormatHelper.FormatNumber(lastStkTfr.SizeQuantityTotal[sizeKey].Item1, CLocale.DigitsAfterDecimalInQuantity);
-                                        cellData.CanGrow = true;
-                                        cellData.Font = valueFont;
-                                        cellData.Border.Lines = BorderLines.All;
-                                        cellData.WordWrap = true;
-                                        colIndex++;
-                                    }
-                                }
-
-                                // Pads the remaining size columns with empty bordered cells
-                                // through index count. The cell at count is then filled with the
-                                // quantity total below.
+                                // Pads the size columns with empty bordered cells through index
+                                // count. The cell at count is then filled with the quantity total
+                                // below.
                                 while (colIndex <= count)
                                 {
                                     cellData = stkTfrTbl[colIndex, rowIndex];
@@ -320,6 +304,22 @@ namespace ElteRio.LinkedPOS
                                     cellData.Text = "";
                                     cellData.Border.Lines = BorderLines.All;
                                     colIndex++;
+                                }
+
+                                foreach (string sizeKey in lastStkTfr.SizeQuantityTotal.Keys)
+                                {
+                                    // A size is written only if its mapped column falls before the
+                                    // reserved columns. The value goes into its mapped column.
+                                    if (allSizeWiseCols.ContainsKey(sizeKey) && allSizeWiseCols[sizeKey] < count)
+                                    {
+                                        colIndex = allSizeWiseCols[sizeKey];
+                                        cellData = stkTfrTbl[colIndex, rowIndex];
+                                        cellData.Text = CFormatHelper.FormatNumber(lastStkTfr.SizeQuantityTotal[sizeKey].Item1, CLocale.DigitsAfterDecimalInQuantity);
+                                        cellData.CanGrow = true;
+                                        cellData.Font = valueFont;
+                                        cellData.Border.Lines = BorderLines.All;
+                                        cellData.WordWrap = true;
+                                    }
                                 }
 
                                 // Writes the per-row quantity total into the second-to-last
@@ -440,6 +440,7 @@ namespace ElteRio.LinkedPOS
 
                             foreach (string sizeKey in lastStkTfr.SizeQuantityTotal.Keys)
                             {
+                                if (colIndex >= count) { break; }
                                 cellData = stkTfrTbl[colIndex, rowIndex];
                                 cellData.CanGrow = true;
                                 cellData.Font = valueFont;
