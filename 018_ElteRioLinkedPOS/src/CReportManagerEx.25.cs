@@ -391,30 +391,7 @@ namespace ElteRio.LinkedPOS
                                 col = 3;
 
 
-                                // Quantities are written into consecutive columns from column 3.
-                                // They are not placed by szLst position, so a row that lacks one
-                                // size shifts its later values left of their headers.
-                                foreach (var sz in stktr.SizeQuantityTotal.Keys)
-                                {
-                                    if (szLst.ContainsKey(sz) && szLst[sz] < colCount)
-                                    {
-                                        cell = tblDetails[col, row];
-
-                                        cell.Text = CFormatHelper.FormatNumber(stktr.SizeQuantityTotal[sz].Item1, CLocale.DigitsAfterDecimalInQuantity);
-
-                                        cell.CanGrow = true;
-
-                                        cell.Font = font;
-
-                                        cell.Border.Lines = BorderLines.All;
-
-                                        cell.WordWrap = true;
-
-                                        ++col;
-                                    }
-                                }
-
-                                // Empty bordered cells fill the gaps. The loop stops at colCount,
+                                // Empty bordered cells are written first. The loop stops at colCount,
                                 // and that cell is then overwritten by the quantity total.
                                 while (col <= colCount)
                                 {
@@ -429,6 +406,30 @@ namespace ElteRio.LinkedPOS
                                     cell.Border.Lines = BorderLines.All;
 
                                     ++col;
+                                }
+
+                                // Each quantity is placed in its size's column from szLst, so a
+                                // row that lacks one size leaves that column empty.
+                                foreach (var sz in stktr.SizeQuantityTotal.Keys)
+                                {
+                                    if (szLst.ContainsKey(sz) && szLst[sz] < colCount)
+                                    {
+                                        col = szLst[sz];
+
+                                        cell = tblDetails[col, row];
+
+                                        cell.Text = CFormatHelper.FormatNumber(stktr.SizeQuantityTotal[sz].Item1, CLocale.DigitsAfterDecimalInQuantity);
+
+                                        cell.CanGrow = true;
+
+                                        cell.Font = font;
+
+                                        cell.Border.Lines = BorderLines.All;
+
+                                        cell.WordWrap = true;
+
+                                        ++col;
+                                    }
                                 }
 
 
@@ -593,10 +594,12 @@ namespace ElteRio.LinkedPOS
                             col = 3;
 
                             // Each cell holds the size name with its quantity, for example "M: 5".
-                            // A row with more sizes than colCount minus 3 reaches the total
-                            // columns, and the totals then overwrite those cells.
+                            // Sizes past the last size column are left out, though they still
+                            // count in the row totals.
                             foreach (var sz in stktr.SizeQuantityTotal.Keys)
                             {
+                                if (col >= colCount) break;
+
                                 cell = tblDetails[col, row];
 
                                 cell.CanGrow = true;
