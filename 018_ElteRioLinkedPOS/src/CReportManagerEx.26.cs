@@ -586,7 +586,8 @@ namespace ElteRio.LinkedPOS
             {
                 // Missing dates are taken from the data range. On an empty table, MIN/MAX return
                 // DBNull and the "as DateTime?" cast yields null. If the CreatedDate column is
-                // absent, Compute throws, the exception is swallowed, and the date stays unset.
+                // absent, Compute throws and the exception is swallowed. In both cases the date
+                // falls back to the same defaults used when there is no data.
                 try
                 {
                     if (!fromDate.HasValue)
@@ -609,6 +610,16 @@ namespace ElteRio.LinkedPOS
                 catch
                 {
 
+                }
+
+                if (!fromDate.HasValue)
+                {
+                    fromDate = new DateTime(DateTime.Today.Year, 1, 1, 0, 0, 0, 0);
+                }
+
+                if (!toDate.HasValue)
+                {
+                    toDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59, 999);
                 }
             }
 
