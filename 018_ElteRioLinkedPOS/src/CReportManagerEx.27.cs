@@ -45,7 +45,7 @@ namespace ElteRio.LinkedPOS
             {
                 // With data given, a missing date is taken from the earliest or latest
                 // CreatedDate. Any failure, such as the column being absent, is swallowed and the
-                // date stays null.
+                // date falls back to the same defaults used when no data is given.
                 try
                 {
                     if (!fromDate.HasValue)
@@ -65,6 +65,15 @@ namespace ElteRio.LinkedPOS
                 }
                 catch
                 {
+                }
+                if (!fromDate.HasValue)
+                {
+                    fromDate = new DateTime(DateTime.Today.Year, 1, 1, 0, 0, 0, 0);
+                }
+
+                if (!toDate.HasValue)
+                {
+                    toDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59, 999);
                 }
             }
             // The table name must match the data source name the .frx template binds to; renaming
@@ -92,8 +101,8 @@ namespace ElteRio.LinkedPOS
                 SetReportHeaderOptions(rpt);
                 rpt.SetParameterValue("lblHeading", reportTitle);
                 rpt.SetParameterValue("lblFromDate", CLocale.GetTextByName("FromDate", "From Date"));
-                // fromDate and toDate can still be null here if the Compute calls above failed or
-                // found no rows, and .Value then throws.
+                // fromDate and toDate always hold a value here, either given, computed or
+                // defaulted above.
                 rpt.SetParameterValue("valFromDate", CFormatHelper.FormDateTime(fromDate.Value, CLocale.DateFormat));
                 rpt.SetParameterValue("lblToDate", CLocale.GetTextByName("ToDate", "To Date"));
                 rpt.SetParameterValue("valToDate", CFormatHelper.FormDateTime(toDate.Value, CLocale.DateFormat));
