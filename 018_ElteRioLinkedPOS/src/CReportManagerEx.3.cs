@@ -269,27 +269,9 @@ namespace ElteRio.LinkedPOS
                                     tCell.Border.Lines = BorderLines.Left | BorderLines.Right | BorderLines.Top | BorderLines.Bottom;
 
                                     colCnt = 3;
-                                    // Each written size takes the next free column from 3 onward,
-                                    // following the item's own size order.
-                                    foreach (var sq in currentItem.SizeQuantityTotal.Keys)
-                                    {
-                                        // Only sizes whose sorted column index falls before the
-                                        // totals column are written.
-                                        if (colToDisplay.ContainsKey(sq) && colToDisplay[sq] < colsToDrawIn)
-                                        {
-                                            tCell = fixedHeaderTable[colCnt, recCnt];
-                                            tCell.Text = CFormatHelper.FormatNumber(currentItem.SizeQuantityTotal[sq].Item1, CLocale.DigitsAfterDecimalInQuantity);
-                                            tCell.CanGrow = true;
-                                            tCell.Font = tCellFont;
-                                            tCell.Border.Lines = BorderLines.Left | BorderLines.Right | BorderLines.Top | BorderLines.Bottom;
-                                            tCell.WordWrap = true;
-                                            colCnt++;
-                                        }
-                                    }
-
-                                    // The remaining cells up to and including colsToDrawIn are
+                                    // The cells from column 3 up to and including colsToDrawIn are
                                     // blanked and bordered. That last one is the quantity-total
-                                    // cell, which is filled right after.
+                                    // cell, which is filled later.
                                     while (colCnt <= colsToDrawIn)
                                     {
                                         tCell = fixedHeaderTable[colCnt, recCnt];
@@ -298,6 +280,22 @@ namespace ElteRio.LinkedPOS
                                         tCell.Text = "";
                                         tCell.Border.Lines = BorderLines.Left | BorderLines.Right | BorderLines.Top | BorderLines.Bottom;
                                         colCnt++;
+                                    }
+
+                                    // Each written size goes in the column of its size heading.
+                                    foreach (var sq in currentItem.SizeQuantityTotal.Keys)
+                                    {
+                                        // Only sizes whose sorted column index falls before the
+                                        // totals column are written.
+                                        if (colToDisplay.ContainsKey(sq) && colToDisplay[sq] < colsToDrawIn)
+                                        {
+                                            tCell = fixedHeaderTable[colToDisplay[sq], recCnt];
+                                            tCell.Text = CFormatHelper.FormatNumber(currentItem.SizeQuantityTotal[sq].Item1, CLocale.DigitsAfterDecimalInQuantity);
+                                            tCell.CanGrow = true;
+                                            tCell.Font = tCellFont;
+                                            tCell.Border.Lines = BorderLines.Left | BorderLines.Right | BorderLines.Top | BorderLines.Bottom;
+                                            tCell.WordWrap = true;
+                                        }
                                     }
 
                                     colCnt = fixedHeaderTable.ColumnCount - 2;
