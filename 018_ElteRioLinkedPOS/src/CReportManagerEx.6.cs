@@ -180,13 +180,14 @@ namespace ElteRio.LinkedPOS
                         _DataTableSaleOrder.Rows.Add(_DataRowSaleOrder);
 
                         // The key list is rebuilt for each item because the slab assignment below
-                        // goes by position, not by tax definition.
+                        // can add a slab for a tax definition not yet listed.
                         if (CRuntimeSettings.ShowTaxSlabsSummary)
                         {
                             var keys = _TaxSlabs.Keys.ToList();
                             // Items with a zero PriceTaxAmount go whole into the "0 %" slab. Every
-                            // taxed item goes into the second slab, whatever definition was
-                            // applied to it.
+                            // taxed item goes into the slab named after its first applied tax
+                            // definition, or into the second slab when it carries none (as an
+                            // order read back from the database does).
                             if (_SaleOrderItems[_Index].PriceTaxAmount == 0.0M)
                             {
                                 _TaxSlabs[keys[0]].BeforeTax += _SaleOrderItems[_Index].ItemTotal;
@@ -198,9 +199,16 @@ namespace ElteRio.LinkedPOS
                                 // The pre-tax base is the item total minus its tax. For example,
                                 // ItemTotal 118 with ItemTotalTax 18 adds 100 to BeforeTax, 18 to
                                 // Tax and 118 to Total.
-                                _TaxSlabs[keys[1]].BeforeTax += (_SaleOrderItems[_Index].ItemTotal - _SaleOrderItems[_Index].ItemTotalTax);
-                                _TaxSlabs[keys[1]].Tax += _SaleOrderItems[_Index].ItemTotalTax;
-                                _TaxSlabs[keys[1]].Total += _SaleOrderItems[_Index].ItemTotal;
+                                var _AppliedTaxName = _SaleOrderItems[_Index].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (keys.Count > 1 ? _TaxSlabs[keys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
+                                var _SlabKey = keys.FirstOrDefault(sk => sk > 0 && string.Compare(_TaxSlabs[sk].TaxName, _AppliedTaxName, true) == 0);
+                                if (_SlabKey == 0)
+                                {
+                                    _SlabKey = _TaxSlabs.Count;
+                                    _TaxSlabs.Add(_SlabKey, new CTaxSlabSummary() { Id = 0, TaxName = _AppliedTaxName, BeforeTax = 0.0M, Tax = 0.0M, Total = 0.0M });
+                                }
+                                _TaxSlabs[_SlabKey].BeforeTax += (_SaleOrderItems[_Index].ItemTotal - _SaleOrderItems[_Index].ItemTotalTax);
+                                _TaxSlabs[_SlabKey].Tax += _SaleOrderItems[_Index].ItemTotalTax;
+                                _TaxSlabs[_SlabKey].Total += _SaleOrderItems[_Index].ItemTotal;
                             }
                         }
                     }
@@ -424,11 +432,11 @@ namespace ElteRio.LinkedPOS
                 // The account is looked up again here to get its tax registration numbers. STRN
                 // and NTN rows appear only when the account carries those values.
                 CClientContext.Current.LinkedPOS.GetAccount(_SaleOrder.AccountIdFK, ref _Account);
-                if (!string.IsNullOrWhiteSpace(_Account.SaleTaxNumber))
+                if (_Account != null && !string.IsNullOrWhiteSpace(_Account.SaleTaxNumber))
                 {
                     _TableObjectInvoiceHeaders.AddRowToInvoiceHeaderTable(_RowHeight, "STRN", _Font, _Account.SaleTaxNumber, _FontValue, CLocale.RightToLeft);
                 }
-                if (!string.IsNullOrWhiteSpace(_Account.TINNumber))
+                if (_Account != null && !string.IsNullOrWhiteSpace(_Account.TINNumber))
                 {
                     _TableObjectInvoiceHeaders.AddRowToInvoiceHeaderTable(_RowHeight, "NTN", _Font, _Account.TINNumber, _FontValue, CLocale.RightToLeft);
                 }
