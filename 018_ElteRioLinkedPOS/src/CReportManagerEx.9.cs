@@ -105,10 +105,10 @@ namespace ElteRio.LinkedPOS
                                 TaxSlabs[keys[0]].Tax = decimal.Zero;
                                 TaxSlabs[keys[0]].Total += lsoi[i].ItemTotal;
                             }
-                            else
+                            else if (keys.Count > 1)
                             {
                                 // This index needs at least one tax definition in the cache. With
-                                // none, keys has only one entry and a taxed item throws here.
+                                // none, keys has only one entry and a taxed item is left out of the slabs.
                                 TaxSlabs[keys[1]].BeforeTax += lsoi[i].ItemTotal - lsoi[i].ItemTotalTax;
                                 TaxSlabs[keys[1]].Tax += lsoi[i].ItemTotalTax;
                                 TaxSlabs[keys[1]].Total += lsoi[i].ItemTotal;
