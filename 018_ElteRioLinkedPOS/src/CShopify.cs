@@ -28,7 +28,7 @@ namespace ElteRio.LinkedPOS
         /// <summary>
         /// Settings reads and writes the same m_Settings field that serialization uses.
         /// </summary>
-        public override IIntegrationSettings Settings { get { return m_Settings; } set { m_Settings = value; } }
+        public override IIntegrationSettings Settings { get { return m_Settings; } set { m_Settings = value; m_ShopifySettings = value as CShopifySettings; } }
 
         /// <summary>
         /// This runs once per process, before first use of the class. It forces TLS 1.2 for every
@@ -42,7 +42,7 @@ namespace ElteRio.LinkedPOS
 
         public CShopify()
         {
-            m_Settings = new CShopifySettings();
+            m_Settings = m_ShopifySettings = new CShopifySettings();
         }
 
         public CShopify(VMAddOnsAndIntegrations _AddOnIntegration) : this()
@@ -81,7 +81,7 @@ namespace ElteRio.LinkedPOS
                 catch
                 {
                     // Unparsable JSON falls back to default settings instead of throwing.
-                    m_Settings = new CShopifySettings();
+                    m_Settings = m_ShopifySettings = new CShopifySettings();
                 }
             }
 
@@ -338,7 +338,7 @@ namespace ElteRio.LinkedPOS
 
             InventoryLevelService locationService = new InventoryLevelService(m_ShopifySettings.AdminAPIUrl + m_ShopifySettings.AdminAPIVersion, m_ShopifySettings.AdminAPIPwd);
 
-            InventoryLevel inventoryLevel = new InventoryLevel() { InventoryItemId = aVariantEx.InventoryItemId, LocationId = 66049245359, Available = (int)aVariantEx.StockAvailable.Value };
+            InventoryLevel inventoryLevel = new InventoryLevel() { InventoryItemId = aVariantEx.InventoryItemId, LocationId = aVariantEx.LocationId ?? 66049245359, Available = (int)aVariantEx.StockAvailable.Value };
 
             {
                 // Replace an existing value and returns updated inventory level.
@@ -377,7 +377,7 @@ namespace ElteRio.LinkedPOS
                     Title = _Product.ItemName,
                     Price = _Product.SellingPricePerUnit,
                     CompareAtPrice = _Product.SellingPricePerUnit,
-                    InventoryQuantity = 10,
+                    InventoryQuantity = _Product.StockAvailable == null ? null : (long?)_Product.StockAvailable,
                     Option1 = _Product.ItemColor,
                     Option2 = _Product.ItemSize,
 
