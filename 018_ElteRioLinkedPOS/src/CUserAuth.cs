@@ -118,6 +118,11 @@ namespace ElteRio.LinkedPOS
                         result = frm.ShowDialog();
                         if (result == DialogResult.OK)
                         {
+                            if (!frm.AuthenticatedUser.IsAuthenticated)
+                            {
+                                continue;
+                            }
+
                             CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                             VMOrgOffices office = null;
@@ -498,8 +503,13 @@ namespace ElteRio.LinkedPOS
                             DialogResult result = frm.ShowDialog(_Owner);
                             if (result == DialogResult.OK)
                             {
-                                // The PIN branch does not check IsAuthenticated before setting the
-                                // user, unlike the password branch.
+                                // The PIN branch checks IsAuthenticated before setting the user,
+                                // like the password branch.
+                                if (!frm.AuthenticatedUser.IsAuthenticated)
+                                {
+                                    continue;
+                                }
+
                                 CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                                 VMOrgOffices office = null;
@@ -627,6 +637,11 @@ namespace ElteRio.LinkedPOS
                             DialogResult result = frm.ShowDialog(_Owner);
                             if (result == DialogResult.OK)
                             {
+                                if (!frm.AuthenticatedUser.IsAuthenticated)
+                                {
+                                    continue;
+                                }
+
                                 CClientContext.Current.LinkedPOS.SetAutnenticatedUser(frm.AuthenticatedUser);
 
                                 VMOrgOffices office = null;
