@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS
                     DGVDeliveredItems._Columns.FirstOrDefault(x => x.DataPropertyName == "MatchingItemName").Visible = ShowMatchingItems;
                 }
             }
-            if (includeImages)
+            if (includeImages && dataSource != null)
             {
                 // Add Image column for each row
                 if (!dataSource.Columns.Contains("DefaultImage"))

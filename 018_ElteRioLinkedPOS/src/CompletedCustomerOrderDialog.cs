@@ -154,7 +154,7 @@ public class CompletedCustomerOrderDialog : ThemedForm
             }
         }
 
-        if (includeImages)
+        if (includeImages && null != dataSource)
         {
             if (!dataSource.Columns.Contains("DefaultImage"))
             {

@@ -96,7 +96,7 @@ namespace ElteRio.LinkedPOS
       }
 
       //Load images
-      if (includeImages)
+      if (includeImages && dataSource != null)
       {
         if (!dataSource.Columns.Contains("DefaultImage"))
         {

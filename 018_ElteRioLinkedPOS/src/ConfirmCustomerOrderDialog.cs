@@ -166,7 +166,7 @@ namespace ElteRio.LinkedPOS
                 }
             }
 
-            if (includeImages == true)
+            if (includeImages == true && dataSource != null)
             {
                 if (!dataSource.Columns.Contains("DefaultImage"))
                     dataSource.Columns.Add("DefaultImage", typeof(byte[]));
