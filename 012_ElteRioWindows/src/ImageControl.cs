@@ -591,6 +591,7 @@ namespace ElteRio.Windows
             catch (Exception ex)
             {
                 this.pbPhotograph.Image = global::ElteRio.Windows.Properties.Resources.noimage_128x90;
+                this._HasImage = false;
                 Common.CLoggingHelper.INSTANCE.Write(ex);
             }
         }
@@ -620,6 +621,7 @@ namespace ElteRio.Windows
             catch (Exception ex)
             {
                 this.pbPhotograph.Image = global::ElteRio.Windows.Properties.Resources.noimage_128x90;
+                this._HasImage = false;
                 Common.CLoggingHelper.INSTANCE.Write(ex);
             }
         }
