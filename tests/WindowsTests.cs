@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ElteRio.Windows;
 using Xunit;
 
@@ -64,6 +69,52 @@ namespace Tests
             Assert.Single(result.Rows);
             Assert.Equal("Tea", result.Rows[0]["Name"]);
             Assert.Same(table, table.FilterDataTable(new List<CFilter>()));
+        }
+
+        [Fact]
+        public void FilterDataTableTakesBracketsAndRangesUnderACommaCulture()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Price", typeof(decimal));
+            table.Columns.Add("Sold", typeof(DateTime));
+            table.Rows.Add("Tea [green]", 2.5m, new DateTime(2024, 1, 31));
+            table.Rows.Add("Tea [green]", 7.5m, new DateTime(2024, 1, 31));
+            table.Rows.Add("Tea [black]", 2.5m, new DateTime(2024, 1, 31));
+            table.Rows.Add("Tea [green]", 2.5m, new DateTime(2024, 3, 1));
+
+            CFilter name = new CFilter { ColumnName = "Name" };
+            name.Values.Add("[green]");
+            CFilter price = new CFilter { ColumnName = "Price" };
+            price.Values.AddRange(new object[] { 1.5m, 3.5m });
+            CFilter sold = new CFilter { ColumnName = "Sold" };
+            sold.Values.AddRange(new object[] { new DateTime(2024, 1, 1), new DateTime(2024, 2, 1) });
+
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                DataRow row = table.FilterDataTable(new List<CFilter> { name, price, sold }).Rows.Cast<DataRow>().Single();
+                Assert.Equal(table.Rows[0].ItemArray, row.ItemArray);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void AGridOnADialogShownTwiceClosesTwice()
+        {
+            // A dialog is hidden, not disposed, when it closes, so showing it again raises FormClosed again.
+            MethodInfo onClosed = typeof(Form).GetMethod("OnFormClosed", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (Form dialog = new Form())
+            using (GridViewSimple grid = new GridViewSimple())
+            {
+                dialog.Controls.Add(grid);
+                onClosed.Invoke(dialog, new object[] { new FormClosedEventArgs(CloseReason.UserClosing) });
+                onClosed.Invoke(dialog, new object[] { new FormClosedEventArgs(CloseReason.UserClosing) });
+            }
         }
 
         [Fact]
