@@ -118,6 +118,27 @@ namespace Tests
         }
 
         [Fact]
+        public void MandatorySetAfterTheValueTypeRejectsAnEmptyValue()
+        {
+            using (TextBoxField text = new TextBoxField { _ValueType = enTextBoxContentType.Text, _Mandatory = true })
+            using (MultilineField multiline = new MultilineField { _ValueType = enTextBoxContentType.Text, _Mandatory = true })
+            using (PasswordField password = new PasswordField { _ValueType = enTextBoxContentType.Text, _Mandatory = true })
+            {
+                Assert.False(text.Evaluate());
+                Assert.False(multiline.Evaluate());
+                Assert.False(password.Evaluate());
+            }
+        }
+
+        [Fact]
+        public void WaitDialogHandsTheWorkErrorToTheCaller()
+        {
+            InvalidOperationException error = Assert.Throws<InvalidOperationException>(() =>
+                WaitDialog.ShowWaitDialog("Wait", "Fetching data", () => { throw new InvalidOperationException("No data"); }));
+            Assert.Equal("No data", error.Message);
+        }
+
+        [Fact]
         public void IsSpecialMarksPunctuationOnly()
         {
             Assert.True('#'.IsSpecial());
