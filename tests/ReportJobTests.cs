@@ -115,6 +115,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ALaybyReceiptSumsEachTaxUnderItsOwnSlab()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 115, 5);
+            // Two sale taxes; the lay-by's one line is taxed with the second.
+            var vat = new VMTaxDefinitions { TaxDefinitionName = "VAT", TaxAmountOrPercent = 10 };
+            var gst = new VMTaxDefinitions { TaxDefinitionName = "GST", TaxAmountOrPercent = 15 };
+            pos.Cache.ItemSaleTaxDefinations.Add(vat);
+            pos.Cache.ItemSaleTaxDefinations.Add(gst);
+            bool slabs = CRuntimeSettings.ShowTaxSlabsSummary;
+            CRuntimeSettings.ShowTaxSlabsSummary = true;
+            try
+            {
+                var order = new VMSaleOrder { AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK };
+                var line = new VMSaleOrderItemSold { Item = tea, ItemIdFK = tea.ItemIdPK, SerialNumber = 1, QuantitySold = 1, EditedPricePerUnit = 115, PriceTaxAmount = 15, ItemTotalTax = 15, ItemTotal = 115 };
+                line.AppliedTaxRuleList.Add(new VMTaxDefinitionSold(gst));
+                order.SoldItems.Add(line);
+                string shown = Preview(() => CReportManagerEx.PrintRetailSaleOnLaybyReceipt(new VMSaleOrderOnLayby { SaleOrderOnLaybyIdPK = "LB1", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now, LaybyExpiryDate = DateTime.Now }, order, null));
+                Assert.Matches(@"GST\s+100(\.0+)?\s+15(\.0+)?\s+115", shown);
+            }
+            finally
+            {
+                CRuntimeSettings.ShowTaxSlabsSummary = slabs;
+                pos.Cache.ItemSaleTaxDefinations.Clear();
+            }
+        }
+
+        [Fact]
         public void TheItemsStockReportShowsTheTaxAddedToThePrice()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
