@@ -143,6 +143,31 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSupplierDetailedStatementTotalsAPaymentWithoutDetailLines()
+        {
+            // Reports > Suppliers > Detailed statement for a supplier whose only entry is a payment.
+            var master = new DataTable();
+            master.Columns.Add("LedgerIdPK");
+            master.Columns.Add("Debit", typeof(decimal));
+            master.Columns.Add("Credit", typeof(decimal));
+            master.Rows.Add("L1", 0m, 500m);
+            var detail = new DataTable();
+            detail.Columns.Add("LedgerIdFK");
+            string shown = Preview(() => CReportManagerEx.SupplierDetailedStatement(DateTime.Today, DateTime.Today, "Acme", master, detail, null));
+            Assert.Matches(@"valTotalCredits: 500(\.0+)?\r?\n", shown);
+            Assert.Matches(@"valBalance: 500(\.0+)?\r?\n", shown);
+        }
+
+        [Fact]
+        public void TheTaxReportsWithNoRowsAndNoDatesRunFromNewYearToToday()
+        {
+            // The tax lists' Print with no date range chosen and nothing listed.
+            string from = "valFromDate: " + ElteRio.Common.CFormatHelper.FormDateTime(new DateTime(DateTime.Today.Year, 1, 1), ElteRio.Common.CLocale.DateFormat);
+            Assert.Contains(from, Preview(() => CReportManagerEx.PrintSalesTaxOnPurchasesReport(null, null, new DataTable(), null)));
+            Assert.Contains(from, Preview(() => CReportManagerEx.PrintSalesTaxCollecttedReport("Tax", null, null, new DataTable(), null)));
+        }
+
+        [Fact]
         public void TheItemsStockReportShowsTheTaxAddedToThePrice()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
