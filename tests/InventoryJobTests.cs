@@ -303,5 +303,24 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemSubCategory(pens));
             Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemSubCategory(new VMItemSubCategories { Action = enAction.Update, SubCategoryIdPK = pens.SubCategoryIdPK, SubCategoryName = "Gel pens", StatusIdFK = 2 }));
         }
+
+        [Fact]
+        public void AStockItemFoundByItsAlternateCodeIsNoNonStockItemButIsListedWithItemsAndServices()
+        {
+            ILinkedPOS pos = App.Value;
+            // ItemEditorEx's save of a stock item with an alternate code.
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(new VMItem { Action = enAction.Add, ItemName = "Quill", ItemCode = "Quill", StatusIdFK = 1, SellingPricePerUnit = 3, ItemCodes = { new VMItemCode { ItemCode = "QL7" } } }));
+            // ItemsNonStockListControl's grid searched by that code.
+            var byCode = new CDFilter { FieldName = "ItemCode", ContentType = enContentType.Text, CLRDataType = typeof(string).ToString(), Operator = "Contains" };
+            byCode.Values.Add("QL7");
+            DataTable nonStock = null;
+            Assert.Equal(enReturnCode.Success, pos.GetItemsNonStockList(pos.CurrentUser.Offices, ref nonStock, new List<CDFilter> { byCode }, false));
+            Assert.Empty(nonStock.Select("ItemName = 'Quill'"));
+            // The list of active items and services.
+            var items = new List<VMItem>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetActiveItemsNonStockServicesList(pos.CurrentUser.Offices, ref items, null, 1, 100, false, ref pages));
+            Assert.Contains(items, i => i.ItemName == "Quill");
+        }
     }
 }
