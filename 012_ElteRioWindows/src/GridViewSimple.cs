@@ -4285,7 +4285,7 @@ namespace ElteRio.Windows
 
         /// <summary>
         /// Starts the first load and is called from the Load event. Unlike the refresh path, it
-        /// checks only IsDisposed, not IsOkToContinue, and it never reruns on m_ForceRefresh. It
+        /// checks IsOkToContinue only when it ends, and it never reruns on m_ForceRefresh. It
         /// returns without loading when no host handler is attached or a load is already flagged.
         /// </summary>
         private void OnGridViewLoadDataFetcherThreadProc()
@@ -4404,7 +4404,7 @@ namespace ElteRio.Windows
                     m_IsLoading = false;
                     if (isLockTaken) Monitor.Exit(SyncLocker);
 
-                    if (!this.IsDisposed)
+                    if (this.IsOkToContinue)
                     {
                         this.Invoke(new MethodInvoker(delegate()
                         {
