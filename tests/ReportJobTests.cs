@@ -79,6 +79,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TheBranchSaleOrdersListShowsOnlyTheChosenBranchsSales()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMSaleOrderEx sale = SalesJobTests.CashSale(pos, SalesJobTests.StockedItem(pos, "Tea", 4, 10), 1);
+
+            // The Sales list of a chosen branch, for today: this office, then a branch with no sales.
+            var today = new CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = enGridColumnContentType.DateTime, Operator = "Between" };
+            today.Values.Add(DateTime.Today);
+            today.Values.Add(DateTime.Today.AddDays(1).AddTicks(-1));
+            foreach (int office in new[] { pos.CurrentUser.CurrentOffice, pos.CurrentUser.CurrentOffice + 1 })
+            {
+                DataTable data = null;
+                Assert.Equal(enReturnCode.Success, pos.GetBranchSaleOrdersListReportData(new List<int> { office }, new List<CFilter> { today }.Transform(), ref data));
+                Assert.Equal(office == pos.CurrentUser.CurrentOffice ? 1 : 0, data.Select("InvoiceNumber = '" + sale.InvoiceNumber + "'").Length);
+            }
+        }
+
+        [Fact]
         public void TheBranchSalesDayWiseReportAddsEachOrderOnce()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();

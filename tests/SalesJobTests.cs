@@ -136,6 +136,15 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, App.Value.GetItemDepartmentItems(ref items, null));
         }
 
+        // The sold gift vouchers list (GiftVouchersListControl) reads its page with the office names.
+        [Fact]
+        public void TheSoldGiftVouchersListIsRead()
+        {
+            var sold = new List<VMGiftVouchersSold>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, App.Value.GetSoldGiftVoucherList(App.Value.CurrentUser.Offices, ref sold, null, 1, 100, false, ref pages));
+        }
+
         // Sale order details (GetSaleOrderById) bring back the delivery row posted with the order.
         [Fact]
         public void ASaleForDeliveryComesBackWithItsDeliveryDetails()
