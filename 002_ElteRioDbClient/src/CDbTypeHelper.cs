@@ -1468,14 +1468,13 @@ namespace ElteRio.DbClient
                     {
                         DataRow row = dataTable.NewRow();
 
-                        //... Adding the New Row...
-                        dataTable.Rows.Add(row);
-
                         // This resolves to InjectFrom<T>(DataRow, T), which only writes to columns
                         // whose names match property names. Extra columns stay DBNull and
                         // unmatched properties are ignored.
                         InjectFrom(row, item);
 
+                        //... Adding the New Row, once filled...
+                        dataTable.Rows.Add(row);
                     }
                 }
 

@@ -1568,9 +1568,8 @@ namespace ElteRio.Common
                 {
                    
                     var _Record = dataTable.NewRow();
-                    // The row is added before it is filled, so column constraints and events see
-                    // it with default values first.
-                    dataTable.Rows.Add(_Record);
+                    // The row is added after it is filled, so column constraints and events see
+                    // its final values.
                     foreach (string _ColumnName in _ColumnMap.Keys)
                     {
                         if (_GetterSetterTypeMap.ContainsKey(_ColumnName))
@@ -1583,6 +1582,7 @@ namespace ElteRio.Common
                             }
                         }
                     }
+                    dataTable.Rows.Add(_Record);
                 }
                 if (commitChanges)
                 {
@@ -1917,8 +1917,10 @@ namespace ElteRio.Common
         {
             if (_Type != null)
             {
-                // The cache has no locking, so two threads that build the same type at the same
-                // time can both write to it at once.
+                // The cache is locked, so two threads that build the same type at the same
+                // time do not write to it at once.
+                lock (ConstructorsMap)
+                {
                 if (ConstructorsMap.ContainsKey(_Type))
                 {
                     return ConstructorsMap[_Type];
@@ -1933,6 +1935,7 @@ namespace ElteRio.Common
                     _Gen.Emit(OpCodes.Newobj, _Ctor);
                     _Gen.Emit(OpCodes.Ret);
                     return (ConstructorsMap[_Type] = (ConstructorDelegate)_Method.CreateDelegate(typeof(ConstructorDelegate)));
+                }
                 }
             }
             return null;
