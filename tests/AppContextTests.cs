@@ -103,6 +103,41 @@ namespace Tests
         }
 
         [Fact]
+        public void TheAdministratorSignedInByProfileIdIsSystemAdminAndAMissingProfileIsNotFound()
+        {
+            ILinkedPOS pos = NewApplication();
+            VMCurrentUser admin = null;
+            Assert.Equal(enReturnCode.Success, pos.AuthenticateUser(POSConstants.DefaultUserProfile.ProfileIdPK, new CAuthProperties { LoginAsExpress = false }, ref admin));
+            Assert.True(admin.IsSystemAdmin);
+
+            // A profile id that is on no file gives no profile, as the users list expects.
+            VMUserProfile missing = null;
+            pos.GetUserProfile(9999, ref missing);
+            Assert.Null(missing);
+        }
+
+        [Fact]
+        public void AQuotationDiscountRuleCountsOnlyFromItsStartDate()
+        {
+            ILinkedPOS pos = NewApplication();
+            // Two whole-bill deductions of 5.00 on every weekday: one began yesterday, one begins tomorrow.
+            foreach (DateTime start in new[] { DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1) })
+                pos.Cache.CustomerDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = 1, AppliesToIdFK = 0, DiscountAmountOrPercent = 5, StartedAt = start, EndedAt = DateTime.MaxValue,
+                    SundayOn = true, MondayOn = true, TuesdayOn = true, WednesdayOn = true, ThursdayOn = true, FridayOn = true, SaturdayOn = true });
+            try
+            {
+                var quotation = new VMQuotations { QuotationTaxableSubTotal = 100 };
+                pos.ApplyQuotationCustomerDiscountRules(quotation);
+                Assert.Single(quotation.AppliedCustomerDiscountRuleList);
+                Assert.Equal(95.00m, quotation.QuotationTotal);
+            }
+            finally
+            {
+                pos.Cache.CustomerDiscountDefinations.Clear();
+            }
+        }
+
+        [Fact]
         public void TheBranchSalesListFindsASaleRungUpOnTheSalesTerminal()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
