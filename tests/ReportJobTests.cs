@@ -79,6 +79,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TheBranchSaleOrdersListShowsOnlyTheChosenBranchsSales()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMSaleOrderEx sale = SalesJobTests.CashSale(pos, SalesJobTests.StockedItem(pos, "Tea", 4, 10), 1);
+
+            // The Sales list of a chosen branch, for today: this office, then a branch with no sales.
+            var today = new CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = enGridColumnContentType.DateTime, Operator = "Between" };
+            today.Values.Add(DateTime.Today);
+            today.Values.Add(DateTime.Today.AddDays(1).AddTicks(-1));
+            foreach (int office in new[] { pos.CurrentUser.CurrentOffice, pos.CurrentUser.CurrentOffice + 1 })
+            {
+                DataTable data = null;
+                Assert.Equal(enReturnCode.Success, pos.GetBranchSaleOrdersListReportData(new List<int> { office }, new List<CFilter> { today }.Transform(), ref data));
+                Assert.Equal(office == pos.CurrentUser.CurrentOffice ? 1 : 0, data.Select("InvoiceNumber = '" + sale.InvoiceNumber + "'").Length);
+            }
+        }
+
+        [Fact]
         public void TheBranchSalesDayWiseReportAddsEachOrderOnce()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
@@ -112,6 +130,59 @@ namespace Tests
                 finally { Application.Idle -= answer; }
             }
             Assert.Equal(450m, Assert.Single(days.Rows.Cast<DataRow>())["NetItemTotal"]);
+        }
+
+        [Fact]
+        public void ALaybyReceiptSumsEachTaxUnderItsOwnSlab()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 115, 5);
+            // Two sale taxes; the lay-by's one line is taxed with the second.
+            var vat = new VMTaxDefinitions { TaxDefinitionName = "VAT", TaxAmountOrPercent = 10 };
+            var gst = new VMTaxDefinitions { TaxDefinitionName = "GST", TaxAmountOrPercent = 15 };
+            pos.Cache.ItemSaleTaxDefinations.Add(vat);
+            pos.Cache.ItemSaleTaxDefinations.Add(gst);
+            bool slabs = CRuntimeSettings.ShowTaxSlabsSummary;
+            CRuntimeSettings.ShowTaxSlabsSummary = true;
+            try
+            {
+                var order = new VMSaleOrder { AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK };
+                var line = new VMSaleOrderItemSold { Item = tea, ItemIdFK = tea.ItemIdPK, SerialNumber = 1, QuantitySold = 1, EditedPricePerUnit = 115, PriceTaxAmount = 15, ItemTotalTax = 15, ItemTotal = 115 };
+                line.AppliedTaxRuleList.Add(new VMTaxDefinitionSold(gst));
+                order.SoldItems.Add(line);
+                string shown = Preview(() => CReportManagerEx.PrintRetailSaleOnLaybyReceipt(new VMSaleOrderOnLayby { SaleOrderOnLaybyIdPK = "LB1", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now, LaybyExpiryDate = DateTime.Now }, order, null));
+                Assert.Matches(@"GST\s+100(\.0+)?\s+15(\.0+)?\s+115", shown);
+            }
+            finally
+            {
+                CRuntimeSettings.ShowTaxSlabsSummary = slabs;
+                pos.Cache.ItemSaleTaxDefinations.Clear();
+            }
+        }
+
+        [Fact]
+        public void TheSupplierDetailedStatementTotalsAPaymentWithoutDetailLines()
+        {
+            // Reports > Suppliers > Detailed statement for a supplier whose only entry is a payment.
+            var master = new DataTable();
+            master.Columns.Add("LedgerIdPK");
+            master.Columns.Add("Debit", typeof(decimal));
+            master.Columns.Add("Credit", typeof(decimal));
+            master.Rows.Add("L1", 0m, 500m);
+            var detail = new DataTable();
+            detail.Columns.Add("LedgerIdFK");
+            string shown = Preview(() => CReportManagerEx.SupplierDetailedStatement(DateTime.Today, DateTime.Today, "Acme", master, detail, null));
+            Assert.Matches(@"valTotalCredits: 500(\.0+)?\r?\n", shown);
+            Assert.Matches(@"valBalance: 500(\.0+)?\r?\n", shown);
+        }
+
+        [Fact]
+        public void TheTaxReportsWithNoRowsAndNoDatesRunFromNewYearToToday()
+        {
+            // The tax lists' Print with no date range chosen and nothing listed.
+            string from = "valFromDate: " + ElteRio.Common.CFormatHelper.FormDateTime(new DateTime(DateTime.Today.Year, 1, 1), ElteRio.Common.CLocale.DateFormat);
+            Assert.Contains(from, Preview(() => CReportManagerEx.PrintSalesTaxOnPurchasesReport(null, null, new DataTable(), null)));
+            Assert.Contains(from, Preview(() => CReportManagerEx.PrintSalesTaxCollecttedReport("Tax", null, null, new DataTable(), null)));
         }
 
         [Fact]

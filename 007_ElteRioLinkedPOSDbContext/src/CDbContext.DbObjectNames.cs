@@ -363,6 +363,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 internal const string _CreatedDate = "CreatedDate";
                 internal const string _GrandTotal = "GrandTotal";
                 internal const string _InvoiceNumber = "InvoiceNumber";
+                internal const string _OfficeIdFk = "OfficeIdFK";
                 internal const string _PaidSettled = "PaidSettled";
                 internal const string _PaymentModeIdFk = "PaymentModeIdFK";
                 internal const string _PaymentModeName = "PaymentModeName";
@@ -722,8 +723,10 @@ namespace ElteRio.LinkedPOS.DbContext
             }
             internal static class TLSalesOrdersReturned
             {
+                internal const string CNCreatedBy = "CreatedBy";
                 internal const string CNCreatedDate = "CreatedDate";
                 internal const string CNOfficeIdFK = "OfficeIdFK";
+                internal const string CNSalesDeskIdFK = "SalesDeskIdFK";
                 internal const string Name = "SaleOrdersReturned";
             }
             internal static class TLTaxDefinitions
@@ -1804,6 +1807,7 @@ namespace ElteRio.LinkedPOS.DbContext
 
         private static class csItemsStockAudit
         {
+            internal const string ApprovedBy = "ApprovedBy";
             internal const string ApprovedByName = "ApprovedByName";
             internal const string CompletedBy = "CompletedBy";
             internal const string CompletedByName = "CompletedByName";

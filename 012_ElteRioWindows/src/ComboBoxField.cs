@@ -61,8 +61,8 @@ namespace ElteRio.Windows
                 m_ReadOnly = value;
                 if (cboValue != null)
                 {
-                    // Setting Enabled later writes cboValue.Enabled directly and overrides this
-                    // state.
+                    // Setting Enabled later keeps the inner combo disabled while this state is
+                    // set.
                     cboValue.Enabled = (value == false);
                     this.TabStop = (value == false);
                     cboValue.TabStop = (value == false);
@@ -83,7 +83,7 @@ namespace ElteRio.Windows
                 if (lblCaption!=null)
                     lblCaption.Enabled = value;
                 if (cboValue != null)
-                    cboValue.Enabled = value;
+                    cboValue.Enabled = value && (m_ReadOnly == false);
                 if (lblMandatorySymbol != null)
                     lblMandatorySymbol.Enabled = value;
             }
@@ -427,12 +427,12 @@ namespace ElteRio.Windows
             if (cboValue != null)
             {
                 // Only the upper bound is checked, and the default -1 clears the selection. The
-                // index is applied before Sorted is reapplied.
+                // index is applied after Sorted is reapplied.
+                cboValue.Sorted = this._Sorted;
                 if (m_SelectedIndex < cboValue.Items.Count)
                 {
                     cboValue.SelectedIndex = m_SelectedIndex;
                 }
-                cboValue.Sorted = this._Sorted;
             }
         }
 
@@ -553,7 +553,10 @@ namespace ElteRio.Windows
                 {
                     // if language is defaul language then do not do R to L processing....
                     if (String.Compare(System.Windows.Forms.InputLanguage.CurrentInputLanguage.Culture.TwoLetterISOLanguageName, CLocale.LanguageISO, true) == 0)
+                    {
+                        handled = false;
                         return;
+                    }
 
                     // In right-to-left mode this marks whether KeyPress should swallow the
                     // character. It is true for space, the listed punctuation keys, digits D0 to

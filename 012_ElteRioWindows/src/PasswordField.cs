@@ -109,6 +109,7 @@ namespace ElteRio.Windows
 				// Turning mandatory on raises a zero or negative minimum length to 1. Turning it
 				// off keeps the current minimum.
 				m_ValueMinLength = value && m_ValueMinLength <= 0 ? 1 : m_ValueMinLength;
+				SetValidatorProperties();
 			}
 		}
 
@@ -465,16 +466,16 @@ namespace ElteRio.Windows
 						{
 							e.Handled = true;
 						}
-						else if (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial())
+						else if (key != '+' && key != '-' && (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial()))
 						{
 							e.Handled = true;
 						}
 						else if (Char.IsDigit(key))
 						{
 							string msg;
-							// The candidate is the current text with the key appended at the end,
-							// whatever the caret position or selection.
-							if (!m_Validator.Validate(txtValue.Text + key.ToString(), out msg))
+							// The candidate is the current text with the selection replaced by the
+							// key at the caret.
+							if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, key.ToString()), out msg))
 							{
 								e.Handled = true;
 							}
@@ -497,7 +498,7 @@ namespace ElteRio.Windows
 						else if (Char.IsDigit(key))
 						{
 							string msg;
-							if (!m_Validator.Validate(txtValue.Text + key.ToString(), out msg))
+							if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, key.ToString()), out msg))
 							{
 								e.Handled = true;
 							}
@@ -518,14 +519,14 @@ namespace ElteRio.Windows
 						}
 						else if (key != '.' || txtValue.Text.Contains("."))
 						{
-							if (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial())
+							if (key != '+' && key != '-' && (Char.IsLetter(key) || Char.IsSymbol(key) || Char.IsSurrogate(key) || Char.IsPunctuation(key) || key.IsSpecial()))
 							{
 								e.Handled = true;
 							}
 							else if (Char.IsDigit(key))
 							{
 								string msg;
-								if (!m_Validator.Validate(txtValue.Text + key.ToString(), out msg))
+								if (!m_Validator.Validate(txtValue.Text.Remove(txtValue.SelectionStart, txtValue.SelectionLength).Insert(txtValue.SelectionStart, key.ToString()), out msg))
 								{
 									e.Handled = true;
 								}
@@ -535,7 +536,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.Alphabets:
 					{
-						if (!Char.IsLetter(key))
+						if (!Char.IsLetter(key) && !Char.IsControl(key))
 						{
 							e.Handled = true;
 						}
@@ -543,7 +544,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.UppercaseChars:
 					{
-						if (!Char.IsUpper(key))
+						if (!Char.IsUpper(key) && !Char.IsControl(key))
 						{
 							e.Handled = true;
 						}
@@ -551,7 +552,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.LowercaseChars:
 					{
-						if (!Char.IsLower(key))
+						if (!Char.IsLower(key) && !Char.IsControl(key))
 						{
 							e.Handled = true;
 						}
@@ -559,7 +560,7 @@ namespace ElteRio.Windows
 					}
 					case enTextBoxContentType.AlphaNumeric:
 					{
-						if ((!Char.IsLetter(key)) && (!Char.IsDigit(key)))
+						if ((!Char.IsLetter(key)) && (!Char.IsDigit(key)) && (!Char.IsControl(key)))
 						{
 							e.Handled = true;
 						}
