@@ -133,9 +133,18 @@ namespace Tests
         [Fact]
         public void WaitDialogHandsTheWorkErrorToTheCaller()
         {
-            InvalidOperationException error = Assert.Throws<InvalidOperationException>(() =>
-                WaitDialog.ShowWaitDialog("Wait", "Fetching data", () => { throw new InvalidOperationException("No data"); }));
-            Assert.Equal("No data", error.Message);
+            // On a thread of its own, so its modal loop starts on an empty message queue, whatever
+            // earlier tests left on the test thread's.
+            Exception error = null;
+            var ui = new System.Threading.Thread(() =>
+            {
+                try { WaitDialog.ShowWaitDialog("Wait", "Fetching data", () => { throw new InvalidOperationException("No data"); }); }
+                catch (Exception ex) { error = ex; }
+            });
+            ui.SetApartmentState(System.Threading.ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            Assert.Equal("No data", Assert.IsType<InvalidOperationException>(error).Message);
         }
 
         [Fact]
