@@ -64,121 +64,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         if (retCode == Exceptions.enReturnCode.Success)
                         {
-                            var cu = UnitOfMeasures;
-
-                            foreach (var i in iList)
-                            {
-                                // Codes and names are trimmed, and null becomes an empty string,
-                                // before copying into VMItem. Every dictionary key is therefore
-                                // the trimmed text, and a lookup with untrimmed input will not
-                                // match.
-                                i.ItemIdPK = (i.ItemIdPK ?? "").Trim();
-                                i.ItemCode = (i.ItemCode ?? "").Trim();
-                                i.InternalItemCode = (i.InternalItemCode ?? "").Trim();
-                                i.InternationalItemCode = (i.InternationalItemCode ?? "").Trim();
-                                i.ExternalItemCode = (i.ExternalItemCode ?? "").Trim();
-                                i.ItemName = (i.ItemName ?? "").Trim();
-
-                                var item = CValueIjector.InjectFrom<VMItem>(new VMItem(), i);
-                                // Items whose unit id has no match in UnitOfMeasures keep
-                                // UnitOfMeasureName as injected.
-                                var unitOfMeasure = cu.FirstOrDefault(u => u.Val == item.UnitOfMeasureIdFK);
-
-                                if (unitOfMeasure != null)
-                                {
-                                    item.UnitOfMeasureName = unitOfMeasure.Txt;
-                                }
-
-                                // Only items with StatusIdFK 1 feed the suggestion lists. Items
-                                // with any other status still go into every dictionary below, so
-                                // they can be found by exact code or name but are never suggested.
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemCode);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode) && item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                                }
-
-                                // The name is added without a blank check, so an item with an
-                                // empty name adds an empty suggestion.
-                                if (item.StatusIdFK == 1)
-                                {
-                                    ItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemName);
-                                }
-
-                                // TryAdd keeps the first item stored under a key. When two items
-                                // share a code or name, the one loaded earlier wins, and stock
-                                // items load before non-stock items and combos.
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                                {
-                                    SellableItems.TryAdd(item.ItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                                {
-                                    SellableItems.TryAdd(item.InternalItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                                {
-                                    SellableItems.TryAdd(item.InternationalItemCode, item);
-                                }
-                                // SellableItems mixes codes and names in one key space. A name
-                                // that equals another item's code resolves to whichever was added
-                                // first.
-                                SellableItems.TryAdd(item.ItemName, item);
-
-                                // The name is added even when empty, so the first item with an
-                                // empty name takes the empty key.
-                                AllSellableItemsAndProductsByName.TryAdd(item.ItemName, item);
-                                AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemName, item);
-                                // Keyed by the trimmed ItemIdPK. The extra code pass below finds
-                                // items through this id.
-                                SellableItemsById.TryAdd(item.ItemIdPK, item);
-
-                                if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.ItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.ItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.InternalItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.InternalItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternalItemCode, item);
-                                }
-                                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                                {
-                                    SellableItemsByCode.TryAdd(item.InternationalItemCode, item);
-                                    AllSellableItemsAndProductsByCode.TryAdd(item.InternationalItemCode, item);
-                                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternationalItemCode, item);
-                                }
-
-                                SellableItemsByName.TryAdd(item.ItemName, item);
-                                AllSellableItemsAndProductsById.TryAdd(item.ItemIdPK, item);
-
-                                // Keyed by BaseItemIdFK, so only the first composed item per base
-                                // item is kept.
-                                if (item.IsComposedItem)
-                                {
-                                    AllComposedItemsByBaseItemId.TryAdd(item.BaseItemIdFK, item);
-                                }
-                            }
+                            CacheItems(iList);
 
                             // Extra item codes are applied after the main tables are filled,
                             // because each code is resolved through
@@ -897,104 +783,133 @@ namespace ElteRio.LinkedPOS.AppContext
 
             if (retCode == Exceptions.enReturnCode.Success)
             {
-                var cu = UnitOfMeasures;
-
-                foreach (var i in iDepList)
-                {
-                    i.ItemIdPK = (i.ItemIdPK ?? "").Trim();
-                    i.ItemCode = (i.ItemCode ?? "").Trim();
-                    i.InternalItemCode = (i.InternalItemCode ?? "").Trim();
-                    i.InternationalItemCode = (i.InternationalItemCode ?? "").Trim();
-                    i.ExternalItemCode = (i.ExternalItemCode ?? "").Trim();
-                    i.ItemName = (i.ItemName ?? "").Trim();
-
-                    var item = CValueIjector.InjectFrom<VMItem>(new VMItem(), i);
-                    var unitOfMeasure = cu.FirstOrDefault(u => u.Val == item.UnitOfMeasureIdFK);
-
-                    if (unitOfMeasure != null)
-                    {
-                        item.UnitOfMeasureName = unitOfMeasure.Txt;
-                    }
-
-                    if (!string.IsNullOrWhiteSpace(item.ItemCode) && item.StatusIdFK == 1)
-                    {
-                        ItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemCode);
-                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemCode);
-                    }
-
-                    if (!string.IsNullOrWhiteSpace(item.InternalItemCode) && item.StatusIdFK == 1)
-                    {
-                        ItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternalItemCode);
-                    }
-
-                    if (!string.IsNullOrWhiteSpace(item.InternationalItemCode) && item.StatusIdFK == 1)
-                    {
-                        ItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
-                    }
-
-                    if (item.StatusIdFK == 1)
-                    {
-                        ItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                        ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemName);
-                        ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemName);
-                    }
-
-                    if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                    {
-                        SellableItems.TryAdd(item.ItemCode, item);
-                    }
-
-                    if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                    {
-                        SellableItems.TryAdd(item.InternalItemCode, item);
-                    }
-
-                    if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                    {
-                        SellableItems.TryAdd(item.InternationalItemCode, item);
-                    }
-
-                    SellableItems.TryAdd(item.ItemName, item);
-
-                    AllSellableItemsAndProductsByName.TryAdd(item.ItemName, item);
-                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemName, item);
-                    SellableItemsById.TryAdd(item.ItemIdPK, item);
-
-                    if (!string.IsNullOrWhiteSpace(item.ItemCode))
-                    {
-                        SellableItemsByCode.TryAdd(item.ItemCode, item);
-                        AllSellableItemsAndProductsByCode.TryAdd(item.ItemCode, item);
-                        AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemCode, item);
-                    }
-                    if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
-                    {
-                        SellableItemsByCode.TryAdd(item.InternalItemCode, item);
-                        AllSellableItemsAndProductsByCode.TryAdd(item.InternalItemCode, item);
-                        AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternalItemCode, item);
-                    }
-                    if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
-                    {
-                        SellableItemsByCode.TryAdd(item.InternationalItemCode, item);
-                        AllSellableItemsAndProductsByCode.TryAdd(item.InternationalItemCode, item);
-                        AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternationalItemCode, item);
-                    }
-
-                    SellableItemsByName.TryAdd(item.ItemName, item);
-                    AllSellableItemsAndProductsById.TryAdd(item.ItemIdPK, item);
-
-                    if (item.IsComposedItem)
-                    {
-                        AllComposedItemsByBaseItemId.TryAdd(item.BaseItemIdFK, item);
-                    }
-                }
+                CacheItems(iDepList);
             }
 
             return retCode;
+        }
+
+        /// <summary>
+        /// Adds stock or deposit items to all three item suggestion lists and to every item
+        /// dictionary.
+        /// </summary>
+        private void CacheItems(List<DbContext.Items> iList)
+        {
+            var cu = UnitOfMeasures;
+
+            foreach (var i in iList)
+            {
+                // Codes and names are trimmed, and null becomes an empty string,
+                // before copying into VMItem. Every dictionary key is therefore
+                // the trimmed text, and a lookup with untrimmed input will not
+                // match.
+                i.ItemIdPK = (i.ItemIdPK ?? "").Trim();
+                i.ItemCode = (i.ItemCode ?? "").Trim();
+                i.InternalItemCode = (i.InternalItemCode ?? "").Trim();
+                i.InternationalItemCode = (i.InternationalItemCode ?? "").Trim();
+                i.ExternalItemCode = (i.ExternalItemCode ?? "").Trim();
+                i.ItemName = (i.ItemName ?? "").Trim();
+
+                var item = CValueIjector.InjectFrom<VMItem>(new VMItem(), i);
+                // Items whose unit id has no match in UnitOfMeasures keep
+                // UnitOfMeasureName as injected.
+                var unitOfMeasure = cu.FirstOrDefault(u => u.Val == item.UnitOfMeasureIdFK);
+
+                if (unitOfMeasure != null)
+                {
+                    item.UnitOfMeasureName = unitOfMeasure.Txt;
+                }
+
+                // Only items with StatusIdFK 1 feed the suggestion lists. Items
+                // with any other status still go into every dictionary below, so
+                // they can be found by exact code or name but are never suggested.
+                if (!string.IsNullOrWhiteSpace(item.ItemCode) && item.StatusIdFK == 1)
+                {
+                    ItemLookupAutoCompleteDataSource.Add(item.ItemCode);
+                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemCode);
+                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemCode);
+                }
+
+                if (!string.IsNullOrWhiteSpace(item.InternalItemCode) && item.StatusIdFK == 1)
+                {
+                    ItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
+                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternalItemCode);
+                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternalItemCode);
+                }
+
+                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode) && item.StatusIdFK == 1)
+                {
+                    ItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
+                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
+                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.InternationalItemCode);
+                }
+
+                // The name is added without a blank check, so an item with an
+                // empty name adds an empty suggestion.
+                if (item.StatusIdFK == 1)
+                {
+                    ItemLookupAutoCompleteDataSource.Add(item.ItemName);
+                    ItemAndNonStockItemLookupAutoCompleteDataSource.Add(item.ItemName);
+                    ItemAndNonStockItemAndProductLookupAutoCompleteDataSource.Add(item.ItemName);
+                }
+
+                // TryAdd keeps the first item stored under a key. When two items
+                // share a code or name, the one loaded earlier wins, and stock
+                // items load before non-stock items and combos.
+                if (!string.IsNullOrWhiteSpace(item.ItemCode))
+                {
+                    SellableItems.TryAdd(item.ItemCode, item);
+                }
+                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
+                {
+                    SellableItems.TryAdd(item.InternalItemCode, item);
+                }
+                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
+                {
+                    SellableItems.TryAdd(item.InternationalItemCode, item);
+                }
+                // SellableItems mixes codes and names in one key space. A name
+                // that equals another item's code resolves to whichever was added
+                // first.
+                SellableItems.TryAdd(item.ItemName, item);
+
+                // The name is added even when empty, so the first item with an
+                // empty name takes the empty key.
+                AllSellableItemsAndProductsByName.TryAdd(item.ItemName, item);
+                AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemName, item);
+                // Keyed by the trimmed ItemIdPK. The extra code pass after it finds
+                // items through this id.
+                SellableItemsById.TryAdd(item.ItemIdPK, item);
+
+                if (!string.IsNullOrWhiteSpace(item.ItemCode))
+                {
+                    SellableItemsByCode.TryAdd(item.ItemCode, item);
+                    AllSellableItemsAndProductsByCode.TryAdd(item.ItemCode, item);
+                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.ItemCode, item);
+                }
+                if (!string.IsNullOrWhiteSpace(item.InternalItemCode))
+                {
+                    SellableItemsByCode.TryAdd(item.InternalItemCode, item);
+                    AllSellableItemsAndProductsByCode.TryAdd(item.InternalItemCode, item);
+                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternalItemCode, item);
+                }
+                if (!string.IsNullOrWhiteSpace(item.InternationalItemCode))
+                {
+                    SellableItemsByCode.TryAdd(item.InternationalItemCode, item);
+                    AllSellableItemsAndProductsByCode.TryAdd(item.InternationalItemCode, item);
+                    AllSellableItemsAndProductsByCodeAndName.TryAdd(item.InternationalItemCode, item);
+                }
+
+                SellableItemsByName.TryAdd(item.ItemName, item);
+                AllSellableItemsAndProductsById.TryAdd(item.ItemIdPK, item);
+
+                // Keyed by BaseItemIdFK, so only the first composed item per base
+                // item is kept.
+                if (item.IsComposedItem)
+                {
+                    AllComposedItemsByBaseItemId.TryAdd(item.BaseItemIdFK, item);
+                }
+            }
         }
 
         private void ApplyExtraItemCodes(CDbContext ct)
