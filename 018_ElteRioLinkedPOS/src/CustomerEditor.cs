@@ -191,6 +191,7 @@ namespace ElteRio.LinkedPOS
                     fldCity._Value = m_CustomerAccount.City;
                     fldStatesOrProvince._Value = m_CustomerAccount.StateOrProvince;
                     cboCountry._SelectedValue = m_CustomerAccount.CountryISOFK;
+                    cboBadge._SelectedValue = m_CustomerAccount.BadgeIdFK;
                     fldZipCode._Value = m_CustomerAccount.ZipCode;
                     fldNTN._Value = m_CustomerAccount.TINNumber;
                     fldSTRN._Value = m_CustomerAccount.SaleTaxNumber;
@@ -291,6 +292,10 @@ namespace ElteRio.LinkedPOS
                     {
                         btnSave.Enabled = false;
                     }
+                }
+                else
+                {
+                    btnSave.Enabled = false;
                 }
             }
             
