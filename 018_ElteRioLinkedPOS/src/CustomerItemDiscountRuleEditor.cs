@@ -475,6 +475,12 @@ namespace ElteRio.LinkedPOS
             {
                 offices = CClientContext.Current.LinkedPOS.CurrentUser.Offices;
 
+                if (m_DiscountDefinition == null)
+                {
+                    Msg.Err(string.Format(CLocale.GetTextByName("ERR_SAVE_RECORD", "Error occurred while saving {0}."), CLocale.GetTextByName("DISCOUNT_RULE", "Discount Rule")));
+                    return;
+                }
+
                 m_DiscountDefinition.Action = enAction.MODIFY;
             }
 
