@@ -385,8 +385,8 @@ namespace ElteRio.LinkedPOS
         frmPaymentReceipt.PaymentInfo.PaidToOrReceiptFromId = m_CustomerAccountPK;
         frmPaymentReceipt.PaymentInfo.PaidToOrReceiptFromAccountNumber = m_CustomerAccountNumber;
         frmPaymentReceipt.PaymentInfo.PaidToOrReceiptFromName = m_CustomerName;
-        // Uses the same due-amount rule as receiving: a positive balance, otherwise 0.
-        frmPaymentReceipt.PaymentInfo.DueAmount = Math.Abs(m_Balance > 0 ? m_Balance : 0);
+        // Proposes the amount owed to the customer: the size of a negative balance, otherwise 0.
+        frmPaymentReceipt.PaymentInfo.DueAmount = Math.Abs(m_Balance < 0 ? m_Balance : 0);
         frmPaymentReceipt.AllowChangingPaidAmount = true;
         frmPaymentReceipt.AllowChangingPaymentMode = true;
         frmPaymentReceipt.PaymentInfo.CreatedDate = CUtility.GetCurrentDateTime();
