@@ -99,6 +99,8 @@ namespace ElteRio.LinkedPOS
                 fldComments.Focus();
                 return;
             }
+            if (m_LedgerEntry == null)
+                return;
             m_LedgerEntry.Comments = fldComments._Value;
             enReturnCode eFuncRet = CClientContext.Current.LinkedPOS.SaveUpdateLedgerEntry(m_LedgerEntry);
 
