@@ -52,23 +52,19 @@
                     return;
                 }
 
-                CEvents.OnOnlineOrderSent += (_Order) =>
-                {
-                    // The refresh is marshalled through the owning form, so it is skipped until
-                    // the window handle exists.
-                    if (this.IsHandleCreated)
-                    {
-                        this.RefreshListControl();
-                    }
-                };
+                CEvents.OnOnlineOrderSent += CEvents_OnOnlineOrderChanged;
 
-                CEvents.OnOnlineOrderRcvd += (_Order) =>
+                CEvents.OnOnlineOrderRcvd += CEvents_OnOnlineOrderChanged;
+            }
+
+            private void CEvents_OnOnlineOrderChanged(VMOrders _Order)
+            {
+                // The refresh is marshalled through the owning form, so it is skipped until
+                // the window handle exists.
+                if (this.IsHandleCreated)
                 {
-                    if (this.IsHandleCreated)
-                    {
-                        this.RefreshListControl();
-                    }
-                };
+                    this.RefreshListControl();
+                }
             }
 
             private void CustomerOrdersControl_ParentChanged(object sender, EventArgs e)
@@ -217,6 +213,11 @@
 
             protected override void Dispose(bool disposing)
             {
+                if (disposing)
+                {
+                    CEvents.OnOnlineOrderSent -= CEvents_OnOnlineOrderChanged;
+                    CEvents.OnOnlineOrderRcvd -= CEvents_OnOnlineOrderChanged;
+                }
                 if (disposing && (components != null))
                 {
                     components.Dispose();
