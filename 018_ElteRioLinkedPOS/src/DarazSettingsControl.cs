@@ -119,6 +119,8 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void UpdateSettings()
         {
+            if (m_Settings == null)
+                m_Settings = new CDaraz.CDarazSettings();
             m_Settings.Market = cboDaraMarkets._SelectedValue;
             m_Settings.EndPoint = fldEndPoint._Value;
             m_Settings.UserID = fldUserID._Value;
