@@ -790,8 +790,8 @@ namespace ElteRio.LinkedPOS
                 {
                     FileName = "sc.exe",
                     ErrorDialog = false,
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
+                    UseShellExecute = true,
+                    RedirectStandardOutput = false,
                     CreateNoWindow = true,
                     Verb = "runas",
                     WindowStyle = ProcessWindowStyle.Hidden,
@@ -801,20 +801,21 @@ namespace ElteRio.LinkedPOS
 
             _Process.Start ();
 
-            // ReadToEnd waits until sc.exe closes its output, so the click blocks until the
-            // command finishes. The output is logged whatever it says.
-            string _Output = _Process.StandardOutput.ReadToEnd ();
+            // WaitForExit blocks the click until the command finishes. The exit code is logged
+            // whatever it is.
+            _Process.WaitForExit ();
+            string _Output = $"exit code {_Process.ExitCode}";
             CLoggingHelper.INSTANCE.Write (CLoggingHelper.enLogEntryType.Error, $"Install LinkedPOS Service : {_Output}");
 
-            // The description call always runs, even if the create output reported a failure.
+            // The description call always runs, even if the create command reported a failure.
             Process _DescriptionProcess = new Process ()
             {
                 StartInfo = new ProcessStartInfo
                 {
                     FileName = "sc.exe",
                     ErrorDialog = false,
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
+                    UseShellExecute = true,
+                    RedirectStandardOutput = false,
                     CreateNoWindow = true,
                     Verb = "runas",
                     WindowStyle = ProcessWindowStyle.Hidden,
@@ -824,12 +825,13 @@ namespace ElteRio.LinkedPOS
 
             _DescriptionProcess.Start ();
 
-            _Output = _DescriptionProcess.StandardOutput.ReadToEnd ();
+            _DescriptionProcess.WaitForExit ();
+            _Output = $"exit code {_DescriptionProcess.ExitCode}";
             CLoggingHelper.INSTANCE.Write (CLoggingHelper.enLogEntryType.Error, $"Set Description of Service : {_Output}");
         }
 
         /// <summary>
-        /// Starts the service through sc.exe and waits for its output. The timer updates the start
+        /// Starts the service through sc.exe and waits for it to finish. The timer updates the start
         /// and stop buttons afterwards.
         /// </summary>
         private void btnStartService_Click(object sender, EventArgs e)
@@ -840,8 +842,8 @@ namespace ElteRio.LinkedPOS
                 {
                     FileName = "sc.exe",
                     ErrorDialog = false,
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
+                    UseShellExecute = true,
+                    RedirectStandardOutput = false,
                     CreateNoWindow = true,
                     Verb = "runas",
                     WindowStyle = ProcessWindowStyle.Hidden,
@@ -850,7 +852,8 @@ namespace ElteRio.LinkedPOS
             };
 
             _Process.Start ();
-            string _Output = _Process.StandardOutput.ReadToEnd ();
+            _Process.WaitForExit ();
+            string _Output = $"exit code {_Process.ExitCode}";
             CLoggingHelper.INSTANCE.Write (CLoggingHelper.enLogEntryType.Error, $"Start Service : {_Output}");
         }
 
@@ -866,8 +869,8 @@ namespace ElteRio.LinkedPOS
                 {
                     FileName = "sc.exe",
                     ErrorDialog = false,
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
+                    UseShellExecute = true,
+                    RedirectStandardOutput = false,
                     CreateNoWindow = true,
                     Verb = "runas",
                     WindowStyle = ProcessWindowStyle.Hidden,
@@ -876,7 +879,8 @@ namespace ElteRio.LinkedPOS
             };
 
             _Process.Start ();
-            string _Output = _Process.StandardOutput.ReadToEnd ();
+            _Process.WaitForExit ();
+            string _Output = $"exit code {_Process.ExitCode}";
             CLoggingHelper.INSTANCE.Write (CLoggingHelper.enLogEntryType.Error, $"Stop Service : {_Output}");
         }
         
