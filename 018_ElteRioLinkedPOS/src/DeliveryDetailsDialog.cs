@@ -136,8 +136,14 @@ namespace ElteRio.LinkedPOS
                         return;
                     }
 
+                    if (m_Customer == null || String.Compare(m_Customer.AccountIdPK, _Lookup.Account.AccountIdPK, true) != 0)
+                    {
+                        m_OrderDeliveryAddress = null;
+                        m_OrderDeliveryDetails = null;
+                    }
                     m_Customer = _Lookup.Account;
                     fldCustomer._Value = m_Customer.AccountName;
+                    SetProperties();
                 }
             }
         }
@@ -184,6 +190,7 @@ namespace ElteRio.LinkedPOS
                     // Cancelling the rider lookup also drops the chosen address, so the address
                     // must be selected again before a rider can be picked.
                     OrderDeliveryAddress = null;
+                    SetProperties();
                     return;
                 }
 
