@@ -85,9 +85,19 @@ namespace ElteRio.LinkedPOS
             if (_RowData.IsValid() == false) { return; }
             var _item = CValueIjector.InjectFrom<VMItem>(new VMItem(), _RowData);
             _item.Action = enAction.UPDATE;
-            // The return code is not read here and nothing reloads the row, so the grid shows the
-            // typed value whatever the save returns.
-            CClientContext.Current.LinkedPOS.SaveUpdateItem(_item);
+            // When the save is not a success the error is shown and the page reloads, so the grid
+            // drops the typed value and shows what is stored.
+            var _ReturnCode = CClientContext.Current.LinkedPOS.SaveUpdateItem(_item);
+            if (_ReturnCode != enReturnCode.SUCCESS)
+            {
+                Msg.Err(
+                    CLocale.GetTextByName(
+                        _ReturnCode.ToString(),
+                        MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, _ReturnCode]
+                    )
+                );
+                RefreshListControl();
+            }
         }
 
         /// <summary>
