@@ -359,11 +359,10 @@ namespace ElteRio.LinkedPOS
                 // example "Invoice : 1001".
                 mail.Subject = CLocale.GetTextByName(@"INVOICE", "Invoice") + " : " + _SaleOrder.InvoiceNumber;
                 mail.Body = htmlEmail.ToString();
-                // The sender address is always MailServerUser. MailFrom only supplies the display
-                // name, and MailServerUser is used when MailFrom is blank. A blank MailServerUser
-                // with a non-blank MailFrom gets past the earlier check but leaves no usable
-                // address here.
-                mail.From = new MailAddress(CRuntimeSettings.MailServerUser, (!string.IsNullOrWhiteSpace(CRuntimeSettings.MailFrom)) ? CRuntimeSettings.MailFrom : CRuntimeSettings.MailServerUser);
+                // The sender address is MailServerUser, or MailFrom when MailServerUser is blank.
+                // MailFrom supplies the display name, and MailServerUser is used when MailFrom is
+                // blank.
+                mail.From = new MailAddress((!string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerUser)) ? CRuntimeSettings.MailServerUser : CRuntimeSettings.MailFrom, (!string.IsNullOrWhiteSpace(CRuntimeSettings.MailFrom)) ? CRuntimeSettings.MailFrom : CRuntimeSettings.MailServerUser);
                 foreach (string item in _EmailAddress)
                 {
                     // MailAddress throws on a malformed entry, and in that case no mail is sent to
@@ -745,9 +744,9 @@ namespace ElteRio.LinkedPOS
                 mail.IsBodyHtml = true;
                 mail.Subject = CLocale.GetTextByName(@"INVOICE", "Invoice") + " : " + _RestuOrder.InvoiceNumber;
                 mail.Body = htmlEmail.ToString();
-                // The sender address is always MailServerUser, and MailFrom only supplies the
-                // display name.
-                mail.From = new MailAddress(CRuntimeSettings.MailServerUser, (!string.IsNullOrWhiteSpace(CRuntimeSettings.MailFrom)) ? CRuntimeSettings.MailFrom : CRuntimeSettings.MailServerUser);
+                // The sender address is MailServerUser, or MailFrom when MailServerUser is blank,
+                // and MailFrom supplies the display name.
+                mail.From = new MailAddress((!string.IsNullOrWhiteSpace(CRuntimeSettings.MailServerUser)) ? CRuntimeSettings.MailServerUser : CRuntimeSettings.MailFrom, (!string.IsNullOrWhiteSpace(CRuntimeSettings.MailFrom)) ? CRuntimeSettings.MailFrom : CRuntimeSettings.MailServerUser);
                 foreach (string item in _EmailAddress)
                 {
                     // MailAddress throws on a malformed entry, and in that case no mail is sent to
