@@ -300,8 +300,8 @@ namespace ElteRio.LinkedPOS
                     }
                     catch
                     {
-                        // This closes the splash only when another process was already found
-                        // before the exception. Otherwise control falls through to the return
+                        // This closes the splash with E_UNKNOWN when another process was already
+                        // found before the exception. Otherwise control falls through to the close
                         // below.
                         if (otherInstanceIsOpen)
                         {
@@ -310,6 +310,7 @@ namespace ElteRio.LinkedPOS
                         }
 
                     }
+                    this.CloseSplashScreen(enReturnCode.AnotherInstanceRunning);
                     return;
                 }
             }
@@ -517,6 +518,10 @@ namespace ElteRio.LinkedPOS
                     // be created or upgraded. Any other failure asks the user for connection
                     // details instead.
                     retCode = CClientContext.Current.LinkedPOS.CreateOrUpgradeApplication(this.m_LanguageISO);
+                    if (retCode != enReturnCode.OK)
+                    {
+                        CloseSplashScreen(retCode);
+                    }
                 }
                 else
                 {
@@ -581,15 +586,16 @@ namespace ElteRio.LinkedPOS
                                 }
                                 catch
                                 {
-
+                                    retCode = enReturnCode.FAILED;
+                                    CloseSplashScreen(retCode);
                                 }
                             }
                     ));
                 }
             }
 
-            // Any code left non-OK here ends the thread. The dialog branch has already closed the
-            // splash with its own code.
+            // Any code left non-OK here ends the thread. Both branches have already closed the
+            // splash with their own code.
             if (retCode != enReturnCode.OK)
             {
                 return;

@@ -399,8 +399,8 @@ namespace ElteRio.FenreTor
                 }
 
                 // Another process holds the mutex. The splash is closed with
-                // AnotherInstanceRunning only when a second FenreTor process is found or the
-                // search throws. In every case the loading thread returns here.
+                // AnotherInstanceRunning in every case, and a second FenreTor process, when
+                // found, is activated. In every case the loading thread returns here.
                 if (!createdNew)
                 {
                     bool _FindRunInstance = false;
@@ -436,10 +436,7 @@ namespace ElteRio.FenreTor
                     }
                     finally
                     {
-                        if (_FindRunInstance)
-                        {
-                            CloseSplashScreen(enReturnCode.AnotherInstanceRunning);
-                        }
+                        CloseSplashScreen(enReturnCode.AnotherInstanceRunning);
                     }
                     return;
                 }
@@ -667,6 +664,10 @@ namespace ElteRio.FenreTor
                     //Create database
                     UpdateProgressMessage(CClientGlobal.GetLocaleText("CREATING_DB_PLEASE_WAIT", "Creating database. Please wait...."));
                     retCode = CClientContext.Current.FenreTor.CreateOrUpgradeApplication(m_LanguageISO);
+                    if (retCode != enReturnCode.Success)
+                    {
+                        CloseSplashScreen(retCode);
+                    }
                 }
                 else
                 {
@@ -796,7 +797,9 @@ namespace ElteRio.FenreTor
                         }
                         catch
                         {
-                            //Eat the exception
+                            //Report the database as not available
+                            retCode = enReturnCode.DatabaseNotAvailable;
+                            CloseSplashScreen(enReturnCode.DatabaseNotAvailable);
                         }
                     }));
                 }
