@@ -140,12 +140,17 @@ namespace ElteRio.LinkedPOS
             this.Size = new Size(125, 100);
             this.Font = new Font("Tahoma", 9.5f);
 
-            // The handler is never removed, so the static theme event keeps every room alive after
-            // it leaves the canvas.
+            // The handler holds the room only weakly, so the static theme event does not keep a
+            // room alive after it leaves the canvas or is disposed.
+            WeakReference weakThis = new WeakReference(this);
             ThemeRenderer.OnThemeChanged += (ITheme theme) =>
             {
-                this.Invalidate();
-                this.Refresh();
+                FloorPolygon6Room room = weakThis.Target as FloorPolygon6Room;
+                if (room != null && !room.IsDisposed && room.Parent != null)
+                {
+                    room.Invalidate();
+                    room.Refresh();
+                }
             };
         }
 
