@@ -137,12 +137,17 @@ namespace ElteRio.LinkedPOS
             this.Size = new Size(125, 100);
             this.Font = new Font("Tahoma", 9.5f);
 
-            // The handler is never removed, so the static theme event keeps each room alive after
-            // it leaves the canvas.
+            // The handler holds the room only weakly, so the static theme event does not keep a
+            // room alive after it leaves the canvas.
+            WeakReference weakThis = new WeakReference(this);
             ThemeRenderer.OnThemeChanged += (ITheme theme) =>
             {
-                this.Invalidate();
-                this.Refresh();
+                FloorPolygon5Room room = weakThis.Target as FloorPolygon5Room;
+                if (room != null && !room.IsDisposed && room.Parent != null)
+                {
+                    room.Invalidate();
+                    room.Refresh();
+                }
             };
         }
 

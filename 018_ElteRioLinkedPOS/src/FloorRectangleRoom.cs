@@ -82,13 +82,18 @@ namespace ElteRio.LinkedPOS
 			this.Size = new Size( 125, 75 );
 			this.Font = new Font( "Tahoma", 9.5f );
 
-			// This handler is never removed, so the static event keeps the room alive after it
-			// leaves the canvas.
+			// The handler holds the room only weakly, so the static event does not keep the room
+			// alive after it leaves the canvas.
+			WeakReference weakThis = new WeakReference( this );
 			ThemeRenderer.OnThemeChanged +=
 				( theme ) =>
 				{
-					this.Invalidate();
-					this.Refresh();
+					FloorRectangleRoom room = weakThis.Target as FloorRectangleRoom;
+					if ( room != null && !room.IsDisposed && room.Parent != null )
+					{
+						room.Invalidate();
+						room.Refresh();
+					}
 				};
 		}
 

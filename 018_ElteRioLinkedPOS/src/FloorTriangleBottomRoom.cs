@@ -83,13 +83,18 @@ namespace ElteRio.LinkedPOS
             this.Size = new Size(125, 100);
             this.Font = new Font("Tahoma", 9.5f);
 
-            // This handler is never removed, so the static event keeps each room alive after it is
-            // taken off the canvas.
+            // The handler holds the room only weakly, so the static event does not keep a room
+            // alive after it is taken off the canvas.
+            WeakReference weakThis = new WeakReference(this);
             ThemeRenderer.OnThemeChanged +=
                 (theme) =>
                 {
-                    this.Invalidate();
-                    this.Refresh();
+                    FloorTriangleBottomRoom room = weakThis.Target as FloorTriangleBottomRoom;
+                    if (room != null && !room.IsDisposed && room.Parent != null)
+                    {
+                        room.Invalidate();
+                        room.Refresh();
+                    }
                 };
         }
 

@@ -151,10 +151,15 @@ namespace ElteRio.LinkedPOS
 
 			// Any theme change repaints the shape at once, without waiting for the next paint
 			// cycle.
+			WeakReference weakThis = new WeakReference(this);
 			ThemeRenderer.OnThemeChanged += (ITheme theme) =>
 			{
-				this.Invalidate();
-				this.Refresh();
+				FloorTriangleLeftRoom room = weakThis.Target as FloorTriangleLeftRoom;
+				if (room != null && !room.IsDisposed && room.Parent != null)
+				{
+					room.Invalidate();
+					room.Refresh();
+				}
 			};
 		}
 

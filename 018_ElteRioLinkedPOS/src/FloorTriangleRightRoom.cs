@@ -155,10 +155,15 @@ namespace ElteRio.LinkedPOS
 
 			// Any theme change repaints the shape at once, without waiting for the next paint
 			// cycle.
+			WeakReference weakThis = new WeakReference(this);
 			ThemeRenderer.OnThemeChanged += (ITheme theme) =>
 			{
-				this.Invalidate();
-				this.Refresh();
+				FloorTriangleRightRoom room = weakThis.Target as FloorTriangleRightRoom;
+				if (room != null && !room.IsDisposed && room.Parent != null)
+				{
+					room.Invalidate();
+					room.Refresh();
+				}
 			};
 		}
 

@@ -192,10 +192,15 @@ namespace ElteRio.LinkedPOS
 			this.Text = this.m_DisplayText = Guid.NewGuid().ToString();
 			
 
+			WeakReference weakThis = new WeakReference(this);
 			ThemeRenderer.OnThemeChanged += (ITheme theme) =>
 			{
-				this.Invalidate();
-				this.Refresh();
+				FloorWall wall = weakThis.Target as FloorWall;
+				if (wall != null && !wall.IsDisposed && wall.Parent != null)
+				{
+					wall.Invalidate();
+					wall.Refresh();
+				}
 			};			
 		}
 
