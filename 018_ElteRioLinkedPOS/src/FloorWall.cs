@@ -300,7 +300,7 @@ namespace ElteRio.LinkedPOS
 				this.PropertyFloorCanvas.RightBand.Left = this.PropertyFloorCanvas.RightBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);
 
 				this.PropertyFloorCanvas.RightAngleBand.Top = this.PropertyFloorCanvas.BottomBand.Top + (m_MouseDragPoint.Y - m_MousePrevDragPoint.Y);
-				this.PropertyFloorCanvas.RightAngleBand.Left = this.PropertyFloorCanvas.RightBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);
+				this.PropertyFloorCanvas.RightAngleBand.Left = this.PropertyFloorCanvas.RightAngleBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);
 
 				this.PropertyFloorCanvas.BottomBand.Top = this.PropertyFloorCanvas.BottomBand.Top + (m_MouseDragPoint.Y - m_MousePrevDragPoint.Y);
 				this.PropertyFloorCanvas.BottomBand.Left = this.PropertyFloorCanvas.BottomBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);
