@@ -42,13 +42,13 @@ namespace ElteRio.LinkedPOS
             CWinFormState state = FormsProperties[_FormType];
 
             // Only a maximized state is restored; the saved bounds are not applied in that case.
-            // Any other saved state, including minimized, is not set and only its location and
-            // size are applied.
+            // Any other saved state is not set; a normal state has only its location and
+            // size applied, and a minimized state keeps the form's own startup position and size.
             if (state.MainWindowState == FormWindowState.Maximized)
             {
                 _FormInstance.WindowState = state.MainWindowState;
             }
-            else
+            else if (state.MainWindowState != FormWindowState.Minimized)
             {
                 _FormInstance.Location = new System.Drawing.Point(state.X, state.Y);
                 _FormInstance.Size = new System.Drawing.Size(state.Width, state.Height);
