@@ -361,7 +361,7 @@ namespace ElteRio.LinkedPOS
                     {
                         var lineNo = 0;
                         // ReadLine returns null at end of file, which ends the loop after that
-                        // pass. A read that throws is treated as an empty line and skipped.
+                        // pass. A read that throws ends the loop and goes to the outer catch.
                         do
                         {
                             try
@@ -371,7 +371,7 @@ namespace ElteRio.LinkedPOS
                             }
                             catch
                             {
-                                line = string.Empty;
+                                throw;
                             }
                             if (!(lineNo == 1 && skipFirstRow))
                             {

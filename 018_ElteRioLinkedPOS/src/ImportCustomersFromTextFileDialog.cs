@@ -509,7 +509,7 @@ namespace ElteRio.LinkedPOS
                                 }
                                 catch
                                 {
-                                    line = string.Empty;
+                                    throw;
                                 }
 
                                 if (i == 1 && skipFirstRow)

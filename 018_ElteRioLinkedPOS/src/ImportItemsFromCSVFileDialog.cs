@@ -598,11 +598,9 @@ namespace ElteRio.LinkedPOS
                                 }
                                 catch
                                 {
-                                    // A failed read sets line to empty rather than null. continue
-                                    // in a do-while jumps to the condition, so the loop goes on
-                                    // with the next line.
-                                    line = string.Empty;
-                                    continue;
+                                    // A failed read is passed on to the outer handler, which logs
+                                    // it and reports the error, so the loop ends.
+                                    throw;
                                 }
 
                                 // Only the first line is skipped, and only when the header box is

@@ -335,7 +335,7 @@ namespace ElteRio.LinkedPOS
 							int lineCounter = 0;
 							// ReadLine returns null at end of file. That null is skipped as
 							// whitespace, and the loop condition then stops the loop. A failed
-							// read is treated as an empty line and skipped.
+							// read ends the loop and goes to the outer catch.
 							do
 							{
 								try
@@ -343,7 +343,7 @@ namespace ElteRio.LinkedPOS
 									lineCounter++;
 									line = streamReader.ReadLine();
 								}
-								catch { line = string.Empty; }
+								catch { throw; }
 								// With headers on, the first line is always skipped, whether or
 								// not it holds data.
 								if (lineCounter == 1 && skipFirstRow) { continue; }

@@ -520,7 +520,7 @@ namespace ElteRio.LinkedPOS
                                 catch
                                 {
                                     //should not really need this, but just in case..
-                                    line = string.Empty;
+                                    throw;
                                 }
 
                                 // lineIndex counts every line read, so only the physical first

@@ -345,8 +345,8 @@ namespace ElteRio.LinkedPOS
                                 try
                                 {
                                     // The line is counted before it is read, so the first line is
-                                    // 1 even if the read throws. A failed read becomes an empty
-                                    // line and is skipped.
+                                    // 1 even if the read throws. A failed read ends the loop and
+                                    // goes to the outer catch.
                                     lineCount++;
                                     line = sr.ReadLine();
                                 }
@@ -354,7 +354,7 @@ namespace ElteRio.LinkedPOS
                                 catch (Exception ex)
 #pragma warning restore 0168
                                 {
-                                    line = string.Empty;
+                                    throw;
                                 }
 
                                 #endregion

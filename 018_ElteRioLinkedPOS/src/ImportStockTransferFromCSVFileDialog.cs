@@ -403,8 +403,7 @@ namespace ElteRio.LinkedPOS
               int _LineNo = 0;
 
               // The loop runs until ReadLine returns null. That final null pass is skipped by the
-              // blank-line check, and a failed read is turned into an empty line so the loop keeps
-              // going.
+              // blank-line check, and a failed read ends the loop and goes to the outer catch.
               do
               {
                 try
@@ -414,7 +413,7 @@ namespace ElteRio.LinkedPOS
                 }
                 catch
                 {
-                  _Line = String.Empty;
+                  throw;
                 }
 
                 if (_LineNo == 1)
