@@ -501,9 +501,9 @@ namespace ElteRio.LinkedPOS
                                 }
                                 catch
                                 {
-                                    // A failed read becomes an empty line, which is skipped
-                                    // without ending the loop because only null stops it.
-                                    line = String.Empty;
+                                    // A failed read ends the loop and is passed to the outer
+                                    // handler, which reports the import error.
+                                    throw;
                                 }
 
                                 // lineCount is incremented before the read, so the value 1 here
