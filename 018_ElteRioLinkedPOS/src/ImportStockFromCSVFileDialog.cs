@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS
                                 }
                                 catch
                                 {
-                                    line = string.Empty;
+                                    throw;
                                 }
 
                                 // Inside a do-while, continue jumps to the while test, so skipped
