@@ -396,7 +396,7 @@ namespace ElteRio.LinkedPOS
           CLoggingHelper.INSTANCE.Write("Starting to import file [" + SelectedFileName + "]. FindItemByItemCode=" + FindItemByItemCode.ToString() +
             ", FindItemByItemName=" + FindItemByItemName.ToString() + ", IncludeItemsWithZeroQuantity=" + IncludeItemsWithZeroQuantity.ToString());
 
-          using (FileStream _FileStream = File.Open(SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.None))
+          using (FileStream _FileStream = File.Open(SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
           {
             using (StreamReader _StreamReader = new StreamReader(_FileStream))
             {
@@ -445,11 +445,13 @@ namespace ElteRio.LinkedPOS
                     WaitDialog.UpdateWaitDialogMessage(String.Format(CLocale.GetTextByName("INFO_IMPORTING_ITEM", "Importing Item {0}. Please wait..."), vmStockTransferItemImport.ItemName));
 
                     _Item = null;
-                    // Both lookups use the trimmed ItemCode field. A row with a blank code is
-                    // never matched and ends up in ItemsNotFound.
+                    // The code lookup uses the trimmed ItemCode field and the name lookup the
+                    // trimmed ItemName field. A row with both blank is never matched and ends up
+                    // in ItemsNotFound.
                     _LookupKeyItemCodeOrName = (vmStockTransferItemImport.ItemCode ?? String.Empty).Trim();
+                    string _LookupKeyItemName = (vmStockTransferItemImport.ItemName ?? String.Empty).Trim();
 
-                    if (!String.IsNullOrWhiteSpace(_LookupKeyItemCodeOrName))
+                    if (!String.IsNullOrWhiteSpace(_LookupKeyItemCodeOrName) || !String.IsNullOrWhiteSpace(_LookupKeyItemName))
                     {
                       // The code dictionary is tried first. The name dictionary is only consulted
                       // when the code lookup is off or misses.
@@ -459,11 +461,11 @@ namespace ElteRio.LinkedPOS
 
                         CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemCode=" + _LookupKeyItemCodeOrName);
                       }
-                      else if (FindItemByItemName && CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(_LookupKeyItemCodeOrName))
+                      else if (FindItemByItemName && CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(_LookupKeyItemName))
                       {
-                        _Item = CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[_LookupKeyItemCodeOrName];
+                        _Item = CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[_LookupKeyItemName];
 
-                        CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + _LookupKeyItemCodeOrName);
+                        CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + _LookupKeyItemName);
                       }
                     }
 
