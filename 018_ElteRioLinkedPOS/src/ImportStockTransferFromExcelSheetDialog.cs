@@ -414,10 +414,11 @@ namespace ElteRio.LinkedPOS
                                     WaitDialog.UpdateWaitDialogMessage(String.Format(CLocale.GetTextByName("INFO_IMPORTING_ITEM", "Importing Item {0}. Please wait..."), vmStockTransferItemImport.ItemName));
 
                                     _Item = null;
-                                    // A blank or whitespace code skips both lookups, so the row is
-                                    // added to the not-found list.
+                                    // A row with neither a code nor a name skips both lookups, so
+                                    // the row is added to the not-found list.
                                     lookupKeyItemCodeOrName = (vmStockTransferItemImport.ItemCode ?? "").Trim();
-                                    if (!String.IsNullOrWhiteSpace(lookupKeyItemCodeOrName))
+                                    string lookupKeyItemName = (vmStockTransferItemImport.ItemName ?? "").Trim();
+                                    if (!String.IsNullOrWhiteSpace(lookupKeyItemCodeOrName) || !String.IsNullOrWhiteSpace(lookupKeyItemName))
                                     {
                                         // The code lookup is tried first; the name dictionary is
                                         // consulted only when code lookup is off or finds no
@@ -427,10 +428,10 @@ namespace ElteRio.LinkedPOS
                                             _Item = CClientContext.Current.LinkedPOS.Cache.SellableItemsByCode[lookupKeyItemCodeOrName];
                                             CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemCode=" + lookupKeyItemCodeOrName);
                                         }
-                                        else if (FindItemByItemName && CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(lookupKeyItemCodeOrName))
+                                        else if (FindItemByItemName && CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(lookupKeyItemName))
                                         {
-                                            _Item = CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[lookupKeyItemCodeOrName];
-                                            CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + lookupKeyItemCodeOrName);
+                                            _Item = CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[lookupKeyItemName];
+                                            CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + lookupKeyItemName);
                                         }
                                     }
 
