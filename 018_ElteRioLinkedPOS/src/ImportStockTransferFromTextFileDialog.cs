@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
         {
             // MaxLength is 3 so that "Tab" fits. A single character is used as typed, and "Tab" in
             // any case means a tab character.
-            if (string.IsNullOrEmpty(this.txtValueSeparator.Text))
+            if (string.IsNullOrEmpty(this.txtValueSeparator.Text) || m_Line1 == null)
             {
                 this.btnImport.Enabled = false;
             }
@@ -380,7 +380,7 @@ namespace ElteRio.LinkedPOS
                 {
                     ElteRio.Common.CLoggingHelper.INSTANCE.Write("Starting to import file [" + this.SelectedFileName + "]. FindItemByItemCode=" + this.FindItemByItemCode + ", FindItemByItemName=" + this.FindItemByItemName + ", IncludeItemsWithZeroQuantity=" + this.IncludeItemsWithZeroQuantity);
                     
-                    using (var inputStream = File.Open(this.SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.None))
+                    using (var inputStream = File.Open(this.SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         using (var reader = new StreamReader(inputStream))
                         {
@@ -430,8 +430,8 @@ namespace ElteRio.LinkedPOS
 
                                     Windows.WaitDialog.UpdateWaitDialogMessage(string.Format(ElteRio.Common.CLocale.GetTextByName("INFO_IMPORTING_ITEM", "Importing Item {0}. Please wait..."), vmStockTransferItemImport.ItemName));
                                     _Item = null;
-                                    // The same trimmed value is tried as a code and then as a
-                                    // name. A blank value leaves _Item null, so the line is listed
+                                    // The trimmed code is tried first and then the trimmed name.
+                                    // If neither matches, _Item stays null, so the line is listed
                                     // as not found.
                                     lookupKeyItemCodeOrName = (vmStockTransferItemImport.ItemCode ?? "").Trim();
 
@@ -443,7 +443,13 @@ namespace ElteRio.LinkedPOS
                                             _Item = ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByCode[lookupKeyItemCodeOrName];
                                             ElteRio.Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemCode=" + lookupKeyItemCodeOrName);
                                         }
-                                        else if (this.FindItemByItemName == true && ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(lookupKeyItemCodeOrName))
+                                    }
+
+                                    lookupKeyItemCodeOrName = (vmStockTransferItemImport.ItemName ?? "").Trim();
+
+                                    if (_Item == null && !string.IsNullOrWhiteSpace(lookupKeyItemCodeOrName))
+                                    {
+                                        if (this.FindItemByItemName == true && ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(lookupKeyItemCodeOrName))
                                         {
                                             _Item = ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[lookupKeyItemCodeOrName];
                                             ElteRio.Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + lookupKeyItemCodeOrName);
