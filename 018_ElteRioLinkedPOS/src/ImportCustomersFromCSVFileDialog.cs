@@ -278,6 +278,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(oRectangle.Width, oRectangle.Height);
                 m_ExternalColumns.Location = new Point(oRectangle.X, oRectangle.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = this.dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // A missing Tag falls back to -1 and leaves the current selection untouched.
                 int selectedIndex = CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -296,14 +297,14 @@ namespace ElteRio.LinkedPOS
         {
             if (m_ExternalColumns.SelectedIndex >= 0)
             {
-                // CellClick has already made the clicked cell current, so the choice lands in that
-                // row.
-                if (this.dgvColumnMapping.CurrentCell != null)
+                // CellClick has stored the clicked mapping cell in the combo's Tag, so the choice
+                // lands in that row.
+                if (m_ExternalColumns.Tag is DataGridViewCell)
                 {
-                    this.dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                    ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
                     // Stores the drop-down index, not the column number. Import subtracts 1 from
                     // it.
-                    this.dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                    ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                     m_ExternalColumns.Visible = false;
                 }
             }

@@ -353,6 +353,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Location = new Point(cellSelectedRect.X, cellSelectedRect.Y);
 
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // The Tag holds the combo item index, not the sheet column.
                 int selectedIndex = CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -372,11 +373,11 @@ namespace ElteRio.LinkedPOS
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedIndex is -1 when nothing is selected, so those changes are ignored.
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
                 // Storing the item index means the import subtracts 1 to get the column.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

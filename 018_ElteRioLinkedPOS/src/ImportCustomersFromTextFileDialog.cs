@@ -406,6 +406,7 @@ namespace ElteRio.LinkedPOS
                 this.m_ExternalColumns.Size = new System.Drawing.Size(rect.Width, rect.Height);
                 this.m_ExternalColumns.Location = new System.Drawing.Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = this.dgvColumnMapping.Rows[e.RowIndex].Cells[1];
                 // Tag holds the 1-based file column and equals the combo index, because the combo
                 // lists a blank entry at 0 before the tokens. Setting SelectedIndex here can raise
                 // SelectedIndexChanged, which writes the same values back and hides the combo.
@@ -426,10 +427,10 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.m_ExternalColumns.SelectedIndex >= 0 && this.dgvColumnMapping.CurrentCell != null)
+            if (this.m_ExternalColumns.SelectedIndex >= 0 && this.m_ExternalColumns.Tag is DataGridViewCell)
             {
-                this.dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)this.m_ExternalColumns.SelectedItem).Text;
-                this.dgvColumnMapping.CurrentCell.Tag = this.m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)this.m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)this.m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)this.m_ExternalColumns.Tag).Tag = this.m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

@@ -483,6 +483,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new System.Drawing.Size(cellRect.Width, cellRect.Height);
                 m_ExternalColumns.Location = new System.Drawing.Point(cellRect.X, cellRect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = this.dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
 
                 // -1 is the fallback passed for a Tag that cannot be read as a number. A negative
@@ -499,18 +500,18 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Stores the chosen entry on the grid's current cell, which is the cell just clicked, then
+        /// Stores the chosen entry on the mapping cell last clicked, kept in the combo's Tag, then
         /// hides the list.
         /// </summary>
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
                 var item = (CListBoxInt32Item)m_ExternalColumns.SelectedItem;
-                dgvColumnMapping.CurrentCell.Value = item.Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = item.Text;
                 // The import reads back the list index, not the text, so two file columns with the
                 // same header stay distinct.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

@@ -357,6 +357,7 @@ namespace ElteRio.LinkedPOS
 
                 m_ExternalColumns.Location = new Point(cellRectangle.X, cellRectangle.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // A missing or non-numeric Tag gives -1, which leaves the current selection alone.
                 int colIndex = ElteRio.Common.CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -376,13 +377,13 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
                 // The Tag stores the combo box index, not the caption. Because index 0 is the
                 // blank entry, the index equals the 1-based sheet column number, and 0 means the
                 // field is not mapped.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

@@ -567,6 +567,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Location = new Point(rect.X, rect.Y);
 
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // The Tag holds the sheet column's 1-based position, and 0 means unmapped. Because
                 // combo item 0 is the blank entry and item i+1 is sheet column i+1, the Tag can be
@@ -587,13 +588,13 @@ namespace ElteRio.LinkedPOS
 
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
 
                 // The stored Tag is the combo index, which is the 1-based sheet column, or 0 for
                 // the blank choice.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
 
                 m_ExternalColumns.Visible = false;
             }

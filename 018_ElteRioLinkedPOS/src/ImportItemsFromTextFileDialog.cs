@@ -405,6 +405,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(displayRect.Width, displayRect.Height);
                 m_ExternalColumns.Location = new Point(displayRect.X, displayRect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // A negative value leaves the current selection as it is.
                 Int32 val = dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag.ToInt32(-1).Value;
@@ -420,13 +421,13 @@ namespace ElteRio.LinkedPOS
 
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This guards against having no selection or no current cell before either is used.
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            // This guards against having no selection or no clicked cell before either is used.
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                dgvColumnMapping.CurrentCell.Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
                 // The Tag stores the combo index, so choosing the blank entry stores 0 and the
                 // field is imported as unmapped.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

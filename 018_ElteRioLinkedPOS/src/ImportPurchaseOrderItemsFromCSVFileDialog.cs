@@ -263,6 +263,7 @@ namespace ElteRio.LinkedPOS
 				m_ExternalColumns.Size = new Size(rectangle.Width, rectangle.Height);
 				m_ExternalColumns.Location = new Point(rectangle.X, rectangle.Y);
 				m_ExternalColumns.Visible = true;
+				m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
 				// Only a non-negative Tag preselects an entry in the combo.
 				int? selectedIndex = dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag.ToInt32(-1);
@@ -276,11 +277,11 @@ namespace ElteRio.LinkedPOS
 
 		private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+			if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
 			{
-				dgvColumnMapping.CurrentCell.Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
+				((DataGridViewCell)m_ExternalColumns.Tag).Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
 				// The combo index is stored, not the column number; btnImport_Click subtracts one.
-				dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+				((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
 				m_ExternalColumns.Visible = false;
 			}
 		}

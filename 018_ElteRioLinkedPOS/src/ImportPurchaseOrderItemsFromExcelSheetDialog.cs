@@ -264,6 +264,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(rect.Width, rect.Height);
                 m_ExternalColumns.Location = new Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
                 // Before the combo is shown, it is positioned over the clicked cell and preselects
                 // that cell's current mapping.
                 Int32 _SelectedIndex = dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag.ToInt32(-1).Value;
@@ -274,16 +275,16 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Selecting an entry writes it to the current cell and hides the combo.
+        /// Selecting an entry writes it to the clicked mapping cell and hides the combo.
         /// </summary>
         private void ExternalColumns_SelectedIndexChanged(Object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
                 // The chosen header text is shown in the cell and the combo index is kept in Tag.
                 // btnImport_Click reads only the Tag.
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

@@ -427,6 +427,7 @@ namespace ElteRio.LinkedPOS
                 this.m_ExternalColumns.Size = new System.Drawing.Size(rect.Width, rect.Height);
                 this.m_ExternalColumns.Location = new System.Drawing.Point(rect.X, rect.Y);
                 this.m_ExternalColumns.Visible = true;
+                this.m_ExternalColumns.Tag = this.dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // If the Tag cannot be converted, -1 leaves the combo's selection as it was.
                 int selectedIndex = CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -441,15 +442,15 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Writes the chosen column's text and its index to the current cell. The index becomes the
+        /// Writes the chosen column's text and its index to the clicked cell. The index becomes the
         /// cell's Tag, keeping Tag equal to the combo index.
         /// </summary>
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.m_ExternalColumns.SelectedIndex >= 0 && this.dgvColumnMapping.CurrentCell != null)
+            if (this.m_ExternalColumns.SelectedIndex >= 0 && this.m_ExternalColumns.Tag is DataGridViewCell)
             {
-                this.dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)this.m_ExternalColumns.SelectedItem).Text;
-                this.dgvColumnMapping.CurrentCell.Tag = this.m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)this.m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)this.m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)this.m_ExternalColumns.Tag).Tag = this.m_ExternalColumns.SelectedIndex;
 
                 this.m_ExternalColumns.Visible = false;
             }

@@ -190,6 +190,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(rect.Width, rect.Height);
                 m_ExternalColumns.Location = new Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // The Tag holds the combo index for this row, where 0 is the blank entry. -1 is
                 // passed as the fallback for a cell with no Tag.
@@ -208,12 +209,12 @@ namespace ElteRio.LinkedPOS
 
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item) m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item) m_ExternalColumns.SelectedItem).Text;
                 // The blank entry sits at index 0, so SelectedIndex equals the item's 1-based
                 // Value and can be stored as the Tag directly.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

@@ -212,6 +212,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new System.Drawing.Size(rect.Width, rect.Height);
                 m_ExternalColumns.Location = new System.Drawing.Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // The stored Tag is the combo index to preselect. The -1 fallback leaves the
                 // combo's current selection as it is.
@@ -229,12 +230,12 @@ namespace ElteRio.LinkedPOS
 
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
                 // Value shows the column header text. Tag keeps the combo index, which
                 // btnImport_Click turns back into a column position.
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

@@ -259,6 +259,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(cellDisplayRect.Width, cellDisplayRect.Height);
                 m_ExternalColumns.Location = new Point(cellDisplayRect.X, cellDisplayRect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
                 var selectedMappedColumn = CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
                 if (selectedMappedColumn >= 0)
                 {
@@ -275,12 +276,12 @@ namespace ElteRio.LinkedPOS
 
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                // CellClick has already made the clicked cell current, so the choice goes to that
-                // row. Tag keeps the same index encoding that btnImport_Click decodes.
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                // CellClick has stored the clicked cell in the combo's Tag, so the choice goes to
+                // that row. Tag keeps the same index encoding that btnImport_Click decodes.
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }

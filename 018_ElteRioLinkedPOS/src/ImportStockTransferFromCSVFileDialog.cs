@@ -325,6 +325,7 @@ namespace ElteRio.LinkedPOS
         m_ExternalColumns.Location = new Point(_CellDisplayRect.X, _CellDisplayRect.Y);
 
         m_ExternalColumns.Visible = true;
+        m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
         // A missing Tag reads as -1 and leaves the combo's current selection unchanged.
         int _CurrentSelectedIndex = CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -340,15 +341,15 @@ namespace ElteRio.LinkedPOS
 
     private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
     {
-      // SelectedIndex becomes -1 when the items are cleared, and CurrentCell can be null. Both
-      // cases are ignored.
+      // SelectedIndex becomes -1 when the items are cleared, and no cell has been clicked yet
+      // when the combo's Tag is empty. Both cases are ignored.
       if ((m_ExternalColumns.SelectedIndex >= 0) &&
-          (dgvColumnMapping.CurrentCell != null))
+          (m_ExternalColumns.Tag is DataGridViewCell))
       {
-        dgvColumnMapping.CurrentCell.Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
         // SelectedIndex is stored as the Tag because items are added in order, so the item at
         // index k has Value k.
-        dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
 
         m_ExternalColumns.Visible = false;
       }

@@ -303,6 +303,7 @@ namespace ElteRio.LinkedPOS
                 //set the location of the combobox
                 m_ExternalColumns.Location = new Point(r.X, r.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
                 // A Tag that is missing or cannot be converted yields -1, which leaves the
                 // drop-down selection untouched.
                 var colIndex = CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -316,12 +317,12 @@ namespace ElteRio.LinkedPOS
         {
             // Index -1 occurs when the items are cleared or nothing is selected; it must not
             // overwrite the cell.
-            if (this.m_ExternalColumns.SelectedIndex >= 0 && this.dgvColumnMapping.CurrentCell != null)
+            if (this.m_ExternalColumns.SelectedIndex >= 0 && this.m_ExternalColumns.Tag is DataGridViewCell)
             {
-                this.dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)this.m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)this.m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)this.m_ExternalColumns.SelectedItem).Text;
                 // The selected index is stored as the Tag; it is both the combo position and the
                 // 1-based sheet column number.
-                this.dgvColumnMapping.CurrentCell.Tag = this.m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)this.m_ExternalColumns.Tag).Tag = this.m_ExternalColumns.SelectedIndex;
                 this.m_ExternalColumns.Visible = false;
             }
         }

@@ -317,6 +317,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(rect.Width, rect.Height);
                 m_ExternalColumns.Location = new Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // A missing or non-numeric Tag yields -1, which leaves the current selection
                 // alone.
@@ -334,12 +335,12 @@ namespace ElteRio.LinkedPOS
         }
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell!=null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                dgvColumnMapping.CurrentCell.Value = ((Windows.CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((Windows.CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
                 // Stores the combo index as the Tag, the 1-based column number from
                 // PreparingColoumnsMapping.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }
@@ -396,9 +397,8 @@ namespace ElteRio.LinkedPOS
                                 }
                                 catch
                                 {
-                                    // A read failure becomes an empty line, which is skipped; the
-                                    // loop goes on because only null ends it.
-                                    line = string.Empty;
+                                    // A read failure ends the import through the outer catch.
+                                    throw;
                                 }
 
                                 if (row == 1)

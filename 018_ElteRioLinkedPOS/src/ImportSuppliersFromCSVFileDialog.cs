@@ -317,6 +317,8 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new System.Drawing.Size(rect.Width, rect.Height);
                 m_ExternalColumns.Location = new System.Drawing.Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                // The combo's Tag holds the mapping cell that this combo edits.
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // A null or unreadable Tag gives -1, and then no selection is forced.
                 int selectedIndex = CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -335,12 +337,13 @@ namespace ElteRio.LinkedPOS
         {
             // Items.Clear resets SelectedIndex to -1 and raises this event, so the guard skips
             // that case.
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell != null)
+            DataGridViewCell targetCell = m_ExternalColumns.Tag as DataGridViewCell;
+            if (m_ExternalColumns.SelectedIndex >= 0 && targetCell != null)
             {
-                dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                targetCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
                 // Stores the combo index as the Tag, using the same encoding as the pre-filled
                 // mapping.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                targetCell.Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }
@@ -389,9 +392,9 @@ namespace ElteRio.LinkedPOS
             string line = string.Empty;
             CImportAccountViewModel vmSupplierImport = null;
 
-            // The task is not awaited. The dialog returns OK straight away while the import goes
-            // on in the background.
-            Task.Run(() =>
+            // The wait dialog runs the import off the UI thread once it is shown, and closes itself
+            // when the import ends.
+            WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), () =>
             {
                 try
                 {
@@ -404,13 +407,13 @@ namespace ElteRio.LinkedPOS
                             try
                             {
                                 lineNo++;
-                                // A failed read becomes an empty line, which is skipped below, and
-                                // the loop goes on.
+                                // A failed read ends the import and is reported by the outer
+                                // catch.
                                 line = sr.ReadLine();
                             }
                             catch
                             {
-                                line = string.Empty;
+                                throw;
                             }
 
                             if (lineNo == 1 && skipFirstRow == true) { continue; }
@@ -456,17 +459,8 @@ namespace ElteRio.LinkedPOS
                     // through InvokeUIMethod.
                     CUtility.InvokeUIMethod(this, delegate () { Msg.Err(CLocale.GetTextByName("ERR_IMPORTING_SUPPLIER_LIST", "Error occurred during import of Suppliers List.")); });
                 }
-                finally
-                {
-                    // This runs on every path, so the wait dialog shown below is always closed,
-                    // whether the import succeeds or fails.
-                    WaitDialog.HideWaitDialog();
-                }
             });
-            // The wait dialog is shown only after the task has been started.
-            WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
-            // Setting DialogResult closes the modal dialog while the import continues in the
-            // background.
+            // Setting DialogResult closes the modal dialog once the import has ended.
             DialogResult = DialogResult.OK;
         }
 

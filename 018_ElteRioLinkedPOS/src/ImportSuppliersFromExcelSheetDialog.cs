@@ -599,6 +599,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(rect.Width, rect.Height);
                 m_ExternalColumns.Location = new Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = this.dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // A missing Tag gives -1 and leaves the current selection as it is.
                 int matchingIndex = CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -618,15 +619,15 @@ namespace ElteRio.LinkedPOS
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
             // An index of -1 means nothing is selected, and nothing is written to the grid then.
-            if (m_ExternalColumns.SelectedIndex >= 0 && this.dgvColumnMapping.CurrentCell != null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                // This writes into the current cell, so it relies on the click in
-                // dgvColumnMapping_CellClick having made the mapping cell current.
-                this.dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                // This writes into the mapping cell that dgvColumnMapping_CellClick stored in the
+                // combo's Tag.
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
                 // SelectedIndex equals the 1-based sheet column because item 0 is the blank entry.
                 // For example, picking the header of column D gives index 4, and btnImport_Click
                 // later subtracts 1 to read token 3.
-                this.dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }
@@ -777,8 +778,9 @@ namespace ElteRio.LinkedPOS
                 finally
                 {
                     // This is the only place that hides the wait dialog shown below, whether the
-                    // import ends normally or by an exception.
-                    WaitDialog.HideWaitDialog();
+                    // import ends normally or by an exception. It runs on the UI thread, so it
+                    // cannot run before that dialog is shown.
+                    CUtility.InvokeUIMethod(this, () => { WaitDialog.HideWaitDialog(); });
                 }
             }
 

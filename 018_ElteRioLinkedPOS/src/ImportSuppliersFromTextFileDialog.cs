@@ -426,6 +426,7 @@ namespace ElteRio.LinkedPOS
         this.m_ExternalColumns.Size = new System.Drawing.Size(cellrect.Width, cellrect.Height);
         this.m_ExternalColumns.Location = new System.Drawing.Point(cellrect.X, cellrect.Y);
         this.m_ExternalColumns.Visible = true;
+        this.m_ExternalColumns.Tag = this.dgvColumnMapping.Rows[e.RowIndex].Cells[1];
         // A cell whose Tag cannot be read as a number gives -1, and the current selection is then
         // left unchanged.
         int? oldIndex = CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1);
@@ -440,16 +441,16 @@ namespace ElteRio.LinkedPOS
     }
 
     /// <summary>
-    /// Writes the chosen header text and its index into the current cell. Choosing the blank entry
+    /// Writes the chosen header text and its index into the clicked cell. Choosing the blank entry
     /// stores Tag 0, which unmaps the field.
     /// </summary>
     private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
     {
 
-      if (m_ExternalColumns.SelectedIndex >= 0 && this.dgvColumnMapping.CurrentCell != null)
+      if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
       {
-        this.dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
-        this.dgvColumnMapping.CurrentCell.Tag   = m_ExternalColumns.SelectedIndex;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Tag   = m_ExternalColumns.SelectedIndex;
         this.m_ExternalColumns.Visible = false;
       }
     }
