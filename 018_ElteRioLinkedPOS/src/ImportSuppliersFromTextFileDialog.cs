@@ -502,9 +502,9 @@ namespace ElteRio.LinkedPOS
 
       string line = string.Empty;
       var vmSupplierImport = null as LinkedPOS.IntegrationKit.CImportAccountViewModel;
-      // The whole file is read and imported off the UI thread. Errors are logged and shown through
-      // InvokeUIMethod, and the finally block always hides the wait dialog.
-      Task.Run(() =>
+      // The whole file is read and imported off the UI thread once the wait dialog is shown. Errors
+      // are logged and shown through InvokeUIMethod, and the wait dialog closes when this ends.
+      WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), () =>
       {
         try
         {
@@ -526,8 +526,8 @@ namespace ElteRio.LinkedPOS
                 }
                 catch
                 {
-                  // A failed read is treated like a blank line and skipped.
-                  line = string.Empty;
+                  // A failed read ends the import and is reported by the outer catch.
+                  throw;
                 }
                 if (index == 1 && skipFirstRow) continue;
                 if (string.IsNullOrWhiteSpace(line)) continue;
@@ -567,15 +567,9 @@ namespace ElteRio.LinkedPOS
             Msg.Err(CLocale.GetTextByName("ERR_IMPORTING_SUPPLIER_LIST", "Error occurred during import of Suppliers List."));
           });
         }
-        finally
-        {
-          WaitDialog.HideWaitDialog();
-        }
       });
 
-      // Shown after the task has started. The task's finally hides it, and setting DialogResult
-      // closes this dialog while the import continues in the background.
-      WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
+      // Setting DialogResult closes this dialog once the import has ended.
       this.DialogResult = System.Windows.Forms.DialogResult.OK;
     }
 
