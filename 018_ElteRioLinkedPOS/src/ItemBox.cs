@@ -189,25 +189,25 @@ namespace ElteRio.LinkedPOS
                 case enSize.Size90x68:
                     this.Width = 88;
                     this.Height = 102;
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "90x68", ref itemImage, ref defaultImage);
                     break;
                 case enSize.Size105x80:
                     this.Width = 103;
                     this.Height = 114;
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "105x80", ref itemImage, ref defaultImage);
                     break;
                 case enSize.Size120x91:
                     this.Width = 118;
                     this.Height = 125;
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "120x91", ref itemImage, ref defaultImage);
                     break;
                 case enSize.Size135x103:
                     this.Width = 143;
                     this.Height = 148;
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "135x103", ref itemImage, ref defaultImage);
                     break;
                 case enSize.Size150x114:
@@ -217,7 +217,7 @@ namespace ElteRio.LinkedPOS
                     // 152x152 main panel.
                     this.Width = 158;
                     this.Height = 158;
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "150x114", ref itemImage, ref defaultImage);
                     break;
             }
