@@ -167,8 +167,8 @@ namespace ElteRio.LinkedPOS
             this.ctrLabelDesigner.AddUpdateField("InternationalItemCode", CLocale.GetTextByName("COL_INTL_ITEM_CODE", "International Item Code"), typeof(string), fieldValueEditorList[3].FieldValue);
             this.ctrLabelDesigner.AddUpdateField("ExternalItemCode", CLocale.GetTextByName("COL_EXTERNAL_CODE", "External Code"), typeof(string), fieldValueEditorList[4].FieldValue);
             this.ctrLabelDesigner.AddUpdateField("ItemName", CLocale.GetTextByName("COL_NAME", "Name"), typeof(string), fieldValueEditorList[5].FieldValue);
-            this.ctrLabelDesigner.AddUpdateField("ItemColor", CLocale.GetTextByName("COL_COLOR", "Color"), typeof(decimal), fieldValueEditorList[6].FieldValue);
-            this.ctrLabelDesigner.AddUpdateField("ItemSize", CLocale.GetTextByName("COL_SIZE", "Size"), typeof(decimal), fieldValueEditorList[7].FieldValue);
+            this.ctrLabelDesigner.AddUpdateField("ItemColor", CLocale.GetTextByName("COL_COLOR", "Color"), typeof(string), fieldValueEditorList[6].FieldValue);
+            this.ctrLabelDesigner.AddUpdateField("ItemSize", CLocale.GetTextByName("COL_SIZE", "Size"), typeof(string), fieldValueEditorList[7].FieldValue);
             this.ctrLabelDesigner.AddUpdateField("PricePerUnit", CLocale.GetTextByName("COL_PRICE", "Price"), typeof(decimal), fieldValueEditorList[8].FieldValue);
             this.ctrLabelDesigner.AddUpdateField("PriceDiscountAmount", CLocale.GetTextByName("COL_DISCOUNT", "Discount"), typeof(decimal), fieldValueEditorList[9].FieldValue);
             this.ctrLabelDesigner.AddUpdateField("PriceTaxableAmount", CLocale.GetTextByName("PRICE_BEFORE_TAX", "Price Before Tax"), typeof(decimal), fieldValueEditorList[10].FieldValue);
