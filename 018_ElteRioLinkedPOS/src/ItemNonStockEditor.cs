@@ -259,10 +259,10 @@ namespace ElteRio.LinkedPOS
 
                 m_Item.ItemName = (fldItemName._Value ?? "").Trim();
                 m_Item.UnitOfMeasureIdFK = (int)cboUnitOfMeasure._SelectedValue;
-                m_Item.CategoryIdFK = (int)cboItemCategory._SelectedValue;
-                m_Item.SubCategoryIdFK = (int)cboItemSubCategory._SelectedValue;
-                m_Item.BrandIdFK = (int)cboItemBrand._SelectedValue;
-                m_Item.ManufacturerIdFK = (int)cboManufacturer._SelectedValue;
+                m_Item.CategoryIdFK = cboItemCategory._SelectedValue < 0 ? (int?)null : (int)cboItemCategory._SelectedValue;
+                m_Item.SubCategoryIdFK = cboItemSubCategory._SelectedValue < 0 ? (int?)null : (int)cboItemSubCategory._SelectedValue;
+                m_Item.BrandIdFK = cboItemBrand._SelectedValue < 0 ? (int?)null : (int)cboItemBrand._SelectedValue;
+                m_Item.ManufacturerIdFK = cboManufacturer._SelectedValue < 0 ? (int?)null : (int)cboManufacturer._SelectedValue;
                 m_Item.OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice;
 
                 m_Item.PurchasePricePerUnit = fldPurchasePricePerUnit._Value;
@@ -367,9 +367,9 @@ namespace ElteRio.LinkedPOS
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged here; the form stays open and nothing is shown to the
-                // user.
+                // Exceptions are logged here and their message is shown; the form stays open.
                 CLoggingHelper.INSTANCE.Write(ex);
+                Msg.Err(ex.Message);
             }
         }
 
