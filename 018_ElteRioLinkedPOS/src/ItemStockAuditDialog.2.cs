@@ -221,7 +221,7 @@ namespace ElteRio.LinkedPOS
 
                         // Dimension covers only the used range of the sheet; the rows before 3 are
                         // never read as items.
-                        int iRowCount = sheet.Dimension.End.Row;
+                        int iRowCount = sheet.Dimension?.End.Row ?? 0;
 
                         for (int i = 3; i <= iRowCount; i++)
                         {
