@@ -50,6 +50,7 @@ namespace ElteRio.LinkedPOS {
           CUtility.InvokeUIMethod(
             this.FindForm(),
             () => {
+              WaitDialog.HideWaitDialog();
               Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."), null);
             }
           );

@@ -61,6 +61,7 @@ namespace ElteRio.LinkedPOS
                     CLoggingHelper.INSTANCE.Write( ex );
                     CUtility.InvokeUIMethod( FindForm(), () =>
                     {
+                        WaitDialog.HideWaitDialog();
                         Msg.Info( CLocale.GetTextByName( "ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit." ) );
                     } );
                     return;
