@@ -376,8 +376,8 @@ namespace ElteRio.LinkedPOS {
                   ws.Cells[row, cols[c]].Value = GridStockItemSummary.Cells[i, c].Value;
                 }
               }
-              // A save failure is reported here, but the flow still goes on to open Explorer and
-              // set the success flag.
+              // A save failure is reported here, and the flow ends without opening Explorer or
+              // setting the success flag.
               try {
                 o.SaveAs(fileStream);
               } catch (Exception ex) {
@@ -389,6 +389,7 @@ namespace ElteRio.LinkedPOS {
                     Msg.Err(CLocale.GetTextByName("ERR_FAILED_EXPORTING_DATA", "Error occurred while exporting data."), null);
                   }
                 );
+                return;
               }
               System.Diagnostics.Process.Start(Path.GetDirectoryName(filePath), "/select, \"" + filePath + "\"");
               importExportCompletedSunccessfully = true;
