@@ -566,6 +566,10 @@ namespace ElteRio.LinkedPOS
                                         // StockAvailable. For example, with available 10: counted
                                         // 7 gives short 3 and over 0, and counted 12 gives short 0
                                         // and over 2.
+                                        if (String.IsNullOrWhiteSpace(CTypeHelper.ToStr(currentWorksheet.Cells[rowIterator, 5].Value, string.Empty)))
+                                        {
+                                            continue;
+                                        }
                                         foundItem.StockCounted = item.StockCounted;
                                         if (foundItem.StockCounted == foundItem.StockAvailable)
                                         {

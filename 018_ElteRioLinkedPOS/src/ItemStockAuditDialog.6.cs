@@ -274,8 +274,8 @@ namespace ElteRio.LinkedPOS
             Task.Run( () =>
             {
                 // Cells that cannot be converted become -1. A missing or unreadable serial
-                // therefore fails the "> 0" test below. A blank Stock Counted cell is stored as
-                // -1. With 10 available, that gives a shortage of 11.
+                // therefore fails the "> 0" test below. A row whose Stock Counted cell is blank
+                // is skipped, so its stored count is kept.
                 const Int32 defaultCount = -1;
                 try
                 {
@@ -379,6 +379,10 @@ namespace ElteRio.LinkedPOS
                                     }
                                     else
                                     {
+                                        if ( String.IsNullOrWhiteSpace( CTypeHelper.ToStr( sheet.Cells[ i, 5 ].Value, String.Empty ) ) )
+                                        {
+                                            continue;
+                                        }
                                         listMatched.StockCounted = fileRead.StockCounted;
                                         // Exactly one of StockShort and StockOver is non-zero. For
                                         // example, with 10 available, a count of 7 gives short 3
