@@ -184,11 +184,11 @@ namespace ElteRio.LinkedPOS
                     List<VMItemsStockAuditDetails> vmItemsStockAuditDetailsList = null;
                     // The new rows come back through the ref list. They are split again using the
                     // catalogue's item code and without impItem.
-                    CClientContext.Current.LinkedPOS.AddItemToItemsStockAudit(m_ItemsStockAudit.ItemStockAuditPK, _ItemId, ref vmItemsStockAuditDetailsList);
+                    CClientContext.Current.LinkedPOS.AddItemToItemsStockAudit(m_ItemsStockAudit.ItemStockAuditPK, vmItem.ItemIdFK, ref vmItemsStockAuditDetailsList);
 
                     if (vmItemsStockAuditDetailsList != null && vmItemsStockAuditDetailsList.Count > 0)
                     {
-                        SplitStockCountedAmongBatches(vmItemsStockAuditDetailsList, _ItemId, vmItem.ItemCode, _StockCounted);
+                        SplitStockCountedAmongBatches(vmItemsStockAuditDetailsList, vmItem.ItemIdFK, vmItem.ItemCode, _StockCounted);
                     }
                 }
                 else
