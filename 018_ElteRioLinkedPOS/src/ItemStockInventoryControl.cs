@@ -214,7 +214,8 @@ namespace ElteRio.LinkedPOS
 
       // With the OK button shown, the user picks a batch. The OK handler reads ItemStock, and a
       // null value means no batch was chosen, so nothing happens.
-      mItemStockBatches = new ItemStockBatches { _ShowOkButton = true, Item = m_SelectedItem };
+      VMItem _BatchItem = m_SelectedItem;
+      mItemStockBatches = new ItemStockBatches { _ShowOkButton = true, Item = _BatchItem };
 
       mItemStockBatches.OnOKDialog += delegate ()
       {
@@ -224,7 +225,7 @@ namespace ElteRio.LinkedPOS
           // returns OK.
           using (LostBrokenInventoryDialog _Dialog = new LostBrokenInventoryDialog()
           {
-            _Item = m_SelectedItem,
+            _Item = _BatchItem,
             _ItemStock = mItemStockBatches.ItemStock
           })
           {
@@ -320,7 +321,7 @@ namespace ElteRio.LinkedPOS
           for (int _Index = 0, _Count = _ItemList.Count; _Index < _Count; _Index++)
           {
             _Item = _ItemList[_Index];
-            File.AppendAllText(_SelectedFileName, string.Format("{0},{1},{2}{3}", _Item.ItemCode, _Item.ItemName, _Item.StockAvailable, Environment.NewLine));
+            File.AppendAllText(_SelectedFileName, string.Format("{0},{1},{2}{3}", CsvField(_Item.ItemCode), CsvField(_Item.ItemName), CsvField(_Item.StockAvailable), Environment.NewLine));
           }
         }
       }
@@ -409,6 +410,14 @@ namespace ElteRio.LinkedPOS
           CLoggingHelper.INSTANCE.Write(_Exception);
         }
       }
+    }
+
+
+    private static string CsvField(object value)
+    {
+      string _Text = Convert.ToString(value) ?? "";
+      if (_Text.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0) { return _Text; }
+      return "\"" + _Text.Replace("\"", "\"\"") + "\"";
     }
 
 
