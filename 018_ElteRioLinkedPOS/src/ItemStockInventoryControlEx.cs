@@ -278,6 +278,11 @@ namespace ElteRio.LinkedPOS
                 Msg.Err(CLocale.GetTextByName(enReturnCode.NegTwo.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.NegTwo]));
                 return;
             }
+            if (m_SelectedBranch == null)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_NO_BRANCH_SELECTED", "No branch selected."));
+                return;
+            }
             List<int> brs = new List<int>();
             brs.Add(m_SelectedBranch.Value);
 
