@@ -93,19 +93,12 @@ namespace ElteRio.LinkedPOS
                 this.GridStockReturns.RefreshCurrentPage();
             };
 
-            // Shown modeless with the parent form as owner, so the grid stays usable behind it.
-            this.mItemStockReturnDetailsDialogEx.Show(this.FindForm());
-               
-            this.mItemStockReturnDetailsDialogEx = new ItemStockReturnDialogEx()
-            {
-                ItemStockReturn = itemStockReturn
-            };
-
             this.mItemStockReturnDetailsDialogEx.OnOKDialog += delegate
             {
                 this.GridStockReturns.RefreshCurrentPage();
             };
 
+            // Shown modeless with the parent form as owner, so the grid stays usable behind it.
             this.mItemStockReturnDetailsDialogEx.Show(this.FindForm());
 
         }
