@@ -466,14 +466,15 @@ namespace ElteRio.LinkedPOS
                             this.AddUpdateStockTransferSummaryItem(stockTransferSummaryItemDetail, row);
 
                             iGRow newRowItem = null;
-                            // The model list is not refilled here. SaveTransferOrder rebuilds
-                            // ItemStockTransferDetails from the details grid rows.
+                            // The new lines are added to the model list as well as to the details
+                            // grid, so every save path stores them.
                             for (int index = 0; index < itemStockTransferDetails.Count; index++)
                             {
                                 // New lines go in at the old position and in allocation order, so
                                 // an item's batch lines stay together in the details grid.
                                 newRowItem = this.GridItemStockTransferDetails.Rows.Insert(insertIndex);
                                 this.AddUpdateStockTransferDetailItem(itemStockTransferDetails[index], newRowItem);
+                                this.m_ItemStockTransfer.ItemStockTransferDetails.Add(itemStockTransferDetails[index]);
                                 insertIndex++;
                             }
                             #endregion Update Grid
@@ -764,6 +765,7 @@ namespace ElteRio.LinkedPOS
             {
                 newRowItem = this.GridItemStockTransferDetails.Rows.Insert(insertIndex);
                 this.AddUpdateStockTransferDetailItem(itemStockTransferDetails[index], newRowItem);
+                this.m_ItemStockTransfer.ItemStockTransferDetails.Add(itemStockTransferDetails[index]);
                 insertIndex++;
             }
         }
@@ -1525,6 +1527,7 @@ namespace ElteRio.LinkedPOS
 
                 // The approval runs off the UI thread while the wait dialog is shown. The finally
                 // block hides that dialog even if ApproveStockTransfer throws.
+                Exception approveException = null;
                 Task.Run(() =>
                 {
                     try
@@ -1533,6 +1536,10 @@ namespace ElteRio.LinkedPOS
                         {
                             retCode = CClientContext.Current.LinkedPOS.ApproveStockTransfer(this.m_ItemStockTransfer, selectedBranches);
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        approveException = ex;
                     }
                     finally
                     {
@@ -1547,6 +1554,11 @@ namespace ElteRio.LinkedPOS
 
                 // retCode is written by the task and read only after ShowWaitDialog returns. This
                 // relies on that call returning no earlier than HideWaitDialog inside the task.
+                if (approveException != null)
+                {
+                    Msg.Err(approveException.Message);
+                    return;
+                }
                 if (retCode == enReturnCode.OK)
                 {
                     if (OnApproveDialog != null)
