@@ -84,7 +84,9 @@ namespace ElteRio.LinkedPOS
 
             if (!propExists)
             {
-                CClientContext.Current.LinkedPOS.SaveUpdateProperty(vmProp);
+                if (CClientContext.Current.LinkedPOS.SaveUpdateProperty(vmProp) !=
+                    Exceptions.enReturnCode.Success)
+                    return;
 
                 var treeNode = new TreeNode {Text = nodeText, Tag = vmProp};
                 tvItemProperties.Nodes.Add(treeNode);
