@@ -59,6 +59,9 @@ namespace ElteRio.LinkedPOS
 
         private void AdjustItemBoxSize()
         {
+            if (m_GroupItems == null)
+                return;
+
             foreach (ItemBox item in m_GroupItems)
             {
                 if (item == null)
@@ -84,6 +87,7 @@ namespace ElteRio.LinkedPOS
             if (m_GroupItems?.Count > 0)
             {
                 ElteRio.Windows.WaitDialog.UpdateWaitDialogMessage(ElteRio.Common.CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
+                tblItems.Controls.Clear();
                 tblItems.Controls.AddRange(m_GroupItems.ToArray());
                 // Processes pending messages so the wait message and the new tiles paint before
                 // the method returns.
