@@ -102,7 +102,7 @@ namespace ElteRio.LinkedPOS
 
                 // Setting the index raises SelectedIndexChanged, which stores the branch and loads
                 // the first page.
-                cboBranches.SelectedIndex = 0;
+                if (cboBranches.Items.Count > 0) cboBranches.SelectedIndex = 0;
             }
         }
 
@@ -208,6 +208,8 @@ namespace ElteRio.LinkedPOS
                 CListBoxInt32Item snap = cboBranches.SelectedItem as CListBoxInt32Item;
                 if (snap != null) m_SelectedBranch = snap;
             }
+
+            if (m_SelectedBranch == null) return;
 
             CUtility.InvokeUIMethod(this.FindForm(), () =>
             {
