@@ -89,6 +89,7 @@ namespace ElteRio.LinkedPOS
                         // Kept so a reopened editor shows the name just entered rather than an
                         // empty box.
                         valueText = editor.Value;
+                        status = (enStatus)Convert.ToInt32(editor.Status);
 
                         rc = CClientContext.Current.LinkedPOS.SaveUpdateItemSubCategory(itemSubCategories);
 
@@ -160,6 +161,10 @@ namespace ElteRio.LinkedPOS
                         };
                         
                         valueText = editor.Value;
+                        status = (enStatus)Convert.ToInt32(editor.Status);
+                        itemSubCategoryData.DepartmentIdFK = editor.DepartmentId;
+                        itemSubCategoryData.SectionIdFK = editor.SectionId;
+                        itemSubCategoryData.CategoryIdFK = editor.CategoryId;
 
                         rc = CClientContext.Current.LinkedPOS.SaveUpdateItemSubCategory(itemSubCategories);
 
