@@ -212,7 +212,7 @@ namespace ElteRio.LinkedPOS
                         soldItemRow.Cells.Add(iStatusCell);
 
                         var tItemNameCell = new DataGridViewTextBoxCell();
-                        tItemNameCell.Value = item.ItemName;
+                        tItemNameCell.Value = soldItem.ItemName;
                         tItemNameCell.Style.Font = PrimaryCellFont;
                         tItemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(enRestuMenuModifiers.ITEM, item);
                         soldItemRow.Cells.Add(tItemNameCell);
@@ -326,10 +326,10 @@ namespace ElteRio.LinkedPOS
                                 tItemNameCell = new DataGridViewTextBoxCell();
                                 // Modifier names are indented five spaces and prefixed with their
                                 // type name; OPT modifiers show the name alone.
-                                tItemNameCell.Value = string.Format("     {0} {1}", modifierType.ToString(), item.ItemName);
+                                tItemNameCell.Value = string.Format("     {0} {1}", modifierType.ToString(), vmModifier.ItemName);
                                 if (modifierType == enRestuMenuModifiers.OPT)
                                 {
-                                    tItemNameCell.Value = "     " + item.ItemName;
+                                    tItemNameCell.Value = "     " + vmModifier.ItemName;
                                 }
                                 tItemNameCell.Style.Font = SecondaryCellFont;
                                 tItemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(modifierType, item);
