@@ -244,7 +244,10 @@ namespace ElteRio.LinkedPOS
         private void ctrlTabMenuItemsPlan_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Only sub-category tabs enable removal, so the main tab can never be removed.
-            btnRemoveMenuSubCategory.Enabled = ctrlTabMenuItemsPlan.SelectedTab != tabItems;
+            btnRemoveMenuSubCategory.Enabled = ctrlTabMenuItemsPlan.SelectedTab != tabItems
+                && CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK,
+                                                                       (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_MENU_DESIGNER.PermissionIdPK)
+                    == enReturnCode.OK;
         }
 
         private void btnNewMenuSubCategory_Click(object sender, EventArgs e)
