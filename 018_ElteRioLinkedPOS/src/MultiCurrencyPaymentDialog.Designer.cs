@@ -711,7 +711,7 @@ namespace ElteRio.LinkedPOS
             this.tblDueAmount.ColumnCount = 2;
             this.tblDueAmount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
             this.tblDueAmount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblDueAmount.Controls.Add(this.lblFxDueValue, 0, 0);
+            this.tblDueAmount.Controls.Add(this.lblFxDueValue, 1, 0);
             this.tblDueAmount.Controls.Add(this.lblFxDueCaption, 0, 0);
             this.tblDueAmount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblDueAmount.Location = new System.Drawing.Point(0, 0);
