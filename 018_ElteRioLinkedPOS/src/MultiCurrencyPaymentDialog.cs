@@ -619,6 +619,8 @@ namespace ElteRio.LinkedPOS
             decimal _ExchangedAmountReceived = 0.00M;
 
             VMAccountingFX vmAccountExchange = null;
+            decimal _RemainingDue = _DueAmount;
+            decimal _SettledAmount = 0.00M;
 
             // Records are appended only after every check has passed, so an early return leaves
             // both lists unchanged.
@@ -631,15 +633,17 @@ namespace ElteRio.LinkedPOS
                 if(_LocalAmountReceived > decimal.Zero)
                 {
                     if(vmAccountExchange == null){
-                        // SettledAmount is capped at the full due amount for each row on its own,
-                        // not at what remains after other rows.
+                        // SettledAmount is capped at what remains of the due amount after earlier
+                        // rows.
+                        _SettledAmount = _LocalAmountReceived <= _RemainingDue ? _LocalAmountReceived : _RemainingDue;
+                        _RemainingDue -= _SettledAmount;
                         _PaymentInfoList.Add(new VMPaymentInfo
                             {
                                 PaidToOrReceiptFromId = (Customer != null) ? Customer.AccountIdPK : POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK,
                                 PaidToOrReceiptFromName = (Customer != null) ? Customer.AccountName : POSConstants.ACCOUNT_Walk_In_Customer.AccountName,
                                 DueAmount = _DueAmount,
                                 PaymentMode = 1,
-                                SettledAmount = _LocalAmountReceived <= _DueAmount ? _LocalAmountReceived : _DueAmount,
+                                SettledAmount = _SettledAmount,
                                 ReceivedAmount = _LocalAmountReceived,
                                 CardOrBankOrVoucherName = "",
                                 InstrumentNumber = "",
@@ -658,6 +662,8 @@ namespace ElteRio.LinkedPOS
                         // keeps the foreign amounts, and a matching local-currency record is also
                         // added, so _PaymentInfoList carries every payment in local terms.
                         _ExchangedAmountReceived = CTypeHelper.ToDecimal(dRow.Cells[CELL_INDEX_LOCALAMOUNT].Value, 0).Value;
+                        _SettledAmount = _ExchangedAmountReceived <= _RemainingDue ? _ExchangedAmountReceived : _RemainingDue;
+                        _RemainingDue -= _SettledAmount;
 
                         _PaymentInfoFXList.Add(new VMPaymentInfoFX
                         {
@@ -691,7 +697,7 @@ namespace ElteRio.LinkedPOS
                             PaidToOrReceiptFromName = (Customer != null) ? Customer.AccountName : POSConstants.ACCOUNT_Walk_In_Customer.AccountName,
                             DueAmount = _DueAmount,
                             PaymentMode = 1,
-                            SettledAmount = _ExchangedAmountReceived <= _DueAmount ? _ExchangedAmountReceived : _DueAmount,
+                            SettledAmount = _SettledAmount,
                             ReceivedAmount = _ExchangedAmountReceived,
                             CardOrBankOrVoucherName = "",
                             InstrumentNumber = "",
