@@ -44,17 +44,19 @@ namespace ElteRio.LinkedPOS
             // Static event subscriptions are made only once the license check passes. The handle
             // check skips refreshes that arrive before the control is shown or after its handle is
             // gone.
-            CEvents.OnOnlineOrderSent += delegate(VMOrders _Order) {
-                                            if (this.IsHandleCreated) {
-                                                this.RefreshListControl();
-                                            }
-                                        };
+            CEvents.OnOnlineOrderSent += this.OnOnlineOrderChanged;
             // Received orders refresh the list under the same handle guard as sent ones.
-            CEvents.OnOnlineOrderRcvd += delegate(VMOrders _Order) {
-                                            if (this.IsHandleCreated) {
-                                                this.RefreshListControl();
-                                            }
-                                        };
+            CEvents.OnOnlineOrderRcvd += this.OnOnlineOrderChanged;
+            this.Disposed += delegate {
+                CEvents.OnOnlineOrderSent -= this.OnOnlineOrderChanged;
+                CEvents.OnOnlineOrderRcvd -= this.OnOnlineOrderChanged;
+            };
+        }
+
+        private void OnOnlineOrderChanged(VMOrders _Order) {
+            if (this.IsHandleCreated) {
+                this.RefreshListControl();
+            }
         }
 
         private void MyOrdersControl_ParentChanged(object sender, EventArgs e) {
