@@ -157,9 +157,9 @@ namespace ElteRio.LinkedPOS
             // The final button state depends only on the decision id. While it is 0 (no decision
             // yet), send, cancel and save stay available. This overrides the earlier disabling and
             // the save state set for new orders.
-            btnSendOnline.Enabled = (m_Order.OrderDecisionId == 0);
-            btnCancelOrder.Enabled = (m_Order.OrderDecisionId == 0);
-            btnSave.Enabled = (m_Order.OrderDecisionId == 0);
+            btnSendOnline.Enabled = (m_Order?.OrderDecisionId == 0);
+            btnCancelOrder.Enabled = (m_Order?.OrderDecisionId == 0);
+            btnSave.Enabled = (m_Order?.OrderDecisionId == 0);
         }
 
         private void GridItems__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
@@ -479,7 +479,12 @@ namespace ElteRio.LinkedPOS
             // The property is kept in step with the saved order so that later item loads and the
             // reload after Save use the same id.
             OrderGlobalUniqueId = m_Order.OrderGlobalUniqueId;
-            return CClientContext.Current.LinkedPOS.SaveMyOrderOnline(m_Order) == enReturnCode.Success;
+            if (CClientContext.Current.LinkedPOS.SaveMyOrderOnline(m_Order) != enReturnCode.Success)
+            {
+                return false;
+            }
+            m_Order.Action = enAction.Update;
+            return true;
         }
 
         private void btnSend_Click(object sender, EventArgs e)
@@ -515,7 +520,11 @@ namespace ElteRio.LinkedPOS
                     vMOrderItems.Action = enAction.Update;
                     vMOrderItems.DemandedQuantity = _OrderItem.DemandedQuantity;
                 }
-                CClientContext.Current.LinkedPOS.SendNewOnlineOrder(m_Order);
+                if (CClientContext.Current.LinkedPOS.SendNewOnlineOrder(m_Order) != enReturnCode.Success)
+                {
+                    Msg.Err(CLocale.GetTextByName("ERR_SEND_ORDER_FAILED", "Failed to send order."), null);
+                    return;
+                }
                 base.DialogResult = DialogResult.OK;
             }
             else
