@@ -158,6 +158,7 @@ namespace ElteRio.LinkedPOS
                 if (labelFieldValueEditor.ShowDialog(this) != DialogResult.OK)
                 {
                     this.Close();
+                    return;
                 }
             }
 

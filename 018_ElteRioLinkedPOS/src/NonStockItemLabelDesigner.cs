@@ -176,6 +176,7 @@ namespace ElteRio.LinkedPOS
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
                     Close();
+                    return;
                 }
             }
 
@@ -189,8 +190,8 @@ namespace ElteRio.LinkedPOS
             ctrLabelDesigner.AddUpdateField("InternationalItemCode", CLocale.GetTextByName("COL_INTL_ITEM_CODE", "International Item Code"), typeof(string), lstFields[3].FieldValue);
             ctrLabelDesigner.AddUpdateField("ExternalItemCode", CLocale.GetTextByName("COL_EXTERNAL_CODE", "External Code"), typeof(string), lstFields[4].FieldValue);
             ctrLabelDesigner.AddUpdateField("ItemName", CLocale.GetTextByName("COL_NAME", "Name"), typeof(string), lstFields[5].FieldValue );
-            ctrLabelDesigner.AddUpdateField("ItemColor", CLocale.GetTextByName("COL_COLOR", "Color"), typeof(decimal), lstFields[6].FieldValue );
-            ctrLabelDesigner.AddUpdateField("ItemSize", CLocale.GetTextByName("COL_SIZE", "Size"), typeof(decimal), lstFields[7].FieldValue );
+            ctrLabelDesigner.AddUpdateField("ItemColor", CLocale.GetTextByName("COL_COLOR", "Color"), typeof(string), lstFields[6].FieldValue );
+            ctrLabelDesigner.AddUpdateField("ItemSize", CLocale.GetTextByName("COL_SIZE", "Size"), typeof(string), lstFields[7].FieldValue );
 
             // The price values are the formatted strings from the list, passed with the decimal
             // type.
