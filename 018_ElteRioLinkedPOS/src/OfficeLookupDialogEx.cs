@@ -102,6 +102,7 @@ namespace ElteRio.LinkedPOS
         {
             // check if the grid has a selected record and return the DialogResult to the Calling method
             if (!GridOffices._SelectedDataRow.IsValid()) return;
+            if (!fldDateFrom._Value.HasValue || !fldDateTo._Value.HasValue) return;
             // Reached only with a valid row. Otherwise the dialog stays open and nothing is
             // stored.
             m_SelectedOffice = new VMOrgOffices().InjectFrom<VMOrgOffices>(GridOffices._SelectedDataRow);
