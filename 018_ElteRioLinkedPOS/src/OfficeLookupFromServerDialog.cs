@@ -202,8 +202,17 @@ namespace ElteRio.LinkedPOS {
             DGVOffices__OnGridViewFilter(null, includeImages, ref dataSource);
         }
 
+        private static Boolean IsSyncServerReachable() {
+            try {
+                return m_DataSyncAPIClient != null && m_DataSyncAPIClient.Ping();
+            } catch (Exception ex) {
+                ElteRio.Common.CLoggingHelper.INSTANCE.Write(ex);
+                return false;
+            }
+        }
+
         private void DGVOffices__OnGridViewFilter(List<CFilter> filtersList, Boolean includeImages, ref DataTable dataSource) {
-            if (m_DataSyncAPIClient != null && m_DataSyncAPIClient.Ping()) {
+            if (IsSyncServerReachable()) {
                 try {
                     IRemoteCommand loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 3, ActionSubType = 4, ContentType = 2 };
                     IRemoteCommandResult loc_RemoteCMDResult = m_DataSyncAPIClient.SyncClientDataToServer(loc_RemoteCommand);
@@ -220,7 +229,7 @@ namespace ElteRio.LinkedPOS {
                                     }
                                 }
                                 if (filtersList != null && filtersList.Count > 0) {
-                                    CAppExtensionMethods.GetFilteredDataTable(filtersList, dataSource, "");
+                                    dataSource = CAppExtensionMethods.GetFilteredDataTable(filtersList, dataSource, "");
                                 }
                             }
                         } else {
@@ -263,6 +272,9 @@ namespace ElteRio.LinkedPOS {
                                     var loc_RemoteCMDResult = CUtility.Deserialize<CRemoteCommandResult>(loc_ResultMsg.Body);
                                     if (loc_RemoteCMDResult != null && loc_RemoteCMDResult.Code == 0) {
                                         dataSource = CUtility.DeserializeDataTable(loc_RemoteCMDResult.Body);
+                                        if (filtersList != null && filtersList.Count > 0) {
+                                            dataSource = CAppExtensionMethods.GetFilteredDataTable(filtersList, dataSource, "");
+                                        }
                                     }
                                 }
                             } catch (Exception ex) {
@@ -296,7 +308,7 @@ namespace ElteRio.LinkedPOS {
             loc_ReassignmentLogTable.Rows.Add(loc_ReassignmentLogDataRow);
             loc_ReassignmentLogTable.AcceptChanges();
 
-            if (m_DataSyncAPIClient != null && m_DataSyncAPIClient.Ping()) {
+            if (IsSyncServerReachable()) {
                 try {
                     IRemoteCommand loc_RemoteCommand = new CRemoteCommand { ObjectID = -1, ActionType = 4, ActionSubType = 5, ContentType = 2, Body = CUtility.SerializeDataTable(loc_ReassignmentLogTable) };
                     IRemoteCommandResult loc_RemoteCMDResult = m_DataSyncAPIClient.SyncClientDataToServer(loc_RemoteCommand);
