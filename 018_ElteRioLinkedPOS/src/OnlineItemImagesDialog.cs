@@ -130,6 +130,7 @@ namespace ElteRio.LinkedPOS
 
             int l_totalPages = 0;
             DataTable l_dataSource = null;
+            Exception l_Error = null;
 
             Task.Run(() =>
             {
@@ -212,6 +213,12 @@ namespace ElteRio.LinkedPOS
                         }
                     }
                 }
+                catch (Exception ex)
+                {
+                    l_Error = ex;
+                    l_dataSource = null;
+                    l_totalPages = 0;
+                }
                 finally
                 {
                     // Runs in finally so the wait dialog is hidden even when the request or
@@ -227,6 +234,14 @@ namespace ElteRio.LinkedPOS
             {
                 WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
             });
+
+            if (l_Error != null)
+            {
+                this.FindForm().InvokeUIMethod(delegate
+                {
+                    MessageBox.Show(this, l_Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                });
+            }
 
             totalPages = l_totalPages;
             dataSource = l_dataSource;
