@@ -123,6 +123,12 @@ namespace ElteRio.LinkedPOS
             this.DialogResult = DialogResult.OK;
         }
 
+        private void ctrlWebBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            // Repeats the checks once the page text has fully loaded.
+            ctrlWebBrowser_Navigated(sender, new WebBrowserNavigatedEventArgs(e.Url));
+        }
+
         /// <summary>
         /// Walks the palette up and back down. Stepping past either end only flips direction for
         /// that tick, so the index is back in range before it is used.
@@ -205,6 +211,7 @@ namespace ElteRio.LinkedPOS
             this.ctrlWebBrowser.TabIndex = 0;
             this.ctrlWebBrowser.WebBrowserShortcutsEnabled = false;
             this.ctrlWebBrowser.Navigated += new System.Windows.Forms.WebBrowserNavigatedEventHandler(this.ctrlWebBrowser_Navigated);
+            this.ctrlWebBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.ctrlWebBrowser_DocumentCompleted);
             // 
             // lblPleaseWait
             // 
