@@ -139,6 +139,7 @@ namespace ElteRio.LinkedPOS
       fldCity._Value = m_SupplierAccount.City;
       fldStateOrProvince._Value = m_SupplierAccount.StateOrProvince;
       cboCountry._SelectedCountryISO = m_SupplierAccount.CountryISOFK;
+      fldComments._Value = m_SupplierAccount.Comments;
       SupplierLogo.Image = CTypeHelper.ToImage(m_SelectedSupplier.DefaultImage,
          Properties.Resources.noimage_64x45);
     }
