@@ -135,6 +135,8 @@ namespace ElteRio.LinkedPOS
             // first.
             bool shouldRefreshGrid = true;
             GridOwnerInvestmentsDrawings__OnEditButtonClicked(_RowIndex, _RowData, ref shouldRefreshGrid);
+            if (shouldRefreshGrid)
+                GridOwnerInvestmentsDrawings.RefreshCurrentPage();
         }
 
         private void GridOwnerInvestmentsDrawings__OnButtonOwnerInvestmentClicked(object sender, System.EventArgs e)
