@@ -117,6 +117,10 @@ namespace ElteRio.LinkedPOS
 				fldComments.Focus();
 				return;
 			}
+			if (m_LedgerEntry == null)
+			{
+				return;
+			}
 			// The comment is stored on the entry before saving, so it stays on the in-memory entry
 			// even when the save fails.
 			m_LedgerEntry.Comments = fldComments._Value;
