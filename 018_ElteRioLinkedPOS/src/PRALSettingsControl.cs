@@ -90,6 +90,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void UpdateSettings()
         {
+            if (m_Settings == null) m_Settings = new CPRALSettings();
             m_Settings.EndPoint = fldEndPoint._Value;
             // A POS ID that is not a whole number is saved as -1 rather than rejected, e.g. "12a"
             // gives -1 while "42" gives 42.
