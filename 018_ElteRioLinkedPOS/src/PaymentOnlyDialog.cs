@@ -197,6 +197,9 @@ namespace ElteRio.LinkedPOS
 
                 m_SelectedPaymentMode = (enPaymentMode)fldComboBox._SelectedValue;
 
+                this.fldCardOrChequeOrVoucherNo.Visible = true;
+                this.separator6.Visible = true;
+
                 if (m_SelectedPaymentMode == enPaymentMode.Cash)
                 {
                     this.fldPaidAmount.Enabled = true;
@@ -434,8 +437,8 @@ namespace ElteRio.LinkedPOS
 
                             IntegrationKit.CClientContext.Current.LinkedPOS.GetAccount(selectedAccount.MobileMoneyAccountIdPK, ref m_SelectedAccount);
 
-                            this.fldCardOrBankOrVoucherName._Value = selectedAccount.AccountNumber;
-                            this.fldCardOrChequeOrVoucherNo._Value = selectedAccount.AccountTitle;
+                            this.fldCardOrBankOrVoucherName._Value = selectedAccount.AccountTitle;
+                            this.fldCardOrChequeOrVoucherNo._Value = selectedAccount.AccountNumber;
                         }
                     }
                 }
