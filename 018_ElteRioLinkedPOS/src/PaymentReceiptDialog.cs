@@ -295,7 +295,7 @@ namespace ElteRio.LinkedPOS
                 {
                     fldPaidOrReceivedAmount.Enabled = true;
 
-                    fldBalanceAmount._Value = 0.0M;
+                    fldPaidAmount__OnValueChanged(fldPaidOrReceivedAmount, fldPaidOrReceivedAmount._Value);
 
                     fldCardOrBankOrVoucherName.Enabled = true;
                     fldCardOrChequeOrVoucherNo.Enabled = true;
@@ -342,6 +342,8 @@ namespace ElteRio.LinkedPOS
 
                     fldCardOrBankOrVoucherName.Enabled = true;
                     fldCardOrChequeOrVoucherNo.Enabled = true;
+                    fldCardOrChequeOrVoucherNo.Visible = true;
+                    separator6.Visible = true;
 
                     // A bank cheque has no approval number, so that field and its separator are
                     // hidden.
@@ -368,6 +370,8 @@ namespace ElteRio.LinkedPOS
 
                     fldCardOrBankOrVoucherName.Enabled = true;
                     fldCardOrChequeOrVoucherNo.Enabled = true;
+                    fldCardOrChequeOrVoucherNo.Visible = true;
+                    separator6.Visible = true;
 
                     fldApprovalNumber.Enabled = false;
                     fldApprovalNumber.Visible = false;
@@ -388,6 +392,8 @@ namespace ElteRio.LinkedPOS
 
                     fldCardOrBankOrVoucherName.Enabled = true;
                     fldCardOrChequeOrVoucherNo.Enabled = true;
+                    fldCardOrChequeOrVoucherNo.Visible = true;
+                    separator6.Visible = true;
 
                     fldApprovalNumber.Enabled = false;
                     fldApprovalNumber.Visible = false;
@@ -479,6 +485,8 @@ namespace ElteRio.LinkedPOS
 
                     fldApprovalDateTime.Enabled = false;
                 }
+
+                fldPaidOrReceivedAmount.Enabled = fldPaidOrReceivedAmount.Enabled && m_AllowChangingPaidAmount;
             }
         }
 
