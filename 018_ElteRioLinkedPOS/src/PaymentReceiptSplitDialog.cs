@@ -379,7 +379,7 @@ namespace ElteRio.LinkedPOS
                     // mode, so the summary reflects what was paid before the dialog reopened.
                     this.ctrlEqualSplitSummary.PaidAmount = this.m_PaidSettledAmount;
                     this.ctrlEqualSplitSummary.BalanceAmount = (this.m_DueAmount - this.m_PaidSettledAmount);
-                    this.btnEqualSplitComplete.Enabled = (this.ctrlEqualSplitSummary.PaidAmount >= this.m_DueAmount);
+                    this.btnEqualSplitComplete.Enabled = (Math.Round(this.ctrlEqualSplitSummary.PaidAmount, this.m_DecimalPlaces) >= Math.Round(this.m_DueAmount, this.m_DecimalPlaces));
                 }
                 else
                 {
@@ -730,7 +730,7 @@ namespace ElteRio.LinkedPOS
 
             // Complete unlocks once the paid total covers the due amount. For example, with 30.00
             // due, three paid guests at 10.00 make 30.00 and enable it.
-            if (this.ctrlEqualSplitSummary.PaidAmount >= this.m_DueAmount)
+            if (Math.Round(this.ctrlEqualSplitSummary.PaidAmount, this.m_DecimalPlaces) >= Math.Round(this.m_DueAmount, this.m_DecimalPlaces))
             {
                 this.btnEqualSplitComplete.Enabled = true;
             }
@@ -1600,7 +1600,7 @@ namespace ElteRio.LinkedPOS
                     DataGridViewRow drow = new DataGridViewRow();
 
                     DataGridViewTextBoxCell itemNameCell = new DataGridViewTextBoxCell();
-                    itemNameCell.Value = item.ItemName;
+                    itemNameCell.Value = soldItem.ItemName;
                     itemNameCell.Style.Font = this.PrimaryCellFont;
                     itemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(enRestuMenuModifiers.MAIN, item);
                     drow.Cells.Add(itemNameCell);
@@ -1664,10 +1664,10 @@ namespace ElteRio.LinkedPOS
                                 // Add-on names are indented under their item and prefixed with
                                 // their type, except description entries, which show only the
                                 // name.
-                                modNameCell.Value = string.Format("{0} {1}", ("     " + mode.ToString()), item.ItemName);
+                                modNameCell.Value = string.Format("{0} {1}", ("     " + mode.ToString()), soldItemModifier.ItemName);
                                 if (mode == enRestuMenuModifiers.DESC)
                                 {
-                                    modNameCell.Value = string.Format("{0}", ("     " + item.ItemName));
+                                    modNameCell.Value = string.Format("{0}", ("     " + soldItemModifier.ItemName));
                                 }
                                 modNameCell.Style.Font = this.SecondaryCellFont;
                                 modNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(mode, item);
@@ -1757,8 +1757,9 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// One payment record is built per guest tab, in tab order. Each bill's PaymentModeIdFK
-        /// must be a key in the cached PaymentTypes.
+        /// One payment record is built per guest tab, in tab order. A bill with no payment mode,
+        /// such as an empty one, gets no record; any other bill's PaymentModeIdFK must be a key in
+        /// the cached PaymentTypes.
         /// </summary>
         private void btnItemsSplitComplete_Click(object sender, EventArgs e)
         {
@@ -1767,7 +1768,7 @@ namespace ElteRio.LinkedPOS
             foreach (TabPage tabPg in this.ctrlTabSplittedPayments.TabPages)
             {
                 splitPaymentCtrl = tabPg.Controls[0] as SplitPaymentControl;
-                if (splitPaymentCtrl != null)
+                if (splitPaymentCtrl != null && splitPaymentCtrl.SplitPayment.PaymentModeIdFK > default(int))
                 {
                     m_PaymentInfoList.Add(new VMPaymentInfo()
                     {
