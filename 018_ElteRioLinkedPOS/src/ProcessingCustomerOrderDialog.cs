@@ -359,6 +359,17 @@ namespace ElteRio.LinkedPOS
                         orderItem.MatchingItemName = dlg._Item.ItemName;
 
                         orderItem.PricePerUnit = dlg._Item.SellingPricePerUnit;
+
+                        VMSaleOrderItemSold soldItem = m_SaleOrder.SoldItems.FirstOrDefault(itm => itm.SaleOrderItemIdPK == orderItem.OrderItemGlobalUniqueId);
+                        if (soldItem != null)
+                        {
+                            soldItem.ItemIdFK = dlg._Item.ItemIdPK;
+                            soldItem.ItemCode = dlg._Item.ItemCode;
+                            soldItem.ExternalItemCode = dlg._Item.ExternalItemCode;
+                            soldItem.ItemName = dlg._Item.ItemName;
+
+                            soldItem.Item = dlg._Item;
+                        }
                     }
                 }
 
