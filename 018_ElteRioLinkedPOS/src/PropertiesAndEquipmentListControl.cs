@@ -115,6 +115,11 @@ namespace ElteRio.LinkedPOS
         {
             // With no row selected, the sale click does nothing and shows no message.
             if (this.GridPropertiesAndEquipment._ActiveDataRow == null) return;
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_PROPERTY_DESIGNER.PermissionIdPK) != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetTextByName(enReturnCode.UserNotAllowedToCarryoutAction.ToString(), Exceptions.MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2,  enReturnCode.UserNotAllowedToCarryoutAction]), null);
+                return;
+            }
             // The sale dialog gets a view model filled from the active row, not the DataRow
             // itself.
             this.m_SelectedPropertyPlantOrEquipment = new VMPropertiesAndEquipment().InjectFrom<VMPropertiesAndEquipment>(this.GridPropertiesAndEquipment._ActiveDataRow);
