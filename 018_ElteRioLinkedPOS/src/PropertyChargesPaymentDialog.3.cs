@@ -47,6 +47,7 @@ namespace ElteRio.LinkedPOS
             }
 
             decimal txtumb = 0;
+            decimal remainingDue = _DueAmount;
             decimal TxFxAmount = 0;
             IntegrationKit.VMAccountingFX oFXDetails = null;
 
@@ -62,16 +63,18 @@ namespace ElteRio.LinkedPOS
                     // A row without a VMAccountingFX tag is recorded as a local-currency cash
                     // payment. Its settled amount is capped at the due amount, so with 100 due and
                     // 120 entered, 100 is settled and 120 received. The cap is applied per row
-                    // against the whole due amount.
+                    // against what earlier rows have left due.
                     if (oFXDetails == null)
                     {
+                        decimal settledNow = txtumb <= remainingDue ? txtumb : remainingDue;
+                        remainingDue -= settledNow;
                         m_PaymentInfoList.Add(new IntegrationKit.VMPaymentInfo
                         {
                             PaidToOrReceiptFromId = this.Customer == null ? IntegrationKit.POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK : this.Customer.AccountIdPK,
                             PaidToOrReceiptFromName = this.Customer == null ? IntegrationKit.POSConstants.ACCOUNT_Walk_In_Customer.AccountName : this.Customer.AccountName,
                             DueAmount = _DueAmount,
                             PaymentMode = (int)ElteRio.LinkedPOS.Common.enPaymentMode.CASH,
-                            SettledAmount = txtumb <= _DueAmount ? txtumb : _DueAmount,
+                            SettledAmount = settledNow,
                             ReceivedAmount = txtumb,
                             CardOrBankOrVoucherName = "",
                             InstrumentNumber = "",
@@ -117,13 +120,15 @@ namespace ElteRio.LinkedPOS
                             StartEndOfDayId = IntegrationKit.CRuntimeSettings.StartEndOfDayId
                         });
 
+                        decimal settledNow = TxFxAmount <= remainingDue ? TxFxAmount : remainingDue;
+                        remainingDue -= settledNow;
                         m_PaymentInfoList.Add(new IntegrationKit.VMPaymentInfo
                         {
                             PaidToOrReceiptFromId = this.Customer == null ? IntegrationKit.POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK : this.Customer.AccountIdPK,
                             PaidToOrReceiptFromName = this.Customer == null ? IntegrationKit.POSConstants.ACCOUNT_Walk_In_Customer.AccountName : this.Customer.AccountName,
                             DueAmount = _DueAmount,
                             PaymentMode = (int)ElteRio.LinkedPOS.Common.enPaymentMode.CASH,
-                            SettledAmount = TxFxAmount <= _DueAmount ? TxFxAmount : _DueAmount,
+                            SettledAmount = settledNow,
                             ReceivedAmount = TxFxAmount,
                             CardOrBankOrVoucherName = "",
                             InstrumentNumber = "",
