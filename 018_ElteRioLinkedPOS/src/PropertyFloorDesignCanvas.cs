@@ -195,8 +195,8 @@ namespace ElteRio.LinkedPOS
             RightAngleBand.MouseDown += (object sender, MouseEventArgs e) =>
             {
                 m_WhichBand = PropertyFloorDesignCanvas.enBand.Angle;
-                m_MouseDragPoint = BottomBand.PointToScreen(e.Location);
-                m_MousePrevDragPoint = BottomBand.PointToScreen(e.Location);
+                m_MouseDragPoint = RightAngleBand.PointToScreen(e.Location);
+                m_MousePrevDragPoint = RightAngleBand.PointToScreen(e.Location);
             };
             RightAngleBand.MouseUp += (object sender, MouseEventArgs e) =>
             {
@@ -210,7 +210,7 @@ namespace ElteRio.LinkedPOS
                     FloorWall _FloorObject = (ActiveFloorObject as FloorWall);
                     if (m_WhichBand == PropertyFloorDesignCanvas.enBand.Angle)
                     {
-                        m_MouseDragPoint = BottomBand.PointToScreen(e.Location);
+                        m_MouseDragPoint = RightAngleBand.PointToScreen(e.Location);
                         // The height may not drop below the wall thickness plus one pixel.
                         if (_FloorObject.Height + m_MouseDragPoint.Y - m_MousePrevDragPoint.Y >= _FloorObject._WallWidth + 1)
                         {
@@ -280,7 +280,7 @@ namespace ElteRio.LinkedPOS
                     this.FloorObjectList.Add(newObj);
                 }
                 this.ActiveFloorObject = newObj;
-                ActiveFloorObject.IsActive = true; 
+                if (ActiveFloorObject != null) ActiveFloorObject.IsActive = true; 
                 Panel _newObj = newObj as Panel;
                 if (_newObj != null)
                 {
