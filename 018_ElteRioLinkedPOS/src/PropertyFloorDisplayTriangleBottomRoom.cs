@@ -217,9 +217,23 @@ namespace ElteRio.LinkedPOS
             Size = new Size(125, 100);
             Font = new Font("Tahoma", 9.5f);
 
-            // The static event subscription keeps this control referenced for the life of the
-            // theme renderer.
-            ThemeRenderer.OnThemeChanged += theme => { Invalidate(); Refresh(); };
+            // The static event subscription is removed when the control is disposed.
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
+        }
+
+        private void ThemeRenderer_OnThemeChanged(ElteRio.IntegrationKit.ITheme theme)
+        {
+            Invalidate();
+            Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            }
+            base.Dispose(disposing);
         }
 
         public PropertyFloorDisplayTriangleBottomRoom(PropertyFloorDisplayCanvas _FloorCanvas, int _X, int _Y)

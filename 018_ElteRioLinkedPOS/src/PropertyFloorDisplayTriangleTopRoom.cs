@@ -130,11 +130,22 @@ namespace ElteRio.LinkedPOS
             this.Size = new Size(125, 75);
             this.Font = new Font("Tahoma", 9.5f);
 
-            ThemeRenderer.OnThemeChanged += delegate(ElteRio.IntegrationKit.ITheme theme)
+            ThemeRenderer.OnThemeChanged += this.ThemeRenderer_OnThemeChanged;
+        }
+
+        private void ThemeRenderer_OnThemeChanged(ElteRio.IntegrationKit.ITheme theme)
+        {
+            this.Invalidate();
+            this.Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
             {
-                this.Invalidate();
-                this.Refresh();
-            };
+                ThemeRenderer.OnThemeChanged -= this.ThemeRenderer_OnThemeChanged;
+            }
+            base.Dispose(disposing);
         }
 
         public PropertyFloorDisplayTriangleTopRoom(PropertyFloorDisplayCanvas _FloorCanvas, int _X, int _Y)
