@@ -206,12 +206,23 @@ namespace ElteRio.LinkedPOS
 			base.Location = new Point(0, 0);
 			base.Size = new Size(125, 100);
 			base.Font = new Font("Tahoma", 9.5f);
-			// The static event holds this handler for the life of the process.
-			ThemeRenderer.OnThemeChanged += delegate
+			// The static event holds this handler until the room is disposed.
+			ThemeRenderer.OnThemeChanged += this.ThemeRenderer_OnThemeChanged;
+		}
+
+		private void ThemeRenderer_OnThemeChanged(ElteRio.IntegrationKit.ITheme theme)
+		{
+			base.Invalidate();
+			base.Refresh();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
 			{
-				base.Invalidate();
-				base.Refresh();
-			};
+				ThemeRenderer.OnThemeChanged -= this.ThemeRenderer_OnThemeChanged;
+			}
+			base.Dispose(disposing);
 		}
 
 		public PropertyFloorDisplayPolygon5Room(PropertyFloorDisplayCanvas _FloorCanvas, int _X, int _Y)

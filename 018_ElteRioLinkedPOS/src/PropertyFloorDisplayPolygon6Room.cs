@@ -212,13 +212,23 @@ namespace ElteRio.LinkedPOS
 			base.Location = new Point(0, 0);
 			base.Size = new Size(125, 100);
 			base.Font = new Font("Tahoma", 9.5f);
-			// The handler is attached to a static event and never removed, so the event keeps
-			// every shape alive after it leaves the canvas.
-			ThemeRenderer.OnThemeChanged += delegate(ITheme theme)
+			// The static event holds this handler until the room is disposed.
+			ThemeRenderer.OnThemeChanged += this.ThemeRenderer_OnThemeChanged;
+		}
+
+		private void ThemeRenderer_OnThemeChanged(ITheme theme)
+		{
+			base.Invalidate();
+			base.Refresh();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
 			{
-				base.Invalidate();
-				base.Refresh();
-			};
+				ThemeRenderer.OnThemeChanged -= this.ThemeRenderer_OnThemeChanged;
+			}
+			base.Dispose(disposing);
 		}
 
 		public PropertyFloorDisplayPolygon6Room(PropertyFloorDisplayCanvas _FloorCanvas, int _X, int _Y)

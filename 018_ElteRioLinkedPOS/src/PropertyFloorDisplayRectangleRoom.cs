@@ -221,9 +221,23 @@ namespace ElteRio.LinkedPOS
             Size = new Size(125, 75);
             Font = new Font("Tahoma", 9.5f);
 
-            // A static event keeps a reference to this control, so a room that is not removed from
-            // it stays alive after disposal.
-            ThemeRenderer.OnThemeChanged += theme => { Invalidate(); Refresh(); };
+            // The static event holds this handler until the room is disposed.
+            ThemeRenderer.OnThemeChanged += ThemeRenderer_OnThemeChanged;
+        }
+
+        private void ThemeRenderer_OnThemeChanged(ElteRio.IntegrationKit.ITheme theme)
+        {
+            Invalidate();
+            Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ThemeRenderer.OnThemeChanged -= ThemeRenderer_OnThemeChanged;
+            }
+            base.Dispose(disposing);
         }
 
         public PropertyFloorDisplayRectangleRoom(PropertyFloorDisplayCanvas _FloorCanvas, int _X, int _Y)

@@ -207,12 +207,23 @@ namespace ElteRio.LinkedPOS
 			// The triangle default is shorter than the polygons, 75 instead of 100 high.
 			base.Size = new Size(125, 75);
 			base.Font = new Font("Tahoma", 9.5f);
-			// The static event holds this handler for the life of the process.
-			ThemeRenderer.OnThemeChanged += delegate(ITheme theme)
+			// The static event holds this handler until the room is disposed.
+			ThemeRenderer.OnThemeChanged += this.ThemeRenderer_OnThemeChanged;
+		}
+
+		private void ThemeRenderer_OnThemeChanged(ITheme theme)
+		{
+			base.Invalidate();
+			base.Refresh();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
 			{
-				base.Invalidate();
-				base.Refresh();
-			};
+				ThemeRenderer.OnThemeChanged -= this.ThemeRenderer_OnThemeChanged;
+			}
+			base.Dispose(disposing);
 		}
 
 		public PropertyFloorDisplayTriangleRightRoom(PropertyFloorDisplayCanvas _FloorCanvas, int _X, int _Y)
