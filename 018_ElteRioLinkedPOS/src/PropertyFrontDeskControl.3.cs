@@ -180,6 +180,10 @@ namespace ElteRio.LinkedPOS
                 {
                     _VMTaxDefinition = null;
                     CClientContext.Current.LinkedPOS.GetTaxDefinition(_item.TaxDefinitionIdFK, ref _VMTaxDefinition);
+                    if (_VMTaxDefinition == null)
+                    {
+                        continue;
+                    }
 
                     if (_VMTaxDefinition.TaxTypeIdFK == (int)enTaxType.IncludeAmount)
                     {
