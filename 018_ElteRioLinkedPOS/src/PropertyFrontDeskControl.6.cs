@@ -272,9 +272,10 @@ namespace ElteRio.LinkedPOS
                 && !string.IsNullOrWhiteSpace(m_PropertyReservation.AccountIdFK) && string.Compare(m_PropertyReservation.AccountIdFK, POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, true) != 0)
             {
                 //Lets add earn loyalty points for the customer.
-                m_PropertyReservation.RewardedLoyaltyPoints = m_PropertyReservation.PaidSettled * CRuntimeSettings.RewardLoyaltyPoints;
-                // Points are the settled amount times RewardLoyaltyPoints. For example, a paid
-                // amount of 200 at 2 points gives 400 points, and at a ConversionRatePerPoint of
+                m_PropertyReservation.RewardedLoyaltyPoints = (m_PropertyReservation.PaidSettled / CRuntimeSettings.ForEveryAmountSpent) * CRuntimeSettings.RewardLoyaltyPoints;
+                // Points are the settled amount divided by ForEveryAmountSpent, times
+                // RewardLoyaltyPoints. For example, a paid amount of 200 at 2 points for every 1
+                // spent gives 400 points, and at a ConversionRatePerPoint of
                 // 0.05 the DebitAmount is 20.
                 m_PropertyReservation.LoyaltyPoints = new VMLoyaltyPoints()
                 {
