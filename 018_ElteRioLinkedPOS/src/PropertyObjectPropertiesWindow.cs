@@ -314,7 +314,7 @@ namespace ElteRio.LinkedPOS
             else
                 _Row = GridPerNightCharges.AddRow();
 
-            GridPerNightCharges.Height = 26;
+            _Row.Height = 26;
 
             iGCell viewRecordCell = _Row.Cells[0];
             viewRecordCell.ImageIndex = CELL_INDEX_VIEW; 
