@@ -197,7 +197,7 @@ namespace ElteRio.LinkedPOS
                     this.Height = 112;
 
                     //Set the image in the ctrlItemImage
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "90x68", ref tempItemImage, ref tempItemDefaultImage);
 
                     break;
@@ -208,7 +208,7 @@ namespace ElteRio.LinkedPOS
                     this.Height = 124;
 
                     //Set the image in the ctrlItemImage
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "105x80", ref tempItemImage, ref tempItemDefaultImage);
 
                     break;
@@ -219,7 +219,7 @@ namespace ElteRio.LinkedPOS
                     this.Height = 135;
 
                     //Set the image in the ctrlItemImage
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "120x91", ref tempItemImage, ref tempItemDefaultImage);
 
                     break;
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS
                     this.Height = 148;
 
                     //Set the image in the ctrlItemImage
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "135x103", ref tempItemImage, ref tempItemDefaultImage);
 
                     break;
@@ -243,7 +243,7 @@ namespace ElteRio.LinkedPOS
                     this.Height = 158;
 
                     //Set the image in the ctrlItemImage
-                    if (_OnItemImageNeeded != null)
+                    if (_OnItemImageNeeded != null && m_Item != null)
                         _OnItemImageNeeded(m_Item.ItemIdPK, "150x114", ref tempItemImage, ref tempItemDefaultImage);
 
                     break;
