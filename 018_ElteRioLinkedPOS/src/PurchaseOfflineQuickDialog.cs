@@ -734,6 +734,8 @@ namespace ElteRio.LinkedPOS
                 catch (Exception ex)
                 {
                     CLoggingHelper.INSTANCE.Write(ex);
+                    Msg.Err(String.Format(CLocale.GetTextByName("ERR_SAVE_RECORD", "Error occurred while saving {0}."), this.Text), null);
+                    return;
                 }
 
                 if (this.OnOKDialog != null)
