@@ -319,6 +319,13 @@ namespace ElteRio.LinkedPOS
             ref bool _ShouldRefreshGrid)
         {
             _ShouldRefreshGrid = false;
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions
+                (new ushort[] { 0, 17 })
+                != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
+            {
+                Msg.Err(CLocale.GetTextByName(ElteRio.LinkedPOS.Exceptions.enReturnCode.ERR_ACCESS_DENIED.ToString(), ElteRio.LinkedPOS.Exceptions.MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, ElteRio.LinkedPOS.Exceptions.enReturnCode.ERR_ACCESS_DENIED]), null);
+                return;
+            }
             // An invalid row ends the copy before any dialog is disposed or created.
             if (_RowData.IsValid() == false) { return; }
 
