@@ -223,7 +223,8 @@ namespace ElteRio.LinkedPOS {
                         if (stocksDialog.ShowDialog(this) == DialogResult.OK) {
 
                             List<int> OrgOfficesIds = new List<int>();
-                            OrgOfficesIds.Add(m_SelectedBranch.Value);
+                            if (m_SelectedBranch != null)
+                                OrgOfficesIds.Add(m_SelectedBranch.Value);
 
                             var _Type = stocksDialog.OrderType;
                             _FromDate = stocksDialog.FromDate;
