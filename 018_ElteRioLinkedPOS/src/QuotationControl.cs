@@ -80,6 +80,11 @@ namespace ElteRio.LinkedPOS
         /// succeeded.
         /// </summary>
         private bool m_IsQuotationSaved;
+        /// <summary>
+        /// Set when a quotation with a non-zero status is loaded or after a successful conversion,
+        /// so adding or removing items does not enable Convert or Save again.
+        /// </summary>
+        private bool m_IsQuotationClosed;
 
         #region Control Declarations
 
@@ -419,8 +424,8 @@ namespace ElteRio.LinkedPOS
                 btnDelete.Enabled = false;
             });
             // Save and Print need at least one item. In Edit mode Save also needs status 0, and
-            // Delete is always enabled. Convert only depends on a connected client context, not on
-            // the item count.
+            // Delete is always enabled. Convert depends on a connected client context and on the
+            // quotation not being closed, not on the item count.
             QuotationItemsGrid._OnSaleOrderItemAdded += new QuotationGrid.SaleOrderItemAdded((row, item, itemCount) =>
             {
                 btnSave.Enabled = itemCount > 0;
@@ -429,12 +434,12 @@ namespace ElteRio.LinkedPOS
                 {
                     if (itemCount > 0)
                     {
-                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK == 0;
+                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK == 0 && !m_IsQuotationClosed;
                     }
                     btnDelete.Enabled = true;
                 }
                 btnConvertToSaleOrder.Enabled = false;
-                if (CClientContext.Current != null && CClientContext.Current.LinkedPOS != null)
+                if (CClientContext.Current != null && CClientContext.Current.LinkedPOS != null && !m_IsQuotationClosed)
                 {
                     btnConvertToSaleOrder.Enabled = true;
                 }
@@ -448,12 +453,12 @@ namespace ElteRio.LinkedPOS
                 {
                     if (itemCount > 0)
                     {
-                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK==0;
+                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK==0 && !m_IsQuotationClosed;
                     }
                     btnDelete.Enabled = true;
                 }
                 btnConvertToSaleOrder.Enabled = false;
-                if (CClientContext.Current != null && CClientContext.Current.LinkedPOS != null)
+                if (CClientContext.Current != null && CClientContext.Current.LinkedPOS != null && !m_IsQuotationClosed)
                 {
                     btnConvertToSaleOrder.Enabled = true;
                 }
@@ -496,6 +501,7 @@ namespace ElteRio.LinkedPOS
                 // customer cannot be changed.
                 if(m_Quotation.QuotationStatusIdFK != 0)
                 {
+                    m_IsQuotationClosed = true;
                     btnSave.Enabled = false;
                     btnConvertToSaleOrder.Enabled = false;
                     fldCustomerSelection.Enabled = false;
@@ -1093,7 +1099,7 @@ namespace ElteRio.LinkedPOS
 
                     VMSaleOrder _SaleOrder = null;
 
-                    enReturnCode retCode = enReturnCode.Success;
+                    enReturnCode retCode = enReturnCode.Fail;
                     // The conversion runs off the UI thread while the wait dialog is up. The
                     // task's finally always hides that dialog, even when the call throws.
                     Task.Run(() =>
@@ -1142,6 +1148,7 @@ namespace ElteRio.LinkedPOS
                         // save or convert the same quotation again. A receipt is printed for the
                         // new sale order.
                         case enReturnCode.Success:
+                            this.m_IsQuotationClosed = true;
                             this.btnConvertToSaleOrder.Enabled = false;
                             this.btnSave.Enabled = false;
                             CReportManagerEx.PrintRetailSaleReceipt(_SaleOrder, null, false, this.FindForm());
