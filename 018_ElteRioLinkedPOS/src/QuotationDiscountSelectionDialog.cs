@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS
 
             // The special discount is recognised by id, as either the cached percent definition or
             // the cached fixed definition. Ordinary rules never match here.
-            var specialDiscountQuoted = this.Quotation.AppliedQuotationDiscountRuleList.FirstOrDefault(adr => adr.DiscountDefinition.DiscountDefinitionIdPK ==CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountPercentDefination.DiscountDefinitionIdPK|| adr.DiscountDefinition.DiscountDefinitionIdPK ==CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountFixedDefination.DiscountDefinitionIdPK);
+            var specialDiscountQuoted = this.Quotation?.AppliedQuotationDiscountRuleList?.FirstOrDefault(adr => adr.DiscountDefinition.DiscountDefinitionIdPK ==CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountPercentDefination.DiscountDefinitionIdPK|| adr.DiscountDefinition.DiscountDefinitionIdPK ==CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountFixedDefination.DiscountDefinitionIdPK);
 
             if (specialDiscountQuoted !=null)
                 specialDiscountDefinition = specialDiscountQuoted.DiscountDefinition;
@@ -262,7 +262,8 @@ namespace ElteRio.LinkedPOS
                 }
 
 
-                this.Quotation.AppliedQuotationDiscountRuleList.Add(applySD);
+                if (!this.Quotation.AppliedQuotationDiscountRuleList.Contains(applySD))
+                    this.Quotation.AppliedQuotationDiscountRuleList.Add(applySD);
 
             }
             else
