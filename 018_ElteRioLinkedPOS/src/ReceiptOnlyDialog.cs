@@ -443,6 +443,9 @@ namespace ElteRio.LinkedPOS
 
                 fldApprovalDateTime.Enabled = true;
 
+                fldCardOrChequeOrVoucherNo.Visible = true;
+                separator6.Visible = true;
+
                 fldCardOrBankOrVoucherName._LabelText = CLocale.GetTextByName("COUPON_NAME", "Coupon Name");
                 fldCardOrChequeOrVoucherNo._LabelText = CLocale.GetTextByName("COUPON_NUMBER", "Coupon Number");
                 fldApprovalDateTime._LabelText = CLocale.GetTextByName("COUPON_EXPIRY_DATE", "Coupon Expiry Date");
@@ -459,6 +462,9 @@ namespace ElteRio.LinkedPOS
                 separator7.Visible = false;
 
                 fldApprovalDateTime.Enabled = true;
+
+                fldCardOrChequeOrVoucherNo.Visible = true;
+                separator6.Visible = true;
 
                 fldCardOrBankOrVoucherName._LabelText = CLocale.GetTextByName("VOUCHER_NAME", "Voucher Name");
                 fldCardOrChequeOrVoucherNo._LabelText = CLocale.GetTextByName("VOUCHER_NUMBER", "Voucher Number");
