@@ -134,8 +134,8 @@ namespace ElteRio.LinkedPOS
 
             // The full voucher amount is settled in one payment.
             m_PaymentInfo.SettledAmount = m_GiftVoucher.GiftVoucherAmount;
-            // The issue date shown in the dialog becomes the approval time, not the current time.
-            m_PaymentInfo.ApprovalDateTime = fldIssuedOnDate._Value;
+            // The current time becomes the approval time.
+            m_PaymentInfo.ApprovalDateTime = CDT.GetCurrentDateTime();
             m_PaymentInfo.InstrumentNumber = fldGiftVoucherCode._Value;
             m_PaymentInfo.PaymentMode = (int)enPaymentMode.GiftVoucher;
             m_PaymentInfo.UserId = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
