@@ -45,6 +45,7 @@ namespace ElteRio.LinkedPOS
                 cboRestuDepartmentPrinter._SelectedValue = "";
                 cboRestuDepartmentPrintingPaperSize._SelectedValue = "";
                 cboRestuDepartmentPrintingSize._SelectedValue = "";
+                m_SelectedSaleDeskRestuDepartmentSettings = null;
 
                 if (!String.IsNullOrWhiteSpace(m_SelectedRestuDepartment.RestuDepartmentSettings))
                 {
@@ -180,11 +181,11 @@ namespace ElteRio.LinkedPOS
             // width choice is replaced.
             if (m_SelectedSaleDeskRestuDepartmentSettings != null && !String.IsNullOrWhiteSpace(m_SelectedSaleDeskRestuDepartmentSettings.PrintSize))
             {
-                cboRestuDepartmentPrintingSize._SelectedValue = m_SelectedSaleDeskRestuDepartmentSettings.PrintSize;
+                cboRestuDepartmentPrintingSize._SelectedValue = m_SelectedSaleDeskRestuDepartmentSettings.PrintSize.Replace("Inch", "\"");
             }
             else
             {
-                cboRestuDepartmentPrintingSize._SelectedValue = CAppConfig.RestaurantInvoicePrintingSize;
+                cboRestuDepartmentPrintingSize._SelectedValue = (!String.IsNullOrWhiteSpace(CAppConfig.RestaurantInvoicePrintingSize) ? CAppConfig.RestaurantInvoicePrintingSize.Replace("Inch", "\"") : PAPER_SIZE_A4);
             }
             PreviewRestuDepartments();
         }
