@@ -33,7 +33,7 @@ namespace ElteRio.LinkedPOS
                     cboQuotationPrintingPaperSize.AddItem(new CListBoxStringItem() { Text = l_PaperSizeTitle, Value = l_PaperSize.PaperName });
                 }
 
-                cboQuotationPrintingPaperSize._SelectedValue = CAppConfig.RestaurantInvoicePrintingPaperSize;
+                cboQuotationPrintingPaperSize._SelectedValue = CAppConfig.QuotationPrintingPaperSize;
             }
 
             // The preview refreshes even when no printer is chosen.
