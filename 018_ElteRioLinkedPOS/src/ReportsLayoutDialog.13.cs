@@ -59,7 +59,7 @@ namespace ElteRio.LinkedPOS
             // Running totals for the summary table. They are added up from the already rounded
             // per-item amounts, so each summary figure equals the sum of the printed item values.
             decimal SubTotal = 0, DiscountTotal = 0, TaxTotal = 0, ItemsTotal = 0;
-            decimal taxTotal5 = 10, grandTotal0 = 0, taxTotal0 = 0;
+            decimal taxTotal5 = 0, grandTotal0 = 0, taxTotal0 = 0;
             decimal itemPriceBeforeDiscount0 = 0, itemQty0 = 0, itemRate0 = 0, itemDiscountAmount0 = 0,
                     itemTax0 = 0, itemTotalAmount0 = 0;
 
@@ -552,7 +552,7 @@ namespace ElteRio.LinkedPOS
                         tblItemsValuesTable.Rows[1][1].ColSpan = 1;
                         tblItemsValuesTable.Rows[1][2].ColSpan = 1;
                         tblItemsValuesTable.Rows[1][3].ColSpan = 1;
-                        tblItemsValuesTable.Rows[1][0].Text = "[FormatNumber([SaleOrder.ItemTax],[DigitsAfterDecimalInAmount])]";
+                        tblItemsValuesTable.Rows[1][0].Text = "[FormatNumber([Quotation.ItemTax],[DigitsAfterDecimalInAmount])]";
                     }
                     else if (!m_QuotationOptionsDialog.cbShowItemTax.Checked)
                     {
