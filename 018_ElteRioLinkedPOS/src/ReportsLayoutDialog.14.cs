@@ -320,9 +320,9 @@ namespace ElteRio.LinkedPOS
             reportPrintSettings.Printer = this.cboReportsPrinter._SelectedValue;
              
             var printerSettings = CPrinterHelper.GetPrinterOrDefaultSettings(this.cboReportsPrinter._SelectedValue);
-            // A4 is used when no printer settings are found. Only its name is set, so its RawKind
-            // is the default value.
-            var selectedPaperSize = new PaperSize() { PaperName = PAPER_SIZE_A4 };
+            // A4 is used when no printer settings are found. Only its name and size are set, so its
+            // RawKind is the default value.
+            var selectedPaperSize = new PaperSize() { PaperName = PAPER_SIZE_A4, Width = 827, Height = 1169 };
 
             if (printerSettings != null)
             {
@@ -339,8 +339,8 @@ namespace ElteRio.LinkedPOS
                     selectedPaperSize = printerSettings.PaperSizes[0];
                 }
 
-                // The chosen size is written into the printer settings because the page width and
-                // height below are read back from there.
+                // The chosen size is written into the printer settings too. The page width and
+                // height below are taken from selectedPaperSize, which also covers no settings.
                 printerSettings.DefaultPageSettings.PaperSize = selectedPaperSize;
             }
                         
@@ -358,8 +358,8 @@ namespace ElteRio.LinkedPOS
             // A PaperSize is in hundredths of an inch and ReportPage wants millimetres. Scaling by
             // HundrethsOfInch turns the value into pixels and dividing by Millimeters turns it
             // into mm. For example, an A4 width of 827 becomes about 827 × 0.96 / 3.78 ≈ 210 mm.
-            reportPage.PaperWidth = printerSettings.DefaultPageSettings.PaperSize.Width / Units.Millimeters * Units.HundrethsOfInch;
-            reportPage.PaperHeight = printerSettings.DefaultPageSettings.PaperSize.Height / Units.Millimeters * Units.HundrethsOfInch;
+            reportPage.PaperWidth = selectedPaperSize.Width / Units.Millimeters * Units.HundrethsOfInch;
+            reportPage.PaperHeight = selectedPaperSize.Height / Units.Millimeters * Units.HundrethsOfInch;
 
             // When Prepare returns false, nothing new is shown and the previous preview stays.
             if (report.Prepare())
