@@ -73,10 +73,11 @@ public partial class ReportsLayoutDialog : ElteRio.Windows.ThemedForm {
 
             if (restuDepartmentItems?.Count > 0) {
                 foreach (var d in restuDepartmentItems) {
-                    // Later rows win for the same item ID (compared ignoring case). The indexer
-                    // throws KeyNotFoundException when an item's department is not among those
-                    // just loaded.
-                    restuDepItemsMenu[d.ItemIdFK] = restuDepartmentsByIds[d.RestuDepartmentIdFK];
+                    // Later rows win for the same item ID (compared ignoring case). An item whose
+                    // department is not among those just loaded is skipped.
+                    if (restuDepartmentsByIds.TryGetValue(d.RestuDepartmentIdFK, out var itemDepartment)) {
+                        restuDepItemsMenu[d.ItemIdFK] = itemDepartment;
+                    }
                 }
             }
 
