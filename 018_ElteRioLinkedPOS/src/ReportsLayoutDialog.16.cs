@@ -608,6 +608,11 @@ namespace ElteRio.LinkedPOS
             m_Settings39.SettingValue = CRuntimeSettings.ShowCustomerAddressOnRestuInvoice.ToString();
             m_Settings.Add(m_Settings39);
 
+            VMSettings m_SettingsRestuCustomerMobile = new VMSettings();
+            m_SettingsRestuCustomerMobile.SettingName = "ShowCustomerMobileOnRestuInvoice";
+            m_SettingsRestuCustomerMobile.SettingValue = CRuntimeSettings.ShowCustomerMobileOnRestuInvoice.ToString();
+            m_Settings.Add(m_SettingsRestuCustomerMobile);
+
             VMSettings m_Settings40 = new VMSettings();
             m_Settings40.SettingName = "ShowInvoiceCommentsOnRestuInvoice";
             m_Settings40.SettingValue = CRuntimeSettings.ShowInvoiceCommentsOnRestuInvoice.ToString();
@@ -737,6 +742,11 @@ namespace ElteRio.LinkedPOS
             m_Settings110.SettingName = "ShowCustomerAddressOnQuotation";
             m_Settings110.SettingValue = CRuntimeSettings.ShowCustomerAddressOnQuotation.ToString();
             m_Settings.Add(m_Settings110);
+
+            VMSettings m_SettingsQuotationCustomerMobile = new VMSettings();
+            m_SettingsQuotationCustomerMobile.SettingName = "ShowCustomerMobileOnQuotation";
+            m_SettingsQuotationCustomerMobile.SettingValue = CRuntimeSettings.ShowCustomerMobileOnQuotation.ToString();
+            m_Settings.Add(m_SettingsQuotationCustomerMobile);
 
             VMSettings m_Settings111 = new VMSettings();
             m_Settings111.SettingName = "ShowQuotationCommentsOnQuotation";
