@@ -193,7 +193,7 @@ namespace ElteRio.LinkedPOS {
                     cboRetailDepartmentPrintingPaperSize._SelectedValue = m_SelectedSaleDeskRetailDepartmentSettings.PaperSize;
                 }
                 else {
-                    cboRetailDepartmentPrintingPaperSize._SelectedValue = CAppConfig.RestaurantInvoicePrintingPaperSize;
+                    cboRetailDepartmentPrintingPaperSize._SelectedValue = CAppConfig.InvoicePrintingPaperSize;
                 }
             }
             // The preview is refreshed even when no printer is chosen and the size list is empty.
@@ -205,10 +205,10 @@ namespace ElteRio.LinkedPOS {
             // Changing the paper size resets the print size to the saved desk value or, failing
             // that, to the invoice default.
             if(m_SelectedSaleDeskRetailDepartmentSettings != null && !string.IsNullOrWhiteSpace(m_SelectedSaleDeskRetailDepartmentSettings.PrintSize)) {
-                cboRetailDepartmentPrintingSize._SelectedValue = m_SelectedSaleDeskRetailDepartmentSettings.PrintSize;
+                cboRetailDepartmentPrintingSize._SelectedValue = m_SelectedSaleDeskRetailDepartmentSettings.PrintSize.Replace("Inch" , "\"");
             }
             else {
-                cboRetailDepartmentPrintingSize._SelectedValue = CAppConfig.InvoicePrintingSize;
+                cboRetailDepartmentPrintingSize._SelectedValue = (!string.IsNullOrWhiteSpace(CAppConfig.InvoicePrintingSize) ? CAppConfig.InvoicePrintingSize.Replace("Inch" , "\"") : PAPER_SIZE_A4);
             }
             PreviewRetailDepartments();
         }
