@@ -420,12 +420,11 @@ namespace ElteRio.LinkedPOS
                         cboReportsPrinter.AddItem(new ElteRio.Windows.CListBoxStringItem() { Text = _PrinterName, Value = _PrinterName });
                     }
 
-                    // Unlike the other tabs, the stored value here is the localized text.
-                    // ReportsPrintOrPreview is therefore matched against the text of the current
-                    // language.
-                    cboReportsPrintPreviewOptions.AddItem(new ElteRio.Windows.CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("NONE", "None"), Value = CLocale.GetTextByName("None", "None") });
-                    cboReportsPrintPreviewOptions.AddItem(new ElteRio.Windows.CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("PREVIEW", "Preview"), Value = CLocale.GetTextByName("Preview", "Preview") });
-                    cboReportsPrintPreviewOptions.AddItem(new ElteRio.Windows.CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("PRINT", "Print"), Value = CLocale.GetTextByName("Print", "Print") });
+                    // As on the other tabs, only the text is localized; the stored
+                    // ReportsPrintOrPreview value is the fixed "None", "Preview" or "Print".
+                    cboReportsPrintPreviewOptions.AddItem(new ElteRio.Windows.CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("NONE", "None"), Value = "None" });
+                    cboReportsPrintPreviewOptions.AddItem(new ElteRio.Windows.CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("PREVIEW", "Preview"), Value = "Preview" });
+                    cboReportsPrintPreviewOptions.AddItem(new ElteRio.Windows.CListBoxStringItem() { Text = ElteRio.Common.CLocale.GetTextByName("PRINT", "Print"), Value = "Print" });
 
                     // An empty saved reports printer name falls back to the system default
                     // printer.

@@ -35,13 +35,12 @@ namespace ElteRio.LinkedPOS
                         cboReportsPrinter.AddItem(new CListBoxStringItem { Text = printer, Value = printer });
                     }
 
-                    // The Value of each preview option is passed through CLocale as well, unlike
-                    // the invoice tab, which uses the fixed strings "None", "Preview" and "Print";
-                    // the stored ReportsPrintOrPreview value has to match whatever these calls
-                    // return.
-                    cboReportsPrintPreviewOptions.AddItem(new CListBoxStringItem { Text = CLocale.GetTextByName("NONE", "None"), Value = CLocale.GetTextByName("None", "None") });
-                    cboReportsPrintPreviewOptions.AddItem(new CListBoxStringItem { Text = CLocale.GetTextByName("PREVIEW", "Preview"), Value = CLocale.GetTextByName("Preview", "Preview") });
-                    cboReportsPrintPreviewOptions.AddItem(new CListBoxStringItem { Text = CLocale.GetTextByName("PRINT", "Print"), Value = CLocale.GetTextByName("Print", "Print") });
+                    // Only the Text of each preview option is translated; as on the invoice tab,
+                    // the Value is the fixed string "None", "Preview" or "Print", which the
+                    // stored ReportsPrintOrPreview value has to match.
+                    cboReportsPrintPreviewOptions.AddItem(new CListBoxStringItem { Text = CLocale.GetTextByName("NONE", "None"), Value = "None" });
+                    cboReportsPrintPreviewOptions.AddItem(new CListBoxStringItem { Text = CLocale.GetTextByName("PREVIEW", "Preview"), Value = "Preview" });
+                    cboReportsPrintPreviewOptions.AddItem(new CListBoxStringItem { Text = CLocale.GetTextByName("PRINT", "Print"), Value = "Print" });
 
                     // An empty or whitespace-only configured printer falls back to the system
                     // default, so the list always has a selection to try.
