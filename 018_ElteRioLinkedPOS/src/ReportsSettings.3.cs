@@ -296,6 +296,10 @@ namespace ElteRio.LinkedPOS
 				vMSettings32.SettingName = "ShowCustomerAccountOnRestuInvoice";
 				vMSettings32.SettingValue = CRuntimeSettings.ShowCustomerAccountOnRestuInvoice.ToString();
 				list.Add(vMSettings32);
+				VMSettings vMSettings43 = new VMSettings();
+				vMSettings43.SettingName = "ShowCustomerMobileOnRestuInvoice";
+				vMSettings43.SettingValue = CRuntimeSettings.ShowCustomerMobileOnRestuInvoice.ToString();
+				list.Add(vMSettings43);
 				VMSettings vMSettings33 = new VMSettings();
 				vMSettings33.SettingName = "ShowCustomerAddressOnRestuInvoice";
 				vMSettings33.SettingValue = CRuntimeSettings.ShowCustomerAddressOnRestuInvoice.ToString();
