@@ -69,10 +69,9 @@ namespace ElteRio.LinkedPOS
                     }
                     catch
                     {
-                        // Fallback for settings stored as a single object rather than a list. Only
-                        // the list is rebuilt here; the per-desk selection is not looked up on
-                        // this path. If this second parse also throws, the exception leaves the
-                        // handler.
+                        // Fallback for settings stored as a single object rather than a list. It
+                        // is taken as this desk's entry when its SalesDeskId matches. If this
+                        // second parse also throws, the exception leaves the handler.
                         m_SelectedRestuDepartmentSettingsList = new List<CRestuDepartmentPrinterSettings>();
 
                         CRestuDepartmentPrinterSettings l_order = JsonConvert.DeserializeObject<CRestuDepartmentPrinterSettings>(m_SelectedRestuDepartment.RestuDepartmentSettings);
@@ -80,6 +79,7 @@ namespace ElteRio.LinkedPOS
                         {
                             m_SelectedRestuDepartmentSettingsList.Add(l_order);
                         }
+                        m_SelectedSaleDeskRestuDepartmentSettings = m_SelectedRestuDepartmentSettingsList.FirstOrDefault(ds => ds.SalesDeskId == CAppConfig.SalesDeskId);
                     }
 
                     // Each field falls back to the application-wide restaurant invoice setting

@@ -122,12 +122,13 @@ namespace ElteRio.LinkedPOS {
                         //Backward Compatibility
                         m_SelectedRetailDepartmentSettingsList = new List<CRetailDepartmentPrinterSettings>();
                         // The older format held a single settings object with no list around it.
-                        // On this path no desk entry is picked, so the invoice defaults are shown
-                        // below.
+                        // It is taken as this desk's entry when its SalesDeskId matches;
+                        // otherwise the invoice defaults are shown below.
                         CRetailDepartmentPrinterSettings _Settings = JsonConvert.DeserializeObject<CRetailDepartmentPrinterSettings>(m_SelectedRetailDepartment.DepartmentSettings);
                         if(_Settings != null) {
                             m_SelectedRetailDepartmentSettingsList.Add(_Settings);
                         }
+                        m_SelectedSaleDeskRetailDepartmentSettings = m_SelectedRetailDepartmentSettingsList.FirstOrDefault((ds) => ds.SalesDeskId == CAppConfig.SalesDeskId);
                     }
                     // Each field falls back to the shop's invoice default on its own, so a partly
                     // filled entry still shows complete values.

@@ -412,13 +412,14 @@ namespace ElteRio.LinkedPOS
                     catch
                     {
                         // Settings that are not an array are read as a single object and kept as
-                        // the only list entry. This desk's entry is not picked from it, so a save
-                        // appends a new entry for this desk. If this second parse also throws, the
-                        // exception leaves the handler.
+                        // the only list entry. It is taken as this desk's entry when its SalesDeskId
+                        // matches; otherwise a save appends a new entry for this desk. If this second
+                        // parse also throws, the exception leaves the handler.
                         m_SelectedDepartmentSettingsList = new List<CDepartmentPrinterSettings>();
                         CDepartmentPrinterSettings lDeptSetting = JsonConvert.DeserializeObject<CDepartmentPrinterSettings>(m_SelectedDepartment.RestuDepartmentSettings);
                         if (lDeptSetting != null)
                             m_SelectedDepartmentSettingsList.Add(lDeptSetting);
+                        m_SelectedSaleDeskDepartmentSettings = m_SelectedDepartmentSettingsList.FirstOrDefault(ds => ds.SalesDeskId == CAppConfig.SalesDeskId);
                     }
 
                     // Each field that is blank in this desk's entry falls back to the restaurant
@@ -519,12 +520,12 @@ namespace ElteRio.LinkedPOS
 
         private void cboKOTPrintingPaperSize__OnSelectedItemChanged(ComboBoxField _Field, object _Item)
         {
-            // Picking a paper size also resets the print size to the saved or default value. This
-            // value goes to the field as stored and is not converted from "Inch" to a double quote
-            // as the load handler does, so it may not match an item in the list.
+            // Picking a paper size also resets the print size to the saved or default value. The
+            // saved value is converted from "Inch" to a double quote as the load handler does; the
+            // default goes to the field as stored, so it may not match an item in the list.
             if (m_SelectedSaleDeskDepartmentSettings != null && !string.IsNullOrWhiteSpace(m_SelectedSaleDeskDepartmentSettings.PrintSize))
             {
-                cboKOTPrintingSize._SelectedValue = m_SelectedSaleDeskDepartmentSettings.PrintSize;
+                cboKOTPrintingSize._SelectedValue = m_SelectedSaleDeskDepartmentSettings.PrintSize.Replace("Inch", "\"");
             }
             else
             {
@@ -640,8 +641,10 @@ namespace ElteRio.LinkedPOS
                     {
                         // An item found again overwrites its earlier mapping, so the last one
                         // wins, and item ids are matched without regard to case. An item whose
-                        // department is not in the loaded departments throws KeyNotFoundException.
-                        lItemsDepartmentMap[item.ItemIdFK] = lRestuDepartmentMap[item.RestuDepartmentIdFK];
+                        // department is not in the loaded departments is skipped.
+                        VMRestuDepartments lDepartment;
+                        if (lRestuDepartmentMap.TryGetValue(item.RestuDepartmentIdFK, out lDepartment))
+                            lItemsDepartmentMap[item.ItemIdFK] = lDepartment;
                     }
                 }
                 // When no departments are returned, the existing routing is left as it is.
