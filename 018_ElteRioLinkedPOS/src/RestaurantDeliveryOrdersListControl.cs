@@ -64,12 +64,13 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Double-click takes the edit path, but any refresh flag the host sets is dropped here.
+        /// Double-click takes the edit path, and a refresh flag the host sets reloads the current page.
         /// </summary>
         private void dgvOrdersList__OnRowDoubleClicked(int _RowIndex, DataRow _RowData)
         {
             bool shouldRefreshGrid = false;
             dgvOrdersList__OnEditButtonClicked(_RowIndex, _RowData, ref shouldRefreshGrid);
+            if (shouldRefreshGrid) RefreshCurrentPage();
         }
         #endregion Static_Filters
 

@@ -63,12 +63,13 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// The host's refresh flag is discarded on double-click.
+        /// Double-click takes the edit path, and a refresh flag the host sets reloads the current page.
         /// </summary>
         private void dgvOrdersList__OnRowDoubleClicked(int _RowIndex, DataRow _RowData)
         {
             bool shouldRefreshGrid = false;
             dgvOrdersList__OnEditButtonClicked(_RowIndex, _RowData, ref shouldRefreshGrid);
+            if (shouldRefreshGrid) RefreshCurrentPage();
         }
         #endregion Static_Filters
 
