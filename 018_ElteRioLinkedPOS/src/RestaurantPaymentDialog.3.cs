@@ -185,11 +185,11 @@ namespace ElteRio.LinkedPOS
                             TotalSoldQty = itmModSold.QuantitySold;
                             SplitQty = itmModSold.Item.DefaultSellingQuantity;
 
-                            // A modifier is reapportioned only when its sold quantity, its selling
-                            // unit and its copied total are all positive; otherwise its split
+                            // A modifier is reapportioned only when its sold quantity and its
+                            // selling unit are both positive; otherwise its split
                             // entry keeps the full values copied when it was built, and the
                             // order-side modifier is left unchanged.
-                            if(TotalSoldQty > 0 && SplitQty > 0 && splittedItemMod.SplitQuantityTotal > 0)
+                            if(TotalSoldQty > 0 && SplitQty > 0)
                             {
                                 splittedItemMod.QuantitySplit = SplitQty;
 

@@ -197,12 +197,11 @@ namespace ElteRio.LinkedPOS
 
                                                     _QuantitySold = _OrderItemMod.QuantitySold;
                                                     _QuantitySplit = splittedItemMod.QuantitySplit;
-                                                    // Proration runs only when sold quantity, split
-                                                    // quantity and the incoming SplitQuantityTotal are
-                                                    // all positive. Otherwise the split entry keeps its
-                                                    // incoming amounts and the order modifier is not
-                                                    // reduced.
-                                                    if (_QuantitySold > 0 && _QuantitySplit > 0 && splittedItemMod.SplitQuantityTotal > 0)
+                                                    // Proration runs only when sold quantity and split
+                                                    // quantity are both positive. Otherwise the split
+                                                    // entry keeps its incoming amounts and the order
+                                                    // modifier is not reduced.
+                                                    if (_QuantitySold > 0 && _QuantitySplit > 0)
                                                     {
                                                         // Same quantity proration as the main item, e.g.
                                                         // modifier ItemTotal 6 over 3 with 1 split gives 2.
