@@ -306,7 +306,7 @@ namespace ElteRio.LinkedPOS
                     var mainItemRow = new DataGridViewRow();
 
                     var itemNameCell = new DataGridViewTextBoxCell();
-                    itemNameCell.Value = item.ItemName;
+                    itemNameCell.Value = orderItem.ItemName;
                     itemNameCell.Style.Font = PrimaryCellFont;
                     itemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(enRestuMenuModifiers.None, item);
                     mainItemRow.Cells.Add(itemNameCell);
@@ -365,10 +365,10 @@ namespace ElteRio.LinkedPOS
                             itemNameCell = new DataGridViewTextBoxCell();
                             // The leading spaces indent modifier rows under their item. Variants
                             // show only the item name, without the type prefix.
-                            itemNameCell.Value = $"{"     "}{modifierType.ToString()} {item.ItemName}";
+                            itemNameCell.Value = $"{"     "}{modifierType.ToString()} {orderItemModifier.ItemName}";
                             if (modifierType == enRestuMenuModifiers.Variants)
                             {
-                                itemNameCell.Value = $"{"     "}{item.ItemName}";
+                                itemNameCell.Value = $"{"     "}{orderItemModifier.ItemName}";
                             }
                             itemNameCell.Style.Font = SecondaryCellFont;
                             itemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(modifierType, item);
