@@ -236,6 +236,8 @@ namespace ElteRio.LinkedPOS
             decimal local;
             decimal localFX;
             VMAccountingFX vmfx = null;
+            decimal settled;
+            decimal remainingDue = _DueAmount;
             
             foreach (DataGridViewRow dr in dgvFxPayments.Rows)
             {
@@ -249,7 +251,9 @@ namespace ElteRio.LinkedPOS
                 {
                     if (vmfx == null)
                     {
-                        // Settled is capped at the whole due for each row on its own. For example,
+                        settled = (local <= remainingDue ? local : remainingDue);
+                        remainingDue -= settled;
+                        // Settled is capped at the due left unsettled by earlier rows. For example,
                         // due 80 and 100 received gives settled 80 and received 100.
                         m_PaymentInfoList.Add(new VMPaymentInfo()
                         {
@@ -261,7 +265,7 @@ namespace ElteRio.LinkedPOS
                             ,
                             PaymentMode = (int)enPaymentMode.Cash
                             ,
-                            SettledAmount = (local <= _DueAmount ? local : _DueAmount)
+                            SettledAmount = settled
                             ,
                             ReceivedAmount = local
                             ,
@@ -289,6 +293,8 @@ namespace ElteRio.LinkedPOS
                         // Each foreign row yields two records: the FX record in its own currency
                         // and a local-currency cash record built from localFX.
                         localFX = dr.Cells[3].Value.ToDecimal().Value;
+                        settled = (localFX <= remainingDue ? localFX : remainingDue);
+                        remainingDue -= settled;
 
                         m_PaymentInfoFXList.Add(new VMPaymentInfoFX()
                         {
@@ -341,7 +347,7 @@ namespace ElteRio.LinkedPOS
                             ,
                             PaymentMode = (int)enPaymentMode.Cash
                             ,
-                            SettledAmount = (localFX <= _DueAmount ? localFX : _DueAmount)
+                            SettledAmount = settled
                             ,
                             ReceivedAmount = localFX
                             ,
