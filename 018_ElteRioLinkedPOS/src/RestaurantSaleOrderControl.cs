@@ -390,11 +390,13 @@ namespace ElteRio.LinkedPOS
                 {
                     foreach (VMRestuDepartmentMenu vmrestuDepartmentMenu in list4)
                     {
-                        // Every department referenced by a department item must be among those
-                        // loaded for the user's offices, or this lookup throws. Item ids are
+                        // A department item whose department is not among those loaded for the
+                        // user's offices is skipped. Item ids are
                         // matched ignoring case, and an item listed twice keeps its last
                         // department.
-                        dictionary2[vmrestuDepartmentMenu.ItemIdFK] = dictionary[vmrestuDepartmentMenu.RestuDepartmentIdFK];
+                        VMRestuDepartments department;
+                        if (dictionary.TryGetValue(vmrestuDepartmentMenu.RestuDepartmentIdFK, out department))
+                            dictionary2[vmrestuDepartmentMenu.ItemIdFK] = department;
                     }
                 }
                 // The report map is set only when at least one department was returned; otherwise

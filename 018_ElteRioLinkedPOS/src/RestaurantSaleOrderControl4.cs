@@ -413,10 +413,12 @@ namespace ElteRio.LinkedPOS
                 {
                     foreach (VMRestuDepartmentMenu _Item in _RestuDepartmentItems)
                     {
-                        // Throws KeyNotFoundException if an item names a department not returned
-                        // for the current user's offices. Keys ignore case, and a later row for
-                        // the same item replaces an earlier one.
-                        _RestuDeptMapMenuItemKey[_Item.ItemIdFK] = _RestuDeptMapIdKey[_Item.RestuDepartmentIdFK];
+                        // An item that names a department not returned for the current user's
+                        // offices is skipped. Keys ignore case, and a later row for the same item
+                        // replaces an earlier one.
+                        VMRestuDepartments _ItemDept;
+                        if (_RestuDeptMapIdKey.TryGetValue(_Item.RestuDepartmentIdFK, out _ItemDept))
+                            _RestuDeptMapMenuItemKey[_Item.ItemIdFK] = _ItemDept;
                     }
                 }
                 // Both maps are replaced together. The menu-item map may be empty when departments

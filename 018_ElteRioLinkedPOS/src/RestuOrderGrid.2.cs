@@ -392,10 +392,11 @@ namespace ElteRio.LinkedPOS
                 {
                     foreach (VMRestuDepartmentMenu item in departmentItems)
                     {
-                        // A department id in the item map that is missing from departmentMap
-                        // throws KeyNotFoundException here, and Load stops with it. A repeated
-                        // ItemIdFK is not an error: the last entry for that item wins.
-                        restuDepartmentMap[item.ItemIdFK] = departmentMap[item.RestuDepartmentIdFK];
+                        // An item whose department id is missing from departmentMap is skipped.
+                        // A repeated ItemIdFK is not an error: the last entry for that item wins.
+                        VMRestuDepartments itemDepartment;
+                        if (departmentMap.TryGetValue(item.RestuDepartmentIdFK, out itemDepartment))
+                            restuDepartmentMap[item.ItemIdFK] = itemDepartment;
                     }
                 }
 
