@@ -988,9 +988,10 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Does nothing unless the forced switch actually changed the user id. A user with no menu
-        /// assignments gets an error, and the owning form is closed if there is one. Otherwise the
-        /// current order is cleared before menus are narrowed.
+        /// Does nothing unless the forced switch actually changed the user id. With menu security
+        /// on, a user with no menu assignments gets an error, and the owning form is closed if
+        /// there is one. Otherwise the current order is cleared, and with menu security on the
+        /// menus are narrowed.
         /// </summary>
         private void btnSwitchUser_Click(object sender, EventArgs e)
         {
@@ -1001,7 +1002,7 @@ namespace ElteRio.LinkedPOS
             {
                 List<string> list = new List<string>();
                 CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref list);
-                if (list == null || list.Count == 0)
+                if (CRuntimeSettings.EnableRetaurantMenuSecurity && (list == null || list.Count == 0))
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.CHECK_USER_FIRST.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.CHECK_USER_FIRST]));
                     if (form != null)
@@ -1028,7 +1029,7 @@ namespace ElteRio.LinkedPOS
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!flag && CRuntimeSettings.EnableRetaurantMenuSecurity)
                         {
                             this.tabCtrlAllMenus.TabPages.RemoveAt(i);
                             i--;

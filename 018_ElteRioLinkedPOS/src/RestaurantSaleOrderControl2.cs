@@ -263,10 +263,11 @@ namespace ElteRio.LinkedPOS
                 
                     foreach (var rdmItem in restuDepartmentItems)
                     {
-                        // Every department item must name a department returned above for the
-                        // current user's offices, or the lookup throws KeyNotFoundException. For
-                        // the same item id, compared ignoring case, the last row wins.
-                        itemDepartmentMap[rdmItem.ItemIdFK] = restuDepartmentMap[rdmItem.RestuDepartmentIdFK];
+                        // Items whose department was not returned above for the current user's
+                        // offices are skipped. For the same item id, compared ignoring case, the
+                        // last row wins.
+                        if (restuDepartmentMap.TryGetValue(rdmItem.RestuDepartmentIdFK, out var rdmDepartment))
+                            itemDepartmentMap[rdmItem.ItemIdFK] = rdmDepartment;
                     }
                 }
                 CReportManagerEx.SetRestuDepartmentMap(restuDepartmentMap, itemDepartmentMap);
@@ -952,7 +953,7 @@ namespace ElteRio.LinkedPOS
             int iOldUserId = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
             CUserAuth.SwitchUserForce(this.FindForm());
 
-            if(iOldUserId != CClientContext.Current.LinkedPOS.CurrentUser.UserId)
+            if(CRuntimeSettings.EnableRetaurantMenuSecurity && iOldUserId != CClientContext.Current.LinkedPOS.CurrentUser.UserId)
             {
                 //check users for menu
                 List<string> userMenus = new List<string>();
@@ -970,8 +971,8 @@ namespace ElteRio.LinkedPOS
                 else
                 {
                     // Tabs are only removed here, never added back. Any tab whose name is missing
-                    // from the new user's list goes, including the selected-menu tab, whatever the
-                    // menu security setting.
+                    // from the new user's list goes, including the selected-menu tab, when menu
+                    // security is on.
                     for (int i = 0; i < this.tabCtrlAllMenus.TabPages.Count; i++)
                     {
                         bool bFound = false;

@@ -961,13 +961,13 @@ namespace ElteRio.LinkedPOS
 
         private void btnSwitchUser_Click(object sender, EventArgs e)
         {
-            // The user id is kept so the menus are filtered again only when the forced switch
-            // actually changed the user.
+            // The user id is kept so the menus are filtered again only when menu security is on
+            // and the forced switch actually changed the user.
             int cu = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
 
             CUserAuth.SwitchUserForce(this.FindForm());
 
-            if(cu != CClientContext.Current.LinkedPOS.CurrentUser.UserId )
+            if(CRuntimeSettings.EnableRetaurantMenuSecurity && cu != CClientContext.Current.LinkedPOS.CurrentUser.UserId )
             {
                 List<string> userMenu = new List<string>();
                 CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref userMenu);

@@ -838,8 +838,8 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Tabs are filtered only when a different user ends up signed in. Cancelling, or signing
-        /// in as the same user, changes nothing.
+        /// Tabs are filtered only when menu security is on and a different user ends up signed
+        /// in. Cancelling, or signing in as the same user, changes nothing.
         /// </summary>
         private void btnSwitchUser_Click(object sender, EventArgs e)
         {
@@ -847,7 +847,7 @@ namespace ElteRio.LinkedPOS
 
             CUserAuth.SwitchUserForce(this.FindForm());
 
-            if (_CurrentUserId != CClientContext.Current.LinkedPOS.CurrentUser.UserId)
+            if (CRuntimeSettings.EnableRetaurantMenuSecurity && _CurrentUserId != CClientContext.Current.LinkedPOS.CurrentUser.UserId)
             {
                 // The call may replace this list through ref, so a null result is also checked
                 // below.
