@@ -462,7 +462,10 @@ namespace ElteRio.LinkedPOS
                 {
                     foreach(var i in deptItems)
                     {
-                        itemsMap[i.ItemIdFK] = deptsMap[i.RestuDepartmentIdFK];
+                        if (deptsMap.TryGetValue(i.RestuDepartmentIdFK, out var dept))
+                        {
+                            itemsMap[i.ItemIdFK] = dept;
+                        }
                     }
                 }
                 CReportManagerEx.SetRestuDepartmentMap(deptsMap, itemsMap);
