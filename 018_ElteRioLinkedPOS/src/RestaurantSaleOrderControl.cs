@@ -324,10 +324,10 @@ namespace ElteRio.LinkedPOS
                 {
                     List<string> list2 = null;
                     CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref list2);
-                    // When the user has no menu assignments at all, nothing is filtered and every
-                    // menu is shown. btnSwitchUser_Click treats the same empty list as an error
-                    // and closes the form.
-                    if (list2?.Count > 0)
+                    // A user with no menu assignments at all keeps only the menus the permission
+                    // check below keeps. btnSwitchUser_Click treats the same empty list as an
+                    // error and closes the form.
+                    if (list2 != null)
                     {
                         for (int i = 0; i < list.Count; i++)
                         {

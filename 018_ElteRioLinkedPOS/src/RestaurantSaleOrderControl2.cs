@@ -187,11 +187,10 @@ namespace ElteRio.LinkedPOS
                 {
                     List<string> userMenus = null;
                     CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref userMenus);
-                    if (userMenus?.Count > 0)
+                    if (userMenus != null)
                     {
-                        // Menus are filtered only when menu security is on and the user has a
-                        // non-empty menu list. With no list, every menu stays. Names compare
-                        // ignoring case.
+                        // Menus are filtered only when menu security is on, also for a user with
+                        // an empty menu list. Names compare ignoring case.
                         for (int i = 0; i < allMenus.Count; i++)
                         {
                             bool bFound = false;

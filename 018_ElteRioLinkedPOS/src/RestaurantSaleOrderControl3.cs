@@ -382,7 +382,7 @@ namespace ElteRio.LinkedPOS
                     CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref userMenu);
 
 
-                    if( userMenu?.Count > 0)
+                    if( userMenu != null)
                     {
                         for(var k=0; k < allMenu.Count; k++)
                         {
@@ -398,8 +398,7 @@ namespace ElteRio.LinkedPOS
                             if(!isFound) //only show menu names that are allowed
                             {
                                 // A menu missing from the user's list is hidden only when
-                                // CheckAnyPermissions(0) does not return OK. When the user's list
-                                // is null or empty, no menu is hidden at all.
+                                // CheckAnyPermissions(0) does not return OK.
                                 if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0) !=enReturnCode.OK)
                                 {
                                     allMenu.RemoveAt(k);

@@ -335,10 +335,11 @@ namespace ElteRio.LinkedPOS
                     // Display only the allowed menus to the user
                     List<string> _UserAllowedRestuMenus = null;
                     ret = CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref _UserAllowedRestuMenus);
-                    // A null or empty allowed list skips filtering, so every menu is shown.
-                    // btnSwitchUser_Click treats the same empty result by closing the form
-                    // instead.
-                    if ((_UserAllowedRestuMenus?.Count ?? 0) > 0)
+                    // A null allowed list is treated as empty, so only menus kept by the
+                    // permission check are shown. btnSwitchUser_Click closes the form on the
+                    // same empty result.
+                    _UserAllowedRestuMenus = _UserAllowedRestuMenus ?? new List<string>();
+                    if (_UserAllowedRestuMenus != null)
                     {
                         for (int _iAllMenus = 0; _iAllMenus < _AllMenus.Count; _iAllMenus++)
                         {
