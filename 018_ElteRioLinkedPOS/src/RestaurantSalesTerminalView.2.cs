@@ -815,7 +815,8 @@ namespace ElteRio.LinkedPOS
             {
                 foreach (VMRestuOrder _RestuOrder in data)
                 {
-                    if (_RestuOrder.FloorId >= 0)
+                    if (_RestuOrder.FloorId >= 0 &&
+                        _RestuOrder.OrderSourceTypeIdFK == (int)(enRestuOrderSourceType.DineIn))
                     {
                         ctrlSaleScreenDineIn_OnRestuOrderChanged(_RestuOrder);
                     }
