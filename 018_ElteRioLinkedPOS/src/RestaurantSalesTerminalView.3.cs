@@ -21,10 +21,9 @@ namespace ElteRio.LinkedPOS
                 // A null list becomes empty, so it falls through to the default filter for today.
                 filtersList = new List<CFilter>();
             }
-            else if (filtersList.Count > 0 && String.Compare(filtersList[0].ColumnName, "CreatedDate", true) == 0)
+            else if (filtersList.Exists(f => String.Compare(f.ColumnName, "CreatedDate", true) == 0))
             {
-                // Only the first filter is checked. A CreatedDate filter further down the list
-                // still gets today's range added as well.
+                // Any CreatedDate filter in the list replaces today's default range.
                 showDefaultDateFilterInGridView = false;
             }
 

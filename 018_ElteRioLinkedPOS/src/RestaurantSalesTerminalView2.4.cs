@@ -15,8 +15,8 @@ namespace ElteRio.LinkedPOS
 
         private void GridAllOrders__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref  DataTable dataSource)
         {
-            // A null or empty filter list, or one that does not lead with CreatedDate, is limited
-            // to today's orders.
+            // A null or empty filter list, or one with no CreatedDate filter, is limited to
+            // today's orders.
             bool daterangeFilterFound = true;
             if (filtersList == null)
             {
@@ -24,7 +24,7 @@ namespace ElteRio.LinkedPOS
             }
 
             else
-            if (filtersList.Count > 0 && string.Compare(filtersList[0].ColumnName, "CreatedDate", true) == 0) // Any other filter will default the date range
+            if (filtersList.Exists(f => string.Compare(f.ColumnName, "CreatedDate", true) == 0)) // Any other filter will default the date range
             {
                 daterangeFilterFound = false;
             }
