@@ -610,10 +610,10 @@ public partial class RestaurantSalesTerminalView2 : UserControl, ISalesTerminalV
       {
         foreach( VMRestuOrder order in listOrder )
         {
-          if( order.FloorId >= 0 )
+          if( order.FloorId >= 0 && order.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.DineIn )
           {
-            // Each listed order with a floor is passed to the table-marking handler. That handler
-            // reads the dine-in floor tabs.
+            // Only dine-in orders with a floor are passed to the table-marking handler, since that
+            // handler reads the dine-in floor tabs.
             ctrlSaleScreenDineIn_OnRestuOrderChanged(order);
           }
         }
