@@ -759,9 +759,10 @@ namespace ElteRio.LinkedPOS
                 //refresh the status of the floor/table
                 foreach (var _RestuOrder in _RestuOrders)
                 {
-                    // Orders listed here go through the dine-in marker handler, which indexes the
-                    // dine-in floor tabs by FloorId.
-                    if (_RestuOrder.FloorId >= 0)
+                    // The dine-in marker handler indexes the dine-in floor tabs by FloorId, so
+                    // only dine-in orders are passed to it.
+                    if (_RestuOrder.FloorId >= 0
+                        && _RestuOrder.OrderSourceTypeIdFK == (int)enRestuOrderSourceType.DineIn)
                     {
                         this.ctrlSaleScreenDineIn_OnRestuOrderChanged(_RestuOrder);
                     }
