@@ -28,7 +28,7 @@ namespace ElteRio.LinkedPOS
 			{
 				filtersList = new List<CFilter>();
 			}
-			else if (filtersList.Count > 0 && string.Compare(filtersList[0].ColumnName, "CreatedDate", true) == 0)
+			else if (filtersList.Exists(f => string.Compare(f.ColumnName, "CreatedDate", true) == 0))
 			{
 				loadOnlyToday = false;
 			}
