@@ -632,7 +632,10 @@ namespace ElteRio.LinkedPOS
                 foreach (var o in outList)
                 {
                     if (o.FloorId >= 0)
-                        this.ctrlSaleScreenDineIn_OnRestuOrderChanged(o);
+                    {
+                        this.ctrlTablPropertyFloorLayout_SelectedIndexChanged(this, EventArgs.Empty);
+                        break;
+                    }
                 }
 
                 dataSource = outList.ToDataTable(true);
