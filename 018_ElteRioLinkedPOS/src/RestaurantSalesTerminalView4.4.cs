@@ -11,8 +11,7 @@ namespace ElteRio.LinkedPOS
     public partial class RestaurantSalesTerminalView4 : UserControl, ISalesTerminalView
     {
         /// <summary>
-        /// Only the first filter is checked for CreatedDate, so a CreatedDate filter at any other
-        /// position still gets today's range appended.
+        /// Today's range is appended only when no filter in the list is on CreatedDate.
         /// </summary>
         private void GridAllOrders__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
@@ -22,7 +21,7 @@ namespace ElteRio.LinkedPOS
             {
                 filtersList = new List<CFilter>();
             }
-            else if ((filtersList.Count > 0) && (string.Compare(filtersList[0].ColumnName, "CreatedDate", true) == 0))
+            else if (filtersList.Exists(f => string.Compare(f.ColumnName, "CreatedDate", true) == 0))
             {
                 bDefDateFilter = false;
             }
