@@ -86,12 +86,13 @@ namespace ElteRio.LinkedPOS
             if (_AlreadyExists == false)
             {
                 vmData.Action = enAction.Add;
-                CClientContext.Current.LinkedPOS.SaveUpdateRestuDepartment(CClientContext.Current.LinkedPOS.CurrentUser.Offices, vmData);
+                if (CClientContext.Current.LinkedPOS.SaveUpdateRestuDepartment(CClientContext.Current.LinkedPOS.CurrentUser.Offices, vmData) == enReturnCode.Success)
+                {
+                    TreeNode newNode = new TreeNode() { Text = newTitle, Tag = vmData };
+                    this.tvDepartments.Nodes.Add(newNode);
 
-                TreeNode newNode = new TreeNode() { Text = newTitle, Tag = vmData };
-                this.tvDepartments.Nodes.Add(newNode);
-
-                tvDepartments.SelectedNode = newNode;
+                    tvDepartments.SelectedNode = newNode;
+                }
             }
             else
             {
