@@ -325,7 +325,7 @@ namespace ElteRio.LinkedPOS
                         DataGridViewRow mainRow = new DataGridViewRow();
 
                         DataGridViewTextBoxCell itemNameCell = new DataGridViewTextBoxCell();
-                        itemNameCell.Value = mainItem.ItemName;
+                        itemNameCell.Value = restuOrderItem.ItemName;
                         itemNameCell.Style.Font = this.PrimaryCellFont;
                         // The main row's name cell is tagged with modifier type None; modifier
                         // rows carry their own type.
@@ -404,7 +404,7 @@ namespace ElteRio.LinkedPOS
                                 itemNameCell = new DataGridViewTextBoxCell();
                                 // Five leading spaces indent the modifier under its main item,
                                 // prefixed by the modifier type name.
-                                itemNameCell.Value = $"     {type.ToString()} {mainItem.ItemName}";
+                                itemNameCell.Value = $"     {type.ToString()} {restuOrderItemModifier.ItemName}";
                                 itemNameCell.Style.Font = this.SecondaryCellFont;
                                 itemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(type, mainItem);
                                 mainRow.Cells.Add(itemNameCell);
@@ -419,7 +419,7 @@ namespace ElteRio.LinkedPOS
                                 // Modifiers whose item has no positive selling price show blank
                                 // quantity and total, but their price, discount and tax are still
                                 // shown.
-                                qtyCell.Value = (mainItem.SellingPricePerUnit > 0M ? CFormatHelper.FormatNumber(restuOrderItemModifier.QuantitySold, CLocale.DigitsAfterDecimalInQuantity)  : "");
+                                qtyCell.Value = (mainItem?.SellingPricePerUnit > 0M ? CFormatHelper.FormatNumber(restuOrderItemModifier.QuantitySold, CLocale.DigitsAfterDecimalInQuantity)  : "");
                                 qtyCell.Style.Font = this.SecondaryCellFont;
                                 qtyCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 mainRow.Cells.Add(qtyCell);
@@ -437,7 +437,7 @@ namespace ElteRio.LinkedPOS
                                 mainRow.Cells.Add(taxCell);
 
                                 totalCell = new DataGridViewTextBoxCell();
-                                totalCell.Value = (mainItem.SellingPricePerUnit > 0M ? CFormatHelper.FormatNumber(restuOrderItemModifier.ItemTotal, CLocale.DigitsAfterDecimalInAmount) : "");
+                                totalCell.Value = (mainItem?.SellingPricePerUnit > 0M ? CFormatHelper.FormatNumber(restuOrderItemModifier.ItemTotal, CLocale.DigitsAfterDecimalInAmount) : "");
                                 totalCell.Style.Font = this.SecondaryCellFont;
                                 totalCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 mainRow.Cells.Add(totalCell);
