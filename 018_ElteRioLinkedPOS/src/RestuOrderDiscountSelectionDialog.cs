@@ -151,7 +151,7 @@ namespace ElteRio.LinkedPOS
             VMDiscountDefinitions specialDiscountDefinition = null;
             // The special discount is recognised by matching either the cached percent definition
             // ID or the cached fixed definition ID.
-            VMDiscountDefinitionSold specialDiscountSold = RestuOrder.AppliedInvoiceDiscountRuleList.FirstOrDefault(
+            VMDiscountDefinitionSold specialDiscountSold = RestuOrder?.AppliedInvoiceDiscountRuleList?.FirstOrDefault(
                 adr => adr.DiscountDefinition.DiscountDefinitionIdPK == CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountPercentDefination.DiscountDefinitionIdPK ||
                       adr.DiscountDefinition.DiscountDefinitionIdPK == CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountFixedDefination.DiscountDefinitionIdPK);
 
@@ -256,9 +256,8 @@ namespace ElteRio.LinkedPOS
                 if (SpecialDiscountSold == null)
                 {
                     SpecialDiscountSold = new VMDiscountDefinitionSold(SpecialDiscountDefinition);
+                    RestuOrder.AppliedInvoiceDiscountRuleList.Add(SpecialDiscountSold);
                 }
-
-                RestuOrder.AppliedInvoiceDiscountRuleList.Add(SpecialDiscountSold);
 
             }
             else

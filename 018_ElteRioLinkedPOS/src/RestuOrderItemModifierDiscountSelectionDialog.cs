@@ -269,9 +269,8 @@ namespace ElteRio.LinkedPOS
                 if (specialDiscountSold == null)
                 {
                     specialDiscountSold = new VMDiscountDefinitionSold(specialDiscount);
+                    SoldItem.AppliedDiscountRuleList.Add(specialDiscountSold);
                 }
-
-                SoldItem.AppliedDiscountRuleList.Add(specialDiscountSold);
             }
             else
             {
