@@ -180,7 +180,7 @@ namespace ElteRio.LinkedPOS
 
                             ////////////////////////////////////////////////////////////////////////////////////
                             DataGridViewTextBoxCell nameCell = new DataGridViewTextBoxCell();
-                            nameCell.Value = SoldItem.ItemName;
+                            nameCell.Value = OrderItemRestu.ItemName;
                             nameCell.Style.Font = MediumPrimaryCellFont;
                             // The name cell tag pairs the modifier kind with the item. Main items
                             // use NONE, and that is how a main row is told apart from its modifier
@@ -264,10 +264,10 @@ namespace ElteRio.LinkedPOS
                                     // Modifier names are indented with spaces under their parent
                                     // and prefixed with the modifier kind. OPTION rows show only
                                     // the item name.
-                                    nameCell.Value = string.Format("     {0} {1}", ModifierType.ToString(), SoldItem.ItemName);
+                                    nameCell.Value = string.Format("     {0} {1}", ModifierType.ToString(), OrderItemMod.ItemName);
                                     if (ModifierType == enRestuMenuModifiers.OPTION)
                                     {
-                                        nameCell.Value = string.Format("     {0}", SoldItem.ItemName);
+                                        nameCell.Value = string.Format("     {0}", OrderItemMod.ItemName);
                                     }
                                     nameCell.Style.Font = MediumSecondaryCellFont;
                                     nameCell.Tag = Tuple.Create<enRestuMenuModifiers, VMItem>(ModifierType, SoldItem);
