@@ -94,9 +94,11 @@ namespace ElteRio.LinkedPOS
             // comes from the barcode rather than from the item's default.
             if (_IsWeighingScaleItem)
             {
-                // When the barcode holds a price rather than a weight, this value is a price. The
-                // stock check below still treats it as a quantity.
-                decimal itemQty = _WeighingScaleItemQuantityOrPrice;
+                // When the barcode holds a price rather than a weight, the quantity is worked back
+                // from the price before the stock check below.
+                decimal itemQty = CRuntimeSettings.WeighingScaleBarcodeContains == enWeighingScaleBarcodeContains.ItemPrice
+                    ? Math.Round(_WeighingScaleItemQuantityOrPrice / _Item.SellingPricePerUnit, CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity)
+                    : _WeighingScaleItemQuantityOrPrice;
 
                 List<VMItemStockDetail> itemStockDetailList = new List<VMItemStockDetail>();
 
@@ -659,10 +661,10 @@ namespace ElteRio.LinkedPOS
 
                         newItemDetail.PriceNetPerUnit = Math.Round(_Item.SellingPricePerUnit, CLocale.DigitsAfterDecimalInAmount);
 
-                        // The merged quantity is the sum from all matching rows. When several rows
-                        // exist, for example when merging was off earlier, their quantities are
-                        // gathered into this one row while the others stay as they are.
-                        newItemDetail.QuantitySold = selledQty + alreadyAddedOrderQuantity;
+                        // The merged quantity adds the default quantity to this row's own quantity.
+                        // When several rows exist, for example when merging was off earlier, the
+                        // others stay as they are.
+                        newItemDetail.QuantitySold = selledQty + newItemDetail.QuantitySold;
 
                         newItemDetail.ItemSubTotal = Math.Round(0.0M, CLocale.DigitsAfterDecimalInAmount);
 
