@@ -170,10 +170,10 @@ namespace ElteRio.LinkedPOS
                     !String.IsNullOrWhiteSpace(RestuOrder.AccountIdFK) &&
                     string.Compare(RestuOrder.AccountIdFK, POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, true) != 0)
                 {
-                    // Points are earned on the paid part only, multiplied by the reward rate;
-                    // ForEveryAmountSpent is only checked for being positive and is not used in
-                    // the calculation. Example: paid 50 at a rate of 0.1 gives 5 points.
-                    RestuOrder.RewardedLoyaltyPoints = (RestuOrder.PaidSettled) * CRuntimeSettings.RewardLoyaltyPoints;
+                    // Points are earned on the paid part only, divided by ForEveryAmountSpent and
+                    // multiplied by the reward rate. Example: paid 50 with a step of 1 at a rate
+                    // of 0.1 gives 5 points.
+                    RestuOrder.RewardedLoyaltyPoints = (RestuOrder.PaidSettled / CRuntimeSettings.ForEveryAmountSpent) * CRuntimeSettings.RewardLoyaltyPoints;
                     RestuOrder.LoyaltyPoints = new VMLoyaltyPoints()
                     {
                         LedgerLoyaltyIdPK = Guid.NewGuid().ToString(),
