@@ -111,7 +111,7 @@ namespace ElteRio.LinkedPOS
                    ActionByUser = CClientContext.Current.LinkedPOS.CurrentUser.LoginId,
                    AuditEntity = "SALES_TERMINAL",
                    Actions = "ITEM_DELETED",
-                   Description = "Order# " + RestuOrder.OrderNumber + ", OrderID =" + RestuOrder.RestuOrderIdPK +
+                   Description = "Order# " + (RestuOrder != null ? RestuOrder.OrderNumber + ", OrderID =" + RestuOrder.RestuOrderIdPK : "") +
                    ", " + String.Format(CLocale.GetTextByName("ITEM_DELETED_DESCR", "Item {0}, Quantity {1} deleted from sale order"),
                   selectedRow.Cells[1].Value,
                   selectedRow.Cells[2].Value)
