@@ -307,7 +307,7 @@ namespace ElteRio.LinkedPOS
 								{
 									RestuOrder.PaidSettled = paymentReceiptSplitDialog._PaidSettledAmount;
 									RestuOrder.UnpaidUnsettled = paymentReceiptSplitDialog._UnpaidUnsettledAmount;
-									RestuOrder.TotalOfRcvdInstruments = paymentReceiptAdvDialog._TotalOfRcvdInstruments;
+									RestuOrder.TotalOfRcvdInstruments = paymentReceiptSplitDialog._PaidSettledAmount;
 									RestuOrder.ChangeReturnedAsCash = paymentReceiptSplitDialog._ChangeReturnedAsCash;
 
 									if (RestuOrder.ChangeReturnedAsCash < 0m)
