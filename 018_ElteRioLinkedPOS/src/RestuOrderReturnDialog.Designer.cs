@@ -136,7 +136,7 @@ namespace ElteRio.LinkedPOS
             // 
             this.tblMain.ColumnCount = 1;
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblMain.Controls.Add(this.pnlSummary, 0, 1);
+            this.tblMain.Controls.Add(this.pnlSummary, 0, 2);
             this.tblMain.Controls.Add(this.tblButtons, 0, 3);
             this.tblMain.Controls.Add(this.lblHeading, 0, 0);
             this.tblMain.Controls.Add(this.ctrlTab, 0, 1);
