@@ -303,7 +303,7 @@ namespace ElteRio.LinkedPOS
                     fldOrderType._Value = CLocale.GetTextByName("DELIVERY", "Delivery");
 
                     fldDeliveryCharges._Value = CFormatHelper.FormatNumber(m_RestuOrder.DeliveryCharges, CLocale.DigitsAfterDecimalInAmount);
-                    fldDeliveryRider._Value = m_OrderDeliveryDetails.DeliveredByFullName;
+                    fldDeliveryRider._Value = m_OrderDeliveryDetails?.DeliveredByFullName;
 
                     if (m_OrderDeliveryAddress != null)
                     {
@@ -364,7 +364,7 @@ namespace ElteRio.LinkedPOS
 
                         //column 1
                         DataGridViewTextBoxCell cell1 = new DataGridViewTextBoxCell();
-                        cell1.Value = productItem.ItemName;
+                        cell1.Value = productItem != null ? productItem.ItemName : item.ItemName;
                         cell1.Style.Font = PrimaryCellFont;
                         // The name cell carries the modifier type, None for a main item, together
                         // with the item.
@@ -468,7 +468,7 @@ namespace ElteRio.LinkedPOS
 
                                 //column 1
                                 cell1 = new DataGridViewTextBoxCell();
-                                cell1.Value = string.Format("     {0} {1}", modifierType.ToString(), productItem.ItemName);
+                                cell1.Value = string.Format("     {0} {1}", modifierType.ToString(), productItem != null ? productItem.ItemName : modifier.ItemName);
                                 cell1.Style.Font = SecondaryCellFont;
                                 cell1.Tag = new Tuple<enRestuMenuModifiers, VMItem>(modifierType, productItem);
                                 dgvRow.Cells.Add(cell1);
@@ -484,21 +484,21 @@ namespace ElteRio.LinkedPOS
                                 cell3 = new DataGridViewTextBoxCell();
                                 // For modifiers with no selling price, the sold, returned,
                                 // subtotal and total cells stay blank.
-                                cell3.Value = productItem.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(modifier.QuantitySold, CLocale.DigitsAfterDecimalInQuantity) : "";
+                                cell3.Value = productItem?.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(modifier.QuantitySold, CLocale.DigitsAfterDecimalInQuantity) : "";
                                 cell3.Style.Font = SecondaryCellFont;
                                 cell3.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 dgvRow.Cells.Add(cell3);
 
                                 //column 4
                                 cell4 = new DataGridViewTextBoxCell();
-                                cell4.Value = productItem.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(0, CLocale.DigitsAfterDecimalInQuantity) : "";
+                                cell4.Value = productItem?.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(0, CLocale.DigitsAfterDecimalInQuantity) : "";
                                 cell4.Style.Font = SecondaryCellFont;
                                 cell4.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 dgvRow.Cells.Add(cell4);
 
                                 //column 5
                                 cell5 = new DataGridViewTextBoxCell();
-                                cell5.Value = productItem.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(0, CLocale.DigitsAfterDecimalInQuantity) : "";
+                                cell5.Value = productItem?.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(0, CLocale.DigitsAfterDecimalInQuantity) : "";
                                 cell5.Style.Font = SecondaryCellFont;
                                 cell5.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 dgvRow.Cells.Add(cell5);
@@ -519,7 +519,7 @@ namespace ElteRio.LinkedPOS
 
                                 //column 8
                                 cell8 = new DataGridViewTextBoxCell();
-                                cell8.Value = productItem.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(0, CLocale.DigitsAfterDecimalInAmount) : "";
+                                cell8.Value = productItem?.SellingPricePerUnit > 0 ? CFormatHelper.FormatNumber(0, CLocale.DigitsAfterDecimalInAmount) : "";
                                 cell8.Style.Font = SecondaryCellFont;
                                 cell8.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 dgvRow.Cells.Add(cell8);
@@ -952,8 +952,9 @@ namespace ElteRio.LinkedPOS
             itemGroup.MainItemRow.Cells[COL_INDEX_TAX].Value = CFormatHelper.FormatNumber(itemReturned.ItemTotalTax, CLocale.DigitsAfterDecimalInAmount);
             itemGroup.MainItemRow.Cells[COL_INDEX_TOTAL].Value = CFormatHelper.FormatNumber(itemReturned.ItemTotal, CLocale.DigitsAfterDecimalInAmount);
 
-            //always set it again bcz here it hold old values
-            itemGroup.MainItemRow.Cells[COL_INDEX_QUANTITY_RETURNED].Tag = itemReturned;
+            //always set it again bcz here it hold old values; a line that returns nothing is
+            // left untagged, so it is neither refunded nor posted.
+            itemGroup.MainItemRow.Cells[COL_INDEX_QUANTITY_RETURNED].Tag = returnQuantity > 0 ? itemReturned : null;
 
 
             #region Modifiers
@@ -970,8 +971,8 @@ namespace ElteRio.LinkedPOS
 
                         // A modifier's return quantity is read from its own sold-quantity cell,
                         // not from typed input, so modifiers go back in full whenever their main
-                        // item is calculated.
-                        returnQuantity = CTypeHelper.ToDecimal(val, 0).Value;
+                        // item is returned, and not at all when it returns nothing.
+                        returnQuantity = itemReturned.QuantityReturned > 0 ? CTypeHelper.ToDecimal(val, 0).Value : 0;
                         if (returnQuantity < 0)
                                 continue;
 
@@ -985,7 +986,7 @@ namespace ElteRio.LinkedPOS
                         _dgvRow.Cells[COL_INDEX_TAX].Value = CFormatHelper.FormatNumber(mdrReturned.ItemTotalTax, CLocale.DigitsAfterDecimalInAmount);
                         _dgvRow.Cells[COL_INDEX_TOTAL].Value = CFormatHelper.FormatNumber(mdrReturned.ItemTotal, CLocale.DigitsAfterDecimalInAmount);
 
-                        _dgvRow.Cells[COL_INDEX_QUANTITY_RETURNED].Tag = mdrReturned;
+                        _dgvRow.Cells[COL_INDEX_QUANTITY_RETURNED].Tag = itemReturned.QuantityReturned > 0 ? mdrReturned : null;
                     }
 
                 }
@@ -1159,6 +1160,9 @@ namespace ElteRio.LinkedPOS
             m_RestuOrdersReturned.CreatedDate = createdDate;
             m_RestuOrdersReturned.CreatedBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
 
+            m_RestuOrdersReturned.PaymentInfoList.Clear();
+            m_RestuOrdersReturned.ReturnedItems.Clear();
+
             // The refund dialog opens only for a positive total; a zero total is posted with no
             // payment entry.
             if (fldGrandTotal._Value > 0)
@@ -1204,9 +1208,9 @@ namespace ElteRio.LinkedPOS
                     if (itemsGroup == null)
                             return;
 
-                    // Order matters here. The sold line's id moves into RestuOrderItemIdFK before
-                    // the line gets a new id of its own.
-                    item.RestuOrderItemIdFK = item.RestuOrderItemIdPK;
+                    // The sold line's id, read from the sold-quantity tag, goes into
+                    // RestuOrderItemIdFK, and the line gets a new id of its own.
+                    item.RestuOrderItemIdFK = ((VMRestuOrderItemSold)_dgvRow.Cells[COL_INDEX_QUANTITY_SOLD].Tag).RestuOrderItemIdPK;
                     item.RestuOrderIdFK = m_RestuOrdersReturned.RestuOrderIdPK;
                     item.RestuOrderItemIdPK = Guid.NewGuid().ToString();
                     m_RestuOrdersReturned.ReturnedItems.Add(item);
@@ -1222,11 +1226,12 @@ namespace ElteRio.LinkedPOS
                                 // Modifiers keep the same order. RestuOrderItemIdFK then takes the
                                 // parent line's new id, so this must run after that id is replaced
                                 // above.
-                                mdr.RestuOrderItemModifierIdFK = mdr.RestuOrderItemModifierIdPK;
+                                mdr.RestuOrderItemModifierIdFK = ((VMRestuOrderItemModifierSold)_mdrDgvRow.Cells[COL_INDEX_QUANTITY_SOLD].Tag).RestuOrderItemModifierIdPK;
                                 mdr.RestuOrderItemModifierIdPK = Guid.NewGuid().ToString();
                                 mdr.RestuOrderItemIdFK = item.RestuOrderItemIdPK;
 
-                                item.ItemModifiers.Add(mdr);
+                                if (!item.ItemModifiers.Contains(mdr))
+                                    item.ItemModifiers.Add(mdr);
                             }
                         }
                     }
