@@ -231,7 +231,7 @@ namespace ElteRio.LinkedPOS
                 {
                     fldOrderType._Value = CLocale.GetTextByName("DELIVERY", "Delivery");
                     fldDeliveryCharges._Value = CFormatHelper.FormatNumber(m_RestuOrderReturned.DeliveryCharges, CLocale.DigitsAfterDecimalInAmount);
-                    fldDeliveryRider._Value = m_OrderDeliveryDetails.DeliveredByFullName;
+                    fldDeliveryRider._Value = m_OrderDeliveryDetails?.DeliveredByFullName;
 
                     if (m_OrderDeliveryAddress != null)
                     {
@@ -291,7 +291,7 @@ namespace ElteRio.LinkedPOS
                         var mainRow = new DataGridViewRow();
 
                         DataGridViewTextBoxCell cellName = new DataGridViewTextBoxCell();
-                        cellName.Value = itemInfo.ItemName;
+                        cellName.Value = item.ItemName;
                         cellName.Style.Font = PrimaryCellFont;
                         cellName.Tag = new Tuple<enRestuMenuModifiers, VMItem>(enRestuMenuModifiers.Base, itemInfo);
                         mainRow.Cells.Add(cellName);
@@ -378,7 +378,7 @@ namespace ElteRio.LinkedPOS
                                 cellName = new DataGridViewTextBoxCell();
                                 // Five leading spaces indent the modifier under its item; the
                                 // modifier kind's enum name comes before the item name.
-                                cellName.Value = string.Format("     {0} {1}", modifier.ToString(), itemInfo.ItemName);
+                                cellName.Value = string.Format("     {0} {1}", modifier.ToString(), item2.ItemName);
                                 cellName.Style.Font = SecondaryCellFont;
                                 // The name cell Tag records the modifier kind with the item. Main
                                 // rows use Base, so code reading the Tag can tell the two apart.
@@ -395,7 +395,7 @@ namespace ElteRio.LinkedPOS
                                 // Quantity is left blank when the modifier's catalogue selling
                                 // price is not above zero. For example, a modifier priced at 0
                                 // shows its price, discount and tax but no quantity or total.
-                                cellQuantity.Value = itemInfo.SellingPricePerUnit > 0 ? 
+                                cellQuantity.Value = itemInfo?.SellingPricePerUnit > 0 ? 
                                     CFormatHelper.FormatNumber(item2.QuantitySold, CLocale.DigitsAfterDecimalInQuantity) : "";
                                 cellQuantity.Style.Font = SecondaryCellFont;
                                 cellQuantity.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -416,7 +416,7 @@ namespace ElteRio.LinkedPOS
                                 cellTotal = new DataGridViewTextBoxCell();
                                 // Same rule as the quantity cell. The total is blank for a
                                 // modifier whose catalogue selling price is zero or less.
-                                cellTotal.Value = itemInfo.SellingPricePerUnit > 0 ? 
+                                cellTotal.Value = itemInfo?.SellingPricePerUnit > 0 ? 
                                     CFormatHelper.FormatNumber(item2.ItemTotal, CLocale.DigitsAfterDecimalInAmount) : "";
                                 cellTotal.Style.Font = SecondaryCellFont;
                                 cellTotal.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
