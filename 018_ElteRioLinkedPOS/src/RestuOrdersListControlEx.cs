@@ -184,6 +184,10 @@ namespace ElteRio.LinkedPOS
                     m_SelectedBranch = selectedBranch;
                 }
             }
+            if (m_SelectedBranch == null)
+            {
+                return;
+            }
             this.FindForm().InvokeUIMethod(
                 () =>
                 {
