@@ -14,7 +14,7 @@ namespace ElteRio.LinkedPOS
 
         /// <summary>
         /// Lowest grid row index among the main row and its modifier rows; with no main row it
-        /// starts from 0, so it stays 0 whatever the modifier indexes.
+        /// starts from the first modifier row, and an empty group gives 0.
         /// </summary>
         public int StartIndex 
         {
@@ -24,6 +24,8 @@ namespace ElteRio.LinkedPOS
                 
                 if (this.MainItemRow != null)
                     startIdx = this.MainItemRow.Index;
+                else if (this.ModifierItemRows?.Count > 0)
+                    startIdx = this.ModifierItemRows[0].Index;
 
                 // The null-conditional keeps a null list from throwing; the constructor always
                 // sets the list, but the getter tolerates it anyway.
