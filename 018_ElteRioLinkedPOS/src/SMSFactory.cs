@@ -47,7 +47,7 @@ namespace ElteRio.LinkedPOS
         {
             if (m_SMSNotification != null)
             {
-                m_SMSNotification.SendInvoiceSMS(_SMSValues);
+                return m_SMSNotification.SendInvoiceSMS(_SMSValues);
             }
 
             return false;
