@@ -298,6 +298,7 @@ namespace ElteRio.LinkedPOS {
 				// Reset runs before the held order is filled in, because it replaces the order and
 				// clears the notes, reference, charges and selectors.
 				Reset();
+				HoldInvoiceId = _SaleOrderIdPK;
 
 				// The id passed in takes the place of any id stored in the JSON.
 				soldInvoice.SaleOrderIdPK = _SaleOrderIdPK;
