@@ -213,6 +213,13 @@ namespace ElteRio.LinkedPOS
                 if (specialDiscSold != null)
                 {
                     specialDiscountDefinition = specialDiscSold.DiscountDefinition;
+                    if ((rbDiscountPercent.Checked && specialDiscountDefinition.DiscountDefinitionIdPK != CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountPercentDefination.DiscountDefinitionIdPK)
+                        || (rbDiscountFixed.Checked && specialDiscountDefinition.DiscountDefinitionIdPK != CClientContext.Current.LinkedPOS.Cache.InvoiceSpecialDiscountFixedDefination.DiscountDefinitionIdPK))
+                    {
+                        SaleOrder.AppliedInvoiceDiscountRuleList.Remove(specialDiscSold);
+                        specialDiscSold = null;
+                        specialDiscountDefinition = null;
+                    }
                 }
 
                 // A new special definition is filled into a fresh instance, so the edits below do
@@ -237,9 +244,10 @@ namespace ElteRio.LinkedPOS
 
                 // prepare new discount record for applied one
                 if (specialDiscSold == null)
+                {
                     specialDiscSold = new VMDiscountDefinitionSold(specialDiscountDefinition);
-
-                SaleOrder.AppliedInvoiceDiscountRuleList.Add(specialDiscSold);
+                    SaleOrder.AppliedInvoiceDiscountRuleList.Add(specialDiscSold);
+                }
             }
             else
             {
