@@ -367,8 +367,8 @@ namespace ElteRio.LinkedPOS
                     if (pctSpecAdrTmp == null)
                     {
                         pctSpecAdrTmp = new VMDiscountDefinitionQuoted(specAdrDefTmp);
+                        m_AppliedDiscountRuleList.Add(pctSpecAdrTmp);
                     }
-                    m_AppliedDiscountRuleList.Add(pctSpecAdrTmp);
                 }
                 else if (rbDiscountFixed.Checked && fldFixedDiscount._Value > 0.0M)
                 {
@@ -390,8 +390,8 @@ namespace ElteRio.LinkedPOS
                     if (fxdSpecAdrTmp == null)
                     {
                         fxdSpecAdrTmp = new VMDiscountDefinitionQuoted(specAdrDefTmp);
+                        m_AppliedDiscountRuleList.Add(fxdSpecAdrTmp);
                     }
-                    m_AppliedDiscountRuleList.Add(fxdSpecAdrTmp);
                 }
                 else if (pctSpecAdrTmp != null)
                 {

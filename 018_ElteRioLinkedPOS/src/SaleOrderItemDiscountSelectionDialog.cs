@@ -430,7 +430,7 @@ namespace ElteRio.LinkedPOS
 
                     if (curOccr == null) curOccr = new VMDiscountDefinitionSold(tmpdd);
 
-                    m_AppliedDiscountRuleList.Add(curOccr);
+                    if (!m_AppliedDiscountRuleList.Contains(curOccr)) m_AppliedDiscountRuleList.Add(curOccr);
 
                     // Percent is tested first and returns, so at most one special rule is added. A
                     // zero value in the chosen field adds none.
@@ -452,7 +452,7 @@ namespace ElteRio.LinkedPOS
 
                     if (curFixd == null) curFixd = new VMDiscountDefinitionSold(tmpdd);
 
-                    m_AppliedDiscountRuleList.Add(curFixd);
+                    if (!m_AppliedDiscountRuleList.Contains(curFixd)) m_AppliedDiscountRuleList.Add(curFixd);
 
                     return;
                 }
