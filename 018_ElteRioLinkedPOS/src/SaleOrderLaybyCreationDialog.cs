@@ -133,9 +133,10 @@ namespace ElteRio.LinkedPOS
                 cboPaymentPeriodType._SelectedValue = m_SaleOrderLayby.PaymentPeriodTypeIdFK;
                 fldPaymentPeriod._Value = m_SaleOrderLayby.PaymentPeriod;
                 fldLaybyStartDate._Value = m_SaleOrderLayby.LaybyStartDate;
-                // The expiry is assigned after period type, period and start date. If those
-                // assignments raise their change handlers and recalculate, the stored expiry still
-                // overrides the result, though the clamp may lift it to the recalculated minimum.
+                CalculateExpiry();
+                // The expiry is assigned after the minimum is worked out from the stored start
+                // date, so the stored expiry overrides the result and the clamp lifts it only when
+                // it lies before that minimum.
                 fldLaybyExpiry._Value = m_SaleOrderLayby.LaybyExpiryDate;
                 fldLaybyCancellationFee._Value = m_SaleOrderLayby.CancellationFee;
             }
