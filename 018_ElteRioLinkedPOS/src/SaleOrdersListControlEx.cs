@@ -491,6 +491,11 @@ namespace ElteRio.LinkedPOS
                 }
             }
 
+            if (this.m_SelectedBranch == null)
+            {
+                return;
+            }
+
             this.FindForm().InvokeUIMethod(() =>
             {
                 // Stays 1 unless the type dialog returns OK. Cancelling that dialog ends printing
