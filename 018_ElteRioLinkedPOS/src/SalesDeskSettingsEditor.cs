@@ -414,7 +414,7 @@ namespace ElteRio.LinkedPOS
                     {
                         CRuntimeSettings.AllowFingerPrintSignIn = this.cbAllowFingerPrintSignIn.Checked;
                         CAppConfig.AllowFingerPrintSignIn = this.cbAllowFingerPrintSignIn.Checked;
-                        CAppConfig.FingerPrintDevice = this.cboFingerPrintDevice._SelectedValue.ToString();
+                        CAppConfig.FingerPrintDevice = this.cboFingerPrintDevice._SelectedValue?.ToString() ?? string.Empty;
                         CAppConfig.SaveUpdate();
                     }
                     else

@@ -287,7 +287,7 @@ namespace ElteRio.LinkedPOS
                         {
                             CRuntimeSettings.AllowFingerPrintSignIn = cbAllowFingerPrintSignIn.Checked;
                             CAppConfig.AllowFingerPrintSignIn = cbAllowFingerPrintSignIn.Checked;
-                            CAppConfig.FingerPrintDevice = cboFingerPrintDevice._SelectedValue.ToString();
+                            CAppConfig.FingerPrintDevice = cboFingerPrintDevice._SelectedValue?.ToString() ?? "";
                             CAppConfig.SaveUpdate();
                         }
                         else
