@@ -22,6 +22,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         public SalesTerminalDefaultView() : base()
         {
+            InitializeComponent();
         }
         /// <summary>
         /// Constructor
@@ -32,7 +33,7 @@ namespace ElteRio.LinkedPOS
             bool showSaleOrderItemDiscountColumn = false,
             bool viewOnly = false) : base(showSaleOrderDiscountField, showSaleOrderTaxField, showSaleOrderItemDiscountColumn, viewOnly)
         {
-
+            InitializeComponent();
         }
         #endregion
 
