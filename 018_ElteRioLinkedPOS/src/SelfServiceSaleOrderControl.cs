@@ -187,6 +187,7 @@ namespace ElteRio.LinkedPOS
 
                     SaleOrder.PaymentInfoList.Add(pmInfo);
                     var retCode = enReturnCode.Success;
+                    Exception postError = null;
                     // Posting runs off the UI thread. The finally block hides the wait dialog
                     // whether posting succeeds or throws.
                     Task.Run(() =>
@@ -194,6 +195,10 @@ namespace ElteRio.LinkedPOS
                         try
                         {
                             retCode = CClientContext.Current.LinkedPOS.PostRetailSaleOrder(SaleOrder, HoldInvoiceId, null);
+                        }
+                        catch (Exception ex)
+                        {
+                            postError = ex;
                         }
                         finally
                         {
@@ -205,6 +210,11 @@ namespace ElteRio.LinkedPOS
                         }
                     });
                     WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
+                    if (postError != null)
+                    {
+                        Msg.Err(postError.Message, null);
+                        return;
+                    }
                     // retCode starts as Success and changes only when the background post writes
                     // it. On failure nothing is printed, the screen keeps the order, and
                     // OnSelServicePayment is not raised.
