@@ -136,7 +136,16 @@ namespace ElteRio.LinkedPOS
                 msg.Subject = "LinkedPOS Test Email";
                 msg.Body = sbBody.ToString();
 
-                msg.From = new MailAddress(fldMailServerUser._Value, !string.IsNullOrWhiteSpace(fldMailFrom._Value) ? fldMailFrom._Value : fldMailServerUser._Value);
+                try
+                {
+                    msg.From = new MailAddress(cbUseMailServerCredentials.Checked ? fldMailServerUser._Value : fldMailFrom._Value, !string.IsNullOrWhiteSpace(fldMailFrom._Value) ? fldMailFrom._Value : fldMailServerUser._Value);
+                }
+                catch (Exception ex) when (ex is ArgumentException || ex is FormatException)
+                {
+                    Msg.Err(string.Format(CLocale.GetTextByName("ERR_FIELD_VALUE_INVALID", "Entered value for {0} is invalid."), fldMailFrom._LabelDisplayText));
+                    fldMailFrom.Focus();
+                    return;
+                }
                 msg.To.Add(new MailAddress(strEmail));
                 using (SmtpClient client = new SmtpClient())
                 {
