@@ -111,7 +111,7 @@ namespace ElteRio.LinkedPOS
 
             DataGridViewTextBoxCell __gv_TextBoxCell = null;
 
-            foreach (var items in this.m_ItemVariantsList)
+            foreach (var items in this.m_ItemVariantsList ?? new List<IntegrationKit.VMItem>())
             {
                 if (!String.IsNullOrWhiteSpace(items.ItemColor) && !String.IsNullOrWhiteSpace(items.ItemSize))
                 {
