@@ -49,6 +49,10 @@ namespace ElteRio.LinkedPOS
                 {
                     m_Shopify.Settings = m_Settings = AddOnSettings as CShopifySettings; 
                 }
+                else
+                {
+                    m_Shopify.Settings = m_Settings = new CShopifySettings();
+                }
             }
             catch
             {
@@ -61,6 +65,7 @@ namespace ElteRio.LinkedPOS
 
         private void ShopifySettingsControl_Load(object sender, EventArgs e)
         {
+            fldAdminAPIVersion._OnValueChanged -= fldAdminAPIVersion__OnValueChanged;
             
             if (m_Settings != null)
             {
