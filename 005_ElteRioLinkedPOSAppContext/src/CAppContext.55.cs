@@ -192,9 +192,11 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 foreach (AccountingPaymentTypes pt in _payments)
                 {
-                    // Payment types are keyed by DisplayOrder. Two types with the same
-                    // DisplayOrder make SortedList.Add throw.
-                    vmPaymentTypes.Add(pt.DisplayOrder, CValueIjector.InjectFrom<VMAccountingPaymentTypes>(new VMAccountingPaymentTypes(), pt));
+                    // Payment types are keyed by DisplayOrder. A type sharing a DisplayOrder with
+                    // an earlier one gets the next free key.
+                    int displayOrder = pt.DisplayOrder;
+                    while (vmPaymentTypes.ContainsKey(displayOrder)) { displayOrder++; }
+                    vmPaymentTypes.Add(displayOrder, CValueIjector.InjectFrom<VMAccountingPaymentTypes>(new VMAccountingPaymentTypes(), pt));
                 }
             }
             return retVal;

@@ -97,9 +97,11 @@ namespace ElteRio.LinkedPOS {
       if (_PaymentTypes?.Count > 0) {
         foreach (KeyValuePair<int, VMAccountingPaymentTypes> pt in _PaymentTypes) {
           if (pt.Value.Disabled == 0) {
-            // Keyed by DisplayOrder, so the combo lists types in that order. SortedList.Add throws
-            // ArgumentException if two enabled types share a DisplayOrder.
-            m_PaymentTypes.Add(pt.Value.DisplayOrder, pt.Value);
+            // Keyed by DisplayOrder, so the combo lists types in that order. A type sharing a
+            // DisplayOrder with an earlier one gets the next free key.
+            int _DisplayOrder = pt.Value.DisplayOrder;
+            while (m_PaymentTypes.ContainsKey(_DisplayOrder)) { _DisplayOrder++; }
+            m_PaymentTypes.Add(_DisplayOrder, pt.Value);
           }
         }
       }
@@ -230,6 +232,8 @@ namespace ElteRio.LinkedPOS {
 
     private void btnPrint_Click(object sender, EventArgs e) {
       VMRestuOrder _ReceiptOrder = new VMRestuOrder().InjectFrom<VMRestuOrder>(this._RestuOrder);
+      _ReceiptOrder.PaymentInfoList = new List<VMPaymentInfo>();
+      _ReceiptOrder.SoldItems = new List<VMRestuOrderItemSold>();
       _ReceiptOrder.PaymentInfoList.Add(new VMPaymentInfo() {
         PaidToOrReceiptFromId = this._Customer != null ? this._Customer.AccountIdPK : POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK,
         PaidToOrReceiptFromName = this._Customer != null ? this._Customer.AccountName : POSConstants.ACCOUNT_Walk_In_Customer.AccountName,
@@ -274,6 +278,7 @@ namespace ElteRio.LinkedPOS {
       VMRestuOrderItemModifierSold _SoldModifier = null;
       foreach (VMRestuOrderItemSold restuOrderItemSold in this._RestuOrder.SoldItems) {
         _SoldItem = new VMRestuOrderItemSold().InjectFrom<VMRestuOrderItemSold>(restuOrderItemSold);
+        _SoldItem.ItemModifiers = new List<VMRestuOrderItemModifierSold>();
 
         _SoldItem.QuantitySold = Math.Round(restuOrderItemSold.QuantitySold / _GuestCount, CLocale.DigitsAfterDecimalInQuantity);
         _SoldItem.ItemSubTotal = Math.Round(restuOrderItemSold.ItemSubTotal / _GuestCount, CLocale.DigitsAfterDecimalInAmount);
@@ -352,14 +357,22 @@ namespace ElteRio.LinkedPOS {
       SplitPayment.CompletedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
       SplitPayment.CompletedDateTime = CUtility.GetCurrentDateTime();
 
-      // If the save fails, the fields above keep their new values but the row stays editable.
-      if (CClientContext.Current.LinkedPOS.SaveUpdateRestuOrderPaymentSplit(SplitPayment.RestuOrderIdFK, SplitPayment) == enReturnCode.Success) {
+      // If the save fails, the error is shown, the payment fields above are cleared again and the
+      // row stays editable.
+      enReturnCode _RetCode = CClientContext.Current.LinkedPOS.SaveUpdateRestuOrderPaymentSplit(SplitPayment.RestuOrderIdFK, SplitPayment);
+      if (_RetCode == enReturnCode.Success) {
         SetAsPaid();
 
         // Raised only after a successful save.
         if (OnEqualSplitPaymentCompleted != null) {
           OnEqualSplitPaymentCompleted(this);
         }
+      } else {
+        Msg.Err(CLocale.GetTextByName(_RetCode.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, _RetCode]));
+        SplitPayment.PaymentModeIdFK = 0;
+        SplitPayment.CompletedBy = 0;
+        SplitPayment.CompletedByName = null;
+        SplitPayment.CompletedDateTime = null;
       }
     }
     #endregion

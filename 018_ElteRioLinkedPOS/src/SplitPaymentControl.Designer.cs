@@ -138,7 +138,9 @@ namespace ElteRio.LinkedPOS
                 {
                     if (kv.Value.Disabled == 0)
                     {
-                        m_PaymentTypes.Add(kv.Value.DisplayOrder, kv.Value);
+                        int displayOrder = kv.Value.DisplayOrder;
+                        while (m_PaymentTypes.ContainsKey(displayOrder)) { displayOrder++; }
+                        m_PaymentTypes.Add(displayOrder, kv.Value);
                     }
                 }
             }
@@ -558,6 +560,8 @@ namespace ElteRio.LinkedPOS
         private void btnPrint_Click(object sender, EventArgs e)
         {
             VMRestuOrder printOrder = new VMRestuOrder().InjectFrom<VMRestuOrder>(_RestuOrder);
+            printOrder.PaymentInfoList = new List<VMPaymentInfo>();
+            printOrder.SoldItems = new List<VMRestuOrderItemSold>();
             printOrder.PaymentInfoList.Add(new VMPaymentInfo
             {
                 PaidToOrReceiptFromId = _Customer != null ? _Customer.AccountIdPK : POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK,
@@ -603,6 +607,7 @@ namespace ElteRio.LinkedPOS
                 {
                     itmSoldClone = new VMRestuOrderItemSold().InjectFrom<VMRestuOrderItemSold>(itmSold);
                     itmSoldClone.Item = new VMItem().InjectFrom<VMItem>(itmSold.Item);
+                    itmSoldClone.ItemModifiers = new List<VMRestuOrderItemModifierSold>();
 
                     itmSoldClone.QuantitySold = splitItem.QuantitySplit;
                     itmSoldClone.ItemSubTotal = splitItem.SplitQuantitySubTotal;
@@ -617,7 +622,7 @@ namespace ElteRio.LinkedPOS
                     {
                         foreach (VMRestuOrderItemModifierSold itmMod in itmSold.ItemModifiers)
                         {
-                            splitModItem = splitItem.ItemModifiers.FirstOrDefault(im => string.Compare(im.RestuOrderItemModifierIdFK, itmMod.RestuOrderItemModifierIdPK, true) == 0);
+                            splitModItem = splitItem.ItemModifiers?.FirstOrDefault(im => string.Compare(im.RestuOrderItemModifierIdFK, itmMod.RestuOrderItemModifierIdPK, true) == 0);
                             if (splitModItem != null)
                             {
                                 itmModSoldClone = new VMRestuOrderItemModifierSold().InjectFrom<VMRestuOrderItemModifierSold>(itmMod);
@@ -695,7 +700,8 @@ namespace ElteRio.LinkedPOS
                 }
             }
 
-            if (CClientContext.Current.LinkedPOS.SaveUpdateRestuOrderPaymentSplit(SplitPayment.RestuOrderIdFK, SplitPayment) == enReturnCode.Success)
+            enReturnCode retCode = CClientContext.Current.LinkedPOS.SaveUpdateRestuOrderPaymentSplit(SplitPayment.RestuOrderIdFK, SplitPayment);
+            if (retCode == enReturnCode.Success)
             {
                 SetAsPaid();
 
@@ -703,6 +709,14 @@ namespace ElteRio.LinkedPOS
                 {
                     OnItemSplitPaymentCompleted.Invoke(this);
                 }
+            }
+            else
+            {
+                Msg.Err(CLocale.GetTextByName(retCode.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, retCode]));
+                SplitPayment.PaymentModeIdFK = (int)enPaymentMode.None;
+                SplitPayment.CompletedBy = 0;
+                SplitPayment.CompletedByName = null;
+                SplitPayment.CompletedDateTime = null;
             }
         }
         #endregion
