@@ -50,6 +50,11 @@ namespace ElteRio.LinkedPOS
                 // Print is allowed only for entries whose source type id is 0.
                 btnPrint.Enabled = m_LedgerEntry.LedgerGeneralSourceTypeIdFK == 0;
             }
+            else
+            {
+                btnPrint.Enabled = false;
+                btnSave.Enabled = false;
+            }
 
             // Any one of the add, edit or delete permissions keeps Save enabled.
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SUPPLIER_LEDGER.PermissionIdPK,
