@@ -85,6 +85,7 @@ namespace ElteRio.LinkedPOS
                     CUtility.InvokeUIMethod(this.FindForm(), delegate ()
                     {
                         Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."));
+                        WaitDialog.HideWaitDialog();
                         return;
                     });
                     return;

@@ -407,6 +407,7 @@ namespace ElteRio.LinkedPOS
                         CUtility.InvokeUIMethod(this.FindForm(), () =>
                         {
                             Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items."));
+                            WaitDialog.HideWaitDialog();
                         });
                         return;
                     }
@@ -802,6 +803,7 @@ namespace ElteRio.LinkedPOS
                         CUtility.InvokeUIMethod(this.FindForm(), () =>
                         {
                             Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."));
+                            WaitDialog.HideWaitDialog();
                         });
                         return;
                     }

@@ -52,6 +52,7 @@ namespace ElteRio.LinkedPOS {
             () => {
               WaitDialog.HideWaitDialog();
               Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."), null);
+              WaitDialog.HideWaitDialog();
             }
           );
           return;

@@ -63,6 +63,7 @@ namespace ElteRio.LinkedPOS
                     {
                         WaitDialog.HideWaitDialog();
                         Msg.Info( CLocale.GetTextByName( "ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit." ) );
+                        WaitDialog.HideWaitDialog();
                     } );
                     return;
                 }

@@ -333,6 +333,7 @@ namespace ElteRio.LinkedPOS {
 						CLoggingHelper.INSTANCE.Write(ex);
 						ElteRio.Common.CUtility.InvokeUIMethod(this.FindForm(), () => {
 							Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items."));
+							WaitDialog.HideWaitDialog();
 						});
 						return;
 					}
@@ -641,6 +642,7 @@ namespace ElteRio.LinkedPOS {
 						CLoggingHelper.INSTANCE.Write(ex);
 						ElteRio.Common.CUtility.InvokeUIMethod(this.FindForm(), () => {
 							Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."));
+							WaitDialog.HideWaitDialog();
 						});
 						return;
 					}

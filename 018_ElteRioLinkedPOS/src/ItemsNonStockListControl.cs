@@ -394,7 +394,7 @@ namespace ElteRio.LinkedPOS
                     {
                         CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.Error, "Failed to export items.");
                         CLoggingHelper.INSTANCE.Write(ex);
-                        this.FindForm().InvokeUIMethod(() => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items.")); });
+                        this.FindForm().InvokeUIMethod(() => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items.")); WaitDialog.HideWaitDialog(); });
                         return; // Done
                     }
 
@@ -937,7 +937,7 @@ namespace ElteRio.LinkedPOS
                     {
                         CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.Error, "Failed to export Items.");
                         CLoggingHelper.INSTANCE.Write(ex);
-                        this.FindForm().InvokeUIMethod(() => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items.")); });
+                        this.FindForm().InvokeUIMethod(() => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items.")); WaitDialog.HideWaitDialog(); });
                         return; // Done
                     }
 

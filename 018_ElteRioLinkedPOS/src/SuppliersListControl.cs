@@ -366,6 +366,7 @@ namespace ElteRio.LinkedPOS
                     this.FindForm().InvokeUIMethod(() =>
                     {
                         Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_SUPPLIERS", "Error occurred while exporting suppliers."));
+                        WaitDialog.HideWaitDialog();
                     });
                     return;
                 }
