@@ -66,8 +66,8 @@ namespace ElteRio.LinkedPOS
             // keeps the designer labels.
             if (BarcodeContains == enWeighingScaleBarcodeContains.PriceOrTotal)
             {
-                fldPriceFromBarcode._LabelText = CLocale.GetTextByName("PRICE", "Price");
-                fldQuantityFromBarcode._LabelText = CLocale.GetTextByName("QUANTITY_FROM_BARCODE", "Quantity from Barcode");
+                fldPriceFromBarcode._LabelText = CLocale.GetTextByName("PRICE_FROM_BARCODE", "Price from Barcode");
+                fldQuantityFromBarcode._LabelText = CLocale.GetTextByName("QUANTITY", "Quantity");
             }
 
             // Focus starts in the input field, so a scanner's keystrokes land there without a
