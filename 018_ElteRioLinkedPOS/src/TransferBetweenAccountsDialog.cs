@@ -102,6 +102,7 @@ namespace ElteRio.LinkedPOS
 			// time.
 			if (DesignMode) return;
 
+			fldTransferDateTime._Value = DateTime.Now;
 			fldTransferFrom._Value = m_PaymentInfo.PaidToOrReceiptFromName;
 			fldAmount._Value = m_PaymentInfo.SettledAmount;
 			fldAmount.Enabled = m_AllowChangingPaidAmount;
@@ -133,6 +134,8 @@ namespace ElteRio.LinkedPOS
 			// Cleared first so that cancelling a lookup dialog leaves no account from an earlier
 			// choice.
 			m_SelectedAccount = null;
+			fldAccNoOrCardOrChequeOrVoucherNo._Value = string.Empty;
+			fldBankCardOrChequeOrVoucherName._Value = string.Empty;
 
 			separator3.Visible = true;
 			fldAccNoOrCardOrChequeOrVoucherNo.Visible = true;
@@ -276,6 +279,14 @@ namespace ElteRio.LinkedPOS
 
 					return;
 				}
+			}
+			else
+			{
+				Msg.Err(CLocale.GetTextByName("TRANSFER_TO_CANNOT_BE_EMPTY", "Transfer To cannot be empty."));
+
+				fldTransferToAccountType.Focus();
+
+				return;
 			}
 
 			m_PaidOrReceivedAmount = fldAmount._Value;
