@@ -120,7 +120,10 @@ namespace ElteRio.LinkedPOS
                 dgvTotals.Rows.Add(m_RowTotal);
             }
 
-            CalculateTotal();
+            if(m_RowTotal != null)
+            {
+                CalculateTotal();
+            }
 
             // Width syncing is attached only after the rows exist, and one resize pass then lines
             // up the totals grid.
