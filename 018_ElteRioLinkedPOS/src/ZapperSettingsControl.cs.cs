@@ -31,13 +31,17 @@ namespace ElteRio.LinkedPOS {
         var _Settings = m_Zapper.DeserializeSettings(this._ZapperIntegration.AddOnsAndIntegrationSettings);
 
         if (_Settings != null) {
-          // The as-cast gives null when the deserialized object is not a CZapperSettings, so
-          // m_Settings stays null and Load leaves the fields blank.
+          // The as-cast gives null when the deserialized object is not a CZapperSettings, in
+          // which case empty settings are used below.
           m_Zapper.Settings = m_Settings = (object)_Settings as CZapper.CZapperSettings;
         }
       } catch {
         // If the stored string cannot be read, this falls back to empty settings, and the record
         // itself is not overwritten until the first edit.
+        m_Zapper.Settings = m_Settings = new CZapper.CZapperSettings();
+      }
+
+      if (m_Settings == null) {
         m_Zapper.Settings = m_Settings = new CZapper.CZapperSettings();
       }
     }
