@@ -12,8 +12,8 @@ namespace Tests
     public class UpdateMonitorTests
     {
         // Serves _Answer as the latest version to a main window of version 2.1 and runs its check;
-        // tells whether it offered the update (the question dialog is answered No).
-        static bool OffersUpdate(string _Answer)
+        // gives the title of the dialog it showed (a question is answered No), or null for none.
+        static string DialogShown(string _Answer)
         {
             HttpListener server = new HttpListener();
             server.Prefixes.Add("http://127.0.0.1:18019/");
@@ -27,7 +27,7 @@ namespace Tests
             }, null);
             CAppConfig.PARAM_GET_LATEST_VERSION_FROM_URL = "http://127.0.0.1:18019/version";
 
-            bool asked = false;
+            string shown = null;
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             using (MainWindow window = new MainWindow())
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -35,29 +35,29 @@ namespace Tests
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms)
-                        if (f is MessageDialog) { asked = true; f.Close(); return; }
+                        if (f is MessageDialog) { shown = f.Text; f.Close(); return; }
                 };
                 timer.Start();
                 typeof(MainWindow).GetField("m_AppVersionCurrent", flags).SetValue(window, new Version(2, 1, 0, 0));
                 typeof(MainWindow).GetMethod("UpdateMonitorThreadProc", flags).Invoke(window, null);
             }
             server.Close();
-            return asked;
+            return shown;
         }
 
         [Theory]
-        [InlineData("2.2.0.0", true)]
-        [InlineData("2.1.0.0", false)]
-        [InlineData("2.0.9.0", false)]
-        [InlineData("<html>not found</html>", false)]
-        public void OffersOnlyANewerVersion(string _Answer, bool _Expected)
+        [InlineData("2.2.0.0", "Question")]
+        [InlineData("2.1.0.0", null)]
+        [InlineData("2.0.9.0", null)]
+        [InlineData("<html>not found</html>", "Error")] // an unreadable answer ends with an error, not a silent hang
+        public void OffersOnlyANewerVersion(string _Answer, string _Expected)
         {
-            bool asked = false;
-            Thread ui = new Thread(() => asked = OffersUpdate(_Answer)); // own thread: the check ends in Application.Exit
+            string shown = null;
+            Thread ui = new Thread(() => shown = DialogShown(_Answer)); // own thread: the check ends in Application.Exit
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             ui.Join();
-            Assert.Equal(_Expected, asked);
+            Assert.Equal(_Expected, shown);
         }
     }
 }

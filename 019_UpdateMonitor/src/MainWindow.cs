@@ -347,6 +347,7 @@ namespace UpdateMonitor
                     requestURL = requestURL.Replace("{PARAM_MONITOR_APP_NAME}", CAppConfig.PARAM_MONITOR_APP_NAME);
                     requestURL = requestURL.Replace("{PARAM_MONITOR_APP_CURRRENT_VERSION}", CAppConfig.PARAM_MONITOR_APP_CURRRENT_VERSION);
                     requestURL = requestURL.Replace("{LanguageISO2}", CAppConfig.LANGUAGEISO2);
+                    requestURL = requestURL.Replace("{LANGUAGEISO2}", CAppConfig.LANGUAGEISO2);
 
                     String jsonVersionResults = wc.DownloadString(requestURL);
 
@@ -393,6 +394,7 @@ namespace UpdateMonitor
                     requestDownloadPathURL = requestDownloadPathURL.Replace("{PARAM_MONITOR_APP_NAME}", CAppConfig.PARAM_MONITOR_APP_NAME);
                     requestDownloadPathURL = requestDownloadPathURL.Replace("{PARAM_MONITOR_APP_CURRRENT_VERSION}", CAppConfig.PARAM_MONITOR_APP_CURRRENT_VERSION);
                     requestDownloadPathURL = requestDownloadPathURL.Replace("{LANGUAGEISO2}", CAppConfig.LANGUAGEISO2);
+                    requestDownloadPathURL = requestDownloadPathURL.Replace("{LanguageISO2}", CAppConfig.LANGUAGEISO2);
 
                     jsonVersionResults = wc.DownloadString(requestDownloadPathURL);
 
@@ -417,6 +419,9 @@ namespace UpdateMonitor
             }
             catch
             {
+                AppendLogMessage(enMessageType.Error, CAppConfig.MSG_ERROR_DOWNLOADING);
+                ShowMessageDialog(enMessageType.Error, CAppConfig.MSG_TITLE_ERROR, CAppConfig.MSG_ERROR_DOWNLOADING);
+                ExitApplication();
             }
 
         }
