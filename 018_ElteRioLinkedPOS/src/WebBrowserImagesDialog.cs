@@ -81,6 +81,7 @@ namespace ElteRio.LinkedPOS
         {
             lblStatus.Text = CLocale.GetTextByName("COMPLETED", "Completed");
             progNatigation.Visible = false;
+            pageLoadedFirstTime = true;
         }
 
         private void imgWebBrowser_DocumentCompleted(object sender,
@@ -88,8 +89,8 @@ namespace ElteRio.LinkedPOS
         {
             if (pageLoadedFirstTime)
             {
-                // The flag limits this subscription to the first completed document after Load, so
-                // later loads do not add another click handler.
+                // The flag limits this subscription to the first completed document after each
+                // navigation, so frame loads do not add another click handler.
                 imgWebBrowser.Document.Click += new HtmlElementEventHandler(imgWebBrowserButtonClick);
                 pageLoadedFirstTime = false;
             }
