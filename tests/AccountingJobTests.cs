@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -193,6 +195,41 @@ namespace Tests
             sale.PaymentModeIdFK = (int)enPaymentMode.Coupon;
             Assert.Equal(enReturnCode.Success, pos.PostRetailSaleOrder(sale, null));
             Assert.Equal(0m, owing(sale.SaleOrderIdPK));
+        }
+
+        [Fact]
+        public void PayToCustomerProposesWhatTheShopOwesTheCustomer()
+        {
+            ILinkedPOS pos = App.Value;
+            var ann = new VMAccounts { Action = enAction.Add, AccountNumber = "C-OWED", AccountName = "Ann", Mobile = "5550001", AccountStatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCustomer(ann, pos.CurrentUser.Offices, false));
+            // 200 received on account with nothing bought: the shop owes Ann 200.
+            Assert.Equal(enReturnCode.Success, pos.SaveCustomerLedgerEntry(new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 200, PaidToOrReceiptFromId = ann.AccountIdPK,
+                OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId }, enPaymentReceiptMode.ReceivedFromCustomer));
+
+            // Ann's ledger, then its Pay to Customer button; the payment dialog is read and closed.
+            decimal proposed = -1;
+            using (var ledger = new ElteRio.LinkedPOS.CustomerLedgerControl())
+            {
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(ElteRio.LinkedPOS.CustomerLedgerControl).GetField("m_CustomerAccountPK", flags).SetValue(ledger, ann.AccountIdPK);
+                object[] page = { null, false, 1, 0, null };
+                typeof(ElteRio.LinkedPOS.CustomerLedgerControl).GetMethod("GridCustomerLedger__OnGridViewFilter", flags).Invoke(ledger, page);
+                Assert.Equal(-200m, ledger.Balance);
+                EventHandler answer = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (f is ElteRio.LinkedPOS.PaymentReceiptDialog)
+                            proposed = ((ElteRio.LinkedPOS.PaymentReceiptDialog)f).PaymentInfo.DueAmount;
+                        f.Close();
+                    }
+                };
+                Application.Idle += answer;
+                try { typeof(ElteRio.LinkedPOS.CustomerLedgerControl).GetMethod("btnPayToCustomer__OnClicked", flags).Invoke(ledger, new object[] { null, EventArgs.Empty }); }
+                finally { Application.Idle -= answer; }
+            }
+            Assert.Equal(200m, proposed);
         }
 
         [Fact]
