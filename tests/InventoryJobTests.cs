@@ -158,6 +158,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAuditSheetRowFoundOnlyByItsCodeKeepsItsCountOnTheCataloguesItem()
+        {
+            ILinkedPOS pos = App.Value;
+            // 6 toners and 4 pads in stock; an audit that holds only the pads.
+            VMItem toner = SalesJobTests.StockedItem(pos, "Toner", 3, 6), pad = SalesJobTests.StockedItem(pos, "Pad", 1, 4);
+            var audit = new VMItemsStockAudit { Action = enAction.Add, ItemStockAuditPK = Guid.NewGuid().ToString(), AuditReferenceNumber = "AUD-003", OfficeIdFK = pos.CurrentUser.CurrentOffice };
+            Assert.Equal(enReturnCode.Success, pos.CreateItemsStockAudit(audit, new List<VMItem>()));
+            var details = new List<VMItemsStockAuditDetails>();
+            Assert.Equal(enReturnCode.Success, pos.AddItemToItemsStockAudit(audit.ItemStockAuditPK, pad.ItemIdPK, ref details));
+
+            // ItemStockAuditDialog's sheet import: a row counting 5 toners under the code "Toner"
+            // and an item id from another database.
+            using (var dialog = new ElteRio.LinkedPOS.ItemStockAuditDialog { ItemsStockAudit = audit })
+                typeof(ElteRio.LinkedPOS.ItemStockAuditDialog).GetMethod("SplitStockCountedAmongBatches", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { details, Guid.NewGuid().ToString(), "Toner", 5m, new VMItemsStockAuditDetails { ItemCode = "Toner", ItemName = "Toner" } });
+
+            var stored = new List<VMItemsStockAuditDetails>();
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockAuditDetails(audit.ItemStockAuditPK, ref stored));
+            Assert.Equal(5m, Assert.Single(stored, d => d.ItemIdFK == toner.ItemIdPK).StockCounted);
+        }
+
+        [Fact]
         public void ANewDatabaseListsWhatTheEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
