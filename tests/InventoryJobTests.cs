@@ -180,6 +180,41 @@ namespace Tests
         }
 
         [Fact]
+        public void ASupplierFileHoldingOnlyItsHeaderEndsItsImportAndItsWait()
+        {
+            App.Value.Cache.ToString();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "suppliers-" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(file, "Account Number,Account Name" + Environment.NewLine);
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(CUtility.ApplicationDirectory.FullName, "Logs"));
+            // A "Please wait..." box still up after half a minute is closed, so a hung import fails
+            // instead of hanging.
+            bool hung = false;
+            var waiting = System.Diagnostics.Stopwatch.StartNew();
+            EventHandler watch = (s, e) =>
+            {
+                foreach (var wait in System.Windows.Forms.Application.OpenForms.OfType<ElteRio.Windows.WaitDialog>().Where(f => f.Visible && waiting.Elapsed.TotalSeconds > 30).ToList())
+                {
+                    hung = true;
+                    wait.Close();
+                }
+            };
+            System.Windows.Forms.Application.Idle += watch;
+            try
+            {
+                // Suppliers > Import > CSV file, "First row contains column headers" ticked, Import.
+                using (var import = new ElteRio.LinkedPOS.ImportSuppliersFromCSVFileDialog { SelectedFileName = file })
+                {
+                    import.Show();
+                    ((System.Windows.Forms.CheckBox)import.Controls.Find("cbFirstRowContainsColumnHeaders", true)[0]).Checked = true;
+                    ((System.Windows.Forms.Button)import.Controls.Find("btnImport", true)[0]).PerformClick();
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, import.DialogResult);
+                }
+            }
+            finally { System.Windows.Forms.Application.Idle -= watch; }
+            Assert.False(hung);
+        }
+
+        [Fact]
         public void ANewDatabaseListsWhatTheEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
