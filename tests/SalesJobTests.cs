@@ -247,5 +247,31 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetSaleOrderOnLayby(layby.SaleOrderOnLaybyIdPK, ref again));
             Assert.Equal(20m, Assert.Single(again.Payments).Amount);
         }
+
+        // The till's foreign currency payment (PaymentReceiptFxDialog): 100.00 due, paid with
+        // 60.00 local and 100 EUR at 2 to the local unit (50.00); the payments settle the 100.00.
+        [Fact]
+        public void APaymentInTwoCurrenciesSettlesNoMoreThanIsDue()
+        {
+            InventoryJobTests.SignedInApplication();
+            MultiCurrencyPaymentDialog.vmMultiCurrencies = new SortedList<int, VMAccountingFX> { { 1, new VMAccountingFX { CurrencyISOFK = "EUR", CurrencySymbol = "E", CurrencyExchangeRate = 2 } } };
+            try
+            {
+                using (var dialog = new PaymentReceiptFxDialog { _DueAmount = 100, _DecimalPlaces = 2 })
+                {
+                    dialog.Show();
+                    dialog._Amount = 60;
+                    ((System.Windows.Forms.Button)dialog.Controls.Find("btnLocalCurrency", true)[0]).PerformClick();
+                    dialog._Amount = 100;
+                    dialog.Controls.Find("tblFxPaymentMethods", true)[0].Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Tag is VMAccountingFX).PerformClick();
+                    ((System.Windows.Forms.Button)dialog.Controls.Find("btnFxCompleteNormal", true)[0]).PerformClick();
+                    Assert.Equal(100m, dialog._PaymentInfoList.Sum(p => p.SettledAmount));
+                }
+            }
+            finally
+            {
+                MultiCurrencyPaymentDialog.vmMultiCurrencies = null;
+            }
+        }
     }
 }
