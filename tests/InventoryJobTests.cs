@@ -379,5 +379,21 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetActiveItemsNonStockServicesList(pos.CurrentUser.Offices, ref items, null, 1, 100, false, ref pages));
             Assert.Contains(items, i => i.ItemName == "Quill");
         }
+
+        // The purchase screens' payment dialog (PaymentReceiptDialog): 40.00 of 100.00 entered in
+        // cash, then debit card chosen; 60.00 is still owing.
+        [Fact]
+        public void APartPaymentSwitchedToDebitCardStillShowsWhatIsOwing()
+        {
+            SignedInApplication();
+            using (var dialog = new ElteRio.LinkedPOS.PaymentReceiptDialog { SelectedPaymentMode = enPaymentMode.CashPayment })
+            {
+                dialog.PaymentInfo.DueAmount = 100;
+                dialog.PaymentInfo.SettledAmount = 40;
+                dialog.Show();
+                ((ElteRio.Windows.ComboBoxInt32ValueField)dialog.Controls.Find("fldPaymentMode", true)[0])._SelectedValue = (int)enPaymentMode.DebitCardPayment;
+                Assert.Equal(60m, ((ElteRio.Windows.NumericField)dialog.Controls.Find("fldBalanceAmount", true)[0])._Value);
+            }
+        }
     }
 }
