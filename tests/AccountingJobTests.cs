@@ -233,6 +233,24 @@ namespace Tests
         }
 
         [Fact]
+        public void APropertyPaymentInCashAndAForeignCurrencySettlesOnlyWhatIsDue()
+        {
+            ILinkedPOS pos = App.Value;
+            // The front desk's payment dialog, foreign-currency tab: 100 due, 60 paid in local cash
+            // and 60 worth of euros.
+            using (var dialog = new ElteRio.LinkedPOS.PropertyChargesPaymentDialog { _DueAmount = 100, Customer = new VMAccounts(POSConstants.ACCOUNT_Walk_In_Customer) })
+            {
+                Action<string, object[]> call = (name, args) => typeof(ElteRio.LinkedPOS.PropertyChargesPaymentDialog).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, args);
+                call("AddUpdateCurrencyRow", new object[] { "Local", 100m, 60m, 60m, null });
+                call("AddUpdateCurrencyRow", new object[] { "EUR", 50m, 30m, 60m, new VMAccountingFX { CurrencyISOFK = "EUR", CurrencyExchangeRate = 0.5m } });
+                call("CalculateTotalFx", new object[0]);
+                call("btnFxCompleteNormal_Click", new object[] { dialog, EventArgs.Empty });
+                Assert.Equal(100m, dialog._PaymentInfoList.Sum(p => p.SettledAmount));
+                Assert.Equal(120m, dialog._PaymentInfoList.Sum(p => p.ReceivedAmount));
+            }
+        }
+
+        [Fact]
         public void CashSentToHeadOfficeIsFoundByItsId()
         {
             ILinkedPOS pos = App.Value;
