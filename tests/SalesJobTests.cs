@@ -273,5 +273,21 @@ namespace Tests
                 MultiCurrencyPaymentDialog.vmMultiCurrencies = null;
             }
         }
+
+        // The quotation's discount dialog: its special discount row kept selected, 5 entered, OK.
+        [Fact]
+        public void AQuotationsSpecialDiscountKeptSelectedIsAppliedOnce()
+        {
+            ILinkedPOS pos = App.Value;
+            DataTable rules = CTypeHelper.ToDataTable(new List<VMDiscountDefinitions> { pos.Cache.InvoiceSpecialDiscountPercentDefination }, true);
+            var quotation = new VMQuotations();
+            using (var dialog = new QuotationDiscountSelectionDialog { Quotation = quotation })
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((ElteRio.Windows.NumericFieldOSK)typeof(QuotationDiscountSelectionDialog).GetField("fldPercentOrFixedAmount", flags).GetValue(dialog))._Value = 5;
+                typeof(QuotationDiscountSelectionDialog).GetMethod("ApplySelectedDiscountRules", flags).Invoke(dialog, new object[] { new Dictionary<int, DataRow> { { 0, rules.Rows[0] } } });
+            }
+            Assert.Equal(5m, Assert.Single(quotation.AppliedQuotationDiscountRuleList).DiscountDefinition.DiscountAmountOrPercent);
+        }
     }
 }
