@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.Exceptions;
@@ -137,6 +139,29 @@ namespace Tests
             VMRestuOrder paid = Assert.Single(list, o => o.RestuOrderIdPK == id);
             Assert.Equal((int)enRestuOrderStatus.COMPLETED, paid.RestuOrderStatusIdFK);
             Assert.Equal("Completed", paid.RestuOrderStatusName);
+        }
+
+        // The ALL_ORDERS tab filtered on order type, then on an earlier day: that day's order is
+        // listed, with no range for today added beside the user's date.
+        [Fact]
+        public void TheAllOrdersTabListsAnEarlierDaysOrderWhenItsDateFilterIsNotTheFirst()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            var order = new VMRestuOrder { RestuOrderIdPK = Guid.NewGuid().ToString(), OrderSourceTypeIdFK = (int)enRestuOrderSourceType.TAKE_AWAY, CreatedDate = DateTime.Today.AddDays(-2).AddHours(12), GrandTotal = 700 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRestuOrder(order));
+
+            var type = new ElteRio.Windows.CFilter { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = ElteRio.Windows.enGridColumnContentType.Number, Operator = "EqualTo" };
+            type.Values.Add(order.OrderSourceTypeIdFK.ToString());
+            type.Values.Add(order.OrderSourceTypeIdFK.ToString());
+            var day = new ElteRio.Windows.CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = ElteRio.Windows.enGridColumnContentType.Date, Operator = "Between" };
+            day.Values.Add(DateTime.Today.AddDays(-2));
+            day.Values.Add(DateTime.Today.AddDays(-1).AddTicks(-1));
+            using (var view = new RestaurantSalesTerminalView())
+            {
+                object[] args = { new List<ElteRio.Windows.CFilter> { type, day }, false, null };
+                typeof(RestaurantSalesTerminalView).GetMethod("GridAllOrders__OnGridViewFilter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, args);
+                Assert.Single(((DataTable)args[2]).Rows.Cast<DataRow>(), r => (string)r["RestuOrderIdPK"] == order.RestuOrderIdPK);
+            }
         }
 
         [Fact]
