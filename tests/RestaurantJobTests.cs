@@ -127,6 +127,34 @@ namespace Tests
             Assert.Equal(9m, SalesJobTests.Stock(pos, burger));
         }
 
+        // Two rows of one dish rung up while merging was off, then the dish again with merging on:
+        // the order holds three of it, not four.
+        [Fact]
+        public void ADishAddedWithMergingOnAfterTwoSeparateRowsIsCountedOnce()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 50, 10);
+            using (var form = new Form())
+            {
+                var screen = new RestaurantSaleOrderControl { OrderSourceType = enRestuOrderSourceType.TAKE_AWAY, Customer = POSConstants.ACCOUNT_Walk_In_Customer };
+                form.Controls.Add(screen);
+                form.Show();
+                var grid = (RestuOrderGrid)screen.Controls.Find("ctrlRestuOrderGrid", true)[0];
+                CRuntimeSettings.MergeSameItemsInSaleOrder = false;
+                try
+                {
+                    grid.AddItem(tea);
+                    grid.AddItem(tea);
+                }
+                finally { CRuntimeSettings.MergeSameItemsInSaleOrder = true; }
+                grid.AddItem(tea);
+
+                VMRestuOrder saved = null;
+                Assert.Equal(enReturnCode.Success, pos.GetRestuOrder(grid.RestuOrder.RestuOrderIdPK, null, ref saved));
+                Assert.Equal(3m, saved.SoldItems.Sum(i => i.QuantitySold));
+            }
+        }
+
         // Read back as the ALL_ORDERS tab reads it: every status, today's CreatedDate.
         [Fact]
         public void APaidTakeAwayOrderReadsBackAsCompletedInAllOrders()
