@@ -219,5 +219,26 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, pos.GetRestuOrder(order.RestuOrderIdPK, null, ref back));
             Assert.Equal(staff.DiscountDefinitionIdPK, Assert.Single(back.AppliedInvoiceDiscountRuleList).DiscountDefinition.DiscountDefinitionIdPK);
         }
+
+        // Two payment types given the same display order in the accounting options: an item
+        // split's payment row still opens and offers every enabled type.
+        [Fact]
+        public void ASplitOffersPaymentTypesThatShareADisplayOrder()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdatePaymentTypes(new List<VMAccountingPaymentTypes>
+            {
+                new VMAccountingPaymentTypes { PaymentTypeIdPK = (int)ElteRio.LinkedPOS.Common.enPaymentMode.Cash, PaymentTypeName = "Cash", PaymentTypeDisplayName = "Cash", AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK, DisplayOrder = 1 },
+                new VMAccountingPaymentTypes { PaymentTypeIdPK = (int)ElteRio.LinkedPOS.Common.enPaymentMode.CreditCard, PaymentTypeName = "Credit Card", PaymentTypeDisplayName = "Credit Card", AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK, DisplayOrder = 1 }
+            }));
+
+            using (var form = new Form())
+            {
+                var split = new SplitPaymentControl(new VMRestuOrderPaymentSplit());
+                form.Controls.Add(split);
+                form.Show();
+                Assert.Equal(2, ((ComboBox)split.Controls.Find("cboPaymentMode", true)[0]).Items.Count);
+            }
+        }
     }
 }
