@@ -265,5 +265,28 @@ namespace Tests
             Assert.Equal(id, found.HeadOfficeTransactionIdPK);
             Assert.Equal(60m, found.TransactionAmount);
         }
+
+        // The cash ledger's transfer: an amount but no "Transfer To" picked, then OK. The error is
+        // closed and the dialog is not accepted.
+        [Fact]
+        public void ATransferWithNoTargetPickedIsNotAccepted()
+        {
+            _ = App.Value; // signed in: OK stamps the current user
+            using (var dialog = new ElteRio.LinkedPOS.TransferBetweenAccountsDialog { PaymentMode = enPaymentMode.Cash })
+            {
+                dialog.PaymentInfo.PaidToOrReceiptFromId = POSConstants.ACCOUNT_Cash.AccountIdPK;
+                dialog.PaymentInfo.SettledAmount = 50;
+                dialog.Show();
+                System.EventHandler answer = (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.Modal).ToList())
+                        f.Close();
+                };
+                System.Windows.Forms.Application.Idle += answer;
+                try { ((System.Windows.Forms.Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick(); }
+                finally { System.Windows.Forms.Application.Idle -= answer; }
+                Assert.NotEqual(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+            }
+        }
     }
 }
