@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS.Properties;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -39,14 +40,19 @@ namespace ElteRio.LinkedPOS
                 CClientContext.Current.LinkedPOS.GetPaymentTypes(ref vmPaymentTypes);
                 if (vmPaymentTypes?.Count > 0)
                 {
-                    // Keyed by DisplayOrder so buttons come out in that order. SortedList.Add
-                    // throws ArgumentException if two enabled types share a DisplayOrder.
+                    // Keyed by DisplayOrder so buttons come out in that order. A type sharing a
+                    // DisplayOrder with an earlier one gets the next free key after it.
                     var _SortedVMPaymentTypes = new SortedList<int, VMAccountingPaymentTypes>();
-                    foreach (var _PayMent in vmPaymentTypes)
+                    foreach (var _PayMent in vmPaymentTypes.OrderBy(_P => _P.Value.DisplayOrder))
                     {
                         // Only types with Disabled == 0 get a button.
                         if (_PayMent.Value.Disabled == 0)
-                            _SortedVMPaymentTypes.Add(_PayMent.Value.DisplayOrder, _PayMent.Value);
+                        {
+                            var _Key = _PayMent.Value.DisplayOrder;
+                            if (_SortedVMPaymentTypes.Count > 0)
+                                _Key = Math.Max(_Key, _SortedVMPaymentTypes.Keys[_SortedVMPaymentTypes.Count - 1] + 1);
+                            _SortedVMPaymentTypes.Add(_Key, _PayMent.Value);
+                        }
                     }
                     vmPaymentTypes = _SortedVMPaymentTypes;
                 }
