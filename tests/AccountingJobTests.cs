@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -196,6 +198,59 @@ namespace Tests
         }
 
         [Fact]
+        public void PayToCustomerProposesWhatTheShopOwesTheCustomer()
+        {
+            ILinkedPOS pos = App.Value;
+            var ann = new VMAccounts { Action = enAction.Add, AccountNumber = "C-OWED", AccountName = "Ann", Mobile = "5550001", AccountStatusIdFK = 1 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCustomer(ann, pos.CurrentUser.Offices, false));
+            // 200 received on account with nothing bought: the shop owes Ann 200.
+            Assert.Equal(enReturnCode.Success, pos.SaveCustomerLedgerEntry(new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 200, PaidToOrReceiptFromId = ann.AccountIdPK,
+                OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId }, enPaymentReceiptMode.ReceivedFromCustomer));
+
+            // Ann's ledger, then its Pay to Customer button; the payment dialog is read and closed.
+            decimal proposed = -1;
+            using (var ledger = new ElteRio.LinkedPOS.CustomerLedgerControl())
+            {
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(ElteRio.LinkedPOS.CustomerLedgerControl).GetField("m_CustomerAccountPK", flags).SetValue(ledger, ann.AccountIdPK);
+                object[] page = { null, false, 1, 0, null };
+                typeof(ElteRio.LinkedPOS.CustomerLedgerControl).GetMethod("GridCustomerLedger__OnGridViewFilter", flags).Invoke(ledger, page);
+                Assert.Equal(-200m, ledger.Balance);
+                EventHandler answer = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (f is ElteRio.LinkedPOS.PaymentReceiptDialog)
+                            proposed = ((ElteRio.LinkedPOS.PaymentReceiptDialog)f).PaymentInfo.DueAmount;
+                        f.Close();
+                    }
+                };
+                Application.Idle += answer;
+                try { typeof(ElteRio.LinkedPOS.CustomerLedgerControl).GetMethod("btnPayToCustomer__OnClicked", flags).Invoke(ledger, new object[] { null, EventArgs.Empty }); }
+                finally { Application.Idle -= answer; }
+            }
+            Assert.Equal(200m, proposed);
+        }
+
+        [Fact]
+        public void APropertyPaymentInCashAndAForeignCurrencySettlesOnlyWhatIsDue()
+        {
+            ILinkedPOS pos = App.Value;
+            // The front desk's payment dialog, foreign-currency tab: 100 due, 60 paid in local cash
+            // and 60 worth of euros.
+            using (var dialog = new ElteRio.LinkedPOS.PropertyChargesPaymentDialog { _DueAmount = 100, Customer = new VMAccounts(POSConstants.ACCOUNT_Walk_In_Customer) })
+            {
+                Action<string, object[]> call = (name, args) => typeof(ElteRio.LinkedPOS.PropertyChargesPaymentDialog).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, args);
+                call("AddUpdateCurrencyRow", new object[] { "Local", 100m, 60m, 60m, null });
+                call("AddUpdateCurrencyRow", new object[] { "EUR", 50m, 30m, 60m, new VMAccountingFX { CurrencyISOFK = "EUR", CurrencyExchangeRate = 0.5m } });
+                call("CalculateTotalFx", new object[0]);
+                call("btnFxCompleteNormal_Click", new object[] { dialog, EventArgs.Empty });
+                Assert.Equal(100m, dialog._PaymentInfoList.Sum(p => p.SettledAmount));
+                Assert.Equal(120m, dialog._PaymentInfoList.Sum(p => p.ReceivedAmount));
+            }
+        }
+
+        [Fact]
         public void CashSentToHeadOfficeIsFoundByItsId()
         {
             ILinkedPOS pos = App.Value;
@@ -209,6 +264,29 @@ namespace Tests
             Assert.Equal(enReturnCode.OK, pos.GetHeadOfficeTransaction(id, found));
             Assert.Equal(id, found.HeadOfficeTransactionIdPK);
             Assert.Equal(60m, found.TransactionAmount);
+        }
+
+        // The cash ledger's transfer: an amount but no "Transfer To" picked, then OK. The error is
+        // closed and the dialog is not accepted.
+        [Fact]
+        public void ATransferWithNoTargetPickedIsNotAccepted()
+        {
+            _ = App.Value; // signed in: OK stamps the current user
+            using (var dialog = new ElteRio.LinkedPOS.TransferBetweenAccountsDialog { PaymentMode = enPaymentMode.Cash })
+            {
+                dialog.PaymentInfo.PaidToOrReceiptFromId = POSConstants.ACCOUNT_Cash.AccountIdPK;
+                dialog.PaymentInfo.SettledAmount = 50;
+                dialog.Show();
+                System.EventHandler answer = (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.Modal).ToList())
+                        f.Close();
+                };
+                System.Windows.Forms.Application.Idle += answer;
+                try { ((System.Windows.Forms.Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick(); }
+                finally { System.Windows.Forms.Application.Idle -= answer; }
+                Assert.NotEqual(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+            }
         }
     }
 }

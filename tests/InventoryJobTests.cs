@@ -158,6 +158,63 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAuditSheetRowFoundOnlyByItsCodeKeepsItsCountOnTheCataloguesItem()
+        {
+            ILinkedPOS pos = App.Value;
+            // 6 toners and 4 pads in stock; an audit that holds only the pads.
+            VMItem toner = SalesJobTests.StockedItem(pos, "Toner", 3, 6), pad = SalesJobTests.StockedItem(pos, "Pad", 1, 4);
+            var audit = new VMItemsStockAudit { Action = enAction.Add, ItemStockAuditPK = Guid.NewGuid().ToString(), AuditReferenceNumber = "AUD-003", OfficeIdFK = pos.CurrentUser.CurrentOffice };
+            Assert.Equal(enReturnCode.Success, pos.CreateItemsStockAudit(audit, new List<VMItem>()));
+            var details = new List<VMItemsStockAuditDetails>();
+            Assert.Equal(enReturnCode.Success, pos.AddItemToItemsStockAudit(audit.ItemStockAuditPK, pad.ItemIdPK, ref details));
+
+            // ItemStockAuditDialog's sheet import: a row counting 5 toners under the code "Toner"
+            // and an item id from another database.
+            using (var dialog = new ElteRio.LinkedPOS.ItemStockAuditDialog { ItemsStockAudit = audit })
+                typeof(ElteRio.LinkedPOS.ItemStockAuditDialog).GetMethod("SplitStockCountedAmongBatches", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { details, Guid.NewGuid().ToString(), "Toner", 5m, new VMItemsStockAuditDetails { ItemCode = "Toner", ItemName = "Toner" } });
+
+            var stored = new List<VMItemsStockAuditDetails>();
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockAuditDetails(audit.ItemStockAuditPK, ref stored));
+            Assert.Equal(5m, Assert.Single(stored, d => d.ItemIdFK == toner.ItemIdPK).StockCounted);
+        }
+
+        [Fact]
+        public void ASupplierFileHoldingOnlyItsHeaderEndsItsImportAndItsWait()
+        {
+            App.Value.Cache.ToString();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "suppliers-" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(file, "Account Number,Account Name" + Environment.NewLine);
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(CUtility.ApplicationDirectory.FullName, "Logs"));
+            // A "Please wait..." box still up after half a minute is closed, so a hung import fails
+            // instead of hanging.
+            bool hung = false;
+            var waiting = System.Diagnostics.Stopwatch.StartNew();
+            EventHandler watch = (s, e) =>
+            {
+                foreach (var wait in System.Windows.Forms.Application.OpenForms.OfType<ElteRio.Windows.WaitDialog>().Where(f => f.Visible && waiting.Elapsed.TotalSeconds > 30).ToList())
+                {
+                    hung = true;
+                    wait.Close();
+                }
+            };
+            System.Windows.Forms.Application.Idle += watch;
+            try
+            {
+                // Suppliers > Import > CSV file, "First row contains column headers" ticked, Import.
+                using (var import = new ElteRio.LinkedPOS.ImportSuppliersFromCSVFileDialog { SelectedFileName = file })
+                {
+                    import.Show();
+                    ((System.Windows.Forms.CheckBox)import.Controls.Find("cbFirstRowContainsColumnHeaders", true)[0]).Checked = true;
+                    ((System.Windows.Forms.Button)import.Controls.Find("btnImport", true)[0]).PerformClick();
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, import.DialogResult);
+                }
+            }
+            finally { System.Windows.Forms.Application.Idle -= watch; }
+            Assert.False(hung);
+        }
+
+        [Fact]
         public void ANewDatabaseListsWhatTheEditorsRequire()
         {
             Assert.Contains(App.Value.Cache.Countries, c => c.Val == "GB" && c.Txt == "United Kingdom");
@@ -321,6 +378,22 @@ namespace Tests
             int pages = 0;
             Assert.Equal(enReturnCode.Success, pos.GetActiveItemsNonStockServicesList(pos.CurrentUser.Offices, ref items, null, 1, 100, false, ref pages));
             Assert.Contains(items, i => i.ItemName == "Quill");
+        }
+
+        // The purchase screens' payment dialog (PaymentReceiptDialog): 40.00 of 100.00 entered in
+        // cash, then debit card chosen; 60.00 is still owing.
+        [Fact]
+        public void APartPaymentSwitchedToDebitCardStillShowsWhatIsOwing()
+        {
+            SignedInApplication();
+            using (var dialog = new ElteRio.LinkedPOS.PaymentReceiptDialog { SelectedPaymentMode = enPaymentMode.CashPayment })
+            {
+                dialog.PaymentInfo.DueAmount = 100;
+                dialog.PaymentInfo.SettledAmount = 40;
+                dialog.Show();
+                ((ElteRio.Windows.ComboBoxInt32ValueField)dialog.Controls.Find("fldPaymentMode", true)[0])._SelectedValue = (int)enPaymentMode.DebitCardPayment;
+                Assert.Equal(60m, ((ElteRio.Windows.NumericField)dialog.Controls.Find("fldBalanceAmount", true)[0])._Value);
+            }
         }
     }
 }

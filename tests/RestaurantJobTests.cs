@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.Exceptions;
@@ -125,6 +127,34 @@ namespace Tests
             Assert.Equal(9m, SalesJobTests.Stock(pos, burger));
         }
 
+        // Two rows of one dish rung up while merging was off, then the dish again with merging on:
+        // the order holds three of it, not four.
+        [Fact]
+        public void ADishAddedWithMergingOnAfterTwoSeparateRowsIsCountedOnce()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 50, 10);
+            using (var form = new Form())
+            {
+                var screen = new RestaurantSaleOrderControl { OrderSourceType = enRestuOrderSourceType.TAKE_AWAY, Customer = POSConstants.ACCOUNT_Walk_In_Customer };
+                form.Controls.Add(screen);
+                form.Show();
+                var grid = (RestuOrderGrid)screen.Controls.Find("ctrlRestuOrderGrid", true)[0];
+                CRuntimeSettings.MergeSameItemsInSaleOrder = false;
+                try
+                {
+                    grid.AddItem(tea);
+                    grid.AddItem(tea);
+                }
+                finally { CRuntimeSettings.MergeSameItemsInSaleOrder = true; }
+                grid.AddItem(tea);
+
+                VMRestuOrder saved = null;
+                Assert.Equal(enReturnCode.Success, pos.GetRestuOrder(grid.RestuOrder.RestuOrderIdPK, null, ref saved));
+                Assert.Equal(3m, saved.SoldItems.Sum(i => i.QuantitySold));
+            }
+        }
+
         // Read back as the ALL_ORDERS tab reads it: every status, today's CreatedDate.
         [Fact]
         public void APaidTakeAwayOrderReadsBackAsCompletedInAllOrders()
@@ -137,6 +167,29 @@ namespace Tests
             VMRestuOrder paid = Assert.Single(list, o => o.RestuOrderIdPK == id);
             Assert.Equal((int)enRestuOrderStatus.COMPLETED, paid.RestuOrderStatusIdFK);
             Assert.Equal("Completed", paid.RestuOrderStatusName);
+        }
+
+        // The ALL_ORDERS tab filtered on order type, then on an earlier day: that day's order is
+        // listed, with no range for today added beside the user's date.
+        [Fact]
+        public void TheAllOrdersTabListsAnEarlierDaysOrderWhenItsDateFilterIsNotTheFirst()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            var order = new VMRestuOrder { RestuOrderIdPK = Guid.NewGuid().ToString(), OrderSourceTypeIdFK = (int)enRestuOrderSourceType.TAKE_AWAY, CreatedDate = DateTime.Today.AddDays(-2).AddHours(12), GrandTotal = 700 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRestuOrder(order));
+
+            var type = new ElteRio.Windows.CFilter { CLRDataType = typeof(int).ToString(), ColumnName = "OrderSourceTypeIdFK", ContentType = ElteRio.Windows.enGridColumnContentType.Number, Operator = "EqualTo" };
+            type.Values.Add(order.OrderSourceTypeIdFK.ToString());
+            type.Values.Add(order.OrderSourceTypeIdFK.ToString());
+            var day = new ElteRio.Windows.CFilter { CLRDataType = typeof(DateTime).ToString(), ColumnName = "CreatedDate", ContentType = ElteRio.Windows.enGridColumnContentType.Date, Operator = "Between" };
+            day.Values.Add(DateTime.Today.AddDays(-2));
+            day.Values.Add(DateTime.Today.AddDays(-1).AddTicks(-1));
+            using (var view = new RestaurantSalesTerminalView())
+            {
+                object[] args = { new List<ElteRio.Windows.CFilter> { type, day }, false, null };
+                typeof(RestaurantSalesTerminalView).GetMethod("GridAllOrders__OnGridViewFilter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, args);
+                Assert.Single(((DataTable)args[2]).Rows.Cast<DataRow>(), r => (string)r["RestuOrderIdPK"] == order.RestuOrderIdPK);
+            }
         }
 
         [Fact]
@@ -165,6 +218,27 @@ namespace Tests
             VMRestuOrder back = null;
             Assert.Equal(enReturnCode.Success, pos.GetRestuOrder(order.RestuOrderIdPK, null, ref back));
             Assert.Equal(staff.DiscountDefinitionIdPK, Assert.Single(back.AppliedInvoiceDiscountRuleList).DiscountDefinition.DiscountDefinitionIdPK);
+        }
+
+        // Two payment types given the same display order in the accounting options: an item
+        // split's payment row still opens and offers every enabled type.
+        [Fact]
+        public void ASplitOffersPaymentTypesThatShareADisplayOrder()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdatePaymentTypes(new List<VMAccountingPaymentTypes>
+            {
+                new VMAccountingPaymentTypes { PaymentTypeIdPK = (int)ElteRio.LinkedPOS.Common.enPaymentMode.Cash, PaymentTypeName = "Cash", PaymentTypeDisplayName = "Cash", AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK, DisplayOrder = 1 },
+                new VMAccountingPaymentTypes { PaymentTypeIdPK = (int)ElteRio.LinkedPOS.Common.enPaymentMode.CreditCard, PaymentTypeName = "Credit Card", PaymentTypeDisplayName = "Credit Card", AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK, DisplayOrder = 1 }
+            }));
+
+            using (var form = new Form())
+            {
+                var split = new SplitPaymentControl(new VMRestuOrderPaymentSplit());
+                form.Controls.Add(split);
+                form.Show();
+                Assert.Equal(2, ((ComboBox)split.Controls.Find("cboPaymentMode", true)[0]).Items.Count);
+            }
         }
     }
 }

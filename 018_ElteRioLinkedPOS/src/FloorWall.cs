@@ -192,10 +192,15 @@ namespace ElteRio.LinkedPOS
 			this.Text = this.m_DisplayText = Guid.NewGuid().ToString();
 			
 
+			WeakReference weakThis = new WeakReference(this);
 			ThemeRenderer.OnThemeChanged += (ITheme theme) =>
 			{
-				this.Invalidate();
-				this.Refresh();
+				FloorWall wall = weakThis.Target as FloorWall;
+				if (wall != null && !wall.IsDisposed && wall.Parent != null)
+				{
+					wall.Invalidate();
+					wall.Refresh();
+				}
 			};			
 		}
 
@@ -295,7 +300,7 @@ namespace ElteRio.LinkedPOS
 				this.PropertyFloorCanvas.RightBand.Left = this.PropertyFloorCanvas.RightBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);
 
 				this.PropertyFloorCanvas.RightAngleBand.Top = this.PropertyFloorCanvas.BottomBand.Top + (m_MouseDragPoint.Y - m_MousePrevDragPoint.Y);
-				this.PropertyFloorCanvas.RightAngleBand.Left = this.PropertyFloorCanvas.RightBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);
+				this.PropertyFloorCanvas.RightAngleBand.Left = this.PropertyFloorCanvas.RightAngleBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);
 
 				this.PropertyFloorCanvas.BottomBand.Top = this.PropertyFloorCanvas.BottomBand.Top + (m_MouseDragPoint.Y - m_MousePrevDragPoint.Y);
 				this.PropertyFloorCanvas.BottomBand.Left = this.PropertyFloorCanvas.BottomBand.Left + (m_MouseDragPoint.X - m_MousePrevDragPoint.X);

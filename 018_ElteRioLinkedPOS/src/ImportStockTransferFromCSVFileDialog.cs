@@ -325,6 +325,7 @@ namespace ElteRio.LinkedPOS
         m_ExternalColumns.Location = new Point(_CellDisplayRect.X, _CellDisplayRect.Y);
 
         m_ExternalColumns.Visible = true;
+        m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
         // A missing Tag reads as -1 and leaves the combo's current selection unchanged.
         int _CurrentSelectedIndex = CTypeHelper.ToInt32(dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1).Value;
@@ -340,15 +341,15 @@ namespace ElteRio.LinkedPOS
 
     private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
     {
-      // SelectedIndex becomes -1 when the items are cleared, and CurrentCell can be null. Both
-      // cases are ignored.
+      // SelectedIndex becomes -1 when the items are cleared, and no cell has been clicked yet
+      // when the combo's Tag is empty. Both cases are ignored.
       if ((m_ExternalColumns.SelectedIndex >= 0) &&
-          (dgvColumnMapping.CurrentCell != null))
+          (m_ExternalColumns.Tag is DataGridViewCell))
       {
-        dgvColumnMapping.CurrentCell.Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Value = (m_ExternalColumns.SelectedItem as CListBoxInt32Item).Text;
         // SelectedIndex is stored as the Tag because items are added in order, so the item at
         // index k has Value k.
-        dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
 
         m_ExternalColumns.Visible = false;
       }
@@ -396,15 +397,14 @@ namespace ElteRio.LinkedPOS
           CLoggingHelper.INSTANCE.Write("Starting to import file [" + SelectedFileName + "]. FindItemByItemCode=" + FindItemByItemCode.ToString() +
             ", FindItemByItemName=" + FindItemByItemName.ToString() + ", IncludeItemsWithZeroQuantity=" + IncludeItemsWithZeroQuantity.ToString());
 
-          using (FileStream _FileStream = File.Open(SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.None))
+          using (FileStream _FileStream = File.Open(SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
           {
             using (StreamReader _StreamReader = new StreamReader(_FileStream))
             {
               int _LineNo = 0;
 
               // The loop runs until ReadLine returns null. That final null pass is skipped by the
-              // blank-line check, and a failed read is turned into an empty line so the loop keeps
-              // going.
+              // blank-line check, and a failed read ends the loop and goes to the outer catch.
               do
               {
                 try
@@ -414,7 +414,7 @@ namespace ElteRio.LinkedPOS
                 }
                 catch
                 {
-                  _Line = String.Empty;
+                  throw;
                 }
 
                 if (_LineNo == 1)
@@ -446,11 +446,13 @@ namespace ElteRio.LinkedPOS
                     WaitDialog.UpdateWaitDialogMessage(String.Format(CLocale.GetTextByName("INFO_IMPORTING_ITEM", "Importing Item {0}. Please wait..."), vmStockTransferItemImport.ItemName));
 
                     _Item = null;
-                    // Both lookups use the trimmed ItemCode field. A row with a blank code is
-                    // never matched and ends up in ItemsNotFound.
+                    // The code lookup uses the trimmed ItemCode field and the name lookup the
+                    // trimmed ItemName field. A row with both blank is never matched and ends up
+                    // in ItemsNotFound.
                     _LookupKeyItemCodeOrName = (vmStockTransferItemImport.ItemCode ?? String.Empty).Trim();
+                    string _LookupKeyItemName = (vmStockTransferItemImport.ItemName ?? String.Empty).Trim();
 
-                    if (!String.IsNullOrWhiteSpace(_LookupKeyItemCodeOrName))
+                    if (!String.IsNullOrWhiteSpace(_LookupKeyItemCodeOrName) || !String.IsNullOrWhiteSpace(_LookupKeyItemName))
                     {
                       // The code dictionary is tried first. The name dictionary is only consulted
                       // when the code lookup is off or misses.
@@ -460,11 +462,11 @@ namespace ElteRio.LinkedPOS
 
                         CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemCode=" + _LookupKeyItemCodeOrName);
                       }
-                      else if (FindItemByItemName && CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(_LookupKeyItemCodeOrName))
+                      else if (FindItemByItemName && CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(_LookupKeyItemName))
                       {
-                        _Item = CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[_LookupKeyItemCodeOrName];
+                        _Item = CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[_LookupKeyItemName];
 
-                        CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + _LookupKeyItemCodeOrName);
+                        CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + _LookupKeyItemName);
                       }
                     }
 

@@ -246,7 +246,7 @@ namespace ElteRio.LinkedPOS
         {
             // MaxLength is 3 so that "Tab" fits. A single character is used as typed, and "Tab" in
             // any case means a tab character.
-            if (string.IsNullOrEmpty(this.txtValueSeparator.Text))
+            if (string.IsNullOrEmpty(this.txtValueSeparator.Text) || m_Line1 == null)
             {
                 this.btnImport.Enabled = false;
             }
@@ -317,6 +317,7 @@ namespace ElteRio.LinkedPOS
                 m_ExternalColumns.Size = new Size(rect.Width, rect.Height);
                 m_ExternalColumns.Location = new Point(rect.X, rect.Y);
                 m_ExternalColumns.Visible = true;
+                m_ExternalColumns.Tag = dgvColumnMapping.Rows[e.RowIndex].Cells[1];
 
                 // A missing or non-numeric Tag yields -1, which leaves the current selection
                 // alone.
@@ -334,12 +335,12 @@ namespace ElteRio.LinkedPOS
         }
         private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (m_ExternalColumns.SelectedIndex >= 0 && dgvColumnMapping.CurrentCell!=null)
+            if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
             {
-                dgvColumnMapping.CurrentCell.Value = ((Windows.CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((Windows.CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
                 // Stores the combo index as the Tag, the 1-based column number from
                 // PreparingColoumnsMapping.
-                dgvColumnMapping.CurrentCell.Tag = m_ExternalColumns.SelectedIndex;
+                ((DataGridViewCell)m_ExternalColumns.Tag).Tag = m_ExternalColumns.SelectedIndex;
                 m_ExternalColumns.Visible = false;
             }
         }
@@ -380,7 +381,7 @@ namespace ElteRio.LinkedPOS
                 {
                     ElteRio.Common.CLoggingHelper.INSTANCE.Write("Starting to import file [" + this.SelectedFileName + "]. FindItemByItemCode=" + this.FindItemByItemCode + ", FindItemByItemName=" + this.FindItemByItemName + ", IncludeItemsWithZeroQuantity=" + this.IncludeItemsWithZeroQuantity);
                     
-                    using (var inputStream = File.Open(this.SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.None))
+                    using (var inputStream = File.Open(this.SelectedFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         using (var reader = new StreamReader(inputStream))
                         {
@@ -396,9 +397,8 @@ namespace ElteRio.LinkedPOS
                                 }
                                 catch
                                 {
-                                    // A read failure becomes an empty line, which is skipped; the
-                                    // loop goes on because only null ends it.
-                                    line = string.Empty;
+                                    // A read failure ends the import through the outer catch.
+                                    throw;
                                 }
 
                                 if (row == 1)
@@ -430,8 +430,8 @@ namespace ElteRio.LinkedPOS
 
                                     Windows.WaitDialog.UpdateWaitDialogMessage(string.Format(ElteRio.Common.CLocale.GetTextByName("INFO_IMPORTING_ITEM", "Importing Item {0}. Please wait..."), vmStockTransferItemImport.ItemName));
                                     _Item = null;
-                                    // The same trimmed value is tried as a code and then as a
-                                    // name. A blank value leaves _Item null, so the line is listed
+                                    // The trimmed code is tried first and then the trimmed name.
+                                    // If neither matches, _Item stays null, so the line is listed
                                     // as not found.
                                     lookupKeyItemCodeOrName = (vmStockTransferItemImport.ItemCode ?? "").Trim();
 
@@ -443,7 +443,13 @@ namespace ElteRio.LinkedPOS
                                             _Item = ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByCode[lookupKeyItemCodeOrName];
                                             ElteRio.Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemCode=" + lookupKeyItemCodeOrName);
                                         }
-                                        else if (this.FindItemByItemName == true && ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(lookupKeyItemCodeOrName))
+                                    }
+
+                                    lookupKeyItemCodeOrName = (vmStockTransferItemImport.ItemName ?? "").Trim();
+
+                                    if (_Item == null && !string.IsNullOrWhiteSpace(lookupKeyItemCodeOrName))
+                                    {
+                                        if (this.FindItemByItemName == true && ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName.ContainsKey(lookupKeyItemCodeOrName))
                                         {
                                             _Item = ElteRio.LinkedPOS.IntegrationKit.CClientContext.Current.LinkedPOS.Cache.SellableItemsByName[lookupKeyItemCodeOrName];
                                             ElteRio.Common.CLoggingHelper.INSTANCE.Write("Found ItemId=" + _Item.ItemIdPK + ", ItemCode=" + _Item.ItemCode + ", ItemName=" + _Item.ItemName + " against ItemName=" + lookupKeyItemCodeOrName);

@@ -426,6 +426,7 @@ namespace ElteRio.LinkedPOS
         this.m_ExternalColumns.Size = new System.Drawing.Size(cellrect.Width, cellrect.Height);
         this.m_ExternalColumns.Location = new System.Drawing.Point(cellrect.X, cellrect.Y);
         this.m_ExternalColumns.Visible = true;
+        this.m_ExternalColumns.Tag = this.dgvColumnMapping.Rows[e.RowIndex].Cells[1];
         // A cell whose Tag cannot be read as a number gives -1, and the current selection is then
         // left unchanged.
         int? oldIndex = CTypeHelper.ToInt32(this.dgvColumnMapping.Rows[e.RowIndex].Cells[1].Tag, -1);
@@ -440,16 +441,16 @@ namespace ElteRio.LinkedPOS
     }
 
     /// <summary>
-    /// Writes the chosen header text and its index into the current cell. Choosing the blank entry
+    /// Writes the chosen header text and its index into the clicked cell. Choosing the blank entry
     /// stores Tag 0, which unmaps the field.
     /// </summary>
     private void ExternalColumns_SelectedIndexChanged(object sender, EventArgs e)
     {
 
-      if (m_ExternalColumns.SelectedIndex >= 0 && this.dgvColumnMapping.CurrentCell != null)
+      if (m_ExternalColumns.SelectedIndex >= 0 && m_ExternalColumns.Tag is DataGridViewCell)
       {
-        this.dgvColumnMapping.CurrentCell.Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
-        this.dgvColumnMapping.CurrentCell.Tag   = m_ExternalColumns.SelectedIndex;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Value = ((CListBoxInt32Item)m_ExternalColumns.SelectedItem).Text;
+        ((DataGridViewCell)m_ExternalColumns.Tag).Tag   = m_ExternalColumns.SelectedIndex;
         this.m_ExternalColumns.Visible = false;
       }
     }
@@ -501,9 +502,9 @@ namespace ElteRio.LinkedPOS
 
       string line = string.Empty;
       var vmSupplierImport = null as LinkedPOS.IntegrationKit.CImportAccountViewModel;
-      // The whole file is read and imported off the UI thread. Errors are logged and shown through
-      // InvokeUIMethod, and the finally block always hides the wait dialog.
-      Task.Run(() =>
+      // The whole file is read and imported off the UI thread once the wait dialog is shown. Errors
+      // are logged and shown through InvokeUIMethod, and the wait dialog closes when this ends.
+      WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), () =>
       {
         try
         {
@@ -525,8 +526,8 @@ namespace ElteRio.LinkedPOS
                 }
                 catch
                 {
-                  // A failed read is treated like a blank line and skipped.
-                  line = string.Empty;
+                  // A failed read ends the import and is reported by the outer catch.
+                  throw;
                 }
                 if (index == 1 && skipFirstRow) continue;
                 if (string.IsNullOrWhiteSpace(line)) continue;
@@ -566,15 +567,9 @@ namespace ElteRio.LinkedPOS
             Msg.Err(CLocale.GetTextByName("ERR_IMPORTING_SUPPLIER_LIST", "Error occurred during import of Suppliers List."));
           });
         }
-        finally
-        {
-          WaitDialog.HideWaitDialog();
-        }
       });
 
-      // Shown after the task has started. The task's finally hides it, and setting DialogResult
-      // closes this dialog while the import continues in the background.
-      WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."), CLocale.GetTextByName("INFO_PLEASE_WAIT", "Please wait..."));
+      // Setting DialogResult closes this dialog once the import has ended.
       this.DialogResult = System.Windows.Forms.DialogResult.OK;
     }
 

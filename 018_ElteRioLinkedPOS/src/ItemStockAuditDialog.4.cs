@@ -50,7 +50,9 @@ namespace ElteRio.LinkedPOS {
           CUtility.InvokeUIMethod(
             this.FindForm(),
             () => {
+              WaitDialog.HideWaitDialog();
               Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."), null);
+              WaitDialog.HideWaitDialog();
             }
           );
           return;
@@ -375,8 +377,8 @@ namespace ElteRio.LinkedPOS {
                   ws.Cells[row, cols[c]].Value = GridStockItemSummary.Cells[i, c].Value;
                 }
               }
-              // A save failure is reported here, but the flow still goes on to open Explorer and
-              // set the success flag.
+              // A save failure is reported here, and the flow ends without opening Explorer or
+              // setting the success flag.
               try {
                 o.SaveAs(fileStream);
               } catch (Exception ex) {
@@ -388,6 +390,7 @@ namespace ElteRio.LinkedPOS {
                     Msg.Err(CLocale.GetTextByName("ERR_FAILED_EXPORTING_DATA", "Error occurred while exporting data."), null);
                   }
                 );
+                return;
               }
               System.Diagnostics.Process.Start(Path.GetDirectoryName(filePath), "/select, \"" + filePath + "\"");
               importExportCompletedSunccessfully = true;

@@ -122,12 +122,13 @@ namespace ElteRio.LinkedPOS {
                         //Backward Compatibility
                         m_SelectedRetailDepartmentSettingsList = new List<CRetailDepartmentPrinterSettings>();
                         // The older format held a single settings object with no list around it.
-                        // On this path no desk entry is picked, so the invoice defaults are shown
-                        // below.
+                        // It is taken as this desk's entry when its SalesDeskId matches;
+                        // otherwise the invoice defaults are shown below.
                         CRetailDepartmentPrinterSettings _Settings = JsonConvert.DeserializeObject<CRetailDepartmentPrinterSettings>(m_SelectedRetailDepartment.DepartmentSettings);
                         if(_Settings != null) {
                             m_SelectedRetailDepartmentSettingsList.Add(_Settings);
                         }
+                        m_SelectedSaleDeskRetailDepartmentSettings = m_SelectedRetailDepartmentSettingsList.FirstOrDefault((ds) => ds.SalesDeskId == CAppConfig.SalesDeskId);
                     }
                     // Each field falls back to the shop's invoice default on its own, so a partly
                     // filled entry still shows complete values.
@@ -193,7 +194,7 @@ namespace ElteRio.LinkedPOS {
                     cboRetailDepartmentPrintingPaperSize._SelectedValue = m_SelectedSaleDeskRetailDepartmentSettings.PaperSize;
                 }
                 else {
-                    cboRetailDepartmentPrintingPaperSize._SelectedValue = CAppConfig.RestaurantInvoicePrintingPaperSize;
+                    cboRetailDepartmentPrintingPaperSize._SelectedValue = CAppConfig.InvoicePrintingPaperSize;
                 }
             }
             // The preview is refreshed even when no printer is chosen and the size list is empty.
@@ -205,10 +206,10 @@ namespace ElteRio.LinkedPOS {
             // Changing the paper size resets the print size to the saved desk value or, failing
             // that, to the invoice default.
             if(m_SelectedSaleDeskRetailDepartmentSettings != null && !string.IsNullOrWhiteSpace(m_SelectedSaleDeskRetailDepartmentSettings.PrintSize)) {
-                cboRetailDepartmentPrintingSize._SelectedValue = m_SelectedSaleDeskRetailDepartmentSettings.PrintSize;
+                cboRetailDepartmentPrintingSize._SelectedValue = m_SelectedSaleDeskRetailDepartmentSettings.PrintSize.Replace("Inch" , "\"");
             }
             else {
-                cboRetailDepartmentPrintingSize._SelectedValue = CAppConfig.InvoicePrintingSize;
+                cboRetailDepartmentPrintingSize._SelectedValue = (!string.IsNullOrWhiteSpace(CAppConfig.InvoicePrintingSize) ? CAppConfig.InvoicePrintingSize.Replace("Inch" , "\"") : PAPER_SIZE_A4);
             }
             PreviewRetailDepartments();
         }

@@ -197,12 +197,11 @@ namespace ElteRio.LinkedPOS
 
                                                     _QuantitySold = _OrderItemMod.QuantitySold;
                                                     _QuantitySplit = splittedItemMod.QuantitySplit;
-                                                    // Proration runs only when sold quantity, split
-                                                    // quantity and the incoming SplitQuantityTotal are
-                                                    // all positive. Otherwise the split entry keeps its
-                                                    // incoming amounts and the order modifier is not
-                                                    // reduced.
-                                                    if (_QuantitySold > 0 && _QuantitySplit > 0 && splittedItemMod.SplitQuantityTotal > 0)
+                                                    // Proration runs only when sold quantity and split
+                                                    // quantity are both positive. Otherwise the split
+                                                    // entry keeps its incoming amounts and the order
+                                                    // modifier is not reduced.
+                                                    if (_QuantitySold > 0 && _QuantitySplit > 0)
                                                     {
                                                         // Same quantity proration as the main item, e.g.
                                                         // modifier ItemTotal 6 over 3 with 1 split gives 2.
@@ -307,7 +306,7 @@ namespace ElteRio.LinkedPOS
                     var mainItemRow = new DataGridViewRow();
 
                     var itemNameCell = new DataGridViewTextBoxCell();
-                    itemNameCell.Value = item.ItemName;
+                    itemNameCell.Value = orderItem.ItemName;
                     itemNameCell.Style.Font = PrimaryCellFont;
                     itemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(enRestuMenuModifiers.None, item);
                     mainItemRow.Cells.Add(itemNameCell);
@@ -366,10 +365,10 @@ namespace ElteRio.LinkedPOS
                             itemNameCell = new DataGridViewTextBoxCell();
                             // The leading spaces indent modifier rows under their item. Variants
                             // show only the item name, without the type prefix.
-                            itemNameCell.Value = $"{"     "}{modifierType.ToString()} {item.ItemName}";
+                            itemNameCell.Value = $"{"     "}{modifierType.ToString()} {orderItemModifier.ItemName}";
                             if (modifierType == enRestuMenuModifiers.Variants)
                             {
-                                itemNameCell.Value = $"{"     "}{item.ItemName}";
+                                itemNameCell.Value = $"{"     "}{orderItemModifier.ItemName}";
                             }
                             itemNameCell.Style.Font = SecondaryCellFont;
                             itemNameCell.Tag = new Tuple<enRestuMenuModifiers, VMItem>(modifierType, item);

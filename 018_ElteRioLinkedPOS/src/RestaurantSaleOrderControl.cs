@@ -324,10 +324,10 @@ namespace ElteRio.LinkedPOS
                 {
                     List<string> list2 = null;
                     CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref list2);
-                    // When the user has no menu assignments at all, nothing is filtered and every
-                    // menu is shown. btnSwitchUser_Click treats the same empty list as an error
-                    // and closes the form.
-                    if (list2?.Count > 0)
+                    // A user with no menu assignments at all keeps only the menus the permission
+                    // check below keeps. btnSwitchUser_Click treats the same empty list as an
+                    // error and closes the form.
+                    if (list2 != null)
                     {
                         for (int i = 0; i < list.Count; i++)
                         {
@@ -390,11 +390,13 @@ namespace ElteRio.LinkedPOS
                 {
                     foreach (VMRestuDepartmentMenu vmrestuDepartmentMenu in list4)
                     {
-                        // Every department referenced by a department item must be among those
-                        // loaded for the user's offices, or this lookup throws. Item ids are
+                        // A department item whose department is not among those loaded for the
+                        // user's offices is skipped. Item ids are
                         // matched ignoring case, and an item listed twice keeps its last
                         // department.
-                        dictionary2[vmrestuDepartmentMenu.ItemIdFK] = dictionary[vmrestuDepartmentMenu.RestuDepartmentIdFK];
+                        VMRestuDepartments department;
+                        if (dictionary.TryGetValue(vmrestuDepartmentMenu.RestuDepartmentIdFK, out department))
+                            dictionary2[vmrestuDepartmentMenu.ItemIdFK] = department;
                     }
                 }
                 // The report map is set only when at least one department was returned; otherwise
@@ -986,9 +988,10 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Does nothing unless the forced switch actually changed the user id. A user with no menu
-        /// assignments gets an error, and the owning form is closed if there is one. Otherwise the
-        /// current order is cleared before menus are narrowed.
+        /// Does nothing unless the forced switch actually changed the user id. With menu security
+        /// on, a user with no menu assignments gets an error, and the owning form is closed if
+        /// there is one. Otherwise the current order is cleared, and with menu security on the
+        /// menus are narrowed.
         /// </summary>
         private void btnSwitchUser_Click(object sender, EventArgs e)
         {
@@ -999,7 +1002,7 @@ namespace ElteRio.LinkedPOS
             {
                 List<string> list = new List<string>();
                 CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref list);
-                if (list == null || list.Count == 0)
+                if (CRuntimeSettings.EnableRetaurantMenuSecurity && (list == null || list.Count == 0))
                 {
                     Msg.Err(CLocale.GetTextByName(enReturnCode.CHECK_USER_FIRST.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.CHECK_USER_FIRST]));
                     if (form != null)
@@ -1026,7 +1029,7 @@ namespace ElteRio.LinkedPOS
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!flag && CRuntimeSettings.EnableRetaurantMenuSecurity)
                         {
                             this.tabCtrlAllMenus.TabPages.RemoveAt(i);
                             i--;

@@ -382,7 +382,7 @@ namespace ElteRio.LinkedPOS
                     CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref userMenu);
 
 
-                    if( userMenu?.Count > 0)
+                    if( userMenu != null)
                     {
                         for(var k=0; k < allMenu.Count; k++)
                         {
@@ -398,8 +398,7 @@ namespace ElteRio.LinkedPOS
                             if(!isFound) //only show menu names that are allowed
                             {
                                 // A menu missing from the user's list is hidden only when
-                                // CheckAnyPermissions(0) does not return OK. When the user's list
-                                // is null or empty, no menu is hidden at all.
+                                // CheckAnyPermissions(0) does not return OK.
                                 if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(0) !=enReturnCode.OK)
                                 {
                                     allMenu.RemoveAt(k);
@@ -462,7 +461,10 @@ namespace ElteRio.LinkedPOS
                 {
                     foreach(var i in deptItems)
                     {
-                        itemsMap[i.ItemIdFK] = deptsMap[i.RestuDepartmentIdFK];
+                        if (deptsMap.TryGetValue(i.RestuDepartmentIdFK, out var dept))
+                        {
+                            itemsMap[i.ItemIdFK] = dept;
+                        }
                     }
                 }
                 CReportManagerEx.SetRestuDepartmentMap(deptsMap, itemsMap);
@@ -961,13 +963,13 @@ namespace ElteRio.LinkedPOS
 
         private void btnSwitchUser_Click(object sender, EventArgs e)
         {
-            // The user id is kept so the menus are filtered again only when the forced switch
-            // actually changed the user.
+            // The user id is kept so the menus are filtered again only when menu security is on
+            // and the forced switch actually changed the user.
             int cu = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
 
             CUserAuth.SwitchUserForce(this.FindForm());
 
-            if(cu != CClientContext.Current.LinkedPOS.CurrentUser.UserId )
+            if(CRuntimeSettings.EnableRetaurantMenuSecurity && cu != CClientContext.Current.LinkedPOS.CurrentUser.UserId )
             {
                 List<string> userMenu = new List<string>();
                 CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref userMenu);

@@ -335,10 +335,11 @@ namespace ElteRio.LinkedPOS
                     // Display only the allowed menus to the user
                     List<string> _UserAllowedRestuMenus = null;
                     ret = CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref _UserAllowedRestuMenus);
-                    // A null or empty allowed list skips filtering, so every menu is shown.
-                    // btnSwitchUser_Click treats the same empty result by closing the form
-                    // instead.
-                    if ((_UserAllowedRestuMenus?.Count ?? 0) > 0)
+                    // A null allowed list is treated as empty, so only menus kept by the
+                    // permission check are shown. btnSwitchUser_Click closes the form on the
+                    // same empty result.
+                    _UserAllowedRestuMenus = _UserAllowedRestuMenus ?? new List<string>();
+                    if (_UserAllowedRestuMenus != null)
                     {
                         for (int _iAllMenus = 0; _iAllMenus < _AllMenus.Count; _iAllMenus++)
                         {
@@ -413,10 +414,12 @@ namespace ElteRio.LinkedPOS
                 {
                     foreach (VMRestuDepartmentMenu _Item in _RestuDepartmentItems)
                     {
-                        // Throws KeyNotFoundException if an item names a department not returned
-                        // for the current user's offices. Keys ignore case, and a later row for
-                        // the same item replaces an earlier one.
-                        _RestuDeptMapMenuItemKey[_Item.ItemIdFK] = _RestuDeptMapIdKey[_Item.RestuDepartmentIdFK];
+                        // An item that names a department not returned for the current user's
+                        // offices is skipped. Keys ignore case, and a later row for the same item
+                        // replaces an earlier one.
+                        VMRestuDepartments _ItemDept;
+                        if (_RestuDeptMapIdKey.TryGetValue(_Item.RestuDepartmentIdFK, out _ItemDept))
+                            _RestuDeptMapMenuItemKey[_Item.ItemIdFK] = _ItemDept;
                     }
                 }
                 // Both maps are replaced together. The menu-item map may be empty when departments
@@ -836,8 +839,8 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Tabs are filtered only when a different user ends up signed in. Cancelling, or signing
-        /// in as the same user, changes nothing.
+        /// Tabs are filtered only when menu security is on and a different user ends up signed
+        /// in. Cancelling, or signing in as the same user, changes nothing.
         /// </summary>
         private void btnSwitchUser_Click(object sender, EventArgs e)
         {
@@ -845,7 +848,7 @@ namespace ElteRio.LinkedPOS
 
             CUserAuth.SwitchUserForce(this.FindForm());
 
-            if (_CurrentUserId != CClientContext.Current.LinkedPOS.CurrentUser.UserId)
+            if (CRuntimeSettings.EnableRetaurantMenuSecurity && _CurrentUserId != CClientContext.Current.LinkedPOS.CurrentUser.UserId)
             {
                 // The call may replace this list through ref, so a null result is also checked
                 // below.
