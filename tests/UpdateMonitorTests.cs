@@ -39,7 +39,13 @@ namespace Tests
                 };
                 timer.Start();
                 typeof(MainWindow).GetField("m_AppVersionCurrent", flags).SetValue(window, new Version(2, 1, 0, 0));
-                typeof(MainWindow).GetMethod("UpdateMonitorThreadProc", flags).Invoke(window, null);
+                // The check runs in this thread's message loop, as in the program, so its Application.Exit
+                // ends this loop and leaves no quit message to end another thread's next dialog.
+                using (Form host = new Form { ShowInTaskbar = false })
+                {
+                    host.Shown += (s, e) => typeof(MainWindow).GetMethod("UpdateMonitorThreadProc", flags).Invoke(window, null);
+                    Application.Run(host);
+                }
             }
             server.Close();
             return shown;
