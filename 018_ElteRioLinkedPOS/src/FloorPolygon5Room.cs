@@ -139,16 +139,7 @@ namespace ElteRio.LinkedPOS
 
             // The handler holds the room only weakly, so the static theme event does not keep a
             // room alive after it leaves the canvas.
-            WeakReference weakThis = new WeakReference(this);
-            ThemeRenderer.OnThemeChanged += (ITheme theme) =>
-            {
-                FloorPolygon5Room room = weakThis.Target as FloorPolygon5Room;
-                if (room != null && !room.IsDisposed && room.Parent != null)
-                {
-                    room.Invalidate();
-                    room.Refresh();
-                }
-            };
+            PropertyFloorDesignCanvas.RepaintOnThemeChange(this);
         }
 
         public FloorPolygon5Room(PropertyFloorDesignCanvas _FloorCanvas, int _X, int _Y) : this()

@@ -142,16 +142,7 @@ namespace ElteRio.LinkedPOS
 
             // The handler holds the room only weakly, so the static theme event does not keep a
             // room alive after it leaves the canvas or is disposed.
-            WeakReference weakThis = new WeakReference(this);
-            ThemeRenderer.OnThemeChanged += (ITheme theme) =>
-            {
-                FloorPolygon6Room room = weakThis.Target as FloorPolygon6Room;
-                if (room != null && !room.IsDisposed && room.Parent != null)
-                {
-                    room.Invalidate();
-                    room.Refresh();
-                }
-            };
+            PropertyFloorDesignCanvas.RepaintOnThemeChange(this);
         }
 
         public FloorPolygon6Room(PropertyFloorDesignCanvas _FloorCanvas, int _X, int _Y) : this()

@@ -84,17 +84,7 @@ namespace ElteRio.LinkedPOS
 
 			// The handler holds the room only weakly, so the static event does not keep the room
 			// alive after it leaves the canvas.
-			WeakReference weakThis = new WeakReference( this );
-			ThemeRenderer.OnThemeChanged +=
-				( theme ) =>
-				{
-					FloorRectangleRoom room = weakThis.Target as FloorRectangleRoom;
-					if ( room != null && !room.IsDisposed && room.Parent != null )
-					{
-						room.Invalidate();
-						room.Refresh();
-					}
-				};
+			PropertyFloorDesignCanvas.RepaintOnThemeChange(this);
 		}
 
 		public FloorRectangleRoom(PropertyFloorDesignCanvas _FloorCanvas, Int32 _X, Int32 _Y) : this()

@@ -85,17 +85,7 @@ namespace ElteRio.LinkedPOS
 
             // The handler holds the room only weakly, so the static event does not keep a room
             // alive after it is taken off the canvas.
-            WeakReference weakThis = new WeakReference(this);
-            ThemeRenderer.OnThemeChanged +=
-                (theme) =>
-                {
-                    FloorTriangleBottomRoom room = weakThis.Target as FloorTriangleBottomRoom;
-                    if (room != null && !room.IsDisposed && room.Parent != null)
-                    {
-                        room.Invalidate();
-                        room.Refresh();
-                    }
-                };
+            PropertyFloorDesignCanvas.RepaintOnThemeChange(this);
         }
 
         /// <summary>

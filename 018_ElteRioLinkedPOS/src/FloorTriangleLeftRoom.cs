@@ -151,16 +151,7 @@ namespace ElteRio.LinkedPOS
 
 			// Any theme change repaints the shape at once, without waiting for the next paint
 			// cycle.
-			WeakReference weakThis = new WeakReference(this);
-			ThemeRenderer.OnThemeChanged += (ITheme theme) =>
-			{
-				FloorTriangleLeftRoom room = weakThis.Target as FloorTriangleLeftRoom;
-				if (room != null && !room.IsDisposed && room.Parent != null)
-				{
-					room.Invalidate();
-					room.Refresh();
-				}
-			};
+			PropertyFloorDesignCanvas.RepaintOnThemeChange(this);
 		}
 
 		public FloorTriangleLeftRoom(PropertyFloorDesignCanvas _FloorCanvas, int _X, int _Y) : this()

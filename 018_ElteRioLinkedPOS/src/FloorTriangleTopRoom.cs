@@ -158,16 +158,7 @@ namespace ElteRio.LinkedPOS
 
             // The handler holds the room only weakly, so the static theme event does not keep a
             // room alive after removal.
-            WeakReference weakThis = new WeakReference(this);
-            ThemeRenderer.OnThemeChanged += (ITheme theme) =>
-            {
-                FloorTriangleTopRoom room = weakThis.Target as FloorTriangleTopRoom;
-                if (room != null && !room.IsDisposed && room.Parent != null)
-                {
-                    room.Invalidate();
-                    room.Refresh();
-                }
-            };
+            PropertyFloorDesignCanvas.RepaintOnThemeChange(this);
         }
 
         public FloorTriangleTopRoom(PropertyFloorDesignCanvas _FloorCanvas, int _X, int _Y) : this()

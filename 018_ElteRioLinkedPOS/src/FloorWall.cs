@@ -192,16 +192,7 @@ namespace ElteRio.LinkedPOS
 			this.Text = this.m_DisplayText = Guid.NewGuid().ToString();
 			
 
-			WeakReference weakThis = new WeakReference(this);
-			ThemeRenderer.OnThemeChanged += (ITheme theme) =>
-			{
-				FloorWall wall = weakThis.Target as FloorWall;
-				if (wall != null && !wall.IsDisposed && wall.Parent != null)
-				{
-					wall.Invalidate();
-					wall.Refresh();
-				}
-			};			
+			PropertyFloorDesignCanvas.RepaintOnThemeChange(this);
 		}
 
 		public FloorWall(PropertyFloorDesignCanvas _FloorCanvas, int _X, int _Y):this()

@@ -20,6 +20,24 @@ namespace ElteRio.LinkedPOS
 
         private bool m_IsEditable = true;
 
+        /// <summary>
+        /// Repaints a canvas object on each theme change. The handler holds the object only weakly,
+        /// so the static theme event does not keep an object alive after it leaves the canvas.
+        /// </summary>
+        internal static void RepaintOnThemeChange(Control _CanvasObject)
+        {
+            WeakReference weakObject = new WeakReference(_CanvasObject);
+            ElteRio.Windows.Theme.ThemeRenderer.OnThemeChanged += (theme) =>
+            {
+                Control canvasObject = weakObject.Target as Control;
+                if (canvasObject != null && !canvasObject.IsDisposed && canvasObject.Parent != null)
+                {
+                    canvasObject.Invalidate();
+                    canvasObject.Refresh();
+                }
+            };
+        }
+
         //---------------------band-------------------------------
         public enum enBand
         {
