@@ -211,13 +211,13 @@ namespace ElteRio.LinkedPOS
         {
             if (string.IsNullOrWhiteSpace(fldItemName._Value) || fldItemName._Value.Length < 1)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_MIN_LENGTH).ToString(), string.Format("[{0}] must contain more than {1} characters.", fldItemName._LabelText, 1)));
+                Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_INVALID_VALUE_MIN_LENGTH.ToString(), string.Format("[{0}] must contain more than {1} characters.", fldItemName._LabelText, 1)));
                 fldItemName.Focus();
                 return;
             }
             else if (fldItemName._Value.Length > 100)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_MAX_LENGTH).ToString(), string.Format("[{0}] must contain less than {1} characters.", fldItemName._LabelText, 100)));
+                Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_INVALID_VALUE_MAX_LENGTH.ToString(), string.Format("[{0}] must contain less than {1} characters.", fldItemName._LabelText, 100)));
                 fldItemName.Focus();
                 return;
             }
@@ -226,7 +226,7 @@ namespace ElteRio.LinkedPOS
             // negative value here means no status was chosen.
             if (cboStatus._SelectedValue < 0)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.INVLD_ITEM_STATUS).ToString(), string.Format("[{0}] is invalid.", cboStatus._LabelText)));
+                Msg.Err(CLocale.GetTextByName(enReturnCode.INVLD_ITEM_STATUS.ToString(), string.Format("[{0}] is invalid.", cboStatus._LabelText)));
                 cboStatus.Focus();
                 return;
             }
@@ -242,13 +242,13 @@ namespace ElteRio.LinkedPOS
             }
             else if (fldSellingPricePerUnit._Value < 0)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_GREATER_THAN).ToString(), string.Format("[{0}] value must be greater than {1}.", fldSellingPricePerUnit._LabelText, 0)));
+                Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_INVALID_VALUE_GREATER_THAN.ToString(), string.Format("[{0}] value must be greater than {1}.", fldSellingPricePerUnit._LabelText, 0)));
                 fldSellingPricePerUnit.Focus();
                 return;
             }
             else if (fldSellingPricePerUnit._Value > 2147483647.999999M)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERR_INVALID_VALUE_LESS_THAN).ToString(), string.Format("[{0}] must contain less than {1} characters.", fldSellingPricePerUnit._LabelText, 2147483647.999999)));
+                Msg.Err(CLocale.GetTextByName(enReturnCode.ERR_INVALID_VALUE_LESS_THAN.ToString(), string.Format("[{0}] must contain less than {1} characters.", fldSellingPricePerUnit._LabelText, 2147483647.999999)));
                 fldSellingPricePerUnit.Focus();
                 return;
             }
