@@ -89,7 +89,7 @@ namespace ElteRio.LinkedPOS
                         // Kept so a reopened editor shows the name just entered rather than an
                         // empty box.
                         valueText = editor.Value;
-                        status = (enStatus)Convert.ToInt32(editor.Status);
+                        status = editor.Status;
 
                         rc = CClientContext.Current.LinkedPOS.SaveUpdateItemSubCategory(itemSubCategories);
 
@@ -161,7 +161,7 @@ namespace ElteRio.LinkedPOS
                         };
                         
                         valueText = editor.Value;
-                        status = (enStatus)Convert.ToInt32(editor.Status);
+                        status = editor.Status;
                         itemSubCategoryData.DepartmentIdFK = editor.DepartmentId;
                         itemSubCategoryData.SectionIdFK = editor.SectionId;
                         itemSubCategoryData.CategoryIdFK = editor.CategoryId;
