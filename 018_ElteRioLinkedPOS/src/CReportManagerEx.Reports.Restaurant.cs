@@ -423,7 +423,7 @@ namespace ElteRio.LinkedPOS
                     // Rows without an item name are dropped, because the name is the grouping key.
                     if ( !String.IsNullOrWhiteSpace( itemName))
                     {
-                        if( orderType == (int)1)
+                        if( orderType == 1)
                         {
                             // In the first row for a name, the values are taken as they are.
                             if ( !dictSales.ContainsKey( itemName))
@@ -445,7 +445,7 @@ namespace ElteRio.LinkedPOS
                                     itemTotal + dictSales[ itemName].Item7);
                             }
                         }
-                        else if( orderType == (int)-1)
+                        else if( orderType == -1)
                         {
                             // Returns are kept apart from sales, so an item that was both sold and
                             // returned appears on two lines.
