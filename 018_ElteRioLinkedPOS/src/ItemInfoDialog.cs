@@ -35,8 +35,7 @@ namespace ElteRio.LinkedPOS
             Text = CLocale.GetTextByName("ITEM_INFORMATION", "Item Information");
             btnClose.Text = CLocale.GetTextByName("CLOSE", "Close");
 
-            string name = _Item?.ItemName ?? _SoldItem?.ItemName ?? "";
-            lblName.Text = name;
+            lblName.Text = _Item?.ItemName ?? _SoldItem?.ItemName ?? "";
             string details = "";
             if (_Item != null)
             {
