@@ -96,9 +96,9 @@ namespace ElteRio.LinkedPOS
                 }
             }
 
-            // Returns and exchanges need permission 29 and a plain sale (order type 0).
+            // Returns and exchanges need the add-sale-invoice permission and a plain sale (order type 0).
             bool canReturn = m_AllowReturn && m_SaleOrder != null && (m_SaleOrder.OrderTypeIdFK ?? 0) == 0
-                && CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 29 }) == enReturnCode.Success;
+                && CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, (ushort)POSConstants.DEFAULT_USER_PERMISSION_ADD_SALE_ORDER.PermissionIdPK }) == enReturnCode.Success;
             btnSalesReturn.Visible = m_AllowReturn;
             btnSalesReturn.Enabled = canReturn;
             btnExchange.Visible = m_AllowReturn && AllowExchange;
