@@ -71,7 +71,6 @@ namespace ElteRio.LinkedPOS
                 // either check.
                 if (RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.ORDER
                     || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARING
-                     || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARING
                       || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARED
                       || (RestuOrder.IsTempBillPrinted == (byte)1)
                     )
