@@ -72,7 +72,7 @@ namespace ElteRio.LinkedPOS
                 if (RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.ORDER
                     || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARING
                       || RestuOrder.RestuOrderStageIdFK == (byte)enRestuOrderStage.PREPARED
-                      || (RestuOrder.IsTempBillPrinted == (byte)1)
+                      || (RestuOrder.IsTempBillPrinted == 1)
                     )
                 {
 
