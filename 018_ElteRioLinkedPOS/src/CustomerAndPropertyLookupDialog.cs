@@ -67,7 +67,7 @@ namespace ElteRio.LinkedPOS
         {
             if (!CTypeHelper.IsValid(_RowData)) return;
             Account = CValueIjector.InjectFrom<VMAccounts>(new VMAccounts(), _RowData);
-            if (Account.AccountStatusIdFK != 1)
+            if (Account.AccountStatusIdFK != (int)enAccountStatus.Active)
             {
                 Msg.Err(CLocale.GetTextByName("ERR_ACCOUNT_NOT_ACTIVE", "The Account is not active."), this);
                 return;
