@@ -398,7 +398,7 @@ namespace ElteRio.LinkedPOS
                     current.StockShort = 0.0M;
                     // The difference is available minus counted, so a positive value is a shortage
                     // and a negative value is an overage. Cash difference is the unit selling
-                    // price times the gap: positive for overage and negative for shortage. For
+                    // price times the overage or shortage: positive for overage and negative for shortage. For
                     // example, at 2.50 per unit with 10 available and 7 counted, the shortage is 3
                     // and the cash difference is -7.50.
                     current.StockDifference = current.StockAvailable - current.StockCounted;
