@@ -1017,7 +1017,7 @@ namespace ElteRio.LinkedPOS
                     }
                     else
                     {
-                        // Hiding the barcode passes valQRCode and ReportSummary1 to the helper.
+                        // Hiding the barcode passes valQRCode and ReportSummary1 to SuppressObject.
                         // The QR code is also hidden below when QR codes are turned off.
                         CAppExtensionMethods.SuppressObject(_rpt, "barcodeValInvoiceNumber", new[] { "valQRCode" }, new[] { "ReportSummary1" }, null);
                     }
