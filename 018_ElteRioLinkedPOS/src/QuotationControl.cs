@@ -434,7 +434,7 @@ namespace ElteRio.LinkedPOS
                 {
                     if (itemCount > 0)
                     {
-                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK == 0 && !m_IsQuotationClosed;
+                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK == (int)enQutationStatus.OPEN && !m_IsQuotationClosed;
                     }
                     btnDelete.Enabled = true;
                 }
@@ -453,7 +453,7 @@ namespace ElteRio.LinkedPOS
                 {
                     if (itemCount > 0)
                     {
-                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK==0 && !m_IsQuotationClosed;
+                        btnSave.Enabled = m_Quotation.QuotationStatusIdFK==(int)enQutationStatus.OPEN && !m_IsQuotationClosed;
                     }
                     btnDelete.Enabled = true;
                 }
