@@ -19,7 +19,7 @@ namespace ElteRio.LinkedPOS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int m_OrderType = -1;
+        private int m_OrderType = (int)enOrderType.ALL;
         /// <summary>
         /// -1 means all order types; otherwise the enOrderType value (OFFLINE or ONLINE).
         /// </summary>
@@ -53,7 +53,7 @@ namespace ElteRio.LinkedPOS
         {
             if (rbOffline.Checked) m_OrderType = (int)enOrderType.OFFLINE;
             else if (rbOnline.Checked) m_OrderType = (int)enOrderType.ONLINE;
-            else m_OrderType = -1;
+            else m_OrderType = (int)enOrderType.ALL;
             // The range always covers whole days, from the start of the first to the end of the last.
             m_FromDate = CTypeHelper.ToStartOfDay(fldDateFrom._Value ?? DateTime.Today).Value;
             m_ToDate = CTypeHelper.ToEndOfDay(fldDateTo._Value ?? DateTime.Today).Value;
