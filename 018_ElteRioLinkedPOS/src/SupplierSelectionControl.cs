@@ -70,8 +70,8 @@ namespace ElteRio.LinkedPOS
                     m_SuppliersFilters = dlg._Filters;
                     m_SuppliersSelectedFilter = dlg._SelectedFilter;
 
-                    // Only status 1 counts as active.
-                    if (dlg.Account.AccountStatusIdFK != 1)
+                    // Only an active account can be picked.
+                    if (dlg.Account.AccountStatusIdFK != (int)enAccountStatus.Active)
                     {
                         Msg.Err(CLocale.GetTextByName("ERR_ACCOUNT_NOT_ACTIVE", "The Account is not active."));
                         return;
