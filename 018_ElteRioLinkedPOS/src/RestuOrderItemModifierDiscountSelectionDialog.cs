@@ -200,7 +200,7 @@ namespace ElteRio.LinkedPOS
         {
             this.SoldItem.AppliedDiscountRuleList.Clear();
 
-            this.SoldItem.HasCustomizedDiscountRules = (int)1;
+            this.SoldItem.HasCustomizedDiscountRules = 1;
 
             if (_SelectedRows?.Count > 0)
             {
@@ -247,10 +247,10 @@ namespace ElteRio.LinkedPOS
                 specialDiscount.EndedAt = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 00, 00, 00).AddDays(1).AddSeconds(-1);
                 specialDiscount.DiscountEntityType = 3;
                 specialDiscount.OfficeIdFK = CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice;
-                specialDiscount.AutoApplyRetailOrders = (int)1;
-                specialDiscount.AutoApplyRestuTakeAwayOrders = (int)0;
-                specialDiscount.AutoApplyRestuDineInOrders = (int)0;
-                specialDiscount.AutoApplyRestuDeliveryOrders = (int)0;
+                specialDiscount.AutoApplyRetailOrders = 1;
+                specialDiscount.AutoApplyRestuTakeAwayOrders = 0;
+                specialDiscount.AutoApplyRestuDineInOrders = 0;
+                specialDiscount.AutoApplyRestuDeliveryOrders = 0;
 
                 // If neither radio button is checked, the type fields keep whatever they held
                 // before.
