@@ -22,7 +22,7 @@ namespace ElteRio.LinkedPOS.AppContext
             using (var db = new CDbContext())
             {
                 List<DiscountDefinitions> customerDiscounts = null;
-                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, (int)1 /*customer discounts*/, ref customerDiscounts) == enReturnCode.Success)
+                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, 1 /*customer discounts*/, ref customerDiscounts) == enReturnCode.Success)
                 {
                     foreach (DiscountDefinitions disc in customerDiscounts)
                     {
@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS.AppContext
             using (var db = new CDbContext())
             {
                 List<DiscountDefinitions> cusItemDiscounts = null;
-                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, (int)8 /*customer item discounts*/, ref cusItemDiscounts) == enReturnCode.Success)
+                if (db.GetDiscountDefinitions(_LanguageISO, (int)enJournalObjectTypes.CustomerAccount, 8 /*customer item discounts*/, ref cusItemDiscounts) == enReturnCode.Success)
                 {
                     foreach (DiscountDefinitions disc in cusItemDiscounts)
                     {

@@ -92,7 +92,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             InvoiceTaxDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
-                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionInvoice, (int)4 /*invoice taxes*/, ref qList) == enReturnCode.Success) {
+                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionInvoice, 4 /*invoice taxes*/, ref qList) == enReturnCode.Success) {
                     foreach (TaxDefinitions obj in qList) {
                         // Null auto-apply options default to AutoApply for every order type. The
                         // defaults are written into the entity object before it is mapped to the
@@ -122,7 +122,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             ItemSaleTaxDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
-                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemSale, (int)5 /*item sale taxes*/, ref qList) == enReturnCode.Success) {
+                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemSale, 5 /*item sale taxes*/, ref qList) == enReturnCode.Success) {
                     foreach (TaxDefinitions obj in qList) {
                         VMTaxDefinitions ItemSaleTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), obj);
                         ItemSaleTaxDefination.TaxAmountOrPercent = Math.Round(ItemSaleTaxDefination.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -148,7 +148,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             ItemPurchaseTaxDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
-                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemPurchase, (int)6 /*item purchase taxes*/, ref qList) == enReturnCode.Success) {
+                if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemPurchase, 6 /*item purchase taxes*/, ref qList) == enReturnCode.Success) {
                     foreach (TaxDefinitions obj in qList) {
                         VMTaxDefinitions ItemPurchaseTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), obj);
                         ItemPurchaseTaxDefination.TaxAmountOrPercent = Math.Round(ItemPurchaseTaxDefination.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             InvoiceDiscountDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
-                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionInvoice, (int)2 /*invoice discounts*/, ref qList) == enReturnCode.Success) {
+                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionInvoice, 2 /*invoice discounts*/, ref qList) == enReturnCode.Success) {
                     foreach (DiscountDefinitions obj in qList) {
                         // Null auto-apply options default to AutoApply before mapping.
                         if (!obj.AutoApplyRetailOrders.HasValue) {
@@ -227,7 +227,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             ItemDiscountDefinations.Clear();
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
-                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, (int)3 /*item discounts*/, ref qList) == enReturnCode.Success) {
+                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, 3 /*item discounts*/, ref qList) == enReturnCode.Success) {
                     foreach (DiscountDefinitions obj in qList) {
                         // Null auto-apply options default to AutoApply before mapping.
                         if (!obj.AutoApplyRetailOrders.HasValue) {
@@ -320,7 +320,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             List<VMDiscountDefinitions> lstVMItemDiscountDefination = new List<VMDiscountDefinitions>();
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
-                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, (int)3 /*item discounts*/, ref qList) == enReturnCode.Success) {
+                if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, 3 /*item discounts*/, ref qList) == enReturnCode.Success) {
                     foreach (DiscountDefinitions obj in qList) {
                         if (!obj.AutoApplyRetailOrders.HasValue) {
                             obj.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;

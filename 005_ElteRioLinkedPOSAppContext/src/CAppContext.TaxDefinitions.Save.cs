@@ -383,7 +383,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     maxiD++;
                     _TaxDef.TaxDefinitionIdPK = maxiD;
-                    _TaxDef.TaxEntityType = (int)4 /*invoice taxes*/;
+                    _TaxDef.TaxEntityType = 4 /*invoice taxes*/;
                     _TaxDef.CreatedDate = currentDateTime;
                     _TaxDef.CreatedBy = CurrentUser.UserId;
                     _TaxDef.ModifiedDate = currentDateTime;
@@ -457,7 +457,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 // _TaxType is SearchInvoices here, keeping updated invoice taxes under the same
                 // entity type the insert path gives them.
-                rc = SaveUpdateTaxDefinition(_TaxDef, (int)enEntityType.Accounts, (int)4 /*invoice taxes*/, _Offices);
+                rc = SaveUpdateTaxDefinition(_TaxDef, (int)enEntityType.Accounts, 4 /*invoice taxes*/, _Offices);
             }
 
             // The cache is refreshed only after a successful save, in the current language. A
