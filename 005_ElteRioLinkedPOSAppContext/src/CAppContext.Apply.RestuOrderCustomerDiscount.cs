@@ -51,8 +51,8 @@ namespace ElteRio.LinkedPOS.AppContext
                 // nothing.
                 if (itr.AppliesToIdFK == (byte)0)
                 {
-                    TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
-                    TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
+                    TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (int)enTaxType.PERCENT ? itr.TaxAmountOrPercent : 0.0m;
+                    TaxFixedAmount_N1 += itr.TaxTypeIdFK == (int)enTaxType.FIXED ? itr.TaxAmountOrPercent : 0.0m;
                 }
                 else if (itr.AppliesToIdFK == (byte)2)
                 {
@@ -63,8 +63,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         // the rule.
                         if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
                         {
-                            TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
-                            TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
+                            TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (int)enTaxType.PERCENT ? itr.TaxAmountOrPercent : 0.0m;
+                            TaxFixedAmount_N1 += itr.TaxTypeIdFK == (int)enTaxType.FIXED ? itr.TaxAmountOrPercent : 0.0m;
                         }
                     }
                     else if (itr.ConditionIdFK == (byte)6)
@@ -73,8 +73,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         // the limit itself included.
                         if (_ItemSold.QuantitySold >= itr.MaxLimit)
                         {
-                            TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
-                            TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
+                            TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (int)enTaxType.PERCENT ? itr.TaxAmountOrPercent : 0.0m;
+                            TaxFixedAmount_N1 += itr.TaxTypeIdFK == (int)enTaxType.FIXED ? itr.TaxAmountOrPercent : 0.0m;
                         }
                     }
                 }
@@ -88,16 +88,16 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if ((Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= itr.MaxLimit))
                             {
-                                TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
-                                TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
+                                TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (int)enTaxType.PERCENT ? itr.TaxAmountOrPercent : 0.0m;
+                                TaxFixedAmount_N1 += itr.TaxTypeIdFK == (int)enTaxType.FIXED ? itr.TaxAmountOrPercent : 0.0m;
                             }
                         }
                         else if (itr.ConditionIdFK == (byte)6)
                         {
                             if (_ItemSold.QuantitySold >= itr.MaxLimit)
                             {
-                                TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (byte)0 ? itr.TaxAmountOrPercent : 0.0m;
-                                TaxFixedAmount_N1 += itr.TaxTypeIdFK == (byte)1 ? itr.TaxAmountOrPercent : 0.0m;
+                                TaxAmountOrPercent_N1_P += itr.TaxTypeIdFK == (int)enTaxType.PERCENT ? itr.TaxAmountOrPercent : 0.0m;
+                                TaxFixedAmount_N1 += itr.TaxTypeIdFK == (int)enTaxType.FIXED ? itr.TaxAmountOrPercent : 0.0m;
                             }
                         }
                     }

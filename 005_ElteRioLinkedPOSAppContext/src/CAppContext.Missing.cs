@@ -48,7 +48,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 VMTaxDefinitionSold taxSold = new VMTaxDefinitionSold(taxDef);
                 // Fixed taxes are an amount per unit; percent taxes are taken from the taxable
                 // unit price, e.g. 100.00 at 5 gives 5.00.
-                taxSold.UnitTaxAmountCalculated = taxDef.TaxTypeIdFK == 1
+                taxSold.UnitTaxAmountCalculated = taxDef.TaxTypeIdFK == (int)enTaxType.FIXED
                     ? Math.Round(taxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount)
                     : Math.Round(_ItemSold.PriceTaxableAmount / 100.0M * taxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                 taxSold.TotalTaxAmountCalculated = Math.Round(_ItemSold.QuantitySold * taxSold.UnitTaxAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
@@ -103,7 +103,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
 
                 VMTaxDefinitionSold taxSold = new VMTaxDefinitionSold(taxDef);
-                taxSold.UnitTaxAmountCalculated = taxDef.TaxTypeIdFK == 1
+                taxSold.UnitTaxAmountCalculated = taxDef.TaxTypeIdFK == (int)enTaxType.FIXED
                     ? CTypeHelper.Round(taxDef.TaxAmountOrPercent, _UseBankersRounding)
                     : CTypeHelper.Round(_ItemSold.PriceTaxableAmount * taxDef.TaxAmountOrPercent / (100.0M + taxDef.TaxAmountOrPercent), _UseBankersRounding);
                 taxSold.TotalTaxAmountCalculated = CTypeHelper.Round(_ItemSold.QuantitySold * taxSold.UnitTaxAmountCalculated, _UseBankersRounding);
@@ -176,7 +176,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     taxSold.UnitTaxAmountCalculated = 0;
                 }
-                else if (taxDef.TaxTypeIdFK == 1)
+                else if (taxDef.TaxTypeIdFK == (int)enTaxType.FIXED)
                 {
                     taxSold.UnitTaxAmountCalculated = Math.Round(taxDef.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                 }
@@ -200,7 +200,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
         private static bool IsSaleOrderItemTaxRuleMet(VMTaxDefinitions _TaxDef, VMSaleOrderItemSold _ItemSold)
         {
-            if (_TaxDef.TaxTypeIdFK != 0 && _TaxDef.TaxTypeIdFK != 1)
+            if (_TaxDef.TaxTypeIdFK != (int)enTaxType.PERCENT && _TaxDef.TaxTypeIdFK != (int)enTaxType.FIXED)
             {
                 return false;
             }
@@ -227,7 +227,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
         private static bool IsSaleOrderTaxRuleMet(VMTaxDefinitions _TaxDef, VMSaleOrder _SaleOrder)
         {
-            if ((_TaxDef.TaxTypeIdFK != 0 && _TaxDef.TaxTypeIdFK != 1) || (_TaxDef.AppliesToIdFK != 0 && _TaxDef.AppliesToIdFK != 2))
+            if ((_TaxDef.TaxTypeIdFK != (int)enTaxType.PERCENT && _TaxDef.TaxTypeIdFK != (int)enTaxType.FIXED) || (_TaxDef.AppliesToIdFK != 0 && _TaxDef.AppliesToIdFK != 2))
             {
                 return false;
             }
