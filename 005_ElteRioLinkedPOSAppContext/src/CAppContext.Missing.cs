@@ -204,42 +204,42 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 return false;
             }
-            if (_TaxDef.AppliesToIdFK == 0)
+            if (_TaxDef.AppliesToIdFK == (int)enAppliesTo.ALL)
             {
                 return true;
             }
             // Listed-item rules match the item id without regard to case; a null list never matches.
-            if (_TaxDef.AppliesToIdFK == 1
+            if (_TaxDef.AppliesToIdFK == (int)enAppliesTo.SELECTED
                 && !(_TaxDef.TaxEntities?.Exists(te => string.Compare(te.TaxableEntityIdFK, _ItemSold.Item.ItemIdPK, true) == 0) ?? false))
             {
                 return false;
             }
-            if (_TaxDef.AppliesToIdFK != 1 && _TaxDef.AppliesToIdFK != 2)
+            if (_TaxDef.AppliesToIdFK != (int)enAppliesTo.SELECTED && _TaxDef.AppliesToIdFK != (int)enAppliesTo.CONDITIONAL)
             {
                 return false;
             }
-            if (_TaxDef.ConditionIdFK == 5)
+            if (_TaxDef.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_TOTAL_PRICE_IS_GREATER_THEN)
             {
                 return Math.Round(_ItemSold.PriceTaxableAmount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= _TaxDef.MaxLimit;
             }
-            return _TaxDef.ConditionIdFK == 6 && _ItemSold.QuantitySold >= _TaxDef.MaxLimit;
+            return _TaxDef.ConditionIdFK == (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN && _ItemSold.QuantitySold >= _TaxDef.MaxLimit;
         }
 
         private static bool IsSaleOrderTaxRuleMet(VMTaxDefinitions _TaxDef, VMSaleOrder _SaleOrder)
         {
-            if ((_TaxDef.TaxTypeIdFK != (int)enTaxType.PERCENT && _TaxDef.TaxTypeIdFK != (int)enTaxType.FIXED) || (_TaxDef.AppliesToIdFK != 0 && _TaxDef.AppliesToIdFK != 2))
+            if ((_TaxDef.TaxTypeIdFK != (int)enTaxType.PERCENT && _TaxDef.TaxTypeIdFK != (int)enTaxType.FIXED) || (_TaxDef.AppliesToIdFK != (int)enAppliesTo.ALL && _TaxDef.AppliesToIdFK != (int)enAppliesTo.CONDITIONAL))
             {
                 return false;
             }
-            if (_TaxDef.AppliesToIdFK == 0)
+            if (_TaxDef.AppliesToIdFK == (int)enAppliesTo.ALL)
             {
                 return true;
             }
-            if (_TaxDef.ConditionIdFK == 3)
+            if (_TaxDef.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
             {
                 return _SaleOrder.OrderTaxableSubTotal >= _TaxDef.MaxLimit;
             }
-            return _TaxDef.ConditionIdFK == 4 && _SaleOrder.QuantitySold >= _TaxDef.MaxLimit;
+            return _TaxDef.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN && _SaleOrder.QuantitySold >= _TaxDef.MaxLimit;
         }
 
         #endregion
