@@ -275,17 +275,17 @@ namespace ElteRio.LinkedPOS.AppContext
             foreach (VMDiscountCouponDefinitions couponDef in CAppCache.INSTANCE.DiscountCouponDefinitions)
             {
                 if (couponDef.EndedDate < currentDateTime
-                    || (couponDef.DiscountCouponTypeIdFK != 0 && couponDef.DiscountCouponTypeIdFK != 1))
+                    || (couponDef.DiscountCouponTypeIdFK != (int)enDiscountCouponType.FIXED && couponDef.DiscountCouponTypeIdFK != (int)enDiscountCouponType.PERCENT))
                 {
                     continue;
                 }
 
                 decimal measure;
-                if (couponDef.ConditionIdFK == 3)
+                if (couponDef.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_AMOUNT_IS_GREATER_THAN)
                 {
                     measure = _SaleOrder.GrandTotal;
                 }
-                else if (couponDef.ConditionIdFK == 4)
+                else if (couponDef.ConditionIdFK == (int)enDiscountCondition.IF_INVOICE_ITEMS_QUANTITY_IS_GREATER_THAN)
                 {
                     measure = _SaleOrder.QuantitySold;
                 }
@@ -300,16 +300,16 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
 
                 int couponCount = 0;
-                if (couponDef.ApplyFrequencyIdFK == 1)
+                if (couponDef.ApplyFrequencyIdFK == (int)enApplyFrequency.ONETIME)
                 {
                     couponCount = 1;
                 }
-                else if (couponDef.ApplyFrequencyIdFK == 0)
+                else if (couponDef.ApplyFrequencyIdFK == (int)enApplyFrequency.REPEAT)
                 {
                     couponCount = (int)(measure / couponDef.MaxLimit);
                 }
 
-                decimal couponAmount = couponDef.DiscountCouponTypeIdFK == 0
+                decimal couponAmount = couponDef.DiscountCouponTypeIdFK == (int)enDiscountCouponType.FIXED
                     ? couponDef.DiscountCouponAmountOrPercent
                     : Math.Round(_SaleOrder.GrandTotal / 100m * couponDef.DiscountCouponAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
 
