@@ -75,7 +75,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         DB_PrimarySettingsNotAssigned = -1227,
         Db_Query = -1228,
         Db_UpdateFailed = -1229,
-        // names the callers use (new codes, numbered on down from -1170)
         DbConnection_Cancelled = -1230,
         DBConnectionTimeout = -1231,
         DBConnError = -1232,
@@ -136,7 +135,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         ERR_MissingOffices = -1287,
         ERR_MSR_ALREADY_EXISTS = -1288,
         ERR_NULL_OR_EMPTY_ACCOUNT_NUMBER = -1289,
-        // names the callers use (new codes, numbered on down from -1170)
         ERR_NULL_OR_EMPTY_NAME = -1290,
         Err_SaleOrderItemNotFound = -1291,
         ERR_SUPERVISOR_IN_ACTIVE_SHIFT_MAX_LIMIT_OVERFLOW = -1292,
@@ -197,7 +195,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         GeneralArgumentException = -1347,
         GenericDatabaseError = -1348,
         GET_DATA_ERROR = -1349,
-        // names the callers use (new codes, numbered on down from -1170)
         get_item_stock_transfers_err = -1350,
         Get_ItemBrand_Failed = -1351,
         Get_LSTBank_Failed = -1352,
@@ -258,7 +255,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         ItemHasNoStock = -1407,
         ItemLevelNull = -1408,
         ItemNotAvailable = -1409,
-        // names the callers use (new codes, numbered on down from -1170)
         ItemNotExistsError = -1410,
         ItemNotFoundInDataSource = -1411,
         ItemRequired = -1412,
@@ -319,7 +315,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         PlzLetUsKnowWherYourStoreIsLocatedInOrderToSearchStoreOrder = -1467,
         PosException = -1468,
         POSQuotationItemsNotApplying = -1469,
-        // names the callers use (new codes, numbered on down from -1170)
         PreRequiredFieldIsEmpty = -1470,
         PriceInfoNotFoundForItem = -1471,
         PrimaryDbNotInitialized = -1472,
@@ -380,7 +375,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         Supplier_email_or_phone_required = -1527,
         SupplierAccountDuplicateData = -1528,
         SupplierAccountDuplicateNumber = -1529,
-        // names the callers use (new codes, numbered on down from -1170)
         SupplierAccountPhoneDuplicate = -1530,
         SupplierNameDuplicate = -1531,
         SystemIsNotConfigured = -1532,
