@@ -92,9 +92,9 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                         }
-                        if (_ItemDiscount.DiscountTypeIdFK != 0 /*PERCENTAGE*/)
+                        if (_ItemDiscount.DiscountTypeIdFK != (int)enDiscountType.PERCENT)
                         {
-                            if (_ItemDiscount.DiscountTypeIdFK == 1 /*FIXED_AMOUNT*/) { itemTotalDiscountFixed += itemTotalDiscountPercent - percentBeforeRule; }
+                            if (_ItemDiscount.DiscountTypeIdFK == (int)enDiscountType.FIXED) { itemTotalDiscountFixed += itemTotalDiscountPercent - percentBeforeRule; }
                             itemTotalDiscountPercent = percentBeforeRule;
                         }
                     }
@@ -135,7 +135,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     // A rule whose DiscountTypeIdFK is neither 1 nor 0 leaves the object null.
                     // Such a rule is neither recorded nor added to the discount.
-                    if (_ItemDiscount.DiscountTypeIdFK == 1 /*FIXED_AMOUNT*/)
+                    if (_ItemDiscount.DiscountTypeIdFK == (int)enDiscountType.FIXED)
                     {
                         if (_ItemDiscount.AppliesToIdFK == 0 /*ALL*/)
                         {
