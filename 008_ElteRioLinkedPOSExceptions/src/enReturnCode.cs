@@ -1042,7 +1042,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         CreditCardNameCannotBeEmpty = ERR_CREDIT_CARD_NAME_CANNOT_BE_EMPTY,
         LST_CreditCard_EnterName = ERR_CREDIT_CARD_NAME_CANNOT_BE_EMPTY,
         mcPOSCreditCardNameCannotBeEmpty = ERR_CREDIT_CARD_NAME_CANNOT_BE_EMPTY,
-        // names the callers use for an existing code of the same meaning
         POS_INVALID_CREDIT_CARD = ERR_CREDIT_CARD_NAME_CANNOT_BE_EMPTY,
         RetErrInvalidCreditCardName = ERR_CREDIT_CARD_NAME_CANNOT_BE_EMPTY,
         ErrorCurrentCreditCardNotFound = ERR_CREDIT_CARD_NOT_FOUND,
@@ -1103,7 +1102,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         ErrItemStockNotAvailableInShop = ERR_ITEM_OUT_OF_STOCK_IN_SHOP,
         Fail_OperationFailed = ERR_ITEM_OUT_OF_STOCK_IN_SHOP,
         FailItemOutOfStockInShop = ERR_ITEM_OUT_OF_STOCK_IN_SHOP,
-        // names the callers use for an existing code of the same meaning
         Information_50_No_Item_Stock_Available = ERR_ITEM_OUT_OF_STOCK_IN_SHOP,
         ItemStockTempHasChanged = ERR_ITEM_STOCK_CHANGED,
         Inv_ItemStock_InsuffecientStock = ERR_ITEM_STOCK_LOWER,
@@ -1164,7 +1162,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         Information_48_No_Stock_Available = ERR_QUANTITY_GREATER_THAN_AVAILABLE_STOCK,
         ERROR_RECORD_NOT_FOUND = ERR_RECORD_NOT_FOUND,
         RecordNotFound = ERR_RECORD_NOT_FOUND,
-        // names the callers use for an existing code of the same meaning
         RegionCodeAlreadyExists = ERR_REGION_CODE_ALREADY_EXISTS,
         RegionCodeCannotBeEmpty = ERR_REGION_CODE_CANNOT_BE_EMPTY,
         RegionNameAlreadyExists = ERR_REGION_NAME_ALREADY_EXISTS,
@@ -1225,7 +1222,6 @@ namespace ElteRio.LinkedPOS.Exceptions
         FailedGetOperation = OPERATION_FAILED,
         IsPurchaseOrderOpen = ORDER_IS_OPEN,
         DuplicateRecord = RECORD_ALREADY_EXIST,
-        // names the callers use for an existing code of the same meaning
         Information_52_Item_Stock_Below_Reorder_Level = WARN_ITEM_STOCK_BELOW_REORDER_LEVEL,
         Inv_ItemStock_RestockRequired = WARN_ITEM_STOCK_BELOW_REORDER_LEVEL,
         StockIsAlmostFinished = WARN_ITEM_STOCK_BELOW_REORDER_LEVEL,
