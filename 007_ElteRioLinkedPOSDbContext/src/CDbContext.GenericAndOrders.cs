@@ -26,7 +26,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     // The number is passed as a parameter and is not formatted into the SQL. Only
                     // the table and column names are inserted as text.
-                    if (dbClient.QueryFirst<int>(string.Format("SELECT COUNT(1) FROM {0} WHERE {1}=@PurchaseOrderNumber", (object)DBNamingConvention.PurchaseOrders, (object)PurchaseOrdersMetaData.PurchaseOrderNumber), new { PurchaseOrderNumber = _OrderNumber }) > 0)
+                    if (dbClient.QueryFirst<int>(string.Format("SELECT COUNT(1) FROM {0} WHERE {1}=@PurchaseOrderNumber", DBNamingConvention.PurchaseOrders, PurchaseOrdersMetaData.PurchaseOrderNumber), new { PurchaseOrderNumber = _OrderNumber }) > 0)
                         eRetVal = enReturnCode.E_OrderDuplicatePONumber;
                 }
                 catch (Exception ex)
@@ -50,7 +50,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 using (CTransactionalDbClient tdbClient = new CTransactionalDbClient(PrimaryDbSettings))
                 {
                     foreach (KeyValuePair<ILinkedPOSDbEntity, enAction> creatUpdateList in _DbEntityCollection)
-                        tdbClient.Entry((object)creatUpdateList.Key, (enDbObjectState)creatUpdateList.Value);
+                        tdbClient.Entry(creatUpdateList.Key, (enDbObjectState)creatUpdateList.Value);
                     // The commit must follow the loop, so that all entries are sent together
                     // instead of one at a time.
                     tdbClient.SaveChanges();
@@ -73,7 +73,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public bool Exists<TDbObject>(TDbObject DbObject, enLogicalOperators LogicalOperator = enLogicalOperators.AND, params string[] WhereClauseColumns)
         {
             bool isTableExists = false;
-            if ((object)DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
+            if (DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
                 return isTableExists;
             using (CDbClient cdbClient = new CDbClient(CDbContext.PrimaryDbSettings))
                 isTableExists = cdbClient.Exists(DbObject, (enDbLogicalOperator)LogicalOperator, WhereClauseColumns);
@@ -87,7 +87,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public bool Exists<TDbObject>(TDbObject DbObject, enLogicalOperators LogicalOperator, string[] _WhereEqualToColumns, string[] _WhereNotEqualToColumns)
         {
             bool isTableExists = false;
-            if ((object)DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
+            if (DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
                 return isTableExists;
             using (CDbClient cdbClient = new CDbClient(CDbContext.PrimaryDbSettings))
                 isTableExists = cdbClient.Exists(DbObject, (enDbLogicalOperator)LogicalOperator, _WhereEqualToColumns, _WhereNotEqualToColumns);
@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS.DbContext
         public List<TDbObject> Find<TDbObject>(TDbObject DbObject, enLogicalOperators LogicalOperator = enLogicalOperators.AND, params string[] WhereClauseColumns)
         {
             List<TDbObject> objectList = new List<TDbObject>();
-            if ((object)DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
+            if (DbObject == null || CDbTypeCache.INSTANCE[DbObject.GetType()] == null)
                 return objectList;
             using (CDbClient cdbClient = new CDbClient(PrimaryDbSettings))
                 objectList = cdbClient.Find<TDbObject>(DbObject, (enDbLogicalOperator)LogicalOperator, WhereClauseColumns);
@@ -236,13 +236,13 @@ namespace ElteRio.LinkedPOS.DbContext
                         switch (EntityState)
                         {
                             case enEntityState.NEW:
-                                cdbClient.Query<int>(CDbCmdBldr.CreateInsertCommand(DbOject.GetType()), (object)DbOject, true);
+                                cdbClient.Query<int>(CDbCmdBldr.CreateInsertCommand(DbOject.GetType()), DbOject, true);
                                 break;
                             case enEntityState.UPDATED:
-                                cdbClient.Query<int>(CDbCmdBldr.CreateUpdateCommand(DbOject.GetType(), enDbLogicalOperator.AND), (object)DbOject, true);
+                                cdbClient.Query<int>(CDbCmdBldr.CreateUpdateCommand(DbOject.GetType(), enDbLogicalOperator.AND), DbOject, true);
                                 break;
                             case enEntityState.DELETED:
-                                cdbClient.Query<int>(CDbCmdBldr.CreateDeleteCommand(DbOject.GetType(), enDbLogicalOperator.AND), (object)DbOject, true);
+                                cdbClient.Query<int>(CDbCmdBldr.CreateDeleteCommand(DbOject.GetType(), enDbLogicalOperator.AND), DbOject, true);
                                 break;
                         }
                     }
@@ -329,22 +329,22 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         object queryParams = new { OrderByLicenseId = _OrderByLicenseId };
                         cmdBldr.Append("SELECT ");
-                        cmdBldr.AppendFormat(" {0}", (object)CDbCmdBldr.GetColumnsList(typeof(Orders)));
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrgOffices, (object)OrgOfficesMetaData.OfficeName, (object)"OrderByOfficeName");
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionName, (object)OrderDecisionsMetaData.OrderDecisionName);
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderTransitionStatus, (object)OrderTransitionStatusMetaData.OrderTransitionStatusName, (object)"OrderStatusName");
-                        cmdBldr.AppendFormat(" FROM {0}", (object)DBNamingConvention.Orders);
+                        cmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Orders)));
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrgOffices, OrgOfficesMetaData.OfficeName, "OrderByOfficeName");
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionName, OrderDecisionsMetaData.OrderDecisionName);
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderTransitionStatus, OrderTransitionStatusMetaData.OrderTransitionStatusName, "OrderStatusName");
+                        cmdBldr.AppendFormat(" FROM {0}", DBNamingConvention.Orders);
                         // LEFT JOINs keep orders that have no matching office, decision or status
                         // row. Those rows come back with a null name rather than being dropped.
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrgOffices, (object)OrgOfficesMetaData.OfficeIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OfficeIdFK);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderDecisionId);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderTransitionStatus, (object)OrderTransitionStatusMetaData.OrderTransitionStatusIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderStatusId);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrgOffices, OrgOfficesMetaData.OfficeIdPK, DBNamingConvention.Orders, OrdersMetaData.OfficeIdFK);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderDecisionId);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderTransitionStatus, OrderTransitionStatusMetaData.OrderTransitionStatusIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderStatusId);
                         cmdBldr.AppendFormat(" WHERE ");
-                        cmdBldr.AppendFormat(" {0}.{1}=@OrderByLicenseId", (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderByLicenseId);
+                        cmdBldr.AppendFormat(" {0}.{1}=@OrderByLicenseId", DBNamingConvention.Orders, OrdersMetaData.OrderByLicenseId);
                         // With no offices in the request context, the format string is empty, so
                         // its arguments are ignored and no office restriction is added. Otherwise
                         // the ids are joined into the list, e.g. offices 3 and 7 give "IN (3,7)".
-                        cmdBldr.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", (object)DBNamingConvention.Orders, (object)OrdersMetaData.OfficeIdFK, (object)string.Join(",", (IEnumerable<int>)_RequestContext.Offices));
+                        cmdBldr.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", DBNamingConvention.Orders, OrdersMetaData.OfficeIdFK, string.Join(",", (IEnumerable<int>)_RequestContext.Offices));
                         // Filters go on an outer query over the whole select as a derived table,
                         // so they can refer to aliased columns such as OrderByOfficeName and
                         // OrderStatusName, which the inner WHERE cannot see.
@@ -353,8 +353,8 @@ namespace ElteRio.LinkedPOS.DbContext
                             // The count and the page run the same SQL text with the same
                             // parameters, so totalPages matches the rows being paged. Any change
                             // to one must be made to the other.
-                            totalPages = dbClient.GetPageCount(_RecordsPerPage, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", (object)cmdBldr.Text, (object)dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null);
-                            _OrdersList = dbClient.QueryPage<Orders>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", (object)cmdBldr.Text, (object)dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null).ToList<Orders>();
+                            totalPages = dbClient.GetPageCount(_RecordsPerPage, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null);
+                            _OrdersList = dbClient.QueryPage<Orders>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null).ToList<Orders>();
                         }
                         else
                         {
@@ -388,23 +388,23 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         object queryParams = new { OrderByLicenseId = _OrderByLicenseId };
                         cmdBldr.Append("SELECT ");
-                        cmdBldr.AppendFormat(" {0}", (object)CDbCmdBldr.GetColumnsList(typeof(Orders)));
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrgOffices, (object)OrgOfficesMetaData.OfficeName, (object)"OrderByOfficeName");
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionName, (object)OrderDecisionsMetaData.OrderDecisionName);
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderTransitionStatus, (object)OrderTransitionStatusMetaData.OrderTransitionStatusName, (object)"OrderStatusName");
-                        cmdBldr.AppendFormat(" FROM {0}", (object)DBNamingConvention.Orders);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrgOffices, (object)OrgOfficesMetaData.OfficeIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OfficeIdFK);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderDecisionId);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderTransitionStatus, (object)OrderTransitionStatusMetaData.OrderTransitionStatusIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderStatusId);
+                        cmdBldr.AppendFormat(" {0}", CDbCmdBldr.GetColumnsList(typeof(Orders)));
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrgOffices, OrgOfficesMetaData.OfficeName, "OrderByOfficeName");
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionName, OrderDecisionsMetaData.OrderDecisionName);
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderTransitionStatus, OrderTransitionStatusMetaData.OrderTransitionStatusName, "OrderStatusName");
+                        cmdBldr.AppendFormat(" FROM {0}", DBNamingConvention.Orders);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrgOffices, OrgOfficesMetaData.OfficeIdPK, DBNamingConvention.Orders, OrdersMetaData.OfficeIdFK);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderDecisionId);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderTransitionStatus, OrderTransitionStatusMetaData.OrderTransitionStatusIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderStatusId);
                         cmdBldr.AppendFormat(" WHERE ");
                         // This is the only difference from GetMyOrdersPage, so keep the two
                         // methods otherwise in step.
-                        cmdBldr.AppendFormat(" {0}.{1}<>@OrderByLicenseId", (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderByLicenseId);
-                        cmdBldr.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", (object)DBNamingConvention.Orders, (object)OrdersMetaData.OfficeIdFK, (object)string.Join(",", (IEnumerable<int>)_RequestContext.Offices));
+                        cmdBldr.AppendFormat(" {0}.{1}<>@OrderByLicenseId", DBNamingConvention.Orders, OrdersMetaData.OrderByLicenseId);
+                        cmdBldr.AppendFormat(_RequestContext.Offices.Count == 0 ? "" : " AND {0}.{1} IN ({2})", DBNamingConvention.Orders, OrdersMetaData.OfficeIdFK, string.Join(",", (IEnumerable<int>)_RequestContext.Offices));
                         if (_FilterList != null && _FilterList.Count > 0)
                         {
-                            totalPages = dbClient.GetPageCount(_RecordsPerPage, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", (object)cmdBldr.Text, (object)dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null);
-                            _OrdersList = dbClient.QueryPage<Orders>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", (object)cmdBldr.Text, (object)dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null).ToList<Orders>();
+                            totalPages = dbClient.GetPageCount(_RecordsPerPage, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null);
+                            _OrdersList = dbClient.QueryPage<Orders>(_PageNumber, _RecordsPerPage, ref totalPages, string.Format("SELECT * FROM ({0}) tempTable WHERE {1}", cmdBldr.Text, dbClient.BuildWhereClause(_FilterList != null ? CDbContextUtility.ToDbFilter(_FilterList) : (List<CDbFilter>)null)), queryParams, true, new int?(), new CommandType?(), (List<CDbFilter>)null).ToList<Orders>();
                         }
                         else
                         {
@@ -436,12 +436,12 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         cmdBldr.AppendFormat("SELECT ");
                         cmdBldr.Append(CDbCmdBldr.GetColumnsList(typeof(Orders)));
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderStatus, (object)OrderStatusMetaData.OrderStatusName, (object)OrderStatusMetaData.OrderStatusName);
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionName, (object)OrderDecisionsMetaData.OrderDecisionName);
-                        cmdBldr.AppendFormat(" FROM {0}", (object)DBNamingConvention.Orders);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderStatus, (object)OrderStatusMetaData.OrderStatusIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderStatusId);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderDecisionId);
-                        cmdBldr.AppendFormat(" WHERE {0}.{1}=@OrderGlobalUniqueId", (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderGlobalUniqueId);
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderStatus, OrderStatusMetaData.OrderStatusName, OrderStatusMetaData.OrderStatusName);
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionName, OrderDecisionsMetaData.OrderDecisionName);
+                        cmdBldr.AppendFormat(" FROM {0}", DBNamingConvention.Orders);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderStatus, OrderStatusMetaData.OrderStatusIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderStatusId);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderDecisionId);
+                        cmdBldr.AppendFormat(" WHERE {0}.{1}=@OrderGlobalUniqueId", DBNamingConvention.Orders, OrdersMetaData.OrderGlobalUniqueId);
                         _Order = dbClient.QueryFirstOrDefault<Orders>(cmdBldr.Text, new { OrderGlobalUniqueId = _OrdrGUID });
                     }
                 }
@@ -468,9 +468,9 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         cmdBldr.AppendFormat("SELECT ");
                         cmdBldr.Append(CDbCmdBldr.GetColumnsList(typeof(Orders)));
-                        cmdBldr.AppendFormat(" FROM {0}", (object)DBNamingConvention.Orders);
+                        cmdBldr.AppendFormat(" FROM {0}", DBNamingConvention.Orders);
                         cmdBldr.AppendFormat(" WHERE ");
-                        cmdBldr.AppendFormat(" {0}.{1}=@OrderGlobalUniqueId", (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderGlobalUniqueId);
+                        cmdBldr.AppendFormat(" {0}.{1}=@OrderGlobalUniqueId", DBNamingConvention.Orders, OrdersMetaData.OrderGlobalUniqueId);
                         _Order = dbClient.QueryFirstOrDefault<Orders>(cmdBldr.Text, new { OrderGlobalUniqueId = _OrdrGUID });
                     }
                 }
@@ -498,12 +498,12 @@ namespace ElteRio.LinkedPOS.DbContext
                         // Set before the query runs, on the same client that executes it.
                         dbClient.HasFunctions = true;
                         cmdBldr.Append("SELECT ");
-                        cmdBldr.AppendFormat(" {0} ", (object)CDbCmdBldr.GetColumnsList(typeof(OrderItems)));
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.Items, (object)ItemsMetaData.ItemName, (object)ItemsMetaData.ItemName);
-                        cmdBldr.AppendFormat(",{0}.{1},{0}.{2}", (object)DBNamingConvention.Items, (object)ItemsMetaData.ItemCode, (object)"ItemIdPK");
-                        cmdBldr.AppendFormat(" FROM {0} ", (object)DBNamingConvention.OrderItems);
-                        cmdBldr.AppendFormat(" INNER JOIN {0} ON {0}.{1} = {2}.{3}", (object)DBNamingConvention.Items, (object)ItemsMetaData.ItemIdPK, (object)DBNamingConvention.OrderItems, (object)OrderItemsMetaData.ItemId);
-                        cmdBldr.AppendFormat(" WHERE {0}.{1}=@OrderGlobalUniqueId", (object)DBNamingConvention.OrderItems, (object)OrderItemsMetaData.OrderGlobalUniqueId);
+                        cmdBldr.AppendFormat(" {0} ", CDbCmdBldr.GetColumnsList(typeof(OrderItems)));
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.Items, ItemsMetaData.ItemName, ItemsMetaData.ItemName);
+                        cmdBldr.AppendFormat(",{0}.{1},{0}.{2}", DBNamingConvention.Items, ItemsMetaData.ItemCode, "ItemIdPK");
+                        cmdBldr.AppendFormat(" FROM {0} ", DBNamingConvention.OrderItems);
+                        cmdBldr.AppendFormat(" INNER JOIN {0} ON {0}.{1} = {2}.{3}", DBNamingConvention.Items, ItemsMetaData.ItemIdPK, DBNamingConvention.OrderItems, OrderItemsMetaData.ItemId);
+                        cmdBldr.AppendFormat(" WHERE {0}.{1}=@OrderGlobalUniqueId", DBNamingConvention.OrderItems, OrderItemsMetaData.OrderGlobalUniqueId);
                         _OrderItems = dbClient.QueryList<OrderItems>(cmdBldr.Text, new { OrderGlobalUniqueId = _OrdrGUID });
                     }
                 }
@@ -528,13 +528,13 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     using (CCmdBldr cmdBldr = new CCmdBldr(255))
                     {
-                        cmdBldr.AppendFormat("SELECT {0}", (object)CDbCmdBldr.GetColumnsList(typeof(Orders)));
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderStatus, (object)OrderStatusMetaData.OrderStatusName, (object)OrderStatusMetaData.OrderStatusName);
-                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionName, (object)OrderDecisionsMetaData.OrderDecisionName);
-                        cmdBldr.AppendFormat(" FROM {0}", (object)DBNamingConvention.Orders);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderStatus, (object)OrderStatusMetaData.OrderStatusIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderStatusId);
-                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", (object)DBNamingConvention.OrderDecisions, (object)OrderDecisionsMetaData.OrderDecisionIdPK, (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderDecisionId);
-                        cmdBldr.AppendFormat(" WHERE {0}.{1}=@OrderNumber", (object)DBNamingConvention.Orders, (object)OrdersMetaData.OrderNumber);
+                        cmdBldr.AppendFormat("SELECT {0}", CDbCmdBldr.GetColumnsList(typeof(Orders)));
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderStatus, OrderStatusMetaData.OrderStatusName, OrderStatusMetaData.OrderStatusName);
+                        cmdBldr.AppendFormat(",{0}.{1} AS {2}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionName, OrderDecisionsMetaData.OrderDecisionName);
+                        cmdBldr.AppendFormat(" FROM {0}", DBNamingConvention.Orders);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderStatus, OrderStatusMetaData.OrderStatusIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderStatusId);
+                        cmdBldr.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", DBNamingConvention.OrderDecisions, OrderDecisionsMetaData.OrderDecisionIdPK, DBNamingConvention.Orders, OrdersMetaData.OrderDecisionId);
+                        cmdBldr.AppendFormat(" WHERE {0}.{1}=@OrderNumber", DBNamingConvention.Orders, OrdersMetaData.OrderNumber);
                         _Order = dbClient.QueryList<Orders>(cmdBldr.Text, new { OrderNumber = _OrderNumber });
                     }
                 }
