@@ -62,7 +62,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         {
                             // The ORDER BY column is unqualified here because it refers to the
                             // outer tempTable, not to the Accounts table.
-                            if (_FillDataTable == true)
+                            if (_FillDataTable)
                                 _DataTable = dbClient.Query(string.Format("SELECT * FROM ({0}) tempTable WHERE {1} ORDER BY {2}",
                                                                        cmdBldr.Text,
                                                                        dbClient.BuildWhereClause(_FilterList != null ? _FilterList.ToDbFilter() : null),
@@ -77,7 +77,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         {
                             // Without filters the query is not wrapped, so the sort column must be
                             // qualified with the Accounts table name.
-                            if (_FillDataTable == true)
+                            if (_FillDataTable)
                                 _DataTable = dbClient.Query(string.Format("{0} ORDER BY {1}.{2}", cmdBldr.Text, enTableName.Accounts.ToString(), enAccounts.AccountName.ToString()));
                             else
                                 _AccountsList = dbClient.QueryList<Accounts>(string.Format("{0} ORDER BY {1}.{2}", cmdBldr.Text, enTableName.Accounts.ToString(), enAccounts.AccountName.ToString()));

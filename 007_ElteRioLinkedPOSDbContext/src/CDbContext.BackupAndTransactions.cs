@@ -57,7 +57,7 @@ namespace ElteRio.LinkedPOS.DbContext
             if (m_PrimaryDbSettings.DBMSType == ElteRio.DbClient.enDBMSType.SQLite)
             {
                 string BackupDirectory = _Properties["BackupDirectory"] as String;
-                if (String.IsNullOrWhiteSpace(BackupDirectory) == true)
+                if (String.IsNullOrWhiteSpace(BackupDirectory))
                 {
                     return lReturnCode = enReturnCode.DatabaseBackupDirectoryMissing;
                 }
@@ -414,7 +414,7 @@ namespace ElteRio.LinkedPOS.DbContext
                                                         // and it is not counted.
                                                         using (CDbClient lDbDestin = new CDbClient(DestinDbSettings))
                                                         {
-                                                            if (lDbDestin.InsertRow(sqlText, arParameters) == true)
+                                                            if (lDbDestin.InsertRow(sqlText, arParameters))
                                                             {
                                                                 RecordCount++;
 
@@ -459,7 +459,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 // The SQL Server path uses the same directory checks and the same naming scheme as
                 // the SQLite path, but always with the .bak extension.
                 string BackupDirectory = _Properties["BackupDirectory"] as String;
-                if (String.IsNullOrWhiteSpace(BackupDirectory) == true)
+                if (String.IsNullOrWhiteSpace(BackupDirectory))
                 {
                     return lReturnCode = enReturnCode.DatabaseBackupDirectoryMissing;
                 }

@@ -602,7 +602,7 @@ namespace ElteRio.Windows
                 // Under a right-to-left locale with a keyboard language other than
                 // CLocale.LanguageISO, this records whether the key is a digit, letter or
                 // punctuation key. The next KeyPress uses that to suppress the character.
-                if (CLocale.RightToLeft == true)
+                if (CLocale.RightToLeft)
                 {
                     if (string.Compare(System.Windows.Forms.InputLanguage.CurrentInputLanguage.Culture.
                                                         TwoLetterISOLanguageName, CLocale.LanguageISO, true) == 0)
@@ -629,7 +629,7 @@ namespace ElteRio.Windows
         {
             try
             {
-                if (CLocale.RightToLeft == true)
+                if (CLocale.RightToLeft)
                 {
                     if (cboValue != null)
                     {

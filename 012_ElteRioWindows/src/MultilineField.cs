@@ -112,7 +112,7 @@ namespace ElteRio.Windows
             get { return m_Mandatory; }
             // Turning this on raises a zero minimum length to 1. Turning it off leaves the minimum
             // length unchanged.
-            set { m_Mandatory = value; this.lblMandatorySymbol.Visible = value; this.m_ValueMinLength = ((value == true) && (this.m_ValueMinLength <= 0) ? 1 : this.m_ValueMinLength); this.SetValidatorProperties(); }
+            set { m_Mandatory = value; this.lblMandatorySymbol.Visible = value; this.m_ValueMinLength = (value && (this.m_ValueMinLength <= 0) ? 1 : this.m_ValueMinLength); this.SetValidatorProperties(); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
