@@ -284,7 +284,7 @@ namespace ElteRio.LinkedPOS.DbContext
             // tell the two kinds of sign-in apart.
             LangTextCommands[UR].Add(new EntityAdd(new LSTLanguageText(UR) { TextId = "SALESTERMINAL_ONLINE_SIGNIN_ATTEMPT", LangText = "سیلز ٹرمینل میں آن لائن داخل ہونے کی کوشش", EntrySourceId = (int)CEnum.EntrySource.Setup }));
 
-            // From here on the helper AddLangText takes the key, the English text and the Urdu
+            // From here on AddLangText takes the key, the English text and the Urdu
             // text, instead of the two explicit adds used above.
             AddLangText("HEADOFFICE_SIGNIN_ATTEMPT", "Head Office Sign In Attempt", " ہیڈ آفس  میں داخل ہونے کی کوشش", LangTextCommands);
 

@@ -324,7 +324,7 @@ namespace ElteRio.LinkedPOS.DbContext
             LangTextCommands[EN].Add(new EntityAdd(new LSTLanguageText(EN) { TextId = "ERR_ITEM_STOCK_LOWER_IN_SHOP", LangText = "Item stock lower in shop.", EntrySourceId = 0 }));
             LangTextCommands[UR].Add(new EntityAdd(new LSTLanguageText(UR) { TextId = "ERR_ITEM_STOCK_LOWER_IN_SHOP", LangText = "دکان میں آئٹم کا اسٹاک کم ہے۔", EntrySourceId = 0 }));
 
-            // From here the AddLangText helper takes the id, the EN text, the UR text, the command
+            // From here AddLangText takes the id, the EN text, the UR text, the command
             // dictionary and a final 0. That 0 matches the EntrySourceId of 0 set on every entry
             // queued by hand above. Both forms queue the texts into the same lists, so an id must
             // appear in only one of the two forms.
