@@ -204,11 +204,11 @@ namespace ElteRio.LinkedPOS.DbContext
             HashSet<string> countryIds = new HashSet<string>();
             foreach (System.Globalization.CultureInfo culture in System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.SpecificCultures))
             {
-                System.Globalization.RegionInfo region2 = new System.Globalization.RegionInfo(culture.Name);
-                string textId = region2.EnglishName.ToUpper().Replace(' ', '_');
-                if (region2.TwoLetterISORegionName.Length == 2 && char.IsLetter(region2.TwoLetterISORegionName[0]) && countryIds.Add(region2.TwoLetterISORegionName))
+                System.Globalization.RegionInfo regionInfo = new System.Globalization.RegionInfo(culture.Name);
+                string textId = regionInfo.EnglishName.ToUpper().Replace(' ', '_');
+                if (regionInfo.TwoLetterISORegionName.Length == 2 && char.IsLetter(regionInfo.TwoLetterISORegionName[0]) && countryIds.Add(regionInfo.TwoLetterISORegionName))
                 {
-                    rows.Add(new EntityAdd(new LSTCountry { CountryISOPK = region2.TwoLetterISORegionName, CountryTextId = textId.Length > 50 ? textId.Substring(0, 50) : textId, CountryName = english.ContainsKey(textId) ? english[textId] : region2.EnglishName, StatusIdFK = (int)enAccountStatus.ACTIVE }));
+                    rows.Add(new EntityAdd(new LSTCountry { CountryISOPK = regionInfo.TwoLetterISORegionName, CountryTextId = textId.Length > 50 ? textId.Substring(0, 50) : textId, CountryName = english.ContainsKey(textId) ? english[textId] : regionInfo.EnglishName, StatusIdFK = (int)enAccountStatus.ACTIVE }));
                 }
             }
 
