@@ -321,8 +321,9 @@ LEFT JOIN LSTPaymentModes ON LSTPaymentModes.PaymentModeIdPK=LedgerGeneral.Payme
             aFilter.Values.Add(_ToDate);
             aFilters.Add(aFilter);
 
-            // Only order types 0 and 1 add a filter; any other value returns orders of all types.
-            if (_OrderTypes == 0 || _OrderTypes == 1)
+            // Only the offline and online order types add a filter; any other value returns orders
+            // of all types.
+            if (_OrderTypes == (int)enOrderType.OFFLINE || _OrderTypes == (int)enOrderType.ONLINE)
             {
                 aFilter = new CDFilter
                 {
@@ -451,7 +452,7 @@ LEFT JOIN UserProfile ON SaleOrders.CreatedBy=UserProfile.ProfileIdPK");
             aFilter.Values.Add(_ToDate);
             aFilters.Add(aFilter);
 
-            if (_OrderTypes == 0 || _OrderTypes == 1)
+            if (_OrderTypes == (int)enOrderType.OFFLINE || _OrderTypes == (int)enOrderType.ONLINE)
             {
                 aFilter = new CDFilter
                 {
