@@ -209,7 +209,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
             MainHeadIdFK = range.SubHead < 20 ? 1 : range.SubHead < 40 ? 2 : range.SubHead < 60 ? 3 : range.SubHead < 70 ? 4 : range.SubHead < 99 ? 5 : 6;
             AccountCode = range.Code + "." + _AccountIdPK.ToString("000000000000");
             Visible = 1;
-            AccountStatusIdFK = 1;
+            AccountStatusIdFK = (int)enAccountStatus.ACTIVE;
         }
 
         /// <summary>
