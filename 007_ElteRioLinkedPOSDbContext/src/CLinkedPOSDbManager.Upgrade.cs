@@ -341,7 +341,7 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
                 else if (value is VMAccounts account)
                 {
-                    rows.Add(new EntityAdd(new Accounts { AccountIdPK = account.AccountIdPK, AccountTypeIdFK = 0, RegistrationNumber = long.Parse(account.AccountCode.Substring(account.AccountCode.LastIndexOf('.') + 1)), AccountCode = account.AccountCode,
+                    rows.Add(new EntityAdd(new Accounts { AccountIdPK = account.AccountIdPK, AccountTypeIdFK = (int)enAccountType.SYSTEMACCOUNT, RegistrationNumber = long.Parse(account.AccountCode.Substring(account.AccountCode.LastIndexOf('.') + 1)), AccountCode = account.AccountCode,
                         AccountTextId = account.AccountTextId, AccountName = account.AccountName, SubHeadIdFK = account.SubHeadIdFK, MainHeadIdFK = account.MainHeadIdFK, OfficeIdFK = POSConstants.DefaultOffice.OfficeIdPK,
                         AccountStatusIdFK = account.AccountStatusIdFK, GenderIdFK = (int)enGender.Neutral, OpeningCR = 0.0M, OpeningDR = 0.0M, Comments = account.AccountName, EffectsBalanceSheet = account.EffectsBalanceSheet,
                         Visible = account.Visible, Editable = account.Editable, CreatedDate = now, RowVersion = 1 }));
