@@ -54,7 +54,7 @@ namespace Tests
             order.PaidSettled = order.TotalOfRcvdInstruments = cash;
             order.UnpaidUnsettled = order.GrandTotal - cash;
             order.PaymentInfoList.Add(new VMPaymentInfo { PaidToOrReceiptFromId = customer.AccountIdPK, DueAmount = order.GrandTotal, PaymentMode = (int)enPaymentMode.Cash, SettledAmount = cash, ReceivedAmount = cash });
-            order.PaymentModeIdFK = cash < order.GrandTotal ? 7 : (int)enPaymentMode.Cash;
+            order.PaymentModeIdFK = cash < order.GrandTotal ? (int)enPaymentMode.Partial : (int)enPaymentMode.Cash;
             order.PaymentModeName = pos.Cache.PaymentTypes[order.PaymentModeIdFK].PaymentModeName;
             return pos.PostRetailSaleOrder(order, null);
         }
@@ -234,7 +234,7 @@ namespace Tests
             VMSaleOrderEx order = grid.SaleOrder;
             order.AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK;
             var layby = new VMSaleOrderOnLayby { Action = enAction.Add, SaleOrderOnLaybyIdPK = order.SaleOrderIdPK, ReferenceNumber = "L1", AccountIdFK = order.AccountIdFK,
-                SaleOrderTotal = 50, LaybyTotal = 50, Paid = 20, Balance = 30, PaymentPeriodTypeIdFK = 3, PaymentPeriod = 1, LaybyStartDate = DateTime.Today, LaybyExpiryDate = DateTime.Today.AddMonths(1),
+                SaleOrderTotal = 50, LaybyTotal = 50, Paid = 20, Balance = 30, PaymentPeriodTypeIdFK = (int)enPaymentPeriodType.MONTHLY, PaymentPeriod = 1, LaybyStartDate = DateTime.Today, LaybyExpiryDate = DateTime.Today.AddMonths(1),
                 OfficeIdFK = 1, SalesDeskIdFK = 1, CreatedBy = pos.CurrentUser.UserId, CreatedDate = DateTime.Now };
             layby.Payments.Add(new VMSaleOrderOnLaybyPayments { Action = enAction.Add, SaleOrderOnLaybyPaymentIdPK = Guid.NewGuid().ToString(), StartEndOfDayId = "", Description = "Layby Payment Received",
                 PaymentDate = DateTime.Now, PaymentMode = (int)enPaymentMode.Cash, Amount = 20, OfficeIdFK = 1, SalesDeskIdFK = 1, CreatedBy = pos.CurrentUser.UserId, CreatedDate = DateTime.Now });
