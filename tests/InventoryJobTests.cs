@@ -107,7 +107,7 @@ namespace Tests
             line.PurchaseOrderIdFK = ret.PurchaseOrderIdPK;
             ret.OrderReturnedItems.Add(line);
             ret.GrandSubTotal = ret.GrandTaxableSubTotal = ret.GrandTotal = ret.PaidAmount = 3;
-            ret.PaymentInfo = new VMPaymentInfo { PaidToOrReceiptFromId = supplier.AccountIdPK, DueAmount = 3, SettledAmount = 3, PaymentMode = 1 };
+            ret.PaymentInfo = new VMPaymentInfo { PaidToOrReceiptFromId = supplier.AccountIdPK, DueAmount = 3, SettledAmount = 3, PaymentMode = (int)enPaymentMode.Cash };
             ret.CompletedOnDateTime = ret.CreatedOnDateTime = DateTime.Now;
             ret.OfficeIdFK = pos.CurrentUser.CurrentOffice;
             Assert.Equal(enReturnCode.Success, pos.PostPurchaseOrderReturn(ret));
