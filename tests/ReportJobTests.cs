@@ -191,7 +191,7 @@ namespace Tests
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
             SalesJobTests.StockedItem(pos, "Tea", 90, 5);
             pos.Cache.ItemDiscountDefinations.Clear(); // the shared cache may still hold another test's discounts
-            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = 0, AppliesToIdFK = 0, TaxAmountOrPercent = 10, EndedAt = DateTime.MaxValue }); // 10% on every item
+            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = (int)enTaxType.PERCENT, AppliesToIdFK = (int)enAppliesTo.ALL, TaxAmountOrPercent = 10, EndedAt = DateTime.MaxValue }); // 10% on every item
             try
             {
                 DataTable stock = null;
