@@ -66,8 +66,8 @@ namespace Tests
         {
             ILinkedPOS pos = NewApplication();
             // 10% on every item, and 2.00 a unit once a line holds 3 or more.
-            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = 0, AppliesToIdFK = 0, TaxAmountOrPercent = 10, EndedAt = DateTime.MaxValue });
-            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = 1, AppliesToIdFK = 2, ConditionIdFK = 6, MaxLimit = 3, TaxAmountOrPercent = 2, EndedAt = DateTime.MaxValue });
+            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = (int)enTaxType.PERCENT, AppliesToIdFK = (int)enAppliesTo.ALL, TaxAmountOrPercent = 10, EndedAt = DateTime.MaxValue });
+            pos.Cache.ItemSaleTaxDefinations.Add(new VMTaxDefinitions { TaxTypeIdFK = (int)enTaxType.FIXED, AppliesToIdFK = (int)enAppliesTo.CONDITIONAL, ConditionIdFK = 6, MaxLimit = 3, TaxAmountOrPercent = 2, EndedAt = DateTime.MaxValue });
             try
             {
                 var pen = new VMQuotationItemsQuoted { Item = new VMItem { ItemIdPK = "PEN" }, QuantityQuoted = 2, PriceTaxableAmount = 50 };
@@ -122,7 +122,7 @@ namespace Tests
             ILinkedPOS pos = NewApplication();
             // Two whole-bill deductions of 5.00 on every weekday: one began yesterday, one begins tomorrow.
             foreach (DateTime start in new[] { DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1) })
-                pos.Cache.CustomerDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = 1, AppliesToIdFK = 0, DiscountAmountOrPercent = 5, StartedAt = start, EndedAt = DateTime.MaxValue,
+                pos.Cache.CustomerDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.ALL, DiscountAmountOrPercent = 5, StartedAt = start, EndedAt = DateTime.MaxValue,
                     SundayOn = true, MondayOn = true, TuesdayOn = true, WednesdayOn = true, ThursdayOn = true, FridayOn = true, SaturdayOn = true });
             try
             {
