@@ -34,7 +34,6 @@ namespace Tests
         public void TheFinancialStatementsCoverWholeDaysAndTheBalanceSheetBalances()
         {
             // As the income statement handler asks: up to the end of today, against the days before it.
-            // The figures themselves need the chart of accounts, which the first start does not create yet.
             VMFinancialStatements fs = null;
             Assert.Equal(enReturnCode.OK, App.Value.PrepareFinancialStatements(DateTime.Today.AddHours(9), DateTime.Now, DateTime.Today.AddYears(-1), DateTime.Today.AddDays(-1), ref fs));
             Assert.Equal(DateTime.Today, fs.CurrentPeriod.StartingFrom);
