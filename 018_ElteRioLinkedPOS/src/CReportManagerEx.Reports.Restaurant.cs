@@ -371,8 +371,8 @@ namespace ElteRio.LinkedPOS
         public static void RestuItemsSalesAndReturnsReport( DateTime fromDate, DateTime toDate,
                                         DataTable dtSaleOrderList, IWin32Window _Owner = null)
         {
-            // This value is the fallback for an unconvertible OrderType, so an empty OrderType
-            // matches neither Order nor Return and its row is skipped.
+            // The fallback for an unconvertible OrderType. -1 is also the return type, so a row with
+            // an empty OrderType is counted as a return.
             const int NegativeOne = -1;
 
             if( String.Compare( CAppConfig.ReportsPrintOrPreview, "None", ignoreCase: true) == 0)
