@@ -21,9 +21,9 @@ namespace ElteRio.LinkedPOS.AppContext {
                 Filters[0].Values.Add(((int)enStatus.Active).ToString());
                 List<LSTIdentityTypes> IdentityTypeList = null;
                 if (context.GetIdentityTypesList(_LanguageISO, Filters, ref IdentityTypeList) == enReturnCode.Success) {
-                    foreach (LSTIdentityTypes obj in IdentityTypeList) {
+                    foreach (LSTIdentityTypes identityType in IdentityTypeList) {
                         // OfcId -1 marks entries that are not tied to any one office.
-                        IdentityTypes.Add(new VMCacheIntItem() { Val = obj.IdentityTypeIdPK, Txt = obj.IdentityTypeName, OfcId = -1 });
+                        IdentityTypes.Add(new VMCacheIntItem() { Val = identityType.IdentityTypeIdPK, Txt = identityType.IdentityTypeName, OfcId = -1 });
                     }
                 }
             }
@@ -39,9 +39,9 @@ namespace ElteRio.LinkedPOS.AppContext {
                 Filters[0].Values.Add(((int)enStatus.Active).ToString());
                 List<LSTUnitOfMeasure> qList = null;
                 if (context.GetUnitOfMeasureList(_LanguageISO, Filters, ref qList) == enReturnCode.Success) {
-                    foreach (LSTUnitOfMeasure obj in qList) {
+                    foreach (LSTUnitOfMeasure unitOfMeasure in qList) {
                         // OfcId -1 marks entries that are not tied to any one office.
-                        UnitOfMeasures.Add(new VMCacheIntItem() { Val = obj.UnitOfMeasureIdPK, Txt = obj.UnitOfMeasureName, OfcId = -1 });
+                        UnitOfMeasures.Add(new VMCacheIntItem() { Val = unitOfMeasure.UnitOfMeasureIdPK, Txt = unitOfMeasure.UnitOfMeasureName, OfcId = -1 });
                     }
                 }
             }
@@ -52,8 +52,8 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<Accounts> qList = null;
                 if (context.GetCacheExpenseType(_LanguageISO, ref qList) == enReturnCode.Success) {
-                    foreach (Accounts obj in qList) {
-                        ExpenseTypes.Add(CValueIjector.InjectFrom<VMAccounts>(new VMAccounts(), obj));
+                    foreach (Accounts expenseAccount in qList) {
+                        ExpenseTypes.Add(CValueIjector.InjectFrom<VMAccounts>(new VMAccounts(), expenseAccount));
                     }
                 }
             }
@@ -64,8 +64,8 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<ProfitMarginDefinitions> qList = null;
                 if (context.GetProfitMarginDefinitions(_LanguageISO, (int)enSQLStmtTable.ProfitMarginDefinition, (int)enProfitMarginEntityType.Account, ref qList) == enReturnCode.Success) {
-                    foreach (ProfitMarginDefinitions obj in qList) {
-                        VMProfitMarginDefinition invoiceProfitMarginDefination = CValueIjector.InjectFrom<VMProfitMarginDefinition>(new VMProfitMarginDefinition(), obj);
+                    foreach (ProfitMarginDefinitions profitMarginDefinition in qList) {
+                        VMProfitMarginDefinition invoiceProfitMarginDefination = CValueIjector.InjectFrom<VMProfitMarginDefinition>(new VMProfitMarginDefinition(), profitMarginDefinition);
                         // Amounts are rounded to the locale's amount precision. For example, with
                         // 2 digits, 12.345 becomes 12.34, because Math.Round on a decimal uses
                         // banker's rounding by default.
@@ -93,23 +93,23 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
                 if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionInvoice, 4 /*invoice taxes*/, ref qList) == enReturnCode.Success) {
-                    foreach (TaxDefinitions obj in qList) {
+                    foreach (TaxDefinitions taxDefinition in qList) {
                         // Null auto-apply options default to AutoApply for every order type. The
                         // defaults are written into the entity object before it is mapped to the
                         // view model.
-                        if (!obj.AutoApplyRetailOrders.HasValue) {
-                            obj.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
+                        if (!taxDefinition.AutoApplyRetailOrders.HasValue) {
+                            taxDefinition.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuTakeAwayOrders.HasValue) {
-                            obj.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
+                        if (!taxDefinition.AutoApplyRestuTakeAwayOrders.HasValue) {
+                            taxDefinition.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDineInOrders.HasValue) {
-                            obj.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
+                        if (!taxDefinition.AutoApplyRestuDineInOrders.HasValue) {
+                            taxDefinition.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDeliveryOrders.HasValue) {
-                            obj.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
+                        if (!taxDefinition.AutoApplyRestuDeliveryOrders.HasValue) {
+                            taxDefinition.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
                         }
-                        VMTaxDefinitions invoiceTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), obj);
+                        VMTaxDefinitions invoiceTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), taxDefinition);
                         // Rounded to the locale's amount precision. With 2 digits, 7.125 becomes
                         // 7.12.
                         invoiceTaxDefination.TaxAmountOrPercent = Math.Round(invoiceTaxDefination.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -123,15 +123,15 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
                 if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemSale, 5 /*item sale taxes*/, ref qList) == enReturnCode.Success) {
-                    foreach (TaxDefinitions obj in qList) {
-                        VMTaxDefinitions ItemSaleTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), obj);
+                    foreach (TaxDefinitions taxDefinition in qList) {
+                        VMTaxDefinitions ItemSaleTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), taxDefinition);
                         ItemSaleTaxDefination.TaxAmountOrPercent = Math.Round(ItemSaleTaxDefination.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         if (ItemSaleTaxDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<TaxEntities> taxEntities = null;
                             // The status is ignored. A null result leaves TaxEntities untouched. A
                             // non-null result, even an empty one, replaces TaxEntities with a
                             // fresh list.
-                            context.GetTaxEntities(obj.TaxDefinitionIdPK, ref taxEntities);
+                            context.GetTaxEntities(taxDefinition.TaxDefinitionIdPK, ref taxEntities);
                             if (taxEntities != null) {
                                 ItemSaleTaxDefination.TaxEntities = new List<VMTaxEntity>();
                                 foreach (TaxEntities taxEntityObj in taxEntities) {
@@ -149,14 +149,14 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<TaxDefinitions> qList = null;
                 if (context.GetTaxDefinitions(_LanguageISO, (int)enSQLStmtTable.TaxDefinitionItemPurchase, 6 /*item purchase taxes*/, ref qList) == enReturnCode.Success) {
-                    foreach (TaxDefinitions obj in qList) {
-                        VMTaxDefinitions ItemPurchaseTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), obj);
+                    foreach (TaxDefinitions taxDefinition in qList) {
+                        VMTaxDefinitions ItemPurchaseTaxDefination = CValueIjector.InjectFrom<VMTaxDefinitions>(new VMTaxDefinitions(), taxDefinition);
                         ItemPurchaseTaxDefination.TaxAmountOrPercent = Math.Round(ItemPurchaseTaxDefination.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         if (ItemPurchaseTaxDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<TaxEntities> taxEntities = null;
                             // The status is ignored. A null result leaves TaxEntities untouched. A
                             // non-null result replaces them with a fresh list.
-                            context.GetTaxEntities(obj.TaxDefinitionIdPK, ref taxEntities);
+                            context.GetTaxEntities(taxDefinition.TaxDefinitionIdPK, ref taxEntities);
                             if (taxEntities != null) {
                                 ItemPurchaseTaxDefination.TaxEntities = new List<VMTaxEntity>();
                                 foreach (TaxEntities taxEntityObj in taxEntities) {
@@ -174,21 +174,21 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
                 if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionInvoice, 2 /*invoice discounts*/, ref qList) == enReturnCode.Success) {
-                    foreach (DiscountDefinitions obj in qList) {
+                    foreach (DiscountDefinitions discountDefinition in qList) {
                         // Null auto-apply options default to AutoApply before mapping.
-                        if (!obj.AutoApplyRetailOrders.HasValue) {
-                            obj.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRetailOrders.HasValue) {
+                            discountDefinition.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuTakeAwayOrders.HasValue) {
-                            obj.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuTakeAwayOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDineInOrders.HasValue) {
-                            obj.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuDineInOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDeliveryOrders.HasValue) {
-                            obj.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuDeliveryOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
                         }
-                        VMDiscountDefinitions invoiceDiscountDefination = CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), obj);
+                        VMDiscountDefinitions invoiceDiscountDefination = CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), discountDefinition);
                         invoiceDiscountDefination.DiscountAmountOrPercent = Math.Round(invoiceDiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         if (string.IsNullOrWhiteSpace(invoiceDiscountDefination.SettingsExt) == false) {
                             // SettingsExt holds JSON. Malformed text makes JsonConvert throw,
@@ -228,21 +228,21 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
                 if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, 3 /*item discounts*/, ref qList) == enReturnCode.Success) {
-                    foreach (DiscountDefinitions obj in qList) {
+                    foreach (DiscountDefinitions discountDefinition in qList) {
                         // Null auto-apply options default to AutoApply before mapping.
-                        if (!obj.AutoApplyRetailOrders.HasValue) {
-                            obj.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRetailOrders.HasValue) {
+                            discountDefinition.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuTakeAwayOrders.HasValue) {
-                            obj.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuTakeAwayOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDineInOrders.HasValue) {
-                            obj.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuDineInOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDeliveryOrders.HasValue) {
-                            obj.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuDeliveryOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
                         }
-                        VMDiscountDefinitions itemDiscountDefination = CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), obj);
+                        VMDiscountDefinitions itemDiscountDefination = CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), discountDefinition);
                         itemDiscountDefination.DiscountAmountOrPercent = Math.Round(itemDiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         // Item categories and advanced options are exclusive branches. Only one
                         // kind of extra detail is loaded for each definition.
@@ -250,7 +250,7 @@ namespace ElteRio.LinkedPOS.AppContext {
                             List<DiscountEntities> itemDiscountDefEntities = null;
                             // Entities are added to a DiscountEntities list that comes with the
                             // new view model. A null result leaves that list empty.
-                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, obj.DiscountDefinitionIdPK, ref itemDiscountDefEntities);
+                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, discountDefinition.DiscountDefinitionIdPK, ref itemDiscountDefEntities);
                             if (itemDiscountDefEntities != null) {
                                 foreach (DiscountEntities itemDiscountDefEntityObj in itemDiscountDefEntities) {
                                     itemDiscountDefination.DiscountEntities.Add(CValueIjector.InjectFrom<VMDiscountEntity>(new VMDiscountEntity(), itemDiscountDefEntityObj));
@@ -258,7 +258,7 @@ namespace ElteRio.LinkedPOS.AppContext {
                             }
                         } else if (itemDiscountDefination.AppliesToIdFK == (int)enAppliesTo.ADVANCED) {
                             List<DiscountDefinitionProperties> itemDiscountDefProperties = null;
-                            context.GetDiscountDefinitionProperties(obj.DiscountDefinitionIdPK, ref itemDiscountDefProperties);
+                            context.GetDiscountDefinitionProperties(discountDefinition.DiscountDefinitionIdPK, ref itemDiscountDefProperties);
                             // The property list is passed on as returned, even when the lookup
                             // yields null. How that case is handled is left to
                             // CompileDiscountDefinitionProperties.
@@ -321,24 +321,24 @@ namespace ElteRio.LinkedPOS.AppContext {
             using (var context = new CDbContext()) {
                 List<DiscountDefinitions> qList = null;
                 if (context.GetDiscountDefinitions(_LanguageISO, (int)enSQLStmtTable.DiscountDefinitionItem, 3 /*item discounts*/, ref qList) == enReturnCode.Success) {
-                    foreach (DiscountDefinitions obj in qList) {
-                        if (!obj.AutoApplyRetailOrders.HasValue) {
-                            obj.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
+                    foreach (DiscountDefinitions discountDefinition in qList) {
+                        if (!discountDefinition.AutoApplyRetailOrders.HasValue) {
+                            discountDefinition.AutoApplyRetailOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuTakeAwayOrders.HasValue) {
-                            obj.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuTakeAwayOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuTakeAwayOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDineInOrders.HasValue) {
-                            obj.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuDineInOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuDineInOrders = (int)enRetailOptions.AutoApply;
                         }
-                        if (!obj.AutoApplyRestuDeliveryOrders.HasValue) {
-                            obj.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
+                        if (!discountDefinition.AutoApplyRestuDeliveryOrders.HasValue) {
+                            discountDefinition.AutoApplyRestuDeliveryOrders = (int)enRetailOptions.AutoApply;
                         }
-                        VMDiscountDefinitions itemDiscountDefination = CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), obj);
+                        VMDiscountDefinitions itemDiscountDefination = CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), discountDefinition);
                         itemDiscountDefination.DiscountAmountOrPercent = Math.Round(itemDiscountDefination.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                         if (itemDiscountDefination.AppliesToIdFK == (int)enAppliesTo.SELECTED) {
                             List<DiscountEntities> itemDiscountDefEntities = null;
-                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, obj.DiscountDefinitionIdPK, ref itemDiscountDefEntities);
+                            context.GetDiscountEntities(new CRequestContext() { LanguageISO2 = _LanguageISO }, discountDefinition.DiscountDefinitionIdPK, ref itemDiscountDefEntities);
                             if (itemDiscountDefEntities != null) {
                                 foreach (DiscountEntities itemDiscountDefEntityObj in itemDiscountDefEntities) {
                                     itemDiscountDefination.DiscountEntities.Add(CValueIjector.InjectFrom<VMDiscountEntity>(new VMDiscountEntity(), itemDiscountDefEntityObj));
@@ -346,7 +346,7 @@ namespace ElteRio.LinkedPOS.AppContext {
                             }
                         } else if (itemDiscountDefination.AppliesToIdFK == (int)enAppliesTo.ADVANCED) {
                             List<DiscountDefinitionProperties> itemDiscountDefProperties = null;
-                            context.GetDiscountDefinitionProperties(obj.DiscountDefinitionIdPK, ref itemDiscountDefProperties);
+                            context.GetDiscountDefinitionProperties(discountDefinition.DiscountDefinitionIdPK, ref itemDiscountDefProperties);
                             itemDiscountDefination.DiscountAdvancedOptions.CompileDiscountDefinitionProperties(itemDiscountDefProperties);
                         }
                         if (string.IsNullOrWhiteSpace(itemDiscountDefination.SettingsExt) == false) {
