@@ -31,19 +31,19 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 foreach (AccountingFX fx in _FX)
                 {
-                    Boolean flag = false;
+                    Boolean isStillListed = false;
                     // This loop reads vmForeignCurrencies before its null check further down. A
                     // null list throws here whenever stored currencies exist.
                     foreach (Int32 id in vmForeignCurrencies.Keys)
                     {
                         if (String.Compare(vmForeignCurrencies[id].CurrencyISOFK, fx.CurrencyISOFK, true) == 0)
                         {
-                            flag = true;
+                            isStillListed = true;
                             vmForeignCurrencies[id].Action = enAction.Update;
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!isStillListed)
                     {
                         dbEntityList.Add(fx, enAction.Delete);
                     }
