@@ -743,9 +743,9 @@ namespace ElteRio.DbClient
                         sqliteCommand.Connection.Open();
                         // The source row count is read first and used to cap the copy loop.
                         sqliteCommand.CommandText = string.Format("SELECT COUNT(0) FROM {0}", TableName);
-                        object obj = sqliteCommand.ExecuteScalar();
+                        object countScalar = sqliteCommand.ExecuteScalar();
                         sqliteCommand.Connection.Close();
-                        srcRecordCount = CDbTypeHelper.ToInt32(obj, 0).Value;
+                        srcRecordCount = CDbTypeHelper.ToInt32(countScalar, 0).Value;
                     }
 
                     using (var sqliteCommand = new SQLiteCommand() { CommandTimeout = this.CommandTimeout })
@@ -784,10 +784,10 @@ namespace ElteRio.DbClient
                                             // transaction.
                                             sqliteCommand1.Connection = (SQLiteConnection)this.Connection;
                                             sqliteCommand1.Connection.Open();
-                                            var obj = sqliteCommand1.ExecuteScalar();
+                                            var countScalar = sqliteCommand1.ExecuteScalar();
                                             sqliteCommand1.Connection.Close();
 
-                                            int recordCount = CDbTypeHelper.ToInt32(obj, 0) ?? 0;
+                                            int recordCount = CDbTypeHelper.ToInt32(countScalar, 0) ?? 0;
                                             if (recordCount > 0)
                                             {
                                                 continue;
@@ -867,10 +867,10 @@ namespace ElteRio.DbClient
                                         {
                                             sqliteCommand.Connection = (SQLiteConnection)tgtCon.Connection;
                                             sqliteCommand.Connection.Open();
-                                            var obj = sqliteCommand.ExecuteScalar();
+                                            var countScalar = sqliteCommand.ExecuteScalar();
                                             sqliteCommand.Connection.Close();
 
-                                            int recordCount = CDbTypeHelper.ToInt32(obj, 0) ?? 0;
+                                            int recordCount = CDbTypeHelper.ToInt32(countScalar, 0) ?? 0;
                                             if (recordCount > 0)
                                             {
                                                 continue;
