@@ -361,16 +361,16 @@ namespace ElteRio.LinkedPOS
 
                             for (int j = 0; j < itemModifiers.Count; j++)
                             {
-                                VMRestuOrderReturnedItemModifier item2 = itemModifiers[j];
-                                enRestuMenuModifiers modifier = (enRestuMenuModifiers)item2.ModifierType;
+                                VMRestuOrderReturnedItemModifier itemModifier = itemModifiers[j];
+                                enRestuMenuModifiers modifier = (enRestuMenuModifiers)itemModifier.ModifierType;
 
-                                itemInfo = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProductsById(item2.ItemIdFK);
+                                itemInfo = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProductsById(itemModifier.ItemIdFK);
 
                                 if (itemInfo != null)
                                 {
-                                    item2.Item = itemInfo;
-                                    item2.ItemCode = itemInfo.ItemCode;
-                                    item2.ItemName = itemInfo.ItemName;
+                                    itemModifier.Item = itemInfo;
+                                    itemModifier.ItemCode = itemInfo.ItemCode;
+                                    itemModifier.ItemName = itemInfo.ItemName;
                                 }
 
                                 var modifierRow = new DataGridViewRow();
@@ -378,7 +378,7 @@ namespace ElteRio.LinkedPOS
                                 cellName = new DataGridViewTextBoxCell();
                                 // Five leading spaces indent the modifier under its item; the
                                 // modifier kind's enum name comes before the item name.
-                                cellName.Value = string.Format("     {0} {1}", modifier.ToString(), item2.ItemName);
+                                cellName.Value = string.Format("     {0} {1}", modifier.ToString(), itemModifier.ItemName);
                                 cellName.Style.Font = SecondaryCellFont;
                                 // The name cell Tag records the modifier kind with the item. Main
                                 // rows use Base, so code reading the Tag can tell the two apart.
@@ -386,7 +386,7 @@ namespace ElteRio.LinkedPOS
                                 modifierRow.Cells.Add(cellName);
 
                                 cellPrice = new DataGridViewTextBoxCell();
-                                cellPrice.Value = CFormatHelper.FormatNumber(item2.PriceNetPerUnit, CLocale.DigitsAfterDecimalInQuantity);
+                                cellPrice.Value = CFormatHelper.FormatNumber(itemModifier.PriceNetPerUnit, CLocale.DigitsAfterDecimalInQuantity);
                                 cellPrice.Style.Font = PrimaryCellFont;
                                 cellPrice.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 modifierRow.Cells.Add(cellPrice);
@@ -396,19 +396,19 @@ namespace ElteRio.LinkedPOS
                                 // price is not above zero. For example, a modifier priced at 0
                                 // shows its price, discount and tax but no quantity or total.
                                 cellQuantity.Value = itemInfo?.SellingPricePerUnit > 0 ? 
-                                    CFormatHelper.FormatNumber(item2.QuantitySold, CLocale.DigitsAfterDecimalInQuantity) : "";
+                                    CFormatHelper.FormatNumber(itemModifier.QuantitySold, CLocale.DigitsAfterDecimalInQuantity) : "";
                                 cellQuantity.Style.Font = SecondaryCellFont;
                                 cellQuantity.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 modifierRow.Cells.Add(cellQuantity);
 
                                 cellDiscount = new DataGridViewTextBoxCell();
-                                cellDiscount.Value = CFormatHelper.FormatNumber(item2.ItemTotalDiscount, CLocale.DigitsAfterDecimalInAmount);
+                                cellDiscount.Value = CFormatHelper.FormatNumber(itemModifier.ItemTotalDiscount, CLocale.DigitsAfterDecimalInAmount);
                                 cellDiscount.Style.Font = PrimaryCellFont;
                                 cellDiscount.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 modifierRow.Cells.Add(cellDiscount);
 
                                 cellTax = new DataGridViewTextBoxCell();
-                                cellTax.Value = CFormatHelper.FormatNumber(item2.ItemTotalTax, CLocale.DigitsAfterDecimalInAmount);
+                                cellTax.Value = CFormatHelper.FormatNumber(itemModifier.ItemTotalTax, CLocale.DigitsAfterDecimalInAmount);
                                 cellTax.Style.Font = PrimaryCellFont;
                                 cellTax.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 modifierRow.Cells.Add(cellTax);
@@ -417,7 +417,7 @@ namespace ElteRio.LinkedPOS
                                 // Same rule as the quantity cell. The total is blank for a
                                 // modifier whose catalogue selling price is zero or less.
                                 cellTotal.Value = itemInfo?.SellingPricePerUnit > 0 ? 
-                                    CFormatHelper.FormatNumber(item2.ItemTotal, CLocale.DigitsAfterDecimalInAmount) : "";
+                                    CFormatHelper.FormatNumber(itemModifier.ItemTotal, CLocale.DigitsAfterDecimalInAmount) : "";
                                 cellTotal.Style.Font = SecondaryCellFont;
                                 cellTotal.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                                 modifierRow.Cells.Add(cellTotal);
@@ -432,7 +432,7 @@ namespace ElteRio.LinkedPOS
                                 // highlights the item and all its modifiers.
                                 modifierRow.Tag = marks;
 
-                                modifierRow.Cells[COL_INDEX_QUANTITY].Tag = item2;
+                                modifierRow.Cells[COL_INDEX_QUANTITY].Tag = itemModifier;
 
                                 // Called after each modifier row, so the last item that has
                                 // modifiers ends up highlighted after load. Items without
