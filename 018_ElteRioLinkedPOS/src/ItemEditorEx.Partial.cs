@@ -45,7 +45,7 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private void GridItemCodes__OnNewButtonClicked(ref System.Data.DataRow _DataRow)
         {
-            bool flag = false;
+            bool isDone = false;
             string newItemCode = "";
 
             do
@@ -81,14 +81,14 @@ namespace ElteRio.LinkedPOS
                     if (_itemCode != null)
                     {
                         GridItemCodes.AddNewDataRow(CTypeHelper.ToDataRow(_itemCode));
-                        flag = true;
+                        isDone = true;
                     }
                 }
                 else
                 {
-                    flag = true;
+                    isDone = true;
                 }
-            } while (!flag);
+            } while (!isDone);
         }
 
         private void GridItemCodes__OnDeleteButtonClicked(int _RowIndex, System.Data.DataRow _RowData, ref bool _ShouldDeleteRow, ref bool _ShouldRefreshGrid)

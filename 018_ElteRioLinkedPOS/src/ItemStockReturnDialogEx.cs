@@ -250,7 +250,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     DataTable dataTable = this.GridItemStockReturnDetails.ToDataTable();
     // Serial numbers continue from the grid's row count. With 3 rows and an item that has 2
     // batches, the new rows get 4 and 5.
-    int num = dataTable != null ? dataTable.Rows.Count + 1 : 1;
+    int serialNumber = dataTable != null ? dataTable.Rows.Count + 1 : 1;
     foreach (VMItem vmItem in _ItemsList)
     {
       if (dataTable == null || dataTable.Rows.Count <= 0 || dataTable.Select("ItemIdFK='" + vmItem.ItemIdPK + "'") == null || ((IEnumerable<DataRow>) dataTable.Select("ItemIdFK='" + vmItem.ItemIdPK + "'")).Count<DataRow>() <= 0)
@@ -265,7 +265,7 @@ public class ItemStockReturnDialogEx : ThemedForm
           {
             Action = enAction.Add,
             ItemStockReturnDetailIdPK = Guid.NewGuid().ToString(),
-            SerialNumber = num++,
+            SerialNumber = serialNumber++,
             ItemStockReturnIdFK = this.m_ItemStockReturn.ItemStockReturnIdPK,
             ItemIdFK = vmItem.ItemIdPK,
             ItemCode = vmItem.ItemCode,

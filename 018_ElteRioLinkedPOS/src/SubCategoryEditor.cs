@@ -258,14 +258,14 @@ namespace ElteRio.LinkedPOS
 
             if (ItemSectionsList?.Count > 0)
             {
-                foreach (VMItemDeptSecCatSubCat item1 in ItemDeptSecCatSubCatList)
+                foreach (VMItemDeptSecCatSubCat linkRow in ItemDeptSecCatSubCatList)
                 {
                     foreach (VMItemSections item in ItemSectionsList)
                     {
                         // Many link rows share a section, one per category or sub-category, so the
                         // dictionary keeps each section once. For example, rows (dept 2, sec 5,
                         // cat 1) and (2, 5, 3) add section 5 a single time.
-                        if (item1.DepartmentIdFK == _SDID && item1.SectionIdFK == item.SectionIdPK && !keyValuePair.ContainsKey(item.SectionIdPK))
+                        if (linkRow.DepartmentIdFK == _SDID && linkRow.SectionIdFK == item.SectionIdPK && !keyValuePair.ContainsKey(item.SectionIdPK))
                         {
                             cboItemSection.AddItem(new CListBoxInt32Item()
                             {
@@ -309,13 +309,13 @@ namespace ElteRio.LinkedPOS
 
             if (ItemCategoriesList?.Count > 0)
             {
-                foreach (VMItemDeptSecCatSubCat item1 in ItemDeptSecCatSubCatList)
+                foreach (VMItemDeptSecCatSubCat linkRow in ItemDeptSecCatSubCatList)
                 {
                     foreach (VMItemCategories item in ItemCategoriesList)
                     {
                         // Same de-duplication as for sections, keyed on category, and matching
                         // both the department and the section.
-                        if (item1.DepartmentIdFK == _SDID && item1.SectionIdFK == _SID && item1.CategoryIdFK == item.CategoryIdPK && !keyValuePair.ContainsKey(item.CategoryIdPK))
+                        if (linkRow.DepartmentIdFK == _SDID && linkRow.SectionIdFK == _SID && linkRow.CategoryIdFK == item.CategoryIdPK && !keyValuePair.ContainsKey(item.CategoryIdPK))
                         {
                             cboItemCategory.AddItem(new CListBoxInt32Item()
                             {
