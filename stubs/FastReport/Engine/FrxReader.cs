@@ -31,28 +31,28 @@ namespace FastReport.Engine
         private static void Read(Base parent, XElement element)
         {
             string typeName = element.Name.LocalName;
-            Base obj = null;
+            Base reportObject = null;
             Type type;
             if (typeName == "Dictionary" && parent is Report report)
-                obj = report.Dictionary;
+                reportObject = report.Dictionary;
             else if (typeName != "Report" && s_Types.TryGetValue(typeName, out type))
-                obj = (Base)Activator.CreateInstance(type);
+                reportObject = (Base)Activator.CreateInstance(type);
             else if (typeName.EndsWith("Band", StringComparison.Ordinal))
-                obj = new BandBase();
+                reportObject = new BandBase();
 
             // A table row takes its cells before it joins its table, which would give it empty cells.
-            bool attachAfterChildren = obj is TableRow;
-            if (obj != null)
+            bool attachAfterChildren = reportObject is TableRow;
+            if (reportObject != null)
             {
                 foreach (XAttribute attribute in element.Attributes())
-                    SetProperty(obj, attribute.Name.LocalName, attribute.Value);
-                if (obj.Parent == null && !attachAfterChildren)
-                    obj.Parent = parent;
+                    SetProperty(reportObject, attribute.Name.LocalName, attribute.Value);
+                if (reportObject.Parent == null && !attachAfterChildren)
+                    reportObject.Parent = parent;
             }
             foreach (XElement child in element.Elements())
-                Read(obj ?? parent, child);
+                Read(reportObject ?? parent, child);
             if (attachAfterChildren)
-                obj.Parent = parent;
+                reportObject.Parent = parent;
         }
 
         /// <summary>Sets a property, or a property of a property ("Border.Lines"), from its text.</summary>
