@@ -128,17 +128,17 @@ namespace ElteRio.LinkedPOS.AppContext
                 DbEntityList dbEntityList = new DbEntityList();
                 PropertyDefinitions propertyDefinitions = null;
                 List<PropertyDefinitions> list = null;
-                List<PropertyAmenities> list2 = null;
-                List<PropertyServices> list3 = null;
-                List<PropertyUnitCharges> list4 = null;
-                List<PropertyUnitTaxes> list5 = null;
+                List<PropertyAmenities> storedAmenities = null;
+                List<PropertyServices> storedServices = null;
+                List<PropertyUnitCharges> storedUnitCharges = null;
+                List<PropertyUnitTaxes> storedUnitTaxes = null;
                 // Each of the five tables is read in full with no filter, because a save replaces
                 // every unit definition and all of their child rows, not only the units passed in.
                 m_DbContext.GetList(ref list, null);
-                m_DbContext.GetList(ref list2, null);
-                m_DbContext.GetList(ref list3, null);
-                m_DbContext.GetList(ref list4, null);
-                m_DbContext.GetList(ref list5, null);
+                m_DbContext.GetList(ref storedAmenities, null);
+                m_DbContext.GetList(ref storedServices, null);
+                m_DbContext.GetList(ref storedUnitCharges, null);
+                m_DbContext.GetList(ref storedUnitTaxes, null);
                 if (list?.Count > 0)
                 {
                     // Every stored definition is queued for deletion, then reinserted below if the
@@ -164,85 +164,85 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                     }
                 }
-                if (list4?.Count > 0)
+                if (storedUnitCharges?.Count > 0)
                 {
-                    foreach (PropertyUnitCharges item2 in list4)
+                    foreach (PropertyUnitCharges storedUnitCharge in storedUnitCharges)
                     {
-                        dbEntityList.Delete(item2);
+                        dbEntityList.Delete(storedUnitCharge);
                     }
                 }
-                if (list5?.Count > 0)
+                if (storedUnitTaxes?.Count > 0)
                 {
-                    foreach (PropertyUnitTaxes item3 in list5)
+                    foreach (PropertyUnitTaxes storedUnitTax in storedUnitTaxes)
                     {
-                        dbEntityList.Delete(item3);
+                        dbEntityList.Delete(storedUnitTax);
                     }
                 }
-                if (list2?.Count > 0)
+                if (storedAmenities?.Count > 0)
                 {
-                    foreach (PropertyAmenities item4 in list2)
+                    foreach (PropertyAmenities storedAmenity in storedAmenities)
                     {
-                        dbEntityList.Delete(item4);
+                        dbEntityList.Delete(storedAmenity);
                     }
                 }
-                if (list3?.Count > 0)
+                if (storedServices?.Count > 0)
                 {
-                    foreach (PropertyServices item5 in list3)
+                    foreach (PropertyServices storedService in storedServices)
                     {
-                        dbEntityList.Delete(item5);
+                        dbEntityList.Delete(storedService);
                     }
                 }
                 // Deletes and inserts go into one DbEntityList and are applied by a single
                 // SaveUpdateTransaction call. An exception thrown before that call writes nothing.
-                foreach (VMPropertyDefinitions item6 in _PropertyDefinitionsList)
+                foreach (VMPropertyDefinitions unitDefinition in _PropertyDefinitionsList)
                 {
                     // Only a negative key counts as new. For example, with maxId 12 and two new
                     // units, they receive 13 and 14. A key of zero is kept as it is and is not
                     // reassigned.
-                    if (item6.PropertyDefinitionIdPK < 0)
+                    if (unitDefinition.PropertyDefinitionIdPK < 0)
                     {
                         maxId++;
-                        item6.PropertyDefinitionIdPK = maxId;
+                        unitDefinition.PropertyDefinitionIdPK = maxId;
                     }
-                    propertyDefinitions = CValueIjector.InjectFrom<PropertyDefinitions>(new PropertyDefinitions(), item6);
+                    propertyDefinitions = CValueIjector.InjectFrom<PropertyDefinitions>(new PropertyDefinitions(), unitDefinition);
                     dbEntityList.Insert(propertyDefinitions);
-                    if (item6.PropertyUnitTaxes?.Count > 0)
+                    if (unitDefinition.PropertyUnitTaxes?.Count > 0)
                     {
-                        foreach (VMPropertyUnitTaxes propertyUnitTax in item6.PropertyUnitTaxes)
+                        foreach (VMPropertyUnitTaxes propertyUnitTax in unitDefinition.PropertyUnitTaxes)
                         {
                             // The child view models are changed in place, so after the call the
                             // caller's taxes, charges and services carry the final parent key,
                             // including keys assigned above.
-                            propertyUnitTax.PropertyDefinitionIdFK = item6.PropertyDefinitionIdPK;
+                            propertyUnitTax.PropertyDefinitionIdFK = unitDefinition.PropertyDefinitionIdPK;
                             dbEntityList.Insert(CValueIjector.InjectFrom<PropertyUnitTaxes>(new PropertyUnitTaxes(), propertyUnitTax));
                         }
                     }
-                    if (item6.PropertyUnitCharges?.Count > 0)
+                    if (unitDefinition.PropertyUnitCharges?.Count > 0)
                     {
-                        foreach (VMPropertyUnitCharges vMPropertyUnitCharge in item6.PropertyUnitCharges)
+                        foreach (VMPropertyUnitCharges vMPropertyUnitCharge in unitDefinition.PropertyUnitCharges)
                         {
-                            vMPropertyUnitCharge.PropertyDefinitionIdFK = item6.PropertyDefinitionIdPK;
+                            vMPropertyUnitCharge.PropertyDefinitionIdFK = unitDefinition.PropertyDefinitionIdPK;
                             dbEntityList.Insert(CValueIjector.InjectFrom<PropertyUnitCharges>(new PropertyUnitCharges(), vMPropertyUnitCharge));
                         }
                     }
-                    if (item6.PropertyAmenities?.Count > 0)
+                    if (unitDefinition.PropertyAmenities?.Count > 0)
                     {
-                        foreach (VMPropertyAmenities propertyAmenity in item6.PropertyAmenities)
+                        foreach (VMPropertyAmenities propertyAmenity in unitDefinition.PropertyAmenities)
                         {
                             // Amenities are rebuilt from the name alone plus the parent key; any
                             // other field on the submitted amenity is not copied.
                             dbEntityList.Insert(new PropertyAmenities
                             {
-                                PropertyDefinitionIdFK = item6.PropertyDefinitionIdPK,
+                                PropertyDefinitionIdFK = unitDefinition.PropertyDefinitionIdPK,
                                 PropertyAmenityName = propertyAmenity.PropertyAmenityName
                             });
                         }
                     }
-                    if (item6.PropertyServices?.Count > 0)
+                    if (unitDefinition.PropertyServices?.Count > 0)
                     {
-                        foreach (VMPropertyServices propertyService in item6.PropertyServices)
+                        foreach (VMPropertyServices propertyService in unitDefinition.PropertyServices)
                         {
-                            propertyService.PropertyDefinitionIdFK = item6.PropertyDefinitionIdPK;
+                            propertyService.PropertyDefinitionIdFK = unitDefinition.PropertyDefinitionIdPK;
                             dbEntityList.Insert(CValueIjector.InjectFrom<PropertyServices>(new PropertyServices(), propertyService));
                         }
                     }
@@ -375,16 +375,16 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 return result;
             }
-            List<PropertyReservationDiscounts> list2 = null;
-            result = m_DbContext.GetList<PropertyReservationDiscounts>(ref list2, (Expression<Func<PropertyReservationDiscounts, bool>>)((PropertyReservationDiscounts x) => x.PropertyReservationIdFK == propertyReservationIdPK));
+            List<PropertyReservationDiscounts> reservationDiscounts = null;
+            result = m_DbContext.GetList<PropertyReservationDiscounts>(ref reservationDiscounts, (Expression<Func<PropertyReservationDiscounts, bool>>)((PropertyReservationDiscounts x) => x.PropertyReservationIdFK == propertyReservationIdPK));
             if (result != 0)
             {
                 return result;
             }
-            if (list2?.Count > 0)
+            if (reservationDiscounts?.Count > 0)
             {
                 VMDiscountDefinitionSold vMDiscountDefinitionSold = null;
-                foreach (PropertyReservationDiscounts item in list2)
+                foreach (PropertyReservationDiscounts item in reservationDiscounts)
                 {
                     // Only discounts tied to the cached loyalty special fixed definition are
                     // loaded; other discount rows are skipped. Each match gets its own sold rule,
@@ -392,21 +392,21 @@ namespace ElteRio.LinkedPOS.AppContext
                     if (item.DiscountDefinitionIdFK == Cache.LoyaltySpecialDiscountFixedDefination.DiscountDefinitionIdPK)
                     {
                         List<VMDiscountDefinitionSold> appliedLoyaltyDiscountRuleList = _PropertyReservation.AppliedLoyaltyDiscountRuleList;
-                        VMDiscountDefinitionSold item2 = vMDiscountDefinitionSold = new VMDiscountDefinitionSold(CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), Cache.LoyaltySpecialDiscountFixedDefination))
+                        VMDiscountDefinitionSold loyaltyDiscountRule = vMDiscountDefinitionSold = new VMDiscountDefinitionSold(CValueIjector.InjectFrom<VMDiscountDefinitions>(new VMDiscountDefinitions(), Cache.LoyaltySpecialDiscountFixedDefination))
                         {
                             // DiscountAmount is nullable, and .Value throws when it holds no
                             // value.
                             TotalDiscountAmountCalculated = item.DiscountAmount.Value,
                             UnitDiscountAmountCalculated = item.DiscountAmount.Value
                         };
-                        appliedLoyaltyDiscountRuleList.Add(item2);
+                        appliedLoyaltyDiscountRuleList.Add(loyaltyDiscountRule);
                     }
                 }
             }
-            List<PropertyReservationBillTaxes> list3 = null;
+            List<PropertyReservationBillTaxes> reservationBillTaxes = null;
             // Bill taxes are fetched once for the whole reservation and then matched to each
             // billing line in memory, which saves a query per line.
-            result = m_DbContext.GetList(ref list3, (Expression<Func<PropertyReservationBillTaxes, bool>>)((PropertyReservationBillTaxes x) => x.PropertyReservationIdFK == propertyReservationIdPK));
+            result = m_DbContext.GetList(ref reservationBillTaxes, (Expression<Func<PropertyReservationBillTaxes, bool>>)((PropertyReservationBillTaxes x) => x.PropertyReservationIdFK == propertyReservationIdPK));
             if (result != 0)
             {
                 return result;
@@ -414,19 +414,19 @@ namespace ElteRio.LinkedPOS.AppContext
             if (list?.Count > 0)
             {
                 VMPropertyReservationBilling propResBilling = null;
-                foreach (PropertyReservationBilling item3 in list)
+                foreach (PropertyReservationBilling billingRow in list)
                 {
-                    _PropertyReservation.PropertyReservationBilling.Add(propResBilling = CValueIjector.InjectFrom<VMPropertyReservationBilling>(new VMPropertyReservationBilling(), item3));
-                    if (list3?.Count > 0)
+                    _PropertyReservation.PropertyReservationBilling.Add(propResBilling = CValueIjector.InjectFrom<VMPropertyReservationBilling>(new VMPropertyReservationBilling(), billingRow));
+                    if (reservationBillTaxes?.Count > 0)
                     {
                         // Billing ids are compared ignoring case, so a tax row whose foreign key
                         // differs only in letter case still attaches to its line.
-                        List<PropertyReservationBillTaxes> list4 = list3.FindAll((PropertyReservationBillTaxes prbt) => string.Compare(prbt.PropertyReservationBillingIdFK, propResBilling.PropertyReservationBillingIdPK, ignoreCase: true) == 0);
-                        if (list4?.Count > 0)
+                        List<PropertyReservationBillTaxes> lineBillTaxes = reservationBillTaxes.FindAll((PropertyReservationBillTaxes prbt) => string.Compare(prbt.PropertyReservationBillingIdFK, propResBilling.PropertyReservationBillingIdPK, ignoreCase: true) == 0);
+                        if (lineBillTaxes?.Count > 0)
                         {
-                            foreach (PropertyReservationBillTaxes item4 in list4)
+                            foreach (PropertyReservationBillTaxes billTax in lineBillTaxes)
                             {
-                                propResBilling.PropertyReservationBillTaxes.Add(CValueIjector.InjectFrom<VMPropertyReservationBillTaxes>(new VMPropertyReservationBillTaxes(), item4));
+                                propResBilling.PropertyReservationBillTaxes.Add(CValueIjector.InjectFrom<VMPropertyReservationBillTaxes>(new VMPropertyReservationBillTaxes(), billTax));
                             }
                         }
                     }
@@ -438,18 +438,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                                                    orderby prb.BillingDate
                                                                    select prb).ToList();
             }
-            List<PropertyReservationPayments> list5 = null;
-            result = m_DbContext.GetList(ref list5, (Expression<Func<PropertyReservationPayments, bool>>)((PropertyReservationPayments x) => x.PropertyReservationIdFK == propertyReservationIdPK));
+            List<PropertyReservationPayments> reservationPayments = null;
+            result = m_DbContext.GetList(ref reservationPayments, (Expression<Func<PropertyReservationPayments, bool>>)((PropertyReservationPayments x) => x.PropertyReservationIdFK == propertyReservationIdPK));
             if (result != 0)
             {
                 return result;
             }
-            if (list5?.Count > 0)
+            if (reservationPayments?.Count > 0)
             {
                 VMPropertyReservationPayments vMPropertyReservationPayments = null;
-                foreach (PropertyReservationPayments item5 in list5)
+                foreach (PropertyReservationPayments paymentRow in reservationPayments)
                 {
-                    _PropertyReservation.PropertyReservationPayments.Add(vMPropertyReservationPayments = CValueIjector.InjectFrom<VMPropertyReservationPayments>(new VMPropertyReservationPayments(), item5));
+                    _PropertyReservation.PropertyReservationPayments.Add(vMPropertyReservationPayments = CValueIjector.InjectFrom<VMPropertyReservationPayments>(new VMPropertyReservationPayments(), paymentRow));
                     // PaymentTypes is indexed by payment mode, so a mode missing from the cache
                     // throws instead of leaving the name blank.
                     vMPropertyReservationPayments.PaymentModeName = Cache.PaymentTypes[vMPropertyReservationPayments.PaymentMode].PaymentModeName;
