@@ -247,14 +247,14 @@ namespace ElteRio.LinkedPOS.AppContext
 
 
 
-            VMItem item1 = null;
+            VMItem itemDefinition = null;
             foreach (var item in _Quotation.QuotedItems)
             {
-                item1 = item.Item;
+                itemDefinition = item.Item;
                 // If the item was not resolved from the cache, it is loaded through GetItem. The
                 // codes and names of the sold item are taken from whichever object this yields.
-                if (item1 == null) {
-                    GetItem(item.ItemIdFK, ref item1, false);
+                if (itemDefinition == null) {
+                    GetItem(item.ItemIdFK, ref itemDefinition, false);
                 }
                 // The sold line keeps the quoted item's id when it has one and otherwise uses the
                 // id of its attached Item. Each line gets its own GUID and is tied to the new
@@ -263,11 +263,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     SaleOrderItemIdPK = System.Guid.NewGuid().ToString(),
                     ItemIdFK = !string.IsNullOrWhiteSpace(item.ItemIdFK) ? item.ItemIdFK : item.Item.ItemIdPK,
-                    ItemCode = item1.ItemCode,
-                    InternalItemCode = item1.InternalItemCode,
-                    InternationalItemCode = item1.InternationalItemCode,
-                    ItemName = item1.ItemName,
-                    ItemShortName = item1.ItemShortName,
+                    ItemCode = itemDefinition.ItemCode,
+                    InternalItemCode = itemDefinition.InternalItemCode,
+                    InternationalItemCode = itemDefinition.InternationalItemCode,
+                    ItemName = itemDefinition.ItemName,
+                    ItemShortName = itemDefinition.ItemShortName,
                     SaleOrderIdFK = _SaleOrder.SaleOrderIdPK,
                     SerialNumber = item.SerialNumber,
                     HasCustomizedDiscountRules = item.HasCustomizedDiscountRules,
