@@ -254,7 +254,7 @@ namespace ElteRio.Common
 
                 if (MyColumns.Count > 0)
                 {
-                    object obj = null;
+                    object columnValue = null;
                     
                     foreach (var key in MyColumns.Keys)
                     {
@@ -263,8 +263,8 @@ namespace ElteRio.Common
                             var getter = props[key].Item1;
                             if (getter != null)
                             {
-                                obj = getter(_Object);
-                                _DestinationDataRow[MyColumns[key]] = obj == null ? DBNull.Value : obj;
+                                columnValue = getter(_Object);
+                                _DestinationDataRow[MyColumns[key]] = columnValue == null ? DBNull.Value : columnValue;
                             }
                         }
                     }
