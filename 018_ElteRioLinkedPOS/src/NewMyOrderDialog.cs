@@ -172,29 +172,29 @@ namespace ElteRio.LinkedPOS
             {
                 foreach (VMOrderItems item in list)
                 {
-                    object obj;
+                    object itemCode;
                     if (item.ItemCode != null)
                     {
-                        obj = item.ItemCode;
+                        itemCode = item.ItemCode;
                     }
                     else
                     {
-                        obj = "";
+                        itemCode = "";
                     }
                     // The hidden search column holds the code and the name joined by an
                     // underscore. Code "A1" with name "Milk" gives "A1_Milk". A missing part
                     // becomes empty, giving "_Milk".
-                    string str = (string)obj + "_";
-                    object obj2;
+                    string str = (string)itemCode + "_";
+                    object itemName;
                     if (item.ItemName != null)
                     {
-                        obj2 = item.ItemName;
+                        itemName = item.ItemName;
                     }
                     else
                     {
-                        obj2 = "";
+                        itemName = "";
                     }
-                    item.SearchAsType = str + (string)obj2;
+                    item.SearchAsType = str + (string)itemName;
                 }
                 dataSource = CTypeHelper.ToDataTable(list);
                 if (includeImages)
@@ -269,17 +269,17 @@ namespace ElteRio.LinkedPOS
                     // existing rows numbered 1, 2 and 5, two newly picked items get 6 and 7. Rows
                     // without a serial read as -1 and never raise the maximum, so an empty grid
                     // starts at 1.
-                    int num = 0;
+                    int serialNumber = 0;
                     foreach (DataRow row in dataTable.Rows)
                     {
-                        int? num2 = CTypeHelper.ToInt32(row["SerialNumber"], -1);
-                        int valueOrDefault = num2.Value;
-                        if (valueOrDefault > num)
+                        int? rowSerialNumber = CTypeHelper.ToInt32(row["SerialNumber"], -1);
+                        int valueOrDefault = rowSerialNumber.Value;
+                        if (valueOrDefault > serialNumber)
                         {
-                            num = valueOrDefault;
+                            serialNumber = valueOrDefault;
                         }
                     }
-                    num++;
+                    serialNumber++;
                     foreach (VMItem item in itemLookupDialog._SelectedItemsList)
                     {
                         // An item whose ItemId is already in the grid is skipped, so picking it
@@ -290,7 +290,7 @@ namespace ElteRio.LinkedPOS
                         }
                         VMOrderItems vMOrderItems = new VMOrderItems();
                         vMOrderItems.OrderItemGlobalUniqueId = Guid.NewGuid().ToString();
-                        vMOrderItems.SerialNumber = num++;
+                        vMOrderItems.SerialNumber = serialNumber++;
                         vMOrderItems.ItemId = item.ItemIdPK;
                         vMOrderItems.ItemCode = item.ItemCode;
                         vMOrderItems.ItemName = item.ItemName;
