@@ -215,16 +215,16 @@ namespace ElteRio.LinkedPOS
 
         private void EnableDisableButtons()
         {
-            int num = dgvRestuOrder.Rows.Count;
+            int rowCount = dgvRestuOrder.Rows.Count;
             // Pay, Save, Prepare, Pick/Deliver/Serve and Print need a loaded order with status 0
             // and at least one grid row.
-            btnPay.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && num > 0);
-            btnSave.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && num > 0);
-            btnPrepare.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && num > 0);
-            btnPickOrDeliverOrServe.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && num > 0);
-            btnPrintOrder.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && num > 0);
+            btnPay.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && rowCount > 0);
+            btnSave.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && rowCount > 0);
+            btnPrepare.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && rowCount > 0);
+            btnPickOrDeliverOrServe.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && rowCount > 0);
+            btnPrintOrder.Enabled = (RestuOrder != null && RestuOrder.RestuOrderStatusIdFK == 0 && rowCount > 0);
             // Clear depends only on there being rows.
-            btnClear.Enabled = num > 0;
+            btnClear.Enabled = rowCount > 0;
             // Prepare and Pick/Deliver/Serve also need an order already saved (Edit).
             if (RestuOrder == null || RestuOrder.Action != enAction.Edit)
             {
@@ -256,12 +256,12 @@ namespace ElteRio.LinkedPOS
                     {
                         // Balance is credits minus debits. Credits 100 and debits 140 give -40,
                         // shown in red. Positive is green, and zero uses the name label's colour.
-                        decimal num = _Result.Credits - _Result.Debits;
-                        if (num == 0m)
+                        decimal balance = _Result.Credits - _Result.Debits;
+                        if (balance == 0m)
                         {
                             lblCustomerBalance.ForeColor = lblCustomerName.ForeColor;
                         }
-                        else if (num > 0m)
+                        else if (balance > 0m)
                         {
                             lblCustomerBalance.ForeColor = Color.Green;
                         }
@@ -269,7 +269,7 @@ namespace ElteRio.LinkedPOS
                         {
                             lblCustomerBalance.ForeColor = Color.Red;
                         }
-                        lblCustomerBalance.Text = string.Format(" {0} : {1}", CLocale.GetTextByName("BALANCE", "Balance"), CFormatHelper.FormatNumber(num, CLocale.DigitsAfterDecimalInAmount));
+                        lblCustomerBalance.Text = string.Format(" {0} : {1}", CLocale.GetTextByName("BALANCE", "Balance"), CFormatHelper.FormatNumber(balance, CLocale.DigitsAfterDecimalInAmount));
                     }
                 }
             }
