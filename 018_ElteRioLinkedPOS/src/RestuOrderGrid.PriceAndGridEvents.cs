@@ -390,12 +390,12 @@ namespace ElteRio.LinkedPOS
             bool l_Found = false;
             if (e.RowIndex >= 0 && e.ColumnIndex == 0)
             {
-                object obj = this.dgvRestuOrder.Rows[e.RowIndex].Cells[0].Tag;
-                if (null != obj)
+                object hasNotesTag = this.dgvRestuOrder.Rows[e.RowIndex].Cells[0].Tag;
+                if (null != hasNotesTag)
                 {
                     // Column 0 holds true in its Tag when the line has preparation notes. The hand
                     // cursor marks only those cells as clickable.
-                    if (CTypeHelper.ToBoolean(obj, false).Value)
+                    if (CTypeHelper.ToBoolean(hasNotesTag, false).Value)
                     {
                         l_Found = true;
                         if (dgvRestuOrder.Cursor != Cursors.Hand)
