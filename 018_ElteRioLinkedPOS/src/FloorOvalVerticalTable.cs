@@ -149,13 +149,13 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         private Brush[] GetShadowBrushes()
         {
-            int num = 2;
-            Brush[] brushArray = new Brush[checked(num - 1 + 1)];
-            int num2 = 35;
-            int num3 = checked(num * num2);
+            int brushCount = 2;
+            Brush[] brushArray = new Brush[checked(brushCount - 1 + 1)];
+            int alphaStep = 35;
+            int startAlpha = checked(brushCount * alphaStep);
             int upperBound = brushArray.GetUpperBound(0);
             for (int i = 0; i <= upperBound; i = checked(i + 1))
-                brushArray[i] = new SolidBrush(Color.FromArgb(checked(num3 - i * num2), 174, 167, 124));
+                brushArray[i] = new SolidBrush(Color.FromArgb(checked(startAlpha - i * alphaStep), 174, 167, 124));
             return brushArray;
         }
         
