@@ -80,7 +80,7 @@ namespace ElteRio.LinkedPOS {
 
             // The OfficeIdFK and SalesDeskIdFK values fall back to 1 when the user's office or
             // desk is zero or negative.
-            VMSaleOrderOnDelivery obj = new VMSaleOrderOnDelivery {
+            VMSaleOrderOnDelivery saleOrderOnDelivery = new VMSaleOrderOnDelivery {
                 SaleOrderForDeliveryIdPK = m_SaleOrder.SaleOrderIdPK,
                 DeliveryOrderNumber = m_SaleOrder.DeliveryOrderNumber,
                 AccountIdFK = fldCustomerSelection.Customer.AccountIdPK,
@@ -99,12 +99,12 @@ namespace ElteRio.LinkedPOS {
 
             // Values are injected from the address and then from the details. Where both define a
             // member, the details value is written last.
-            CValueIjector.InjectFrom(obj, m_SaleOrder.OrderDeliveryAddress);
-            CValueIjector.InjectFrom(obj, m_SaleOrder.OrderDeliveryDetails);
+            CValueIjector.InjectFrom(saleOrderOnDelivery, m_SaleOrder.OrderDeliveryAddress);
+            CValueIjector.InjectFrom(saleOrderOnDelivery, m_SaleOrder.OrderDeliveryDetails);
 
             // The screen is reset only on success. On failure the order stays on screen so the
             // cashier can retry.
-            if (CClientContext.Current.LinkedPOS.SaveUpdateSaleOrderOnDelivery(obj) == enReturnCode.Success) {
+            if (CClientContext.Current.LinkedPOS.SaveUpdateSaleOrderOnDelivery(saleOrderOnDelivery) == enReturnCode.Success) {
                 Reset();
                 return;
             }
