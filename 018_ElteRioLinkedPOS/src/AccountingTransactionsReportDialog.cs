@@ -79,8 +79,8 @@ namespace ElteRio.LinkedPOS {
             // The ?. check covers a null list as well as an empty one; with no desks, no selection
             // is set.
             if (clients?.Count > 0) {
-                foreach (var obj in clients) {
-                    cboSalesDesk.AddItem(new CListBoxInt32Item { Text=obj.SalesDeskName, Value=obj.SalesDeskIdPK, Tag=obj});
+                foreach (var salesDesk in clients) {
+                    cboSalesDesk.AddItem(new CListBoxInt32Item { Text=salesDesk.SalesDeskName, Value=salesDesk.SalesDeskIdPK, Tag=salesDesk});
                 }
                 
                 cboSalesDesk._SelectedIndex = 0;
