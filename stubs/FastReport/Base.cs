@@ -68,10 +68,10 @@ namespace FastReport
         /// <summary>Finds the object with the given name among the objects below this one; null if none.</summary>
         public Base FindObject(string name)
         {
-            foreach (Base obj in AllObjects)
+            foreach (Base descendant in AllObjects)
             {
-                if (obj.Name == name)
-                    return obj;
+                if (descendant.Name == name)
+                    return descendant;
             }
             return null;
         }

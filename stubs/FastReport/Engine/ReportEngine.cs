@@ -126,38 +126,38 @@ namespace FastReport.Engine
                 right.Clear();
             };
 
-            foreach (ReportComponentBase obj in visible)
+            foreach (ReportComponentBase component in visible)
             {
-                if (!float.IsNaN(rowTop) && Math.Abs(obj.Top - rowTop) >= 1)
+                if (!float.IsNaN(rowTop) && Math.Abs(component.Top - rowTop) >= 1)
                     flush();
-                rowTop = obj.Top;
+                rowTop = component.Top;
 
-                if (obj is TableObject table)
+                if (component is TableObject table)
                 {
                     flush();
                     AddTable(lines, table, context);
                 }
-                else if (obj is ContainerObject container)
+                else if (component is ContainerObject container)
                 {
                     flush();
                     AddObjects(lines, container.Objects, context);
                 }
-                else if (obj is LineObject)
+                else if (component is LineObject)
                 {
                     flush();
                     lines.Add(new PreparedLine() { IsRule = true });
                 }
-                else if (obj is TextObject text)
+                else if (component is TextObject text)
                 {
                     cells.Add(Expand(text.Text, text.Format, context));
                     right.Add(text.HorzAlign == HorzAlign.Right);
                 }
-                else if (obj is TextObjectBase textBase)
+                else if (component is TextObjectBase textBase)
                 {
                     cells.Add(Expand(textBase.Text, textBase.Format, context));
                     right.Add(false);
                 }
-                else if (obj is BarcodeObject barcode)
+                else if (component is BarcodeObject barcode)
                 {
                     cells.Add(Expand(barcode.Text, null, context));
                     right.Add(false);
