@@ -377,8 +377,8 @@ namespace ElteRio.LinkedPOS.AppContext
             // The timestamp is read once, so every coupon issued in this call shares the same
             // created and modified time.
             DateTime currentDateTime = CDT.GetCurrentDateTime();
-            int num = this.CurrentUser.UserId;
-            string text = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
+            int userId = this.CurrentUser.UserId;
+            string userName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
             if (this.CurrentUser.CurrentOffice > 0)
             {
                 _ = this.CurrentUser.CurrentOffice;
@@ -412,7 +412,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         // Each coupon gets a fresh GUID string as its key and
                                         // starts in status 0. It expires when its definition ends.
-                                        VMDiscountCouponsIssuedEarned item2 = new VMDiscountCouponsIssuedEarned
+                                        VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                         {
                                             DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                             DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -420,18 +420,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                             SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                             DiscountCouponAmount = item.DiscountCouponAmountOrPercent,
                                             DiscountCouponExpiryDate = item.EndedDate,
-                                            CreatedBy = num,
+                                            CreatedBy = userId,
                                             CreatedDate = currentDateTime,
-                                            ModifiedBy = num,
+                                            ModifiedBy = userId,
                                             ModifiedDate = currentDateTime,
-                                            CreatedByName = text,
-                                            ModifiedByName = text,
+                                            CreatedByName = userName,
+                                            ModifiedByName = userName,
                                             OfficeIdFK = _RestuOrder.OfficeIdFK,
                                             PaymentMode = _RestuOrder.PaymentModeIdFK,
                                             DiscountCouponStatusIdFK = 0,
                                             DiscountCouponDefinition = item
                                         };
-                                        _RestuOrder.EarnedDiscountCouponsList.Add(item2);
+                                        _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                                     }
                                     else if (item.ApplyFrequencyIdFK == 0)
                                     {
@@ -439,10 +439,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                         // count. For example, a GrandTotal of 250.00 with a
                                         // MaxLimit of 100.00 gives 2 coupons. A MaxLimit of zero
                                         // makes this decimal division throw DivideByZeroException.
-                                        int num2 = (int)(_RestuOrder.GrandTotal / item.MaxLimit);
-                                        for (int i = 0; i < num2; i++)
+                                        int couponCount = (int)(_RestuOrder.GrandTotal / item.MaxLimit);
+                                        for (int i = 0; i < couponCount; i++)
                                         {
-                                            VMDiscountCouponsIssuedEarned item3 = new VMDiscountCouponsIssuedEarned
+                                            VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                             {
                                                 DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                                 DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -450,18 +450,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                                 DiscountCouponAmount = item.DiscountCouponAmountOrPercent,
                                                 DiscountCouponExpiryDate = item.EndedDate,
-                                                CreatedBy = num,
+                                                CreatedBy = userId,
                                                 CreatedDate = currentDateTime,
-                                                ModifiedBy = num,
+                                                ModifiedBy = userId,
                                                 ModifiedDate = currentDateTime,
-                                                CreatedByName = text,
-                                                ModifiedByName = text,
+                                                CreatedByName = userName,
+                                                ModifiedByName = userName,
                                                 OfficeIdFK = _RestuOrder.OfficeIdFK,
                                                 PaymentMode = _RestuOrder.PaymentModeIdFK,
                                                 DiscountCouponStatusIdFK = 0,
                                                 DiscountCouponDefinition = item
                                             };
-                                            _RestuOrder.EarnedDiscountCouponsList.Add(item3);
+                                            _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                                         }
                                     }
                                 }
@@ -471,7 +471,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if (item.ApplyFrequencyIdFK == 1)
                             {
-                                VMDiscountCouponsIssuedEarned item4 = new VMDiscountCouponsIssuedEarned
+                                VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                 {
                                     DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                     DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -479,27 +479,27 @@ namespace ElteRio.LinkedPOS.AppContext
                                     SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                     DiscountCouponAmount = item.DiscountCouponAmountOrPercent,
                                     DiscountCouponExpiryDate = item.EndedDate,
-                                    CreatedBy = num,
+                                    CreatedBy = userId,
                                     CreatedDate = currentDateTime,
-                                    ModifiedBy = num,
+                                    ModifiedBy = userId,
                                     ModifiedDate = currentDateTime,
-                                    CreatedByName = text,
-                                    ModifiedByName = text,
+                                    CreatedByName = userName,
+                                    ModifiedByName = userName,
                                     OfficeIdFK = _RestuOrder.OfficeIdFK,
                                     PaymentMode = _RestuOrder.PaymentModeIdFK,
                                     DiscountCouponStatusIdFK = 0,
                                     DiscountCouponDefinition = item
                                 };
-                                _RestuOrder.EarnedDiscountCouponsList.Add(item4);
+                                _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                             }
                             else if (item.ApplyFrequencyIdFK == 0)
                             {
                                 // For example, 7 items sold with a MaxLimit of 3 gives 2 coupons.
                                 // The remainder of 1 earns nothing.
-                                int num3 = (int)(_RestuOrder.QuantitySold / item.MaxLimit);
-                                for (int j = 0; j < num3; j++)
+                                int couponCount = (int)(_RestuOrder.QuantitySold / item.MaxLimit);
+                                for (int j = 0; j < couponCount; j++)
                                 {
-                                    VMDiscountCouponsIssuedEarned item5 = new VMDiscountCouponsIssuedEarned
+                                    VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                     {
                                         DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                         DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -507,18 +507,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                         SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                         DiscountCouponAmount = item.DiscountCouponAmountOrPercent,
                                         DiscountCouponExpiryDate = item.EndedDate,
-                                        CreatedBy = num,
+                                        CreatedBy = userId,
                                         CreatedDate = currentDateTime,
-                                        ModifiedBy = num,
+                                        ModifiedBy = userId,
                                         ModifiedDate = currentDateTime,
-                                        CreatedByName = text,
-                                        ModifiedByName = text,
+                                        CreatedByName = userName,
+                                        ModifiedByName = userName,
                                         OfficeIdFK = _RestuOrder.OfficeIdFK,
                                         PaymentMode = _RestuOrder.PaymentModeIdFK,
                                         DiscountCouponStatusIdFK = 0,
                                         DiscountCouponDefinition = item
                                     };
-                                    _RestuOrder.EarnedDiscountCouponsList.Add(item5);
+                                    _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                                 }
                             }
                         }
@@ -537,7 +537,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     if (item.ApplyFrequencyIdFK == 1)
                                     {
-                                        VMDiscountCouponsIssuedEarned item6 = new VMDiscountCouponsIssuedEarned
+                                        VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                         {
                                             DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                             DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -545,18 +545,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                             SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                             DiscountCouponAmount = Math.Round(_RestuOrder.GrandTotal / 100m * item.DiscountCouponAmountOrPercent, CLocale.DigitsAfterDecimalInAmount),
                                             DiscountCouponExpiryDate = item.EndedDate,
-                                            CreatedBy = num,
+                                            CreatedBy = userId,
                                             CreatedDate = currentDateTime,
-                                            ModifiedBy = num,
+                                            ModifiedBy = userId,
                                             ModifiedDate = currentDateTime,
-                                            CreatedByName = text,
-                                            ModifiedByName = text,
+                                            CreatedByName = userName,
+                                            ModifiedByName = userName,
                                             OfficeIdFK = _RestuOrder.OfficeIdFK,
                                             PaymentMode = _RestuOrder.PaymentModeIdFK,
                                             DiscountCouponStatusIdFK = 0,
                                             DiscountCouponDefinition = item
                                         };
-                                        _RestuOrder.EarnedDiscountCouponsList.Add(item6);
+                                        _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                                     }
                                     else if (item.ApplyFrequencyIdFK == 0)
                                     {
@@ -564,10 +564,10 @@ namespace ElteRio.LinkedPOS.AppContext
                                         // carries the full percentage of GrandTotal. For example,
                                         // a GrandTotal of 250.00 with a MaxLimit of 100.00 at 10
                                         // percent gives two coupons of 25.00 each.
-                                        int num4 = (int)(_RestuOrder.GrandTotal / item.MaxLimit);
-                                        for (int k = 0; k < num4; k++)
+                                        int couponCount = (int)(_RestuOrder.GrandTotal / item.MaxLimit);
+                                        for (int k = 0; k < couponCount; k++)
                                         {
-                                            VMDiscountCouponsIssuedEarned item7 = new VMDiscountCouponsIssuedEarned
+                                            VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                             {
                                                 DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                                 DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -575,18 +575,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                                 SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                                 DiscountCouponAmount = Math.Round(_RestuOrder.GrandTotal / 100m * item.DiscountCouponAmountOrPercent, CLocale.DigitsAfterDecimalInAmount),
                                                 DiscountCouponExpiryDate = item.EndedDate,
-                                                CreatedBy = num,
+                                                CreatedBy = userId,
                                                 CreatedDate = currentDateTime,
-                                                ModifiedBy = num,
+                                                ModifiedBy = userId,
                                                 ModifiedDate = currentDateTime,
-                                                CreatedByName = text,
-                                                ModifiedByName = text,
+                                                CreatedByName = userName,
+                                                ModifiedByName = userName,
                                                 OfficeIdFK = _RestuOrder.OfficeIdFK,
                                                 PaymentMode = _RestuOrder.PaymentModeIdFK,
                                                 DiscountCouponStatusIdFK = 0,
                                                 DiscountCouponDefinition = item
                                             };
-                                            _RestuOrder.EarnedDiscountCouponsList.Add(item7);
+                                            _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                                         }
                                     }
                                 }
@@ -596,7 +596,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             if (item.ApplyFrequencyIdFK == 1)
                             {
-                                VMDiscountCouponsIssuedEarned item8 = new VMDiscountCouponsIssuedEarned
+                                VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                 {
                                     DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                     DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -604,25 +604,25 @@ namespace ElteRio.LinkedPOS.AppContext
                                     SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                     DiscountCouponAmount = Math.Round(_RestuOrder.GrandTotal / 100m * item.DiscountCouponAmountOrPercent, CLocale.DigitsAfterDecimalInAmount),
                                     DiscountCouponExpiryDate = item.EndedDate,
-                                    CreatedBy = num,
+                                    CreatedBy = userId,
                                     CreatedDate = currentDateTime,
-                                    ModifiedBy = num,
+                                    ModifiedBy = userId,
                                     ModifiedDate = currentDateTime,
-                                    CreatedByName = text,
-                                    ModifiedByName = text,
+                                    CreatedByName = userName,
+                                    ModifiedByName = userName,
                                     OfficeIdFK = _RestuOrder.OfficeIdFK,
                                     PaymentMode = _RestuOrder.PaymentModeIdFK,
                                     DiscountCouponStatusIdFK = 0,
                                     DiscountCouponDefinition = item
                                 };
-                                _RestuOrder.EarnedDiscountCouponsList.Add(item8);
+                                _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                             }
                             else if (item.ApplyFrequencyIdFK == 0)
                             {
-                                int num5 = (int)(_RestuOrder.QuantitySold / item.MaxLimit);
-                                for (int l = 0; l < num5; l++)
+                                int couponCount = (int)(_RestuOrder.QuantitySold / item.MaxLimit);
+                                for (int l = 0; l < couponCount; l++)
                                 {
-                                    VMDiscountCouponsIssuedEarned item9 = new VMDiscountCouponsIssuedEarned
+                                    VMDiscountCouponsIssuedEarned earnedCoupon = new VMDiscountCouponsIssuedEarned
                                     {
                                         DiscountCouponIdPK = Guid.NewGuid().ToString(),
                                         DiscountCouponDefinitionIdFK = item.DiscountCouponDefinitionIdPK,
@@ -630,18 +630,18 @@ namespace ElteRio.LinkedPOS.AppContext
                                         SaleOrderIdFK = _RestuOrder.RestuOrderIdPK,
                                         DiscountCouponAmount = Math.Round(_RestuOrder.GrandTotal / 100m * item.DiscountCouponAmountOrPercent, CLocale.DigitsAfterDecimalInAmount),
                                         DiscountCouponExpiryDate = item.EndedDate,
-                                        CreatedBy = num,
+                                        CreatedBy = userId,
                                         CreatedDate = currentDateTime,
-                                        ModifiedBy = num,
+                                        ModifiedBy = userId,
                                         ModifiedDate = currentDateTime,
-                                        CreatedByName = text,
-                                        ModifiedByName = text,
+                                        CreatedByName = userName,
+                                        ModifiedByName = userName,
                                         OfficeIdFK = _RestuOrder.OfficeIdFK,
                                         PaymentMode = _RestuOrder.PaymentModeIdFK,
                                         DiscountCouponStatusIdFK = 0,
                                         DiscountCouponDefinition = item
                                     };
-                                    _RestuOrder.EarnedDiscountCouponsList.Add(item9);
+                                    _RestuOrder.EarnedDiscountCouponsList.Add(earnedCoupon);
                                 }
                             }
                         }
