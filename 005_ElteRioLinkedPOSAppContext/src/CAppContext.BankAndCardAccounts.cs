@@ -29,16 +29,16 @@ namespace ElteRio.LinkedPOS.AppContext
 			};
 			list[0].Values.Add(_BankAccountId);
 			list[0].Values.Add(_BankAccountId);
-			List<VMBankAccounts> list2 = new List<VMBankAccounts>();
-			enReturnCode bankAccountsList = this.GetBankAccountsList(list, ref list2);
+			List<VMBankAccounts> bankAccounts = new List<VMBankAccounts>();
+			enReturnCode bankAccountsList = this.GetBankAccountsList(list, ref bankAccounts);
 			if (bankAccountsList == enReturnCode.OK)
 			{
-				List<VMBankAccounts> list3 = list2;
-				if ((list3 != null && list3.Count > 0))
+				List<VMBankAccounts> matchingAccounts = bankAccounts;
+				if ((matchingAccounts != null && matchingAccounts.Count > 0))
 				{
 					// The result is copied into a fresh view model rather than handed over from
 					// the list.
-					_BankAccount = CValueIjector.InjectFrom<VMBankAccounts>(new VMBankAccounts(), list2[0]);
+					_BankAccount = CValueIjector.InjectFrom<VMBankAccounts>(new VMBankAccounts(), bankAccounts[0]);
 				}
 			}
 			return bankAccountsList;
