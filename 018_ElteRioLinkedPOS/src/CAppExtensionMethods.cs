@@ -3312,16 +3312,16 @@ namespace ElteRio.LinkedPOS
         public static void SuppressObject(this Report _Report, string _TextObjectName, string[] _ShiftObjects, string[] _AdjustHeight, string[] _HideObjects = null)
         {
             // _Report is not null-checked here, unlike the other suppress helpers.
-            object obj = _Report.FindObject(_TextObjectName);
-            if (obj == null)
+            object reportObject = _Report.FindObject(_TextObjectName);
+            if (reportObject == null)
             {
                 return;
             }
             float sppresdH = 0.0F;
             string objName = "";
-            if (obj is TextObject)
+            if (reportObject is TextObject)
             {
-                TextObject txtObj = obj as TextObject;
+                TextObject txtObj = reportObject as TextObject;
                 if (txtObj != null)
                 {
                     sppresdH = txtObj.Height;
@@ -3329,9 +3329,9 @@ namespace ElteRio.LinkedPOS
                     txtObj.Visible = false;
                 }
             }
-            else if (obj is ContainerObject) // Container object holds text and line type, we use container object to show bottom border
+            else if (reportObject is ContainerObject) // Container object holds text and line type, we use container object to show bottom border
             {
-                ContainerObject txtObj = obj as ContainerObject;
+                ContainerObject txtObj = reportObject as ContainerObject;
                 if (txtObj != null)
                 {
                     sppresdH = txtObj.Height;
@@ -3339,9 +3339,9 @@ namespace ElteRio.LinkedPOS
                     txtObj.Visible = false;
                 }
             }
-            else if (obj is BarcodeObject)
+            else if (reportObject is BarcodeObject)
             {
-                BarcodeObject txtObj = obj as BarcodeObject;
+                BarcodeObject txtObj = reportObject as BarcodeObject;
                 if (txtObj != null)
                 {
                     sppresdH = txtObj.Height;
@@ -3349,9 +3349,9 @@ namespace ElteRio.LinkedPOS
                     txtObj.Visible = false;
                 }
             }
-            else if (obj is PictureObject)
+            else if (reportObject is PictureObject)
             {
-                PictureObject txtObj = obj as PictureObject;
+                PictureObject txtObj = reportObject as PictureObject;
                 if (txtObj != null)
                 {
                     sppresdH = txtObj.Height;
@@ -3368,24 +3368,24 @@ namespace ElteRio.LinkedPOS
                     objName = _HideObjects[i];
                     if (!string.IsNullOrWhiteSpace(objName))
                     {
-                        obj = _Report.FindObject(objName);
+                        reportObject = _Report.FindObject(objName);
                         // Hidden objects keep their height and position; they are only made
                         // invisible.
-                        if (obj is TextObject)
+                        if (reportObject is TextObject)
                         {
-                            (obj as TextObject).Visible = false;
+                            (reportObject as TextObject).Visible = false;
                         }
-                        else if (obj is ContainerObject)
+                        else if (reportObject is ContainerObject)
                         {
-                            (obj as ContainerObject).Visible = false;
+                            (reportObject as ContainerObject).Visible = false;
                         }
-                        else if (obj is BarcodeObject)
+                        else if (reportObject is BarcodeObject)
                         {
-                            (obj as BarcodeObject).Visible = false;
+                            (reportObject as BarcodeObject).Visible = false;
                         }
-                        else if (obj is PictureObject)
+                        else if (reportObject is PictureObject)
                         {
-                            (obj as PictureObject).Visible = false;
+                            (reportObject as PictureObject).Visible = false;
                         }
                     }
                 }
@@ -3397,27 +3397,27 @@ namespace ElteRio.LinkedPOS
                     objName = _ShiftObjects[i];
                     if (!string.IsNullOrWhiteSpace(objName))
                     {
-                        obj = _Report.FindObject(objName);
-                        if (obj is TextObject)
+                        reportObject = _Report.FindObject(objName);
+                        if (reportObject is TextObject)
                         {
-                            TextObject txtObj = (obj as TextObject);
+                            TextObject txtObj = (reportObject as TextObject);
                             // Every listed object moves up by the full suppressed height,
                             // regardless of whether it sat below the hidden object.
                             txtObj.Top = txtObj.Top - sppresdH;
                         }
-                        else if (obj is ContainerObject)
+                        else if (reportObject is ContainerObject)
                         {
-                            ContainerObject txtObj = (obj as ContainerObject);
+                            ContainerObject txtObj = (reportObject as ContainerObject);
                             txtObj.Top = txtObj.Top - sppresdH;
                         }
-                        else if (obj is BarcodeObject)
+                        else if (reportObject is BarcodeObject)
                         {
-                            BarcodeObject txtObj = (obj as BarcodeObject);
+                            BarcodeObject txtObj = (reportObject as BarcodeObject);
                             txtObj.Top = txtObj.Top - sppresdH;
                         }
-                        else if (obj is PictureObject)
+                        else if (reportObject is PictureObject)
                         {
-                            PictureObject txtObj = (obj as PictureObject);
+                            PictureObject txtObj = (reportObject as PictureObject);
                             txtObj.Top = txtObj.Top - sppresdH;
                         }
                     }
@@ -3430,27 +3430,27 @@ namespace ElteRio.LinkedPOS
                     objName = _AdjustHeight[i];
                     if (!string.IsNullOrWhiteSpace(objName))
                     {
-                        obj = _Report.FindObject(objName);
+                        reportObject = _Report.FindObject(objName);
                         // Only the title, page header, page footer and summary band types are
                         // resized. Any other band named here keeps its height.
-                        if (obj is ReportTitleBand)
+                        if (reportObject is ReportTitleBand)
                         {
-                            ReportTitleBand txtObj = (obj as ReportTitleBand);
+                            ReportTitleBand txtObj = (reportObject as ReportTitleBand);
                             txtObj.Height = txtObj.Height - sppresdH;
                         }
-                        else if (obj is PageHeaderBand)
+                        else if (reportObject is PageHeaderBand)
                         {
-                            PageHeaderBand txtObj = (obj as PageHeaderBand);
+                            PageHeaderBand txtObj = (reportObject as PageHeaderBand);
                             txtObj.Height = txtObj.Height - sppresdH;
                         }
-                        else if (obj is PageFooterBand)
+                        else if (reportObject is PageFooterBand)
                         {
-                            PageFooterBand txtObj = (obj as PageFooterBand);
+                            PageFooterBand txtObj = (reportObject as PageFooterBand);
                             txtObj.Height = txtObj.Height - sppresdH;
                         }
-                        else if (obj is ReportSummaryBand)
+                        else if (reportObject is ReportSummaryBand)
                         {
-                            ReportSummaryBand txtObj = (obj as ReportSummaryBand);
+                            ReportSummaryBand txtObj = (reportObject as ReportSummaryBand);
                             txtObj.Height = txtObj.Height - sppresdH;
                         }
                     }
