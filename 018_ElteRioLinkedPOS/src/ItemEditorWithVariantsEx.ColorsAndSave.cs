@@ -99,15 +99,15 @@ namespace ElteRio.LinkedPOS
 
 		private void btnNewColor_Click(object sender, EventArgs e)
 		{
-			var obj = new VMLSTPropertyValues();
+			var newColor = new VMLSTPropertyValues();
 			using (var frm = new ItemPropertyValueDialog() { NAME = "Color" })
 			{
 				if (frm.ShowDialog(this.FindForm()) == DialogResult.OK)
 				{
-					obj.PropertyName = "Color";
-					obj.PropertyValue = frm.VALUE;
-					obj.PropertyCode = frm.CODE;
-					obj.PropertyGroup = frm.GROUP;
+					newColor.PropertyName = "Color";
+					newColor.PropertyValue = frm.VALUE;
+					newColor.PropertyCode = frm.CODE;
+					newColor.PropertyGroup = frm.GROUP;
 					List<VMLSTPropertyValues> oPropertyCollection = null;
 					// Duplicates are checked against a fresh server list rather than ColorsList.
 					// If that fetch fails, the save goes ahead unchecked.
@@ -117,18 +117,18 @@ namespace ElteRio.LinkedPOS
 						{
 							// Names are compared case-insensitively, so "red" matches "Red". The
 							// name is checked first and the code only if the name is free.
-							var duplicate = oPropertyCollection.Exists(pv => string.Compare(pv.PropertyValue, obj.PropertyValue, true) == 0);
+							var duplicate = oPropertyCollection.Exists(pv => string.Compare(pv.PropertyValue, newColor.PropertyValue, true) == 0);
 							if (duplicate)
 							{
-								Msg.Err(string.Format(CLocale.GetTextByName("ERR_ALREADY_EXISTS", "{0} already exists."), obj.PropertyValue));
+								Msg.Err(string.Format(CLocale.GetTextByName("ERR_ALREADY_EXISTS", "{0} already exists."), newColor.PropertyValue));
 								return;
 							}
 							else
 							{
-								duplicate = oPropertyCollection.Exists(pv => string.Compare(pv.PropertyCode, obj.PropertyCode, true) == 0);
+								duplicate = oPropertyCollection.Exists(pv => string.Compare(pv.PropertyCode, newColor.PropertyCode, true) == 0);
 								if (duplicate)
 								{
-									Msg.Err(string.Format(CLocale.GetTextByName("ERR_ALREADY_EXISTS", "{0} already exists."), obj.PropertyCode));
+									Msg.Err(string.Format(CLocale.GetTextByName("ERR_ALREADY_EXISTS", "{0} already exists."), newColor.PropertyCode));
 									return;
 								}
 							}
@@ -136,7 +136,7 @@ namespace ElteRio.LinkedPOS
 					}
 					// After a save, the filters are reset and both lists are rebuilt from a fresh
 					// fetch. This rebuild does not apply ColorsCollection check states.
-					if (CClientContext.Current.LinkedPOS.SaveUpdatePropertyValue(obj) == enReturnCode.OK)
+					if (CClientContext.Current.LinkedPOS.SaveUpdatePropertyValue(newColor) == enReturnCode.OK)
 					{
 						txtColorLookup.Text = "";
 						cboItemColorGroups._SelectedValue = "";
