@@ -467,11 +467,11 @@ namespace ElteRio.Windows
 				// size. It may extend past the border if the text is wider.
 				RectangleF currentTextRectangle = new RectangleF((BorderRectangle.Left + ((BorderRectangle.Width - buttonStringSizeF.Width) / 2f)), (BorderRectangle.Top + ((BorderRectangle.Height - buttonStringSizeF.Height) / 2f)), buttonStringSizeF.Width, buttonStringSizeF.Height);
 
-				int num2 = shadowBrushes.GetUpperBound(0);
+				int lastBrushIndex = shadowBrushes.GetUpperBound(0);
 				// The wrap area is inset 3px on each side of BorderRectangle. For example, 122x28
 				// leaves 116x22.
 				Rectangle rectangle = new Rectangle((BorderRectangle.X + 3), (BorderRectangle.Y + 3), (BorderRectangle.Width - 6), (BorderRectangle.Height - 6));
-				for (int i = 0; i <= num2; i = checked(i + 1))
+				for (int i = 0; i <= lastBrushIndex; i = checked(i + 1))
 				{
 					if (_WrapText == true)
 					{
@@ -659,15 +659,15 @@ namespace ElteRio.Windows
 			// Checked arithmetic makes an oversized intensity throw instead of wrapping to a wrong
 			// alpha.
 			int shadowIntensity = checked(maxRanges * stepSize);
-			int num2 = brushArray.GetUpperBound(0);
+			int lastBrushIndex = brushArray.GetUpperBound(0);
 			if (_Inverse == false)
 			{
-				for (int i = 0; i <= num2; i = checked(i + 1))
+				for (int i = 0; i <= lastBrushIndex; i = checked(i + 1))
 					brushArray[i] = new SolidBrush(Color.FromArgb(checked(shadowIntensity - (i * stepSize)), 174, 167, 124));
 			}
 			else
 			{
-				for (int i = 0; i <= num2; i = checked(i + 1))
+				for (int i = 0; i <= lastBrushIndex; i = checked(i + 1))
 					brushArray[i] = new SolidBrush(Color.FromArgb(checked(shadowIntensity - (stepSize)), 174, 167, 124));
 			}
 			return brushArray;
