@@ -326,9 +326,9 @@ namespace ElteRio.LinkedPOS
                 rpt.SetParameterValue("DigitsAfterDecimalInAmount", CLocale.DigitsAfterDecimalInAmount);
                 rpt.SetParameterValue("DigitsAfterDecimalInQuantity", CLocale.DigitsAfterDecimalInQuantity);
                 rpt.RegisterData(ds);
-                foreach (FastReport.Data.DataSourceBase item2 in rpt.Dictionary.DataSources)
+                foreach (FastReport.Data.DataSourceBase dataSource in rpt.Dictionary.DataSources)
                 {
-                    item2.Enabled = true;
+                    dataSource.Enabled = true;
                 }
 
                 // The template may lack a "Logo" object; in that case the logo step is skipped. An

@@ -99,12 +99,12 @@ namespace ElteRio.LinkedPOS {
         private void fldStockInShop__OnValueChanged(object _NumericBox, decimal _NewValue) {
             // The storeroom gets the remainder and never goes below zero: available 50 with shop
             // 30 gives 20, and shop 60 gives 0.
-            decimal num = this.fldStockAvailable._Value - this.fldStockInShop._Value;
-            if (num < 0M) {
+            decimal storeRoomQuantity = this.fldStockAvailable._Value - this.fldStockInShop._Value;
+            if (storeRoomQuantity < 0M) {
                 this.fldStockInStoreRoom._Value = 0M;
             }
             else {
-                this.fldStockInStoreRoom._Value = num;
+                this.fldStockInStoreRoom._Value = storeRoomQuantity;
             }
         }
 

@@ -232,9 +232,9 @@ namespace ElteRio.LinkedPOS
         }
         else
         {
-          Decimal num = this.fldDiscountAmountOrPercent._Value;
+          Decimal discountAmountOrPercent = this.fldDiscountAmountOrPercent._Value;
           // The field's minimum is 0, so this check is what keeps a zero value from being saved.
-          if (num <= 0M)
+          if (discountAmountOrPercent <= 0M)
           {
             Msg.Err(string.Format(CLocale.GetTextByName("ERR_FIELD_VALUE_MUST_BE_GT", "Value of {0} must be greater than {1}."), (object) this.fldDiscountAmountOrPercent._LabelDisplayText, (object) CFormatHelper.FormatNumber(0M, CLocale.DigitsAfterDecimalInAmount)));
           }

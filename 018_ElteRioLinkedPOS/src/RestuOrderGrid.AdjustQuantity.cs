@@ -21,8 +21,8 @@ namespace ElteRio.LinkedPOS
       if (this.dgvRestuOrder.CurrentRow == null)
         return;
       enReturnCode returnCode = enReturnCode.Success;
-      object obj = this.dgvRestuOrder.CurrentRow.Cells[2].Value;
-      decimal currentQuantity = CTypeHelper.ToDecimal(obj, new decimal?(0M)).Value;
+      object quantityCellValue = this.dgvRestuOrder.CurrentRow.Cells[2].Value;
+      decimal currentQuantity = CTypeHelper.ToDecimal(quantityCellValue, new decimal?(0M)).Value;
       using (QuantityNumPadDialog quantityNumPadDialog = new QuantityNumPadDialog()
       {
         _Quantity = currentQuantity,
