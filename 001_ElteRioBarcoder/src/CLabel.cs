@@ -76,14 +76,14 @@ namespace ElteRio.Barcoder
             IEnumerable<XElement> objects = objectElement.Elements("LabelObject");
             if (objects != null)
             {
-                foreach (XElement obj in objects)
+                foreach (XElement labelObjectElement in objects)
                 {
                     enObjectType type =
                         (enObjectType)Enum.Parse(typeof(enObjectType),
-                                                 obj.TryGetXElement("ObjectType", "").Value);
+                                                 labelObjectElement.TryGetXElement("ObjectType", "").Value);
                     // The 0,0 location is overwritten by the saved values when Open runs.
                     ILabelObject ilObj = LabelObjectFactory.CreateObject(type,0,0);
-                    ilObj.Open(obj);
+                    ilObj.Open(labelObjectElement);
                     LabelObjectList.Add(ilObj);
                 }
 
