@@ -322,23 +322,23 @@ namespace ElteRio.LinkedPOS
             {
                 if (CRuntimeSettings.EnableRetaurantMenuSecurity)
                 {
-                    List<string> list2 = null;
-                    CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref list2);
+                    List<string> userMenuNames = null;
+                    CClientContext.Current.LinkedPOS.GetUserRestuMenu(CClientContext.Current.LinkedPOS.CurrentUser.UserId, ref userMenuNames);
                     // A user with no menu assignments at all keeps only the menus the permission
                     // check below keeps. btnSwitchUser_Click treats the same empty list as an
                     // error and closes the form.
-                    if (list2 != null)
+                    if (userMenuNames != null)
                     {
                         for (int i = 0; i < list.Count; i++)
                         {
-                            bool flag = false;
-                            foreach (string b in list2)
+                            bool isAssigned = false;
+                            foreach (string b in userMenuNames)
                             {
                                 // Menu names are matched ignoring case, here and when switching
                                 // user.
                                 if (string.Compare(list[i].MenuName, b, true) == 0)
                                 {
-                                    flag = true;
+                                    isAssigned = true;
                                     break;
                                 }
                             }
@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS
                             // CheckAnyPermissions keeps every menu. The index is stepped back
                             // after RemoveAt because the next menu has shifted into slot i and
                             // would otherwise be skipped.
-                            if (!flag && CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[1]) != enReturnCode.SUCCESS)
+                            if (!isAssigned && CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[1]) != enReturnCode.SUCCESS)
                             {
                                 list.RemoveAt(i);
                                 i--;
@@ -373,22 +373,22 @@ namespace ElteRio.LinkedPOS
             // Flipping needs at least two menus. This is evaluated only at load, not after
             // btnSwitchUser_Click removes tabs.
             this.btnFlipMenu.Enabled = this.tabCtrlAllMenus.TabPages.Count > 1;
-            SortedList<int, VMRestuDepartments> list3 = null;
-            CClientContext.Current.LinkedPOS.GetRestuDepartments(CClientContext.Current.LinkedPOS.CurrentUser.Offices, ref list3);
-            if (list3?.Count > 0)
+            SortedList<int, VMRestuDepartments> departments = null;
+            CClientContext.Current.LinkedPOS.GetRestuDepartments(CClientContext.Current.LinkedPOS.CurrentUser.Offices, ref departments);
+            if (departments?.Count > 0)
             {
                 Dictionary<int, VMRestuDepartments> dictionary = new Dictionary<int, VMRestuDepartments>();
-                foreach (KeyValuePair<int, VMRestuDepartments> keyValuePair in list3)
+                foreach (KeyValuePair<int, VMRestuDepartments> keyValuePair in departments)
                 {
                     // Add throws if two departments share a RestuDepartmentIdPK.
                     dictionary.Add(keyValuePair.Value.RestuDepartmentIdPK, keyValuePair.Value);
                 }
-                List<VMRestuDepartmentMenu> list4 = null;
-                CClientContext.Current.LinkedPOS.GetRestuDepartmentItems(ref list4);
+                List<VMRestuDepartmentMenu> departmentItems = null;
+                CClientContext.Current.LinkedPOS.GetRestuDepartmentItems(ref departmentItems);
                 Dictionary<string, VMRestuDepartments> dictionary2 = new Dictionary<string, VMRestuDepartments>(StringComparer.OrdinalIgnoreCase);
-                if (list4?.Count > 0)
+                if (departmentItems?.Count > 0)
                 {
-                    foreach (VMRestuDepartmentMenu vmrestuDepartmentMenu in list4)
+                    foreach (VMRestuDepartmentMenu vmrestuDepartmentMenu in departmentItems)
                     {
                         // A department item whose department is not among those loaded for the
                         // user's offices is skipped. Item ids are
@@ -485,10 +485,10 @@ namespace ElteRio.LinkedPOS
             {
                 foreach (KeyValuePair<int, VMRestuMenuCategory> keyValuePair in list)
                 {
-                    SortedList<int, VMRestuMenu> list2 = new SortedList<int, VMRestuMenu>();
-                    CClientContext.Current.LinkedPOS.GetRestuMenuItems(keyValuePair.Value.MenuCategoryIdPK, ref list2);
-                    SortedList<int, VMRestuMenuSubCategory> list3 = new SortedList<int, VMRestuMenuSubCategory>();
-                    CClientContext.Current.LinkedPOS.GetRestuMenuSubCategories(keyValuePair.Value.MenuCategoryIdPK, ref list3);
+                    SortedList<int, VMRestuMenu> menuItems = new SortedList<int, VMRestuMenu>();
+                    CClientContext.Current.LinkedPOS.GetRestuMenuItems(keyValuePair.Value.MenuCategoryIdPK, ref menuItems);
+                    SortedList<int, VMRestuMenuSubCategory> subCategories = new SortedList<int, VMRestuMenuSubCategory>();
+                    CClientContext.Current.LinkedPOS.GetRestuMenuSubCategories(keyValuePair.Value.MenuCategoryIdPK, ref subCategories);
                     TabPage tabPage = new TabPage()
                     {
                         Text = keyValuePair.Value.MenuCategoryName,
@@ -496,7 +496,7 @@ namespace ElteRio.LinkedPOS
                         Margin = new Padding(0)
                     };
                     tabCategories.TabPages.Add(tabPage);
-                    if (list3 == null || list3.Count == 0)
+                    if (subCategories == null || subCategories.Count == 0)
                     {
                         FlowLayoutPanel flowLayoutPanel = new FlowLayoutPanel
                         {
@@ -505,7 +505,7 @@ namespace ElteRio.LinkedPOS
                         };
                         tabPage.Controls.Add(flowLayoutPanel);
                         flowLayoutPanel.Dock = DockStyle.Fill;
-                        foreach (KeyValuePair<int, VMRestuMenu> keyValuePair2 in list2)
+                        foreach (KeyValuePair<int, VMRestuMenu> keyValuePair2 in menuItems)
                         {
                             VMItem allSellableItemsAndProductsById = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProductsById(keyValuePair2.Value.ItemIdFK);
                             // Only items found in the cache with a StatusIdFK of 1 get a button;
@@ -556,7 +556,7 @@ namespace ElteRio.LinkedPOS
                         };
                         tabPage2.Controls.Add(flowLayoutPanel2);
                         flowLayoutPanel2.Dock = DockStyle.Fill;
-                        foreach (KeyValuePair<int, VMRestuMenu> keyValuePair3 in list2)
+                        foreach (KeyValuePair<int, VMRestuMenu> keyValuePair3 in menuItems)
                         {
                             VMItem allSellableItemsAndProductsById2 = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProductsById(keyValuePair3.Value.ItemIdFK);
                             if (allSellableItemsAndProductsById2 != null && allSellableItemsAndProductsById2.StatusIdFK == 1)
@@ -575,12 +575,12 @@ namespace ElteRio.LinkedPOS
                             }
                         }
                         tabControlEx.ItemSize = CLayoutConstants.GetTabControItemSize(this._ViewSize);
-                        foreach (KeyValuePair<int, VMRestuMenuSubCategory> keyValuePair4 in list3)
+                        foreach (KeyValuePair<int, VMRestuMenuSubCategory> keyValuePair4 in subCategories)
                         {
-                            SortedList<int, VMRestuMenuSubCategoryItems> list4 = new SortedList<int, VMRestuMenuSubCategoryItems>();
-                            CClientContext.Current.LinkedPOS.GetRestuMenuSubCategoryItems(keyValuePair.Value.MenuCategoryIdPK, keyValuePair4.Value.MenuSubCategoryIdPK, ref list4);
+                            SortedList<int, VMRestuMenuSubCategoryItems> subCategoryItems = new SortedList<int, VMRestuMenuSubCategoryItems>();
+                            CClientContext.Current.LinkedPOS.GetRestuMenuSubCategoryItems(keyValuePair.Value.MenuCategoryIdPK, keyValuePair4.Value.MenuSubCategoryIdPK, ref subCategoryItems);
                             // A subcategory with no items gets no tab.
-                            if (list4 != null && list4.Count != 0)
+                            if (subCategoryItems != null && subCategoryItems.Count != 0)
                             {
                                 tabPage2 = new TabPage()
                                 {
@@ -597,7 +597,7 @@ namespace ElteRio.LinkedPOS
                                 };
                                 tabPage2.Controls.Add(flowLayoutPanel2);
                                 flowLayoutPanel2.Dock = DockStyle.Fill;
-                                foreach (KeyValuePair<int, VMRestuMenuSubCategoryItems> keyValuePair5 in list4)
+                                foreach (KeyValuePair<int, VMRestuMenuSubCategoryItems> keyValuePair5 in subCategoryItems)
                                 {
                                     VMItem allSellableItemsAndProductsById3 = CClientContext.Current.LinkedPOS.Cache.GetAllSellableItemsAndProductsById(keyValuePair5.Value.ItemIdFK);
                                     if (allSellableItemsAndProductsById3 != null && allSellableItemsAndProductsById3.StatusIdFK == 1)
@@ -754,24 +754,24 @@ namespace ElteRio.LinkedPOS
             // the category TabControlEx. Each category page's first control is either a
             // FlowLayoutPanel or a nested TabControlEx, and each item panel holds only ButtonFlat
             // controls, since the casts below are hard casts.
-            foreach (object obj in this.tabCtrlAllMenus.TabPages)
+            foreach (object menuPage in this.tabCtrlAllMenus.TabPages)
             {
-                TabControlEx tabControlEx = ((TabPage)obj).Controls[0] as TabControlEx;
+                TabControlEx tabControlEx = ((TabPage)menuPage).Controls[0] as TabControlEx;
                 if (tabControlEx != null)
                 {
                     tabControlEx.ItemSize = CLayoutConstants.GetTabControItemSize(this._ViewSize);
-                    foreach (TabPage obj2 in tabControlEx.TabPages)
+                    foreach (TabPage categoryPage in tabControlEx.TabPages)
                     {
                         // A category page holds either a flat item panel or a subcategory tab
                         // control, so at most one of these two casts matches.
-                        FlowLayoutPanel flowLayoutPanel = obj2.Controls[0] as FlowLayoutPanel;
+                        FlowLayoutPanel flowLayoutPanel = categoryPage.Controls[0] as FlowLayoutPanel;
                         if (flowLayoutPanel != null)
                         {
-                            foreach (object obj3 in flowLayoutPanel.Controls)
+                            foreach (object buttonControl in flowLayoutPanel.Controls)
                             {
                                 // This cast throws if anything other than a ButtonFlat is ever
                                 // added to an item panel.
-                                ButtonFlat buttonFlat = (ButtonFlat)obj3;
+                                ButtonFlat buttonFlat = (ButtonFlat)buttonControl;
                                 if (buttonFlat != null)
                                 {
                                     buttonFlat.Size = CLayoutConstants.GetMenuItemButtonsSize(this._ViewSize);
@@ -779,18 +779,18 @@ namespace ElteRio.LinkedPOS
                                 }
                             }
                         }
-                        TabControlEx tabControlEx2 = obj2.Controls[0] as TabControlEx;
+                        TabControlEx tabControlEx2 = categoryPage.Controls[0] as TabControlEx;
                         if (tabControlEx2 != null)
                         {
                             tabControlEx2.ItemSize = CLayoutConstants.GetTabControItemSize(this._ViewSize);
-                            foreach (object obj4 in tabControlEx2.TabPages)
+                            foreach (object subCategoryPage in tabControlEx2.TabPages)
                             {
-                                flowLayoutPanel = (((TabPage)obj4).Controls[0] as FlowLayoutPanel);
+                                flowLayoutPanel = (((TabPage)subCategoryPage).Controls[0] as FlowLayoutPanel);
                                 if (flowLayoutPanel != null)
                                 {
-                                    foreach (object obj5 in flowLayoutPanel.Controls)
+                                    foreach (object buttonControl in flowLayoutPanel.Controls)
                                     {
-                                        ButtonFlat buttonFlat2 = (ButtonFlat)obj5;
+                                        ButtonFlat buttonFlat2 = (ButtonFlat)buttonControl;
                                         if (buttonFlat2 != null)
                                         {
                                             buttonFlat2.Size = CLayoutConstants.GetMenuItemButtonsSize(this._ViewSize);
@@ -1020,16 +1020,16 @@ namespace ElteRio.LinkedPOS
                     // stepped back after each removal so the shifted tab is not skipped.
                     for (int i = 0; i < this.tabCtrlAllMenus.TabPages.Count; i++)
                     {
-                        bool flag = false;
+                        bool isAssigned = false;
                         for (int j = 0; j < list.Count; j++)
                         {
                             if (string.Compare(list[j], this.tabCtrlAllMenus.TabPages[i].Text, true) == 0)
                             {
-                                flag = true;
+                                isAssigned = true;
                                 break;
                             }
                         }
-                        if (!flag && CRuntimeSettings.EnableRetaurantMenuSecurity)
+                        if (!isAssigned && CRuntimeSettings.EnableRetaurantMenuSecurity)
                         {
                             this.tabCtrlAllMenus.TabPages.RemoveAt(i);
                             i--;
