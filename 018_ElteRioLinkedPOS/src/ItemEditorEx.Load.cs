@@ -36,80 +36,80 @@ namespace ElteRio.LinkedPOS
 			if (CRuntimeSettings.LinkedItemDeptSecCatSubCat)
 			{
 				CClientContext.Current.LinkedPOS.GetItemDeptSecCatSubCatList(ref this.ItemDeptSecCatSubCatList, null);
-				foreach (VMCacheIntItem item2 in CClientContext.Current.LinkedPOS.Cache.Departments)
+				foreach (VMCacheIntItem department in CClientContext.Current.LinkedPOS.Cache.Departments)
 				{
 					this.cboItemDepartment.AddItem(new CListBoxInt32Item
 					{
-						Text = item2.Txt,
-						Value = item2.Val,
-						Tag = item2
+						Text = department.Txt,
+						Value = department.Val,
+						Tag = department
 					});
 				}
 			}
 			else
 			{
-				foreach (VMCacheIntItem item3 in CClientContext.Current.LinkedPOS.Cache.Departments)
+				foreach (VMCacheIntItem department in CClientContext.Current.LinkedPOS.Cache.Departments)
 				{
 					this.cboItemDepartment.AddItem(new CListBoxInt32Item
 					{
-						Text = item3.Txt,
-						Value = item3.Val,
-						Tag = item3
+						Text = department.Txt,
+						Value = department.Val,
+						Tag = department
 					});
 				}
-				foreach (VMCacheIntItem item4 in CClientContext.Current.LinkedPOS.Cache.Sections)
+				foreach (VMCacheIntItem section in CClientContext.Current.LinkedPOS.Cache.Sections)
 				{
 					this.cboItemSection.AddItem(new CListBoxInt32Item
 					{
-						Text = item4.Txt,
-						Value = item4.Val,
-						Tag = item4
+						Text = section.Txt,
+						Value = section.Val,
+						Tag = section
 					});
 				}
-				foreach (VMCacheIntItem item5 in CClientContext.Current.LinkedPOS.Cache.Categories)
+				foreach (VMCacheIntItem category in CClientContext.Current.LinkedPOS.Cache.Categories)
 				{
 					this.cboItemCategory.AddItem(new CListBoxInt32Item
 					{
-						Text = item5.Txt,
-						Value = item5.Val,
-						Tag = item5
+						Text = category.Txt,
+						Value = category.Val,
+						Tag = category
 					});
 				}
-				foreach (VMCacheIntItem item6 in CClientContext.Current.LinkedPOS.Cache.SubCategories)
+				foreach (VMCacheIntItem subCategory in CClientContext.Current.LinkedPOS.Cache.SubCategories)
 				{
 					this.cboItemSubCategory.AddItem(new CListBoxInt32Item
 					{
-						Text = item6.Txt,
-						Value = item6.Val,
-						Tag = item6
+						Text = subCategory.Txt,
+						Value = subCategory.Val,
+						Tag = subCategory
 					});
 				}
 			}
-			foreach (VMCacheIntItem item7 in CClientContext.Current.LinkedPOS.Cache.Brands)
+			foreach (VMCacheIntItem brand in CClientContext.Current.LinkedPOS.Cache.Brands)
 			{
 				this.cboItemBrand.AddItem(new CListBoxInt32Item
 				{
-					Text = item7.Txt,
-					Value = item7.Val,
-					Tag = item7
+					Text = brand.Txt,
+					Value = brand.Val,
+					Tag = brand
 				});
 			}
-			foreach (VMCacheIntItem item8 in CClientContext.Current.LinkedPOS.Cache.Manufacturers)
+			foreach (VMCacheIntItem manufacturer in CClientContext.Current.LinkedPOS.Cache.Manufacturers)
 			{
 				this.cboManufacturer.AddItem(new CListBoxInt32Item
 				{
-					Text = item8.Txt,
-					Value = item8.Val,
-					Tag = item8
+					Text = manufacturer.Txt,
+					Value = manufacturer.Val,
+					Tag = manufacturer
 				});
 			}
-			foreach (VMCacheIntItem item9 in CClientContext.Current.LinkedPOS.Cache.Statuses)
+			foreach (VMCacheIntItem status in CClientContext.Current.LinkedPOS.Cache.Statuses)
 			{
 				this.cboStatus.AddItem(new CListBoxInt32Item
 				{
-					Text = item9.Txt,
-					Value = item9.Val,
-					Tag = item9
+					Text = status.Txt,
+					Value = status.Val,
+					Tag = status
 				});
 			}
 			CClientContext.Current.LinkedPOS.GetPropertyValuesList("Size", ref this.SizesList, null);
@@ -117,28 +117,28 @@ namespace ElteRio.LinkedPOS
 			// added to the box in either case.
 			if (this.SizesList?.Count > 0)
 			{
-				foreach (VMLSTPropertyValues item10 in this.SizesList)
+				foreach (VMLSTPropertyValues size in this.SizesList)
 				{
 					// The text shows value and code, e.g. "Large (L)", while the selected value is
 					// the plain property value, which is what ItemSize is matched against.
 					this.cboSize.AddItem(new CListBoxStringItem
 					{
-						Text = string.Format("{0} ({1})", item10.PropertyValue, item10.PropertyCode),
-						Value = item10.PropertyValue,
-						Tag = item10
+						Text = string.Format("{0} ({1})", size.PropertyValue, size.PropertyCode),
+						Value = size.PropertyValue,
+						Tag = size
 					});
 				}
 			}
 			CClientContext.Current.LinkedPOS.GetPropertyValuesList("Color", ref this.ColorsList, null);
 			if (this.ColorsList?.Count > 0)
 			{
-				foreach (VMLSTPropertyValues item11 in this.ColorsList)
+				foreach (VMLSTPropertyValues color in this.ColorsList)
 				{
 					this.cboColor.AddItem(new CListBoxStringItem
 					{
-						Text = string.Format("{0} ({1})", item11.PropertyValue, item11.PropertyCode),
-						Value = item11.PropertyValue,
-						Tag = item11
+						Text = string.Format("{0} ({1})", color.PropertyValue, color.PropertyCode),
+						Value = color.PropertyValue,
+						Tag = color
 					});
 				}
 			}
