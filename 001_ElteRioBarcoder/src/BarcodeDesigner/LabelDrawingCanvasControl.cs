@@ -1330,13 +1330,13 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                   {
                   if (this.ActiveLabelCanvasObject == this.LabelCanvasObjectList[index])
                     {
-                    ILabelCanvasObject obj = this.LabelCanvasObjectList[index];
-                    if ((obj is RubberBand))
-                    ((RubberBand)obj).Active = false;
+                    ILabelCanvasObject deletedObject = this.LabelCanvasObjectList[index];
+                    if ((deletedObject is RubberBand))
+                    ((RubberBand)deletedObject).Active = false;
                     CanvasActionTracker.Add(new CLabelCanvasAction()
                     {
                       Action = enLabelCanvasAction.ObjectDeleted,
-                      CanvasObject = obj
+                      CanvasObject = deletedObject
                     });
 
                     // RemoveAt is followed by break, so the count adjustment never reaches another
@@ -1347,7 +1347,7 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                     this.IsDirty = true;
                     if (OnLabelCanvasObjectDeleted != null)
                       {
-                      OnLabelCanvasObjectDeleted(obj);
+                      OnLabelCanvasObjectDeleted(deletedObject);
                       }
 
                     this.UpdateCanvas();
@@ -1522,12 +1522,12 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                 {
                 if (LabelCanvasObjectList[index] == _LabelAction.CanvasObject)
                   {
-                  ILabelCanvasObject obj = LabelCanvasObjectList[index];
+                  ILabelCanvasObject deletedObject = LabelCanvasObjectList[index];
                   LabelCanvasObjectList.RemoveAt(index);
                   IsDirty = true;
                   if (OnLabelCanvasObjectDeleted != null)
                     {
-                    OnLabelCanvasObjectDeleted(obj);
+                    OnLabelCanvasObjectDeleted(deletedObject);
                     }
 
                   break;
