@@ -116,13 +116,13 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                     foreach (var item in _SplitPaymentList)
                     {
-                        foreach (var item2 in dicAllSplitPayItems.Keys)
+                        foreach (var splitItemKey in dicAllSplitPayItems.Keys)
                         {
                             // Attaches each item to its share by split id, ignoring case to match
                             // the dictionary key comparison.
-                            if (string.Compare(item.Value.RestuOrderPaymentSplitIdPK, dicAllSplitPayItems[item2].RestuOrderPaymentSplitIdFK, true) == 0)
+                            if (string.Compare(item.Value.RestuOrderPaymentSplitIdPK, dicAllSplitPayItems[splitItemKey].RestuOrderPaymentSplitIdFK, true) == 0)
                             {
-                                item.Value.OrderPaymentSplitItems.Add(dicAllSplitPayItems[item2]);
+                                item.Value.OrderPaymentSplitItems.Add(dicAllSplitPayItems[splitItemKey]);
                             }
                         }
                     }
@@ -220,15 +220,15 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 lstEntities.Insert(CValueIjector.InjectFrom<RestuOrderPaymentSplit>(new RestuOrderPaymentSplit(), item.Value));
 
-                foreach (var item2 in item.Value.OrderPaymentSplitItems)
+                foreach (var splitItem in item.Value.OrderPaymentSplitItems)
                 {
-                    lstEntities.Insert(CValueIjector.InjectFrom<RestuOrderPaymentSplitItems>(new RestuOrderPaymentSplitItems(), item2));
+                    lstEntities.Insert(CValueIjector.InjectFrom<RestuOrderPaymentSplitItems>(new RestuOrderPaymentSplitItems(), splitItem));
 
                     // Modifiers are stored as item rows of their own, next to the item they belong
                     // to.
-                    foreach (var item3 in item2.ItemModifiers)
+                    foreach (var modifier in splitItem.ItemModifiers)
                     {
-                        lstEntities.Insert(CValueIjector.InjectFrom<RestuOrderPaymentSplitItems>(new RestuOrderPaymentSplitItems(), item3));
+                        lstEntities.Insert(CValueIjector.InjectFrom<RestuOrderPaymentSplitItems>(new RestuOrderPaymentSplitItems(), modifier));
                     }
                 }
             }
