@@ -46,11 +46,11 @@ namespace ElteRio.Barcoder.BarcodeDesigner
                 {
                     // One PrinterSettings is reused, and setting PrinterName switches which
                     // printer IsDefaultPrinter reports on.
-                    var withBlock = new global::System.Drawing.Printing.PrinterSettings();
+                    var printerSettings = new global::System.Drawing.Printing.PrinterSettings();
                     foreach (string PrinterName in global::System.Drawing.Printing.PrinterSettings.InstalledPrinters)
                     {
-                        withBlock.PrinterName = PrinterName;
-                        if (withBlock.IsDefaultPrinter)
+                        printerSettings.PrinterName = PrinterName;
+                        if (printerSettings.IsDefaultPrinter)
                         {
                             SystemDefaultPrinterName = PrinterName;
                         }
@@ -116,64 +116,52 @@ namespace ElteRio.Barcoder.BarcodeDesigner
             {
                 // Handlers are attached only after the lists and values are filled, so the initial
                 // fill does not write control defaults into the label settings.
-                var withBlock1 = cboPrinter;
-                withBlock1.SelectedIndexChanged -= cboPrinter_SelectedIndexChanged;
-                withBlock1.SelectedIndexChanged += cboPrinter_SelectedIndexChanged;
+                cboPrinter.SelectedIndexChanged -= cboPrinter_SelectedIndexChanged;
+                cboPrinter.SelectedIndexChanged += cboPrinter_SelectedIndexChanged;
             }
             {
-                var withBlock2 = cboPaper;
-                withBlock2.SelectedIndexChanged -= cboPaper_SelectedIndexChanged;
-                withBlock2.SelectedIndexChanged += cboPaper_SelectedIndexChanged;
+                cboPaper.SelectedIndexChanged -= cboPaper_SelectedIndexChanged;
+                cboPaper.SelectedIndexChanged += cboPaper_SelectedIndexChanged;
             }
             {
-                var withBlock3 = nudCustomPaperWidth;
-                withBlock3.ValueChanged -= nudCustomPaperWidth_ValueChanged;
-                withBlock3.ValueChanged += nudCustomPaperWidth_ValueChanged;
+                nudCustomPaperWidth.ValueChanged -= nudCustomPaperWidth_ValueChanged;
+                nudCustomPaperWidth.ValueChanged += nudCustomPaperWidth_ValueChanged;
             }
             {
-                var withBlock4 = nudCustomPaperHeight;
-                withBlock4.ValueChanged -= nudCustomPaperHeight_ValueChanged;
-                withBlock4.ValueChanged += nudCustomPaperHeight_ValueChanged;
+                nudCustomPaperHeight.ValueChanged -= nudCustomPaperHeight_ValueChanged;
+                nudCustomPaperHeight.ValueChanged += nudCustomPaperHeight_ValueChanged;
             }
             {
-                var withBlock5 = nudMarginLeft;
-                withBlock5.ValueChanged -= nudLeftMargin_ValueChanged;
-                withBlock5.ValueChanged += nudLeftMargin_ValueChanged;
+                nudMarginLeft.ValueChanged -= nudLeftMargin_ValueChanged;
+                nudMarginLeft.ValueChanged += nudLeftMargin_ValueChanged;
             }
             {
-                var withBlock6 = nudMarginTop;
-                withBlock6.ValueChanged -= nudTopMargin_ValueChanged;
-                withBlock6.ValueChanged += nudTopMargin_ValueChanged;
+                nudMarginTop.ValueChanged -= nudTopMargin_ValueChanged;
+                nudMarginTop.ValueChanged += nudTopMargin_ValueChanged;
             }
             {
-                var withBlock7 = nudMarginRight;
-                withBlock7.ValueChanged -= nudRightMargin_ValueChanged;
-                withBlock7.ValueChanged += nudRightMargin_ValueChanged;
+                nudMarginRight.ValueChanged -= nudRightMargin_ValueChanged;
+                nudMarginRight.ValueChanged += nudRightMargin_ValueChanged;
             }
             {
-                var withBlock8 = nudMarginBottom;
-                withBlock8.ValueChanged -= nudBottomMargin_ValueChanged;
-                withBlock8.ValueChanged += nudBottomMargin_ValueChanged;
+                nudMarginBottom.ValueChanged -= nudBottomMargin_ValueChanged;
+                nudMarginBottom.ValueChanged += nudBottomMargin_ValueChanged;
             }
             {
-                var withBlock9 = nudColumns;
-                withBlock9.ValueChanged -= nudColumns_ValueChanged;
-                withBlock9.ValueChanged += nudColumns_ValueChanged;
+                nudColumns.ValueChanged -= nudColumns_ValueChanged;
+                nudColumns.ValueChanged += nudColumns_ValueChanged;
             }
             {
-                var withBlock10 = nudRows;
-                withBlock10.ValueChanged -= nudRows_ValueChanged;
-                withBlock10.ValueChanged += nudRows_ValueChanged;
+                nudRows.ValueChanged -= nudRows_ValueChanged;
+                nudRows.ValueChanged += nudRows_ValueChanged;
             }
             {
-                var withBlock11 = nudColumnSpacing;
-                withBlock11.ValueChanged -= nudColumnSpacing_ValueChanged;
-                withBlock11.ValueChanged += nudColumnSpacing_ValueChanged;
+                nudColumnSpacing.ValueChanged -= nudColumnSpacing_ValueChanged;
+                nudColumnSpacing.ValueChanged += nudColumnSpacing_ValueChanged;
             }
             {
-                var withBlock12 = nudRowSpacing;
-                withBlock12.ValueChanged -= nudRowSpacing_ValueChanged;
-                withBlock12.ValueChanged += nudRowSpacing_ValueChanged;
+                nudRowSpacing.ValueChanged -= nudRowSpacing_ValueChanged;
+                nudRowSpacing.ValueChanged += nudRowSpacing_ValueChanged;
             }
 
             if (previewControl is object)
@@ -197,102 +185,78 @@ namespace ElteRio.Barcoder.BarcodeDesigner
         {
             m_LabelPreviewControl = _BarcodePreviewControl;
             {
-                var withBlock = cboPrinter;
-                withBlock.SelectedIndexChanged -= cboPrinter_SelectedIndexChanged;
+                cboPrinter.SelectedIndexChanged -= cboPrinter_SelectedIndexChanged;
             }
             {
-                var withBlock1 = cboPaper;
-                withBlock1.SelectedIndexChanged -= cboPaper_SelectedIndexChanged;
+                cboPaper.SelectedIndexChanged -= cboPaper_SelectedIndexChanged;
             }
             {
-                var withBlock2 = nudCustomPaperWidth;
-                withBlock2.ValueChanged -= nudCustomPaperWidth_ValueChanged;
+                nudCustomPaperWidth.ValueChanged -= nudCustomPaperWidth_ValueChanged;
             }
             {
-                var withBlock3 = nudCustomPaperHeight;
-                withBlock3.ValueChanged -= nudCustomPaperHeight_ValueChanged;
+                nudCustomPaperHeight.ValueChanged -= nudCustomPaperHeight_ValueChanged;
             }
             {
-                var withBlock4 = nudMarginLeft;
-                withBlock4.ValueChanged -= nudLeftMargin_ValueChanged;
+                nudMarginLeft.ValueChanged -= nudLeftMargin_ValueChanged;
             }
             {
-                var withBlock5 = nudMarginTop;
-                withBlock5.ValueChanged -= nudTopMargin_ValueChanged;
+                nudMarginTop.ValueChanged -= nudTopMargin_ValueChanged;
             }
             {
-                var withBlock6 = nudMarginRight;
-                withBlock6.ValueChanged -= nudRightMargin_ValueChanged;
+                nudMarginRight.ValueChanged -= nudRightMargin_ValueChanged;
             }
             {
-                var withBlock7 = nudMarginBottom;
-                withBlock7.ValueChanged -= nudBottomMargin_ValueChanged;
+                nudMarginBottom.ValueChanged -= nudBottomMargin_ValueChanged;
             }
             {
-                var withBlock8 = nudColumns;
-                withBlock8.ValueChanged -= nudColumns_ValueChanged;
+                nudColumns.ValueChanged -= nudColumns_ValueChanged;
             }
             {
-                var withBlock9 = nudRows;
-                withBlock9.ValueChanged -= nudRows_ValueChanged;
+                nudRows.ValueChanged -= nudRows_ValueChanged;
             }
             {
-                var withBlock10 = nudColumnSpacing;
-                withBlock10.ValueChanged -= nudColumnSpacing_ValueChanged;
+                nudColumnSpacing.ValueChanged -= nudColumnSpacing_ValueChanged;
             }
             {
-                var withBlock11 = nudRowSpacing;
-                withBlock11.ValueChanged -= nudRowSpacing_ValueChanged;
+                nudRowSpacing.ValueChanged -= nudRowSpacing_ValueChanged;
             }
 
             LoadProperties();
             {
-                var withBlock12 = cboPrinter;
-                withBlock12.SelectedIndexChanged += cboPrinter_SelectedIndexChanged;
+                cboPrinter.SelectedIndexChanged += cboPrinter_SelectedIndexChanged;
             }
             {
-                var withBlock13 = cboPaper;
-                withBlock13.SelectedIndexChanged += cboPaper_SelectedIndexChanged;
+                cboPaper.SelectedIndexChanged += cboPaper_SelectedIndexChanged;
             }
             {
-                var withBlock14 = nudCustomPaperWidth;
-                withBlock14.ValueChanged += nudCustomPaperWidth_ValueChanged;
+                nudCustomPaperWidth.ValueChanged += nudCustomPaperWidth_ValueChanged;
             }
             {
-                var withBlock15 = nudCustomPaperHeight;
-                withBlock15.ValueChanged += nudCustomPaperHeight_ValueChanged;
+                nudCustomPaperHeight.ValueChanged += nudCustomPaperHeight_ValueChanged;
             }
             {
-                var withBlock16 = nudMarginLeft;
-                withBlock16.ValueChanged += nudLeftMargin_ValueChanged;
+                nudMarginLeft.ValueChanged += nudLeftMargin_ValueChanged;
             }
             {
-                var withBlock17 = nudMarginTop;
-                withBlock17.ValueChanged += nudTopMargin_ValueChanged;
+                nudMarginTop.ValueChanged += nudTopMargin_ValueChanged;
             }
             {
-                var withBlock18 = nudMarginRight;
-                withBlock18.ValueChanged += nudRightMargin_ValueChanged;
+                nudMarginRight.ValueChanged += nudRightMargin_ValueChanged;
             }
             {
-                var withBlock19 = nudMarginBottom;
-                withBlock19.ValueChanged += nudBottomMargin_ValueChanged;
+                nudMarginBottom.ValueChanged += nudBottomMargin_ValueChanged;
             }
             {
-                var withBlock20 = nudColumns;
-                withBlock20.ValueChanged += nudColumns_ValueChanged;
+                nudColumns.ValueChanged += nudColumns_ValueChanged;
             }
             {
-                var withBlock21 = nudRows;
-                withBlock21.ValueChanged += nudRows_ValueChanged;
+                nudRows.ValueChanged += nudRows_ValueChanged;
             }
             {
-                var withBlock22 = nudColumnSpacing;
-                withBlock22.ValueChanged += nudColumnSpacing_ValueChanged;
+                nudColumnSpacing.ValueChanged += nudColumnSpacing_ValueChanged;
             }
             {
-                var withBlock23 = nudRowSpacing;
-                withBlock23.ValueChanged += nudRowSpacing_ValueChanged;
+                nudRowSpacing.ValueChanged += nudRowSpacing_ValueChanged;
             }
 
             // When the definition has no usable paper size (no definition, no PaperSize, or zero
