@@ -192,34 +192,34 @@ namespace ElteRio.LinkedPOS
                 this.PropertyDefinition.PropertyAmenities.Clear();
                 this.PropertyDefinition.PropertyServices.Clear();
 
-                List<VMPropertyUnitCharges> res = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyUnitChargesList(propertyDefinition.PropertyDefinitionIdPK, ref res) == enReturnCode.NoError)
+                List<VMPropertyUnitCharges> unitCharges = null;
+                if (CClientContext.Current.LinkedPOS.GetPropertyUnitChargesList(propertyDefinition.PropertyDefinitionIdPK, ref unitCharges) == enReturnCode.NoError)
                 {
                     // A failed or empty lookup leaves the list cleared rather than throwing. The
                     // same applies to the three lookups below.
-                    if (res?.Count > 0)
-                        this.PropertyDefinition.PropertyUnitCharges.AddRange(res);
+                    if (unitCharges?.Count > 0)
+                        this.PropertyDefinition.PropertyUnitCharges.AddRange(unitCharges);
                 }
 
-                List<VMPropertyUnitTaxes> res_ = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyUnitTaxesList(propertyDefinition.PropertyDefinitionIdPK, ref res_) == enReturnCode.NoError)
+                List<VMPropertyUnitTaxes> unitTaxes = null;
+                if (CClientContext.Current.LinkedPOS.GetPropertyUnitTaxesList(propertyDefinition.PropertyDefinitionIdPK, ref unitTaxes) == enReturnCode.NoError)
                 {
-                    if (res_?.Count > 0)
-                        this.PropertyDefinition.PropertyUnitTaxes.AddRange(res_);
+                    if (unitTaxes?.Count > 0)
+                        this.PropertyDefinition.PropertyUnitTaxes.AddRange(unitTaxes);
                 }
 
-                List<VMPropertyAmenities> res__ = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyAmenities(propertyDefinition.PropertyDefinitionIdPK, ref res__) == enReturnCode.NoError)
+                List<VMPropertyAmenities> amenities = null;
+                if (CClientContext.Current.LinkedPOS.GetPropertyAmenities(propertyDefinition.PropertyDefinitionIdPK, ref amenities) == enReturnCode.NoError)
                 {
-                    if (res__?.Count > 0)
-                        this.PropertyDefinition.PropertyAmenities.AddRange(res__);
+                    if (amenities?.Count > 0)
+                        this.PropertyDefinition.PropertyAmenities.AddRange(amenities);
                 }
 
-                List<VMPropertyServices> res___ = null;
-                if (CClientContext.Current.LinkedPOS.GetPropertyServices(propertyDefinition.PropertyDefinitionIdPK, ref res___) == enReturnCode.NoError)
+                List<VMPropertyServices> services = null;
+                if (CClientContext.Current.LinkedPOS.GetPropertyServices(propertyDefinition.PropertyDefinitionIdPK, ref services) == enReturnCode.NoError)
                 {
-                    if (res___?.Count > 0)
-                        this.PropertyDefinition.PropertyServices.AddRange(res___);
+                    if (services?.Count > 0)
+                        this.PropertyDefinition.PropertyServices.AddRange(services);
                 }
             }
 
