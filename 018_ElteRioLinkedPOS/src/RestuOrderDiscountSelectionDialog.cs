@@ -198,7 +198,7 @@ namespace ElteRio.LinkedPOS
             // The list is rebuilt from the grid selection. The order is flagged as customised even
             // when nothing is selected.
             RestuOrder.AppliedInvoiceDiscountRuleList.Clear();
-            RestuOrder.HasCustomizedDiscountRules = (int)1;
+            RestuOrder.HasCustomizedDiscountRules = 1;
 
             if (_SelectedRows?.Count > 0)
             {

@@ -22,7 +22,7 @@ namespace ElteRio.LinkedPOS
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_VIEW_SALES_REPORT.PermissionIdPK)
                             != enReturnCode.OK)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION).ToString(),
+                Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION.ToString(),
                         MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION]), null);
                 return;
             }
@@ -45,7 +45,7 @@ namespace ElteRio.LinkedPOS
             if (CClientContext.Current.LinkedPOS.CheckAnyPermissions((ushort)POSConstants.DEFAULT_USER_PERMISSION_SYSTEM_ADMINISTRATOR.PermissionIdPK, (ushort)POSConstants.DEFAULT_USER_PERMISSION_MODIFY_ACCOUNTS.PermissionIdPK)
                             != enReturnCode.OK)
             {
-                Msg.Err(CLocale.GetTextByName(((enReturnCode)enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION).ToString(),                     MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION]), null);
+                Msg.Err(CLocale.GetTextByName(enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION.ToString(),                     MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, enReturnCode.ERROR_ACCESS_RIGHT_FORBIDDEN_ACTION]), null);
                 return;
             }
 
