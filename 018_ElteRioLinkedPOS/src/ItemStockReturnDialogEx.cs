@@ -111,24 +111,22 @@ public class ItemStockReturnDialogEx : ThemedForm
       // Each needs one of the two listed permissions. Any other status makes the dialog read-only.
       if (this.m_ItemStockReturn.HeadOfficeStockRetrnStatusIdFK == 1)
       {
-        if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[2]
+        this.btnReceiveStockReturn.Enabled = CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[2]
         {
           (ushort) 0,
           (ushort) 73
-        }) == enReturnCode.Success)
-          this.btnReceiveStockReturn.Enabled = true;
+        }) == enReturnCode.Success;
         this.btnApproveStockReturn.Enabled = false;
         this.btnSaveStockReturn.Enabled = true;
       }
       else if (this.m_ItemStockReturn.HeadOfficeStockRetrnStatusIdFK == 5)
       {
         this.btnReceiveStockReturn.Enabled = false;
-        if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[2]
+        this.btnApproveStockReturn.Enabled = CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[2]
         {
           (ushort) 0,
           (ushort) 74
-        }) == enReturnCode.Success)
-          this.btnApproveStockReturn.Enabled = true;
+        }) == enReturnCode.Success;
         this.btnSaveStockReturn.Enabled = true;
       }
       else
@@ -322,7 +320,7 @@ public class ItemStockReturnDialogEx : ThemedForm
     this.m_ItemStockReturn.ModifiedByName = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
     this.m_ItemStockReturn.ModifiedDate = currentDateTime;
     // Receive moves the status to 5 and stamps the receiving user and time. On success the next
-    // step, Approve, is enabled.
+    // step, Approve, is enabled when the user holds its permission.
     this.m_ItemStockReturn.HeadOfficeStockRetrnStatusIdFK = (byte) 5;
     this.m_ItemStockReturn.HeadOfficeReceivedDate = new DateTime?(currentDateTime);
     this.m_ItemStockReturn.HeadOfficeReceivedBy = new int?(CClientContext.Current.LinkedPOS.CurrentUser.UserId);
@@ -331,7 +329,11 @@ public class ItemStockReturnDialogEx : ThemedForm
     if (stockReturnApprovalStatus == enReturnCode.Success)
     {
       this.btnReceiveStockReturn.Enabled = false;
-      this.btnApproveStockReturn.Enabled = true;
+      this.btnApproveStockReturn.Enabled = CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[2]
+      {
+        (ushort) 0,
+        (ushort) 74
+      }) == enReturnCode.Success;
     }
     else
     {
