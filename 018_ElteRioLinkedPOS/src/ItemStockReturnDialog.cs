@@ -324,10 +324,7 @@ namespace ElteRio.LinkedPOS
                 // stays off until the return reaches status 2.
                 if (m_ItemStockReturn.ItemStockReturnStatusIdFK == 1)
                 {
-                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 127 }) == enReturnCode.OK)
-                    {
-                        btnVerifyStockReturn.Enabled = true;
-                    }
+                    btnVerifyStockReturn.Enabled = CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 127 }) == enReturnCode.OK;
 
                     btnApproveStockReturn.Enabled = false;
                     btnSave.Enabled = true;
@@ -336,10 +333,7 @@ namespace ElteRio.LinkedPOS
                 {
                     btnVerifyStockReturn.Enabled = false;
 
-                    if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 74 }) == enReturnCode.OK)
-                    {
-                        btnApproveStockReturn.Enabled = true;
-                    }
+                    btnApproveStockReturn.Enabled = CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 74 }) == enReturnCode.OK;
 
                     btnSave.Enabled = true;
                 }
