@@ -380,6 +380,54 @@ namespace Tests
             Assert.Contains(items, i => i.ItemName == "Quill");
         }
 
+        // Stock returns (ItemStockReturnDialog at the branch, ItemStockReturnDialogEx from branches): one
+        // user may only receive (73), another only approve (74); each opens a return at a step the
+        // user may not take, then the receiver receives one.
+        [Fact]
+        public void AStockReturnOffersOnlyTheStepsTheUserMayTake()
+        {
+            ILinkedPOS pos = App.Value;
+            VMCurrentUser admin = pos.CurrentUser;
+            Func<int, VMCurrentUser> holding = permission =>
+            {
+                var role = new VMUserRoles { RoleName = "Returns " + permission, Action = enAction.Add, RolePermissions = new List<int> { permission } };
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateUserRole(role));
+                var user = new VMCurrentUser { UserId = admin.UserId, FullName = "Clerk", CurrentOfficeName = "Branch" };
+                user.Roles.Add(role.RoleIdPK);
+                return user;
+            };
+            Func<VMCurrentUser, int, bool, string, bool> opened = (user, status, atBranch, button) =>
+            {
+                var ret = new VMItemStockReturns { Action = enAction.Add, ItemStockReturnIdPK = Guid.NewGuid().ToString(), ReturnReferenceNumber = "RET-" + status,
+                    ItemStockReturnStatusIdFK = status, HeadOfficeStockRetrnStatusIdFK = status };
+                pos.SetAutnenticatedUser(user);
+                try
+                {
+                    Assert.Equal(enReturnCode.Success, pos.SaveUpdateStockReturn(ret));
+                    using (System.Windows.Forms.Form dialog = atBranch ? (System.Windows.Forms.Form)new ElteRio.LinkedPOS.ItemStockReturnDialog { ObjectMode = enObjectMode.Edit, ItemStockReturn = ret }
+                        : new ElteRio.LinkedPOS.ItemStockReturnDialogEx { ItemStockReturn = ret })
+                    {
+                        dialog.Show();
+                        if (button == "Received")
+                        {
+                            ((System.Windows.Forms.Button)dialog.Controls.Find("btnReceiveStockReturn", true)[0]).PerformClick();
+                            button = "btnApproveStockReturn";
+                        }
+                        return dialog.Controls.Find(button, true)[0].Enabled;
+                    }
+                }
+                finally { pos.SetAutnenticatedUser(admin); }
+            };
+            VMCurrentUser receiver = holding(73), approver = holding(74);
+            Assert.False(opened(approver, 1, false, "btnReceiveStockReturn"));
+            Assert.False(opened(receiver, 5, false, "btnApproveStockReturn"));
+            Assert.True(opened(receiver, 1, false, "btnReceiveStockReturn"));
+            Assert.False(opened(receiver, 1, false, "Received"));
+            // At the branch: verifying needs 127, approving a verified return 74.
+            Assert.False(opened(approver, 1, true, "btnVerifyStockReturn"));
+            Assert.False(opened(receiver, 2, true, "btnApproveStockReturn"));
+        }
+
         // The purchase screens' payment dialog (PaymentReceiptDialog): 40.00 of 100.00 entered in
         // cash, then debit card chosen; 60.00 is still owing.
         [Fact]
