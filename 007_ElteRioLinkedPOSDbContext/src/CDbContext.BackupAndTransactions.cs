@@ -528,13 +528,17 @@ namespace ElteRio.LinkedPOS.DbContext
                     // file.
                     String lBackupQuery = "BACKUP DATABASE [" + (SourceDbSettings.DbName ?? String.Empty).Replace("]", "]]") + @"] TO DISK='" + DestinFilePath.Replace("'", "''") + @"' WITH INIT";
 
-                    // -E uses a Windows trusted connection. Otherwise -U and -P pass SQL login
-                    // credentials. -Q runs the query and exits.
+                    // -E uses a Windows trusted connection. Otherwise -U passes the SQL login and
+                    // sqlcmd reads its password from SQLCMDPASSWORD, so it stays off the command
+                    // line. -Q runs the query and exits.
                     if (SourceDbSettings.AuthenticationType == ElteRio.DbClient.enAuthenticationType.Windows)
                         lProcess.StartInfo.Arguments = @"-E -S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -Q " + QuoteCommandLineArgument(lBackupQuery);
                     else
-                        lProcess.StartInfo.Arguments = @"-S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -U " + QuoteCommandLineArgument(SourceDbSettings.DbUser) + @" -P " + QuoteCommandLineArgument(SourceDbSettings.DbPwd) +
+                    {
+                        lProcess.StartInfo.EnvironmentVariables["SQLCMDPASSWORD"] = SourceDbSettings.DbPwd;
+                        lProcess.StartInfo.Arguments = @"-S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -U " + QuoteCommandLineArgument(SourceDbSettings.DbUser) +
                     @" -Q " + QuoteCommandLineArgument(lBackupQuery);
+                    }
 
                     lProcess.OutputDataReceived += SqlServerOutputDataReceivedEventHandler;
                     lProcess.ErrorDataReceived += SqlServerErrorDataReceivedEventHandler;
