@@ -134,5 +134,19 @@ namespace Tests
                 Assert.Null(canvas.CanvasActionTracker.Undo());
             }
         }
+
+        [Fact]
+        public void PreviewOfLabelSetBeforeLoadIsDrawnOnLoad()
+        {
+            using (Form form = new Form())
+            using (var preview = new ElteRio.Barcoder.BarcodeViewer.LabelPreviewControl())
+            {
+                preview.SetLabel(new LabelDefinition() { LabelName = "Shelf" });
+                form.Controls.Add(preview);
+                form.Show();
+                Assert.NotNull(preview.ctrlPrintPreview.Document);
+                Assert.Equal("Shelf", preview.ctrlPrintPreview.Document.DocumentName);
+            }
+        }
     }
 }

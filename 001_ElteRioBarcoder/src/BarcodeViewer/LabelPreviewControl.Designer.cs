@@ -49,6 +49,7 @@ namespace ElteRio.Barcoder.BarcodeViewer
             this.Controls.Add(this.ctrlPrintPreview);
             this.Name = "BarcodePreviewControl";
             this.Size = new System.Drawing.Size(800, 450);
+            this.Load += new System.EventHandler(this.LabelPreviewControl_Load);
             this.ResumeLayout(false);
 
         }
