@@ -143,6 +143,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AliasedJoinAnchoredOnTheFromTableIsJoinedOnce()
+        {
+            CDbQuery items = new CDbQuery { FROM = "Orders" };
+            CDbJoinCollection itemJoins = new CDbJoinCollection();
+            itemJoins.Add(new CDbJoin(enJoinType.Inner, "Orders", "", "OrderId", "OrderItems", "i", "OrderId"));
+            itemJoins.Compile(items);
+            Assert.Equal("Inner Join OrderItems i ON Orders.OrderId=i.OrderId", items.JOIN);
+
+            CDbQuery orders = new CDbQuery { FROM = "OrderItems" };
+            CDbJoinCollection orderJoins = new CDbJoinCollection();
+            orderJoins.Add(new CDbJoin(enJoinType.Inner, "Orders", "o", "OrderId", "OrderItems", "", "OrderId"));
+            orderJoins.Compile(orders);
+            Assert.Equal("Inner Join Orders o ON o.OrderId=OrderItems.OrderId", orders.JOIN);
+        }
+
+        [Fact]
         public void InMemoryClientKeepsSavedRows()
         {
             using (CMemTransactionalDbClient db = new CMemTransactionalDbClient())

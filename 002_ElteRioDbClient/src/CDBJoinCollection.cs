@@ -239,14 +239,14 @@ namespace ElteRio.DbClient
             }
 
             // Pass 3: any link with a side still missing from addedtables is joined through
-            // whichever side is already present. Because addedtables may hold aliases, a link
-            // joined under an alias can reach this pass again.
+            // whichever side is already present. A side recorded under its alias by an earlier
+            // pass counts as present, so that link is not joined again.
             foreach (string key in Keys)
             {
                 _JOIN = this[key];
                 // A space is added here and again before the FROM-anchored text, so that branch
                 // can produce two spaces between joins.
-                if (!addedtables.Contains(_JOIN.PARENTTABLE) || !addedtables.Contains(_JOIN.CHILDTABLE))
+                if ((!addedtables.Contains(_JOIN.PARENTTABLE) && !addedtables.Contains(_JOIN.PARENTTABLEALIAS)) || (!addedtables.Contains(_JOIN.CHILDTABLE) && !addedtables.Contains(_JOIN.CHILDTABLEALIAS)))
                 {
                     if (!string.IsNullOrEmpty(DbQuery.JOIN))
                     {
