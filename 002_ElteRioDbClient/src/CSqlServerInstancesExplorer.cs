@@ -199,7 +199,7 @@ namespace ElteRio.DbClient
                 {
                     foreach (string _SqlServerInstnaceKey in _RetVal[SQLSERVER_INSTANCES_REMOTE].Keys)
                     {
-                        using (CDbClient _DbClient = new CDbClient(CreateDbSettings(enDBMSType.SQLServer, enAuthenticationType.Windows, _SqlServerInstnaceKey, "master", _DbUser, _DbPwd)))
+                        using (CDbClient _DbClient = new CDbClient(CreateDbSettings(enDBMSType.SQLServer, enAuthenticationType.Database, _SqlServerInstnaceKey, "master", _DbUser, _DbPwd)))
                         {
                             if (_DbClient.TestConnection())
                             {
