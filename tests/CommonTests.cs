@@ -69,6 +69,12 @@ namespace Tests
         }
 
         [Fact]
+        public void DateTimeStringKeepsAfternoonHours()
+        {
+            Assert.Equal("2/3/2020 15:05:00", CTypeHelper.ToDateTimeString(new DateTime(2020, 3, 2, 15, 5, 0)));
+        }
+
+        [Fact]
         public void EnumsAndKeyValuesParse()
         {
             Assert.Equal(enPENSTYLES.PS_DOT, "ps_dot".ToEnum(typeof(enPENSTYLES)));

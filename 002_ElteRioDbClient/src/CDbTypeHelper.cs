@@ -951,7 +951,7 @@ namespace ElteRio.DbClient
         /// <param name="_Value"></param>
         /// <param name="_DateTimePattern"></param>
         /// <returns></returns>
-        public static String ToDateTimeString(object _Value, string _DateTimePattern = "d/M/yyyy hh:mm:ss", string _DefaultValue = "")
+        public static String ToDateTimeString(object _Value, string _DateTimePattern = "d/M/yyyy HH:mm:ss", string _DefaultValue = "")
         {
             String Result = _DefaultValue;
 
@@ -970,7 +970,7 @@ namespace ElteRio.DbClient
             return Result;
         }
 
-        public static String ToDateTimeString(DataRow dataRow, String ColumnName, string _DateTimePattern = "d/M/yyyy hh:mm:ss", string _DefaultValue = "")
+        public static String ToDateTimeString(DataRow dataRow, String ColumnName, string _DateTimePattern = "d/M/yyyy HH:mm:ss", string _DefaultValue = "")
         {
             if (dataRow.Table.Columns.Contains(ColumnName))
             {

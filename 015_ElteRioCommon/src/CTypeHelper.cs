@@ -1034,12 +1034,12 @@ namespace ElteRio.Common
             return dateTime;
         }
         /// <summary>
-        /// The default pattern uses "hh", a 12-hour clock with no AM/PM marker. For example,
-        /// 15:05:00 on 2 March 2020 prints as "2/3/2020 03:05:00".
+        /// The default pattern uses "HH", the 24-hour clock. For example, 15:05:00 on 2 March 2020
+        /// prints as "2/3/2020 15:05:00".
         /// </summary>
         public static string ToDateTimeString(
               object _Value
-            , string _DateTimePattern = "d/M/yyyy hh:mm:ss"
+            , string _DateTimePattern = "d/M/yyyy HH:mm:ss"
             , string _DefaultValue = "")
         {
             string _RetValue = _DefaultValue;
@@ -1070,7 +1070,7 @@ namespace ElteRio.Common
         public static string ToDateTimeString(
               DataRow dataRow
             , string ColumnName
-            , string _DateTimePattern = "d/M/yyyy hh:mm:ss"
+            , string _DateTimePattern = "d/M/yyyy HH:mm:ss"
             , string _DefaultValue = "")
         {
             if (dataRow.Table.Columns.Contains(ColumnName))
