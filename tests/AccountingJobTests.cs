@@ -131,6 +131,38 @@ namespace Tests
             Assert.Equal(100m, Convert.ToDecimal(booked.Compute("SUM(Credit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
         }
 
+        // Pounds opened on two days at 2 and then at 3 are two lots of 10. All 20 withdrawn for 60
+        // cost 10 x 2 + 10 x 3 = 50: the foreign currencies account gives 50, 10 is gained and the
+        // pounds ledger credits 20.
+        [Fact]
+        public void AForeignCurrencyWithdrawalAcrossTwoLotsCostsEachLotAtItsOwnRate()
+        {
+            ILinkedPOS pos = App.Value;
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.LSTCurrency { CurrencyISOPK = "GBP", CurrencyTextId = "GBP", CurrencyName = "Pound", CurrencySymbol = "L", StatusIdFK = 1, AccountIdFK = POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK }));
+            string dayId = null;
+            foreach (decimal rate in new[] { 2m, 3m })
+            {
+                dayId = DateTime.Today.ToString("yyyyMMdd") + "00010001000" + (5 + rate);
+                var day = new VMAccountingStartOfDay { StartEndOfDayId = dayId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, StartedOn = DateTime.Now, StartedByUserId = pos.CurrentUser.UserId };
+                day.FxDenominations.Add(new VMAccountingFXStartEndOfDayCash { StartEndOfDayId = dayId, CurrencyISOFK = "GBP", StartingCash = 10, CurrencyExchangeRate = rate });
+                Assert.Equal(enReturnCode.OK, pos.CreateRegisterStartOfDayEntry(day));
+            }
+
+            // The map has no account for the withdrawal's OtherPayMode debit; cash stands in for it.
+            var map = ElteRio.LinkedPOS.AppContext.CAccountingManager.PaymentToAccountMap;
+            bool standIn = !map.ContainsKey(enPaymentMode.OtherPayMode);
+            if (standIn) map[enPaymentMode.OtherPayMode] = POSConstants.ACCOUNT_Cash;
+            try { Assert.Equal(enReturnCode.Success, pos.PostForeignCurrencyWithdrawal(dayId, "GBP", 20, 3, 60)); }
+            finally { if (standIn) map.Remove(enPaymentMode.OtherPayMode); }
+
+            Assert.Equal(50m, Ledger(pos, POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK, dayId).Sum(e => e.Credit));
+            Assert.Equal(10m, Ledger(pos, POSConstants.ACCOUNT_ForeignExchange_Gain.AccountIdPK, dayId).Sum(e => e.Credit));
+            DataTable fx = null;
+            Assert.Equal(enReturnCode.Success, pos.GetForeignCurrencyDebitsCreditsForEndOfDay(dayId, ref fx));
+            Assert.Equal(20m, Convert.ToDecimal(fx.Compute("SUM(Credit)", "LedgerCurrencySourceTypeIdFK = " + (int)enLedgerGeneralSourceType.FX_WITHDRAWN)));
+        }
+
         [Fact]
         public void RentPaidFromTheOfferedExpensesShowsInTheIncomeStatement()
         {

@@ -123,7 +123,6 @@ namespace ElteRio.LinkedPOS.AppContext
                 if (lRemainingAmount <= lCurrencyStock.UnitsAvailable)
                 {
                     lCurrencyStock.UnitsAvailable -= lRemainingAmount;
-                    lRemainingAmount = 0;
 
                     lCurrencyStock.ModifiedDate = lCurrentDateTime;
                     lCurrencyStock.ModifiedBy = _CurrentUser.UserId;
@@ -133,7 +132,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     // itself.
                     _DbEntities.Update(CValueIjector.InjectFrom<CurrencyStock>(new CurrencyStock(), lCurrencyStock) as CurrencyStock);
 
-                    lTotalStockCost = lCurrencyStock.CostNetPerUnit * _Amount;
+                    lTotalStockCost += lCurrencyStock.CostNetPerUnit * lRemainingAmount;
 
                     LedgerCurrency lLedgerCurrency = new LedgerCurrency
                     {
@@ -146,9 +145,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         EntryDescription = CLocale.GetTextByName("FX_WITHDRAWN", "Foreign exchange withdrawn"),
                         PaymentMode = (int)enPaymentMode.OtherPayMode,
                         Debit = 0.0M,
-                        Credit = _Amount,
+                        Credit = lRemainingAmount,
                         ExchangeRate = _ExchangeRate,
-                        ExchangedAmount = _ExchangedAmount,
+                        ExchangedAmount = lRemainingAmount * _ExchangeRate,
                         LedgerCurrencySourceTypeIdFK = (int)enLedgerGeneralSourceType.FX_WITHDRAWN,
                         CurrencyStockIdFK = lCurrencyStock.CurrencyStockIdPK,
                         OfficeIdFK = _CurrentUser.CurrentOffice,
@@ -158,6 +157,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     };
 
                     _DbEntities.Insert(lLedgerCurrency);
+                    lRemainingAmount = 0;
                 }
                 else
                 {
