@@ -115,6 +115,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ASuppliersPaymentAndAdvancesAreAllBookedToTheRunningDay()
+        {
+            ILinkedPOS pos = App.Value;
+            VMAccountingStartOfDay day = StartDay(pos, DateTime.Today.ToString("yyyyMMdd") + "000100010009", 300);
+            Func<string, decimal, VMPaymentInfo> cash = (to, amount) => new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = amount, PaidToOrReceiptFromId = to,
+                OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId, StartEndOfDayId = day.StartEndOfDayId };
+            string supplier = POSConstants.ACCOUNT_Walk_In_Supplier.AccountIdPK, advances = POSConstants.ACCOUNT_Advances_To_Suppliers.AccountIdPK;
+            // In cash: the supplier ledger's Pay of 50, the advance account's Pay of 80 and its Offset of 30.
+            Assert.Equal(enReturnCode.Success, pos.SaveSupplierLedgerEntry(cash(supplier, 50), enPaymentReceiptMode.PaymentPaid));
+            Assert.Equal(enReturnCode.Success, pos.SaveAdvanceToSupplierLedgerEntry(cash(advances, 80), enPaymentReceiptMode.PaymentPaid));
+            Assert.Equal(enReturnCode.Success, pos.SaveOffsetAdvanceToSupplierLedgerEntry(cash(advances, 30), enPaymentReceiptMode.ReceiptReceived));
+
+            DataTable booked = null;
+            Assert.Equal(enReturnCode.OK, pos.GetDebitsCreditsForEndOfDay(day.StartEndOfDayId, ref booked));
+            Assert.Equal(130m, Convert.ToDecimal(booked.Compute("SUM(Credit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
+            Assert.Equal(330m, Convert.ToDecimal(booked.Compute("SUM(Debit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
+            Assert.Equal(50m, Ledger(pos, supplier, day.StartEndOfDayId).Sum(e => e.Debit));
+            Assert.Equal(50m, Ledger(pos, advances, day.StartEndOfDayId).Sum(e => e.Debit - e.Credit));
+        }
+
+        [Fact]
         public void CashPaidToStaffIsCountedInTheEndOfDaysCashOut()
         {
             ILinkedPOS pos = App.Value;

@@ -34,6 +34,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     LedgerIdPK = Guid.NewGuid().ToString(),
                     AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK,
+                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
                     EntrySequenceNumber = CAccountingManager.NextEntrySequenceNumber,
                     TransactionNumber = llngTransactionNumber,
                     EntryDescription = string.Format(CLocale.GetTextByName("ADVANCE_PAID_TO_SUPPLIER_0", "Advance Paid to Supplier {0}"), _PaymentInfo.PaidToOrReceiptFromName),
@@ -117,6 +118,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     LedgerIdPK = Guid.NewGuid().ToString(),
                     AccountIdFK = (String.IsNullOrEmpty(_PaymentInfo.PaidToOrReceiptFromId) || _PaymentInfo.PaidToOrReceiptFromId == Guid.Empty.ToString()) ? POSConstants.ACCOUNT_Advances_To_Suppliers.AccountIdPK : _PaymentInfo.PaidToOrReceiptFromId,
+                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
                     EntrySequenceNumber = CAccountingManager.NextEntrySequenceNumber,
                     TransactionNumber = llngTransactionNumber,
                     EntryDescription = string.Format(CLocale.GetTextByName("ADVANCE_PAID_TO_SUPPLIER_0", "Advance Paid to Supplier {0}"), _PaymentInfo.PaidToOrReceiptFromName),
@@ -136,8 +138,8 @@ namespace ElteRio.LinkedPOS.AppContext
             else if (_PaymentOrReceipt == enPaymentReceiptMode.Receipt)
             {
                 // Receipts ignore CardOrBankOrVoucherAccountId and have no voucher branch, so
-                // voucher receipts land in cash. Unlike payments, receipt rows carry
-                // StartEndOfDayId and source type 0 with no source id.
+                // voucher receipts land in cash. Unlike payments, receipt rows carry source type 0
+                // with no source id.
                 LedgerGeneral _first = new LedgerGeneral
                 {
                     LedgerIdPK = Guid.NewGuid().ToString(),
@@ -215,6 +217,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     LedgerIdPK = Guid.NewGuid().ToString(),
                     AccountIdFK = POSConstants.ACCOUNT_Cash.AccountIdPK,
+                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
                     EntrySequenceNumber = CAccountingManager.NextEntrySequenceNumber,
                     TransactionNumber = llngTransactionNumber,
                     EntryDescription = string.Format(CLocale.GetTextByName("OFFSET_ADVANCE_PAID_TO_SUPPLIER_0", "Offset Advance Paid to Supplier {0}"), _PaymentInfo.PaidToOrReceiptFromName),
@@ -290,6 +293,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     LedgerIdPK = Guid.NewGuid().ToString(),
                     AccountIdFK = (String.IsNullOrEmpty(_PaymentInfo.PaidToOrReceiptFromId) || _PaymentInfo.PaidToOrReceiptFromId == Guid.Empty.ToString()) ? POSConstants.ACCOUNT_Advances_To_Suppliers.AccountIdPK : _PaymentInfo.PaidToOrReceiptFromId,
+                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
                     EntrySequenceNumber = CAccountingManager.NextEntrySequenceNumber,
                     TransactionNumber = llngTransactionNumber,
                     EntryDescription = string.Format(CLocale.GetTextByName("OFFSET_ADVANCE_PAID_TO_SUPPLIER_0", "Offset Advance Paid to Supplier {0}"), _PaymentInfo.PaidToOrReceiptFromName),

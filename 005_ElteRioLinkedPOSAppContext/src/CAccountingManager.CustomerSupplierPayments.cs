@@ -519,6 +519,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     LedgerIdPK = Guid.NewGuid().ToString(),
                     AccountIdFK = _PaymentInfo.PaidToOrReceiptFromId,
+                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
                     EntrySequenceNumber = NextEntrySequenceNumber,
                     TransactionNumber = TrxNo,
                     EntryDescription = CLocale.GetTextByName("PAID_TO_SUPPLIER", "Paid to Supplier"),
