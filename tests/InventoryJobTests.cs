@@ -125,6 +125,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ABranchOrderFoundByNumberOrReferenceAndItsReturnFoundByNumberComeWithTheirLines()
+        {
+            ILinkedPOS pos = App.Value;
+            string order = Guid.NewGuid().ToString(), ret = Guid.NewGuid().ToString(), line = Guid.NewGuid().ToString(), returned = Guid.NewGuid().ToString();
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+            {
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrders { PurchaseOrderIdPK = order, PurchaseOrderNumber = "BPO-1", ReferenceNumber = "BREF-1", OfficeIdFK = pos.CurrentUser.CurrentOffice }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrderItems { PurchaseOrderItemIdPK = line, PurchaseOrderIdFK = order, SerialNumber = 1 }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrdersReturned { PurchaseOrderIdPK = ret, PurchaseOrderIdFK = order, PurchaseOrderNumber = "BPR-1", OfficeIdFK = pos.CurrentUser.CurrentOffice }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrdersReturnedItems { PurchaseOrderItemIdPK = returned, PurchaseOrderIdFK = ret, PurchaseOrderItemIdFK = line, PurchaseOrderIdFKFK = order, SerialNumber = 1 }));
+            }
+            foreach (var keys in new[] { new[] { null, "BPO-1", null }, new[] { null, null, "BREF-1" } })
+            {
+                VMBranchPurchaseOrders found = null;
+                Assert.Equal(enReturnCode.Success, pos.GetBranchPurchaseOrder(ref found, keys[0], keys[1], keys[2]));
+                Assert.Equal(line, Assert.Single(found.OrderItems).PurchaseOrderItemIdPK);
+            }
+            VMBranchPurchaseOrdersReturned back = null;
+            Assert.Equal(enReturnCode.Success, pos.GetBranchPurchaseOrderReturned(ref back, null, "BPR-1"));
+            Assert.Equal(returned, Assert.Single(back.OrderItems).PurchaseOrderItemIdPK);
+        }
+
+        [Fact]
         public void AnApprovedStockAuditLeavesTheCountedStock()
         {
             ILinkedPOS pos = App.Value;

@@ -103,9 +103,8 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 _PurchaseOrder = CValueIjector.InjectFrom<VMBranchPurchaseOrders>(new VMBranchPurchaseOrders(), po);
                 List<BranchPurchaseOrderItems> lst = null;
-                // Items are always fetched by _OrderId, even when the header was found by number
-                // or reference.
-                nRetVal = m_DbContext.GetBranchPuchaseOrderItems(_OrderId, ref lst);
+                // Items are fetched by the id of the header found, whichever key located it.
+                nRetVal = m_DbContext.GetBranchPuchaseOrderItems(po.PurchaseOrderIdPK, ref lst);
                 // An item lookup error is returned, but _PurchaseOrder still holds the header
                 // mapped above.
                 if (nRetVal == enReturnCode.Success && lst?.Count > 0)
@@ -196,9 +195,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 // As with purchase orders, the result is assigned only when a record is found.
                 _PurchaseOrderReturned = CValueIjector.InjectFrom<VMBranchPurchaseOrdersReturned>(new VMBranchPurchaseOrdersReturned(), po);
                 List<BranchPurchaseOrdersReturnedItems> lst = null;
-                // Returned items are also fetched by _OrderId alone, whichever key located the
-                // header.
-                nRetVal = m_DbContext.GetBranchPuchaseOrderReturnedItems(_OrderId, ref lst);
+                // Returned items are also fetched by the id of the header found, whichever key
+                // located it.
+                nRetVal = m_DbContext.GetBranchPuchaseOrderReturnedItems(po.PurchaseOrderIdPK, ref lst);
                 if (nRetVal == enReturnCode.Success && lst?.Count > 0)
                 {
                     foreach (BranchPurchaseOrdersReturnedItems pi in lst)
