@@ -148,6 +148,15 @@ namespace Tests
         }
 
         [Fact]
+        public void VerifyingOrDispatchingATransferThatIsNotStoredSaysItIsNotFound()
+        {
+            ILinkedPOS pos = App.Value;
+            var missing = new VMItemStockTransfers { ItemStockTransferIdPK = Guid.NewGuid().ToString(), TransferReferenceNumber = "TR-9" };
+            Assert.Equal(enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND, pos.VerifyStockTransfer(missing));
+            Assert.Equal(enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND, pos.DispatchStockTransfer(missing));
+        }
+
+        [Fact]
         public void AnApprovedStockAuditLeavesTheCountedStock()
         {
             ILinkedPOS pos = App.Value;

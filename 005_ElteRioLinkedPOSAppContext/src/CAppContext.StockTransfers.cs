@@ -481,8 +481,9 @@ namespace ElteRio.LinkedPOS.AppContext
                
                 ItemStockTransfers itemTransfer = null;
                 rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransfer);
-                // Only the return code is checked here, so the lookup has to return a row for any
-                // id that succeeds.
+                // If the lookup succeeds but finds no row, the not-found code is returned.
+                if (rc == enReturnCode.Success && itemTransfer == null)
+                    rc = enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND;
                 if (rc == enReturnCode.Success)
                 {
                     itemTransfer.TransferReferenceNumber = _ItemStockTransfer.TransferReferenceNumber;                    
@@ -515,6 +516,8 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 ItemStockTransfers itemTransfer = null;
                 rc = m_DbContext.GetItemsStockTransfer(m_RequestContext, _ItemStockTransfer.ItemStockTransferIdPK, ref itemTransfer);
+                if (rc == enReturnCode.Success && itemTransfer == null)
+                    rc = enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND;
                 if (rc == enReturnCode.Success)
                 {
                     itemTransfer.TransferReferenceNumber = _ItemStockTransfer.TransferReferenceNumber;                    
