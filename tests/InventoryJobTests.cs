@@ -157,6 +157,16 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEFTSourceAddedInTheListsIsOfferedAtOnce()
+        {
+            ILinkedPOS pos = App.Value;
+            // Lists > EFT sources: Add.
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateEFTSource(new VMLSTEFTSources { Action = enAction.Add, EFTSourceName = "Zapper" }));
+            Assert.Contains(pos.Cache.EFTSources, s => s.Txt == "Zapper");
+            Assert.Contains(pos.Cache.EFTSourcesStr, s => s.Val == "Zapper");
+        }
+
+        [Fact]
         public void AnApprovedStockAuditLeavesTheCountedStock()
         {
             ILinkedPOS pos = App.Value;

@@ -225,7 +225,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // cached lists unchanged.
             if (Result == enReturnCode.Success)
             {
-                CAppCache.INSTANCE.RefreshMobileMoneyProvidersCache(this.CurrentLanguage.LanguageISO2);
+                CAppCache.INSTANCE.RefreshEFTSourcesCache(this.CurrentLanguage.LanguageISO2);
             }
 
             return Result;
