@@ -289,5 +289,22 @@ namespace Tests
             }
             Assert.Equal(5m, Assert.Single(quotation.AppliedQuotationDiscountRuleList).DiscountDefinition.DiscountAmountOrPercent);
         }
+
+        // A tax-inclusive line with discount rules picked by hand is priced again: each kept rule
+        // takes its amount as worked out now, and one that has ended or whose quantity is not met
+        // takes nothing.
+        [Fact]
+        public void AnInclusiveLineRepricedTakesOnlyItsHandPickedRulesThatStillHold()
+        {
+            VMDiscountDefinitionSold Rule(int appliesTo, decimal amount, DateTime endedAt, decimal stored) =>
+                new VMDiscountDefinitionSold(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = appliesTo, ConditionIdFK = (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN,
+                    MaxLimit = 3, DiscountAmountOrPercent = amount, StartedAt = DateTime.Today.AddDays(-10), EndedAt = endedAt,
+                    SundayOn = true, MondayOn = true, TuesdayOn = true, WednesdayOn = true, ThursdayOn = true, FridayOn = true, SaturdayOn = true }) { UnitDiscountAmountCalculated = stored };
+            var line = new VMSaleOrderItemSold { Item = new VMItem(), EditedPricePerUnit = 110, QuantitySold = 2, HasCustomizedDiscountRules = 1, AppliedDiscountRuleList = new List<VMDiscountDefinitionSold> {
+                Rule((int)enAppliesTo.ALL, 5, DateTime.MaxValue, 1), Rule((int)enAppliesTo.ALL, 2, DateTime.Today.AddDays(-1), 2), Rule((int)enAppliesTo.CONDITIONAL, 4, DateTime.MaxValue, 4) } };
+            Assert.Equal(enReturnCode.Success, App.Value.ApplySaleOrderItemPriceInclusiveDiscountRules(line, new VMSaleOrder()));
+            Assert.Equal(5m, line.PriceDiscountAmount);
+            Assert.Equal(210m, line.ItemTotal);
+        }
     }
 }

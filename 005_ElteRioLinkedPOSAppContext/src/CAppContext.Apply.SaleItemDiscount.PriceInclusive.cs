@@ -280,6 +280,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 foreach (VMDiscountDefinitionSold soldDiscount in _ItemSold.AppliedDiscountRuleList)
                 {
                     VMDiscountDefinitions discountDefinitions = soldDiscount.DiscountDefinition;
+                    // The stored amount is recalculated below, so a rule that is no longer active,
+                    // or whose condition no longer holds, takes nothing off.
+                    soldDiscount.UnitDiscountAmountCalculated = 0.0M;
 
                     // Definitions with IDs -1 and -2 are taken without the date and weekday check.
                     // Every other stored rule must still be active now.
@@ -294,7 +297,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 VMDiscountDefinitionSold discountDefinitionSold
-                                    = new VMDiscountDefinitionSold(discountDefinitions);
+                                    = soldDiscount;
                                 discountDefinitionSold.UnitDiscountAmountCalculated
                                     = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                             }
@@ -306,7 +309,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         >= discountDefinitions.MaxLimit)
                                     {
                                         VMDiscountDefinitionSold discountDefinitionSold
-                                            = new VMDiscountDefinitionSold (discountDefinitions);
+                                            = soldDiscount;
                                         discountDefinitionSold.UnitDiscountAmountCalculated
                                             = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
@@ -316,7 +319,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                     {
                                         VMDiscountDefinitionSold discountDefinitionSold
-                                            = new VMDiscountDefinitionSold(discountDefinitions);
+                                            = soldDiscount;
                                         discountDefinitionSold.UnitDiscountAmountCalculated
                                             = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                     }
@@ -333,7 +336,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
@@ -343,7 +346,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
@@ -360,7 +363,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
@@ -370,7 +373,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round (discountDefinitions.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
                                         }
@@ -383,7 +386,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             if (discountDefinitions.AppliesToIdFK == (int)enAppliesTo.ALL)
                             {
                                 VMDiscountDefinitionSold discountDefinitionSold
-                                    = new VMDiscountDefinitionSold (discountDefinitions);
+                                    = soldDiscount;
                                 discountDefinitionSold.UnitDiscountAmountCalculated
                                     = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                         (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -396,7 +399,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         >= discountDefinitions.MaxLimit)
                                     {
                                         VMDiscountDefinitionSold discountDefinitionSold
-                                            = new VMDiscountDefinitionSold(discountDefinitions);
+                                            = soldDiscount;
                                         discountDefinitionSold.UnitDiscountAmountCalculated
                                             = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                                 (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -407,7 +410,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                     {
                                         VMDiscountDefinitionSold discountDefinitionSold
-                                            = new VMDiscountDefinitionSold (discountDefinitions);
+                                            = soldDiscount;
                                         discountDefinitionSold.UnitDiscountAmountCalculated
                                             = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                                 (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -425,7 +428,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                                     (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -436,7 +439,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                                     (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -454,7 +457,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                                     (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -465,7 +468,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         if (_ItemSold.QuantitySold >= discountDefinitions.MaxLimit)
                                         {
                                             VMDiscountDefinitionSold discountDefinitionSold
-                                                = new VMDiscountDefinitionSold (discountDefinitions);
+                                                = soldDiscount;
                                             discountDefinitionSold.UnitDiscountAmountCalculated
                                                 = Math.Round ((itemPrice * discountDefinitions.DiscountAmountOrPercent) /
                                                     (100.0M + discountDefinitions.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -477,8 +480,8 @@ namespace ElteRio.LinkedPOS.AppContext
 
                         if (soldDiscount != null)
                         {
-                            // The stored per-unit discount of each customized rule is added onto
-                            // the line's current discount amount, rounded at each step.
+                            // The recalculated per-unit discount of each customized rule is added
+                            // onto the line's current discount amount, rounded at each step.
                             _ItemSold.PriceDiscountAmount = Math.Round (_ItemSold.PriceDiscountAmount +
                                 soldDiscount.UnitDiscountAmountCalculated, CLocale.DigitsAfterDecimalInAmount);
                         }
