@@ -220,6 +220,39 @@ namespace Tests
             Assert.Equal(staff.DiscountDefinitionIdPK, Assert.Single(back.AppliedInvoiceDiscountRuleList).DiscountDefinition.DiscountDefinitionIdPK);
         }
 
+        // A 10% discount on every item, left as the only item discount in the shared cache. A reload
+        // the cache is due for happens here, so it cannot drop the rule during the call under test.
+        internal static void OnlyTenPercentOffEveryItem(ILinkedPOS pos)
+        {
+            ElteRio.LinkedPOS.AppContext.CAppCache.INSTANCE.RefreshItemDiscountDefinationsCacheAfterElapsedTime("en");
+            pos.Cache.ItemDiscountDefinations.Clear();
+            pos.Cache.ItemDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.PERCENT, AppliesToIdFK = (int)enAppliesTo.ALL,
+                DiscountAmountOrPercent = 10, StatusIdFK = 1, StartedAt = DateTime.Today.AddDays(-1), EndedAt = DateTime.Today.AddDays(2).AddSeconds(-1) });
+        }
+
+        // A dish and an add-on whose menu price of 90 has a 10% item discount built in: the price is
+        // raised to 100 before the 10 off, and what is taxed is the 90 charged, not the 100.
+        [Fact]
+        public void ADishAndAnAddOnWithTheirDiscountBuiltInAreTaxedOnTheDiscountedPrice()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            OnlyTenPercentOffEveryItem(pos);
+            try
+            {
+                var dish = new VMRestuOrderItemSold { Item = new VMItem { ItemIdPK = Guid.NewGuid().ToString() }, QuantitySold = 2, PricePerUnit = 90, PriceTaxableAmount = 90 };
+                pos.ApplyRestuOrderItemPriceInclusiveDiscountRules(dish, new VMRestuOrder());
+                Assert.Equal(new[] { 100m, 10m, 90m, 180m }, new[] { dish.PricePerUnit, dish.PriceDiscountAmount, dish.PriceTaxableAmount, dish.ItemTaxableSubTotal });
+
+                var addOn = new VMRestuOrderItemModifierSold { Item = new VMItem { ItemIdPK = Guid.NewGuid().ToString() }, QuantitySold = 2, PricePerUnit = 90, PriceTaxableAmount = 90 };
+                Assert.Equal(enReturnCode.Success, pos.ApplyRestuOrderItemModifierPriceInclusiveDiscountRules(addOn, new VMRestuOrder()));
+                Assert.Equal(new[] { 100m, 10m, 90m, 180m }, new[] { addOn.PricePerUnit, addOn.PriceDiscountAmount, addOn.PriceTaxableAmount, addOn.ItemTaxableSubTotal });
+            }
+            finally
+            {
+                pos.Cache.ItemDiscountDefinations.Clear();
+            }
+        }
+
         // Two payment types given the same display order in the accounting options: an item
         // split's payment row still opens and offers every enabled type.
         [Fact]

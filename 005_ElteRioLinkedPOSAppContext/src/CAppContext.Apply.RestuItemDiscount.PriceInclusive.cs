@@ -252,9 +252,9 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_ItemSold.AppliedDiscountRuleList?.Count > 0)
             {
                 _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
-                // The taxable amount becomes the rounded unit price in both branches, so any
-                // earlier gross-up of the taxable amount is replaced by the unit price.
-                _ItemSold.PriceTaxableAmount = Math.Round(_ItemSold.PricePerUnit, CLocale.DigitsAfterDecimalInAmount);
+                // The taxable amount becomes the rounded unit price less the discount, so any
+                // earlier gross-up of the taxable amount is replaced by the discounted price.
+                _ItemSold.PriceTaxableAmount = Math.Round(_ItemSold.PricePerUnit - _ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
             }
             else
             {

@@ -299,10 +299,10 @@ namespace ElteRio.LinkedPOS.AppContext
             //----------------------------------
             if ((_ItemSold.AppliedDiscountRuleList?.Count??0) > 0)
             {
-                // Once rules are recorded, the taxable price is reset to the unit price, and the
-                // discount total is kept only as a rounded figure.
+                // Once rules are recorded, the taxable price is the unit price less the
+                // discount, and the discount total is kept only as a rounded figure.
                 _ItemSold.PriceDiscountAmount = Math.Round(_ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
-                _ItemSold.PriceTaxableAmount = Math.Round(_ItemSold.PricePerUnit, CLocale.DigitsAfterDecimalInAmount);
+                _ItemSold.PriceTaxableAmount = Math.Round(_ItemSold.PricePerUnit - _ItemSold.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
 
             } else  {
 
