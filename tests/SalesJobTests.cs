@@ -306,5 +306,24 @@ namespace Tests
             Assert.Equal(5m, line.PriceDiscountAmount);
             Assert.Equal(210m, line.ItemTotal);
         }
+
+        // A quoted item whose price of 90 has a 10% item discount built in: it is raised to 100
+        // before the 10 off, and what is taxed is the 90 quoted, not the 100.
+        [Fact]
+        public void AQuotedItemWithItsDiscountBuiltInIsTaxedOnTheDiscountedPrice()
+        {
+            ILinkedPOS pos = App.Value;
+            RestaurantJobTests.OnlyTenPercentOffEveryItem(pos);
+            try
+            {
+                var line = new VMQuotationItemsQuoted { Item = new VMItem { ItemIdPK = Guid.NewGuid().ToString() }, QuantityQuoted = 2, PricePerUnit = 90, PriceTaxableAmount = 90 };
+                Assert.Equal(enReturnCode.Success, pos.ApplyQuotationItemPriceInclusiveDiscountRules(line, new VMQuotations()));
+                Assert.Equal(new[] { 100m, 10m, 90m, 180m }, new[] { line.PricePerUnit, line.PriceDiscountAmount, line.PriceTaxableAmount, line.ItemTaxableSubTotal });
+            }
+            finally
+            {
+                pos.Cache.ItemDiscountDefinations.Clear();
+            }
+        }
     }
 }

@@ -255,9 +255,8 @@ namespace ElteRio.LinkedPOS.AppContext
             if (_ItemQuoted.AppliedDiscountRuleList?.Count > 0)
             {
                 _ItemQuoted.PriceDiscountAmount = Math.Round(_ItemQuoted.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
-                // Both branches set the taxable amount to the rounded undiscounted unit price, not
-                // that price minus the discount.
-                _ItemQuoted.PriceTaxableAmount = Math.Round(_ItemQuoted.PricePerUnit, CLocale.DigitsAfterDecimalInAmount);
+                // The taxable amount is the rounded unit price less the discount.
+                _ItemQuoted.PriceTaxableAmount = Math.Round(_ItemQuoted.PricePerUnit - _ItemQuoted.PriceDiscountAmount, CLocale.DigitsAfterDecimalInAmount);
             }
             else
             {
