@@ -128,6 +128,27 @@ namespace Tests
             Assert.Equal(2m, Stock(pos, cap));
         }
 
+        // A product of 2 buns and 1 patty (ProductEditor's save), then an online order for 3 of it
+        // accepted: its stock rows debit each component by 3 times its amount, as a sale takes them.
+        [Fact]
+        public void AnAcceptedOnlineOrderForAProductDebitsEachOfItsComponents()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem bun = StockedItem(pos, "Bun", 1, 20), patty = StockedItem(pos, "Patty", 3, 20);
+            var meal = new VMItem { Action = enAction.Add, ItemName = "Meal", StatusIdFK = 1, SellingPricePerUnit = 5, UnitOfMeasureIdFK = bun.UnitOfMeasureIdFK ?? 0, CategoryIdFK = bun.CategoryIdFK ?? 0,
+                ProductItems = new List<VMItemsCombo> { new VMItemsCombo { ItemIdFK = bun.ItemIdPK, ItemQuantity = 2 }, new VMItemsCombo { ItemIdFK = patty.ItemIdPK, ItemQuantity = 1 } } };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateProduct(meal));
+            var order = new VMOrders { Action = enAction.Add, OrderGlobalUniqueId = Guid.NewGuid().ToString(), OrderForAccountId = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, OrderForLicenseId = "L1" };
+            order.OrderItems.Add(new VMOrderItems { Action = enAction.Add, OrderItemGlobalUniqueId = Guid.NewGuid().ToString(), OrderGlobalUniqueId = order.OrderGlobalUniqueId, ItemId = meal.ItemIdPK, MatchingItemId = meal.ItemIdPK, AcceptedQuantity = 3 });
+            Assert.Equal(enReturnCode.Success, pos.SaveCustomerOrderOnline(order));
+            Assert.Equal(enReturnCode.Success, pos.SendAcceptedOnlineOrder(order));
+            using (var db = new ElteRio.DbClient.CDbClient(ElteRio.LinkedPOS.DbContext.CDbContext.PrimaryDbSettings))
+            {
+                var rows = db.QueryList<ElteRio.LinkedPOS.DbContext.LedgerStock>("SELECT * FROM LedgerStock WHERE LedgerStockSourceIdFK=@Id", new { Id = order.OrderGlobalUniqueId });
+                Assert.Equal(new[] { bun.ItemIdPK + " 6", patty.ItemIdPK + " 3" }, rows.OrderBy(r => r.Debit).Reverse().Select(r => r.ItemIdFK + " " + r.Debit.Value.ToString("0")));
+            }
+        }
+
         // The till's item buttons (SaleOrderGrid_Load) read the items by department.
         [Fact]
         public void TheTillReadsItsItemsByDepartment()

@@ -76,12 +76,12 @@ namespace ElteRio.LinkedPOS.AppContext
             foreach (VMOrderItems _OrderItem in _Order.OrderItems)
             {
                 List<ItemsCombo> _ItemsCombos = new List<ItemsCombo>();
-                // A non-empty result means the item is a product made of other items. The combo
-                // list only controls how many stock rows are written.
+                // A non-empty result means the item is a product made of other items, and each
+                // of those items is debited instead of the product.
                 this.m_DbContext.GetItemsInProduct(this.m_RequestContext, _OrderItem.ItemId, ref _ItemsCombos);
-                // Each combo row still posts this order item's own ItemId and AcceptedQuantity.
-                // For example, a product with 3 combo entries and AcceptedQuantity 4 gives 3 rows,
-                // each debiting 4 against the same ItemIdFK.
+                // Each combo row debits its own item with AcceptedQuantity times the amount per
+                // product, as a sale does. For example, AcceptedQuantity 4 of a product holding 2
+                // of an item debits 8 of that item.
                 if (_ItemsCombos.Count > 0)
                 {
                     foreach (var _ItemsCombo in _ItemsCombos)
@@ -94,10 +94,10 @@ namespace ElteRio.LinkedPOS.AppContext
                         {
                             LedgerStockIdPK = Guid.NewGuid().ToString(),
                             SequenceNumber = entryNumber,
-                            ItemIdFK = _OrderItem.ItemId,
+                            ItemIdFK = _ItemsCombo.ItemIdFK,
                             LedgerStockSourceIdFK = _Order.OrderGlobalUniqueId,
                             EntryDescription = "Online Purchase Order",
-                            Debit = (decimal?)_OrderItem.AcceptedQuantity,
+                            Debit = (decimal?)Math.Round(_OrderItem.AcceptedQuantity * _ItemsCombo.ItemQuantity, CLocale.DigitsAfterDecimalInQuantity),
                             Credit = (decimal)0.0,
                             CreatedDate = currentTime,
                             CreatedBy = this.CurrentUser.UserId,
