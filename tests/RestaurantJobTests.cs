@@ -253,6 +253,24 @@ namespace Tests
             }
         }
 
+        // An equal split's share paid, then saved again with an update (its guest renamed): the
+        // one share is kept, with the new name.
+        [Fact]
+        public void AShareSavedAgainWithAnUpdateKeepsItsChange()
+        {
+            ILinkedPOS pos = App.Value;
+            string order = Guid.NewGuid().ToString();
+            var share = new VMRestuOrderPaymentSplit { Action = ElteRio.Common.enAction.Add, RestuOrderPaymentSplitIdPK = Guid.NewGuid().ToString(), RestuOrderIdFK = order, GuestNumber = 1, GuestName = "Guest1", GuestCount = 2, SplitTotal = 25 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRestuOrderPaymentSplit(order, share));
+            share.Action = ElteRio.Common.enAction.Update;
+            share.GuestName = "Ann";
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRestuOrderPaymentSplit(order, share));
+
+            SortedList<int, VMRestuOrderPaymentSplit> shares = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuOrderPaymentSplit(order, ref shares));
+            Assert.Equal("Ann", Assert.Single(shares.Values).GuestName);
+        }
+
         // Two payment types given the same display order in the accounting options: an item
         // split's payment row still opens and offers every enabled type.
         [Fact]

@@ -166,7 +166,12 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 else
                 {
-                    // Any other action inserts the share row and its items.
+                    // Any other action inserts the share row and its items. An update first deletes
+                    // the stored share row, as the stored items are deleted above.
+                    if (_SplitPayment.Action == enAction.Update)
+                    {
+                        lstEntities.Delete(CValueIjector.InjectFrom<RestuOrderPaymentSplit>(new RestuOrderPaymentSplit(), _SplitPayment));
+                    }
                     lstEntities.Insert(CValueIjector.InjectFrom<RestuOrderPaymentSplit>(new RestuOrderPaymentSplit(), _SplitPayment));
                     if (_SplitPayment.OrderPaymentSplitItems?.Count > 0)
                     {
