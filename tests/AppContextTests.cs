@@ -61,6 +61,24 @@ namespace Tests
             Assert.Equal("See you soon", setting.SettingValue);
         }
 
+        // Settings not yet stored, saved for two offices as the options dialogs save them for the
+        // user's offices, one at a time and as a list: each one row, keyed by name, holds its value.
+        [Fact]
+        public void NewSettingsSavedForTwoOfficesAreStored()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            var offices = new List<int> { 1, 2 };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSetting(new VMSettings { SettingName = "ReceiptHeader", SettingValue = "Welcome" }, offices));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSetting(new List<VMSettings> { new VMSettings { SettingName = "ReceiptLine1", SettingValue = "Open 9-5" }, new VMSettings { SettingName = "ReceiptLine2", SettingValue = "Closed Sunday" } }, offices));
+
+            foreach (var expected in new Dictionary<string, string> { { "ReceiptHeader", "Welcome" }, { "ReceiptLine1", "Open 9-5" }, { "ReceiptLine2", "Closed Sunday" } })
+            {
+                VMSettings setting = null;
+                Assert.Equal(enReturnCode.Success, pos.GetSettings(expected.Key, ref setting));
+                Assert.Equal(expected.Value, setting?.SettingValue);
+            }
+        }
+
         [Fact]
         public void ItemTaxRulesPriceEachLineOfAQuotation()
         {

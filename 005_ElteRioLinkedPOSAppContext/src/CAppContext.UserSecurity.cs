@@ -35,8 +35,9 @@ namespace ElteRio.LinkedPOS.AppContext
                 {
                     foreach (int officeId in _Offices)
                     {
-                        // One row is built per setting per office. The same setting name is stored
-                        // once for every office in the list.
+                        // One row is built per setting per office. Settings are keyed by name
+                        // alone, so the first office's row is inserted or updated and each later
+                        // office updates that same row.
                         Settings _Setngs = new Settings();
 
                         _Setngs.SettingName = _VMStng.SettingName;
@@ -46,7 +47,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         _Setngs.OfficeIdFK = officeId;
                         _Setngs.UserId = CurrentUser.UserId;
 
-                        dbEntityList.Add(_Setngs, enAction.InsertOrUpdate);
+                        dbEntityList.Add(_Setngs, officeId == _Offices[0] ? enAction.InsertOrUpdate : enAction.Update);
                     }
 
                     // The list is never cleared between settings, so each call commits every entry

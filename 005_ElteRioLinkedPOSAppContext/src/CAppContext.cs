@@ -653,12 +653,12 @@ namespace ElteRio.LinkedPOS.AppContext
 
                     Settings dbEntity_old = new Settings();
 
-                    // The lookup does not depend on OfficeIdPK, so every office gets the same
-                    // choice. If the name exists anywhere, all offices are updated, and if not,
-                    // all are inserted.
+                    // Settings are keyed by name alone, so the lookup does not depend on
+                    // OfficeIdPK. If the name exists, all offices update its row, and if not, the
+                    // first office inserts it and the later ones update it.
                     m_DbContext.GetSettings(m_RequestContext, dbEntity.SettingName, ref dbEntity_old);
 
-                    if (dbEntity_old != null)
+                    if (dbEntity_old != null || dbEntities.Count > 0)
                         dbEntities.Update(dbEntity);
                     else
                         dbEntities.Insert(dbEntity);
