@@ -333,7 +333,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     return rc;
 
                 // The office list is not checked on this path, so an empty list still saves the
-                // payable account and the sync rows, but no definition.
+                // payable account, but no definition.
                 DbEntityList dbEntityList = new DbEntityList();
                 ///SAVE A Non trading Account For Invoice Taxes
                 var currentDateTime = CDT.GetCurrentDateTime();
@@ -379,9 +379,12 @@ namespace ElteRio.LinkedPOS.AppContext
                 // maxiD was already raised once for the account, so with a stored max of 40 and
                 // two offices the definitions get ids 42 and 43. Every office row shares the one
                 // payable account created above.
+                // Each office's definition id, for that office's sync rows below.
+                Dictionary<int, int> taxDefIds = new Dictionary<int, int>();
                 foreach (int officeId in _Offices)
                 {
                     maxiD++;
+                    taxDefIds[officeId] = maxiD;
                     _TaxDef.TaxDefinitionIdPK = maxiD;
                     _TaxDef.TaxEntityType = 4 /*invoice taxes*/;
                     _TaxDef.CreatedDate = currentDateTime;
@@ -407,9 +410,9 @@ namespace ElteRio.LinkedPOS.AppContext
                     }
                 }
 
-                // This runs after the office loop, so RECID1INT carries the id given to the last
-                // office's definition. There is one tracking row per applied office, plus one per
-                // tax entity, all with SyncFlag None.
+                // This runs after the office loop, and RECID1INT carries the id given to the
+                // applied office's own definition. There is one tracking row per applied office,
+                // plus one per tax entity, all with SyncFlag None.
                 if (CLicenseInfo.INSTANCE.Edition == enEdition.ELITE &&
                         CLicenseInfo.INSTANCE.ClientMode == enClientMode.CLOUD_CLIENT &&
                         _TaxDef.TaxDefinitionSettingsEx != null)
@@ -423,7 +426,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 EntityState = (int)enEntityState.Inserted,
                                 SyncEntityId = (int)enSyncEntity.Taxes,
                                 SyncFlag = (int)enSyncFlag.None,
-                                RECID1INT = _TaxDef.TaxDefinitionIdPK,
+                                RECID1INT = taxDefIds[offId],
                                 OfficeIdFK = offId,
                                 CREATEDON = currentDateTime,
                                 TICKCOUNT = currentDateTime.Ticks
@@ -438,7 +441,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         EntityState = (int)enEntityState.Inserted,
                                         SyncEntityId = (int)enSyncEntity.TaxesEntities,
                                         SyncFlag = (int)enSyncFlag.None,
-                                        RECID1INT = taxEntity.TaxDefinitionIdFK,
+                                        RECID1INT = taxDefIds[offId],
                                         RECID2INT = taxEntity.TaxableEntityType,
                                         RECID1CHAR36 = taxEntity.TaxableEntityIdFK,
                                         OfficeIdFK = offId,

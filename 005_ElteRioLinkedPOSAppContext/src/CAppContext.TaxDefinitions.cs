@@ -167,12 +167,15 @@ namespace ElteRio.LinkedPOS.AppContext
                 // The identifier is increased before each office. With a stored maximum of 41, the
                 // account code uses 42 and two offices get definition ids 43 and 44. All rows for
                 // all offices share the one account created above.
+                // Each office's definition id, for that office's sync records below.
+                Dictionary<Int32, Int32> _TaxDefIds = new Dictionary<Int32, Int32>();
                 foreach (Int32 nOfficeID in _Offices)
                 {
                     nIdent = nIdent + 1;
-                    // Writing the id onto the shared view model means each later step, including
-                    // the tax entity loop and the sync records below, sees the id of the office
-                    // being processed now.
+                    _TaxDefIds[nOfficeID] = nIdent;
+                    // Writing the id onto the shared view model means each later step in this
+                    // loop, including the tax entity loop, sees the id of the office being
+                    // processed now.
                     _TaxDef.TaxDefinitionIdPK = nIdent;
 
                     #region Tax definitions table details
@@ -226,8 +229,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         if (_TaxDef.TaxDefinitionSettingsEx.AppliedToOffices?.Count > 0)
                         {
                             // One sync row goes to each office key in AppliedToOffices. That row
-                            // carries the id of the last definition created in the loop above, not
-                            // one id per office.
+                            // carries the id of the definition created for that office in the loop
+                            // above.
                             foreach (var _OfficeId in _TaxDef.TaxDefinitionSettingsEx.AppliedToOffices.Keys)
                             {
                                 _EntityList.Insert(new SyncTracking()
@@ -235,7 +238,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     EntityState = (byte)enEntityState.Add,
                                     SyncEntityId = (int)enSyncEntity.TaxDefinitionSettingsEx,
                                     SyncFlag = (int)enSyncFlag.Create,
-                                    RECID1INT = _TaxDef.TaxDefinitionIdPK,
+                                    RECID1INT = _TaxDefIds[_OfficeId],
                                     OfficeIdFK = _OfficeId,
                                     CREATEDON = _CurrentDateTime,
                                     TICKCOUNT = _CurrentDateTime.Ticks
@@ -251,7 +254,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             EntityState = (byte)enEntityState.Add,
                                             SyncEntityId = (int)enSyncEntity.TaxEntity,
                                             SyncFlag = (int)enSyncFlag.Create,
-                                            RECID1INT = _TaxEntity.TaxDefinitionIdFK,
+                                            RECID1INT = _TaxDefIds[_OfficeId],
                                             RECID2INT = _TaxEntity.TaxableEntityType,
                                             RECID1CHAR36 = _TaxEntity.TaxableEntityIdFK,
                                             OfficeIdFK = _OfficeId,

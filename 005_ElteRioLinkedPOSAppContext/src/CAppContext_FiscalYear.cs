@@ -71,6 +71,8 @@ namespace ElteRio.LinkedPOS.AppContext
                             Editable = 0,
                         };
                         lDBEntityList.Insert(lAcc);
+                        // Each office's definition id, for that office's sync rows below.
+                        Dictionary<int, int> lTaxDefIds = new Dictionary<int, int>();
                         foreach (int lOfficeId in _Offices)
                         {
                             // Each office gets its own tax definition row with the next id after
@@ -81,6 +83,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             // are overwritten on each pass, so after the loop the caller's object
                             // holds the values of the last office.
                             _TaxDef.TaxDefinitionIdPK = lCounter;
+                            lTaxDefIds[lOfficeId] = lCounter;
                             _TaxDef.TaxEntityType = 7;// Property Hard Coded
                             _TaxDef.CreatedDate = lDateTime;
                             _TaxDef.CreatedBy = CurrentUser.UserId;
@@ -116,9 +119,9 @@ namespace ElteRio.LinkedPOS.AppContext
                             {
                                 if (_TaxDef.TaxDefinitionSettingsEx.AppliedToOffices?.Count > 0)
                                 {
-                                    // Sync rows are keyed by the offices in AppliedToOffices, not
-                                    // by _Offices, and RECID1INT holds only the last definition id
-                                    // written in the office loop above.
+                                    // Sync rows are keyed by the offices in AppliedToOffices, and
+                                    // RECID1INT holds the id of the definition written for that
+                                    // office in the loop above.
                                     foreach (int lAppliedToOfficeId in _TaxDef.TaxDefinitionSettingsEx.AppliedToOffices.Keys)
                                     {
                                         lDBEntityList.Insert(new SyncTracking()
@@ -126,7 +129,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                             EntityState = (int)enEntityState.Added,
                                             SyncEntityId = (int)enSyncEntity.TAX_DEF,
                                             SyncFlag = (int)enYesNo.No,
-                                            RECID1INT = _TaxDef.TaxDefinitionIdPK, // tax def id
+                                            RECID1INT = lTaxDefIds[lAppliedToOfficeId], // tax def id
                                             OfficeIdFK = lAppliedToOfficeId, //tax def is valid only for this office....
                                             CREATEDON = lDateTime,
                                             TICKCOUNT = lDateTime.Ticks,
@@ -141,7 +144,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                                     EntityState = (int)enEntityState.Added,
                                                     SyncEntityId = (int)enSyncEntity.TAX_ENTITY,
                                                     SyncFlag = (int)enYesNo.No,
-                                                    RECID1INT = lVM.TaxDefinitionIdFK, // tax def id
+                                                    RECID1INT = lTaxDefIds[lAppliedToOfficeId], // tax def id
                                                     RECID2INT = lVM.TaxableEntityType, // taxable entity type
                                                     RECID1CHAR36 = lVM.TaxableEntityIdFK, // taxable entity id
                                                     OfficeIdFK = lAppliedToOfficeId, //tax def is valid only for this office....
