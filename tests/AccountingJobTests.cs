@@ -115,6 +115,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ASuppliersPaymentAndAdvancesAreAllBookedToTheRunningDay()
+        {
+            ILinkedPOS pos = App.Value;
+            VMAccountingStartOfDay day = StartDay(pos, DateTime.Today.ToString("yyyyMMdd") + "000100010009", 300);
+            Func<string, decimal, VMPaymentInfo> cash = (to, amount) => new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = amount, PaidToOrReceiptFromId = to,
+                OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId, StartEndOfDayId = day.StartEndOfDayId };
+            string supplier = POSConstants.ACCOUNT_Walk_In_Supplier.AccountIdPK, advances = POSConstants.ACCOUNT_Advances_To_Suppliers.AccountIdPK;
+            // In cash: the supplier ledger's Pay of 50, the advance account's Pay of 80 and its Offset of 30.
+            Assert.Equal(enReturnCode.Success, pos.SaveSupplierLedgerEntry(cash(supplier, 50), enPaymentReceiptMode.PaymentPaid));
+            Assert.Equal(enReturnCode.Success, pos.SaveAdvanceToSupplierLedgerEntry(cash(advances, 80), enPaymentReceiptMode.PaymentPaid));
+            Assert.Equal(enReturnCode.Success, pos.SaveOffsetAdvanceToSupplierLedgerEntry(cash(advances, 30), enPaymentReceiptMode.ReceiptReceived));
+
+            DataTable booked = null;
+            Assert.Equal(enReturnCode.OK, pos.GetDebitsCreditsForEndOfDay(day.StartEndOfDayId, ref booked));
+            Assert.Equal(130m, Convert.ToDecimal(booked.Compute("SUM(Credit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
+            Assert.Equal(330m, Convert.ToDecimal(booked.Compute("SUM(Debit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
+            Assert.Equal(50m, Ledger(pos, supplier, day.StartEndOfDayId).Sum(e => e.Debit));
+            Assert.Equal(50m, Ledger(pos, advances, day.StartEndOfDayId).Sum(e => e.Debit - e.Credit));
+        }
+
+        [Fact]
         public void CashPaidToStaffIsCountedInTheEndOfDaysCashOut()
         {
             ILinkedPOS pos = App.Value;
@@ -129,6 +150,38 @@ namespace Tests
             DataTable booked = null;
             Assert.Equal(enReturnCode.OK, pos.GetDebitsCreditsForEndOfDay(day.StartEndOfDayId, ref booked));
             Assert.Equal(100m, Convert.ToDecimal(booked.Compute("SUM(Credit)", "AccountIdFK = '" + POSConstants.ACCOUNT_Cash.AccountIdPK + "'")));
+        }
+
+        // Pounds opened on two days at 2 and then at 3 are two lots of 10. All 20 withdrawn for 60
+        // cost 10 x 2 + 10 x 3 = 50: the foreign currencies account gives 50, 10 is gained and the
+        // pounds ledger credits 20.
+        [Fact]
+        public void AForeignCurrencyWithdrawalAcrossTwoLotsCostsEachLotAtItsOwnRate()
+        {
+            ILinkedPOS pos = App.Value;
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.LSTCurrency { CurrencyISOPK = "GBP", CurrencyTextId = "GBP", CurrencyName = "Pound", CurrencySymbol = "L", StatusIdFK = 1, AccountIdFK = POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK }));
+            string dayId = null;
+            foreach (decimal rate in new[] { 2m, 3m })
+            {
+                dayId = DateTime.Today.ToString("yyyyMMdd") + "00010001000" + (5 + rate);
+                var day = new VMAccountingStartOfDay { StartEndOfDayId = dayId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, StartedOn = DateTime.Now, StartedByUserId = pos.CurrentUser.UserId };
+                day.FxDenominations.Add(new VMAccountingFXStartEndOfDayCash { StartEndOfDayId = dayId, CurrencyISOFK = "GBP", StartingCash = 10, CurrencyExchangeRate = rate });
+                Assert.Equal(enReturnCode.OK, pos.CreateRegisterStartOfDayEntry(day));
+            }
+
+            // The map has no account for the withdrawal's OtherPayMode debit; cash stands in for it.
+            var map = ElteRio.LinkedPOS.AppContext.CAccountingManager.PaymentToAccountMap;
+            bool standIn = !map.ContainsKey(enPaymentMode.OtherPayMode);
+            if (standIn) map[enPaymentMode.OtherPayMode] = POSConstants.ACCOUNT_Cash;
+            try { Assert.Equal(enReturnCode.Success, pos.PostForeignCurrencyWithdrawal(dayId, "GBP", 20, 3, 60)); }
+            finally { if (standIn) map.Remove(enPaymentMode.OtherPayMode); }
+
+            Assert.Equal(50m, Ledger(pos, POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK, dayId).Sum(e => e.Credit));
+            Assert.Equal(10m, Ledger(pos, POSConstants.ACCOUNT_ForeignExchange_Gain.AccountIdPK, dayId).Sum(e => e.Credit));
+            DataTable fx = null;
+            Assert.Equal(enReturnCode.Success, pos.GetForeignCurrencyDebitsCreditsForEndOfDay(dayId, ref fx));
+            Assert.Equal(20m, Convert.ToDecimal(fx.Compute("SUM(Credit)", "LedgerCurrencySourceTypeIdFK = " + (int)enLedgerGeneralSourceType.FX_WITHDRAWN)));
         }
 
         [Fact]

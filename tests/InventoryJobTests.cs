@@ -125,6 +125,48 @@ namespace Tests
         }
 
         [Fact]
+        public void ABranchOrderFoundByNumberOrReferenceAndItsReturnFoundByNumberComeWithTheirLines()
+        {
+            ILinkedPOS pos = App.Value;
+            string order = Guid.NewGuid().ToString(), ret = Guid.NewGuid().ToString(), line = Guid.NewGuid().ToString(), returned = Guid.NewGuid().ToString();
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+            {
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrders { PurchaseOrderIdPK = order, PurchaseOrderNumber = "BPO-1", ReferenceNumber = "BREF-1", OfficeIdFK = pos.CurrentUser.CurrentOffice }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrderItems { PurchaseOrderItemIdPK = line, PurchaseOrderIdFK = order, SerialNumber = 1 }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrdersReturned { PurchaseOrderIdPK = ret, PurchaseOrderIdFK = order, PurchaseOrderNumber = "BPR-1", OfficeIdFK = pos.CurrentUser.CurrentOffice }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchPurchaseOrdersReturnedItems { PurchaseOrderItemIdPK = returned, PurchaseOrderIdFK = ret, PurchaseOrderItemIdFK = line, PurchaseOrderIdFKFK = order, SerialNumber = 1 }));
+            }
+            foreach (var keys in new[] { new[] { null, "BPO-1", null }, new[] { null, null, "BREF-1" } })
+            {
+                VMBranchPurchaseOrders found = null;
+                Assert.Equal(enReturnCode.Success, pos.GetBranchPurchaseOrder(ref found, keys[0], keys[1], keys[2]));
+                Assert.Equal(line, Assert.Single(found.OrderItems).PurchaseOrderItemIdPK);
+            }
+            VMBranchPurchaseOrdersReturned back = null;
+            Assert.Equal(enReturnCode.Success, pos.GetBranchPurchaseOrderReturned(ref back, null, "BPR-1"));
+            Assert.Equal(returned, Assert.Single(back.OrderItems).PurchaseOrderItemIdPK);
+        }
+
+        [Fact]
+        public void VerifyingOrDispatchingATransferThatIsNotStoredSaysItIsNotFound()
+        {
+            ILinkedPOS pos = App.Value;
+            var missing = new VMItemStockTransfers { ItemStockTransferIdPK = Guid.NewGuid().ToString(), TransferReferenceNumber = "TR-9" };
+            Assert.Equal(enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND, pos.VerifyStockTransfer(missing));
+            Assert.Equal(enReturnCode.MISSING_ITEM_STOCK_TRANSFER_NOT_FOUND, pos.DispatchStockTransfer(missing));
+        }
+
+        [Fact]
+        public void AnEFTSourceAddedInTheListsIsOfferedAtOnce()
+        {
+            ILinkedPOS pos = App.Value;
+            // Lists > EFT sources: Add.
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateEFTSource(new VMLSTEFTSources { Action = enAction.Add, EFTSourceName = "Zapper" }));
+            Assert.Contains(pos.Cache.EFTSources, s => s.Txt == "Zapper");
+            Assert.Contains(pos.Cache.EFTSourcesStr, s => s.Val == "Zapper");
+        }
+
+        [Fact]
         public void AnApprovedStockAuditLeavesTheCountedStock()
         {
             ILinkedPOS pos = App.Value;
@@ -378,6 +420,54 @@ namespace Tests
             int pages = 0;
             Assert.Equal(enReturnCode.Success, pos.GetActiveItemsNonStockServicesList(pos.CurrentUser.Offices, ref items, null, 1, 100, false, ref pages));
             Assert.Contains(items, i => i.ItemName == "Quill");
+        }
+
+        // Stock returns (ItemStockReturnDialog at the branch, ItemStockReturnDialogEx from branches): one
+        // user may only receive (73), another only approve (74); each opens a return at a step the
+        // user may not take, then the receiver receives one.
+        [Fact]
+        public void AStockReturnOffersOnlyTheStepsTheUserMayTake()
+        {
+            ILinkedPOS pos = App.Value;
+            VMCurrentUser admin = pos.CurrentUser;
+            Func<int, VMCurrentUser> holding = permission =>
+            {
+                var role = new VMUserRoles { RoleName = "Returns " + permission, Action = enAction.Add, RolePermissions = new List<int> { permission } };
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateUserRole(role));
+                var user = new VMCurrentUser { UserId = admin.UserId, FullName = "Clerk", CurrentOfficeName = "Branch" };
+                user.Roles.Add(role.RoleIdPK);
+                return user;
+            };
+            Func<VMCurrentUser, int, bool, string, bool> opened = (user, status, atBranch, button) =>
+            {
+                var ret = new VMItemStockReturns { Action = enAction.Add, ItemStockReturnIdPK = Guid.NewGuid().ToString(), ReturnReferenceNumber = "RET-" + status,
+                    ItemStockReturnStatusIdFK = status, HeadOfficeStockRetrnStatusIdFK = status };
+                pos.SetAutnenticatedUser(user);
+                try
+                {
+                    Assert.Equal(enReturnCode.Success, pos.SaveUpdateStockReturn(ret));
+                    using (System.Windows.Forms.Form dialog = atBranch ? (System.Windows.Forms.Form)new ElteRio.LinkedPOS.ItemStockReturnDialog { ObjectMode = enObjectMode.Edit, ItemStockReturn = ret }
+                        : new ElteRio.LinkedPOS.ItemStockReturnDialogEx { ItemStockReturn = ret })
+                    {
+                        dialog.Show();
+                        if (button == "Received")
+                        {
+                            ((System.Windows.Forms.Button)dialog.Controls.Find("btnReceiveStockReturn", true)[0]).PerformClick();
+                            button = "btnApproveStockReturn";
+                        }
+                        return dialog.Controls.Find(button, true)[0].Enabled;
+                    }
+                }
+                finally { pos.SetAutnenticatedUser(admin); }
+            };
+            VMCurrentUser receiver = holding(73), approver = holding(74);
+            Assert.False(opened(approver, 1, false, "btnReceiveStockReturn"));
+            Assert.False(opened(receiver, 5, false, "btnApproveStockReturn"));
+            Assert.True(opened(receiver, 1, false, "btnReceiveStockReturn"));
+            Assert.False(opened(receiver, 1, false, "Received"));
+            // At the branch: verifying needs 127, approving a verified return 74.
+            Assert.False(opened(approver, 1, true, "btnVerifyStockReturn"));
+            Assert.False(opened(receiver, 2, true, "btnApproveStockReturn"));
         }
 
         // The purchase screens' payment dialog (PaymentReceiptDialog): 40.00 of 100.00 entered in

@@ -128,6 +128,27 @@ namespace Tests
             Assert.Equal(2m, Stock(pos, cap));
         }
 
+        // A product of 2 buns and 1 patty (ProductEditor's save), then an online order for 3 of it
+        // accepted: its stock rows debit each component by 3 times its amount, as a sale takes them.
+        [Fact]
+        public void AnAcceptedOnlineOrderForAProductDebitsEachOfItsComponents()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem bun = StockedItem(pos, "Bun", 1, 20), patty = StockedItem(pos, "Patty", 3, 20);
+            var meal = new VMItem { Action = enAction.Add, ItemName = "Meal", StatusIdFK = 1, SellingPricePerUnit = 5, UnitOfMeasureIdFK = bun.UnitOfMeasureIdFK ?? 0, CategoryIdFK = bun.CategoryIdFK ?? 0,
+                ProductItems = new List<VMItemsCombo> { new VMItemsCombo { ItemIdFK = bun.ItemIdPK, ItemQuantity = 2 }, new VMItemsCombo { ItemIdFK = patty.ItemIdPK, ItemQuantity = 1 } } };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateProduct(meal));
+            var order = new VMOrders { Action = enAction.Add, OrderGlobalUniqueId = Guid.NewGuid().ToString(), OrderForAccountId = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, OrderForLicenseId = "L1" };
+            order.OrderItems.Add(new VMOrderItems { Action = enAction.Add, OrderItemGlobalUniqueId = Guid.NewGuid().ToString(), OrderGlobalUniqueId = order.OrderGlobalUniqueId, ItemId = meal.ItemIdPK, MatchingItemId = meal.ItemIdPK, AcceptedQuantity = 3 });
+            Assert.Equal(enReturnCode.Success, pos.SaveCustomerOrderOnline(order));
+            Assert.Equal(enReturnCode.Success, pos.SendAcceptedOnlineOrder(order));
+            using (var db = new ElteRio.DbClient.CDbClient(ElteRio.LinkedPOS.DbContext.CDbContext.PrimaryDbSettings))
+            {
+                var rows = db.QueryList<ElteRio.LinkedPOS.DbContext.LedgerStock>("SELECT * FROM LedgerStock WHERE LedgerStockSourceIdFK=@Id", new { Id = order.OrderGlobalUniqueId });
+                Assert.Equal(new[] { bun.ItemIdPK + " 6", patty.ItemIdPK + " 3" }, rows.OrderBy(r => r.Debit).Reverse().Select(r => r.ItemIdFK + " " + r.Debit.Value.ToString("0")));
+            }
+        }
+
         // The till's item buttons (SaleOrderGrid_Load) read the items by department.
         [Fact]
         public void TheTillReadsItsItemsByDepartment()
@@ -288,6 +309,42 @@ namespace Tests
                 typeof(QuotationDiscountSelectionDialog).GetMethod("ApplySelectedDiscountRules", flags).Invoke(dialog, new object[] { new Dictionary<int, DataRow> { { 0, rules.Rows[0] } } });
             }
             Assert.Equal(5m, Assert.Single(quotation.AppliedQuotationDiscountRuleList).DiscountDefinition.DiscountAmountOrPercent);
+        }
+
+        // A tax-inclusive line with discount rules picked by hand is priced again: each kept rule
+        // takes its amount as worked out now, and one that has ended or whose quantity is not met
+        // takes nothing.
+        [Fact]
+        public void AnInclusiveLineRepricedTakesOnlyItsHandPickedRulesThatStillHold()
+        {
+            VMDiscountDefinitionSold Rule(int appliesTo, decimal amount, DateTime endedAt, decimal stored) =>
+                new VMDiscountDefinitionSold(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = appliesTo, ConditionIdFK = (int)enDiscountCondition.IF_ITEM_QUANTITY_IS_GREATER_THAN,
+                    MaxLimit = 3, DiscountAmountOrPercent = amount, StartedAt = DateTime.Today.AddDays(-10), EndedAt = endedAt,
+                    SundayOn = true, MondayOn = true, TuesdayOn = true, WednesdayOn = true, ThursdayOn = true, FridayOn = true, SaturdayOn = true }) { UnitDiscountAmountCalculated = stored };
+            var line = new VMSaleOrderItemSold { Item = new VMItem(), EditedPricePerUnit = 110, QuantitySold = 2, HasCustomizedDiscountRules = 1, AppliedDiscountRuleList = new List<VMDiscountDefinitionSold> {
+                Rule((int)enAppliesTo.ALL, 5, DateTime.MaxValue, 1), Rule((int)enAppliesTo.ALL, 2, DateTime.Today.AddDays(-1), 2), Rule((int)enAppliesTo.CONDITIONAL, 4, DateTime.MaxValue, 4) } };
+            Assert.Equal(enReturnCode.Success, App.Value.ApplySaleOrderItemPriceInclusiveDiscountRules(line, new VMSaleOrder()));
+            Assert.Equal(5m, line.PriceDiscountAmount);
+            Assert.Equal(210m, line.ItemTotal);
+        }
+
+        // A quoted item whose price of 90 has a 10% item discount built in: it is raised to 100
+        // before the 10 off, and what is taxed is the 90 quoted, not the 100.
+        [Fact]
+        public void AQuotedItemWithItsDiscountBuiltInIsTaxedOnTheDiscountedPrice()
+        {
+            ILinkedPOS pos = App.Value;
+            RestaurantJobTests.OnlyTenPercentOffEveryItem(pos);
+            try
+            {
+                var line = new VMQuotationItemsQuoted { Item = new VMItem { ItemIdPK = Guid.NewGuid().ToString() }, QuantityQuoted = 2, PricePerUnit = 90, PriceTaxableAmount = 90 };
+                Assert.Equal(enReturnCode.Success, pos.ApplyQuotationItemPriceInclusiveDiscountRules(line, new VMQuotations()));
+                Assert.Equal(new[] { 100m, 10m, 90m, 180m }, new[] { line.PricePerUnit, line.PriceDiscountAmount, line.PriceTaxableAmount, line.ItemTaxableSubTotal });
+            }
+            finally
+            {
+                pos.Cache.ItemDiscountDefinations.Clear();
+            }
         }
     }
 }
