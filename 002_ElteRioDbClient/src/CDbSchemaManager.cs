@@ -366,29 +366,15 @@ namespace ElteRio.DbClient
 						break;
 					}
 				case DBMSTYPE_SQLSERVER:
-					{
-						using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
-						{
-							DbCommand.CommandText = "IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@TableName) BEGIN SELECT 1 END ELSE SELECT 0;";
-							DbParameter TableNameParam = DbCommand.CreateParameter();
-							TableNameParam.ParameterName = "@TableName";
-							TableNameParam.Value = (object)_TableName ?? DBNull.Value;
-							DbCommand.Parameters.Add(TableNameParam);
-							DbConnection.Open();
-							object oRes = DbCommand.ExecuteScalar();
-							DbConnection.Close();
-							if (oRes != null)
-							{
-								return (Convert.ToInt32(Convert.ToString(oRes)) > 0);
-							}
-						}
-						break;
-					}
 				case DBMSTYPE_VISTABB:
 					{
 						using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
 						{
-							DbCommand.CommandText = "IF EXISTS (SELECT * FROM [DATABASE SCHEMA] WHERE TYPEID=1 AND NAME=@TableName) BEGIN SELECT 1 END ELSE SELECT 0;";
+							// VistaDB lists its tables in [DATABASE SCHEMA] (TYPEID 1), SQL Server in
+							// INFORMATION_SCHEMA.TABLES.
+							DbCommand.CommandText = DBMSType == DBMSTYPE_VISTABB
+								? "IF EXISTS (SELECT * FROM [DATABASE SCHEMA] WHERE TYPEID=1 AND NAME=@TableName) BEGIN SELECT 1 END ELSE SELECT 0;"
+								: "IF EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@TableName) BEGIN SELECT 1 END ELSE SELECT 0;";
 							DbParameter TableNameParam = DbCommand.CreateParameter();
 							TableNameParam.ParameterName = "@TableName";
 							TableNameParam.Value = (object)_TableName ?? DBNull.Value;
