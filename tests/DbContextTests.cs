@@ -142,5 +142,25 @@ namespace Tests
             Assert.Equal(1, Convert.ToInt32(sale["OrderNumber"]));
             Assert.Equal("Completed", sale["SaleOrderStatusName"]);
         }
+
+        // A backup while another program holds the database file open without sharing: the copy
+        // fails, and listeners are told of the failure alone.
+        [Fact]
+        public void ABackupWhoseFileCannotBeCopiedIsReportedOnlyAsFailed()
+        {
+            UseNewDbFile();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N"))).FullName;
+            var codes = new List<enReturnCode>();
+            var reported = new System.Threading.SemaphoreSlim(0);
+            using (CDbContext db = new CDbContext())
+            using (new FileStream(CDbContext.PrimaryDbSettings.DbName, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                db.OnDatabaseBackupCompleted += rc => { lock (codes) codes.Add(rc); reported.Release(); };
+                Assert.Equal(enReturnCode.Success, db.BackupDatabase(new System.Collections.Hashtable { ["BackupDirectory"] = dir }));
+                Assert.True(reported.Wait(30000));
+                reported.Wait(2000);
+            }
+            Assert.Equal(enReturnCode.DatabaseBackupCopyingError, Assert.Single(codes));
+        }
     }
 }

@@ -136,6 +136,9 @@ namespace ElteRio.LinkedPOS.DbContext
                     // is logged.
                     Thread lBackupThread = new Thread(() =>
                     {
+                        // Set by the catch, so a failed backup reports only its error and not
+                        // Success as well.
+                        bool lBackupFailed = false;
                         try
                         {
                             if (OnDatabaseBackupProgress != null)
@@ -196,12 +199,13 @@ namespace ElteRio.LinkedPOS.DbContext
                         catch (Exception lEx)
                         {
                             CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERR, CUtility.GetExceptionAsString(lEx));
+                            lBackupFailed = true;
                             if (OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
                         }
                         finally
                         {
-                            if (OnDatabaseBackupCompleted != null)
+                            if (!lBackupFailed && OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.Success);
                         }
                     })
@@ -212,6 +216,9 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     Thread lBackupThread = new Thread(() =>
                     {
+                        // Set by the catch, so a failed backup reports only its error and not
+                        // Success as well.
+                        bool lBackupFailed = false;
                         try
                         {
                             if (OnDatabaseBackupProgress != null)
@@ -441,12 +448,13 @@ namespace ElteRio.LinkedPOS.DbContext
                         catch (Exception lEx)
                         {
                             CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERR, CUtility.GetExceptionAsString(lEx));
+                            lBackupFailed = true;
                             if (OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
                         }
                         finally
                         {
-                            if (OnDatabaseBackupCompleted != null)
+                            if (!lBackupFailed && OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.Success);
                         }
                     })
@@ -505,6 +513,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         return lReturnCode = enReturnCode.DatabaseNotConnected;
                 }
 
+                bool lBackupFailed = false;
                 try
                 {
                     Process lProcess = new Process()
@@ -550,13 +559,14 @@ namespace ElteRio.LinkedPOS.DbContext
                 catch (Exception lEx)
                 {
                     CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERR, CUtility.GetExceptionAsString(lEx));
+                    lBackupFailed = true;
 
                     if (OnDatabaseBackupCompleted != null)
                         OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
                 }
                 finally
                 {
-                    if (OnDatabaseBackupCompleted != null)
+                    if (!lBackupFailed && OnDatabaseBackupCompleted != null)
                         OnDatabaseBackupCompleted(enReturnCode.Success);
                 }
             }
