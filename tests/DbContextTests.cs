@@ -143,6 +143,21 @@ namespace Tests
             Assert.Equal("Completed", sale["SaleOrderStatusName"]);
         }
 
+        // A setting stored for the second office is read back when that office asks for it.
+        [Fact]
+        public void ASettingStoredForTheSecondOfficeIsReadForThatOffice()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            using (CDbContext db = new CDbContext())
+            {
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new Settings { SettingName = "InvoiceFooter", SettingValue = "Thank you", OfficeIdFK = 2 }));
+                Settings setting = null;
+                Assert.Equal(enReturnCode.Success, db.GetSettings(null, "InvoiceFooter", 2, ref setting));
+                Assert.Equal("Thank you", setting?.SettingValue);
+            }
+        }
+
         // A backup while another program holds the database file open without sharing: the copy
         // fails, and listeners are told of the failure alone.
         [Fact]

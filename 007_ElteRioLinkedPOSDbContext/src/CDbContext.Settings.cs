@@ -53,13 +53,12 @@ namespace ElteRio.LinkedPOS.DbContext
         }
 
         /// <summary>
-        /// The office argument is overwritten with 1 before use, so every lookup reads office 1's
-        /// row whatever the caller passes.
+        /// Reads the setting only when its row is stored for the given office; -1 or lower stands
+        /// for the default office. Settings are keyed by name alone, so a name stored for another
+        /// office gives null.
         /// </summary>
         public enReturnCode GetSettings(CRequestContext _CRequestContext, string SettingName, Int32 _OfficeId, ref Settings _Settings)
         {
-            _OfficeId = 1;
-
             enReturnCode returnCode = enReturnCode.OK;
 
             if (CDbContext.PrimaryDbSettings == null)
