@@ -177,5 +177,30 @@ namespace Tests
             }
             Assert.Equal(enReturnCode.DatabaseBackupCopyingError, Assert.Single(codes));
         }
+
+        // The shipped setting names the database |DataDirectory|LinkedPOS.db, a file in the program
+        // folder; its backup is a copy of that file in the backup folder.
+        [Fact]
+        public void ABackupOfTheDatabaseInTheProgramFolderIsMade()
+        {
+            string name = "dbcontext-" + Guid.NewGuid().ToString("N") + ".db";
+            File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), new byte[0]);
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json",
+                "{\"PrimaryDBMSType\":\"SQLite\",\"PrimaryDbName\":\"|DataDirectory|" + name + "\"}");
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N"))).FullName;
+            var codes = new List<enReturnCode>();
+            var reported = new System.Threading.SemaphoreSlim(0);
+            using (CDbContext db = new CDbContext())
+            {
+                db.OnDatabaseBackupCompleted += rc => { lock (codes) codes.Add(rc); reported.Release(); };
+                Assert.Equal(enReturnCode.Success, db.BackupDatabase(new System.Collections.Hashtable { ["BackupDirectory"] = dir }));
+                Assert.True(reported.Wait(30000));
+            }
+            long size = new FileInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)).Length;
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name));
+            Assert.Equal(enReturnCode.Success, Assert.Single(codes));
+            Assert.Equal(size, new FileInfo(Assert.Single(Directory.GetFiles(dir))).Length);
+        }
     }
 }

@@ -67,13 +67,17 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
 
                 // The backup gets its own copy of the connection settings. The background thread
-                // captures this copy, so it keeps the values it had when the backup started.
+                // captures this copy, so it keeps the values it had when the backup started. A name
+                // in |DataDirectory|, as the shipped setting has it, is a file in the program folder
+                // to SQLite; the file copy and the backup's name below need that path itself.
                 SourceDbSettings = new CDbSettings()
                 {
                     DBMSType = m_PrimaryDbSettings.DBMSType,
                     DBMSHost = m_PrimaryDbSettings.DBMSHost,
                     AuthenticationType = m_PrimaryDbSettings.AuthenticationType,
-                    DbName = m_PrimaryDbSettings.DbName,
+                    DbName = m_PrimaryDbSettings.DbName != null && m_PrimaryDbSettings.DbName.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase)
+                        ? Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as String ?? AppDomain.CurrentDomain.BaseDirectory, m_PrimaryDbSettings.DbName.Substring("|DataDirectory|".Length).TrimStart('\\', '/'))
+                        : m_PrimaryDbSettings.DbName,
                     DbUser = m_PrimaryDbSettings.DbUser,
                     DbPwd = m_PrimaryDbSettings.DbPwd
                 };
