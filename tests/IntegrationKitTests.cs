@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.IntegrationKit;
 using Xunit;
@@ -63,6 +65,15 @@ namespace Tests
             Assert.Equal(12.5m, copy.GrandTotal);
             Assert.Equal("R1", copy.OrderRouteGlobalUniqueId);
             Assert.Null(new Orders(null).OrderGlobalUniqueId);
+        }
+
+        [Fact]
+        public void AccountWithPaymentReceivingMethodAndUserProfileWithListsPassValidation()
+        {
+            var account = new VMAccounts { AccountName = "Cash", PaymentReceivingMethod = 2 };
+            Assert.True(Validator.TryValidateObject(account, new ValidationContext(account), new List<ValidationResult>(), true));
+            var profile = new ElteRio.LinkedPOS.IntegrationKit.ViewModels.UserProfile();
+            Assert.True(Validator.TryValidateObject(profile, new ValidationContext(profile), new List<ValidationResult>(), true));
         }
     }
 }

@@ -159,10 +159,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public string BranchAddress { get; set; }
         [MaxLength(100)]
         public string PaymentPeriod { get; set; }
-        /// <summary>
-        /// MaxLength has no effect on an int property.
-        /// </summary>
-        [MaxLength(100)]
         public Nullable<int> PaymentReceivingMethod { get; set; }
         public string PaymentReceivingMethodName { get; set; }
         [MaxLength(100)]

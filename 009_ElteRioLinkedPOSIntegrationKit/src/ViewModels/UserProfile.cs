@@ -17,13 +17,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit.ViewModels
         [MaxLength(100)]
         public string Status { set; get; }
 
-        /// <summary>
-        /// MaxLength on a list limits its item count to 100.
-        /// </summary>
-        [MaxLength(100)]
         public List<UserProfileRoles> Roles { get; set; }
 
-        [MaxLength(100)]
         public List<VMUserOffices> Offices { get; set; }
 
 
