@@ -75,5 +75,12 @@ namespace Tests
             var profile = new ElteRio.LinkedPOS.IntegrationKit.ViewModels.UserProfile();
             Assert.True(Validator.TryValidateObject(profile, new ValidationContext(profile), new List<ValidationResult>(), true));
         }
+
+        [Fact]
+        public void DepartmentOrderStatusPassesValidation()
+        {
+            var status = new VMRestuOrderStatusDepartmentWise { RestuOrderIdFK = "O1", RestuDepartmentIdFK = 3 };
+            Assert.True(Validator.TryValidateObject(status, new ValidationContext(status), new List<ValidationResult>(), true));
+        }
     }
 }

@@ -12,10 +12,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     {
         [MaxLength(36)]
         public string RestuOrderIdFK { get; set; }
-        /// <summary>
-        /// MaxLength applies to string or array lengths and has no effect on this int property.
-        /// </summary>
-        [MaxLength(36)]
         public int RestuDepartmentIdFK { get; set; }
         public DateTime AssignedDateTime { get; set; }
         public int? CompletedBy { get; set; }
