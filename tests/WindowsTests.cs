@@ -148,6 +148,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ProgressDialogShowsTheLastMessageAWorkerQueues()
+        {
+            using (ProgressDialog dialog = new ProgressDialog())
+            {
+                MethodInfo tick = typeof(ProgressDialog).GetMethod("timerDisplayStatusMessages_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+                Label label = (Label)typeof(ProgressDialog).GetField("lblMessage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                var worker = System.Threading.Tasks.Task.Run(() => { for (int i = 1; i <= 200000; i++) dialog.ProgressMessages.Enqueue("Step " + i); });
+                while (!worker.IsCompleted) tick.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                tick.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal("Step 200000", label.Text);
+                Assert.Empty(dialog.ProgressMessages);
+            }
+        }
+
+        [Fact]
         public void IsSpecialMarksPunctuationOnly()
         {
             Assert.True('#'.IsSpecial());

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
@@ -22,7 +23,7 @@ namespace ElteRio.Windows
 		//////////////////////////////////////////////////////////////////////////////////////////////////
 		//	Public properties
 		//////////////////////////////////////////////////////////////////////////////////////////////////
-		public Queue<string> ProgressMessages { get { return this.m_ProgressMessages; } }
+		public ConcurrentQueue<string> ProgressMessages { get { return this.m_ProgressMessages; } }
 		/// <summary>
 		/// Static, so one value serves every dialog and Result reports the outcome of whichever
 		/// dialog finished last.
@@ -56,7 +57,7 @@ namespace ElteRio.Windows
 		//////////////////////////////////////////////////////////////////////////////////////////////////
 		//	Private properties
 		//////////////////////////////////////////////////////////////////////////////////////////////////
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Queue<string> m_ProgressMessages = new Queue<string>();
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private ConcurrentQueue<string> m_ProgressMessages = new ConcurrentQueue<string>();
 		/// <summary>
 		/// Guards the check-and-start of the procedure in Load.
 		/// </summary>
@@ -228,9 +229,10 @@ namespace ElteRio.Windows
 		/// </summary>
 		private void timerDisplayStatusMessages_Tick(object sender, EventArgs e)
 		{
-			while (m_ProgressMessages.Count > 0)
+			string message;
+			while (m_ProgressMessages.TryDequeue(out message))
 			{
-				this.lblMessage.Text = m_ProgressMessages.Dequeue();
+				this.lblMessage.Text = message;
 			}
 		}
 
