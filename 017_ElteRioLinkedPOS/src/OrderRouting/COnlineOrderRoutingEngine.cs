@@ -609,8 +609,8 @@ namespace ElteRio.LinkedPOS.OrderRouting
                                 {
                                     ordr.MarkAsRead = 1;
 
-                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.CANCELLED;
-                                    ordr.OrderStatus = enOrderTransitionStatus.CANCELLED.ToString();
+                                    ordr.OrderStatusId = (int)enOrderTransitionStatus.COMPLETED;
+                                    ordr.OrderStatus = enOrderTransitionStatus.COMPLETED.ToString();
                                     ordr.OrderModifiedOnDateTime = CDT.GetCurrentDateTime();
                                     ordr.OrderModifiedOnCTime = ordr.OrderModifiedOnDateTime.Value.Ticks * (decimal)1.0;
 
