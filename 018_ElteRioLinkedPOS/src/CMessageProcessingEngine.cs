@@ -120,21 +120,20 @@ namespace ElteRio.LinkedPOS
                         CEvents.FireOnShowServerNotification(serverMessageToLicense);
                         CPOSClient.INSTANCE.MarkServerMessageToLicense();
                     }
-
-                    // Wait for "serverMessageProcessingIntervalInSeconds" seconds
-                    DateTime dtSleepStart = CDT.GetCurrentDateTime();
-                    // The wait is inside the try, so a failure skips it and the next attempt
-                    // follows at once with no delay.
-                    while ((CDT.GetCurrentDateTime() - dtSleepStart).TotalSeconds < serverMessageProcessingIntervalInSeconds && m_ContinueProcessingServerMessages)
-                    {
-                        // Short sleeps let Stop take effect within about 250 ms instead of up to a
-                        // minute.
-                        Thread.Sleep(250);
-                    }
                 }
                 catch (Exception ex)
                 {
                     CLoggingHelper.INSTANCE.Write(ex);
+                }
+
+                // Wait for "serverMessageProcessingIntervalInSeconds" seconds
+                DateTime dtSleepStart = CDT.GetCurrentDateTime();
+                // The wait is after the try, so a failed pass also waits before the next attempt.
+                while ((CDT.GetCurrentDateTime() - dtSleepStart).TotalSeconds < serverMessageProcessingIntervalInSeconds && m_ContinueProcessingServerMessages)
+                {
+                    // Short sleeps let Stop take effect within about 250 ms instead of up to a
+                    // minute.
+                    Thread.Sleep(250);
                 }
             }
 
