@@ -75,6 +75,34 @@ namespace Tests
         }
 
         [Fact]
+        public void AGuestStillCheckedInAfterTheStaysLastDayRaisesTheCheckOutAlert()
+        {
+            // The property monitoring engine's tray alert, for a stay that was due out yesterday.
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdatePropertyReservationOnly(new VMPropertyReservations { PropertyReservationIdPK = Guid.NewGuid().ToString(), ReservationReference = "R1",
+                AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, PropertyReservationStatusIdFK = (int)enPropertyReservationStatus.CheckedIn,
+                ReservationDate = DateTime.Today.AddDays(-3), ReserveFrom = DateTime.Today.AddDays(-3), ReserveTo = DateTime.Today.AddDays(-1), CreatedDate = DateTime.Now }));
+            var alerts = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            ShowSystemTrayNotification onAlert = (title, text, icon) => alerts.Enqueue(text);
+            int interval = CAppConfig.ReminderNotificationInterval;
+            CAppConfig.ReminderNotificationInterval = 1;
+            CEvents.OnShowSystemTrayNotification += onAlert;
+            try
+            {
+                CPropertyMonitoringEngine.INSTANCE.Start();
+                for (int i = 0; i < 40 && alerts.IsEmpty; i++)
+                    System.Threading.Thread.Sleep(250);
+            }
+            finally
+            {
+                CPropertyMonitoringEngine.INSTANCE.Stop();
+                CEvents.OnShowSystemTrayNotification -= onAlert;
+                CAppConfig.ReminderNotificationInterval = interval;
+            }
+            Assert.Contains("check out", Assert.Single(alerts));
+        }
+
+        [Fact]
         public void AnIntegrationSavedFromToolsIntegrationsIsReadBackAndSavedAgain()
         {
             // Tools > Manage integrations: Save stores the desk's Zapper settings, the next opening reads them.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlTypes;
 using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
@@ -103,8 +104,8 @@ namespace ElteRio.LinkedPOS
             {
                 // Check for check outs due
                 filters = new List<CFilter>();
-                // Check-out query: units currently checked in whose reservation end falls on today
-                // or tomorrow.
+                // Check-out query: units currently checked in whose reservation end falls by the
+                // end of tomorrow, overdue ones included.
                 filter = new CFilter {
                     ColumnName = "PropertyReservationStatusIdFK",
                     ContentType = enGridColumnContentType.ComboBox,
@@ -119,9 +120,10 @@ namespace ElteRio.LinkedPOS
                     CLRDataType = typeof(DateTime).ToString(),
                     Operator = "Between"
                 };
-                // The range runs from the start of today to the end of tomorrow, so a stay ending
-                // late tomorrow already counts as due.
-                filter.Values.Add(CTypeHelper.ToStartOfDay(DateTime.Today));
+                // The range runs from the earliest date a database holds to the end of tomorrow, so
+                // a stay that ended before today counts as overdue and one ending late tomorrow
+                // already counts as due.
+                filter.Values.Add(SqlDateTime.MinValue.Value);
                 filter.Values.Add(CTypeHelper.ToEndOfDay(DateTime.Today.AddDays(1)));
                 filters.Add(filter);
                 DataTable dt = null;
@@ -137,7 +139,7 @@ namespace ElteRio.LinkedPOS
                 // Check for reservations due/overdue
                 filters = new List<CFilter>();
                 // Check-in query: reservations still in Reserved status whose start falls within
-                // the same two-day range.
+                // the same range.
                 filter = new CFilter {
                     ColumnName = "PropertyReservationStatusIdFK",
                     ContentType = enGridColumnContentType.ComboBox,
@@ -152,7 +154,7 @@ namespace ElteRio.LinkedPOS
                     CLRDataType = typeof(DateTime).ToString(),
                     Operator = "Between"
                 };
-                filter.Values.Add(CTypeHelper.ToStartOfDay(DateTime.Today));
+                filter.Values.Add(SqlDateTime.MinValue.Value);
                 filter.Values.Add(CTypeHelper.ToEndOfDay(DateTime.Today.AddDays(1)));
                 filters.Add(filter);
                 // The table is reset so that rows from the check-out query cannot be mistaken for

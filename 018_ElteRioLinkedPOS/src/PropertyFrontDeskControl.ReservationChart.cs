@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlTypes;
 using System.Drawing;
 using System.Dynamic;
 using System.Linq;
@@ -248,9 +249,9 @@ namespace ElteRio.LinkedPOS
 				CLRDataType = typeof(DateTime).ToString(),
 				Operator = CFilterOperator.Between
 			};
-			_filter.Values.Add(CTypeHelper.ToStartOfDay(DateTime.Today));
-			// The window runs from the start of today to the end of tomorrow, so checked-in stays
-			// ending today or tomorrow are reported.
+			_filter.Values.Add(SqlDateTime.MinValue.Value);
+			// The window runs from the earliest date a database holds to the end of tomorrow, so
+			// checked-in stays ending by tomorrow are reported, overdue ones included.
 			_filter.Values.Add(CTypeHelper.ToEndOfDay(DateTime.Today.AddDays(1)));
 			_filterList.Add(_filter);
 
@@ -302,8 +303,9 @@ namespace ElteRio.LinkedPOS
 				CLRDataType = typeof(DateTime).ToString(),
 				Operator = CFilterOperator.Between
 			};
-			_filter.Values.Add(CTypeHelper.ToStartOfDay(DateTime.Today));
-			// Reserved stays whose start falls today or tomorrow count as due arrivals.
+			_filter.Values.Add(SqlDateTime.MinValue.Value);
+			// Reserved stays whose start falls by tomorrow count as due arrivals, overdue ones
+			// included.
 			_filter.Values.Add(CTypeHelper.ToEndOfDay(DateTime.Today.AddDays(1)));
 			_filterList.Add(_filter);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlTypes;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.Windows;
@@ -8,8 +9,8 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Front desk alert of the stays due to end (checked in, leaving today or tomorrow) and the
-    /// bookings due to arrive (reserved, starting today or tomorrow). Open returns the chosen
+    /// Front desk alert of the stays due to end (checked in, leaving by tomorrow or overdue) and the
+    /// bookings due to arrive (reserved, starting by tomorrow or overdue). Open returns the chosen
     /// stay's id in SelectedPropertyReservationId. However it closes, the alert stays quiet until
     /// NextAlertDisplayDateTime, the chosen number of minutes later.
     /// </summary>
@@ -66,7 +67,8 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Adds the stays of the given status whose date column falls today or tomorrow.
+        /// Adds the stays of the given status whose date column falls by the end of tomorrow,
+        /// overdue ones included.
         /// </summary>
         private void AddReservations(enPropertyReservationStatus _Status, string _DateColumn, string _Due)
         {
@@ -86,7 +88,7 @@ namespace ElteRio.LinkedPOS
                 CLRDataType = typeof(DateTime).ToString(),
                 Operator = "Between"
             };
-            dateFilter.Values.Add(CTypeHelper.ToStartOfDay(DateTime.Today));
+            dateFilter.Values.Add(SqlDateTime.MinValue.Value);
             dateFilter.Values.Add(CTypeHelper.ToEndOfDay(DateTime.Today.AddDays(1)));
 
             List<VMPropertyReservations> reservations = new List<VMPropertyReservations>();
