@@ -161,6 +161,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ARestaurantReceiptSumsEachTaxUnderItsOwnSlab()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 115, 5);
+            // Two sale taxes; the order's one line is taxed with the second.
+            var vat = new VMTaxDefinitions { TaxDefinitionName = "VAT", TaxAmountOrPercent = 10 };
+            var gst = new VMTaxDefinitions { TaxDefinitionName = "GST", TaxAmountOrPercent = 15 };
+            pos.Cache.ItemSaleTaxDefinations.Add(vat);
+            pos.Cache.ItemSaleTaxDefinations.Add(gst);
+            bool slabs = CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices;
+            CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices = true;
+            try
+            {
+                var order = new VMRestuOrder { RestuOrderIdPK = "RO1", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK };
+                var line = new VMRestuOrderItemSold { Item = tea, ItemIdFK = tea.ItemIdPK, SerialNumber = 1, QuantitySold = 1, PricePerUnit = 115, PriceTaxAmount = 15, ItemTotalTax = 15, ItemTotal = 115 };
+                line.AppliedTaxRuleList.Add(new VMTaxDefinitionSold(gst));
+                order.SoldItems.Add(line);
+                string shown = Preview(() => CReportManagerEx.PrintRestuOrderReceipt(order));
+                Assert.Matches(@"GST\s+100(\.0+)?\s+15(\.0+)?\s+115", shown);
+            }
+            finally
+            {
+                CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices = slabs;
+                pos.Cache.ItemSaleTaxDefinations.Clear();
+            }
+        }
+
+        [Fact]
         public void TheSupplierDetailedStatementTotalsAPaymentWithoutDetailLines()
         {
             // Reports > Suppliers > Detailed statement for a supplier whose only entry is a payment.

@@ -125,8 +125,8 @@ namespace ElteRio.LinkedPOS
 #region Tax Slabs
                         if (CRuntimeSettings.ShowTaxSlabsSummaryOnQuotation)
                         {
-                            // The keys are re-read on each item, but they never change inside the
-                            // loop, because slabs are only added before it starts.
+                            // The keys are re-read on each item, because the slab assignment
+                            // below can add a slab for a tax definition not yet listed.
                             List<int> TaxSlabKeys = TaxSlabsSummary.Keys.ToList();
 
                             if (Items[i].PriceTaxAmount == 0)
@@ -137,16 +137,23 @@ namespace ElteRio.LinkedPOS
                                 TaxSlabsSummary[TaxSlabKeys[0]].Tax = 0;
                                 TaxSlabsSummary[TaxSlabKeys[0]].Total += Items[i].ItemTotal;
                             }
-                            else if (TaxSlabKeys.Count > 1)
+                            else
                             {
-                                // Taxed items go to the slab at key 1, which is the first sale tax
-                                // definition in the cache. With no cached definition there is no
-                                // such slab, and taxed items are left out. BeforeTax is
-                                // derived as total minus tax. For example, total 115 and tax 15
-                                // gives 100 before tax.
-                                TaxSlabsSummary[TaxSlabKeys[1]].BeforeTax += Items[i].ItemTotal - Items[i].ItemTotalTax;
-                                TaxSlabsSummary[TaxSlabKeys[1]].Tax += Items[i].ItemTotalTax;
-                                TaxSlabsSummary[TaxSlabKeys[1]].Total += Items[i].ItemTotal;
+                                // Taxed items go to the slab named after their first applied tax
+                                // definition, which is added when no slab has that name, or to the
+                                // slab at key 1 when they carry none. BeforeTax is derived as
+                                // total minus tax. For example, total 115 and tax 15 gives 100
+                                // before tax.
+                                string AppliedTaxName = Items[i].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (TaxSlabKeys.Count > 1 ? TaxSlabsSummary[TaxSlabKeys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
+                                int SlabKey = TaxSlabKeys.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabsSummary[sk].TaxName, AppliedTaxName, true) == 0);
+                                if (SlabKey == 0)
+                                {
+                                    SlabKey = TaxSlabsSummary.Count;
+                                    TaxSlabsSummary.Add(SlabKey, new CTaxSlabSummary() { Id = 0, TaxName = AppliedTaxName, BeforeTax = 0, Tax = 0, Total = 0 });
+                                }
+                                TaxSlabsSummary[SlabKey].BeforeTax += Items[i].ItemTotal - Items[i].ItemTotalTax;
+                                TaxSlabsSummary[SlabKey].Tax += Items[i].ItemTotalTax;
+                                TaxSlabsSummary[SlabKey].Total += Items[i].ItemTotal;
                             }
                         }
 #endregion

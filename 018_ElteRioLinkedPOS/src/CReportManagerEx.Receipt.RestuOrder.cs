@@ -122,10 +122,9 @@ public partial class CReportManagerEx
                     // handling Tax Slab Summaries
                     if (CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices)
                     {
-                        // Slabs are addressed by position, not by tax definition. Position 0 is
-                        // the 0% slab. Every taxed item adds to position 1, whatever its own rate,
-                        // so any later slabs keep their zero totals. With no tax definitions
-                        // cached there is no position 1, and taxed items are left out.
+                        // Position 0 is the 0% slab. A taxed item goes into the slab named after
+                        // its first applied tax definition, which is added when no slab has that
+                        // name, or into position 1 when it carries none.
                         var hierarchies = TaxSlabSummaries.Keys.ToList();
                         // Zero-tax items add their whole ItemTotal to the 0% slab. Tax is set to
                         // zero rather than added, since this slab never carries tax.
@@ -135,14 +134,21 @@ public partial class CReportManagerEx
                             TaxSlabSummaries[hierarchies[0]].Tax = 0.0M;
                             TaxSlabSummaries[hierarchies[0]].Total += si.ItemTotal;
                         }
-                        else if (hierarchies.Count > 1)
+                        else
                         {
                             // BeforeTax is the taxed amount with the tax taken out. For example,
                             // an ItemTotal of 115 with ItemTotalTax of 15 adds 100 to BeforeTax,
                             // 15 to Tax and 115 to Total.
-                            TaxSlabSummaries[hierarchies[1]].BeforeTax += si.ItemTotal - si.ItemTotalTax;
-                            TaxSlabSummaries[hierarchies[1]].Tax += si.ItemTotalTax;
-                            TaxSlabSummaries[hierarchies[1]].Total += si.ItemTotal;
+                            var appliedTaxName = si.AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (hierarchies.Count > 1 ? TaxSlabSummaries[hierarchies[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
+                            var slabKey = hierarchies.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabSummaries[sk].TaxName, appliedTaxName, true) == 0);
+                            if (slabKey == 0)
+                            {
+                                slabKey = TaxSlabSummaries.Count;
+                                TaxSlabSummaries.Add(slabKey, new CTaxSlabSummary() { Id = 0, TaxName = appliedTaxName, BeforeTax = 0.0M, Tax = 0.0M, Total = 0.0M });
+                            }
+                            TaxSlabSummaries[slabKey].BeforeTax += si.ItemTotal - si.ItemTotalTax;
+                            TaxSlabSummaries[slabKey].Tax += si.ItemTotalTax;
+                            TaxSlabSummaries[slabKey].Total += si.ItemTotal;
                         }
                     }
 
@@ -204,9 +210,10 @@ public partial class CReportManagerEx
                             if (CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices)
                             {
                                 // The same slab rule as for sold items applies to modifiers, so a
-                                // modifier's amounts go to the 0% slab or to slab 1 by its own
-                                // PriceTaxAmount. This includes free and embedded modifiers, whose
-                                // printed amounts differ from what is summed here.
+                                // modifier's amounts go to the 0% slab by its own PriceTaxAmount,
+                                // or to the slab of its own first applied tax definition. This
+                                // includes free and embedded modifiers, whose printed amounts
+                                // differ from what is summed here.
                                 var hierarchies = TaxSlabSummaries.Keys.ToList();
                                 if (im.PriceTaxAmount == 0.0M)
                                 {
@@ -214,11 +221,18 @@ public partial class CReportManagerEx
                                     TaxSlabSummaries[hierarchies[0]].Tax = 0.0M;
                                     TaxSlabSummaries[hierarchies[0]].Total += im.ItemTotal;
                                 }
-                                else if (hierarchies.Count > 1)
+                                else
                                 {
-                                    TaxSlabSummaries[hierarchies[1]].BeforeTax += im.ItemTotal - im.ItemTotalTax;
-                                    TaxSlabSummaries[hierarchies[1]].Tax += im.ItemTotalTax;
-                                    TaxSlabSummaries[hierarchies[1]].Total += im.ItemTotal;
+                                    var appliedTaxName = im.AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (hierarchies.Count > 1 ? TaxSlabSummaries[hierarchies[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
+                                    var slabKey = hierarchies.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabSummaries[sk].TaxName, appliedTaxName, true) == 0);
+                                    if (slabKey == 0)
+                                    {
+                                        slabKey = TaxSlabSummaries.Count;
+                                        TaxSlabSummaries.Add(slabKey, new CTaxSlabSummary() { Id = 0, TaxName = appliedTaxName, BeforeTax = 0.0M, Tax = 0.0M, Total = 0.0M });
+                                    }
+                                    TaxSlabSummaries[slabKey].BeforeTax += im.ItemTotal - im.ItemTotalTax;
+                                    TaxSlabSummaries[slabKey].Tax += im.ItemTotalTax;
+                                    TaxSlabSummaries[slabKey].Total += im.ItemTotal;
                                 }
                             }
                         }

@@ -39,7 +39,8 @@ namespace ElteRio.LinkedPOS
             }
 
             // Keys are insertion indexes 0..n-1, so the key list gives positional access. Index 0
-            // is always the "0 %" slab, and index 1 is the first configured tax definition.
+            // is always the "0 %" slab, and index 1 is the first configured tax definition, or a
+            // "Tax" slab when none is configured.
             SortedList<int, CTaxSlabSummary> ItemsTaxSlabsSummary = new SortedList<int, CTaxSlabSummary>();
 
             // If ReturnedItems is null, the table is registered with no columns at all, and the
@@ -99,11 +100,12 @@ namespace ElteRio.LinkedPOS
                         SaleOrderTable.Rows.Add(r);
 
                         // Bucketing depends on PriceTaxAmount alone. Any non-zero tax goes into
-                        // slab 1, whatever its rate.
+                        // slab 1, whatever its rate, which is added as a "Tax" slab when no tax
+                        // definition is cached.
                         if (CRuntimeSettings.ShowTaxSlabsSummary)
                         {
-                            // The key list is rebuilt for every item. Its contents do not change
-                            // inside this loop.
+                            // The key list is rebuilt for every item, since a taxed item can add
+                            // slab 1 below.
                             var pkArray = ItemsTaxSlabsSummary.Keys.ToList();
                             if (ItemsInOrder[i].PriceTaxAmount == 0M)
                             {
@@ -115,8 +117,13 @@ namespace ElteRio.LinkedPOS
                                 ItemsTaxSlabsSummary[pkArray[0]].Tax = 0M;
                                 ItemsTaxSlabsSummary[pkArray[0]].Total += ItemsInOrder[i].ItemTotal;
                             }
-                            else if (pkArray.Count > 1)
+                            else
                             {
+                                if (pkArray.Count == 1)
+                                {
+                                    ItemsTaxSlabsSummary.Add(ItemsTaxSlabsSummary.Count, new CTaxSlabSummary() { Id = 0, TaxName = CLocale.GetTextByName("TAX", "Tax"), BeforeTax = 0M, Tax = 0M, Total = 0M });
+                                    pkArray = ItemsTaxSlabsSummary.Keys.ToList();
+                                }
                                 // The before-tax amount is derived as total minus tax. For
                                 // example, an ItemTotal of 1170 with ItemTotalTax of 170 adds 1000
                                 // to BeforeTax, 170 to Tax and 1170 to Total.

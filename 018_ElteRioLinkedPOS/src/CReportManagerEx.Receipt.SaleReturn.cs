@@ -67,9 +67,8 @@ namespace ElteRio.LinkedPOS
                     TaxSlabs.Add(TaxSlabs.Count, new CTaxSlabSummary { Id = 0, TaxName = "0 %", BeforeTax = decimal.Zero, Tax = decimal.Zero, Total = decimal.Zero });
                     foreach (var taxdef in CClientContext.Current.LinkedPOS.Cache.ItemSaleTaxDefinations)
                     {
-                        // Every definition gets its own slab, but the loop below only ever adds to
-                        // index 1. With two definitions, for example, slab 2 stays at zero, and
-                        // only three slab rows can be shown.
+                        // Every definition gets its own slab. The loop below adds a taxed item to
+                        // the slab named after its first applied tax definition.
                         TaxSlabs.Add(TaxSlabs.Count, new CTaxSlabSummary { Id = 0, TaxName = taxdef.TaxDefinitionName, BeforeTax = decimal.Zero, Tax = decimal.Zero, Total = decimal.Zero });
                     }
                 }
@@ -105,13 +104,21 @@ namespace ElteRio.LinkedPOS
                                 TaxSlabs[keys[0]].Tax = decimal.Zero;
                                 TaxSlabs[keys[0]].Total += lsoi[i].ItemTotal;
                             }
-                            else if (keys.Count > 1)
+                            else
                             {
-                                // This index needs at least one tax definition in the cache. With
-                                // none, keys has only one entry and a taxed item is left out of the slabs.
-                                TaxSlabs[keys[1]].BeforeTax += lsoi[i].ItemTotal - lsoi[i].ItemTotalTax;
-                                TaxSlabs[keys[1]].Tax += lsoi[i].ItemTotalTax;
-                                TaxSlabs[keys[1]].Total += lsoi[i].ItemTotal;
+                                // A taxed item goes into the slab named after its first applied
+                                // tax definition, which is added when no slab has that name, or
+                                // into index 1 when it carries none.
+                                var appliedTaxName = lsoi[i].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (keys.Count > 1 ? TaxSlabs[keys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
+                                var slabKey = keys.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabs[sk].TaxName, appliedTaxName, true) == 0);
+                                if (slabKey == 0)
+                                {
+                                    slabKey = TaxSlabs.Count;
+                                    TaxSlabs.Add(slabKey, new CTaxSlabSummary { Id = 0, TaxName = appliedTaxName, BeforeTax = decimal.Zero, Tax = decimal.Zero, Total = decimal.Zero });
+                                }
+                                TaxSlabs[slabKey].BeforeTax += lsoi[i].ItemTotal - lsoi[i].ItemTotalTax;
+                                TaxSlabs[slabKey].Tax += lsoi[i].ItemTotalTax;
+                                TaxSlabs[slabKey].Total += lsoi[i].ItemTotal;
                             }
                         }
                     }
