@@ -189,6 +189,33 @@ namespace Tests
         }
 
         [Fact]
+        public void PropertyAndRestaurantInvoicesPrintTheConfiguredQRCodeValue()
+        {
+            InventoryJobTests.SignedInApplication();
+            // Customised layouts, made from the receipt's, that show the QR value as text.
+            Action<string> layout = name => System.IO.File.WriteAllText("Reports/" + name + ".customized.frx", System.IO.File.ReadAllText("Reports/SaleOrderReceipt.frx")
+                .Replace("<TextObject Name=\"valGreetings\"", "<TextObject Name=\"valQRCode\" Text=\"[valQRCode]\"/><TextObject Name=\"valGreetings\""));
+            layout("PropertyOrderReceipt");
+            layout("SaleOrderReceipt");
+            CRuntimeSettings.ShowQRCodeOnPropertyInvoice = CRuntimeSettings.ShowQRCodeOnRestuInvoice = true;
+            CRuntimeSettings.PropertyInvoiceQRCodeValue = CRuntimeSettings.RestuInvoiceQRCodeValue = "https://pay.example/qr";
+            try
+            {
+                string shown = Preview(() => CReportManagerEx.PrintPropertyBill(new VMPropertyReservations { PropertyReservationIdPK = "PR1", InvoiceNumber = "INV-7", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK }, false));
+                Assert.Contains("https://pay.example/qr", shown);
+                shown = Preview(() => CReportManagerEx.PrintRestuOrderReceipt(new VMRestuOrder { RestuOrderIdPK = "RO1", InvoiceNumber = "INV-8", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK }));
+                Assert.Contains("https://pay.example/qr", shown);
+            }
+            finally
+            {
+                CRuntimeSettings.ShowQRCodeOnPropertyInvoice = CRuntimeSettings.ShowQRCodeOnRestuInvoice = false;
+                CRuntimeSettings.PropertyInvoiceQRCodeValue = CRuntimeSettings.RestuInvoiceQRCodeValue = "";
+                System.IO.File.Delete("Reports/PropertyOrderReceipt.customized.frx");
+                System.IO.File.Delete("Reports/SaleOrderReceipt.customized.frx");
+            }
+        }
+
+        [Fact]
         public void TheSupplierDetailedStatementTotalsAPaymentWithoutDetailLines()
         {
             // Reports > Suppliers > Detailed statement for a supplier whose only entry is a payment.

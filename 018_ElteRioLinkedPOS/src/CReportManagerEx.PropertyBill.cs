@@ -1321,12 +1321,6 @@ namespace ElteRio.LinkedPOS
                     rprt.SuppressObject(_TextObjectName: "barcodeValInvoiceNumber", _ShiftObjects: new string[] { "valQRCode" },
                         _AdjustHeight: new string[] { "ReportSummary1" });
 
-                // This assignment always replaces whatever QR value the earlier branches chose,
-                // including the external invoice number and the country-specific code, so the
-                // printed valQRCode ends up as the invoice number, or thirteen zeros when the
-                // invoice number is blank.
-                rprt.SetParameterValue("valQRCode", !string.IsNullOrWhiteSpace(_PropertyReservations.InvoiceNumber) ? _PropertyReservations.InvoiceNumber : "0000000000000");
-
                 // With PRAL enabled, the QR object is kept even when the QR setting is off.
                 if (!CRuntimeSettings.ShowQRCodeOnPropertyInvoice)
                 {

@@ -1105,10 +1105,6 @@ public partial class CReportManagerEx
 
                 }
 
-                // This runs after the branches above and sets valQRCode to the invoice number, or
-                // to the placeholder. Any value those branches assigned is replaced.
-                report.SetParameterValue("valQRCode", !String.IsNullOrWhiteSpace(_RestuOrder.InvoiceNumber) ? _RestuOrder.InvoiceNumber : "0000000000000");
-
                 // With the QR code switched off, the PRAL integration still keeps the QR object.
                 if (!CRuntimeSettings.ShowQRCodeOnRestuInvoice)
                 {
