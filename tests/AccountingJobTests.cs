@@ -319,6 +319,26 @@ namespace Tests
             Assert.Equal(60m, found.TransactionAmount);
         }
 
+        // The expense payment dialog (ExpensePayementDialog): credit card chosen, then debit card;
+        // each offers the cards of its own kind.
+        [Fact]
+        public void AnExpensePaidByCardOffersTheCardsOfTheChosenKind()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCreditCard(new VMLSTCreditCards { Action = enAction.Insert, CreditCardName = "Visa Gold" }));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateDebitCard(new VMLSTDebitCards { Action = enAction.Insert, DebitCardName = "Maestro Blue" }));
+            using (var dialog = new ElteRio.LinkedPOS.ExpensePayementDialog())
+            {
+                dialog.Show();
+                var mode = (ElteRio.Windows.ComboBoxInt32ValueField)dialog.Controls.Find("fldPaymentMode", true)[0];
+                var card = (ElteRio.Windows.ComboBoxInt32ValueField)dialog.Controls.Find("fldCardOrBankOrVoucherName", true)[0];
+                mode._SelectedValue = (int)enPaymentMode.CREDITCARD;
+                Assert.Equal(pos.Cache.CreditCards[0].Txt, card._SelectedText);
+                mode._SelectedValue = (int)enPaymentMode.DEBITCARD;
+                Assert.Equal(pos.Cache.DebitCards[0].Txt, card._SelectedText);
+            }
+        }
+
         // The cash ledger's transfer: an amount but no "Transfer To" picked, then OK. The error is
         // closed and the dialog is not accepted.
         [Fact]

@@ -189,14 +189,14 @@ namespace ElteRio.LinkedPOS
                     fldCardOrBankOrVoucherName.ClearItems();
                     // With an empty cache the name list stays empty, and Complete then rejects
                     // this mode for a missing name.
-                    if (CClientContext.Current.LinkedPOS.Cache.DebitCards?.Count > 0)
+                    if (CClientContext.Current.LinkedPOS.Cache.CreditCards?.Count > 0)
                     {
-                        foreach (VMCacheIntItem cardName in CClientContext.Current.LinkedPOS.Cache.DebitCards)
+                        foreach (VMCacheIntItem cardName in CClientContext.Current.LinkedPOS.Cache.CreditCards)
                         {
                             fldCardOrBankOrVoucherName.AddItem(new CListBoxInt32Item() { Text = cardName.Txt, Value = cardName.Val, Tag = cardName });
                         }
 
-                        fldCardOrBankOrVoucherName._SelectedValue = CClientContext.Current.LinkedPOS.Cache.DebitCards[0].Val;
+                        fldCardOrBankOrVoucherName._SelectedValue = CClientContext.Current.LinkedPOS.Cache.CreditCards[0].Val;
                     }
                 }
                 //DEBIT CARD
@@ -210,14 +210,14 @@ namespace ElteRio.LinkedPOS
 
                     fldCardOrBankOrVoucherName._LabelText = CLocale.GetTextByName("CARD_NAME", "Card Name");
                     fldCardOrBankOrVoucherName.ClearItems();
-                    if (CClientContext.Current.LinkedPOS.Cache.CreditCards?.Count > 0)
+                    if (CClientContext.Current.LinkedPOS.Cache.DebitCards?.Count > 0)
                     {
-                        foreach (VMCacheIntItem cardName in CClientContext.Current.LinkedPOS.Cache.CreditCards)
+                        foreach (VMCacheIntItem cardName in CClientContext.Current.LinkedPOS.Cache.DebitCards)
                         {
                             fldCardOrBankOrVoucherName.AddItem(new CListBoxInt32Item() { Text = cardName.Txt, Value = cardName.Val, Tag = cardName });
                         }
 
-                        fldCardOrBankOrVoucherName._SelectedValue = CClientContext.Current.LinkedPOS.Cache.CreditCards[0].Val;
+                        fldCardOrBankOrVoucherName._SelectedValue = CClientContext.Current.LinkedPOS.Cache.DebitCards[0].Val;
                     }
                 }
                 //CHEQUE
