@@ -311,6 +311,22 @@ namespace Tests
             Assert.Equal(5m, Assert.Single(quotation.AppliedQuotationDiscountRuleList).DiscountDefinition.DiscountAmountOrPercent);
         }
 
+        // A discount rule's item picker (DiscountableItemsDialog) opened with one item chosen: that
+        // item moved back to the available list, then OK. The rule is left with no items.
+        [Fact]
+        public void ADiscountsItemsAllMovedBackLeaveTheRuleWithNone()
+        {
+            VMItem item = StockedItem(App.Value, "Mug", 4, 10);
+            var chosen = new List<VMDiscountEntity> { new VMDiscountEntity { DiscountEntityType = 3, DiscountEntityIdFK = item.ItemIdPK, ItemIdPK = item.ItemIdPK } };
+            using (var dialog = new DiscountableItemsDialog(chosen))
+            {
+                dialog.Show();
+                ((System.Windows.Forms.Button)dialog.Controls.Find("btnMoveAllSelectedToAvailable", true)[0]).PerformClick();
+                ((System.Windows.Forms.Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Empty(dialog.DiscountEntities);
+            }
+        }
+
         // A tax-inclusive line with discount rules picked by hand is priced again: each kept rule
         // takes its amount as worked out now, and one that has ended or whose quantity is not met
         // takes nothing.

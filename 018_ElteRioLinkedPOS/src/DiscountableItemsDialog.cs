@@ -215,7 +215,7 @@ namespace ElteRio.LinkedPOS
             // Ids are keyed without regard to case, so "A1" and "a1" count as one item and the
             // first row seen is kept.
             Dictionary<string, VMDiscountEntity> discountEntities = new Dictionary<string, VMDiscountEntity>(StringComparer.OrdinalIgnoreCase);
-            // The list is replaced only when the selected grid has rows.
+            // The list is always replaced, so an empty selected grid returns an empty list.
             if (GridSelectedItems._AllRows?.Count > 0)
             {
                 foreach (DataRow selectedRow in GridSelectedItems._AllRows.Values)
@@ -233,8 +233,8 @@ namespace ElteRio.LinkedPOS
                         discountEntities[newDiscountEntity.DiscountEntityIdFK] = newDiscountEntity;
                     }
                 }
-                m_DiscountEntities = discountEntities.Values.ToList();
             }
+            m_DiscountEntities = discountEntities.Values.ToList();
             DialogResult = DialogResult.OK;
             return;
         }

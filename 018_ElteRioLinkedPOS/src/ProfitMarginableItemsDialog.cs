@@ -251,11 +251,11 @@ namespace ElteRio.LinkedPOS
           }
 
         }
-
-        // Assigns a new list instead of editing the one passed to the constructor, so callers must
-        // read DiscountEntities afterwards.
-        this.m_DiscountEntities = discountentitydict.Values.ToList();
       }
+
+      // Assigns a new list instead of editing the one passed to the constructor, so callers must
+      // read DiscountEntities afterwards. An empty selected grid gives an empty list.
+      this.m_DiscountEntities = discountentitydict.Values.ToList();
 
       this.DialogResult = DialogResult.OK;
     }

@@ -183,8 +183,7 @@ namespace ElteRio.LinkedPOS
             // Ids are deduplicated ignoring case, and the first row for an id wins.
             Dictionary<string, IntegrationKit.ViewModels.VMTaxEntity> selectedEntities = new Dictionary<string, IntegrationKit.ViewModels.VMTaxEntity>(StringComparer.OrdinalIgnoreCase);
             Dictionary<int, DataRow> selectedEntCodes = GridSelectedItems._AllRows;
-            // If the selected grid has no rows, TaxEntities is left as it was when the dialog
-            // opened, not cleared.
+            // If the selected grid has no rows, TaxEntities is cleared.
             if (selectedEntCodes?.Count > 0)
             {
                 foreach (var code in selectedEntCodes.Values)
@@ -198,10 +197,10 @@ namespace ElteRio.LinkedPOS
                         selectedEntities[ent.TaxableEntityIdFK] = ent;
                     }
                 }
-                // A new list is assigned, so the list passed to the constructor is not modified.
-                // Callers must read TaxEntities after OK to get the result.
-                this.m_TaxEntities = selectedEntities.Values.ToList<IntegrationKit.ViewModels.VMTaxEntity>();
             }
+            // A new list is assigned, so the list passed to the constructor is not modified.
+            // Callers must read TaxEntities after OK to get the result.
+            this.m_TaxEntities = selectedEntities.Values.ToList<IntegrationKit.ViewModels.VMTaxEntity>();
             // Setting DialogResult on a modal form closes it.
             this.DialogResult = DialogResult.OK;
         }
