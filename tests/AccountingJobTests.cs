@@ -319,6 +319,29 @@ namespace Tests
             Assert.Equal(60m, found.TransactionAmount);
         }
 
+        // The head office's list of deposits sent by branches (DepositsSentByBranchesListControl):
+        // cash sent shows its payment mode by name.
+        [Fact]
+        public void ADepositSentByABranchIsListedWithItsPaymentModeName()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SendCashToHeadOffice(new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 25, Comments = "Till surplus", StartEndOfDayId = "" }, null));
+            using (var form = new Form())
+            using (var list = new ElteRio.LinkedPOS.DepositsSentByBranchesListControl())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                var grid = ((ElteRio.Windows.GridViewSimple)list.Controls.Find("GridDepositsByBranches", true)[0])._Grid;
+                // The grid fetches its page on a worker thread and fills itself through Invoke.
+                Func<int> sent = () => Enumerable.Range(0, grid.Rows.Count).Where(i => Equals(((DataRow)grid.Rows[i].Tag)["CreatedByComments"], "Till surplus")).DefaultIfEmpty(-1).Single();
+                for (int wait = 0; wait < 200 && sent() < 0; wait++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                int row = sent();
+                string mode = Assert.IsType<string>(((DataRow)grid.Rows[row].Tag)["PaymentModeName"]);
+                Assert.NotEmpty(mode);
+                Assert.Equal(mode, grid.Cells[row, "PaymentModeName"].Value);
+            }
+        }
+
         // The expense payment dialog (ExpensePayementDialog): credit card chosen, then debit card;
         // each offers the cards of its own kind.
         [Fact]

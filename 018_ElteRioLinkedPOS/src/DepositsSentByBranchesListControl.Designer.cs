@@ -164,9 +164,9 @@ namespace ElteRio.LinkedPOS
             CGridColumn4.AllowFilter = true;
             CGridColumn4.AllowSorting = true;
             CGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            CGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.NumberWithDecimal;
+            CGridColumn4.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
             CGridColumn4.DataPropertyName = "PaymentModeName";
-            CGridColumn4.DisplayFormat = "0.00";
+            CGridColumn4.DisplayFormat = "";
             CGridColumn4.DisplayName = "MODE";
             CGridColumn4.DisplayOrder = 3;
             CGridColumn4.Expression = "";
