@@ -470,6 +470,32 @@ namespace Tests
             Assert.False(opened(receiver, 2, true, "btnApproveStockReturn"));
         }
 
+        // The item picker's grid (ItemGridControl) at one item a page: the next page, and a filter
+        // on the name column, each fetch their own rows.
+        [Fact]
+        public void TheItemGridFetchesItsNextPageAndItsFilter()
+        {
+            ILinkedPOS pos = App.Value;
+            foreach (var name in new[] { "Grid nib A", "Grid nib B" })
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(new VMItem { Action = enAction.Add, ItemName = name, ItemCode = name, StatusIdFK = 1, SellingPricePerUnit = 1 }));
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var control = new ElteRio.LinkedPOS.ItemGridControl())
+            {
+                var grid = (ElteRio.Windows.GridViewPaged)typeof(ElteRio.LinkedPOS.ItemGridControl).GetField("DGVItems", hidden).GetValue(control);
+                grid._RecordsPerPage = 1;
+                Func<string, object[], DataTable> fetch = (step, args) => { typeof(ElteRio.Windows.GridViewPaged).GetMethod(step, hidden).Invoke(grid, args); return (DataTable)args[args.Length - 1]; };
+                string first = (string)Assert.Single(fetch("OnLoadNeeded", new object[] { false, null }).Rows.Cast<DataRow>())["ItemName"];
+                // The next page button.
+                typeof(ElteRio.Windows.GridViewPaged).GetField("m_CurrentPage", hidden).SetValue(grid, 2);
+                typeof(ElteRio.Windows.GridViewPaged).GetField("m_KeepPage", hidden).SetValue(grid, true);
+                Assert.NotEqual(first, Assert.Single(fetch("OnLoadNeeded", new object[] { false, null }).Rows.Cast<DataRow>())["ItemName"]);
+                // "nib B" typed in the filter box of the NAME column.
+                var byName = new ElteRio.Windows.CFilter { ColumnName = "ItemName", CLRDataType = typeof(string).ToString(), ContentType = ElteRio.Windows.enGridColumnContentType.Text, Operator = "Contains" };
+                byName.Values.Add("nib B");
+                Assert.Equal("Grid nib B", Assert.Single(fetch("OnFilterNeeded", new object[] { new List<ElteRio.Windows.CFilter> { byName }, false, null }).Rows.Cast<DataRow>())["ItemName"]);
+            }
+        }
+
         // The purchase screens' payment dialog (PaymentReceiptDialog): 40.00 of 100.00 entered in
         // cash, then debit card chosen; 60.00 is still owing.
         [Fact]

@@ -141,6 +141,8 @@ namespace ElteRio.LinkedPOS
             this.DGVItems.Size = new System.Drawing.Size(700, 450);
             this.DGVItems.TabIndex = 1;
             this.DGVItems._OnGridViewLoad += new GridViewPagedLoad(this.DGVItems__OnGridViewLoad);
+            this.DGVItems._OnGridViewPageDataNeeded += new GridViewPagedDataNeeded(this.DGVItems__OnPageDataNeeded);
+            this.DGVItems._OnGridViewFilter += new GridViewPagedFilter(this.DGVItems__OnGridViewFilter);
             this.DGVItems._OnOkButtonClicked += new OkButtonClicked(this.DGVItems__OnOkButtonClicked);
             this.DGVItems._OnNewButtonClicked += new NewButtonClicked(this.DGVItems__OnNewButtonClicked);
             this.DGVItems._OnEditButtonClicked += new EditButtonClicked(this.DGVItems__OnEditButtonClicked);
