@@ -470,8 +470,8 @@ namespace Tests
             Assert.False(opened(receiver, 2, true, "btnApproveStockReturn"));
         }
 
-        // The item picker's grid (ItemGridControl) at one item a page: the next page, and a filter
-        // on the name column, each fetch their own rows.
+        // The item picker's grid (ItemGridControl) at one item a page: the first page fills every
+        // shown column, and the next page and a filter on the name column each fetch their own rows.
         [Fact]
         public void TheItemGridFetchesItsNextPageAndItsFilter()
         {
@@ -484,7 +484,10 @@ namespace Tests
                 var grid = (ElteRio.Windows.GridViewPaged)typeof(ElteRio.LinkedPOS.ItemGridControl).GetField("DGVItems", hidden).GetValue(control);
                 grid._RecordsPerPage = 1;
                 Func<string, object[], DataTable> fetch = (step, args) => { typeof(ElteRio.Windows.GridViewPaged).GetMethod(step, hidden).Invoke(grid, args); return (DataTable)args[args.Length - 1]; };
-                string first = (string)Assert.Single(fetch("OnLoadNeeded", new object[] { false, null }).Rows.Cast<DataRow>())["ItemName"];
+                DataTable page = fetch("OnLoadNeeded", new object[] { false, null });
+                string first = (string)Assert.Single(page.Rows.Cast<DataRow>())["ItemName"];
+                // Each shown column (code, name, buying price, status, office) reads a column of the page.
+                Assert.All(grid._Columns.Where(c => c.Visible), c => Assert.True(page.Columns.Contains(c.DataPropertyName), c.DisplayName));
                 // The next page button.
                 typeof(ElteRio.Windows.GridViewPaged).GetField("m_CurrentPage", hidden).SetValue(grid, 2);
                 typeof(ElteRio.Windows.GridViewPaged).GetField("m_KeepPage", hidden).SetValue(grid, true);

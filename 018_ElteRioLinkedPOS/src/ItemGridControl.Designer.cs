@@ -37,7 +37,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn1.AllowSorting = true;
             cGridColumn1.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
             cGridColumn1.ContentType = enGridColumnContentType.Text;
-            cGridColumn1.DataPropertyName = "SkuCod";
+            cGridColumn1.DataPropertyName = "ItemCode";
             cGridColumn1.DisplayFormat = "";
             cGridColumn1.DisplayName = "CODE";
             cGridColumn1.DisplayOrder = 0;
@@ -53,7 +53,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn2.AllowSorting = true;
             cGridColumn2.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
             cGridColumn2.ContentType = enGridColumnContentType.Text;
-            cGridColumn2.DataPropertyName = "SkuNm";
+            cGridColumn2.DataPropertyName = "ItemName";
             cGridColumn2.DisplayFormat = "";
             cGridColumn2.DisplayName = "NAME";
             cGridColumn2.DisplayOrder = 1;
@@ -69,7 +69,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn3.AllowSorting = true;
             cGridColumn3.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
             cGridColumn3.ContentType = enGridColumnContentType.Text;
-            cGridColumn3.DataPropertyName = "ByngPrcUnt";
+            cGridColumn3.DataPropertyName = "PurchasePricePerUnit";
             cGridColumn3.DisplayFormat = "";
             cGridColumn3.DisplayName = "BUYING PRICE";
             cGridColumn3.DisplayOrder = 2;
@@ -85,7 +85,7 @@ namespace ElteRio.LinkedPOS
             cGridColumn4.AllowSorting = true;
             cGridColumn4.ContentAlign = System.Windows.Forms.HorizontalAlignment.Left;
             cGridColumn4.ContentType = enGridColumnContentType.Text;
-            cGridColumn4.DataPropertyName = "SellPrcUnt";
+            cGridColumn4.DataPropertyName = "SellingPricePerUnit";
             cGridColumn4.DisplayFormat = "";
             cGridColumn4.DisplayName = "SELLING PRICE";
             cGridColumn4.DisplayOrder = 3;
