@@ -192,8 +192,8 @@ namespace Tests
         public void PropertyAndRestaurantInvoicesPrintTheConfiguredQRCodeValue()
         {
             InventoryJobTests.SignedInApplication();
-            // Customised layouts, made from the receipt's, that show the QR value as text.
-            Action<string> layout = name => System.IO.File.WriteAllText("Reports/" + name + ".customized.frx", System.IO.File.ReadAllText("Reports/SaleOrderReceipt.frx")
+            // Customised layouts, made from the shipped ones, that show the QR value as text.
+            Action<string> layout = name => System.IO.File.WriteAllText("Reports/" + name + ".customized.frx", System.IO.File.ReadAllText("Reports/" + name + ".frx")
                 .Replace("<TextObject Name=\"valGreetings\"", "<TextObject Name=\"valQRCode\" Text=\"[valQRCode]\"/><TextObject Name=\"valGreetings\""));
             layout("PropertyOrderReceipt");
             layout("SaleOrderReceipt");
