@@ -84,6 +84,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ALedgerEntrysDetailsNameTheUserWhoMadeIt()
+        {
+            ILinkedPOS pos = App.Value;
+            // A clerk whom Admin signed up pays the rent.
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.UserProfile { ProfileIdPK = 45, FullName = "Rent Clerk", SignInId = "RentClerk", UserStatusIdFK = (int)enUserStatus.ACTIVE, CreatedBy = pos.CurrentUser.UserId }));
+            string dayId = DateTime.Today.ToString("yyyyMMdd") + "000100010010";
+            Assert.Equal(enReturnCode.OK, pos.SaveUpdateExpense(new VMLedgerGeneral { LedgerIdPK = Guid.NewGuid().ToString(), AccountIdFK = POSConstants.ACCOUNT_Rent.AccountIdPK, EntryDescription = "Rent", Debit = 10, PaymentMode = (int)enPaymentMode.Cash,
+                CreatedBy = 45, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, StartEndOfDayId = dayId }));
+            // As the ledger's row opens the entry details screen.
+            VMLedgerGeneral details = null;
+            Assert.Equal(enReturnCode.OK, pos.GetLedgerEntryDetails(Assert.Single(Ledger(pos, POSConstants.ACCOUNT_Rent.AccountIdPK, dayId)).LedgerIdPK, ref details));
+            Assert.Equal("Rent Clerk", details.CreatedByName);
+        }
+
+        [Fact]
         public void CashCountedShortAtTheEndOfTheDayIsBookedAsCashShort()
         {
             ILinkedPOS pos = App.Value;

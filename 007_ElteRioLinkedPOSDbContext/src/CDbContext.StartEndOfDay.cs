@@ -450,7 +450,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         // LEFT JOINs keep the entry even when the account, user or source type row
                         // is missing. The joined columns are then NULL.
                         dbCmd.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", TableName.Accounts, "AccountIdPK", TableName.LedgerGeneral, CommonCols.AccountIdFK);
-                        dbCmd.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", TableName.UserProfile, CommonCols.CreatedBy, TableName.LedgerGeneral, CommonCols.CreatedBy);
+                        dbCmd.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", TableName.UserProfile, UserProfileCols.ProfileId, TableName.LedgerGeneral, CommonCols.CreatedBy);
                         dbCmd.AppendFormat(" LEFT JOIN {0} ON {0}.{1}={2}.{3}", TableName.LedgerGeneralSourceTypes, "LedgerGeneralSourceTypeIdPK", TableName.LedgerGeneral, LedgerGeneralCols.LedgerGeneralSourceTypeIdFK);
                         dbCmd.AppendFormat(" WHERE {0}.{1}=@LedgerIdPK", TableName.LedgerGeneral, "LedgerIdPK");
                         _LedgerGeneral = dbClient.QueryFirstOrDefault<LedgerGeneral>(dbCmd.Text, new
