@@ -97,6 +97,27 @@ namespace Tests
         }
 
         [Fact]
+        public void TheBranchInventoryShowsEachItemWithItsOwnStock()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            // Items saved with no code, as the item editor allows, stocked at a branch: a shirt in
+            // two sizes, and a cap and a hat with no size.
+            int branch = pos.CurrentUser.CurrentOffice + 1;
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+                foreach (var stocked in new[] { Tuple.Create("Shirt S", "S", 3m), Tuple.Create("Shirt M", "M", 5m), Tuple.Create("Cap", (string)null, 2m), Tuple.Create("Hat", (string)null, 4m) })
+                {
+                    Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(new VMItem { Action = ElteRio.Common.enAction.Add, ItemName = stocked.Item1, ItemCode = "", ItemSize = stocked.Item2, StatusIdFK = 1, SellingPricePerUnit = 10 }));
+                    Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchItemStock { ItemStockIdPK = Guid.NewGuid().ToString(), ItemIdFK = pos.Cache.GetAllSellableItemsAndProductsByCodeAndName(stocked.Item1).ItemIdPK,
+                        ItemCode = "", OfficeIdFK = branch, StockAvailable = stocked.Item3 }));
+                }
+
+            // Reports > Branches > Inventory, for that branch.
+            DataTable data = null;
+            Assert.Equal(enReturnCode.Success, pos.GetBranchInventorySummaryData(new List<int> { branch }, branch, null, ref data));
+            Assert.Equal(new[] { "Cap 2 20", "Hat 4 40", "Shirt M 5 50", "Shirt S 3 30" }, data.Rows.Cast<DataRow>().Select(r => string.Format("{0} {1:0.##} {2:0.##}", r["ItemName"], Convert.ToDecimal(r["StockAvailable"]), Convert.ToDecimal(r["CashValueOfStockAvailable"]))).OrderBy(t => t));
+        }
+
+        [Fact]
         public void TheBranchSalesDayWiseReportAddsEachOrderOnce()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();

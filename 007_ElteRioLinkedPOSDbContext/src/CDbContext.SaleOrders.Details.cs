@@ -78,9 +78,9 @@ namespace ElteRio.LinkedPOS.DbContext
                         commandBuilder.Append($"{nameof(Items)}.{nameof(Items.ItemCode)} AS {nameof(Items.ItemCode)}");
                         commandBuilder.Append($",{nameof(Items)}.{nameof(Items.ItemColor)} AS {nameof(Items.ItemColor)}");
                         commandBuilder.Append($",{nameof(Items)}.{nameof(Items.ItemSize)} AS {nameof(Items.ItemSize)}");
-                        // Stock is summed per item code, colour and size across all
-                        // BranchItemStock rows of the office, so several stock rows for the same
-                        // item collapse into one total.
+                        commandBuilder.Append($",{nameof(Items)}.{nameof(Items.ItemIdPK)} AS {nameof(Items.ItemIdPK)}");
+                        // Stock is summed per item across all BranchItemStock rows of the office,
+                        // so several stock rows for the same item collapse into one total.
                         commandBuilder.Append($",SUM({nameof(BranchItemStock)}.{nameof(BranchItemStock.StockAvailable)}) AS {nameof(BranchItemStock.StockAvailable)}");
                         commandBuilder.Append($" FROM {nameof(BranchItemStock)}");
                         commandBuilder.Append($" LEFT JOIN {nameof(Items)} ON {nameof(BranchItemStock)}.{nameof(BranchItemStock.ItemIdFK)}={nameof(Items)}.{nameof(Items.ItemIdPK)}");
@@ -92,12 +92,10 @@ namespace ElteRio.LinkedPOS.DbContext
                         // left out of the total instead of offsetting it, and an item whose rows
                         // are all zero or below does not appear at all.
                         commandBuilder.Append($" AND {nameof(BranchItemStock)}.{nameof(BranchItemStock.StockAvailable)} > 0");
-                        commandBuilder.Append($" GROUP BY {nameof(Items)}.{nameof(Items.ItemCode)}, {nameof(Items)}.{nameof(Items.ItemColor)}, {nameof(Items)}.{nameof(Items.ItemSize)}");
-                        // The outer query joins stock back to Items on ItemCode alone, so every
-                        // Items row sharing that code (any colour or size) matches every grouped
-                        // stock row for that code; the colour and size grouped in the subquery are
-                        // not used in this join condition.
-                        commandBuilder.Append($") AS BrStock ON {nameof(Items)}.{nameof(Items.ItemCode)}=brStock.{nameof(Items.ItemCode)}");
+                        commandBuilder.Append($" GROUP BY {nameof(Items)}.{nameof(Items.ItemCode)}, {nameof(Items)}.{nameof(Items.ItemColor)}, {nameof(Items)}.{nameof(Items.ItemSize)}, {nameof(Items)}.{nameof(Items.ItemIdPK)}");
+                        // The outer query joins stock back to Items on the item id, so each colour
+                        // or size of one code, and each item without a code, gets its own stock.
+                        commandBuilder.Append($") AS BrStock ON {nameof(Items)}.{nameof(Items.ItemIdPK)}=brStock.{nameof(Items.ItemIdPK)}");
 
                         commandBuilder.Append($" LEFT JOIN {nameof(LSTUnitOfMeasure)} ON {nameof(LSTUnitOfMeasure)}.{nameof(LSTUnitOfMeasure.UnitOfMeasureIdPK)}={nameof(Items)}.{nameof(Items.UnitOfMeasureIdFK)} ");
                         commandBuilder.Append($" LEFT JOIN {nameof(ItemDepartments)} ON {nameof(ItemDepartments)}.{nameof(ItemDepartments.DepartmentIdPK)}={nameof(Items)}.{nameof(Items.DepartmentIdFK)} ");
