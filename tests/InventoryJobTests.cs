@@ -404,6 +404,32 @@ namespace Tests
         }
 
         [Fact]
+        public void AStockRangeAndANameFilterPageOnlyTheItemsThatPassBoth()
+        {
+            ILinkedPOS pos = App.Value;
+            foreach (string fruit in new[] { "Fig", "Date", "Lime" })
+                SalesJobTests.StockedItem(pos, fruit, 1, 5);
+            Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());
+
+            // The simple inventory grid, one row a page, searched for stock 1 to 10 and the name Lime.
+            var inRange = new CDFilter { FieldName = "StockAvailable", ContentType = enContentType.NumberWithDecimal, CLRDataType = typeof(decimal).ToString(), Operator = "Between" };
+            inRange.Values.Add("1");
+            inRange.Values.Add("10");
+            var byName = new CDFilter { FieldName = "ItemName", ContentType = enContentType.Text, CLRDataType = typeof(string).ToString(), Operator = "EqualTo" };
+            byName.Values.Add("Lime");
+            var page = new List<VMItem>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref page, new List<CDFilter> { inRange, byName }, 1, 1, false, ref pages));
+            Assert.Equal(1, pages);
+            Assert.Equal(5m, Assert.Single(page, i => i.ItemName == "Lime").StockAvailable);
+            // Stock 100 to 200 and the name Lime: nothing passes both.
+            inRange.Values[0] = "100";
+            inRange.Values[1] = "200";
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref page, new List<CDFilter> { inRange, byName }, 1, 1, false, ref pages));
+            Assert.Empty(page);
+        }
+
+        [Fact]
         public void AStockItemFoundByItsAlternateCodeIsNoNonStockItemButIsListedWithItemsAndServices()
         {
             ILinkedPOS pos = App.Value;

@@ -215,8 +215,8 @@ namespace ElteRio.LinkedPOS.DbContext
 		#region GetItemsStockListPaginated
 		/// <summary>
 		/// There are two paths. Without a stock filter, items are paged first and then given their
-		/// stock. With a stock filter, summed stock is filtered and paged first and then matched to
-		/// items. totalPages is set by whichever path runs.
+		/// stock. With a stock filter, summed stock is filtered first, and the items in range are
+		/// then filtered and paged. totalPages is set by whichever path runs.
 		/// </summary>
 		public enReturnCode GetItemsStockList(CRequestContext _RequestContext, int _EntrySourceId, ref List<Items> _Items, List<CDFilter> _FilterList, int _PageNumber, int _RecordsPerPage, bool includeImages, ref int totalPages)
         {
@@ -353,13 +353,13 @@ namespace ElteRio.LinkedPOS.DbContext
                             // all never appear on this path.
                             sbCmd.AppendFormat(" WHERE {0} BETWEEN {1} AND {2}", objStockFilter.FieldName, stockFrom.ToString(CultureInfo.InvariantCulture), stockTo.ToString(CultureInfo.InvariantCulture));
 
-                            // Pages are counted over items whose summed stock is in range. Office
-                            // and the other filters are not applied at this stage, so the page
-                            // count can exceed what GetItemsList later returns.
+                            // Pages are counted over items whose summed stock is in range. This
+                            // count stands only when no item is in range; otherwise GetItemsList
+                            // below counts again once the other filters apply.
                             totalPages = dbClient.GetPageCount(_RecordsPerPage, sbCmd.Text);
-                            // Paging happens on the stock rows. Only this page's item ids go on to
-                            // GetItemsList.
-                            objStockList = dbClient.QueryPage<ItemStock>(_PageNumber, _RecordsPerPage, ref totalPages, sbCmd.Text).ToList();
+                            // Every item id in range goes on to GetItemsList, which pages them
+                            // together with the other filters.
+                            objStockList = dbClient.QueryList<ItemStock>(sbCmd.Text);
 
                             List<string> objItemIdPKs = new List<string>();
                             if (objStockList?.Count > 0)
@@ -385,17 +385,14 @@ namespace ElteRio.LinkedPOS.DbContext
                                 }
                             }
 
-                            // If the page holds no ids and no other filter exists, nothing is
-                            // queried and _Items keeps the value the caller passed in. If the page
-                            // holds no ids but other filters exist, GetItemsList runs with an
-                            // empty id array.
-                            if (itemFilterList?.Count > 0 || objItemIdPKs.Count > 0)
+                            // If no item is in range, nothing is queried and _Items keeps the
+                            // value the caller passed in, since GetItemsList would read an empty
+                            // id array as no id restriction at all.
+                            if (objItemIdPKs.Count > 0)
                             {
-                                int total = 0;
-                                // Page 1 is requested because the ids already belong to the wanted
-                                // page. The count goes into a local so that totalPages keeps the
-                                // stock-based count from above.
-                                rc = this.GetItemsList(_RequestContext, 14, ref _Items, itemFilterList, 1, _RecordsPerPage, includeImages, ref total, objItemIdPKs.ToArray());
+                                // The wanted page is requested over the items in range that also
+                                // pass the other filters, and totalPages is counted over them.
+                                rc = this.GetItemsList(_RequestContext, 14, ref _Items, itemFilterList, _PageNumber, _RecordsPerPage, includeImages, ref totalPages, objItemIdPKs.ToArray());
                                 if (rc == enReturnCode.Success)
                                 {
                                     if (_Items?.Count > 0)
