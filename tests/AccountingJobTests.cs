@@ -84,6 +84,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ALedgerEntrysDetailsNameTheUserWhoMadeIt()
+        {
+            ILinkedPOS pos = App.Value;
+            // A clerk whom Admin signed up pays the rent.
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.UserProfile { ProfileIdPK = 45, FullName = "Rent Clerk", SignInId = "RentClerk", UserStatusIdFK = (int)enUserStatus.ACTIVE, CreatedBy = pos.CurrentUser.UserId }));
+            string dayId = DateTime.Today.ToString("yyyyMMdd") + "000100010010";
+            Assert.Equal(enReturnCode.OK, pos.SaveUpdateExpense(new VMLedgerGeneral { LedgerIdPK = Guid.NewGuid().ToString(), AccountIdFK = POSConstants.ACCOUNT_Rent.AccountIdPK, EntryDescription = "Rent", Debit = 10, PaymentMode = (int)enPaymentMode.Cash,
+                CreatedBy = 45, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, StartEndOfDayId = dayId }));
+            // As the ledger's row opens the entry details screen.
+            VMLedgerGeneral details = null;
+            Assert.Equal(enReturnCode.OK, pos.GetLedgerEntryDetails(Assert.Single(Ledger(pos, POSConstants.ACCOUNT_Rent.AccountIdPK, dayId)).LedgerIdPK, ref details));
+            Assert.Equal("Rent Clerk", details.CreatedByName);
+        }
+
+        [Fact]
         public void CashCountedShortAtTheEndOfTheDayIsBookedAsCashShort()
         {
             ILinkedPOS pos = App.Value;
@@ -317,6 +333,49 @@ namespace Tests
             Assert.Equal(enReturnCode.OK, pos.GetHeadOfficeTransaction(id, found));
             Assert.Equal(id, found.HeadOfficeTransactionIdPK);
             Assert.Equal(60m, found.TransactionAmount);
+        }
+
+        // The head office's list of deposits sent by branches (DepositsSentByBranchesListControl):
+        // cash sent shows its payment mode by name.
+        [Fact]
+        public void ADepositSentByABranchIsListedWithItsPaymentModeName()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SendCashToHeadOffice(new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 25, Comments = "Till surplus", StartEndOfDayId = "" }, null));
+            using (var form = new Form())
+            using (var list = new ElteRio.LinkedPOS.DepositsSentByBranchesListControl())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                var grid = ((ElteRio.Windows.GridViewSimple)list.Controls.Find("GridDepositsByBranches", true)[0])._Grid;
+                // The grid fetches its page on a worker thread and fills itself through Invoke.
+                Func<int> sent = () => Enumerable.Range(0, grid.Rows.Count).Where(i => Equals(((DataRow)grid.Rows[i].Tag)["CreatedByComments"], "Till surplus")).DefaultIfEmpty(-1).Single();
+                for (int wait = 0; wait < 200 && sent() < 0; wait++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                int row = sent();
+                string mode = Assert.IsType<string>(((DataRow)grid.Rows[row].Tag)["PaymentModeName"]);
+                Assert.NotEmpty(mode);
+                Assert.Equal(mode, grid.Cells[row, "PaymentModeName"].Value);
+            }
+        }
+
+        // The expense payment dialog (ExpensePayementDialog): credit card chosen, then debit card;
+        // each offers the cards of its own kind.
+        [Fact]
+        public void AnExpensePaidByCardOffersTheCardsOfTheChosenKind()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateCreditCard(new VMLSTCreditCards { Action = enAction.Insert, CreditCardName = "Visa Gold" }));
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateDebitCard(new VMLSTDebitCards { Action = enAction.Insert, DebitCardName = "Maestro Blue" }));
+            using (var dialog = new ElteRio.LinkedPOS.ExpensePayementDialog())
+            {
+                dialog.Show();
+                var mode = (ElteRio.Windows.ComboBoxInt32ValueField)dialog.Controls.Find("fldPaymentMode", true)[0];
+                var card = (ElteRio.Windows.ComboBoxInt32ValueField)dialog.Controls.Find("fldCardOrBankOrVoucherName", true)[0];
+                mode._SelectedValue = (int)enPaymentMode.CREDITCARD;
+                Assert.Equal(pos.Cache.CreditCards[0].Txt, card._SelectedText);
+                mode._SelectedValue = (int)enPaymentMode.DEBITCARD;
+                Assert.Equal(pos.Cache.DebitCards[0].Txt, card._SelectedText);
+            }
         }
 
         // The cash ledger's transfer: an amount but no "Transfer To" picked, then OK. The error is

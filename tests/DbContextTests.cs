@@ -142,5 +142,65 @@ namespace Tests
             Assert.Equal(1, Convert.ToInt32(sale["OrderNumber"]));
             Assert.Equal("Completed", sale["SaleOrderStatusName"]);
         }
+
+        // A setting stored for the second office is read back when that office asks for it.
+        [Fact]
+        public void ASettingStoredForTheSecondOfficeIsReadForThatOffice()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            using (CDbContext db = new CDbContext())
+            {
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new Settings { SettingName = "InvoiceFooter", SettingValue = "Thank you", OfficeIdFK = 2 }));
+                Settings setting = null;
+                Assert.Equal(enReturnCode.Success, db.GetSettings(null, "InvoiceFooter", 2, ref setting));
+                Assert.Equal("Thank you", setting?.SettingValue);
+            }
+        }
+
+        // A backup while another program holds the database file open without sharing: the copy
+        // fails, and listeners are told of the failure alone.
+        [Fact]
+        public void ABackupWhoseFileCannotBeCopiedIsReportedOnlyAsFailed()
+        {
+            UseNewDbFile();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N"))).FullName;
+            var codes = new List<enReturnCode>();
+            var reported = new System.Threading.SemaphoreSlim(0);
+            using (CDbContext db = new CDbContext())
+            using (new FileStream(CDbContext.PrimaryDbSettings.DbName, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                db.OnDatabaseBackupCompleted += rc => { lock (codes) codes.Add(rc); reported.Release(); };
+                Assert.Equal(enReturnCode.Success, db.BackupDatabase(new System.Collections.Hashtable { ["BackupDirectory"] = dir }));
+                Assert.True(reported.Wait(30000));
+                reported.Wait(2000);
+            }
+            Assert.Equal(enReturnCode.DatabaseBackupCopyingError, Assert.Single(codes));
+        }
+
+        // The shipped setting names the database |DataDirectory|LinkedPOS.db, a file in the program
+        // folder; its backup is a copy of that file in the backup folder.
+        [Fact]
+        public void ABackupOfTheDatabaseInTheProgramFolderIsMade()
+        {
+            string name = "dbcontext-" + Guid.NewGuid().ToString("N") + ".db";
+            File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), new byte[0]);
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json",
+                "{\"PrimaryDBMSType\":\"SQLite\",\"PrimaryDbName\":\"|DataDirectory|" + name + "\"}");
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N"))).FullName;
+            var codes = new List<enReturnCode>();
+            var reported = new System.Threading.SemaphoreSlim(0);
+            using (CDbContext db = new CDbContext())
+            {
+                db.OnDatabaseBackupCompleted += rc => { lock (codes) codes.Add(rc); reported.Release(); };
+                Assert.Equal(enReturnCode.Success, db.BackupDatabase(new System.Collections.Hashtable { ["BackupDirectory"] = dir }));
+                Assert.True(reported.Wait(30000));
+            }
+            long size = new FileInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)).Length;
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name));
+            Assert.Equal(enReturnCode.Success, Assert.Single(codes));
+            Assert.Equal(size, new FileInfo(Assert.Single(Directory.GetFiles(dir))).Length);
+        }
     }
 }

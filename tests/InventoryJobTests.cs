@@ -404,6 +404,32 @@ namespace Tests
         }
 
         [Fact]
+        public void AStockRangeAndANameFilterPageOnlyTheItemsThatPassBoth()
+        {
+            ILinkedPOS pos = App.Value;
+            foreach (string fruit in new[] { "Fig", "Date", "Lime" })
+                SalesJobTests.StockedItem(pos, fruit, 1, 5);
+            Assert.Equal(enReturnCode.Success, pos.UpdateInStockQuantity());
+
+            // The simple inventory grid, one row a page, searched for stock 1 to 10 and the name Lime.
+            var inRange = new CDFilter { FieldName = "StockAvailable", ContentType = enContentType.NumberWithDecimal, CLRDataType = typeof(decimal).ToString(), Operator = "Between" };
+            inRange.Values.Add("1");
+            inRange.Values.Add("10");
+            var byName = new CDFilter { FieldName = "ItemName", ContentType = enContentType.Text, CLRDataType = typeof(string).ToString(), Operator = "EqualTo" };
+            byName.Values.Add("Lime");
+            var page = new List<VMItem>();
+            int pages = 0;
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref page, new List<CDFilter> { inRange, byName }, 1, 1, false, ref pages));
+            Assert.Equal(1, pages);
+            Assert.Equal(5m, Assert.Single(page, i => i.ItemName == "Lime").StockAvailable);
+            // Stock 100 to 200 and the name Lime: nothing passes both.
+            inRange.Values[0] = "100";
+            inRange.Values[1] = "200";
+            Assert.Equal(enReturnCode.Success, pos.GetItemsStockList(pos.CurrentUser.Offices, ref page, new List<CDFilter> { inRange, byName }, 1, 1, false, ref pages));
+            Assert.Empty(page);
+        }
+
+        [Fact]
         public void AStockItemFoundByItsAlternateCodeIsNoNonStockItemButIsListedWithItemsAndServices()
         {
             ILinkedPOS pos = App.Value;
@@ -468,6 +494,35 @@ namespace Tests
             // At the branch: verifying needs 127, approving a verified return 74.
             Assert.False(opened(approver, 1, true, "btnVerifyStockReturn"));
             Assert.False(opened(receiver, 2, true, "btnApproveStockReturn"));
+        }
+
+        // The item picker's grid (ItemGridControl) at one item a page: the first page fills every
+        // shown column, and the next page and a filter on the name column each fetch their own rows.
+        [Fact]
+        public void TheItemGridFetchesItsNextPageAndItsFilter()
+        {
+            ILinkedPOS pos = App.Value;
+            foreach (var name in new[] { "Grid nib A", "Grid nib B" })
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(new VMItem { Action = enAction.Add, ItemName = name, ItemCode = name, StatusIdFK = 1, SellingPricePerUnit = 1 }));
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var control = new ElteRio.LinkedPOS.ItemGridControl())
+            {
+                var grid = (ElteRio.Windows.GridViewPaged)typeof(ElteRio.LinkedPOS.ItemGridControl).GetField("DGVItems", hidden).GetValue(control);
+                grid._RecordsPerPage = 1;
+                Func<string, object[], DataTable> fetch = (step, args) => { typeof(ElteRio.Windows.GridViewPaged).GetMethod(step, hidden).Invoke(grid, args); return (DataTable)args[args.Length - 1]; };
+                DataTable page = fetch("OnLoadNeeded", new object[] { false, null });
+                string first = (string)Assert.Single(page.Rows.Cast<DataRow>())["ItemName"];
+                // Each shown column (code, name, buying price, status, office) reads a column of the page.
+                Assert.All(grid._Columns.Where(c => c.Visible), c => Assert.True(page.Columns.Contains(c.DataPropertyName), c.DisplayName));
+                // The next page button.
+                typeof(ElteRio.Windows.GridViewPaged).GetField("m_CurrentPage", hidden).SetValue(grid, 2);
+                typeof(ElteRio.Windows.GridViewPaged).GetField("m_KeepPage", hidden).SetValue(grid, true);
+                Assert.NotEqual(first, Assert.Single(fetch("OnLoadNeeded", new object[] { false, null }).Rows.Cast<DataRow>())["ItemName"]);
+                // "nib B" typed in the filter box of the NAME column.
+                var byName = new ElteRio.Windows.CFilter { ColumnName = "ItemName", CLRDataType = typeof(string).ToString(), ContentType = ElteRio.Windows.enGridColumnContentType.Text, Operator = "Contains" };
+                byName.Values.Add("nib B");
+                Assert.Equal("Grid nib B", Assert.Single(fetch("OnFilterNeeded", new object[] { new List<ElteRio.Windows.CFilter> { byName }, false, null }).Rows.Cast<DataRow>())["ItemName"]);
+            }
         }
 
         // The purchase screens' payment dialog (PaymentReceiptDialog): 40.00 of 100.00 entered in

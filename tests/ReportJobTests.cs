@@ -97,6 +97,27 @@ namespace Tests
         }
 
         [Fact]
+        public void TheBranchInventoryShowsEachItemWithItsOwnStock()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            // Items saved with no code, as the item editor allows, stocked at a branch: a shirt in
+            // two sizes, and a cap and a hat with no size.
+            int branch = pos.CurrentUser.CurrentOffice + 1;
+            using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+                foreach (var stocked in new[] { Tuple.Create("Shirt S", "S", 3m), Tuple.Create("Shirt M", "M", 5m), Tuple.Create("Cap", (string)null, 2m), Tuple.Create("Hat", (string)null, 4m) })
+                {
+                    Assert.Equal(enReturnCode.Success, pos.SaveUpdateItem(new VMItem { Action = ElteRio.Common.enAction.Add, ItemName = stocked.Item1, ItemCode = "", ItemSize = stocked.Item2, StatusIdFK = 1, SellingPricePerUnit = 10 }));
+                    Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ElteRio.LinkedPOS.DbContext.BranchItemStock { ItemStockIdPK = Guid.NewGuid().ToString(), ItemIdFK = pos.Cache.GetAllSellableItemsAndProductsByCodeAndName(stocked.Item1).ItemIdPK,
+                        ItemCode = "", OfficeIdFK = branch, StockAvailable = stocked.Item3 }));
+                }
+
+            // Reports > Branches > Inventory, for that branch.
+            DataTable data = null;
+            Assert.Equal(enReturnCode.Success, pos.GetBranchInventorySummaryData(new List<int> { branch }, branch, null, ref data));
+            Assert.Equal(new[] { "Cap 2 20", "Hat 4 40", "Shirt M 5 50", "Shirt S 3 30" }, data.Rows.Cast<DataRow>().Select(r => string.Format("{0} {1:0.##} {2:0.##}", r["ItemName"], Convert.ToDecimal(r["StockAvailable"]), Convert.ToDecimal(r["CashValueOfStockAvailable"]))).OrderBy(t => t));
+        }
+
+        [Fact]
         public void TheBranchSalesDayWiseReportAddsEachOrderOnce()
         {
             ILinkedPOS pos = InventoryJobTests.SignedInApplication();
@@ -157,6 +178,61 @@ namespace Tests
             {
                 CRuntimeSettings.ShowTaxSlabsSummary = slabs;
                 pos.Cache.ItemSaleTaxDefinations.Clear();
+            }
+        }
+
+        [Fact]
+        public void ARestaurantReceiptSumsEachTaxUnderItsOwnSlab()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem tea = SalesJobTests.StockedItem(pos, "Tea", 115, 5);
+            // Two sale taxes; the order's one line is taxed with the second.
+            var vat = new VMTaxDefinitions { TaxDefinitionName = "VAT", TaxAmountOrPercent = 10 };
+            var gst = new VMTaxDefinitions { TaxDefinitionName = "GST", TaxAmountOrPercent = 15 };
+            pos.Cache.ItemSaleTaxDefinations.Add(vat);
+            pos.Cache.ItemSaleTaxDefinations.Add(gst);
+            bool slabs = CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices;
+            CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices = true;
+            try
+            {
+                var order = new VMRestuOrder { RestuOrderIdPK = "RO1", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK };
+                var line = new VMRestuOrderItemSold { Item = tea, ItemIdFK = tea.ItemIdPK, SerialNumber = 1, QuantitySold = 1, PricePerUnit = 115, PriceTaxAmount = 15, ItemTotalTax = 15, ItemTotal = 115 };
+                line.AppliedTaxRuleList.Add(new VMTaxDefinitionSold(gst));
+                order.SoldItems.Add(line);
+                string shown = Preview(() => CReportManagerEx.PrintRestuOrderReceipt(order));
+                Assert.Matches(@"GST\s+100(\.0+)?\s+15(\.0+)?\s+115", shown);
+            }
+            finally
+            {
+                CRuntimeSettings.ShowTaxSlabsSummaryOnRestuInvoices = slabs;
+                pos.Cache.ItemSaleTaxDefinations.Clear();
+            }
+        }
+
+        [Fact]
+        public void PropertyAndRestaurantInvoicesPrintTheConfiguredQRCodeValue()
+        {
+            InventoryJobTests.SignedInApplication();
+            // Customised layouts, made from the shipped ones, that show the QR value as text.
+            Action<string> layout = name => System.IO.File.WriteAllText("Reports/" + name + ".customized.frx", System.IO.File.ReadAllText("Reports/" + name + ".frx")
+                .Replace("<TextObject Name=\"valGreetings\"", "<TextObject Name=\"valQRCode\" Text=\"[valQRCode]\"/><TextObject Name=\"valGreetings\""));
+            layout("PropertyOrderReceipt");
+            layout("SaleOrderReceipt");
+            CRuntimeSettings.ShowQRCodeOnPropertyInvoice = CRuntimeSettings.ShowQRCodeOnRestuInvoice = true;
+            CRuntimeSettings.PropertyInvoiceQRCodeValue = CRuntimeSettings.RestuInvoiceQRCodeValue = "https://pay.example/qr";
+            try
+            {
+                string shown = Preview(() => CReportManagerEx.PrintPropertyBill(new VMPropertyReservations { PropertyReservationIdPK = "PR1", InvoiceNumber = "INV-7", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK }, false));
+                Assert.Contains("https://pay.example/qr", shown);
+                shown = Preview(() => CReportManagerEx.PrintRestuOrderReceipt(new VMRestuOrder { RestuOrderIdPK = "RO1", InvoiceNumber = "INV-8", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK }));
+                Assert.Contains("https://pay.example/qr", shown);
+            }
+            finally
+            {
+                CRuntimeSettings.ShowQRCodeOnPropertyInvoice = CRuntimeSettings.ShowQRCodeOnRestuInvoice = false;
+                CRuntimeSettings.PropertyInvoiceQRCodeValue = CRuntimeSettings.RestuInvoiceQRCodeValue = "";
+                System.IO.File.Delete("Reports/PropertyOrderReceipt.customized.frx");
+                System.IO.File.Delete("Reports/SaleOrderReceipt.customized.frx");
             }
         }
 

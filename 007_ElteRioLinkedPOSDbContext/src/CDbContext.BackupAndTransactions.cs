@@ -67,13 +67,17 @@ namespace ElteRio.LinkedPOS.DbContext
                 }
 
                 // The backup gets its own copy of the connection settings. The background thread
-                // captures this copy, so it keeps the values it had when the backup started.
+                // captures this copy, so it keeps the values it had when the backup started. A name
+                // in |DataDirectory|, as the shipped setting has it, is a file in the program folder
+                // to SQLite; the file copy and the backup's name below need that path itself.
                 SourceDbSettings = new CDbSettings()
                 {
                     DBMSType = m_PrimaryDbSettings.DBMSType,
                     DBMSHost = m_PrimaryDbSettings.DBMSHost,
                     AuthenticationType = m_PrimaryDbSettings.AuthenticationType,
-                    DbName = m_PrimaryDbSettings.DbName,
+                    DbName = m_PrimaryDbSettings.DbName != null && m_PrimaryDbSettings.DbName.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase)
+                        ? Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as String ?? AppDomain.CurrentDomain.BaseDirectory, m_PrimaryDbSettings.DbName.Substring("|DataDirectory|".Length).TrimStart('\\', '/'))
+                        : m_PrimaryDbSettings.DbName,
                     DbUser = m_PrimaryDbSettings.DbUser,
                     DbPwd = m_PrimaryDbSettings.DbPwd
                 };
@@ -136,6 +140,9 @@ namespace ElteRio.LinkedPOS.DbContext
                     // is logged.
                     Thread lBackupThread = new Thread(() =>
                     {
+                        // Set by the catch, so a failed backup reports only its error and not
+                        // Success as well.
+                        bool lBackupFailed = false;
                         try
                         {
                             if (OnDatabaseBackupProgress != null)
@@ -196,12 +203,13 @@ namespace ElteRio.LinkedPOS.DbContext
                         catch (Exception lEx)
                         {
                             CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERR, CUtility.GetExceptionAsString(lEx));
+                            lBackupFailed = true;
                             if (OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
                         }
                         finally
                         {
-                            if (OnDatabaseBackupCompleted != null)
+                            if (!lBackupFailed && OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.Success);
                         }
                     })
@@ -212,6 +220,9 @@ namespace ElteRio.LinkedPOS.DbContext
                 {
                     Thread lBackupThread = new Thread(() =>
                     {
+                        // Set by the catch, so a failed backup reports only its error and not
+                        // Success as well.
+                        bool lBackupFailed = false;
                         try
                         {
                             if (OnDatabaseBackupProgress != null)
@@ -441,12 +452,13 @@ namespace ElteRio.LinkedPOS.DbContext
                         catch (Exception lEx)
                         {
                             CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERR, CUtility.GetExceptionAsString(lEx));
+                            lBackupFailed = true;
                             if (OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
                         }
                         finally
                         {
-                            if (OnDatabaseBackupCompleted != null)
+                            if (!lBackupFailed && OnDatabaseBackupCompleted != null)
                                 OnDatabaseBackupCompleted(enReturnCode.Success);
                         }
                     })
@@ -505,6 +517,7 @@ namespace ElteRio.LinkedPOS.DbContext
                         return lReturnCode = enReturnCode.DatabaseNotConnected;
                 }
 
+                bool lBackupFailed = false;
                 try
                 {
                     Process lProcess = new Process()
@@ -550,13 +563,14 @@ namespace ElteRio.LinkedPOS.DbContext
                 catch (Exception lEx)
                 {
                     CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERR, CUtility.GetExceptionAsString(lEx));
+                    lBackupFailed = true;
 
                     if (OnDatabaseBackupCompleted != null)
                         OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
                 }
                 finally
                 {
-                    if (OnDatabaseBackupCompleted != null)
+                    if (!lBackupFailed && OnDatabaseBackupCompleted != null)
                         OnDatabaseBackupCompleted(enReturnCode.Success);
                 }
             }
