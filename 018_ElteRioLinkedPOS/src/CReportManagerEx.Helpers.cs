@@ -4,6 +4,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Net.Http;
@@ -141,6 +142,27 @@ namespace ElteRio.LinkedPOS
 				return string.Format("{1} : {0}", CLocale.GetTextByName(_Label, _DefaultTranslation), _Value);
 			else
 				return string.Format("{0} : {1}", CLocale.GetTextByName(_Label, _DefaultTranslation), _Value);
+		}
+
+		/// <summary>
+		/// Adds a taxed line to the slab named after its first applied tax definition, adding that
+		/// slab when no slab past the 0 % one at key 0 has the name. A line with no tax definition
+		/// goes to the slab at key 1, or to a new "Tax" slab when only the 0 % slab exists. The amount
+		/// before tax is the total less the tax: a total of 115 with tax of 15 adds 100, 15 and 115.
+		/// </summary>
+		private static void AddToTaxSlab(SortedList<int, CTaxSlabSummary> _TaxSlabs, string _AppliedTaxName, decimal _ItemTotal, decimal _ItemTotalTax)
+		{
+			var keys = _TaxSlabs.Keys.ToList();
+			_AppliedTaxName = _AppliedTaxName ?? (keys.Count > 1 ? _TaxSlabs[keys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
+			var slabKey = keys.FirstOrDefault(sk => sk > 0 && string.Compare(_TaxSlabs[sk].TaxName, _AppliedTaxName, true) == 0);
+			if (slabKey == 0)
+			{
+				slabKey = _TaxSlabs.Count;
+				_TaxSlabs.Add(slabKey, new CTaxSlabSummary() { Id = 0, TaxName = _AppliedTaxName, BeforeTax = 0.0M, Tax = 0.0M, Total = 0.0M });
+			}
+			_TaxSlabs[slabKey].BeforeTax += _ItemTotal - _ItemTotalTax;
+			_TaxSlabs[slabKey].Tax += _ItemTotalTax;
+			_TaxSlabs[slabKey].Total += _ItemTotal;
 		}
 
 		private static void PrintOrPreviewReport(FastReport.Report _Report, string _ReportTitle, IWin32Window _Owner = null)

@@ -144,16 +144,7 @@ namespace ElteRio.LinkedPOS
                                 // slab at key 1 when they carry none. BeforeTax is derived as
                                 // total minus tax. For example, total 115 and tax 15 gives 100
                                 // before tax.
-                                string AppliedTaxName = Items[i].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (TaxSlabKeys.Count > 1 ? TaxSlabsSummary[TaxSlabKeys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
-                                int SlabKey = TaxSlabKeys.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabsSummary[sk].TaxName, AppliedTaxName, true) == 0);
-                                if (SlabKey == 0)
-                                {
-                                    SlabKey = TaxSlabsSummary.Count;
-                                    TaxSlabsSummary.Add(SlabKey, new CTaxSlabSummary() { Id = 0, TaxName = AppliedTaxName, BeforeTax = 0, Tax = 0, Total = 0 });
-                                }
-                                TaxSlabsSummary[SlabKey].BeforeTax += Items[i].ItemTotal - Items[i].ItemTotalTax;
-                                TaxSlabsSummary[SlabKey].Tax += Items[i].ItemTotalTax;
-                                TaxSlabsSummary[SlabKey].Total += Items[i].ItemTotal;
+                                AddToTaxSlab(TaxSlabsSummary, Items[i].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName, Items[i].ItemTotal, Items[i].ItemTotalTax);
                             }
                         }
 #endregion

@@ -267,16 +267,7 @@ namespace ElteRio.LinkedPOS
                                     // The amount before tax is taken as the line total minus the
                                     // line tax. For example, a total of 115 with tax of 15 adds
                                     // 100 to BeforeTax, 15 to Tax and 115 to Total.
-                                    var _AppliedTaxName = _SaleItemsSoldSorted[siIndex].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (_TaxKeys.Count > 1 ? _TaxSummaryList[_TaxKeys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
-                                    var _SlabKey = _TaxKeys.FirstOrDefault(sk => sk > 0 && string.Compare(_TaxSummaryList[sk].TaxName, _AppliedTaxName, true) == 0);
-                                    if (_SlabKey == 0)
-                                    {
-                                        _SlabKey = _TaxSummaryList.Count;
-                                        _TaxSummaryList.Add(_SlabKey, new CTaxSlabSummary() { Id = 0, TaxName = _AppliedTaxName, BeforeTax = Decimal.Zero, Tax = Decimal.Zero, Total = Decimal.Zero });
-                                    }
-                                    _TaxSummaryList[_SlabKey].BeforeTax += (_SaleItemsSoldSorted[siIndex].ItemTotal - _SaleItemsSoldSorted[siIndex].ItemTotalTax);
-                                    _TaxSummaryList[_SlabKey].Tax += _SaleItemsSoldSorted[siIndex].ItemTotalTax;
-                                    _TaxSummaryList[_SlabKey].Total += _SaleItemsSoldSorted[siIndex].ItemTotal;
+                                    AddToTaxSlab(_TaxSummaryList, _SaleItemsSoldSorted[siIndex].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName, _SaleItemsSoldSorted[siIndex].ItemTotal, _SaleItemsSoldSorted[siIndex].ItemTotalTax);
                                 }
                             }
                         }

@@ -139,16 +139,7 @@ public partial class CReportManagerEx
                             // BeforeTax is the taxed amount with the tax taken out. For example,
                             // an ItemTotal of 115 with ItemTotalTax of 15 adds 100 to BeforeTax,
                             // 15 to Tax and 115 to Total.
-                            var appliedTaxName = si.AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (hierarchies.Count > 1 ? TaxSlabSummaries[hierarchies[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
-                            var slabKey = hierarchies.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabSummaries[sk].TaxName, appliedTaxName, true) == 0);
-                            if (slabKey == 0)
-                            {
-                                slabKey = TaxSlabSummaries.Count;
-                                TaxSlabSummaries.Add(slabKey, new CTaxSlabSummary() { Id = 0, TaxName = appliedTaxName, BeforeTax = 0.0M, Tax = 0.0M, Total = 0.0M });
-                            }
-                            TaxSlabSummaries[slabKey].BeforeTax += si.ItemTotal - si.ItemTotalTax;
-                            TaxSlabSummaries[slabKey].Tax += si.ItemTotalTax;
-                            TaxSlabSummaries[slabKey].Total += si.ItemTotal;
+                            AddToTaxSlab(TaxSlabSummaries, si.AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName, si.ItemTotal, si.ItemTotalTax);
                         }
                     }
 
@@ -223,16 +214,7 @@ public partial class CReportManagerEx
                                 }
                                 else
                                 {
-                                    var appliedTaxName = im.AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (hierarchies.Count > 1 ? TaxSlabSummaries[hierarchies[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
-                                    var slabKey = hierarchies.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabSummaries[sk].TaxName, appliedTaxName, true) == 0);
-                                    if (slabKey == 0)
-                                    {
-                                        slabKey = TaxSlabSummaries.Count;
-                                        TaxSlabSummaries.Add(slabKey, new CTaxSlabSummary() { Id = 0, TaxName = appliedTaxName, BeforeTax = 0.0M, Tax = 0.0M, Total = 0.0M });
-                                    }
-                                    TaxSlabSummaries[slabKey].BeforeTax += im.ItemTotal - im.ItemTotalTax;
-                                    TaxSlabSummaries[slabKey].Tax += im.ItemTotalTax;
-                                    TaxSlabSummaries[slabKey].Total += im.ItemTotal;
+                                    AddToTaxSlab(TaxSlabSummaries, im.AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName, im.ItemTotal, im.ItemTotalTax);
                                 }
                             }
                         }

@@ -199,16 +199,7 @@ namespace ElteRio.LinkedPOS
                                 // The pre-tax base is the item total minus its tax. For example,
                                 // ItemTotal 118 with ItemTotalTax 18 adds 100 to BeforeTax, 18 to
                                 // Tax and 118 to Total.
-                                var _AppliedTaxName = _SaleOrderItems[_Index].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (keys.Count > 1 ? _TaxSlabs[keys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
-                                var _SlabKey = keys.FirstOrDefault(sk => sk > 0 && string.Compare(_TaxSlabs[sk].TaxName, _AppliedTaxName, true) == 0);
-                                if (_SlabKey == 0)
-                                {
-                                    _SlabKey = _TaxSlabs.Count;
-                                    _TaxSlabs.Add(_SlabKey, new CTaxSlabSummary() { Id = 0, TaxName = _AppliedTaxName, BeforeTax = 0.0M, Tax = 0.0M, Total = 0.0M });
-                                }
-                                _TaxSlabs[_SlabKey].BeforeTax += (_SaleOrderItems[_Index].ItemTotal - _SaleOrderItems[_Index].ItemTotalTax);
-                                _TaxSlabs[_SlabKey].Tax += _SaleOrderItems[_Index].ItemTotalTax;
-                                _TaxSlabs[_SlabKey].Total += _SaleOrderItems[_Index].ItemTotal;
+                                AddToTaxSlab(_TaxSlabs, _SaleOrderItems[_Index].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName, _SaleOrderItems[_Index].ItemTotal, _SaleOrderItems[_Index].ItemTotalTax);
                             }
                         }
                     }

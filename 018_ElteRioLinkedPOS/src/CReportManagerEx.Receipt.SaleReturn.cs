@@ -109,16 +109,7 @@ namespace ElteRio.LinkedPOS
                                 // A taxed item goes into the slab named after its first applied
                                 // tax definition, which is added when no slab has that name, or
                                 // into index 1 when it carries none.
-                                var appliedTaxName = lsoi[i].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName ?? (keys.Count > 1 ? TaxSlabs[keys[1]].TaxName : CLocale.GetTextByName("TAX", "Tax"));
-                                var slabKey = keys.FirstOrDefault(sk => sk > 0 && string.Compare(TaxSlabs[sk].TaxName, appliedTaxName, true) == 0);
-                                if (slabKey == 0)
-                                {
-                                    slabKey = TaxSlabs.Count;
-                                    TaxSlabs.Add(slabKey, new CTaxSlabSummary { Id = 0, TaxName = appliedTaxName, BeforeTax = decimal.Zero, Tax = decimal.Zero, Total = decimal.Zero });
-                                }
-                                TaxSlabs[slabKey].BeforeTax += lsoi[i].ItemTotal - lsoi[i].ItemTotalTax;
-                                TaxSlabs[slabKey].Tax += lsoi[i].ItemTotalTax;
-                                TaxSlabs[slabKey].Total += lsoi[i].ItemTotal;
+                                AddToTaxSlab(TaxSlabs, lsoi[i].AppliedTaxRuleList?.FirstOrDefault(r => r.TaxDefinition != null)?.TaxDefinition.TaxDefinitionName, lsoi[i].ItemTotal, lsoi[i].ItemTotalTax);
                             }
                         }
                     }
