@@ -74,6 +74,22 @@ namespace Tests
             }
         }
 
+        // Organizations > Regions: each header stands over its own value.
+        [Fact]
+        public void TheRegionsListHeadsTheCodeAndNameColumnsWithTheirOwnNames()
+        {
+            _ = App.Value;
+            using (var form = new System.Windows.Forms.Form())
+            using (var list = new OrgRegionsListControl())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                var grid = ((ElteRio.Windows.GridViewSimple)list.Controls.Find("GridRegions", true)[0])._Grid;
+                Assert.Equal(CLocale.GetTextByName("REGION_CODE"), grid.Cols["RegionCode"].Text);
+                Assert.Equal(CLocale.GetTextByName("REGION_NAME"), grid.Cols["RegionName"].Text);
+            }
+        }
+
         [Fact]
         public void AGuestStillCheckedInAfterTheStaysLastDayRaisesTheCheckOutAlert()
         {

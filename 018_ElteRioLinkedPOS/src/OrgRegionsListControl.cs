@@ -123,7 +123,7 @@ namespace ElteRio.LinkedPOS {
 			cGridColumn1.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
 			cGridColumn1.DataPropertyName = "RegionIdPK";
 			cGridColumn1.DisplayFormat = "";
-			cGridColumn1.DisplayName = "REGION_CODE";
+			cGridColumn1.DisplayName = "REGION_ID";
 			cGridColumn1.DisplayOrder = 0;
 			cGridColumn1.Expression = "";
 			cGridColumn1.ReadOnly = true;
@@ -139,7 +139,7 @@ namespace ElteRio.LinkedPOS {
 			cGridColumn2.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
 			cGridColumn2.DataPropertyName = "RegionCode";
 			cGridColumn2.DisplayFormat = "";
-			cGridColumn2.DisplayName = "REGION_NAME";
+			cGridColumn2.DisplayName = "REGION_CODE";
 			cGridColumn2.DisplayOrder = 1;
 			cGridColumn2.Expression = "";
 			cGridColumn2.ReadOnly = true;
@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS {
 			cGridColumn3.ContentType = ElteRio.Windows.enGridColumnContentType.Text;
 			cGridColumn3.DataPropertyName = "RegionName";
 			cGridColumn3.DisplayFormat = "";
-			cGridColumn3.DisplayName = "REGION";
+			cGridColumn3.DisplayName = "REGION_NAME";
 			cGridColumn3.DisplayOrder = 2;
 			cGridColumn3.Expression = "";
 			cGridColumn3.ReadOnly = true;
