@@ -90,6 +90,27 @@ namespace Tests
             }
         }
 
+        // The front desk's reservation chart: a stay on the month's last day (one day column) is
+        // voided, and the chart is refreshed.
+        [Fact]
+        public void AVoidedOneDayStayLeavesNoNameOnTheReservationChart()
+        {
+            _ = App.Value;
+            DateTime last = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
+            using (var desk = new PropertyFrontDeskControl())
+            {
+                Action<string, object[]> call = (name, args) => typeof(PropertyFrontDeskControl).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(desk, args);
+                call("CreatePropertyChart", new object[] { last.Month, last.Year });
+                var chart = (TenTec.Windows.iGridLib.iGrid)typeof(PropertyFrontDeskControl).GetField("GridPropertyChart", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(desk);
+                chart.Rows.Add().Key = "1_1";
+                call("RefreshPropertyUnitOnReservationChart", new object[] { 1, 1, "R9", "Smith", last, last, System.Drawing.Color.Moccasin });
+                var day = chart.Rows["1_1"].Cells[chart.Cols[last.ToString("yyyy-MM-dd")].Index];
+                Assert.Equal("Smith", day.Value);
+                call("RefreshPropertyReservationChart", new object[0]);   // the stay is no longer reserved
+                Assert.Equal("", day.Value);
+            }
+        }
+
         [Fact]
         public void AGuestStillCheckedInAfterTheStaysLastDayRaisesTheCheckOutAlert()
         {

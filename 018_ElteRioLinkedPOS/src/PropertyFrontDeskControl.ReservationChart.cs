@@ -658,13 +658,13 @@ namespace ElteRio.LinkedPOS
 				{
 					if (col.Index >= 2)
 					{
-						// Only the first cell of a bar holds a span and the customer name, so only
-						// spanned cells need their text cleared.
+						// Only the first cell of a bar holds a span and the customer name. A one-day
+						// bar holds the name with no span, so every cell's text is cleared.
 						if (row.Cells[col.Index].SpanCols > 1)
 						{
 							row.Cells[col.Index].SpanCols = 1;
-							row.Cells[col.Index].Value = "";
 						}
+						row.Cells[col.Index].Value = "";
 
 						if ((col.Tag == null))
 						{
