@@ -201,6 +201,30 @@ namespace Tests
             Assert.True(ElteRio.LinkedPOS.CReportManagerEx.RestuDepartmentPrinterSettings.ContainsKey(dept.RestuDepartmentName));
         }
 
+        // Reports options, restaurant department tickets: a department set up for this desk is
+        // clicked, then the kitchen, which has no settings yet, is saved.
+        [Fact]
+        public void ADepartmentSavedAfterClickingAnotherKeepsOnlyItsOwnPrinterSettings()
+        {
+            InventoryJobTests.SignedInApplication();
+            var bar = new VMRestuDepartments { RestuDepartmentIdPK = 2, RestuDepartmentName = "Bar", RestuDepartmentSettings = Newtonsoft.Json.JsonConvert.SerializeObject(new[] { new CRestuDepartmentPrinterSettings { SalesDeskId = CAppConfig.SalesDeskId, RestuDepartmentId = 2, PrinterName = "Bar printer" } }) };
+            var kitchen = new VMRestuDepartments { RestuDepartmentIdPK = POSConstants.DefaultRestaurantDepartment.RestuDepartmentIdPK, RestuDepartmentName = "Kitchen" };
+            using (var dialog = new ReportsLayoutDialog())
+            {
+                Action<string, object[]> call = (name, args) => typeof(ReportsLayoutDialog).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, args);
+                var tree = (TreeView)dialog.Controls.Find("tvRestuDepartments", true)[0];
+                foreach (var dept in new[] { bar, kitchen })
+                {
+                    TreeNode node = tree.Nodes.Add(dept.RestuDepartmentName);
+                    node.Tag = dept;
+                    call("tvRestuDepartments_NodeMouseClick", new object[] { tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+                }
+                call("btnSaveRestuDepartmentSettings_Click", new object[] { null, EventArgs.Empty });
+            }
+            var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<List<CRestuDepartmentPrinterSettings>>(kitchen.RestuDepartmentSettings);
+            Assert.Equal(kitchen.RestuDepartmentIdPK, Assert.Single(saved).RestuDepartmentId);
+        }
+
         // An order kept with an invoice discount rule the cashier chose (RestuOrderDiscountSelectionDialog)
         // is opened again with that rule, as the table's order is reopened.
         [Fact]

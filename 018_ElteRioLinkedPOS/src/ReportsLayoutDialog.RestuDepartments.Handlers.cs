@@ -40,12 +40,14 @@ namespace ElteRio.LinkedPOS
             {
                 btnSaveRestuDepartmentSettings.Enabled = true;
 
-                // Clear the three selections first so nothing from the previously clicked
-                // department remains if a branch below leaves a field unset.
+                // Clear the three selections and the settings list first so nothing from the
+                // previously clicked department remains if a branch below leaves a field unset,
+                // or is saved with a department that has no settings yet.
                 cboRestuDepartmentPrinter._SelectedValue = "";
                 cboRestuDepartmentPrintingPaperSize._SelectedValue = "";
                 cboRestuDepartmentPrintingSize._SelectedValue = "";
                 m_SelectedSaleDeskRestuDepartmentSettings = null;
+                m_SelectedRestuDepartmentSettingsList = null;
 
                 if (!String.IsNullOrWhiteSpace(m_SelectedRestuDepartment.RestuDepartmentSettings))
                 {

@@ -92,9 +92,10 @@ namespace ElteRio.LinkedPOS {
             // itself.
             this.tvRetailDepartments.SelectedNode = e.Node;
             m_SelectedRetailDepartment = e.Node.Tag as VMItemDepartments;
-            // This is reset so the previous department's desk settings cannot leak into the
-            // printer and paper-size handlers.
+            // These are reset so the previous department's desk settings cannot leak into the
+            // printer and paper-size handlers, nor its settings list into this department's save.
             m_SelectedSaleDeskRetailDepartmentSettings = null;
+            m_SelectedRetailDepartmentSettingsList = null;
             //Clear the fields
             if(m_SelectedRetailDepartment != null && m_SelectedRetailDepartment.DepartmentIdPK >= 1) {
                 btnSaveRetailDepartmentSettings.Enabled = true;
