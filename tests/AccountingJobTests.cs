@@ -400,5 +400,28 @@ namespace Tests
                 Assert.NotEqual(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
             }
         }
+
+        // The ledger's receipt dialog on mobile money: the account picked in its lookup gives the
+        // provider name (the account's title) and the number, and OK records them so.
+        [Fact]
+        public void AMobileMoneyReceiptRecordsThePickedAccountsTitleAndNumber()
+        {
+            _ = App.Value; // signed in: OK stamps the current user
+            DataTable picked = CTypeHelper.ToDataTable(new List<VMMobileMoneyAccounts> { new VMMobileMoneyAccounts { MobileMoneyAccountIdPK = Guid.NewGuid().ToString(), AccountTitle = "Till Wallet", AccountNumber = "0712345678" } }, true);
+            using (var dialog = new ElteRio.LinkedPOS.ReceiptOnlyDialog { SelectedPaymentMode = enPaymentMode.MobileMoney })
+            {
+                dialog.PaymentInfo.SettledAmount = 50;
+                EventHandler answer = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.OfType<ElteRio.LinkedPOS.HeadOfficeMobileMoneyAccountLookupDialog>().Where(f => f.Visible).ToList())
+                        f.GetType().GetMethod("GridAccounts__OnOkButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { 0, picked.Rows[0] });
+                };
+                Application.Idle += answer;
+                try { dialog.Show(); } // the mode's lookup opens as the dialog loads
+                finally { Application.Idle -= answer; }
+                ((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Equal(new[] { "Till Wallet", "0712345678" }, new[] { dialog.PaymentInfo.CardOrBankOrVoucherName, dialog.PaymentInfo.InstrumentNumber });
+            }
+        }
     }
 }

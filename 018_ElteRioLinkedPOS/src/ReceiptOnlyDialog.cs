@@ -499,8 +499,8 @@ namespace ElteRio.LinkedPOS
 
                         CClientContext.Current.LinkedPOS.GetAccount(_moneyAccount.MobileMoneyAccountIdPK, ref m_SelectedAccount);
 
-                        fldCardOrBankOrVoucherName._Value = _moneyAccount.AccountNumber;
-                        fldCardOrChequeOrVoucherNo._Value = _moneyAccount.AccountTitle;
+                        fldCardOrBankOrVoucherName._Value = _moneyAccount.AccountTitle;
+                        fldCardOrChequeOrVoucherNo._Value = _moneyAccount.AccountNumber;
                     }
                 }
             }
