@@ -269,6 +269,55 @@ namespace Tests
             Assert.Equal(20m, Assert.Single(again.Payments).Amount);
         }
 
+        // The lay-by's completion dialog (SaleOrdersOnLaybyListControl's edit): a cash payment
+        // added, then Save while the database refuses the payment. An error is shown and the
+        // payment stays unsaved, so Save is still offered and Print refused.
+        [Fact]
+        public void ALaybyPaymentTheDatabaseRefusesIsReportedAndStaysUnsaved()
+        {
+            ILinkedPOS pos = App.Value;
+            var grid = new SaleOrderGrid { SaleOrder = new VMSaleOrderEx() };
+            Scan(grid, StockedItem(pos, "Belt", 30, 2), 1);
+            grid.FinalizeSaleOrder();
+            var layby = new VMSaleOrderOnLayby { Action = enAction.Add, SaleOrderOnLaybyIdPK = grid.SaleOrder.SaleOrderIdPK, ReferenceNumber = "L2", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, SaleOrderTotal = 30, LaybyTotal = 30, Balance = 30,
+                PaymentPeriodTypeIdFK = (int)enPaymentPeriodType.MONTHLY, PaymentPeriod = 1, LaybyStartDate = DateTime.Today, LaybyExpiryDate = DateTime.Today.AddMonths(1), OfficeIdFK = 1, SalesDeskIdFK = 1, CreatedBy = pos.CurrentUser.UserId, CreatedDate = DateTime.Now };
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateSaleOrderLayby(layby, grid.SaleOrder));
+            if (!pos.Cache.PaymentPeriodTypes.Exists(t => t.Val == layby.PaymentPeriodTypeIdFK)) // the dialog shows the period's name; a new database lists none
+                pos.Cache.PaymentPeriodTypes.Add(new VMCacheIntItem { Val = layby.PaymentPeriodTypeIdFK, Txt = "Monthly" });
+            void Sql(string text)
+            {
+                using (var db = new ElteRio.DbClient.CDbClient(ElteRio.LinkedPOS.DbContext.CDbContext.PrimaryDbSettings))
+                using (IDbCommand command = db.OpenConnection() ? db.Connection.CreateCommand() : null) { command.CommandText = text; command.ExecuteNonQuery(); }
+            }
+            int errors = 0;
+            EventHandler answer = (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.Modal).ToList())
+                    if (f is PaymentReceiptAdvDialog)
+                        foreach (string b in new[] { "btnMode" + (int)enPaymentMode.Cash, "btnComplete" })
+                            ((System.Windows.Forms.Button)f.Controls.Find(b, true)[0]).PerformClick();
+                    else { errors++; f.Close(); }
+            };
+            using (var dialog = new SaleOrderLaybyCompletionDialog { SaleOrderOnLaybyId = layby.SaleOrderOnLaybyIdPK })
+            {
+                dialog.Show();
+                Sql("CREATE TRIGGER RefuseLaybyPayment BEFORE INSERT ON SaleOrderOnLaybyPayments BEGIN SELECT RAISE(ABORT, 'refused'); END");
+                System.Windows.Forms.Application.Idle += answer;
+                try
+                {
+                    ((System.Windows.Forms.ToolStrip)dialog.Controls.Find("tbPayments", true)[0]).Items["btnAddPayment"].PerformClick();
+                    ((System.Windows.Forms.Button)dialog.Controls.Find("btnSave", true)[0]).PerformClick();
+                }
+                finally
+                {
+                    System.Windows.Forms.Application.Idle -= answer;
+                    Sql("DROP TRIGGER RefuseLaybyPayment");
+                }
+                Assert.Equal(1, errors);
+                Assert.True(dialog.IsDirty);
+            }
+        }
+
         // The till's foreign currency payment (PaymentReceiptFxDialog): 100.00 due, paid with
         // 60.00 local and 100 EUR at 2 to the local unit (50.00); the payments settle the 100.00.
         [Fact]

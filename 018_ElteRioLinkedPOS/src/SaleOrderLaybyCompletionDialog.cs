@@ -604,9 +604,14 @@ namespace ElteRio.LinkedPOS
             m_SaleOrderLayby.CancelledBy = CClientContext.Current.LinkedPOS.CurrentUser.UserId;
             m_SaleOrderLayby.CancelledDate = currentDateTime;
             m_SaleOrderLayby.LaybyStatusIdPK = (int)enLaybyStatus.CANCELLED;
-            CClientContext.Current.LinkedPOS.CancelSaleOrderLayby(m_SaleOrderLayby);
+            enReturnCode result = CClientContext.Current.LinkedPOS.CancelSaleOrderLayby(m_SaleOrderLayby);
+            if (result != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetTextByName(result.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, result]));
+                return;
+            }
 
-            // Closes the dialog with OK once the cancellation has been sent.
+            // Closes the dialog with OK once the cancellation has been saved.
             DialogResult = DialogResult.OK;
         }
 
@@ -632,7 +637,12 @@ namespace ElteRio.LinkedPOS
             // Balance is stored as 0 even if payments exceed the total.
             m_SaleOrderLayby.Balance = 0.0m;
             m_SaleOrderLayby.LaybyStatusIdPK = (int)enLaybyStatus.COMPLETED;
-            CClientContext.Current.LinkedPOS.CompleteSaleOrderLayby(m_SaleOrderLayby);
+            enReturnCode result = CClientContext.Current.LinkedPOS.CompleteSaleOrderLayby(m_SaleOrderLayby);
+            if (result != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetTextByName(result.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, result]));
+                return;
+            }
 
             m_IsChanged = true;
             DialogResult = DialogResult.OK;
@@ -680,6 +690,12 @@ namespace ElteRio.LinkedPOS
                     m_SaleOrderLayby.Payments.Clear();
                     m_SaleOrderLayby.PaymentInfoList.Clear();
                 }
+            }
+            else
+            {
+                // A failed save leaves Save enabled and the payments unsaved, so Print stays refused.
+                Msg.Err(CLocale.GetTextByName(result.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, result]));
+                return;
             }
 
             // Save stays disabled until another payment is added.
