@@ -360,6 +360,19 @@ namespace Tests
             Assert.Equal(5m, Assert.Single(quotation.AppliedQuotationDiscountRuleList).DiscountDefinition.DiscountAmountOrPercent);
         }
 
+        // A saved quotation opened for editing: the quotation screen's grid tells its listener each
+        // loaded line's item.
+        [Fact]
+        public void AQuotationOpenedForEditingReportsEachLinesItemAsItIsAdded()
+        {
+            var item = new VMItem { ItemName = "Pen" };
+            var reported = new List<VMItem>();
+            var grid = new QuotationGrid { ObjectMode = enObjectMode.Edit };
+            grid._OnSaleOrderItemAdded += (row, added, count) => reported.Add(added);
+            grid.Quotation = new VMQuotations { QuotedItems = new List<VMQuotationItemsQuoted> { new VMQuotationItemsQuoted { Item = item, SerialNumber = 1 } } };
+            Assert.Same(item, Assert.Single(reported));
+        }
+
         // A discount rule's item picker (DiscountableItemsDialog) opened with one item chosen: that
         // item moved back to the available list, then OK. The rule is left with no items.
         [Fact]

@@ -1106,7 +1106,7 @@ namespace ElteRio.LinkedPOS
             int rowIndex = e.RowIndex;
             // This fires once per added row, including each row added while loading, and passes
             // the row count after the add.
-            _OnSaleOrderItemAdded(GridQuotationItems.Rows[rowIndex], GridQuotationItems.Rows[rowIndex].Tag as VMItem, GridQuotationItems.Rows.Count);
+            _OnSaleOrderItemAdded(GridQuotationItems.Rows[rowIndex], (GridQuotationItems.Rows[rowIndex].Tag as VMQuotationItemsQuoted)?.Item, GridQuotationItems.Rows.Count);
         }
 
         private void QuotationItems_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
