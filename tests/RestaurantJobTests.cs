@@ -295,6 +295,19 @@ namespace Tests
             Assert.Equal("Ann", Assert.Single(shares.Values).GuestName);
         }
 
+        // A click on the floor plan with the Line tool, for which no table is made: nothing is
+        // placed and the click ends without an error.
+        [Fact]
+        public void AClickWithTheLineToolPlacesNothingOnTheRestaurantFloor()
+        {
+            using (var canvas = new RestaurantFloorDesignCanvas { SelectedObjectType = enRestaurantFloorObjectType.Line })
+            {
+                typeof(RestaurantFloorDesignCanvas).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+                Assert.Empty(canvas.FloorObjectList);
+                Assert.Null(canvas.ActiveFloorObject);
+            }
+        }
+
         // Two payment types given the same display order in the accounting options: an item
         // split's payment row still opens and offers every enabled type.
         [Fact]

@@ -250,7 +250,7 @@ namespace ElteRio.LinkedPOS
                 }
 
                 ActiveFloorObject = _Object;
-                ActiveFloorObject.IsActive = true;
+                if (ActiveFloorObject != null) ActiveFloorObject.IsActive = true;
                 if (OnFloorObjectActivated != null)
                 {
                     OnFloorObjectActivated(ActiveFloorObject);
@@ -261,7 +261,7 @@ namespace ElteRio.LinkedPOS
 
                 // Every object that is not a Line is treated as a Button; the cast throws for any
                 // other type.
-                if (_Object.FloorObject.ObjectType != enRestaurantFloorObjectType.Line)
+                if (_Object != null && _Object.FloorObject.ObjectType != enRestaurantFloorObjectType.Line)
                 {
                     Button _Button = (Button)_Object;
                     _Button.Click += Table_Click;
