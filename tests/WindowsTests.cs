@@ -131,6 +131,17 @@ namespace Tests
         }
 
         [Fact]
+        public void DisposedButtonsLeaveTheStaticThemeEvent()
+        {
+            FieldInfo themeChanged = typeof(ElteRio.Windows.Theme.ThemeRenderer).GetField("OnThemeChanged", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<int> handlers = () => ((Delegate)themeChanged.GetValue(null))?.GetInvocationList().Length ?? 0;
+            int before = handlers();
+            new ButtonFlat().Dispose();
+            new ButtonEx().Dispose();
+            Assert.Equal(before, handlers());
+        }
+
+        [Fact]
         public void WaitDialogHandsTheWorkErrorToTheCaller()
         {
             // On a thread of its own, so its modal loop starts on an empty message queue, whatever

@@ -73,6 +73,11 @@ namespace ElteRio.Windows {
 
         private enButtonState enmState;
 
+        /// <summary>
+        /// The theme handler the constructor adds to the static event; Dispose removes it.
+        /// </summary>
+        private Action<ElteRio.IntegrationKit.ITheme> m_ThemeChanged;
+
         // Methods
         public ButtonEx() {
             this.enmState = enButtonState.Normal;
@@ -83,15 +88,22 @@ namespace ElteRio.Windows {
             this.Font   = new Font("Tahoma", 9.5f);
             
             // Repaints on every theme change. Refresh paints at once instead of waiting for the
-            // queued invalidation.
+            // queued invalidation. Dispose removes the handler.
             WeakReference<ButtonEx> weakSelf = new WeakReference<ButtonEx>(this);
-            ThemeRenderer.OnThemeChanged += theme => {
+            m_ThemeChanged = theme => {
                 // Refresh control
                 if (weakSelf.TryGetTarget(out ButtonEx self) && !self.IsDisposed) {
                     self.Invalidate();
                     self.Refresh();
                 }
             };
+            ThemeRenderer.OnThemeChanged += m_ThemeChanged;
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing)
+                ThemeRenderer.OnThemeChanged -= m_ThemeChanged;
+            base.Dispose(disposing);
         }
 
         private void DrawBorder(Graphics g, Pen p, Rectangle rc) {

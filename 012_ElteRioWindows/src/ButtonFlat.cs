@@ -29,6 +29,10 @@ namespace ElteRio.Windows
 		/// The shown code only ever sets this to Normal or Pressed.
 		/// </summary>
 		private enButtonState enmState;
+		/// <summary>
+		/// The theme handler the constructor adds to the static event; Dispose removes it.
+		/// </summary>
+		private Action<ElteRio.IntegrationKit.ITheme> m_ThemeChanged;
 
 		public ButtonFlat()
 			: base()
@@ -43,9 +47,9 @@ namespace ElteRio.Windows
 
 			// This handler runs for every theme change. It invalidates the button and then forces
 			// an immediate repaint with the new theme colours. It holds the button only weakly, so a
-			// disposed button can be collected and is no longer repainted.
+			// disposed button can be collected and is no longer repainted. Dispose removes it.
 			WeakReference<ButtonFlat> weakSelf = new WeakReference<ButtonFlat>(this);
-			ThemeRenderer.OnThemeChanged += (theme) =>
+			m_ThemeChanged = (theme) =>
 				{
 					if (weakSelf.TryGetTarget(out ButtonFlat self) && !self.IsDisposed)
 					{
@@ -53,6 +57,14 @@ namespace ElteRio.Windows
 						self.Refresh();
 					}
 				};
+			ThemeRenderer.OnThemeChanged += m_ThemeChanged;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				ThemeRenderer.OnThemeChanged -= m_ThemeChanged;
+			base.Dispose(disposing);
 		}
 
 		public int _BorderRadius
