@@ -360,6 +360,10 @@ namespace ElteRio.LinkedPOS
             if (_ItemsList.Item1 != null &&
                 _ItemsList.Item1.Count > 0)
             {
+                // The table is reused, so it is cleared first: a refresh shows the fetched rows
+                // once, not after the rows of the previous load or page.
+                m_DataTable.Rows.Clear();
+
                 foreach (var _profile in _ItemsList.Item1)
                 {
                     var row = m_DataTable.NewRow();
