@@ -296,7 +296,10 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 catch (Exception excp)
                 {
+                    // The save catches its own errors, so an exception here comes before it: the
+                    // invoice is not saved, and the caller is told so.
                     CLoggingHelper.INSTANCE.Write(excp);
+                    rc = enReturnCode.Fail_LogicalError_1003;
                 }
                 finally
                 {
