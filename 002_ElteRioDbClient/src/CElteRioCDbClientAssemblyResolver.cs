@@ -37,8 +37,8 @@ namespace ElteRio.DbClient {
 							} catch {
 
 								// If writing or loading from the application folder fails, the
-								// temp folder is tried, but only when no copy already exists
-								// there.
+								// copy in the temp folder is loaded, written there first when no
+								// copy exists yet.
 								_FILEPATH_SQLITE = Path.Combine(Path.GetTempPath(), "System.Data.SQLite.dll");
 
 								if (!File.Exists(_FILEPATH_SQLITE)) {
@@ -46,9 +46,9 @@ namespace ElteRio.DbClient {
 									File.WriteAllBytes(_FILEPATH_SQLITE, _BYTES);
 
 									Thread.Sleep(250);
-
-									return Assembly.LoadFrom(_FILEPATH_SQLITE);
 								}
+
+								return Assembly.LoadFrom(_FILEPATH_SQLITE);
 							}
 
 							_BYTES = null;
