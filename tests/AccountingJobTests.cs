@@ -319,6 +319,27 @@ namespace Tests
             }
         }
 
+        // A guest's stay paid in cash and 30 euros worth 60: every ledger row of the euros names
+        // the stay as a property bill, as the cash rows do.
+        [Fact]
+        public void ForeignCurrencyPaidForAStayIsBookedAgainstThePropertyBill()
+        {
+            ILinkedPOS pos = App.Value;
+            string dayId = DateTime.Today.ToString("yyyyMMdd") + "000100010012", customer = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK;
+            var stay = new VMPropertyReservations { PropertyReservationIdPK = Guid.NewGuid().ToString(), AccountIdFK = customer, StartEndOfDayId = dayId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, CreatedBy = pos.CurrentUser.UserId };
+            stay.PaymentInfoFXList.Add(new VMPaymentInfoFX { CurrencyISOFK = "EUR", PaymentMode = (int)enPaymentMode.Cash, SettledAmount = 30, ExchangeRate = 2, ExchangedAmount = 60, PaidToOrReceiptFromId = POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK });
+            var cash = new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 40, PaidToOrReceiptFromId = customer, OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId, StartEndOfDayId = dayId };
+            var payment = new VMPropertyReservationPayments { PropertyReservationPaymentIdPK = Guid.NewGuid().ToString(), PropertyReservationIdFK = stay.PropertyReservationIdPK, PaymentDate = DateTime.Now, PaymentMode = cash.PaymentMode, Amount = 40, Description = "Stay", Comments = "" };
+            Assert.Equal(enReturnCode.Success, pos.SavePropertyReservationPayment(stay, payment, cash, enPaymentReceiptMode.Receipt));
+
+            var rows = new[] { customer, POSConstants.ACCOUNT_Cash.AccountIdPK, POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK }.SelectMany(a => Ledger(pos, a, dayId)).ToList();
+            Assert.Equal(6, rows.Count);                                   // two for the cash, four for the euros
+            Assert.All(rows, e => Assert.Equal((int)enLedgerGeneralSourceType.PROPERTY_BILL, e.LedgerGeneralSourceTypeIdFK));
+            DataTable fx = null;
+            Assert.Equal(enReturnCode.Success, pos.GetForeignCurrencyDebitsCreditsForEndOfDay(dayId, ref fx));
+            Assert.Equal((int)enLedgerGeneralSourceType.PROPERTY_BILL, Convert.ToInt32(Assert.Single(fx.Rows.Cast<DataRow>())["LedgerCurrencySourceTypeIdFK"]));
+        }
+
         [Fact]
         public void CashSentToHeadOfficeIsFoundByItsId()
         {
