@@ -152,6 +152,18 @@ namespace Tests
         }
 
         [Fact]
+        public void MoneyReceivedFromASupplierByEFTIsBookedToTheEFTAccount()
+        {
+            ILinkedPOS pos = App.Value;
+            string dayId = DateTime.Today.ToString("yyyyMMdd") + "000100010011";
+            // The supplier ledger's Receive button, paid by EFT.
+            Assert.Equal(enReturnCode.Success, pos.SaveSupplierLedgerEntry(new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.EFT, SettledAmount = 70, PaidToOrReceiptFromId = POSConstants.ACCOUNT_Walk_In_Supplier.AccountIdPK,
+                OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId, StartEndOfDayId = dayId }, enPaymentReceiptMode.ReceiveFromSupplier));
+            Assert.Equal(70m, Ledger(pos, POSConstants.ACCOUNT_EFT.AccountIdPK, dayId).Sum(e => e.Debit));
+            Assert.Empty(Ledger(pos, POSConstants.ACCOUNT_Cash.AccountIdPK, dayId));
+        }
+
+        [Fact]
         public void CashPaidToStaffIsCountedInTheEndOfDaysCashOut()
         {
             ILinkedPOS pos = App.Value;

@@ -560,7 +560,7 @@ namespace ElteRio.LinkedPOS.AppContext
                     CreatedBy = _PaymentInfo.UserId,
                     CreatedDate = _Date,
                 };
-                // On receipts from a supplier only four modes are redirected, and any other mode
+                // On receipts from a supplier only five modes are redirected, and any other mode
                 // stays on Cash. CardOrBankOrVoucherAccountId is not consulted here.
                 if (_PaymentInfo.PaymentMode == (int)enPaymentMode.DebitCard)
                 {
@@ -577,6 +577,10 @@ namespace ElteRio.LinkedPOS.AppContext
                 else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.MobileMoney)
                 {
                     LedgerGeneral3.AccountIdFK = POSConstants.ACCOUNT_Mobile_Money.AccountIdPK;
+                }
+                else if (_PaymentInfo.PaymentMode == (int)enPaymentMode.EFT)
+                {
+                    LedgerGeneral3.AccountIdFK = POSConstants.ACCOUNT_EFT.AccountIdPK;
                 }
                 _EntityList.Insert(LedgerGeneral3);
                 #endregion
