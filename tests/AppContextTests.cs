@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
@@ -170,6 +171,19 @@ namespace Tests
             DataTable sales = null;
             Assert.Equal(enReturnCode.Success, pos.GetBranchRetailSalesData(new List<int> { POSConstants.DefaultOffice.OfficeIdPK }, new List<CFilter> { date, type }.Transform(), ref sales));
             Assert.Single(sales.Select("InvoiceNumber = '" + sale.InvoiceNumber + "'"));
+        }
+
+        // More than 100 non-stock items (ItemsNonStockListControl's saves): a cache load offers
+        // each of them once in the item lookup's suggestions.
+        [Fact]
+        public void TheCacheLoadSuggestsEachOfManyNonStockItemsOnce()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            for (int i = 0; i < 101; i++)
+                Assert.Equal(enReturnCode.Success, pos.SaveUpdateItemNonStock(new VMItem { Action = enAction.Add, ItemName = "Service " + i, StatusIdFK = 1, UnitOfMeasureIdFK = 1 }));
+            var cache = (CAppCache)Activator.CreateInstance(typeof(CAppCache), true);
+            typeof(CAppCache).GetMethod("subLoadCacheData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cache, null);
+            Assert.Single(cache.ItemAndNonStockItemLookupAutoCompleteDataSource.Cast<string>(), name => name == "Service 7");
         }
 
         [Fact]

@@ -234,15 +234,15 @@ namespace ElteRio.LinkedPOS.AppContext
 
 				if (nNonStockItemCount > 0)
 				{
-					pageCount = (nNonStockItemCount) / 100 + 1;
+					// The call returns the whole list, so a single pass reads it.
+					pageCount = 1;
 
 					for (int nPage = 1; nPage <= pageCount; nPage++)
 					{
 						List<Items> itemList = null;
 
-						// This call takes no page number or page size, so every pass of the loop
-						// issues the same request. The loop only repeats while that request
-						// returns exactly 100 rows.
+						// This call takes no page number or page size, so it reads every
+						// non-stock item at once.
 						retCode = db.GetCacheItemsNonStockList(_LanguageISO, ref itemList, 1);
 
 						if (retCode == enReturnCode.Success)
@@ -365,15 +365,15 @@ namespace ElteRio.LinkedPOS.AppContext
 				// counted.
 				if (nComboItemCount > 0)
 				{
-					pageCount = (nComboItemCount) / 100 + 1;
+					// The call returns the whole list, so a single pass reads it.
+					pageCount = 1;
 
 					for (int nPage = 1; nPage <= pageCount; nPage++)
 					{
 						List<Items> itemList = null;
 
-						// Like the non-stock read, this call takes no page arguments, and repeated
-						// passes re-read the same rows. TryAdd keeps the first entry for each key,
-						// but the autocomplete lists receive duplicates.
+						// Like the non-stock read, this call takes no page arguments and reads
+						// every combo at once.
 						retCode = db.GetCacheItemsComboList(_LanguageISO, ref itemList, 1);
 
 						if (retCode == enReturnCode.Success)
