@@ -282,8 +282,6 @@ namespace Tests
             var layby = new VMSaleOrderOnLayby { Action = enAction.Add, SaleOrderOnLaybyIdPK = grid.SaleOrder.SaleOrderIdPK, ReferenceNumber = "L2", AccountIdFK = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK, SaleOrderTotal = 30, LaybyTotal = 30, Balance = 30,
                 PaymentPeriodTypeIdFK = (int)enPaymentPeriodType.MONTHLY, PaymentPeriod = 1, LaybyStartDate = DateTime.Today, LaybyExpiryDate = DateTime.Today.AddMonths(1), OfficeIdFK = 1, SalesDeskIdFK = 1, CreatedBy = pos.CurrentUser.UserId, CreatedDate = DateTime.Now };
             Assert.Equal(enReturnCode.Success, pos.SaveUpdateSaleOrderLayby(layby, grid.SaleOrder));
-            if (!pos.Cache.PaymentPeriodTypes.Exists(t => t.Val == layby.PaymentPeriodTypeIdFK)) // the dialog shows the period's name; a new database lists none
-                pos.Cache.PaymentPeriodTypes.Add(new VMCacheIntItem { Val = layby.PaymentPeriodTypeIdFK, Txt = "Monthly" });
             void Sql(string text)
             {
                 using (var db = new ElteRio.DbClient.CDbClient(ElteRio.LinkedPOS.DbContext.CDbContext.PrimaryDbSettings))

@@ -314,6 +314,17 @@ namespace ElteRio.LinkedPOS.DbContext
             {
                 rows.Add(new EntityAdd(new UserTimeAndAttendanceEntryType { TimeAndAttEntryTypeIdPK = id, TimeAndAttEntryTypeTextId = entryTypeNames[id].ToUpper().Replace(' ', '_'), TimeAndAttEntryTypeName = entryTypeNames[id], DisplayOrder = id }));
             }
+            // The lay-by screens show a lay-by's payment period and status by these names.
+            string[] paymentPeriodTypeNames = { "Daily", "Weekly", "Biweekly", "Monthly", "Quarterly", "Half Yearly", "Yearly" };
+            for (int id = (int)Common.enPaymentPeriodType.DAILY; id <= (int)Common.enPaymentPeriodType.YEARLY; id++)
+            {
+                rows.Add(new EntityAdd(new LSTPaymentPeriodTypes { PaymentPeriodTypeIdPK = id, PaymentPeriodTypeTextId = paymentPeriodTypeNames[id].ToUpper().Replace(' ', '_'), PaymentPeriodTypeName = paymentPeriodTypeNames[id] }));
+            }
+            string[] laybyStatusNames = { "Active", "Completed", "Cancelled", "Overdue" };
+            for (int id = (int)enLaybyStatus.ACTIVE; id <= (int)enLaybyStatus.OVERDUE; id++)
+            {
+                rows.Add(new EntityAdd(new LSTLaybyStatus { LaybyStatusIdPK = id, LaybyStatusTextId = laybyStatusNames[id].ToUpper(), LaybyStatusName = laybyStatusNames[id] }));
+            }
 
             // One row for each numbering counter (AppContext enCounter 1 to 20): GetNextCounter
             // advances only a row that stands, so invoices would all be number 0. The client
