@@ -152,6 +152,18 @@ namespace Tests
         }
 
         [Fact]
+        public void MoneyReceivedFromASupplierByEFTIsBookedToTheEFTAccount()
+        {
+            ILinkedPOS pos = App.Value;
+            string dayId = DateTime.Today.ToString("yyyyMMdd") + "000100010011";
+            // The supplier ledger's Receive button, paid by EFT.
+            Assert.Equal(enReturnCode.Success, pos.SaveSupplierLedgerEntry(new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.EFT, SettledAmount = 70, PaidToOrReceiptFromId = POSConstants.ACCOUNT_Walk_In_Supplier.AccountIdPK,
+                OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId, StartEndOfDayId = dayId }, enPaymentReceiptMode.ReceiveFromSupplier));
+            Assert.Equal(70m, Ledger(pos, POSConstants.ACCOUNT_EFT.AccountIdPK, dayId).Sum(e => e.Debit));
+            Assert.Empty(Ledger(pos, POSConstants.ACCOUNT_Cash.AccountIdPK, dayId));
+        }
+
+        [Fact]
         public void CashPaidToStaffIsCountedInTheEndOfDaysCashOut()
         {
             ILinkedPOS pos = App.Value;
@@ -319,6 +331,27 @@ namespace Tests
             }
         }
 
+        // A guest's stay paid in cash and 30 euros worth 60: every ledger row of the euros names
+        // the stay as a property bill, as the cash rows do.
+        [Fact]
+        public void ForeignCurrencyPaidForAStayIsBookedAgainstThePropertyBill()
+        {
+            ILinkedPOS pos = App.Value;
+            string dayId = DateTime.Today.ToString("yyyyMMdd") + "000100010012", customer = POSConstants.ACCOUNT_Walk_In_Customer.AccountIdPK;
+            var stay = new VMPropertyReservations { PropertyReservationIdPK = Guid.NewGuid().ToString(), AccountIdFK = customer, StartEndOfDayId = dayId, OfficeIdFK = pos.CurrentUser.CurrentOffice, SalesDeskIdFK = pos.CurrentUser.CurrentSaleDesk, CreatedBy = pos.CurrentUser.UserId };
+            stay.PaymentInfoFXList.Add(new VMPaymentInfoFX { CurrencyISOFK = "EUR", PaymentMode = (int)enPaymentMode.Cash, SettledAmount = 30, ExchangeRate = 2, ExchangedAmount = 60, PaidToOrReceiptFromId = POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK });
+            var cash = new VMPaymentInfo { PaymentMode = (byte)enPaymentMode.Cash, SettledAmount = 40, PaidToOrReceiptFromId = customer, OfficeId = pos.CurrentUser.CurrentOffice, SaleDeskId = pos.CurrentUser.CurrentSaleDesk, UserId = pos.CurrentUser.UserId, StartEndOfDayId = dayId };
+            var payment = new VMPropertyReservationPayments { PropertyReservationPaymentIdPK = Guid.NewGuid().ToString(), PropertyReservationIdFK = stay.PropertyReservationIdPK, PaymentDate = DateTime.Now, PaymentMode = cash.PaymentMode, Amount = 40, Description = "Stay", Comments = "" };
+            Assert.Equal(enReturnCode.Success, pos.SavePropertyReservationPayment(stay, payment, cash, enPaymentReceiptMode.Receipt));
+
+            var rows = new[] { customer, POSConstants.ACCOUNT_Cash.AccountIdPK, POSConstants.ACCOUNT_ForeignCurrencies.AccountIdPK }.SelectMany(a => Ledger(pos, a, dayId)).ToList();
+            Assert.Equal(6, rows.Count);                                   // two for the cash, four for the euros
+            Assert.All(rows, e => Assert.Equal((int)enLedgerGeneralSourceType.PROPERTY_BILL, e.LedgerGeneralSourceTypeIdFK));
+            DataTable fx = null;
+            Assert.Equal(enReturnCode.Success, pos.GetForeignCurrencyDebitsCreditsForEndOfDay(dayId, ref fx));
+            Assert.Equal((int)enLedgerGeneralSourceType.PROPERTY_BILL, Convert.ToInt32(Assert.Single(fx.Rows.Cast<DataRow>())["LedgerCurrencySourceTypeIdFK"]));
+        }
+
         [Fact]
         public void CashSentToHeadOfficeIsFoundByItsId()
         {
@@ -398,6 +431,29 @@ namespace Tests
                 try { ((System.Windows.Forms.Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick(); }
                 finally { System.Windows.Forms.Application.Idle -= answer; }
                 Assert.NotEqual(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+            }
+        }
+
+        // The ledger's receipt dialog on mobile money: the account picked in its lookup gives the
+        // provider name (the account's title) and the number, and OK records them so.
+        [Fact]
+        public void AMobileMoneyReceiptRecordsThePickedAccountsTitleAndNumber()
+        {
+            _ = App.Value; // signed in: OK stamps the current user
+            DataTable picked = CTypeHelper.ToDataTable(new List<VMMobileMoneyAccounts> { new VMMobileMoneyAccounts { MobileMoneyAccountIdPK = Guid.NewGuid().ToString(), AccountTitle = "Till Wallet", AccountNumber = "0712345678" } }, true);
+            using (var dialog = new ElteRio.LinkedPOS.ReceiptOnlyDialog { SelectedPaymentMode = enPaymentMode.MobileMoney })
+            {
+                dialog.PaymentInfo.SettledAmount = 50;
+                EventHandler answer = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.OfType<ElteRio.LinkedPOS.HeadOfficeMobileMoneyAccountLookupDialog>().Where(f => f.Visible).ToList())
+                        f.GetType().GetMethod("GridAccounts__OnOkButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { 0, picked.Rows[0] });
+                };
+                Application.Idle += answer;
+                try { dialog.Show(); } // the mode's lookup opens as the dialog loads
+                finally { Application.Idle -= answer; }
+                ((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Equal(new[] { "Till Wallet", "0712345678" }, new[] { dialog.PaymentInfo.CardOrBankOrVoucherName, dialog.PaymentInfo.InstrumentNumber });
             }
         }
     }
