@@ -50,8 +50,6 @@ namespace ElteRio.DbClient {
 
 								return Assembly.LoadFrom(_FILEPATH_SQLITE);
 							}
-
-							_BYTES = null;
 						}
 					}
 				}

@@ -607,7 +607,7 @@ namespace ElteRio.LinkedPOS
             enReturnCode result = CClientContext.Current.LinkedPOS.CancelSaleOrderLayby(m_SaleOrderLayby);
             if (result != enReturnCode.Success)
             {
-                Msg.Err(CLocale.GetTextByName(result.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, result]));
+                ReturnCodeHandler.Handle(result);
                 return;
             }
 
@@ -640,7 +640,7 @@ namespace ElteRio.LinkedPOS
             enReturnCode result = CClientContext.Current.LinkedPOS.CompleteSaleOrderLayby(m_SaleOrderLayby);
             if (result != enReturnCode.Success)
             {
-                Msg.Err(CLocale.GetTextByName(result.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, result]));
+                ReturnCodeHandler.Handle(result);
                 return;
             }
 
@@ -694,7 +694,7 @@ namespace ElteRio.LinkedPOS
             else
             {
                 // A failed save leaves Save enabled and the payments unsaved, so Print stays refused.
-                Msg.Err(CLocale.GetTextByName(result.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, result]));
+                ReturnCodeHandler.Handle(result);
                 return;
             }
 
