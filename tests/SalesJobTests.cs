@@ -404,6 +404,26 @@ namespace Tests
             Assert.Equal(210m, line.ItemTotal);
         }
 
+        // A line priced with no order to hand, which the rules allow, while a customer rule for
+        // silver-badge customers is on file: the line is still priced, without that rule.
+        [Fact]
+        public void ALinePricedWithNoOrderWhileABadgeRuleIsOnFileIsStillPriced()
+        {
+            ILinkedPOS pos = App.Value;
+            pos.Cache.CustomerItemDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.CONDITIONAL,
+                ConditionIdFK = (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER, ConditionIdFK2 = (int)enAppliesTo.ALL, DiscountAmountOrPercent = 5 });
+            try
+            {
+                var line = new VMSaleOrderItemSold { Item = new VMItem(), EditedPricePerUnit = 10, QuantitySold = 2 };
+                Assert.Equal(enReturnCode.Success, pos.ApplySaleOrderItemCustomerItemDiscountRules(line, null));
+                Assert.Equal(20m, line.ItemTotal);
+            }
+            finally
+            {
+                pos.Cache.CustomerItemDiscountDefinations.Clear();
+            }
+        }
+
         // A quoted item whose price of 90 has a 10% item discount built in: it is raised to 100
         // before the 10 off, and what is taxed is the 90 quoted, not the 100.
         [Fact]

@@ -75,7 +75,7 @@ namespace ElteRio.LinkedPOS.AppContext
 						// value leaves the rule unmatched.
 						if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER))
 						{
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.SILVER))
+							if (_SaleOrder?.BadgeIdFK == ((byte)enBadge.SILVER))
 							{
 								//Match All Item
 								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
@@ -108,7 +108,7 @@ namespace ElteRio.LinkedPOS.AppContext
 						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.GOLD))
+							if (_SaleOrder?.BadgeIdFK == ((byte)enBadge.GOLD))
 							{
 								//Match All Item
 								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
@@ -137,7 +137,7 @@ namespace ElteRio.LinkedPOS.AppContext
 						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.PLATINUM))
+							if (_SaleOrder?.BadgeIdFK == ((byte)enBadge.PLATINUM))
 							{
 								//Match All Item
 								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
@@ -192,7 +192,7 @@ namespace ElteRio.LinkedPOS.AppContext
 						#region Applies to Each Item
 						if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER))
 						{
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.SILVER))
+							if (_SaleOrder?.BadgeIdFK == ((byte)enBadge.SILVER))
 							{
 								//Match All Item
 								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
@@ -222,7 +222,7 @@ namespace ElteRio.LinkedPOS.AppContext
 						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.GOLD))
+							if (_SaleOrder?.BadgeIdFK == ((byte)enBadge.GOLD))
 							{
 								//Match All Item
 								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
@@ -252,7 +252,7 @@ namespace ElteRio.LinkedPOS.AppContext
 						else if (objDiscountRule.ConditionIdFK == ((byte)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM))
 						{
 
-							if (_SaleOrder.BadgeIdFK == ((byte)enBadge.PLATINUM))
+							if (_SaleOrder?.BadgeIdFK == ((byte)enBadge.PLATINUM))
 							{
 								//Match All Item
 								if (objDiscountRule.ConditionIdFK2 == ((byte)enAppliesTo.ALL))
