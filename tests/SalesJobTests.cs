@@ -424,6 +424,25 @@ namespace Tests
             }
         }
 
+        // The same with prices that include tax, and a silver-badge rule for one chosen item.
+        [Fact]
+        public void AnInclusiveLinePricedWithNoOrderWhileABadgeRuleIsOnFileIsStillPriced()
+        {
+            ILinkedPOS pos = App.Value;
+            pos.Cache.CustomerItemDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.CONDITIONAL,
+                ConditionIdFK = (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER, ConditionIdFK2 = (int)enAppliesTo.SELECTED, DiscountAmountOrPercent = 5 });
+            try
+            {
+                var line = new VMSaleOrderItemSold { Item = new VMItem(), EditedPricePerUnit = 10, PriceTaxableAmount = 10, QuantitySold = 2 };
+                Assert.Equal(enReturnCode.Success, pos.ApplySaleOrderCustomerItemPriceInclusiveDiscountRules(line, null));
+                Assert.Equal(20m, line.ItemTotal);
+            }
+            finally
+            {
+                pos.Cache.CustomerItemDiscountDefinations.Clear();
+            }
+        }
+
         // A quoted item whose price of 90 has a 10% item discount built in: it is raised to 100
         // before the 10 off, and what is taxed is the 90 quoted, not the 100.
         [Fact]

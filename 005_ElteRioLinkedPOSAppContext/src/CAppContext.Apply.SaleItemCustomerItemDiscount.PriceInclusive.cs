@@ -77,10 +77,9 @@ namespace ElteRio.LinkedPOS.AppContext
                         else if (customerDiscountRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
                             // Only the rule whose condition matches the order's customer badge is
-                            // considered. This dereferences _SaleOrder, so for SpecificItems rules
-                            // the order must not be null.
+                            // considered. With no order there is no badge, so none matches.
                             if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER
-                                    && _SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
+                                    && _SaleOrder?.BadgeIdFK == (int)enBadge.SILVER)
                             {
                                 if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
@@ -100,7 +99,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                             else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD
-                                    && _SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
+                                    && _SaleOrder?.BadgeIdFK == (int)enBadge.GOLD)
                             {
                                 if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
@@ -118,7 +117,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                             else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM
-                                    && _SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
+                                    && _SaleOrder?.BadgeIdFK == (int)enBadge.PLATINUM)
                             {
                                 if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
@@ -166,7 +165,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         else if (customerDiscountRule.AppliesToIdFK == (int)enAppliesTo.CONDITIONAL)
                         {
                             if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER
-                                    && _SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
+                                    && _SaleOrder?.BadgeIdFK == (int)enBadge.SILVER)
                             {
                                 if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
@@ -184,7 +183,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                             else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD
-                                    && _SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
+                                    && _SaleOrder?.BadgeIdFK == (int)enBadge.GOLD)
                             {
                                 if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
@@ -202,7 +201,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                             }
                             else if (customerDiscountRule.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM
-                                    && _SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
+                                    && _SaleOrder?.BadgeIdFK == (int)enBadge.PLATINUM)
                             {
                                 if (customerDiscountRule.ConditionIdFK2 == (int)enAppliesTo.ALL)
                                 {
