@@ -79,7 +79,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                             {
                                 //Reseller Discounts
-                                if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
+                                if (_SaleOrder?.BadgeIdFK == 3 /*emerald*/ && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                 {
                                     //Get reseller cost
                                     VMItem Item = null;
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     // The line value, PricePerUnit times quantity rounded, must
                                     // reach MaxLimit (inclusive) for the badge rule to apply.
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder?.BadgeIdFK == (int)enBadge.SILVER && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); //Positive
@@ -124,7 +124,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                                 else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder?.BadgeIdFK == (int)enBadge.GOLD && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); //Positive
@@ -132,7 +132,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                                 else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder?.BadgeIdFK == (int)enBadge.PLATINUM && Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(DiscountDefinition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount); //Positive
@@ -156,7 +156,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                             {
                                 //Reseller Discounts
-                                if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
+                                if (_SaleOrder?.BadgeIdFK == 3 /*emerald*/ && DiscountDefinition.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                 {
                                     //Get reseller cost
                                     VMItem Item = null;
@@ -189,7 +189,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 {
                                     // Unlike the Plus branch, the threshold uses the snapshot
                                     // price, so earlier price edits in this call do not move it.
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder?.BadgeIdFK == (int)enBadge.SILVER && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(ItemPriceBeforeApplyDiscount * DiscountDefinition.DiscountAmountOrPercent / (100.0m + DiscountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -197,7 +197,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                                 else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder?.BadgeIdFK == (int)enBadge.GOLD && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(ItemPriceBeforeApplyDiscount * DiscountDefinition.DiscountAmountOrPercent / (100.0m + DiscountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -205,7 +205,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 }
                                 else if (DiscountDefinition.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                 {
-                                    if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
+                                    if (_SaleOrder?.BadgeIdFK == (int)enBadge.PLATINUM && Math.Round(ItemPriceBeforeApplyDiscount * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= DiscountDefinition.MaxLimit)
                                     {
                                         DiscountDefinitionSold = new VMDiscountDefinitionSold(DiscountDefinition);
                                         DiscountDefinitionSold.UnitDiscountAmountCalculated = Math.Round(ItemPriceBeforeApplyDiscount * DiscountDefinition.DiscountAmountOrPercent / (100.0m + DiscountDefinition.DiscountAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);

@@ -85,7 +85,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                                 {
                                     // Special condition.
-                                    if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ &&
+                                    if (_SaleOrder?.BadgeIdFK == 3 /*emerald*/ &&
                                         filteredDiscount.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                     {
                                         VMItem _Item = null;
@@ -130,7 +130,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
+                                            if (_SaleOrder?.BadgeIdFK == (int)enBadge.SILVER)
                                             {
                                                 // The minimum spend is checked against PricePerUnit
                                                 // times quantity, while the percentage branch checks
@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                         else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
+                                            if (_SaleOrder?.BadgeIdFK == (int)enBadge.GOLD)
                                             {
                                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {
@@ -158,7 +158,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                         else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
+                                            if (_SaleOrder?.BadgeIdFK == (int)enBadge.PLATINUM)
                                             {
                                                 if (Math.Round(_ItemSold.PricePerUnit * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {
@@ -186,7 +186,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                 if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_EMERALD)
                                 {
                                     // Special condition.
-                                    if (_SaleOrder.BadgeIdFK == 3 /*emerald*/ &&
+                                    if (_SaleOrder?.BadgeIdFK == 3 /*emerald*/ &&
                                         filteredDiscount.DiscountAdvancedOptions?.IsDiscountAdvancedRuleApplicable(_ItemSold.Item) == true)
                                     {
                                         VMItem _Item = null;
@@ -225,7 +225,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                     {
                                         if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.SILVER)
+                                            if (_SaleOrder?.BadgeIdFK == (int)enBadge.SILVER)
                                             {
                                                 // The minimum spend uses the edited unit price times
                                                 // quantity, and equal to MaxLimit counts as reached.
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                         else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_GOLD)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.GOLD)
+                                            if (_SaleOrder?.BadgeIdFK == (int)enBadge.GOLD)
                                             {
                                                 if (Math.Round(tSellingPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {
@@ -251,7 +251,7 @@ namespace ElteRio.LinkedPOS.AppContext
                                         }
                                         else if (filteredDiscount.ConditionIdFK == (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_PLATINUM)
                                         {
-                                            if (_SaleOrder.BadgeIdFK == (int)enBadge.PLATINUM)
+                                            if (_SaleOrder?.BadgeIdFK == (int)enBadge.PLATINUM)
                                             {
                                                 if (Math.Round(tSellingPrice * _ItemSold.QuantitySold, CLocale.DigitsAfterDecimalInAmount) >= filteredDiscount.MaxLimit)
                                                 {
