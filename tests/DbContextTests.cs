@@ -143,6 +143,24 @@ namespace Tests
             Assert.Equal("Completed", sale["SaleOrderStatusName"]);
         }
 
+        // A sold item with two pictures: the order's lines read with their images hold the line once.
+        [Fact]
+        public void ASaleLineIsReadOnceWithImagesWhenItsItemHasTwo()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem pen = SalesJobTests.StockedItem(pos, "Pen", 2, 10);
+            using (CDbContext db = new CDbContext())
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ItemImages { ItemImageIdPK = Guid.NewGuid().ToString(), ItemIdFK = pen.ItemIdPK, ItemImage = new byte[] { 1 }, ImageName = "150x114" }));
+            var order = new VMSaleOrder();
+            order.SoldItems.Add(new VMSaleOrderItemSold { Item = pen, ItemIdFK = pen.ItemIdPK, ItemName = pen.ItemName, EditedPricePerUnit = 2, QuantitySold = 1 });
+            Assert.Equal(enReturnCode.Success, pos.FinalizeSaleOrder(order));
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, 2));
+            var lines = new List<VMSaleOrderItem>();
+            Assert.Equal(enReturnCode.Success, pos.GetSaleOrderItems(order.SaleOrderIdPK, true, ref lines));
+            Assert.Single(lines);
+        }
+
         // A setting stored for the second office is read back when that office asks for it.
         [Fact]
         public void ASettingStoredForTheSecondOfficeIsReadForThatOffice()

@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // table or skips the join.
                             if (includeImages)
                             {
-                                CommandQuery.AppendFormat(" LEFT JOIN {0} ON {1}.{2} = {3}.{4}", nameof(ItemImages), nameof(Items), nameof(Items.ItemIdPK), nameof(ItemImages), nameof(ItemImages.ItemIdFK));
+                                CommandQuery.AppendFormat(" LEFT JOIN {0} ON {0}.{1} = (SELECT MIN(img.{1}) FROM {0} img WHERE img.{2} = {3}.{4})", nameof(ItemImages), nameof(ItemImages.ItemImageIdPK), nameof(ItemImages.ItemIdFK), nameof(Items), nameof(Items.ItemIdPK));
                             }
                             // The parameter name is taken from the column name, so it has to match
                             // the property name of the anonymous object passed to QueryList.

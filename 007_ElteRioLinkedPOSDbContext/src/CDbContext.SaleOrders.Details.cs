@@ -451,9 +451,9 @@ namespace ElteRio.LinkedPOS.DbContext
                             commandBuilder.AppendFormat($" LEFT JOIN {nameof(LSTUnitOfMeasure)} ON {nameof(LSTUnitOfMeasure)}.{nameof(LSTUnitOfMeasure.UnitOfMeasureIdPK)}={nameof(Items)}.{nameof(Items.UnitOfMeasureIdFK)}");
                             if (includeImages)
                             {
-                                // Every ItemImages row of an item joins in, so an item with
-                                // several images returns its order line once per image.
-                                commandBuilder.AppendFormat($" LEFT JOIN {nameof(ItemImages)} ON {nameof(Items)}.{nameof(Items.ItemIdPK)} = {nameof(ItemImages)}.{nameof(ItemImages.ItemIdFK)}");
+                                // At most one image of the item joins in, so an item with
+                                // several images still returns its order line once.
+                                commandBuilder.AppendFormat($" LEFT JOIN {nameof(ItemImages)} ON {nameof(ItemImages)}.{nameof(ItemImages.ItemImageIdPK)} = (SELECT MIN(img.{nameof(ItemImages.ItemImageIdPK)}) FROM {nameof(ItemImages)} img WHERE img.{nameof(ItemImages.ItemIdFK)} = {nameof(Items)}.{nameof(Items.ItemIdPK)})");
                             }
                             commandBuilder.AppendFormat($" WHERE {nameof(SaleOrderItems)}.{nameof(SaleOrderItems.SaleOrderIdFK)}=@{nameof(SaleOrderItems.SaleOrderIdFK)}");
 
