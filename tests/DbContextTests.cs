@@ -161,6 +161,14 @@ namespace Tests
             Assert.Single(lines);
         }
 
+        // The settings file holds no text yet: the office is the default one.
+        [Fact]
+        public void TheOfficeOfABlankSettingsFileIsTheDefaultOffice()
+        {
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json", "");
+            Assert.Equal(POSConstants.DefaultOffice.OfficeIdPK, CDbContext.OfficeId);
+        }
+
         // A setting stored for the second office is read back when that office asks for it.
         [Fact]
         public void ASettingStoredForTheSecondOfficeIsReadForThatOffice()

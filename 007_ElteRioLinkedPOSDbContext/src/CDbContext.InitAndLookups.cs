@@ -479,10 +479,10 @@ namespace ElteRio.LinkedPOS.DbContext
                         }
                     }
                 }
-                // Throws InvalidOperationException when the file is missing, is 16 bytes or
-                // shorter, or is blank, because m_OfficeId is then never set. Nothing is cached on
-                // that path, so each later read checks the file again.
-                return m_OfficeId.Value;
+                // When the file is missing, is 16 bytes or shorter, or is blank, m_OfficeId is
+                // never set and DefaultOffice.OfficeIdPK is returned. Nothing is cached on that
+                // path, so each later read checks the file again.
+                return m_OfficeId ?? LinkedPOS.IntegrationKit.POSConstants.DefaultOffice.OfficeIdPK;
             }
         }
     }
