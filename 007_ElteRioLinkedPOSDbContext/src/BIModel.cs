@@ -100,7 +100,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [IgnoreCRUD]
         [MaxLength( 100 )]
         [DataMember( IsColumn = false )]
-        public Int32 WeekDayMondayName { get; set; }
+        public String WeekDayMondayName { get; set; }
 
         /// <summary>
         /// The time for each weekday is kept as text of at most 50 characters, not as a time type,
@@ -116,7 +116,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [IgnoreCRUD]
         [MaxLength( 100 )]
         [DataMember( IsColumn = false )]
-        public Int32 WeekDayTuesdayName { get; set; }
+        public String WeekDayTuesdayName { get; set; }
 
         [MaxLength( 50 )]
         [DataMember( DbType = enDbDataType.String, DbSize = 50, IsNullable = true )]
@@ -128,7 +128,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [IgnoreCRUD]
         [MaxLength( 100 )]
         [DataMember( IsColumn = false )]
-        public Int32 WeekDayWednesdayName { get; set; }
+        public String WeekDayWednesdayName { get; set; }
 
         [MaxLength( 50 )]
         [DataMember( DbType = enDbDataType.String, DbSize = 50, IsNullable = true )]
@@ -140,7 +140,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [IgnoreCRUD]
         [MaxLength( 100 )]
         [DataMember( IsColumn = false )]
-        public Int32 WeekDayThursdayName { get; set; }
+        public String WeekDayThursdayName { get; set; }
 
         [MaxLength( 50 )]
         [DataMember( DbType = enDbDataType.String, DbSize = 50, IsNullable = true )]
@@ -152,7 +152,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [IgnoreCRUD]
         [MaxLength( 100 )]
         [DataMember( IsColumn = false )]
-        public Int32 WeekDayFridayName { get; set; }
+        public String WeekDayFridayName { get; set; }
 
         [MaxLength( 50 )]
         [DataMember( DbType = enDbDataType.String, DbSize = 50, IsNullable = true )]
@@ -169,7 +169,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [IgnoreCRUD]
         [MaxLength( 100 )]
         [DataMember( IsColumn = false )]
-        public Int32 WeekDaySaturdayName { get; set; }
+        public String WeekDaySaturdayName { get; set; }
 
         [MaxLength( 50 )]
         [DataMember( DbType = enDbDataType.String, DbSize = 50, IsNullable = true )]
@@ -181,7 +181,7 @@ namespace ElteRio.LinkedPOS.DbContext
         [IgnoreCRUD]
         [MaxLength( 100 )]
         [DataMember( IsColumn = false )]
-        public Int32 WeekDaySundayName { get; set; }
+        public String WeekDaySundayName { get; set; }
 
         [MaxLength( 50 )]
         [DataMember( DbType = enDbDataType.String, DbSize = 50, IsNullable = true )]
