@@ -184,6 +184,24 @@ namespace Tests
             }
         }
 
+        // A sale's posting reads the earned coupon counter inside its transaction, then counts on
+        // from it: the read gives the stored value.
+        [Fact]
+        public void TheCouponCounterReadInsideASalesTransactionIsTheStoredValue()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            int counter = (int)ElteRio.LinkedPOS.AppContext.enCounter.DiscountCouponEarned, value = -1;
+            using (CDbContext db = new CDbContext())
+            {
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new Counters { COL1 = counter, COL2 = 41 }));
+                Assert.Equal(enReturnCode.Success, db.OpenTransactionDbContext());
+                Assert.Equal(enReturnCode.OK, db.GetNextCounterInTransaction(counter, ref value));
+                db.CloseTransactionDbContext();
+            }
+            Assert.Equal(41, value);
+        }
+
         // A backup while another program holds the database file open without sharing: the copy
         // fails, and listeners are told of the failure alone.
         [Fact]

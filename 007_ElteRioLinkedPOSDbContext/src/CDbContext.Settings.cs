@@ -279,8 +279,9 @@ namespace ElteRio.LinkedPOS.DbContext
 
         /// <summary>
         /// Only reads the value, under UPDLOCK inside the scoped transaction, so the row stays
-        /// locked until that transaction ends. With no scoped client it returns OK and leaves the
-        /// value unchanged.
+        /// locked until that transaction ends. SQLite knows no such hint and takes no row locks
+        /// (IsLockRequired), so there the row is read plainly. With no scoped client it returns OK
+        /// and leaves the value unchanged.
         /// </summary>
         public enReturnCode GetNextCounterInTransaction(Int32 nCounterType, ref Int32 nCounterValue)
         {
@@ -293,9 +294,9 @@ namespace ElteRio.LinkedPOS.DbContext
                     {
                         if (m_ScopedDbClient != null)
                         {
-                            var dt = m_ScopedDbClient.Query(string.Format("SELECT {0} FROM {1} WITH (UPDLOCK) WHERE {2}=@{2}",
+                            var dt = m_ScopedDbClient.Query(string.Format("SELECT {0} FROM {1}{3} WHERE {2}=@{2}",
                                                                 LDDbContext.Col_Counters_COL2,
-                                                                LDDbContext.TableName_Counters, LDDbContext.Col_Counters_COL1),
+                                                                LDDbContext.TableName_Counters, LDDbContext.Col_Counters_COL1, IsLockRequired() ? " WITH (UPDLOCK)" : ""),
                                                         new { COL1 = nCounterType }
                                                         );
 
