@@ -543,13 +543,14 @@ namespace ElteRio.LinkedPOS.DbContext
 
                     // -E uses a Windows trusted connection. Otherwise -U passes the SQL login and
                     // sqlcmd reads its password from SQLCMDPASSWORD, so it stays off the command
-                    // line. -Q runs the query and exits.
+                    // line. -Q runs the query and exits. -b makes sqlcmd exit with 1 when the
+                    // backup fails, and -r0 sends its error messages to standard error.
                     if (SourceDbSettings.AuthenticationType == ElteRio.DbClient.enAuthenticationType.Windows)
-                        lProcess.StartInfo.Arguments = @"-E -S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -Q " + QuoteCommandLineArgument(lBackupQuery);
+                        lProcess.StartInfo.Arguments = @"-E -b -r0 -S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -Q " + QuoteCommandLineArgument(lBackupQuery);
                     else
                     {
                         lProcess.StartInfo.EnvironmentVariables["SQLCMDPASSWORD"] = SourceDbSettings.DbPwd;
-                        lProcess.StartInfo.Arguments = @"-S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -U " + QuoteCommandLineArgument(SourceDbSettings.DbUser) +
+                        lProcess.StartInfo.Arguments = @"-b -r0 -S " + QuoteCommandLineArgument(SourceDbSettings.DBMSHost) + @" -U " + QuoteCommandLineArgument(SourceDbSettings.DbUser) +
                     @" -Q " + QuoteCommandLineArgument(lBackupQuery);
                     }
 
@@ -557,8 +558,13 @@ namespace ElteRio.LinkedPOS.DbContext
                     lProcess.ErrorDataReceived += SqlServerErrorDataReceivedEventHandler;
 
                     lProcess.Start();
+                    lProcess.BeginOutputReadLine();
+                    lProcess.BeginErrorReadLine();
                     // Unlike the SQLite path, this blocks the calling thread until sqlcmd exits.
                     lProcess.WaitForExit();
+                    lBackupFailed = (lProcess.ExitCode != 0);
+                    if (lBackupFailed && OnDatabaseBackupCompleted != null)
+                        OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
                 }
                 catch (Exception lEx)
                 {
@@ -591,20 +597,23 @@ namespace ElteRio.LinkedPOS.DbContext
         }
         /// <summary>
         /// Raised once for each line sqlcmd writes to standard output. Every line is logged at
-        /// debug level and reported as Success.
+        /// debug level and reported as Success; the null that marks the end of the output is not.
         /// </summary>
         public void SqlServerOutputDataReceivedEventHandler(Object sender, DataReceivedEventArgs e)
         {
+            if (e.Data == null) return;
             CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.DBUG, e.Data);
             if (OnDatabaseBackupCompleted != null)
                 OnDatabaseBackupCompleted(enReturnCode.Success);
         }
         /// <summary>
         /// Raised once for each line sqlcmd writes to standard error. Every line is logged as a
-        /// warning and reported as a copying error.
+        /// warning and reported as a copying error; the null that marks the end of the output is
+        /// not.
         /// </summary>
         public void SqlServerErrorDataReceivedEventHandler(Object sender, DataReceivedEventArgs e)
         {
+            if (e.Data == null) return;
             CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.WARN, e.Data);
             if (OnDatabaseBackupCompleted != null)
                 OnDatabaseBackupCompleted(enReturnCode.DatabaseBackupCopyingError);
