@@ -202,6 +202,25 @@ namespace Tests
             Assert.Equal(41, value);
         }
 
+        // 3 soaps left at the first office and 50 at the second, with a reorder level of 10: the
+        // first office's low-stock check (CInventoryMonitoringEngine) lists the soap.
+        [Fact]
+        public void AnItemLowAtOneOfficeIsUnderStockThereThoughAnotherOfficeHasPlenty()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            using (CDbContext db = new CDbContext())
+            {
+                string soap = Guid.NewGuid().ToString();
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new Items { ItemIdPK = soap, ItemCode = "SOAP", ItemName = "Soap", ReOrderLevel = 10 }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ItemStock { ItemStockIdPK = Guid.NewGuid().ToString(), ItemIdFK = soap, OfficeIdFK = 1, StockAvailable = 3 }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ItemStock { ItemStockIdPK = Guid.NewGuid().ToString(), ItemIdFK = soap, OfficeIdFK = 2, StockAvailable = 50 }));
+                DataTable under = null;
+                Assert.Equal(enReturnCode.Success, db.ItemsUnderStock(1, ref under));
+                Assert.Equal("Soap", Assert.Single(under.Select())["ItemName"]);
+            }
+        }
+
         // A backup while another program holds the database file open without sharing: the copy
         // fails, and listeners are told of the failure alone.
         [Fact]

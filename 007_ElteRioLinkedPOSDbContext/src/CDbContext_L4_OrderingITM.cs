@@ -314,13 +314,13 @@ namespace ElteRio.LinkedPOS.DbContext
                         _CCmdBldr.AppendFormat("{0}", cnItemIdFK);
                         _CCmdBldr.AppendFormat(",SUM({0} * 1.000000) AS {0} ", cnStockAvailable);
                         _CCmdBldr.AppendFormat("FROM {0} ", tnItemStock);
-                        _CCmdBldr.AppendFormat("WHERE {0} > 0 ", cnStockAvailable);
+                        _CCmdBldr.AppendFormat("WHERE {0} > 0 AND {1}=@{1} ", cnStockAvailable, CConstBase._FN_OfficeIdFK);
                         _CCmdBldr.AppendFormat("GROUP BY {0} ", cnItemIdFK);
                         _CCmdBldr.AppendFormat("){0} ", tnItemStock);
                         _CCmdBldr.AppendFormat("ON {0}.{1}={2}.{3} ", tnItemStock, cnItemIdFK, tnItems, cnItemIdPK);
                         _CCmdBldr.AppendFormat("WHERE {0}.{1} < {2}.{3}", tnItemStock, cnStockAvailable, tnItems, cnReOrderLevel);
 
-                        _DataTable = db.Query(_CCmdBldr.Text);
+                        _DataTable = db.Query(_CCmdBldr.Text, new { OfficeIdFK = _OfficeId });
                     }
                     return enReturnCode.Success;
                 }
