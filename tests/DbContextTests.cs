@@ -202,6 +202,15 @@ namespace Tests
             Assert.Equal(41, value);
         }
 
+        // The index run the first start makes once the tables exist reports that it ran.
+        [Fact]
+        public void TheIndexRunOnANewDatabaseReportsSuccess()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateOrUpdateIndexes(CDbContext.PrimaryDbSettings));
+        }
+
         // 3 soaps left at the first office and 50 at the second, with a reorder level of 10: the
         // first office's low-stock check (CInventoryMonitoringEngine) lists the soap.
         [Fact]

@@ -618,6 +618,7 @@ namespace ElteRio.LinkedPOS.DbContext
             CreateIndexScript(DbSettings, "IDX_RstuOrdrItemDis_RestuOrderIdFK", "RestuOrderItemDiscounts",
              "RestuOrderIdFK");
 
+            enRetCode = enReturnCode.Success;
             return enRetCode;
 
         }
