@@ -103,6 +103,24 @@ namespace Tests
             }
         }
 
+        // Windows raises a dialog's Load, where hosts fill their fields (a lay-by's stored start
+        // date, say), once the dialog's window exists and before the date field's own Load.
+        [Fact]
+        public void AStoredDateFilledInOnceTheDialogExistsIsKeptWhenTheFieldLoads()
+        {
+            DateTime stored = new DateTime(2020, 1, 5);
+            using (Form dialog = new Form())
+            using (DateTimeField field = new DateTimeField())
+            {
+                dialog.Controls.Add(field);
+                Assert.NotEqual(IntPtr.Zero, dialog.Handle);
+                field._Value = stored;
+                dialog.Show();
+                Assert.Equal(stored, field._Value);
+                dialog.Close();
+            }
+        }
+
         [Fact]
         public void AGridOnADialogShownTwiceClosesTwice()
         {

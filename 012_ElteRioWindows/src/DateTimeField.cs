@@ -100,6 +100,7 @@ namespace ElteRio.Windows
         }
         IValidator m_Validator;
         bool m_IsNullValue = false;
+        bool m_IsValueFromHost = false;
         [Browsable(true)]
         [ReadOnly(false)]
         public DateTime? _Value
@@ -118,6 +119,10 @@ namespace ElteRio.Windows
                 // The empty flag must be set before the picker is touched, because the getter and
                 // CloseUp both depend on it.
                 m_IsNullValue = !value.HasValue;
+                // A value set once the host form's window exists (in its Load, which Windows
+                // raises before this control's) is the host's and OnLoad keeps it; the designer's
+                // placeholder date is set before that.
+                m_IsValueFromHost = FindForm()?.IsHandleCreated == true;
                 if (dtpValue != null)
                 {
                     if (m_Value.HasValue)
@@ -226,9 +231,10 @@ namespace ElteRio.Windows
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Runs after the host form has set its properties, so with _AutoSetToday on, any
-            // _Value assigned earlier becomes today at midnight.
-            if (m_AutoSetToday) dtpValue.Value = DateTime.Today;
+            // Runs after the host form has set its properties, so with _AutoSetToday on, a
+            // _Value assigned before the host form's window existed (the designer's placeholder)
+            // becomes today at midnight; one the host assigned after that is kept.
+            if (m_AutoSetToday && !m_IsValueFromHost) dtpValue.Value = DateTime.Today;
         }
         #endregion
         #region Interface Implementation
