@@ -496,6 +496,26 @@ namespace Tests
             Assert.False(opened(receiver, 2, true, "btnApproveStockReturn"));
         }
 
+        // ItemStockReturnDialog: 2 brooms picked for a new return, with three batches of 5 each;
+        // the oldest batch covers them, so the return holds one line of 2.
+        [Fact]
+        public void AReturnCoveredByItsOldestBatchHoldsOneLine()
+        {
+            ILinkedPOS pos = App.Value;
+            VMItem broom = SalesJobTests.StockedItem(pos, "Broom", 2, 5);
+            for (int i = 0; i < 2; i++)
+                Assert.Equal(enReturnCode.Success, pos.ImportStock(new List<VMItem> { broom }, new VMPaymentInfo { PaidToOrReceiptFromId = POSConstants.ACCOUNT_Owners_Capital.AccountIdPK, StartEndOfDayId = "" }));
+            var picked = CValueIjector.InjectFrom<VMItem>(new VMItem(), broom);
+            picked.Quantity = 2;
+            using (var dialog = new ElteRio.LinkedPOS.ItemStockReturnDialog { ObjectMode = enObjectMode.ADD })
+            {
+                dialog.Show();
+                typeof(ElteRio.LinkedPOS.ItemStockReturnDialog).GetMethod("MatchStockReturnBatches", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { new List<VMItem> { picked } });
+                Assert.Equal(2m, Assert.Single(dialog.ItemStockReturn.ItemStockReturnDetails).StockReturned);
+            }
+        }
+
         // The item picker's grid (ItemGridControl) at one item a page: the first page fills every
         // shown column, and the next page and a filter on the name column each fetch their own rows.
         [Fact]

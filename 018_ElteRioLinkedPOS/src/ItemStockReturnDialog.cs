@@ -1253,8 +1253,8 @@ namespace ElteRio.LinkedPOS
                 _ItemsBatch = _ItemsBatchTemp;
                 _ItemStockReturnDetails_Temp = null;
 
-                // This batch covers what is left, so the remainder goes on this line and nothing
-                // is left over.
+                // This batch covers what is left, so the remainder goes on this line, nothing is
+                // left over and the later batches get no line.
                 if (_StockReturned <= _ItemsBatch.StockAvailable)
                 {
                     _ItemStockReturnDetails_Temp = new VMItemStockReturnDetails()
@@ -1278,6 +1278,7 @@ namespace ElteRio.LinkedPOS
                     _ItemStockReturnDetails.Add(_ItemStockReturnDetails_Temp);
 
                     _StockReturned = 0;
+                    break;
                 }
                 else if (_StockReturned > 0) // _ItemsBatch.StockAvailable < _StockReturned
                 {
