@@ -161,9 +161,10 @@ namespace ElteRio.LinkedPOS
                     CClientContext.Current.LinkedPOS.GetUsersFaceImagesTemplates(ref userIds, ref userNames, ref userImages);
                 }
 
-                // Recognition starts only when at least one user has a face image and a video
-                // device index is configured. A negative index means no camera.
-                if (userIds?.Count > 0 && CAppConfig.VideoDevice >= 0)
+                // Recognition starts only when the shared recognizer exists or at least one user
+                // has a face image, and a video device index is configured. A negative index
+                // means no camera.
+                if ((m_FaceRecognizerDialog != null || userIds?.Count > 0) && CAppConfig.VideoDevice >= 0)
                 {
                     if (m_FaceRecognizerDialog == null)
                     {

@@ -198,14 +198,15 @@ namespace ElteRio.LinkedPOS
                 List<Image> FaceImgs = new List<Image>();
                 Dictionary<int, string> dicMap = new Dictionary<int, string>();
                 // Face data is fetched only while no shared recognizer exists. Later dialogs keep
-                // the empty lists.
+                // the empty lists and reuse the recognizer's training.
                 if (m_FaceRecognizerDialog == null)
                 {
                     CClientContext.Current.LinkedPOS.GetUsersFaceImagesTemplates(ref lstUserCodes, ref dicMap, ref FaceImgs);
                 }
-                // Requires at least one enrolled user and a video device index of 0 or more. A
-                // null list fails this test through ?. instead of throwing.
-                if (lstUserCodes?.Count > 0 &&
+                // Requires the shared recognizer or at least one enrolled user, and a video
+                // device index of 0 or more. A null list fails this test through ?. instead of
+                // throwing.
+                if ((m_FaceRecognizerDialog != null || lstUserCodes?.Count > 0) &&
                     CAppConfig.VideoDevice >= 0)
                 {
                     if (m_FaceRecognizerDialog == null)
