@@ -371,6 +371,19 @@ namespace Tests
             Assert.Same(item, Assert.Single(reported));
         }
 
+        // A quoted line with a hand-picked 5 off each unit, priced and then priced again: it still
+        // takes 5 off each unit, not 10.
+        [Fact]
+        public void AQuotedLineWithHandPickedRulesPricedAgainKeepsItsDiscount()
+        {
+            var rule = new VMDiscountDefinitionQuoted(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.ALL, DiscountAmountOrPercent = 5,
+                StartedAt = DateTime.Today.AddDays(-1), EndedAt = DateTime.MaxValue, SundayOn = true, MondayOn = true, TuesdayOn = true, WednesdayOn = true, ThursdayOn = true, FridayOn = true, SaturdayOn = true });
+            var line = new VMQuotationItemsQuoted { Item = new VMItem(), EditedPricePerUnit = 50, PricePerUnit = 50, QuantityQuoted = 2, HasCustomizedDiscountRules = 1, AppliedDiscountRuleList = new List<VMDiscountDefinitionQuoted> { rule } };
+            Assert.Equal(enReturnCode.Success, App.Value.ApplyQuotationItemDiscountRules(line, new VMQuotations()));
+            Assert.Equal(enReturnCode.Success, App.Value.ApplyQuotationItemDiscountRules(line, new VMQuotations()));
+            Assert.Equal(new[] { 5m, 90m }, new[] { line.PriceDiscountAmount, line.ItemTotal });
+        }
+
         // A discount rule's item picker (DiscountableItemsDialog) opened with one item chosen: that
         // item moved back to the available list, then OK. The rule is left with no items.
         [Fact]

@@ -198,6 +198,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 // then sets the discount to zero.
                 if (_ItemQuoted.AppliedDiscountRuleList?.Count > 0)
                 {
+                    _ItemQuoted.PriceDiscountAmount = 0.0m;
                     foreach (VMDiscountDefinitionQuoted _DiscountDefinationQuoted in _ItemQuoted.AppliedDiscountRuleList)
                     {
                         // Each stored entry carries its own copy of the rule definition. It is
