@@ -371,6 +371,35 @@ namespace Tests
             Assert.Same(item, Assert.Single(reported));
         }
 
+        // A sold quotation opened for editing: a click on a line's quantity shows the warning and
+        // leaves the cell as it was, not open for typing.
+        [Fact]
+        public void ASoldQuotationsQuantityIsNotOpenedForEditing()
+        {
+            ILinkedPOS pos = App.Value;
+            var grid = new QuotationGrid { _ViewSize = enSize.size10, ObjectMode = enObjectMode.Edit };
+            grid.Quotation = new VMQuotations { QuotationStatusIdFK = (int)enQutationStatus.SOLD, QuotedItems = new List<VMQuotationItemsQuoted> { new VMQuotationItemsQuoted { Item = new VMItem { ItemName = "Pen" }, SerialNumber = 1, EditedPricePerUnit = 2, QuantityQuoted = 1 } } };
+            int warnings = 0;
+            EventHandler answer = (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.Modal).ToList()) { warnings++; f.Close(); }
+            };
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(grid);
+                var items = (System.Windows.Forms.DataGridView)grid.Controls.Find("QuotationItems", true)[0];
+                System.Windows.Forms.Application.Idle += answer;
+                try
+                {
+                    form.Show();
+                    items.CurrentCell = items.Rows[0].Cells[QuotationGrid.CELL_INDEX__QTY];
+                }
+                finally { System.Windows.Forms.Application.Idle -= answer; }
+                Assert.Equal(1, warnings);
+                Assert.False(items.IsCurrentCellInEditMode);
+            }
+        }
+
         // A quoted line with a hand-picked 5 off each unit, priced and then priced again: it still
         // takes 5 off each unit, not 10.
         [Fact]

@@ -809,6 +809,7 @@ namespace ElteRio.LinkedPOS
             }
             else if(this.ObjectMode == enObjectMode.Edit  && m_Quotation.QuotationStatusIdFK != (byte)enQutationStatus.OPEN) {
                 Msg.Warn(CLocale.GetTextByName("WARN_QUOTATION_NOT_OPEN_ITEM_NOT_ADDED", "Item cannot be edited because Quotation is not Open."));
+                GridQuotationItems.CancelEdit();
                 return;
             }
 
