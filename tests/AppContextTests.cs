@@ -186,6 +186,19 @@ namespace Tests
             Assert.Single(cache.ItemAndNonStockItemLookupAutoCompleteDataSource.Cast<string>(), name => name == "Service 7");
         }
 
+        // A property service saved with a tax lists that tax by the service id.
+        [Fact]
+        public void APropertyServiceSavedWithATaxListsThatTax()
+        {
+            ILinkedPOS pos = NewApplication();
+            var laundry = new VMLSTPropertyServices { Action = enAction.Add, PropertyServiceName = "Laundry", ServiceCharges = 5 };
+            laundry.PropertyServiceTaxes.Add(new VMPropertyServiceTaxes { TaxDefinitionIdFK = 3 });
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdatePropertyService(laundry));
+            List<VMPropertyServiceTaxes> taxes = null;
+            Assert.Equal(enReturnCode.Success, pos.GetPropertyServiceTaxesList(laundry.PropertyServiceIdPK, ref taxes));
+            Assert.Equal(3, Assert.Single(taxes).TaxDefinitionIdFK);
+        }
+
         [Fact]
         public void TheStockAuditsItemLookupListsTheStockItems()
         {

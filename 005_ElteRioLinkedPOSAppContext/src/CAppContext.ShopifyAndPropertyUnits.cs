@@ -387,7 +387,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             _PropertyServiceTaxesList = new List<VMPropertyServiceTaxes>();
 
             List<PropertyServiceTaxes> _PropertyUnitTaxesRecords = new List<PropertyServiceTaxes>();
-            result = m_DbContext.GetList<PropertyServiceTaxes>(ref _PropertyUnitTaxesRecords, new { _PropertyServiceId });
+            result = m_DbContext.GetList<PropertyServiceTaxes>(ref _PropertyUnitTaxesRecords, new { PropertyServiceIdFK = _PropertyServiceId });
             if(_PropertyUnitTaxesRecords?.Count > 0) {
                 foreach(PropertyServiceTaxes _PropertyUnitTaxesRecord in _PropertyUnitTaxesRecords) {
                     _PropertyServiceTaxesList.Add(CValueIjector.InjectFrom<VMPropertyServiceTaxes>(new VMPropertyServiceTaxes(), _PropertyUnitTaxesRecord));
