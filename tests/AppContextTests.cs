@@ -199,6 +199,30 @@ namespace Tests
             Assert.Equal(3, Assert.Single(taxes).TaxDefinitionIdFK);
         }
 
+        // Property floor plan: a unit saved with a nightly charge, a tax and an amenity opens with all three.
+        [Fact]
+        public void APropertyUnitOpensWithItsSavedChargeTaxAndAmenity()
+        {
+            ILinkedPOS pos = NewApplication();
+            var room = new VMPropertyDefinitions { PropertyDefinitionIdPK = -1, PropertyFloorId = 1, PropertyUnitId = 4, PropertyUnitName = "Room 4", MinGuestAllowed = 1, MaxGuestAllowed = 2, PropertyUnitStatusIdFK = 1 };
+            room.PropertyUnitCharges.Add(new VMPropertyUnitCharges { Night = "1", Charges = 40 });
+            room.PropertyUnitTaxes.Add(new VMPropertyUnitTaxes { TaxDefinitionIdFK = 3 });
+            room.PropertyAmenities.Add(new VMPropertyAmenities { PropertyAmenityName = "Wifi" });
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdatePropertyUnit(new List<VMPropertyDefinitions> { room }));
+
+            VMPropertyDefinitions opened = null;
+            Assert.Equal(enReturnCode.Success, pos.GetPropertyUnit(1, 4, ref opened));
+            Assert.Equal(40m, Assert.Single(opened.PropertyUnitCharges).Charges);
+            List<VMPropertyUnitCharges> charges = null;
+            List<VMPropertyUnitTaxes> taxes = null;
+            List<VMPropertyAmenities> amenities = null;
+            Assert.Equal(enReturnCode.Success, pos.GetPropertyUnitChargesList(room.PropertyDefinitionIdPK, ref charges));
+            Assert.Equal(enReturnCode.Success, pos.GetPropertyUnitTaxesList(room.PropertyDefinitionIdPK, ref taxes));
+            Assert.Equal(enReturnCode.Success, pos.GetPropertyAmenities(room.PropertyDefinitionIdPK, ref amenities));
+            Assert.Equal(3, Assert.Single(taxes).TaxDefinitionIdFK);
+            Assert.Equal("Wifi", Assert.Single(amenities).PropertyAmenityName);
+        }
+
         [Fact]
         public void TheStockAuditsItemLookupListsTheStockItems()
         {

@@ -316,7 +316,7 @@ namespace ElteRio.LinkedPOS.AppContext {
                 _VMPropertyDefinition = CValueIjector.InjectFrom<VMPropertyDefinitions>(new VMPropertyDefinitions(), _PropertyDefinitionRecord);
 
                 List<PropertyUnitCharges> _PropertyUnitChargesRecords = null;
-                result = m_DbContext.GetList<PropertyUnitCharges>(ref _PropertyUnitChargesRecords, new { _VMPropertyDefinition.PropertyDefinitionIdPK });
+                result = m_DbContext.GetList<PropertyUnitCharges>(ref _PropertyUnitChargesRecords, new { PropertyDefinitionIdFK = _VMPropertyDefinition.PropertyDefinitionIdPK });
                 // Any failed child read stops the method early, leaving the view model filled only
                 // in part.
                 if(result != enReturnCode.Success) return result;
@@ -336,7 +336,7 @@ namespace ElteRio.LinkedPOS.AppContext {
 
                 _VMPropertyDefinition.PropertyUnitTaxes.Clear();
                 List<PropertyUnitTaxes> _PropertyUnitTaxesRecords = null;
-                result = m_DbContext.GetList<PropertyUnitTaxes>(ref _PropertyUnitTaxesRecords, new { _VMPropertyDefinition.PropertyDefinitionIdPK });
+                result = m_DbContext.GetList<PropertyUnitTaxes>(ref _PropertyUnitTaxesRecords, new { PropertyDefinitionIdFK = _VMPropertyDefinition.PropertyDefinitionIdPK });
                 if(result != enReturnCode.Success) return result;
                 if(_PropertyUnitTaxesRecords?.Count > 0) {
                     foreach(PropertyUnitTaxes _PropertyUnitTaxesRecord in _PropertyUnitTaxesRecords) {
@@ -356,7 +356,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             _PropertyUnitChargesList = new List<VMPropertyUnitCharges>();
 
             List<PropertyUnitCharges> _PropertyUnitChargesRecords = new List<PropertyUnitCharges>();
-            result = m_DbContext.GetList<PropertyUnitCharges>(ref _PropertyUnitChargesRecords, new { PropertyDefinitionIdPK = _PropertyDefinitionId });
+            result = m_DbContext.GetList<PropertyUnitCharges>(ref _PropertyUnitChargesRecords, new { PropertyDefinitionIdFK = _PropertyDefinitionId });
             if(_PropertyUnitChargesRecords?.Count > 0) {
                 // The order must match GetPropertyUnit, so both paths list charges the same way.
                 _PropertyUnitChargesRecords = _PropertyUnitChargesRecords.OrderBy(dl => dl.DisplayOrder).ToList();
@@ -373,7 +373,7 @@ namespace ElteRio.LinkedPOS.AppContext {
 
             List<PropertyUnitTaxes> _PropertyUnitTaxesRecords = new List<PropertyUnitTaxes>();
             // Taxes are returned unsorted, in the same way GetPropertyUnit returns them.
-            result = m_DbContext.GetList<PropertyUnitTaxes>(ref _PropertyUnitTaxesRecords, new { PropertyDefinitionIdPK = _PropertyDefinitionId });
+            result = m_DbContext.GetList<PropertyUnitTaxes>(ref _PropertyUnitTaxesRecords, new { PropertyDefinitionIdFK = _PropertyDefinitionId });
             if(_PropertyUnitTaxesRecords?.Count > 0) {
                 foreach(PropertyUnitTaxes _PropertyUnitTaxesRecord in _PropertyUnitTaxesRecords) {
                     _PropertyUnitTaxesList.Add(CValueIjector.InjectFrom<VMPropertyUnitTaxes>(new VMPropertyUnitTaxes(), _PropertyUnitTaxesRecord));
@@ -402,7 +402,7 @@ namespace ElteRio.LinkedPOS.AppContext {
             _PropertyAmenitiesList = new List<VMPropertyAmenities>();
 
             List<PropertyAmenities> _PropertyAmenitiesRecords = null;
-            result = m_DbContext.GetList<PropertyAmenities>(ref _PropertyAmenitiesRecords, new { PropertyDefinitionIdPK = _PropertyDefinitionId });
+            result = m_DbContext.GetList<PropertyAmenities>(ref _PropertyAmenitiesRecords, new { PropertyDefinitionIdFK = _PropertyDefinitionId });
             if(_PropertyAmenitiesRecords?.Count > 0) {
                 foreach(PropertyAmenities _PropertyAmenitiesRecord in _PropertyAmenitiesRecords) {
                     _PropertyAmenitiesList.Add(CValueIjector.InjectFrom<VMPropertyAmenities>(new VMPropertyAmenities(), _PropertyAmenitiesRecord));
