@@ -201,6 +201,17 @@ namespace Tests
             Assert.True(ElteRio.LinkedPOS.CReportManagerEx.RestuDepartmentPrinterSettings.ContainsKey(dept.RestuDepartmentName));
         }
 
+        // Restaurant departments, New: a user working for two offices adds a department.
+        [Fact]
+        public void ADepartmentAddedByAUserOfTwoOfficesIsCreated()
+        {
+            ILinkedPOS pos = App.Value;
+            Assert.Equal(enReturnCode.Success, pos.SaveUpdateRestuDepartment(new List<int> { 1, 2 }, new VMRestuDepartments { Action = ElteRio.Common.enAction.Add, RestuDepartmentName = "Grill" }));
+            SortedList<int, VMRestuDepartments> departments = null;
+            Assert.Equal(enReturnCode.Success, pos.GetRestuDepartments(new List<int> { 1 }, ref departments));
+            Assert.Single(departments.Values, d => d.RestuDepartmentName == "Grill");
+        }
+
         // Reports options, restaurant department tickets: a department set up for this desk is
         // clicked, then the kitchen, which has no settings yet, is saved.
         [Fact]

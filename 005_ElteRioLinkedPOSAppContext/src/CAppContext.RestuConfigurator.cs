@@ -199,9 +199,9 @@ namespace ElteRio.LinkedPOS.AppContext
           return returnCode;
         }
 
-        // Every office in the list inserts a row with the same department id, so more than one
-        // office id queues that key repeatedly, and an empty list inserts nothing yet still
-        // commits the sync rows.
+        // Departments hold no office, so the row is inserted on the first office's pass alone
+        // (more would repeat its id); an empty list inserts nothing yet still commits the sync
+        // rows.
         foreach (int officeId in _Offices)
         {
           // The new id is written back to the caller's object, which the sync record below reads.
@@ -215,6 +215,7 @@ namespace ElteRio.LinkedPOS.AppContext
             OrderId = departmentId,
             IsActive = (byte)enYesNo.Yes
           });
+          break;
         }
 
         // Sync Entity
