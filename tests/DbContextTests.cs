@@ -143,6 +143,32 @@ namespace Tests
             Assert.Equal("Completed", sale["SaleOrderStatusName"]);
         }
 
+        // A sold item with two pictures: the order's lines read with their images hold the line once.
+        [Fact]
+        public void ASaleLineIsReadOnceWithImagesWhenItsItemHasTwo()
+        {
+            ILinkedPOS pos = InventoryJobTests.SignedInApplication();
+            VMItem pen = SalesJobTests.StockedItem(pos, "Pen", 2, 10);
+            using (CDbContext db = new CDbContext())
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ItemImages { ItemImageIdPK = Guid.NewGuid().ToString(), ItemIdFK = pen.ItemIdPK, ItemImage = new byte[] { 1 }, ImageName = "150x114" }));
+            var order = new VMSaleOrder();
+            order.SoldItems.Add(new VMSaleOrderItemSold { Item = pen, ItemIdFK = pen.ItemIdPK, ItemName = pen.ItemName, EditedPricePerUnit = 2, QuantitySold = 1 });
+            Assert.Equal(enReturnCode.Success, pos.FinalizeSaleOrder(order));
+            Assert.Equal(enReturnCode.Success, SalesJobTests.Pay(pos, order, POSConstants.ACCOUNT_Walk_In_Customer, 2));
+            var lines = new List<VMSaleOrderItem>();
+            Assert.Equal(enReturnCode.Success, pos.GetSaleOrderItems(order.SaleOrderIdPK, true, ref lines));
+            Assert.Single(lines);
+        }
+
+        // The settings file holds no text yet: the office is the default one.
+        [Fact]
+        public void TheOfficeOfABlankSettingsFileIsTheDefaultOffice()
+        {
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + ".json", "");
+            Assert.Equal(POSConstants.DefaultOffice.OfficeIdPK, CDbContext.OfficeId);
+        }
+
         // A setting stored for the second office is read back when that office asks for it.
         [Fact]
         public void ASettingStoredForTheSecondOfficeIsReadForThatOffice()
@@ -155,6 +181,52 @@ namespace Tests
                 Settings setting = null;
                 Assert.Equal(enReturnCode.Success, db.GetSettings(null, "InvoiceFooter", 2, ref setting));
                 Assert.Equal("Thank you", setting?.SettingValue);
+            }
+        }
+
+        // A sale's posting reads the earned coupon counter inside its transaction, then counts on
+        // from it: the read gives the stored value.
+        [Fact]
+        public void TheCouponCounterReadInsideASalesTransactionIsTheStoredValue()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            int counter = (int)ElteRio.LinkedPOS.AppContext.enCounter.DiscountCouponEarned, value = -1;
+            using (CDbContext db = new CDbContext())
+            {
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new Counters { COL1 = counter, COL2 = 41 }));
+                Assert.Equal(enReturnCode.Success, db.OpenTransactionDbContext());
+                Assert.Equal(enReturnCode.OK, db.GetNextCounterInTransaction(counter, ref value));
+                db.CloseTransactionDbContext();
+            }
+            Assert.Equal(41, value);
+        }
+
+        // The index run the first start makes once the tables exist reports that it ran.
+        [Fact]
+        public void TheIndexRunOnANewDatabaseReportsSuccess()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateOrUpdateIndexes(CDbContext.PrimaryDbSettings));
+        }
+
+        // 3 soaps left at the first office and 50 at the second, with a reorder level of 10: the
+        // first office's low-stock check (CInventoryMonitoringEngine) lists the soap.
+        [Fact]
+        public void AnItemLowAtOneOfficeIsUnderStockThereThoughAnotherOfficeHasPlenty()
+        {
+            UseNewDbFile();
+            Assert.Equal(enReturnCode.Success, CLinkedPOSDbManager.CreateDbTables());
+            using (CDbContext db = new CDbContext())
+            {
+                string soap = Guid.NewGuid().ToString();
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new Items { ItemIdPK = soap, ItemCode = "SOAP", ItemName = "Soap", ReOrderLevel = 10 }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ItemStock { ItemStockIdPK = Guid.NewGuid().ToString(), ItemIdFK = soap, OfficeIdFK = 1, StockAvailable = 3 }));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new ItemStock { ItemStockIdPK = Guid.NewGuid().ToString(), ItemIdFK = soap, OfficeIdFK = 2, StockAvailable = 50 }));
+                DataTable under = null;
+                Assert.Equal(enReturnCode.Success, db.ItemsUnderStock(1, ref under));
+                Assert.Equal("Soap", Assert.Single(under.Select())["ItemName"]);
             }
         }
 

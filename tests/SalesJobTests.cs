@@ -371,6 +371,48 @@ namespace Tests
             Assert.Same(item, Assert.Single(reported));
         }
 
+        // A sold quotation opened for editing: a click on a line's quantity shows the warning and
+        // leaves the cell as it was, not open for typing.
+        [Fact]
+        public void ASoldQuotationsQuantityIsNotOpenedForEditing()
+        {
+            ILinkedPOS pos = App.Value;
+            var grid = new QuotationGrid { _ViewSize = enSize.size10, ObjectMode = enObjectMode.Edit };
+            grid.Quotation = new VMQuotations { QuotationStatusIdFK = (int)enQutationStatus.SOLD, QuotedItems = new List<VMQuotationItemsQuoted> { new VMQuotationItemsQuoted { Item = new VMItem { ItemName = "Pen" }, SerialNumber = 1, EditedPricePerUnit = 2, QuantityQuoted = 1 } } };
+            int warnings = 0;
+            EventHandler answer = (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.Modal).ToList()) { warnings++; f.Close(); }
+            };
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(grid);
+                var items = (System.Windows.Forms.DataGridView)grid.Controls.Find("QuotationItems", true)[0];
+                System.Windows.Forms.Application.Idle += answer;
+                try
+                {
+                    form.Show();
+                    items.CurrentCell = items.Rows[0].Cells[QuotationGrid.CELL_INDEX__QTY];
+                }
+                finally { System.Windows.Forms.Application.Idle -= answer; }
+                Assert.Equal(1, warnings);
+                Assert.False(items.IsCurrentCellInEditMode);
+            }
+        }
+
+        // A quoted line with a hand-picked 5 off each unit, priced and then priced again: it still
+        // takes 5 off each unit, not 10.
+        [Fact]
+        public void AQuotedLineWithHandPickedRulesPricedAgainKeepsItsDiscount()
+        {
+            var rule = new VMDiscountDefinitionQuoted(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.ALL, DiscountAmountOrPercent = 5,
+                StartedAt = DateTime.Today.AddDays(-1), EndedAt = DateTime.MaxValue, SundayOn = true, MondayOn = true, TuesdayOn = true, WednesdayOn = true, ThursdayOn = true, FridayOn = true, SaturdayOn = true });
+            var line = new VMQuotationItemsQuoted { Item = new VMItem(), EditedPricePerUnit = 50, PricePerUnit = 50, QuantityQuoted = 2, HasCustomizedDiscountRules = 1, AppliedDiscountRuleList = new List<VMDiscountDefinitionQuoted> { rule } };
+            Assert.Equal(enReturnCode.Success, App.Value.ApplyQuotationItemDiscountRules(line, new VMQuotations()));
+            Assert.Equal(enReturnCode.Success, App.Value.ApplyQuotationItemDiscountRules(line, new VMQuotations()));
+            Assert.Equal(new[] { 5m, 90m }, new[] { line.PriceDiscountAmount, line.ItemTotal });
+        }
+
         // A discount rule's item picker (DiscountableItemsDialog) opened with one item chosen: that
         // item moved back to the available list, then OK. The rule is left with no items.
         [Fact]
@@ -402,6 +444,45 @@ namespace Tests
             Assert.Equal(enReturnCode.Success, App.Value.ApplySaleOrderItemPriceInclusiveDiscountRules(line, new VMSaleOrder()));
             Assert.Equal(5m, line.PriceDiscountAmount);
             Assert.Equal(210m, line.ItemTotal);
+        }
+
+        // A line priced with no order to hand, which the rules allow, while a customer rule for
+        // silver-badge customers is on file: the line is still priced, without that rule.
+        [Fact]
+        public void ALinePricedWithNoOrderWhileABadgeRuleIsOnFileIsStillPriced()
+        {
+            ILinkedPOS pos = App.Value;
+            pos.Cache.CustomerItemDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.CONDITIONAL,
+                ConditionIdFK = (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER, ConditionIdFK2 = (int)enAppliesTo.ALL, DiscountAmountOrPercent = 5 });
+            try
+            {
+                var line = new VMSaleOrderItemSold { Item = new VMItem(), EditedPricePerUnit = 10, QuantitySold = 2 };
+                Assert.Equal(enReturnCode.Success, pos.ApplySaleOrderItemCustomerItemDiscountRules(line, null));
+                Assert.Equal(20m, line.ItemTotal);
+            }
+            finally
+            {
+                pos.Cache.CustomerItemDiscountDefinations.Clear();
+            }
+        }
+
+        // The same with prices that include tax, and a silver-badge rule for one chosen item.
+        [Fact]
+        public void AnInclusiveLinePricedWithNoOrderWhileABadgeRuleIsOnFileIsStillPriced()
+        {
+            ILinkedPOS pos = App.Value;
+            pos.Cache.CustomerItemDiscountDefinations.Add(new VMDiscountDefinitions { DiscountTypeIdFK = (int)enDiscountType.FIXED, AppliesToIdFK = (int)enAppliesTo.CONDITIONAL,
+                ConditionIdFK = (int)enDiscountCondition.IF_CUSTOMER_BADGE_IS_SILVER, ConditionIdFK2 = (int)enAppliesTo.SELECTED, DiscountAmountOrPercent = 5 });
+            try
+            {
+                var line = new VMSaleOrderItemSold { Item = new VMItem(), EditedPricePerUnit = 10, PriceTaxableAmount = 10, QuantitySold = 2 };
+                Assert.Equal(enReturnCode.Success, pos.ApplySaleOrderCustomerItemPriceInclusiveDiscountRules(line, null));
+                Assert.Equal(20m, line.ItemTotal);
+            }
+            finally
+            {
+                pos.Cache.CustomerItemDiscountDefinations.Clear();
+            }
         }
 
         // A quoted item whose price of 90 has a 10% item discount built in: it is raised to 100
